@@ -1,0 +1,9 @@
+/// <summary>
+/// Horizontal placement: left, centre or right.
+/// </summary>
+internal enum Alignment
+{
+  Left,
+  Center,
+  Right,
+}

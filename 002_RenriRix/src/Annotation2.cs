@@ -1,0 +1,228 @@
+using FlightControl;
+using System;
+
+/// <summary>
+/// Sorts by Total read in the Primary unit, so entries stored in different units still compare on
+/// one scale.
+/// </summary>
+internal class Annotation2 : IComparable
+{
+	private readonly AppContext context;
+
+	private Measure total;
+
+	private int sequence;
+
+	private int precision;
+
+	private string code;
+
+	private string label;
+
+	private string note;
+
+	private string reference;
+
+	private string description;
+
+	private Measure discount;
+
+	private string tag;
+
+	private string memo;
+
+	private Measure tax;
+
+	public Measure Total
+	{
+		get
+		{
+			return this.total;
+		}
+		set
+		{
+			this.total = value;
+		}
+	}
+
+	public int Sequence
+	{
+		get
+		{
+			return this.sequence;
+		}
+		set
+		{
+			this.sequence = value;
+		}
+	}
+
+	public int Precision
+	{
+		get
+		{
+			return this.precision;
+		}
+		set
+		{
+			this.precision = value;
+		}
+	}
+
+	public string Code
+	{
+		get
+		{
+			return this.code;
+		}
+		set
+		{
+			this.code = value;
+		}
+	}
+
+	public string Label
+	{
+		get
+		{
+			return this.label;
+		}
+		set
+		{
+			this.label = value;
+		}
+	}
+
+	public string Note
+	{
+		get
+		{
+			return this.note;
+		}
+		set
+		{
+			this.note = value;
+		}
+	}
+
+	public string Reference
+	{
+		get
+		{
+			return this.reference;
+		}
+		set
+		{
+			this.reference = value;
+		}
+	}
+
+	public string Description
+	{
+		get
+		{
+			return this.description;
+		}
+		set
+		{
+			this.description = value;
+		}
+	}
+
+	public Measure Discount
+	{
+		get
+		{
+			return this.discount;
+		}
+		set
+		{
+			this.discount = value;
+		}
+	}
+
+	public string Tag
+	{
+		get
+		{
+			return this.tag;
+		}
+		set
+		{
+			this.tag = value;
+		}
+	}
+
+	public string Memo
+	{
+		get
+		{
+			return this.memo;
+		}
+		set
+		{
+			this.memo = value;
+		}
+	}
+
+	public Measure Tax
+	{
+		get
+		{
+			return this.tax;
+		}
+		set
+		{
+			this.tax = value;
+		}
+	}
+
+	/// <summary>
+	/// All strings start empty rather than null. Total and Tax are signed and Discount is not, so
+	/// Discount cannot be combined with them through + or -.
+	/// </summary>
+	public Annotation2()
+	{
+		this.context = AppContext.Instance;
+		this.code = string.Empty;
+		this.label = string.Empty;
+		this.note = string.Empty;
+		this.reference = string.Empty;
+		this.description = string.Empty;
+		this.tag = string.Empty;
+		this.memo = string.Empty;
+		this.Total = new Measure(true);
+		this.Discount = new Measure(false);
+		this.Tax = new Measure(true);
+	}
+
+	public override string ToString()
+	{
+		// When XeA is 0, the tax is shown after the total. Otherwise only the total and the unit
+		// suffix are shown.
+		if (this.context.Simulation.mMd.PB.XeA == 0)
+		{
+			string[] array = new string[5];
+			array[0] = Formatter.FormatRatioRounded(this.Total.Primary, 0, true, 1);
+			array[1] = " ";
+			array[2] = Formatter.FormatRatioRounded(this.Tax.Primary, 0, false, 1);
+			array[3] = " ";
+			array[4] = Formatter.RatioUnitSuffix();
+			return string.Concat(array);
+		}
+		return string.Concat(new string[]
+		{
+			Formatter.FormatRatioRounded(this.Total.Primary, 0, true, 1),
+			" ",
+			Formatter.RatioUnitSuffix()
+		});
+	}
+
+	/// <summary>
+	/// obj must be a non-null Annotation2. Anything else throws from the cast or the member access.
+	/// </summary>
+	public int CompareTo(object obj)
+	{
+		return this.Total.Primary.CompareTo(((Annotation2)obj).Total.Primary);
+	}
+}

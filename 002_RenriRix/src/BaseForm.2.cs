@@ -1,0 +1,18 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+/// <summary>
+/// Common window base adding a Caption shown in the designer.
+/// </summary>
+internal abstract class BaseForm : Form
+{
+    private string caption;
+
+    [Browsable(true)]
+    [DefaultValue(null)]
+    public string Caption { get { return caption; } set { caption = value; } }
+
+    protected BaseForm()
+    {
+    }
+}

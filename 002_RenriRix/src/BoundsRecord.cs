@@ -1,0 +1,210 @@
+using System;
+using Microsoft.VisualBasic;
+
+/// <summary>
+/// Sound or reference marker with an axis-aligned box; field positions are found by searching the
+/// buffer rather than fixed.
+/// </summary>
+internal sealed class BoundsRecord : SceneryObject
+{
+    private float minY;
+    private float maxX;
+    private float maxY;
+    private float maxZ;
+    private int offset;
+    private string recordTag;
+    private int headerOffset;
+    private int positionOffset;
+    private int guidOffset;
+    private int referenceOffset;
+    private int attributeOffset;
+    private int nameOffset;
+    private string soundName;
+    private Guid identifier;
+    private float sizeX;
+    private float sizeZ;
+    private float sizeY;
+    private string label;
+    private float minX;
+    private float minZ;
+
+    public Guid Identifier
+    {
+        get
+        {
+            return this.identifier;
+        }
+        set
+        {
+            this.identifier = value;
+        }
+    }
+
+    public float SizeX
+    {
+        get
+        {
+            return this.sizeX;
+        }
+        set
+        {
+            this.sizeX = value;
+        }
+    }
+
+    public float SizeZ
+    {
+        get
+        {
+            return this.sizeZ;
+        }
+        set
+        {
+            this.sizeZ = value;
+        }
+    }
+
+    public float SizeY
+    {
+        get
+        {
+            return this.sizeY;
+        }
+        set
+        {
+            this.sizeY = value;
+        }
+    }
+
+    public string Label
+    {
+        get
+        {
+            return this.label;
+        }
+        private set
+        {
+            this.label = value;
+        }
+    }
+
+    public float MinX
+    {
+        get
+        {
+            return this.minX;
+        }
+        private set
+        {
+            this.minX = value;
+        }
+    }
+
+    public float MinZ
+    {
+        get
+        {
+            return this.minZ;
+        }
+        private set
+        {
+            this.minZ = value;
+        }
+    }
+
+    public BoundsRecord(byte[] b, int i, SceneryObject j)
+    {
+        this.Parent = j;
+        this.index = i;
+        this.objectType = SceneryObjectType.Bounds;
+        // Kept as the sound name unless an "S" record supplies its own.
+        this.soundName = "Animal Sound";
+        if (b.Length > 0x1e1)
+        {
+            this.Load(b);
+        }
+    }
+
+    public override void Load(byte[] b)
+    {
+        this.FindOffsets(b);
+        this.offset = this.headerOffset + 4;
+        // The 4-byte tag picks the layout: "R" reads reference and bounds, "S" reads name, bounds
+        // and GUID. Any other tag leaves Label null and bounds zero, but RawData is still stored.
+        this.recordTag = NumericText.DecodeAsciiLine(b, this.offset, 4);
+        string tag = this.recordTag;
+        if (tag != null)
+        {
+            if (!(tag == "R"))
+            {
+                if (tag == "S")
+                {
+                    this.Label = "Sound";
+                    this.ReadSoundName(b);
+                    this.ReadBounds(b);
+                    this.ReadIdentifier(b);
+                }
+            }
+            else
+            {
+                this.Label = "Reference";
+                this.ReadReference(b);
+                this.ReadBounds(b);
+            }
+        }
+        this.RawData = b;
+    }
+
+    /// <summary>
+    /// Searches the dashed hex text from BitConverter.ToString, where each byte takes three
+    /// characters. InStr returns a 1-based position, or 0 when absent, so a missing marker gives
+    /// just the constant (4 or 13).
+    /// </summary>
+    private void FindOffsets(byte[] b)
+    {
+        string str = BitConverter.ToString(b);
+        this.headerOffset = 4;
+        this.attributeOffset = Strings.InStr(str, "'A'", CompareMethod.Binary) / 5 + 4;
+        this.positionOffset = Strings.InStr(str, "'P'", CompareMethod.Text) / 5 + 4;
+        this.referenceOffset = Strings.InStr(str, "(y)", CompareMethod.Text) / 6 + 4;
+        this.guidOffset = Strings.InStr(str, "'V'", CompareMethod.Binary) / 5 + 13;
+        this.nameOffset = Strings.InStr(str, "(n)", CompareMethod.Text) / 4 + 13;
+    }
+
+    private void ReadReference(byte[] b)
+    {
+        this.offset = this.referenceOffset + 9;
+    }
+
+    private void ReadIdentifier(byte[] b)
+    {
+        // The GUID is the 16 bytes starting 4 past the marker.
+        this.Identifier = new Guid(ByteSlices.Slice(b, this.guidOffset + 4, 16));
+    }
+
+    private void ReadBounds(byte[] b)
+    {
+        // Six consecutive floats, 24 bytes: min X, Y, Z, then max X, Y, Z.
+        this.offset = this.positionOffset + 4;
+        this.MinX = BitConverter.ToSingle(b, this.offset);
+        this.minY = BitConverter.ToSingle(b, this.offset + 4);
+        this.MinZ = BitConverter.ToSingle(b, this.offset + 8);
+        this.maxX = BitConverter.ToSingle(b, this.offset + 12);
+        this.maxY = BitConverter.ToSingle(b, this.offset + 16);
+        this.maxZ = BitConverter.ToSingle(b, this.offset + 20);
+        // Size is max minus min per axis, e.g. min 2 and max 5 give 3; a swapped pair gives a
+        // negative size.
+        this.SizeX = this.maxX - this.MinX;
+        this.SizeY = this.maxY - this.minY;
+        this.SizeZ = this.maxZ - this.MinZ;
+    }
+
+    private void ReadSoundName(byte[] b)
+    {
+        this.offset = this.nameOffset;
+        // The 4-byte length prefix is one more than the characters decoded, e.g. 6 reads 5.
+        int num = BitConverter.ToInt32(b, this.offset) - 1;
+        this.offset += 4;
+        this.soundName = NumericText.DecodeAsciiLine(b, this.offset, num);
+    }
+}

@@ -1,0 +1,67 @@
+using System;
+using System.Drawing;
+
+internal class ColorSlider : SliderBase {
+	public ColorSlider() {
+		this.raiseValueChanged = Module1.pn<int>(2084069165u) != 0;
+		base.NOA += new EventHandler(this.OnBaseValueChanged);
+	}
+
+	private bool raiseValueChanged;
+
+	private HuePoint selection;
+	/// <summary>Value of control</summary>
+	public HuePoint Selection {
+		get {
+			return this.selection;
+		}
+		// The early return on an equal value stops the repaint. It also ends the reassignment made
+		// from ys(float).
+		set {
+			if (HuePoint.iR(this.selection, value)) {
+				return;
+			}
+			this.selection = value;
+			// Brightness is forced to the unit value only for the tint color. The stored selection
+			// keeps its own brightness.
+			value.CeD = ColorWheel.UnitValue;
+			base.u2B = Color.FromArgb(Module1.pn<int>(964393476u), value.UkB);
+			this.fju = (float)this.selection.CeD;
+			this.Refresh();
+		}
+	}
+
+	public event EventHandler ValueChanged;
+
+	private void OnBaseValueChanged(object sender, EventArgs e) {
+		if (this.raiseValueChanged) {
+			this.ValueChanged?.Invoke(this, e);
+		}
+	}
+
+	/// <summary>
+	/// Base change events are muted while the base moves, so ValueChanged fires exactly once, after
+	/// the selection's brightness has been updated.
+	/// </summary>
+	protected override void ys(PointF value) {
+		this.raiseValueChanged = Module1.pj<int>(2365775144u) != 0;
+		base.ys(value);
+		this.selection.CeD = this.fju;
+		this.raiseValueChanged = Module1.pj<int>(345816674u) != 0;
+		this.ValueChanged?.Invoke(this, new EventArgs());
+		this.Refresh();
+	}
+
+	/// <summary>
+	/// Same muting as above. The selection is reassigned so that the tint and the slider value
+	/// follow the new brightness.
+	/// </summary>
+	protected override void ys(float value) {
+		this.raiseValueChanged = Module1.pe<int>(3704882161u) != 0;
+		base.ys(value);
+		this.selection.CeD = value / Module1.pj<float>(1992281894u);
+		this.Selection = this.selection;
+		this.raiseValueChanged = Module1.pe<int>(1969194367u) != 0;
+		this.ValueChanged?.Invoke(this, new EventArgs());
+	}
+}

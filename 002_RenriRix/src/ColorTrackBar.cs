@@ -1,0 +1,74 @@
+/// <summary>
+/// Slider that shows a colour taken from its value and raises ValueChanged for user moves, not for
+/// its own updates.
+/// </summary>
+internal class ColorTrackBar : M2A
+{
+	private bool raiseValueChanged;
+
+	private TrackValue trackValue;
+
+	public TrackValue Value
+	{
+		get
+		{
+			return trackValue;
+		}
+		set
+		{
+			// Setting an equal value returns early, so no repaint happens.
+			if (TrackValue.egt(trackValue, value))
+			{
+				return;
+			}
+			trackValue = value;
+			value.Yo = Module1.sv<double>(2464249317u);
+			jkC = System.Drawing.Color.FromArgb(Module1.sn<int>(3250331449u), value.mr);
+			ezi = (float)trackValue.Yo;
+			Refresh();
+		}
+	}
+
+	public event System.EventHandler ValueChanged;
+
+	public ColorTrackBar()
+	{
+		raiseValueChanged = Module1.sp<int>(45583334u) != 0;
+		base.n1 += new System.EventHandler(OnBaseValueChanged);
+	}
+
+	/// <summary>
+	/// Base changes are forwarded only while raiseValueChanged is set, so the control's own updates
+	/// stay silent.
+	/// </summary>
+	private void OnBaseValueChanged(object sender, System.EventArgs e)
+	{
+		if (raiseValueChanged)
+		{
+			this.ValueChanged?.Invoke(this, e);
+		}
+	}
+
+	protected override void ceb(System.Drawing.PointF point)
+	{
+		// Forwarding is switched off around the base call, then listeners get exactly one event
+		// below.
+		raiseValueChanged = Module1.sv<int>(3082823496u) != 0;
+		base.ceb(point);
+		trackValue.Yo = ezi;
+		raiseValueChanged = Module1.sv<int>(3794777733u) != 0;
+		this.ValueChanged?.Invoke(this, System.EventArgs.Empty);
+		Refresh();
+	}
+
+	protected override void ceb(float position)
+	{
+		raiseValueChanged = Module1.sv<int>(3082823496u) != 0;
+		base.ceb(position);
+		trackValue.Yo = position / Module1.sx<float>(2133209015u);
+		// Going through the setter refreshes the colour and repaint from the new position.
+		Value = trackValue;
+		raiseValueChanged = Module1.sl<int>(965764211u) != 0;
+		this.ValueChanged?.Invoke(this, System.EventArgs.Empty);
+	}
+}

@@ -1,0 +1,256 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+using NLog;
+#nullable disable
+
+/// <summary>
+/// Combo box that paints its own themed frame, text and arrow, and can swap the native drop-down
+/// for a pick-list dialog.
+/// </summary>
+internal class ComboBoxControl : ComboBox
+{
+    private AppContext appContext;
+    private MessageDialog messageDialog;
+    private Logger logger;
+    private bool designMode;
+    private bool raiseSelectionChanged;
+    private bool hasFocus;
+    private IContainer components;
+
+    public event EventHandler SelectionChanged;
+
+    /// <summary>
+    /// Setter ignores the value so the theme colours set in ApplyThemeColors always win.
+    /// </summary>
+    [Obsolete]
+    [Browsable(false)]
+    [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+    public Color LegacyForeColor
+    {
+        get
+        {
+            return base.ForeColor;
+        }
+        set
+        {
+        }
+    }
+
+    [Obsolete]
+    [Browsable(false)]
+    [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+    public Color LegacyBackColor
+    {
+        get
+        {
+            return base.BackColor;
+        }
+        set
+        {
+        }
+    }
+
+    /// <summary>
+    /// Starts with raiseSelectionChanged true so ordinary index changes are forwarded to
+    /// SelectionChanged.
+    /// </summary>
+    public ComboBoxControl()
+    {
+        appContext = AppContext.Sd;
+        messageDialog = MessageDialog.Sd;
+        logger = LogManager.GetLogger("UI.ForeColorComboBox");
+        raiseSelectionChanged = true;
+        InitializeComponent();
+        if (LicenseManager.UsageMode == LicenseUsageMode.Designtime)
+        {
+            designMode = true;
+        }
+        SelectedIndexChanged += HandleSelectedIndexChanged;
+        DoubleBuffered = true;
+    }
+
+    /// <summary>
+    /// Base handling runs first so the custom painting below draws over the native control.
+    /// </summary>
+    protected override void WndProc(ref Message m)
+    {
+        base.WndProc(ref m);
+        try
+        {
+            switch (m.Msg)
+            {
+                // WM_PAINT: repaints background, border, selected text and arrow; the border is 17
+                // pixels narrower to leave room for the arrow block.
+                case 0x0F:
+                    {
+                        ApplyThemeColors();
+                        Graphics graphics = CreateGraphics();
+                        Color color = ColorPalette.jq(designMode);
+                        Color color2 = ((!hasFocus) ? ColorPalette.Eg(designMode, Enabled) : color);
+                        graphics.FillRectangle(new SolidBrush(base.BackColor), base.ClientRectangle);
+                        graphics.DrawRectangle(new Pen(color2), new Rectangle(base.ClientRectangle.Left, base.ClientRectangle.Top, base.ClientRectangle.Width - 17, base.ClientRectangle.Height - 1));
+                        if (base.SelectedItem != null)
+                        {
+                            StringFormat format = new StringFormat
+                            {
+                                LineAlignment = StringAlignment.Center
+                            };
+                            Color brush = ColorPalette.Eg(designMode, Enabled);
+                            graphics.DrawString(base.SelectedItem.ToString(), Font, new SolidBrush(brush), base.ClientRectangle, format);
+                        }
+                        // Arrow block is the rightmost 33 pixels of the control.
+                        Rectangle rect = new Rectangle(Width - 33, 0, 33, Height);
+                        Color color3 = ColorPalette.Eg(designMode, Enabled);
+                        graphics.FillRectangle(new SolidBrush(color3), rect);
+                        GraphicsPath graphicsPath = new GraphicsPath();
+                        PointF point = new PointF(Width - 20, (Height - 7) / 2);
+                        PointF point2 = new PointF(Width - 14, (Height - 7) / 3);
+                        PointF point3 = new PointF(Width - 8, (Height + 7) / 2);
+                        graphicsPath.AddLine(point, point2);
+                        graphicsPath.AddLine(point2, point3);
+                        graphics.SmoothingMode = SmoothingMode.AntiAlias;
+                        // The arrow takes the accent colour only while dropped down and only if
+                        // that differs from the block colour, so it never vanishes into its
+                        // background.
+                        Color color4 = ((!DroppedDown || !(color != color3)) ? base.BackColor : color);
+                        graphics.FillPath(new SolidBrush(color4), graphicsPath);
+                        break;
+                    }
+                // WM_CTLCOLORLISTBOX: sets the list colour from BackColor and returns a brush as
+                // the message result.
+                case 0x133:
+                    {
+                        ApplyThemeColors();
+                        NativeHelper.Bfc(m.WParam, ColorTranslator.ToWin32(base.BackColor));
+                        IntPtr brush = NativeHelper.gT(ColorTranslator.ToWin32(base.BackColor));
+                        m.Result = brush;
+                        break;
+                    }
+            }
+        }
+        catch (Exception ex)
+        {
+            logger.Error(ex, "UI.ForeColorComboBox");
+        }
+    }
+
+    /// <summary>
+    /// Only assigns when the colour differs, because setting a colour property can trigger another
+    /// repaint.
+    /// </summary>
+    private void ApplyThemeColors()
+    {
+        Color color = ColorPalette.CFB(designMode);
+        if (!base.BackColor.Equals(color))
+        {
+            base.BackColor = color;
+        }
+        Color color2 = ColorPalette.Eg(designMode, Enabled);
+        if (!base.ForeColor.Equals(color2))
+        {
+            base.ForeColor = color2;
+        }
+    }
+
+    private void HandleSelectedIndexChanged(object sender, EventArgs e)
+    {
+        if (!raiseSelectionChanged)
+        {
+            return;
+        }
+        if (this.SelectionChanged != null)
+        {
+            this.SelectionChanged(sender, e);
+        }
+    }
+
+    /// <summary>
+    /// Nothing happens when the list is empty; a single item is selected directly without the
+    /// dialog.
+    /// </summary>
+    private void HandleClick(object sender, EventArgs e)
+    {
+        if (!appContext.eni.fbh.kxB || base.Items.Count == 0)
+        {
+            return;
+        }
+        if (base.Items.Count == 1)
+        {
+            SelectedIndex = 0;
+            return;
+        }
+        // Events stay muted and the control disabled until HandleDialogClosed restores both on
+        // every path.
+        raiseSelectionChanged = false;
+        Enabled = false;
+        ItemListModel itemList = new ItemListModel();
+        foreach (object item in base.Items)
+        {
+            itemList.mKb.Add(item.ToString());
+        }
+        messageDialog.yU(this, itemList, HandleDialogClosed);
+        itemList.ZG();
+    }
+
+    private void HandleDialogClosed(ManagedForm form)
+    {
+        // Result 6 is treated as a cancel: state is restored and no selection is raised.
+        if ((int)form.XR == 6)
+        {
+            Enabled = true;
+            raiseSelectionChanged = true;
+            return;
+        }
+        ItemListModel itemList = (ItemListModel)form;
+        // Takes the first chosen index; the selection event is raised once, by hand, after
+        // re-enabling.
+        SelectedIndex = itemList.eyx[0];
+        Enabled = true;
+        raiseSelectionChanged = true;
+        if (this.SelectionChanged != null)
+        {
+            this.SelectionChanged(form, EventArgs.Empty);
+        }
+    }
+
+    protected override void OnLostFocus(EventArgs e)
+    {
+        hasFocus = false;
+        base.OnLostFocus(e);
+        Invalidate();
+    }
+
+    protected override void OnGotFocus(EventArgs e)
+    {
+        hasFocus = true;
+        base.OnGotFocus(e);
+        Invalidate();
+    }
+
+    protected override void OnResize(EventArgs e)
+    {
+        base.OnResize(e);
+        Invalidate();
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components != null)
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
+        SuspendLayout();
+        base.FlatStyle = FlatStyle.Flat;
+        base.Click += HandleClick;
+        ResumeLayout(false);
+    }
+}

@@ -1,0 +1,357 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using AqlaSerializer;
+
+#region ThirdParty Settings (For Backward Compatibility Only)
+
+/// <summary>
+/// Kept only so older stored profiles still load. The member numbers are the serialized tags, so
+/// changing one stops existing data from being read back.
+/// </summary>
+[SerializableType(EnumPassthru = true)]
+internal class OtherSettings
+{
+    [Obsolete("use AircraftProfile.Other.ThirdParty instead")]
+    [SerializableMember(1)]
+    public ThirdPartyOptionKind ThirdPartyOption { get; set; }
+
+    [SerializableMember(2)]
+    public List<string> Labels { get; set; }
+
+    [SerializableMember(10)]
+    public bool Enabled { get; set; }
+
+    [SerializableMember(11)]
+    public List<string> Tags { get; set; }
+
+    [SerializableMember(12)]
+    public double Rate { get; set; }
+
+    [SerializableMember(13)]
+    public double MinDelay { get; set; }
+
+    [SerializableMember(14)]
+    public double MaxDelay { get; set; }
+
+    [SerializableMember(15)]
+    public double Threshold { get; set; }
+
+    [SerializableMember(16)]
+    public int Retries { get; set; }
+
+    [SerializableMember(17)]
+    public int Priority { get; set; }
+
+    [SerializableMember(18)]
+    public double Weight { get; set; }
+
+    [SerializableMember(19)]
+    public double Scale { get; set; }
+
+    /// <summary>
+    /// With b false, every member keeps its type default: Labels and Tags stay null and all numbers
+    /// are zero. Code reading such an instance must handle null lists.
+    /// </summary>
+    public OtherSettings(bool b = false)
+    {
+        if (!b)
+        {
+            return;
+        }
+        this.Labels = new List<string>();
+        this.Tags = new List<string>();
+        this.Rate = 250.0;
+        this.MinDelay = -100.0;
+        this.MaxDelay = -150.0;
+        this.Threshold = -150.0;
+        this.Retries = 1;
+        this.Priority = 1;
+        this.Weight = 0.2;
+        this.Scale = 20.0;
+    }
+
+    [Obsolete("use AircraftOtherSettings.ThirdPartyOptionsType instead")]
+    public enum ThirdPartyOptionKind
+    {
+        Default = 0,
+        First = 1,
+        Second = 2,
+        Third = 3,
+        Fourth = 4,
+        Fifth = 5,
+        Sixth = 6,
+        Seventh = 7,
+        Eighth = 8
+    }
+}
+
+#endregion
+
+[SerializableType]
+internal class ScenarioSettings
+{
+    [SerializableMember(1)]
+    public bool Active { get; set; }
+
+    [SerializableMember(2)]
+    public int Level { get; set; }
+
+    [SerializableMember(21)]
+    public int Offset { get; set; }
+
+    [SerializableMember(22)]
+    public  bool Repeat { get; set; }
+
+    [SerializableMember(23)]
+    public bool Shuffle { get; set; }
+
+    [SerializableMember(31)]
+    public List<MinuteOffset> Steps { get; set; }
+
+    [SerializableMember(32)]
+    public List<TimeSlot> Ranges { get; set; }
+
+    [SerializableMember(33)]
+    public List<string> Names { get; set; }
+
+    public ScenarioSettings(bool b = false)
+    {
+        if (!b)
+        {
+            return;
+        }
+        // Evaluates to false; the matching expression on the Shuffle line evaluates to true.
+        this.Active = (0 != 0);
+        this.Level = 0;
+        this.Offset = 0;
+        this.Repeat = (0 != 0);
+        this.Shuffle = 0 == 0;
+        // Six zero offsets against five zero time slots below. The counts differ and each index
+        // keeps its own slot.
+        this.Steps = new List<MinuteOffset>
+        {
+            new MinuteOffset(0),
+            new MinuteOffset(0),
+            new MinuteOffset(0),
+            new MinuteOffset(0),
+            new MinuteOffset(0),
+            new MinuteOffset(0)
+        };
+        this.Ranges = new List<TimeSlot>
+        {
+            new TimeSlot(0, 0),
+            new TimeSlot(0, 0),
+            new TimeSlot(0, 0),
+            new TimeSlot(0, 0),
+            new TimeSlot(0, 0)
+        };
+        // Unlike the two lists above, Names starts empty.
+        this.Names = new List<string>();
+    }
+}
+
+[SerializableType(EnumPassthru = true)]
+internal class DisplayOptions
+{
+    [SerializableMember(1)]
+    public bool ShowHeader { get; set; }
+
+    [SerializableMember(2)]
+    public System.Collections.Generic.List<string> Columns { get; set; }
+
+    [SerializableMember(3)]
+    public bool ShowFooter { get; set; }
+
+    /// <summary>
+    /// With b false, Columns stays null rather than empty.
+    /// </summary>
+    public DisplayOptions(bool b = false)
+    {
+        if (!b)
+        {
+            return;
+        }
+        this.ShowHeader = (0 != 0);
+        this.Columns = new System.Collections.Generic.List<string>();
+        this.ShowFooter = (0 == 0);
+    }
+}
+
+[SerializableType(EnumPassthru = true)]
+internal class NamedThreshold
+{
+    [SerializableMember(1)]
+    public string Label { get; set; }
+
+    [SerializableMember(2)]
+    public int Threshold { get; set; }
+
+    [SerializableMember(11)]
+    public string Description { get; set; }
+
+    [SerializableMember(12)]
+    public int Rank { get; set; }
+
+    public bool IsActiveLabel()
+    {
+        // A default instance (null label, threshold -1) returns false. Either a non-empty label or
+        // a threshold of 1 or more makes it true.
+        return !string.IsNullOrEmpty(this.Label) || this.Threshold > 0;
+    }
+
+    public bool HasDescriptionAboveRank()
+    {
+        // Rank 0 already counts, because only -1 and below are excluded. A default instance (null
+        // description, rank -1) returns false.
+        return !string.IsNullOrEmpty(this.Description) || this.Rank > -1;
+    }
+
+    public NamedThreshold(bool b = false)
+    {
+        if (!b)
+        {
+            return;
+        }
+        this.Label = null;
+        this.Threshold = -1;
+        this.Description = null;
+        this.Rank = -1;
+    }
+}
+
+#region Environment Settings
+
+/// <summary>
+/// Has no constructor, so Name starts null and every rate starts at 0.
+/// </summary>
+[SerializableType]
+internal class RateSetting
+{
+    [SerializableMember(1)]
+    public bool Active { get; set; }
+
+    [SerializableMember(2)]
+    public string Name { get; set; }
+
+    [SerializableMember(11)]
+    public double Base { get; set; }
+
+    [SerializableMember(12)]
+    public double Peak { get; set; }
+
+    [SerializableMember(13)]
+    public double Low { get; set; }
+
+    [SerializableMember(14)]
+    public double Mid { get; set; }
+
+    [SerializableMember(15)]
+    public double High { get; set; }
+
+    [SerializableMember(16)]
+    public double Ceiling { get; set; }
+}
+
+[SerializableType]
+internal class PanelConfig
+{
+    [SerializableMember(1)]
+    public List<RateSetting> Sections { get; set; }
+    [SerializableMember(11)]
+    public bool IsVisible { get; set; }
+
+    [SerializableMember(12)]
+    public bool IsLocked { get; set; }
+
+    [SerializableMember(13)]
+    public string Title { get; set; }
+
+    public PanelConfig(bool b = false)
+    {
+        // With b false, Sections stays null, so indexing it would throw.
+        if (b)
+        {
+            this.Sections = new List<RateSetting>
+            {
+                new RateSetting(),
+                new RateSetting(),
+                new RateSetting()
+            };
+            // The three indexes are written straight after the list is built. The list must
+            // therefore hold at least three entries.
+            this.Sections[0].Name = "D";
+            this.Sections[1].Name = "O";
+            this.Sections[2].Name = "PRF";
+            this.IsVisible = (0 != 0);
+            this.IsLocked = (0 == 0);
+            this.Title = string.Empty;
+        }
+    }
+}
+
+[SerializableType]
+internal class WindowLayout
+{
+    [SerializableMember(1)]
+    public AnchorPosition State { get; set; }
+
+    [SerializableMember(2)]
+    public System.Drawing.Point Position { get; set; }
+
+    [SerializableMember(3)]
+    public System.Drawing.Size Dimensions { get; set; }
+
+    [SerializableMember(4)]
+    public bool IsMaximized { get; set; }
+}
+
+#endregion
+
+#region Calibration Settings
+
+[SerializableType]
+internal class ToggleOptions
+{
+    [SerializableMember(1)]
+    public bool ShowGrid { get; set; }
+
+    [SerializableMember(2)]
+    public bool SnapToGrid { get; set; }
+
+    public ToggleOptions(bool b = false)
+    {
+        if (!b)
+        {
+            return;
+        }
+        // By default the grid is hidden while snapping stays on.
+        this.ShowGrid = (0 != 0);
+        this.SnapToGrid = (0 == 0);
+    }
+}
+
+[SerializableType(EnumPassthru = true)]
+internal class ModeOptions
+{
+    public enum ModeKind
+    {
+        Disabled = 0,
+        Enabled = 1,
+    }
+
+    [SerializableMember(1)]
+    public ModeKind Mode { get; set; }
+
+    public ModeOptions(bool b = false)
+    {
+        if (!b)
+        {
+            return;
+        }
+        this.Mode = ModeKind.Disabled;
+    }
+}
+
+#endregion

@@ -1,0 +1,37 @@
+using System;
+using CsvHelper.TypeConversion;
+using CsvHelper.Configuration;
+using CsvHelper;
+
+
+/// <summary>
+/// Reads and writes DateTime columns in the fixed day-first format "dd.MM.yyyy HH:mm:ss", e.g.
+/// "05.03.2021 14:07:09".
+/// </summary>
+class DateTimeConverter : ITypeConverter
+{
+	public bool CanConvertFrom(Type type)
+	{
+			return type == typeof(string);
+	}
+
+	public bool CanConvertTo(Type type)
+	{
+			return type == typeof(DateTime);
+	}
+
+	public object ConvertFromString(TypeConverterOptions options, string text)
+	{
+			// An empty or null field becomes DateTime.MinValue instead of throwing.
+			if (string.IsNullOrEmpty(text))
+			{
+					return DateTime.MinValue;
+			}
+			return DateTime.ParseExact(text, "dd.MM.yyyy HH:mm:ss", options.CultureInfo, System.Globalization.DateTimeStyles.None);
+	}
+
+	public string ConvertToString(TypeConverterOptions options, object value)
+	{
+			return ((DateTime) value).ToString("dd.MM.yyyy HH:mm:ss");
+	}
+}

@@ -1,0 +1,40 @@
+using System;
+using System.Globalization;
+using CsvHelper;
+using CsvHelper.Configuration;
+using CsvHelper.TypeConversion;
+
+/// <summary>
+/// CsvHelper converter between CSV text and DateTime, using the culture from the member's converter
+/// options when reading.
+/// </summary>
+internal class DateTimeConverter : ITypeConverter
+{
+    public bool CanConvertFrom(Type type)
+    {
+        return type == typeof(string);
+    }
+
+    public bool CanConvertTo(Type type)
+    {
+        return type == typeof(DateTime);
+    }
+
+    public object ConvertFromString(string text, ICsvReaderRow row, CsvPropertyMapData propertyMapData)
+    {
+        // An empty or missing cell becomes DateTime.MinValue instead of throwing; ParseExact
+        // throws on text that does not match the format.
+        return string.IsNullOrEmpty(text)
+            ? DateTime.MinValue
+            : DateTime.ParseExact(text, "", propertyMapData.TypeConverterOptions.CultureInfo, DateTimeStyles.None);
+    }
+
+    /// <summary>
+    /// Writing uses the current thread culture, not the converter options culture used when
+    /// reading.
+    /// </summary>
+    public string ConvertToString(object value, ICsvWriterRow row, CsvPropertyMapData propertyMapData)
+    {
+        return ((DateTime)value).ToString("");
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+
+using CsvHelper;
+using CsvHelper.Configuration;
+using CsvHelper.TypeConversion;
+
+/// <summary>
+/// A simple CSV data type converter for double values.
+/// </summary>
+internal class DoubleTypeConverter : ITypeConverter
+{
+    public bool CanConvertFrom(Type type)
+    {
+        return (type == typeof(double)) ? true : false;
+    }
+
+    public bool CanConvertTo(Type type)
+    {
+        return (type == typeof(double)) ? true : false;
+    }
+
+    /// <summary>
+    /// An empty field becomes 0, boxed as int rather than double.
+    /// </summary>
+    public object ConvertFromString(TypeConverterOptions options, string text)
+    {
+        // Number exists?
+        if (string.IsNullOrEmpty(text))
+            return 0;
+
+        // Determine type
+        if (text[0] == 'M')
+        {
+            return int.Parse(text.Substring(1)); // Skip M
+        }
+        else if (text[0] == '+')
+        {
+            // Integer division drops the fraction, so the part after the first digit adds only
+            // whole hundreds, e.g. digits 250 add 2.
+            return int.Parse(text.Substring(1, 1)) + int.Parse(text.Substring(3, 3)) / 100;
+        }
+        else if (text[0] == 'F')
+        {
+            // Shifts two decimal places, e.g. F1234 gives 12.34.
+            return int.Parse(text.Substring(1)) / 100.0;
+        }
+        else
+            throw new ArgumentException();
+    }
+
+    public string ConvertToString(TypeConverterOptions options, object value)
+    {
+        double curVal = (double)value;
+        // Writes the M form, rounded to a whole number, which ConvertFromString reads back as an
+        // int.
+        return "M" + System.Math.Round(curVal, 0);
+    }
+}

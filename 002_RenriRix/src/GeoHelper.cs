@@ -1,0 +1,523 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+using NLog;
+
+static partial class GeoHelper
+{
+    private static readonly AppContext context = AppContext.Instance;
+
+    private static readonly Logger log = LogManager.GetLogger(Module1.ws<string>(4075340175u));
+
+    public static float GetCurrentElevation()
+    {
+        return GeoHelper.GetElevation(context.Simulation.oub);
+    }
+
+    /// <summary>
+    /// Features take precedence over helipads. With neither, an error is logged and a fixed default
+    /// is returned.
+    /// </summary>
+    public static float GetElevation(Facility flightPlan)
+    {
+        if (flightPlan.Features != null && flightPlan.Features.Count > Module1.xa<int>(3702629010u))
+        {
+            return flightPlan.Features[Module1.ws<int>(458507554u)].Gamma;
+        }
+
+        if (flightPlan.Helipads != null && flightPlan.Helipads.Count > Module1.xa<int>(3702629010u))
+        {
+            return flightPlan.Helipads[Module1.xa<int>(3702629010u)].Width;
+        }
+
+        log.Error<Facility>(Module1.wp<string>(190732445u), flightPlan);
+        return Module1.wp<float>(3761960705u);
+    }
+
+    public static List<Facility> GetAllUnits()
+    {
+        return context.Session.Metadata.cgc.Values.Where(b => { return GeoHelper.CanBuildAt(b); }).ToList();
+    }
+
+    public static bool CanBuildHere()
+    {
+        return GeoHelper.CanBuildAt(context.Simulation.oub);
+    }
+
+    /// <summary>
+    /// True when at least one feature is relevant. A unit with no relevant feature still qualifies
+    /// if the DCA option is on and it has a helipad.
+    /// </summary>
+    public static bool CanBuildAt(Facility flightPlan)
+    {
+        if (flightPlan.Features == null || !flightPlan.Features.Any(b => { return GeoHelper.IsFeatureRelevant(b); }))
+        {
+            if (context.Simulation.DRD.P4.DCA && flightPlan.Helipads != null && flightPlan.Helipads.Count > Module1.xa<int>(3702629010u))
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+        return true;
+    }
+
+    public static List<Metrics> GetFeatures()
+    {
+        return GeoHelper.GetUnitFeatures(context.Simulation.oub);
+    }
+
+    /// <summary>
+    /// Returns null, not an empty list, when Features is null.
+    /// </summary>
+    public static List<Metrics> GetUnitFeatures(Facility flightPlan)
+    {
+        if (flightPlan.Features == null)
+        {
+            return null;
+        }
+
+        return flightPlan.Features.Where(b => { return GeoHelper.IsFeatureRelevant(b); }).ToList();
+    }
+
+    /// <summary>
+    /// Each enabled option acts as a filter, and an item that passes all of them is relevant. The
+    /// Delta range bounds are inclusive.
+    /// </summary>
+    public static bool IsFeatureRelevant(Metrics item)
+    {
+        if (context.Simulation.DRD.P4.m8C)
+        {
+            if (item.Delta < context.Simulation.DRD.P4.otb || item.Delta > context.Simulation.DRD.P4.zVb)
+            {
+                return false;
+            }
+        }
+
+        if (!context.Simulation.DRD.P4.PqB)
+        {
+            if (item.Style == Metrics.o6B.oYA || item.Style == Metrics.o6B.ojA || item.Style == Metrics.o6B.ujA
+                || item.Style == Metrics.o6B.AJA || item.Style == Metrics.o6B.yqB || item.Style == Metrics.o6B.FjA
+                || item.Style == Metrics.o6B.EJA || item.Style == Metrics.o6B.Y6B)
+            {
+                return false;
+            }
+        }
+
+        if (!context.Simulation.DRD.P4.S0b)
+        {
+            if (item.Style == Metrics.o6B.oqB || item.Style == Metrics.o6B.yJA || item.Style == Metrics.o6B.HJA
+                || item.Style == Metrics.o6B.ipB || item.Style == Metrics.o6B.q6B || item.Style == Metrics.o6B.xjA
+                || item.Style == Metrics.o6B.UpB || item.Style == Metrics.o6B.HjA || item.Style == Metrics.o6B.oUC
+                || item.Style == Metrics.o6B.AbD || item.Style == Metrics.o6B.pqB || item.Style == Metrics.o6B.xUC
+                || item.Style == Metrics.o6B.rpB)
+            {
+                return false;
+            }
+        }
+
+        if (!context.Simulation.DRD.P4.Zj)
+        {
+            if (item.Style == Metrics.o6B.fjA)
+            {
+                return false;
+            }
+        }
+
+        return true;
+    }
+
+    public static string GetCurrentLocationName()
+    {
+        if (context.Simulation.bmb.Feature != null)
+        {
+            return GeoHelper.GetLocationName(context.Simulation.bmb);
+        }
+
+        if (context.Simulation.eaB != null)
+        {
+            return context.Simulation.eaB.Style.ToString();
+        }
+
+        return string.Empty;
+    }
+
+    public static string GetLocationName(GeoHelper.LocationInfo target)
+    {
+        if (target.Feature == null) return string.Empty;
+
+        if (!target.IsFallback)
+        {
+            return target.Feature.Label;
+        }
+
+        return target.Feature.Title;
+    }
+
+    public static double GetCurrentHeading()
+    {
+        return GeoHelper.GetHeading(context.Simulation.bmb, context.Simulation.eaB);
+    }
+
+    public static double GetCurrentY()
+    {
+        return GeoHelper.GetY(context.Simulation.bmb, context.Simulation.eaB);
+    }
+
+    /// <summary>
+    /// The feature takes precedence over the helipad, then a fixed default applies. GetX and
+    /// GetPosition follow the same order.
+    /// </summary>
+    public static double GetY(LocationInfo data, Helipad helipad = null)
+    {
+        if (data.Feature != null)
+        {
+            return data.Feature.Gamma;
+        }
+
+        if (helipad != null)
+        {
+            return helipad.Width;
+        }
+
+        return Module1.xf<double>(3292211515u);
+    }
+    
+    public static double GetCurrentX()
+    {
+        return GeoHelper.GetX(context.Simulation.bmb, context.Simulation.eaB);
+    }
+
+    public static double GetX(LocationInfo data, Helipad helipad = null)
+    {
+        if (data.Feature != null)
+        {
+            return data.Feature.Delta;
+        }
+
+        if (helipad != null)
+        {
+            return helipad.Depth;
+        }
+
+        return Module1.wr<double>(1299026729u);
+    }
+    
+    public static GeoMath2.GeoPoint GetCurrentPosition()
+    {
+        return GeoHelper.GetPosition(context.Simulation.bmb, context.Simulation.eaB);
+    }
+    
+    public static GeoMath2.GeoPoint GetPosition(LocationInfo data, Helipad helipad = null)
+    {
+        if (data.Feature != null)
+        {
+            return GeoHelper.ToGeoPoint(data.Feature);
+        }
+
+        if (helipad != null)
+        {
+            return GeoHelper.ToGeoPoint(helipad);
+        }
+
+        return new GeoMath2.GeoPoint();
+    }
+
+    public static GeoMath2.GeoPoint ToGeoPoint(Metrics b)
+    {
+        return new GeoMath2.GeoPoint(b.Alpha, b.Beta);
+    }
+
+    public static GeoMath2.GeoPoint ToGeoPoint(Helipad a)
+    {
+        return new GeoMath2.GeoPoint(a.PositionY, a.PositionX);
+    }
+
+    public static double GetCurrentEdgeDistance()
+    {
+        return GeoHelper.GetEdgeDistance(context.Simulation.bmb);
+    }
+
+    public static double GetEdgeDistance(LocationInfo target)
+    {
+        if (target.Feature == null)
+        {
+            return Module1.xa<double>(4269531721u);
+        }
+
+        return target.IsFallback ? target.Feature.Padding : target.Feature.Width;
+    }
+
+    public static double GetCurrentScale()
+    {
+        return GeoHelper.GetScale(context.Simulation.bmb);
+    }
+
+    /// <summary>
+    /// The unset value is never returned. It is swapped for a second fixed value, whether it came
+    /// from the feature or from the missing-feature default.
+    /// </summary>
+    public static double GetScale(LocationInfo target)
+    {
+        double t = Module1.xf<double>(3292211515u);
+        if (target.Feature != null)
+        {
+            t = target.IsFallback ? target.Feature.Spacing : target.Feature.Depth;
+        }
+
+        if (t == Module1.xf<double>(3292211515u))
+        {
+            t = Module1.xf<double>(2213345652u);
+        }
+
+        return t;
+    }
+
+    public static double GetCurrentDefaultScale()
+    {
+        return GeoHelper.GetDefaultScale(context.Simulation.bmb);
+    }
+
+    public static double GetDefaultScale(LocationInfo target)
+    {
+        if (target.Feature == null)
+        {
+            return Module1.wp<double>(4109045452u);
+        }
+
+        if (!target.IsFallback)
+        {
+            return target.Feature.Right;
+        }
+
+        return target.Feature.Offset;
+    }
+
+    public static double GetCurrentOffset()
+    {
+        return GeoHelper.GetOffset(context.Simulation.bmb);
+    }
+
+    /// <summary>
+    /// A feature offset equal to the unset value falls back to GetDefaultScale for the same target.
+    /// </summary>
+    public static double GetOffset(LocationInfo target)
+    {
+        if (target.Feature == null)
+        {
+            return Module1.ws<double>(363988649u);
+        }
+
+        double value = target.IsFallback ? target.Feature.Extent : target.Feature.Bottom;
+        if (value == Module1.xf<double>(3292211515u))
+        {
+            value = GeoHelper.GetDefaultScale(target);
+        }
+
+        return value;
+    }
+
+    public static GeoMath2.GeoPoint GetLimitPoint()
+    {
+        return GeoHelper.ComputeLimitPoint(context.Simulation.bmb);
+    }
+
+    /// <summary>
+    /// Null when there is no feature, or when neither branch's threshold and coordinate checks
+    /// pass. Fallback features use Left and Top; the others use Radius and Angle.
+    /// </summary>
+    public static GeoMath2.GeoPoint ComputeLimitPoint(LocationInfo target)
+    {
+        if (target.Feature == null) return null;
+
+        if (target.IsFallback && target.Feature.Padding > Module1.xa<float>(3702629010u))
+        {
+            if (target.Feature.Left > Module1.ws<double>(363988649u) || target.Feature.Top > Module1.wr<double>(1299026729u))
+            {
+                return new GeoMath2.GeoPoint(target.Feature.Left, target.Feature.Top);
+            }
+        }
+
+        if (!target.IsFallback && target.Feature.Width > Module1.wr<float>(4136959822u))
+        {
+            if (target.Feature.Radius > Module1.wp<double>(4109045452u) || target.Feature.Angle > Module1.ws<double>(363988649u))
+            {
+                return new GeoMath2.GeoPoint(target.Feature.Radius, target.Feature.Angle);
+            }
+        }
+
+        return null;
+    }
+
+    /// <summary>
+    /// The scale angle is read in degrees. For example, an angle of 30 with max_d 10 adds 10 × sin
+    /// 30° = 5 to the current Y.
+    /// </summary>
+    public static double ComputeOffsetX(double max_d)
+    {
+        double heading = GetCurrentScale();
+        double pitch = GetCurrentY();
+        return pitch + max_d * Math.Sin(GeoMath.ToRadians(heading));
+    }
+
+    public static GeoMath2.GeoPoint GetShiftedPosition()
+    {
+        return GeoHelper.ComputeShiftedPosition(context.Simulation.bmb);
+    }
+
+    /// <summary>
+    /// Builds four corners around topOfDescent. It takes two points along bearing Zeta, scaled from
+    /// Delta, then offsets each to either side of Zeta by a scaled Epsilon. The result lists
+    /// ahead-minus, behind-minus, behind-plus, ahead-plus in that order.
+    /// </summary>
+    public static GeoMath2.GeoPoint[] GetCornerPoints(Metrics topOfDescent)
+    {
+        GeoMath2.GeoPoint ahead = GeoMath2.DestinationPoint(
+            topOfDescent.Alpha, topOfDescent.Beta, topOfDescent.Zeta, topOfDescent.Delta / Module1.wr<float>(191279323u),
+            GeoMath2.DistanceUnit.bCB);
+
+        GeoMath2.GeoPoint testBounds = GeoMath2.DestinationPoint(topOfDescent.Alpha, topOfDescent.Beta, topOfDescent.Zeta,
+                                   -topOfDescent.Delta / Module1.wp<float>(2949083998u), GeoMath2.DistanceUnit.bCB);
+
+        GeoMath2.GeoPoint aheadMinus = GeoMath2.DestinationPoint(ahead.Latitude, ahead.Longitude, topOfDescent.Zeta - Module1.xf<float>(925444372u), topOfDescent.Epsilon / Module1.wr<float>(191279323u), GeoMath2.DistanceUnit.bCB);
+        GeoMath2.GeoPoint behindMinus = GeoMath2.DestinationPoint(testBounds.Latitude, testBounds.Longitude, topOfDescent.Zeta - Module1.ws<float>(1469705964u), topOfDescent.Epsilon / Module1.xa<float>(1102357091u), GeoMath2.DistanceUnit.bCB);
+
+        GeoMath2.GeoPoint aheadPlus = GeoMath2.DestinationPoint(ahead.Latitude, ahead.Longitude, topOfDescent.Zeta + Module1.wr<float>(3884651216u), topOfDescent.Epsilon / Module1.wp<float>(2949083998u), GeoMath2.DistanceUnit.bCB);
+        GeoMath2.GeoPoint behindPlus = GeoMath2.DestinationPoint(testBounds.Latitude, testBounds.Longitude, topOfDescent.Zeta + Module1.xa<float>(784629820u), topOfDescent.Epsilon / Module1.wp<float>(2949083998u), GeoMath2.DistanceUnit.bCB);
+
+        return new[]{aheadMinus, behindMinus, behindPlus, aheadPlus};
+    }
+
+    public static GeoMath2.GeoPoint ComputeShiftedPosition(LocationInfo target)
+    {
+        var position = GeoHelper.GetPosition(target);
+
+        double pitch = GeoHelper.GetX(target);
+        double heading = GeoHelper.GetScale(target);
+        double ground_altitude = GeoHelper.GetHeading(target, null);
+        
+        double distance = pitch / Module1.wp<double>(937667717u);
+        double crossTrackErrorDist;
+        // The cross-track distance depends on which side of a fixed threshold the X value lies.
+        // Both choices are divided by Formatter.ScaleEnc.
+        if (pitch <= Module1.wp<double>(38903513u))
+        {
+            crossTrackErrorDist = Module1.wr<double>(1945935030u) / Formatter.ScaleEnc;
+        }
+        else
+        {
+            crossTrackErrorDist = Module1.xa<double>(737853994u) / Formatter.ScaleEnc;
+        }
+        
+        // Law-of-sines form: the cross-track distance, divided by the sine of the scale angle and
+        // multiplied by the sine of a fixed angle minus it, shortens the distance. A scale angle
+        // of 0 or 180 makes the divisor zero.
+        double distance_offset = crossTrackErrorDist / Math.Sin(GeoMath.ToRadians(heading)) * Math.Sin(GeoMath.ToRadians(Module1.ws<double>(1393026335u) - heading));
+        distance = distance - distance_offset;
+        
+        return ComputePosition(position.Latitude,  position.Longitude, distance, ground_altitude, true);
+    }
+
+    public static GeoMath2.GeoPoint GetAdjustedPosition()
+    {
+        return GeoHelper.GetAdjustedPosition(context.Simulation.bmb, false);
+    }
+
+    public static GeoMath2.GeoPoint GetOrbitPosition()
+    {
+        return GeoHelper.ComputeOrbitPosition(context.Simulation.bmb);
+    }
+
+    public static GeoMath2.GeoPoint ComputeOrbitPosition(LocationInfo target)
+    {
+        var position = GeoHelper.GetPosition(target);
+
+        double pitch = GeoHelper.GetX(target);
+        double ground_altitude = GeoHelper.GetHeading(target, null);
+        
+        double distance = pitch / Module1.xf<double>(1952080714u);
+        return ComputePosition(position.Latitude, position.Longitude, distance, ground_altitude, false);
+    }
+
+    /// <summary>
+    /// With check_below_0 the angle is turned by a fixed amount and normalized before projecting.
+    /// Without it, altitude is passed as the bearing unchanged.
+    /// </summary>
+    public static GeoMath2.GeoPoint ComputePosition(double lat, double lon, double distance, double altitude, bool check_below_0 = true)
+    {
+        double count_alt = altitude;
+        if (check_below_0)
+        {
+            count_alt = GeoMath2.AddNormalizedAngle(altitude, Module1.xf<double>(1646375383u));
+        }
+        return GeoMath2.DestinationPoint(lat, lon, count_alt, distance, GeoMath2.DistanceUnit.bCB);
+    }
+
+    public static GeoMath2.GeoPoint GetPointFromAngle(double lat, double lon, double distance, double altitude)
+    {
+        var count_alt = GeoMath2.AddNormalizedAngle(altitude, Module1.xf<double>(795493052u));
+        return GeoMath2.DestinationPoint(lat, lon, count_alt, distance, GeoMath2.DistanceUnit.bCB);
+    }
+
+    public static GeoMath2.GeoPoint GetPointFromOffset(double lat, double lon, double distance, double altitude)
+    {
+        return GeoMath2.DestinationPoint(lat, lon, altitude, distance, GeoMath2.DistanceUnit.bCB);
+    }
+
+    /// <summary>
+    /// For each feature, Title is checked before Label, and the first match wins. No features or no
+    /// match yields a LocationInfo with a null Feature, which the getters above map to defaults.
+    /// </summary>
+    public static LocationInfo FindLocationInfo(Facility b, string k)
+    {
+        if (b?.Features == null) return new LocationInfo();
+
+        foreach (var item in b.Features)
+        {
+            if (item.Title == k)
+            {
+                return new LocationInfo(item, Module1.wp<int>(101974455u) != 0);
+            }
+
+            if (item.Label == k)
+            {
+                return new LocationInfo(item, false);
+            }
+        }
+        return new LocationInfo();
+    }
+
+    /// <summary>
+    /// Pairs a feature with the flag that picks which of its two value sets the getters read.
+    /// </summary>
+    public class LocationInfo
+    {
+        private Metrics feature;
+
+        private bool isFallback;
+
+        public LocationInfo()
+        {
+        }
+
+        public LocationInfo(Metrics data, bool by_starting_point)
+        {
+            this.Feature = data;
+            this.IsFallback = by_starting_point;
+        }
+
+        public Metrics Feature
+        {
+            get { return this.feature; }
+            set { this.feature = value; }
+        }
+
+        public bool IsFallback
+        {
+            get { return this.isFallback; }
+            set { this.isFallback = value; }
+        }
+    }
+}

@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+internal partial class ItemPickerDialog2 : DialogBase {
+    public bool IsMultiSelect { get; set; }
+    public List<string> Items { get; set; }
+    public List<int> SelectedIds { get; set; }
+    public SelectionListBox.SelectedIndexList Filter { get; set; }
+
+    private int maxItem;
+    private int pageStart;
+
+    public ItemPickerDialog2() {
+        InitializeComponent();
+        Items = new List<string>();
+        SelectedIds = new List<int>();
+    }
+    public void ReloadItems() {
+        Load_All_Rows();
+    }
+    /// <summary>
+    /// Rebuilds the current page of buttons from pageStart. RowCount holds the number of columns
+    /// and ColumnCount the number of rows.
+    /// </summary>
+    private void Load_All_Rows() {
+        Visible = false;
+        buttonPanel.Controls.Clear();
+        buttonPanel.ColumnStyles.Clear();
+        buttonPanel.RowStyles.Clear();
+
+        // Half the item count, clamped to 2..7, and a page holds three times that. For example, 10
+        // items give 5 columns, 15 per page and 2 rows; 30 items give 7 columns, 21 per page and 3
+        // rows.
+        int RowCount = (int)Math.Ceiling(Items.Count / (double)2);
+        if( RowCount > 7 )
+            RowCount = 7;
+        if( RowCount < 2 )
+            RowCount = 2;
+        buttonPanel.ColumnCount = RowCount;
+        maxItem = RowCount*3;
+        int ColumnCount = (int)Math.Ceiling((double)Math.Min(Items.Count, maxItem) / RowCount);
+        buttonPanel.RowCount = ColumnCount;
+        ThemedButton First = null;
+
+        int row = pageStart;
+         for( int j = 0; j < ColumnCount; 
+         j++ ) {
+            buttonPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 614f / ColumnCount));
+             for (int i = 0; i < RowCount; 
+             i++ ) {
+                // This break leaves only the inner loop, so on a short last page the remaining
+                // rows get a style but no buttons.
+                if( row == Items.Count )
+                    break;
+                // Items selected in Filter stay visible but disabled.
+                bool Enabled = (Filter == null ? true : Filter.IsSelected(row) == false);
+                var button = new ThemedButton {
+                    Name = row.ToString(),
+                    Text = Items[row],
+                    Tag = row,
+                    Enabled = Enabled,
+                    Size = new Size(263, 37),
+                    Margin = new Padding(3)
+                };
+                button.Click += itemButton_Click;
+                if( IsMultiSelect && SelectedIds.Contains(row) )
+                    button.State = ThemedButton.ButtonVisualState.Selected;
+
+                // Column styles are added only once, during the first row.
+                if( j == 0 )
+                    buttonPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 1120f / RowCount));
+                buttonPanel.Controls.Add(button, i, j);
+                row += 1;
+                if( j == 0 && i == 0 )
+                    First = button;
+            }
+        }
+
+        backButton.Enabled = pageStart > 0;
+        // Next stays enabled only while items remain beyond this page. With no items, no buttons
+        // are added and First stays null.
+        nextButton.Enabled = row < Items.Count;
+        Location = CenterPoint();
+        Visible = true;
+        First?.Focus();
+    }
+    private void FormButtonGrid_Load(object b1, EventArgs e) {
+        if( IsMultiSelect ) {
+            WindowButtonPainter.RevealControl(doneButton);
+        }
+        else {
+            WindowButtonPainter.HideControl(doneButton);
+        }
+        Visible = false;
+    }
+    private void itemButton_Click(object b, EventArgs i) {
+        ThemedButton Button = (ThemedButton)b;
+        int Index = (int)Button.Tag;
+
+        // Multi-select toggles the item and keeps the dialog open. Single-select adds the index
+        // and closes with OK. SelectedIds is never cleared here.
+        if( IsMultiSelect && SelectedIds.Contains(Index) ) {
+            SelectedIds.Remove(Index);
+            Button.State = ThemedButton.ButtonVisualState.Normal;
+            return;
+        }
+        else if( !SelectedIds.Contains(Index) ) {
+            SelectedIds.Add(Index);
+        }
+
+        if( IsMultiSelect ) {
+            Button.State = ThemedButton.ButtonVisualState.Selected;
+            return;
+        }
+
+        CloseWithResult(DialogResult.OK);
+    }
+    private void backButton_Click(object b, EventArgs i) {
+        pageStart = Math.Max(pageStart - maxItem, 0);
+        Load_All_Rows();
+        renderer.SetItemState(backButton, false);
+    }
+    private void doneButton_Click(object b, EventArgs i) {
+        CloseWithResult(DialogResult.OK);
+    }
+    private void nextButton_Click(object b, EventArgs i) {
+        pageStart += maxItem;
+        Load_All_Rows();
+        renderer.SetItemState(nextButton, false);
+    }
+    private void FormButtonGrid_KeyDown(object b, KeyEventArgs i) {
+        if( i.KeyCode != Keys.Escape )
+            return;
+        DoCancel();
+        i.Handled = true;
+    }
+}

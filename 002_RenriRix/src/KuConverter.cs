@@ -1,0 +1,57 @@
+using System;
+using CsvHelper.TypeConversion;
+using CsvHelper.Configuration;
+using CsvHelper;
+
+/// <summary>
+/// Maps text columns to BY.Ku values. Reading and writing are not symmetric: "Entirely" reads back
+/// as Partially, iSB writes as "Entirely", and any unknown text becomes None.
+/// </summary>
+class KuConverter : ITypeConverter
+{
+	public bool CanConvertFrom(Type type)
+	{
+			return type == typeof(string);
+	}
+
+	public bool CanConvertTo(Type type)
+	{
+			return type == typeof(BY.Ku);
+	}
+
+	public object ConvertFromString(TypeConverterOptions options, string text)
+	{
+			switch (text)
+			{
+					case "Empty":
+							return BY.Ku.iSB;
+					case "Entirely":
+							return BY.Ku.Partially;
+					default:
+							return BY.Ku.None;
+			}
+	}
+
+	public string ConvertToString(TypeConverterOptions options, object value)
+	{
+			switch ((BY.Ku) value)
+			{
+					case BY.Ku.None:
+					{
+							return string.Empty;
+					}
+					case BY.Ku.iSB:
+					{
+							return "Entirely";
+					}
+					case BY.Ku.Partially:
+					{
+							return "Partially";
+					}
+					default:
+							// Only None, iSB and Partially have a text form; any other value
+							// throws.
+							throw new ArgumentOutOfRangeException("value");
+			}
+	}
+}

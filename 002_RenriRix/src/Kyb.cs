@@ -1,0 +1,7 @@
+internal enum Kyb
+{
+    kI,
+    W3B,
+    EK,
+    dem
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Normal is zero and the default value.
+/// </summary>
+enum Mode
+{
+	Normal,
+	Alternate
+}

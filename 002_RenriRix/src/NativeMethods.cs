@@ -1,0 +1,307 @@
+using System;
+using System.Drawing;
+using System.Runtime.InteropServices;
+
+internal static class NativeMethods
+{
+	[Serializable]
+	public struct NativeRect
+	{
+		public int Left;
+
+		public int Top;
+
+		public int Right;
+
+		public int Bottom;
+
+		/// <summary>
+		/// Width and Height count both edges as inclusive, so they are one greater than
+		/// Rectangle.FromLTRB gives for the same values.
+		/// </summary>
+		public int Height => Bottom - Top + 1;
+
+		public int Width => Right - Left + 1;
+
+		public Size Size => new Size(Width, Height);
+
+		public Point Location => new Point(Left, Top);
+
+		public NativeRect(int left, int top, int right, int bottom)
+		{
+			Left = left;
+			Top = top;
+			Right = right;
+			Bottom = bottom;
+		}
+
+		public override bool Equals(object obj)
+		{
+			if (!(obj is NativeRect other))
+			{
+				return false;
+			}
+			return IsSameAs(other);
+		}
+
+		/// <summary>
+		/// Two rectangles are the same only when all four edges match.
+		/// </summary>
+		public bool IsSameAs(NativeRect other)
+		{
+			if (Left == other.Left && Top == other.Top && Right == other.Right)
+			{
+				return Bottom == other.Bottom;
+			}
+			return false;
+		}
+
+		public System.Drawing.Rectangle ToRectangle()
+		{
+			return System.Drawing.Rectangle.FromLTRB(Left, Top, Right, Bottom);
+		}
+
+		/// <summary>
+		/// Each edge moves outward by the given amount, so the width grows by 2 * x; negative
+		/// values shrink the rectangle.
+		/// </summary>
+		public void Inflate(int x, int y)
+		{
+			Left -= x;
+			Top -= y;
+			Right += x;
+			Bottom += y;
+		}
+
+		public override int GetHashCode()
+		{
+			// Rotating Top, Width and Height by different amounts before the XOR spreads their
+			// bits, so rectangles with swapped fields seldom share a hash.
+			return Left ^ ((Top << 13) | (Top >> 19)) ^ ((Width << 26) | (Width >> 6)) ^ ((Height << 7) | (Height >> 25));
+		}
+
+		public static System.Drawing.Rectangle ConvertToRectangle(NativeRect rect)
+		{
+			return System.Drawing.Rectangle.FromLTRB(rect.Left, rect.Top, rect.Right, rect.Bottom);
+		}
+
+		public static NativeRect ConvertFromRectangle(System.Drawing.Rectangle rect)
+		{
+			// Rectangle.Right and Bottom are exclusive, so a Rectangle converted to a NativeRect
+			// reports Width and Height one greater than the original.
+			return new NativeRect(rect.Left, rect.Top, rect.Right, rect.Bottom);
+		}
+	}
+
+	/// <summary>
+	/// Bit flags for RedrawWindow; combine them with |.
+	/// </summary>
+	[Flags]
+	public enum RedrawFlags : uint
+	{
+		Invalidate = 1u,
+		InternalPaint = 2u,
+		Erase = 4u,
+		Validate = 8u,
+		NoInternalPaint = 16u,
+		NoErase = 32u,
+		NoChildren = 64u,
+		AllChildren = 128u,
+		UpdateNow = 256u,
+		EraseNow = 512u,
+		Frame = 1024u,
+		NoFrame = 2048u
+	}
+
+	public enum ComboBoxState
+	{
+		None = 0,
+		Invisible = 32768,
+		Pressed = 8
+	}
+
+	public enum PenStyle
+	{
+		Solid,
+		Dash,
+		Dot,
+		DashDot,
+		DashDotDot
+	}
+
+	/// <summary>
+	/// CbSize must hold the size of this struct before the struct is passed to GetComboBoxInfo.
+	/// </summary>
+	public struct ComboBoxInfo
+	{
+		public int CbSize;
+
+		public NativeRect ItemRect;
+
+		public NativeRect ButtonRect;
+
+		public ComboBoxState ButtonState;
+
+		public IntPtr ComboHandle;
+
+		public IntPtr EditHandle;
+
+		public IntPtr ListHandle;
+	}
+
+	/// <summary>
+	/// Field order and types follow the native message layout that PeekMessage fills in.
+	/// </summary>
+	public struct NativeMessage
+	{
+		public IntPtr Hwnd;
+
+		public int Message;
+
+		public IntPtr WParam;
+
+		public IntPtr LParam;
+
+		public int Time;
+
+		public int PointX;
+
+		public int PointY;
+	}
+
+	public const int WmPaint = 15;
+
+	public const int WmNcPaint = 133;
+
+	public const int WmCtlColorStatic = 312;
+
+	public const int WmCtlColorListBox = 308;
+
+	public static readonly int NativeValue01 = 16;
+
+	public static readonly int NativeValue02 = 79;
+
+	public static readonly int NativeValue03 = 131;
+
+	public static readonly int NativeValue04 = 133;
+
+	public static readonly int NativeValue05 = 20;
+
+	public static readonly int NativeValue06 = 71;
+
+	public static readonly int NativeValue07 = 61;
+
+	public static readonly int NativeValue08 = 190;
+
+	public static readonly int NativeValue09 = 78;
+
+	public static readonly int NativeValue10 = 255;
+
+	public static readonly int NativeValue11 = 205;
+
+	public static readonly int NativeValue12 = 127;
+
+	public static readonly int NativeValue13 = 169;
+
+	public static readonly int NativeValue14 = 182;
+
+	public static readonly int NativeValue15 = 241;
+
+	public static readonly int NativeValue16 = 214;
+
+	public static readonly int NativeValue17 = 224;
+
+	public static readonly int NativeValue18 = 111;
+
+	[DllImport("User32.dll", EntryPoint = "GetWindowDC", CharSet = CharSet.Auto)]
+	public static extern IntPtr GetWindowDC(IntPtr hWnd);
+
+	[DllImport("User32.dll", EntryPoint = "ReleaseDC", CharSet = CharSet.Auto)]
+	public static extern IntPtr ReleaseDC(IntPtr hWnd, IntPtr hDC);
+
+	[DllImport("user32.dll", EntryPoint = "RedrawWindow")]
+	public static extern bool RedrawWindow(IntPtr hWnd, IntPtr updateRect, IntPtr updateRegion, RedrawFlags flags);
+
+	[DllImport("gdi32.dll", EntryPoint = "SetBkColor")]
+	public static extern uint SetBkColor(IntPtr hdc, int color);
+
+	[DllImport("gdi32.dll", EntryPoint = "CreateSolidBrush")]
+	public static extern IntPtr CreateSolidBrush(int color);
+
+	[DllImport("User32.dll", EntryPoint = "GetClassName", CharSet = CharSet.Auto)]
+	public static extern int GetClassName(IntPtr hWnd, char[] className, int maxCount);
+
+	[DllImport("User32.dll", EntryPoint = "GetWindow", CharSet = CharSet.Auto)]
+	public static extern IntPtr GetWindow(IntPtr hWnd, int command);
+
+	[DllImport("User32.dll", EntryPoint = "IsWindowVisible", CharSet = CharSet.Auto)]
+	public static extern bool IsWindowVisible(IntPtr hWnd);
+
+	/// <summary>
+	/// These overloads marshal System.Drawing.Rectangle in place of a native rectangle, so its four
+	/// ints are filled as left, top, right, bottom rather than x, y, width, height.
+	/// </summary>
+	[DllImport("user32.dll", EntryPoint = "GetClientRect", CharSet = CharSet.Auto)]
+	public static extern int GetClientRect(IntPtr hWnd, [In][Out] ref Rectangle rect);
+
+	[DllImport("user32.dll", EntryPoint = "InvalidateRect", CharSet = CharSet.Auto)]
+	public static extern bool InvalidateRect(IntPtr hWnd, ref Rectangle rect, bool erase);
+
+	[DllImport("user32.dll", EntryPoint = "ValidateRect", CharSet = CharSet.Auto)]
+	public static extern bool ValidateRect(IntPtr hWnd, ref Rectangle rect);
+
+	[DllImport("user32.dll", EntryPoint = "GetWindowRect", CharSet = CharSet.Auto)]
+	internal static extern bool GetWindowRect(IntPtr hWnd, [In][Out] ref Rectangle rect);
+
+	[DllImport("user32.dll", EntryPoint = "SendMessage", CharSet = CharSet.Auto)]
+	public static extern IntPtr SendMessage(IntPtr hWnd, int message, int wParam, int lParam);
+
+	[DllImport("user32.dll", EntryPoint = "PeekMessage", CharSet = CharSet.Auto)]
+	public static extern bool PeekMessage([In][Out] ref NativeMessage message, HandleRef hWnd, int filterMin, int filterMax, int remove);
+
+	[DllImport("user32.dll", EntryPoint = "ReleaseCapture")]
+	public static extern bool ReleaseCapture();
+
+	/// <summary>
+	/// This overload returns the window bounds as left, top, right, bottom through NativeRect.
+	/// </summary>
+	[DllImport("user32.dll", EntryPoint = "GetWindowRect")]
+	public static extern bool GetWindowRect(IntPtr hWnd, out NativeRect rect);
+
+	[DllImport("user32.dll", EntryPoint = "SetFocus")]
+	public static extern IntPtr SetFocus(IntPtr hWnd);
+
+	[DllImport("user32.dll", EntryPoint = "GetComboBoxInfo")]
+	public static extern bool GetComboBoxInfo(IntPtr hWnd, ref ComboBoxInfo info);
+
+	[DllImport("gdi32.dll", EntryPoint = "ExcludeClipRect")]
+	public static extern int ExcludeClipRect(IntPtr hdc, int left, int top, int right, int bottom);
+
+	[DllImport("gdi32.dll", EntryPoint = "CreatePen")]
+	public static extern IntPtr CreatePen(PenStyle style, int width, int color);
+
+	[DllImport("gdi32.dll", EntryPoint = "SelectObject")]
+	public static extern IntPtr SelectObject(IntPtr hdc, IntPtr gdiObject);
+
+	[DllImport("gdi32.dll", EntryPoint = "DeleteObject")]
+	public static extern bool DeleteObject(IntPtr gdiObject);
+
+	[DllImport("gdi32.dll", EntryPoint = "Rectangle")]
+	public static extern void Rectangle(IntPtr hdc, int left, int top, int right, int bottom);
+
+	public static int PointToIndex(Point point)
+	{
+		// Row-major index with a row width of NativeValue11: the point (2, 1) gives 1 * 205 + 2 =
+		// 207.
+		return point.Y * NativeValue11 + point.X;
+	}
+
+	/// <summary>
+	/// Packs red into the low byte, then green, then blue: (255, 0, 0) gives 0x0000FF, and (0, 0,
+	/// 255) gives 0xFF0000.
+	/// </summary>
+	public static int PackRgb(int red, int green, int blue)
+	{
+		return red | (green << 8) | (blue << 16);
+	}
+}

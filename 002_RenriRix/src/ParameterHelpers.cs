@@ -1,0 +1,182 @@
+using System;
+
+internal static class ParameterHelpers
+{
+    /// <summary>
+    /// The result never goes below the floor constant. Above it, the value falls linearly as value
+    /// moves past offset.
+    /// </summary>
+    public static double CalculateRemainingValue(double value, double offset = 0.0, double maximum = 15.0)
+    {
+        return Math.Max(Module1.wr<double>(413026209u), maximum - (value - offset) / Module1.wp<double>(2295474526u) * Module1.wp<double>(2755402090u));
+    }
+
+    public static double SolveLogisticRate(double value, double factor = 0.3)
+    {
+        // If scaled is zero or negative, Math.Log returns NaN or -Infinity. Double division never
+        // throws, so callers can get NaN or Infinity back.
+        double scaled = factor * Module1.xf<double>(1989452239u) * Math.Exp(Module1.wr<double>(4247693875u) * value / (value + Module1.xf<double>(1549783691u)));
+        double numerator = Module1.xf<double>(1549783691u) * Math.Log(scaled) - Module1.xa<double>(834102847u);
+        double denominator = Module1.wp<double>(2301844200u) - Math.Log(scaled);
+        return numerator / denominator;
+    }
+
+    public static double ApplyPowerScale(double value, double reference, double scale)
+    {
+        // Max keeps the divisor at least the constant, so a zero reference cannot divide by zero.
+        // Math.Pow of a negative base with a fractional exponent gives NaN.
+        return scale * Math.Pow(value / Math.Max(reference, Module1.wp<double>(2295474526u)), Module1.ws<double>(1564083605u));
+    }
+
+    public static double ComputeLinearOffset(double value, double origin, double baseAngle, double direction)
+    {
+        // The sign follows direction compared with the constant. The sum is normalized, so the
+        // result stays within one turn.
+        int sign = direction >= Module1.ws<double>(363988649u) ? Module1.xa<int>(2025745891u) : Module1.ws<int>(2179059372u);
+        return GeoMath2.NormalizeDegrees(baseAngle + (double)sign * (value - origin) / Module1.xa<double>(3078055011u));
+    }
+
+    /// <summary>
+    /// Overwrites every field, Precision included. FillMissingDefaults, by contrast, fills only
+    /// empty text fields.
+    /// </summary>
+    public static void ResetDisplayOptions(Annotation2 annotation)
+    {
+        annotation.Memo = Module1.wr<string>(2525053118u);
+        annotation.Precision = Module1.xf<int>(887652438u);
+        annotation.Code = Module1.wr<string>(2753459057u);
+        annotation.Label = Module1.xa<string>(4002219927u);
+        annotation.Description = Module1.xf<string>(260394649u);
+        annotation.Reference = Module1.ws<string>(3107746082u);
+        annotation.Tag = Module1.wp<string>(783632558u);
+        annotation.Note = Module1.xf<string>(260394649u);
+    }
+
+    public static void FillMissingDefaults(Annotation2 annotation)
+    {
+        if (string.IsNullOrEmpty(annotation.Label))
+        {
+            annotation.Label = Module1.xa<string>(4002219927u);
+        }
+        if (string.IsNullOrEmpty(annotation.Description))
+        {
+            annotation.Description = Module1.wp<string>(783632558u);
+        }
+        if (string.IsNullOrEmpty(annotation.Reference))
+        {
+            annotation.Reference = Module1.ws<string>(3107746082u);
+        }
+        if (string.IsNullOrEmpty(annotation.Tag))
+        {
+            annotation.Tag = Module1.xf<string>(260394649u);
+        }
+        if (string.IsNullOrEmpty(annotation.Note))
+        {
+            annotation.Note = Module1.wr<string>(1071506667u);
+        }
+    }
+
+    /// <summary>
+    /// Bounds are tested in order, and the first bound the level falls under picks the label.
+    /// </summary>
+    public static string GetLevelLabel(int level)
+    {
+        if (level < Module1.wr<int>(2526492409u))
+        {
+            return Module1.xa<string>(2079069660u);
+        }
+        if (level < Module1.ws<int>(2756535324u))
+        {
+            return Module1.wp<string>(794875677u);
+        }
+        if (level < Module1.ws<int>(119611748u))
+        {
+            return Module1.ws<string>(3412951082u);
+        }
+        return Module1.wp<string>(522740943u);
+    }
+
+    /// <summary>
+    /// Values go into the target's existing objects rather than replacing them, so anything already
+    /// holding those objects sees the change.
+    /// </summary>
+    public static void CopyScenarioState(ForecastPeriod target, ForecastPeriod source = null)
+    {
+        if (source == null)
+        {
+            target.StartTime.Value = Module1.ws<double>(363988649u);
+            target.EndTime.Value = Module1.wr<double>(1299026729u);
+            target.LowRange.Amount = Module1.ws<double>(363988649u);
+            target.Summary = Module1.wr<string>(1071506667u);
+            target.Icon = Module1.ws<string>(2026113809u);
+        }
+        else
+        {
+            target.StartTime.Value = source.StartTime.Value;
+            target.EndTime.Value = source.EndTime.Value;
+            target.LowRange.Amount = source.LowRange.Amount;
+            target.Summary = source.Summary;
+            target.Icon = source.Icon;
+        }
+    }
+
+    public static void ResetSamplePosition(Sample sample)
+    {
+        sample.Position.Value = Module1.ws<double>(2463988339u);
+    }
+
+    public static void UpdateCalculations(SortableReading reading)
+    {
+        // MinTemperature is set first because MaxTemperature is derived from it.
+        reading.MinTemperature.Value = CalculateRemainingValue(reading.Rank.Level, Module1.wr<double>(1299026729u), Module1.ws<double>(2063815423u));
+        reading.MaxTemperature.Value = SolveLogisticRate(reading.MinTemperature.Value, Module1.xa<double>(1305208725u));
+    }
+
+    public static int ParseStatusCode(string code)
+    {
+        // String == is ordinal and case-sensitive. A null or unknown code reaches the fallback
+        // result.
+        if (!(code == Module1.wr<string>(1071506667u)))
+        {
+            if (code == Module1.xa<string>(633534804u) || code == Module1.ws<string>(3107746082u))
+            {
+                return Module1.xf<int>(2291145673u);
+            }
+            if (code == Module1.wp<string>(1950979319u))
+            {
+                return Module1.wr<int>(916024996u);
+            }
+            if (code == Module1.ws<string>(2316531784u))
+            {
+                return Module1.ws<int>(2398735737u);
+            }
+            if (code == Module1.ws<string>(1148614118u))
+            {
+                return Module1.xa<int>(288298111u);
+            }
+            return Module1.xa<int>(3702629010u);
+        }
+        return Module1.wp<int>(3761960705u);
+    }
+
+    public static string GetOrdinalSuffix(int number)
+    {
+        if (number <= Module1.xf<int>(887652438u))
+        {
+            return Module1.xa<string>(1593663251u);
+        }
+        // Numbers above the first bound are mapped by their distance from the second constant.
+        // Anything past the listed cases gets the default suffix.
+        switch (number - Module1.xf<int>(2291145673u))
+        {
+            case 0:
+                return Module1.xa<string>(4132255378u);
+            case 1:
+                return Module1.xa<string>(2523953928u);
+            case 2:
+                return Module1.xa<string>(2226028248u);
+            default:
+                return Module1.wp<string>(3327084237u);
+        }
+    }
+}

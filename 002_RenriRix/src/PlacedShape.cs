@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using AqlaSerializer;
+
+/// <summary>
+/// EnumPassthru stores Kind as its number. Appending to ShapeKind keeps saved shapes intact, but
+/// inserting or reordering members changes them.
+/// </summary>
+[SerializableType(ImplicitFields = ImplicitFieldsMode.None, EnumPassthru = true)]
+internal class PlacedShape : MapItem {
+	public enum ShapeKind {
+		First,
+		Second,
+		Third,
+		Fourth,
+		Fifth
+	}
+
+	/// <summary>
+	/// The pivot fields carry no key, so they are lost on a save and load.
+	/// </summary>
+	private Double pivotX;
+	private Double pivotY;
+	private Single strokeWidth;
+	private Single scale;
+	private ShapeKind kind;
+	private String legacySource;
+
+	private List<LabelItem> sourceFiles;
+
+
+
+
+
+	public Double GetPivotX() { return pivotX; }
+	public void SetPivotX(Double value) { pivotX = value; }
+	public Double GetPivotY() { return pivotY; }
+	public void SetPivotY(Double value) { pivotY = value; }
+
+	[SerializableMember(3, ValueFormat.Auto)]
+	public Single StrokeWidth {
+		get { return strokeWidth; }
+		set { strokeWidth = value; }
+	}
+
+	[SerializableMember(4, ValueFormat.Auto)]
+	public Single Scale {
+		get { return scale; }
+		set { scale = value; }
+	}
+
+	/// <summary>
+	/// тип
+	/// </summary>
+	[SerializableMember(5, ValueFormat.Auto)]
+	public ShapeKind Kind {
+		get { return kind; }
+		set { kind = value; }
+	}
+
+	[SerializableMember(101, ValueFormat.Auto)]
+	[Obsolete("use SourceFiles instead")]
+	public String LegacySource {
+		get { return legacySource; }
+		set { legacySource = value; }
+	}
+
+	[SerializableMember(102, ValueFormat.Auto)]
+	public List<LabelItem> SourceFiles {
+		get { return sourceFiles; }
+		set { sourceFiles = value; }
+	}
+
+
+
+
+
+
+
+
+
+
+	/// <summary>
+	/// Возвращает полную координату и размер объекта
+	/// </summary>
+	/// <returns></returns>
+	public RectangleF GetBounds() {
+		// Width 30 and height 140 never change. bD and Ev set the corner after a double-to-float
+		// cast.
+		return new RectangleF((float)bD, (float)Ev, 30, 140);
+	}
+}

@@ -1,0 +1,10 @@
+using NLog;
+using System.Windows.Forms;
+
+public partial class PopupControl : UserControl, IDisplayable
+{
+    void IDisplayable.l5()
+    {
+        Show();
+    }
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Normal sits between Low and High in value.
+/// </summary>
+internal enum Priority
+{
+  Low,
+  Normal,
+  High,
+}

@@ -1,0 +1,201 @@
+using System;
+using System.Drawing;
+using System.Runtime.InteropServices;
+
+namespace RenriRix
+{
+    /// <summary>
+    /// The private constructor stops instances, so only the static members are used.
+    /// </summary>
+    internal sealed class CwA
+    {
+        /// <summary>
+        /// The const fields are fixed into callers when they are built. The static readonly fields
+        /// below are read when the program runs.
+        /// </summary>
+        public const int gfA = 15;
+
+        public const int C2C = 133;
+
+        public const int eel = 312;
+
+        private CwA()
+        {
+        }
+
+        /// <summary>
+        /// The handle this returns must be passed back to RfB with the same window, or the device
+        /// context is never freed.
+        /// </summary>
+        [DllImport("User32.dll", EntryPoint = "GetWindowDC", CharSet = CharSet.Auto)]
+        public static extern IntPtr wFA(IntPtr hWnd);
+
+        [DllImport("User32.dll", EntryPoint = "ReleaseDC", CharSet = CharSet.Auto)]
+        public static extern IntPtr RfB(IntPtr hWnd, IntPtr hDC);
+
+        [DllImport("user32.dll", EntryPoint = "RedrawWindow")]
+        public static extern bool yrA(IntPtr hWnd, IntPtr updateRect, IntPtr updateRegion, CwA.owb flags);
+
+        /// <summary>
+        /// This packs a point into one int as Y*1024+X. For example, (5, 3) gives 3077. It keeps
+        /// the two apart only while X stays between 0 and 1023.
+        /// </summary>
+        public static int MLB(Point point)
+        {
+            return point.Y * 1024 + point.X;
+        }
+
+        [DllImport("gdi32.dll", EntryPoint = "SetBkColor")]
+        public static extern uint t8A(IntPtr hDC, int color);
+
+        [DllImport("gdi32.dll", EntryPoint = "CreateSolidBrush")]
+        public static extern IntPtr AhC(int color);
+
+        [DllImport("User32.dll", EntryPoint = "GetClassName", CharSet = CharSet.Auto)]
+        public static extern int Xt(IntPtr hWnd, char[] className, int maxCount);
+
+        [DllImport("User32.dll", EntryPoint = "GetWindow", CharSet = CharSet.Auto)]
+        public static extern IntPtr Fs(IntPtr hWnd, int command);
+
+        [DllImport("User32.dll", EntryPoint = "IsWindowVisible", CharSet = CharSet.Auto)]
+        public static extern bool eem(IntPtr hWnd);
+
+        /// <summary>
+        /// Windows fills this as left, top, right, bottom, so Width and Height of the result hold
+        /// the right and bottom edges, not sizes.
+        /// </summary>
+        [DllImport("user32.dll", EntryPoint = "GetClientRect", CharSet = CharSet.Auto)]
+        public static extern int EWB(IntPtr hWnd, [In] [Out] ref Rectangle rect);
+
+        [DllImport("user32.dll", EntryPoint = "InvalidateRect", CharSet = CharSet.Auto)]
+        public static extern bool kYA(IntPtr hWnd, ref Rectangle rect, bool erase);
+
+        [DllImport("user32.dll", EntryPoint = "ValidateRect", CharSet = CharSet.Auto)]
+        public static extern bool mgB(IntPtr hWnd, ref Rectangle rect);
+
+        [DllImport("user32.dll", EntryPoint = "GetWindowRect", CharSet = CharSet.Auto)]
+        internal static extern bool x0b(IntPtr hWnd, [In] [Out] ref Rectangle rect);
+
+        [DllImport("user32.dll", EntryPoint = "SendMessage", CharSet = CharSet.Auto)]
+        public static extern IntPtr nQb(IntPtr hWnd, int message, int wParam, int lParam);
+
+        /// <summary>
+        /// The struct is passed by reference because the call writes the message into it.
+        /// </summary>
+        [DllImport("user32.dll", EntryPoint = "PeekMessage", CharSet = CharSet.Auto)]
+        public static extern bool een([In] [Out] ref CwA.rO message, HandleRef hWnd, int filterMin, int filterMax, int removeFlags);
+
+        [DllImport("user32.dll", EntryPoint = "ReleaseCapture")]
+        public static extern bool Cbd();
+
+        /// <summary>
+        /// These are bit flags, so values are combined with the | operator. Each one is a distinct
+        /// power of two, from 1 up to 2048.
+        /// </summary>
+        [Flags]
+        public enum owb : uint
+        {
+            eeo = 1,
+            d3b = 2,
+            OvB = 4,
+            qLb = 8,
+            eep = 16,
+            vMb = 32,
+            Ds = 64,
+            eeq = 128,
+            TXb = 256,
+            UmB = 512,
+            ehD = 1024,
+            maB = 2048
+        }
+
+        /// <summary>
+        /// The fields are in declaration order with the default sequential layout, because the
+        /// native call fills them by position. Reordering them breaks PeekMessage.
+        /// </summary>
+        public struct rO
+        {
+            public IntPtr B5D;
+
+            public int uUb;
+
+            public IntPtr DVd;
+
+            public IntPtr aWB;
+
+            public int eP;
+
+            public int Lvb;
+
+            public int zsB;
+        }
+
+        public static readonly int eei = 15;
+
+        public static readonly int DEc = 133;
+
+        public static readonly int Nz = 15;
+
+        public static readonly int Q5 = 15;
+
+        public static readonly int eej = 312;
+
+        public static readonly int QN = 15;
+
+        public static readonly int oiB = 15;
+
+        public static readonly int soA = 15;
+
+        public static readonly int sq = 15;
+
+        public static readonly int bPD = 15;
+
+        public static readonly int ROb = 15;
+
+        public static readonly int CCD = 15;
+
+        public static readonly int KO = 15;
+
+        public static readonly int w7B = 15;
+
+        public static readonly int ouA = 15;
+
+        public static readonly int aKC = 15;
+
+        public static readonly int V4b = 15;
+
+        public static readonly int yhA = 15;
+
+        public static readonly int eek = 15;
+
+        public static readonly int SLA = 15;
+
+        public static readonly int E0b = 15;
+
+        public static readonly int g2b = 15;
+
+        public static readonly int BdD = 15;
+
+        public static readonly int cvC = 15;
+
+        public static readonly int SpA = 15;
+
+        public static readonly int KiB = 15;
+
+        public static readonly int BRB = 15;
+
+        public static readonly int C8b = 15;
+
+        public static readonly int Coc = 15;
+
+        public static readonly int hdc = 15;
+
+        public static readonly int p3B = 15;
+
+        public static readonly int bQB = 15;
+
+        public static readonly int RkA = 15;
+
+        public static readonly int RmB = 15;
+    }
+}

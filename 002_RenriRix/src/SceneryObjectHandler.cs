@@ -1,0 +1,4 @@
+/// <summary>
+/// Receives the scenery object involved and its event arguments.
+/// </summary>
+internal delegate void SceneryObjectHandler(MapObject sceneryObject, MapObjectEventArgs e);

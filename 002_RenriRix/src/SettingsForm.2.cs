@@ -1,0 +1,502 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+    partial class SettingsForm : ThemedControl
+    {
+        private static readonly int ControlKey;
+
+        public override bool IsActive
+        {
+            get
+            {
+                return Module1.wp<int>(2385525470u) != 0;
+            }
+        }
+
+        public override string Caption
+        {
+            get
+            {
+                return Module1.xa<string>(3143389373u);
+            }
+        }
+
+        private void ApplyTypedValue(object b, EventArgs i)
+        {
+            ThemedButton themedButton;
+            themedButton = (ThemedButton)b;
+            int num;
+            // The slot number is the button name after a fixed prefix. A non-numeric suffix throws
+            // FormatException.
+            num = int.Parse(themedButton.Name.Substring(Module1.ws<int>(1495471005u)));
+
+            string str;
+            str = Module1.ws<string>(3474419894u) + num.ToString();
+
+            FilteredTextBox textBox;
+            // The editor is found by a name built from the same slot number. Indexing throws if no
+            // control matches.
+            textBox = (FilteredTextBox)this.rowListHost.HostedControls.Find(str, Module1.wp<int>(2385525470u) != 0)[Module1.ws<int>(458507554u)];
+
+            double XA;
+            XA = Formatter.ParseTemperatureUnit(textBox.Text);
+            SetValue(num, XA);
+
+            // SetValue runs before SaveValue, so the saved value is the one just parsed.
+            SaveValue(num);
+            host.SetItemState(themedButton, Module1.wp<int>(3761960705u) != 0);
+        }
+
+        private void StepUp(object b, EventArgs i)
+        {
+            ThemedButton themedButton;
+            themedButton = (ThemedButton)b;
+            int num;
+            num = int.Parse(themedButton.Name.Substring(Module1.wr<int>(452237614u)));
+
+            double XA;
+            // The new level is the current level plus the computed step, divided by the converted
+            // value.
+            XA = this.levels[num] + ComputeStep(num, Module1.wr<int>(4136959822u) != 0) / Formatter.ToTemperatureUnit(Module1.wp<double>(575812356u));
+
+            SetValue(num, XA);
+            SaveValue(num);
+            host.SetItemState(themedButton, Module1.wp<int>(3761960705u) != 0);
+        }
+
+        private void StepDown(object b, EventArgs i)
+        {
+            ThemedButton themedButton;
+            themedButton = (ThemedButton)b;
+            int num;
+            num = int.Parse(themedButton.Name.Substring(Module1.ws<int>(948633608u)));
+
+            double XA;
+            XA = this.levels[num] + ComputeStep(num, Module1.wr<int>(3293658459u) != 0) / Formatter.ToTemperatureUnit(Module1.xa<double>(1412082273u));
+
+            SetValue(num, XA);
+            SaveValue(num);
+            host.SetItemState(themedButton, Module1.wr<int>(4136959822u) != 0);
+        }
+
+        private void PaintSeparator(object b, PaintEventArgs i)
+        {
+            Color color;
+            color = WindowButtonPainter.GetButtonColor(base.DesignMode, Module1.wp<int>(2385525470u) != 0);
+            Pen pen;
+            pen = FontFactory.CreatePen(color, Module1.xa<float>(4100752371u), (DashStyle)Module1.wr<int>(4136959822u));
+            i.Graphics.DrawLine(pen, Module1.wr<int>(455725366u), Module1.wp<int>(3486959110u), this.rowListHost.Width - Module1.xf<int>(747578504u), Module1.wr<int>(3366901251u));
+        }
+
+        private void ResizeSliders(Size b, bool i)
+        {
+            int num;
+            // Which margin is subtracted from the available width depends on i.
+            num = (i ? Module1.xf<int>(2974271713u) : Module1.xf<int>(3977002929u));
+
+            // The cast in foreach throws if a hosted control is not a ContentPanel.
+            foreach (ContentPanel panel in this.rowListHost.HostedControls)
+            {
+                panel.Width = b.Width - num;
+            }
+        }
+
+        private void RebuildPresetButtons()
+        {
+            // The list is sorted on every rebuild, so page boundaries and button order follow the
+            // sort order, not the order presets were added. Any change to names or membership
+            // needs a rebuild.
+            this.detailTable.Controls.Clear();
+            this.store.Items.Sort();
+            int num;
+            // pageIndex is the index into the sorted list of the first preset on this page, and
+            // num is how many presets remain from there. Next is enabled only while more than one
+            // page's worth remain.
+            num = this.store.Items.Count - this.pageIndex;
+            this.previousPageButton.Enabled = (this.pageIndex > Module1.wr<int>(4136959822u));
+            this.nextPageButton.Enabled = (num > ControlKey);
+            // With no presets, a single disabled placeholder button spans the columns, and paging
+            // is skipped.
+            if (this.store.Items.Count == 0)
+            {
+                ThemedButton themedButton;
+                themedButton = new ThemedButton
+                {
+                    Text = Module1.ws<string>(3794411919u),
+                    Dock = (DockStyle)Module1.ws<int>(2756535324u),
+                    Margin = new Padding(Module1.wp<int>(1841256002u)),
+                    Enabled = (Module1.wp<int>(3761960705u) != 0)
+                };
+                this.detailTable.Controls.Add(themedButton, Module1.wr<int>(4136959822u), Module1.wp<int>(2385525470u));
+                this.detailTable.SetColumnSpan(themedButton, Module1.ws<int>(420699992u));
+                return;
+            }
+            int num2;
+            num2 = Module1.wr<int>(916024996u);
+            int num3;
+            // Rows needed are the remaining presets, capped at one page, divided by the columns
+            // and rounded up. For instance, 5 remaining with 3 columns gives 2 rows.
+            num3 = (int)Math.Ceiling((double)Math.Min(num, ControlKey) / (double)num2);
+            int num4;
+            num4 = this.pageIndex;
+            for (int i = Module1.ws<int>(458507554u); i < num3; i += Module1.wp<int>(2385525470u))
+            {
+                for (int j = Module1.xf<int>(887652438u); j < num2; j += Module1.ws<int>(3943356771u))
+                {
+                    // This stops once the list is exhausted, so the last page can be partly
+                    // filled.
+                    if (num4 == this.store.Items.Count)
+                    {
+                        break;
+                    }
+
+                    NamedSeries series;
+                    series = this.store.Items[num4];
+
+                    ThemedButton themedButton2;
+                    themedButton2 = new ThemedButton
+                    {
+                        Name = series.Name,
+                        Text = series.Name,
+                        Tag = series,
+                        Dock = (DockStyle)Module1.xf<int>(1449049732u),
+                        Margin = new Padding(Module1.wp<int>(1841256002u))
+                    };
+                    // A left click loads the preset. MouseDown opens the menu only for the right
+                    // button.
+                    themedButton2.Click += LoadPreset;
+                    themedButton2.MouseDown += this.ShowPresetMenu;
+                    this.detailTable.Controls.Add(themedButton2, j, i);
+                    num4 += Module1.wr<int>(3293658459u);
+                    this.detailHost.SetToolTip(themedButton2, series.Name);
+                }
+            }
+        }
+
+        private void LoadPreset(object b, EventArgs i)
+        {
+            ThemedButton themedButton;
+            themedButton = (ThemedButton)b;
+
+            NamedSeries tag;
+            tag = (NamedSeries)themedButton.Tag;
+            this.Log.Debug(Module1.xa<string>(3866156801u), tag.Name);
+            foreach (KeyValuePair<string, double> current in tag.Values)
+            {
+                bool containsKey;
+                // Only keys already present in amounts are applied. Keys stored in the preset but
+                // unknown here are ignored.
+                containsKey = this.amounts.ContainsKey(current.Key);
+                if (containsKey)
+                {
+                    this.amounts[current.Key] = current.Value;
+                }
+            }
+            this.PushAmounts();
+
+            // The samples are deep-cloned so later edits to levels cannot change the stored
+            // preset.
+            levels = ObjectCloner.DeepClone<double[]>(tag.Samples);
+            this.SaveAllValues();
+            this.host.SetItemState(themedButton, Module1.ws<int>(458507554u) != 0);
+        }
+
+        private void ShowPresetMenu(object b, MouseEventArgs i)
+        {
+
+            // Left and middle clicks are left to the Click handler.
+            if (i.Button != MouseButtons.Right)
+            {
+                return;
+            }
+            ThemedButton themedButton;
+            themedButton = (ThemedButton)b;
+            List<SelectionListControl.Entry> list;
+            list = new List<SelectionListControl.Entry>();
+            SelectionListControl.Entry item;
+            item = new SelectionListControl.Entry
+            {
+                Category = (SelectionListControl.EntryKind)Module1.wr<int>(342387365u),
+                Text = Module1.wr<string>(2267666213u),
+                Tag = themedButton.Tag
+            };
+            list.Add(item);
+            item = new SelectionListControl.Entry
+            {
+                Category = (SelectionListControl.EntryKind)Module1.ws<int>(3040092039u),
+                Text = Module1.ws<string>(4124882511u),
+                Tag = themedButton.Tag
+            };
+            list.Add(item);
+            this.dialogs.ShowContextMenu(this, themedButton.PointToScreen(i.Location), list, new DialogBase.ClosedHandler(this.HandleMenuAction));
+        }
+
+        private void HandleMenuAction(DialogBase b)
+        {
+            SelectionListControl selectionList;
+            selectionList = (SelectionListControl)(object)b;
+            // A null selection means the menu was dismissed without choosing.
+            if (selectionList.SelectedEntry == null)
+            {
+                return;
+            }
+            SelectionListControl.EntryKind category;
+            category = selectionList.SelectedEntry.Category;
+            if ((int)category != Module1.xf<int>(3281091639u))
+            {
+                if ((int)category == Module1.xa<int>(48043719u))
+                {
+                    this.ConfirmDelete((NamedSeries)selectionList.SelectedEntry.Tag);
+                }
+                return;
+            }
+            this.RenamePreset((NamedSeries)selectionList.SelectedEntry.Tag);
+        }
+
+        private void RenamePreset(NamedSeries b)
+        {
+            InputDialog inputDialog;
+            inputDialog = new InputDialog
+            {
+                Text = Module1.xf<string>(98041852u),
+                Message = Module1.xa<string>(3987286123u),
+                InitialText = b.Name,
+                HeaderText = Module1.xf<string>(723916175u),
+                InputKind = (FilteredTextBox.InputFilter)Module1.xa<int>(3702629010u),
+                Result = (InputDialog.ButtonMode)Module1.xf<int>(2291145673u),
+                Tag = b
+            };
+            this.dialogs.AttachDialog(this, inputDialog, new DialogBase.ClosedHandler(this.CompleteRename));
+        }
+
+        private void CompleteRename(DialogBase b)
+        {
+            InputDialog inputDialog;
+            inputDialog = (InputDialog)(object)b;
+            if ((int)inputDialog.DialogResult == Module1.xf<int>(3254970360u))
+            {
+                return;
+            }
+            NamedSeries series;
+            // The preset travels in the dialog's Tag, set when the dialog was opened.
+            series = (NamedSeries)inputDialog.Tag;
+            series.Name = inputDialog.EnteredText;
+            // Rebuilt because the list is re-sorted by name and each button carries the name.
+            this.RebuildPresetButtons();
+        }
+
+        private void ConfirmDelete(NamedSeries b)
+        {
+            this.dialogs.ShowDialog(this, Module1.wr<string>(1965450129u), Module1.xf<string>(4214028685u), (MessageIcon)Module1.wp<int>(101974455u), (MessageButtons)Module1.ws<int>(3943356771u), b, new ControlDialogRegistry.DialogClosedHandler(this.DeleteConfirmed));
+        }
+
+        private void DeleteConfirmed(IDialogResultSource b)
+        {
+            // Anything other than Yes leaves the preset in place.
+            if (b.DialogResult != System.Windows.Forms.DialogResult.Yes)
+            {
+                return;
+            }
+            NamedSeries item;
+            item = (NamedSeries)b.Payload;
+            // Removes the first item the list considers equal to the payload.
+            this.store.Items.Remove(item);
+            this.RebuildPresetButtons();
+        }
+
+        private void GoToPreviousPage(object b, EventArgs i)
+        {
+            // Clamped so the index never goes below the lower bound.
+            this.pageIndex = Math.Max(this.pageIndex - ControlKey, Module1.xa<int>(3702629010u));
+            this.RebuildPresetButtons();
+            this.host.SetItemState((ThemedButton)b, Module1.xf<int>(887652438u) != 0);
+        }
+
+        private void AddPreset(object b, EventArgs i)
+        {
+            this.addButton.State = (ThemedButton.ButtonVisualState)Module1.wr<int>(3293658459u);
+            this.BeginNewPreset(null);
+        }
+
+        private void BeginNewPreset(string b = null)
+        {
+            InputDialog inputDialog;
+            inputDialog = new InputDialog
+            {
+                Text = Module1.xf<string>(3811601292u),
+                Message = Module1.xf<string>(1566012116u),
+                InitialText = b,
+                HeaderText = Module1.xa<string>(3926721462u),
+                InputKind = (FilteredTextBox.InputFilter)Module1.wr<int>(4136959822u),
+                Result = (InputDialog.ButtonMode)Module1.wr<int>(3293658459u)
+            };
+            this.dialogs.AttachDialog(this, inputDialog, new DialogBase.ClosedHandler(this.OnNewPresetNamed));
+        }
+
+        private void OnNewPresetNamed(DialogBase b)
+        {
+            // The add button's state is reset whether the dialog was confirmed or cancelled.
+            this.addButton.State = (ThemedButton.ButtonVisualState)Module1.xf<int>(887652438u);
+            InputDialog inputDialog;
+            inputDialog = (InputDialog)(object)b;
+            if ((int)inputDialog.DialogResult == Module1.wp<int>(101974455u))
+            {
+                return;
+            }
+            NamedSeries series;
+            series = new NamedSeries
+            {
+                Name = inputDialog.EnteredText.Trim()
+            };
+            NamedSeries series2;
+            series2 = null;
+            foreach (NamedSeries current in this.store.Items)
+            {
+                bool sameName;
+                // This is an exact, case-sensitive string comparison, and the first match wins.
+                sameName = current.Name == series.Name;
+                if (sameName)
+                {
+                    series2 = current;
+                    break;
+                }
+            }
+            if (series2 != null)
+            {
+                // The existing preset goes as the payload and the new one as the second payload,
+                // so the answer handler can overwrite or retry.
+                this.dialogs.ShowDialog(this, Module1.wp<string>(2285487338u) + Environment.NewLine + Environment.NewLine + Module1.xa<string>(1745308373u), Module1.wp<string>(4024768885u), (MessageIcon)Module1.wr<int>(916024996u), (MessageButtons)Module1.ws<int>(3943356771u), series2, series, new ControlDialogRegistry.DialogClosedHandler(this.OnOverwriteAnswered));
+                return;
+            }
+            this.SavePreset(Module1.ws<int>(3943356771u) != 0, series);
+        }
+
+        private void OnOverwriteAnswered(IDialogResultSource b)
+        {
+            NamedSeries series;
+            series = (NamedSeries)b.SecondPayload;
+            if (b.DialogResult != System.Windows.Forms.DialogResult.Yes)
+            {
+                // Declining to overwrite reopens the name prompt pre-filled with the rejected
+                // name, so the user can change it.
+                this.BeginNewPreset(series.Name);
+                return;
+            }
+            NamedSeries series2;
+            series2 = (NamedSeries)b.Payload;
+            series2.Name = series.Name;
+            // Overwriting updates the existing object in place, so it is not added to the store
+            // again.
+            this.SavePreset(Module1.xa<int>(3702629010u) != 0, series2);
+        }
+
+        private void SavePreset(bool b, NamedSeries i)
+        {
+            try
+            {
+                this.Log.Debug(Module1.wp<string>(3661922573u), i.Name);
+                // Values are rebuilt from scratch, so keys that no longer qualify drop out of an
+                // overwritten preset.
+                i.Values = new Dictionary<string, double>();
+                foreach (KeyValuePair<string, double> current in this.shares)
+                {
+                    bool flag;
+                    // Only keys whose share differs from this value are stored. The amount is read
+                    // from amounts, which throws if the key is missing there; that exception is
+                    // caught below.
+                    flag = current.Value != Module1.ws<double>(363988649u);
+                    if (flag)
+                    {
+                        i.Values.Add(current.Key, this.amounts[current.Key]);
+                    }
+                }
+                i.Samples = ObjectCloner.DeepClone<double[]>(this.levels);
+                // b is true only for a new preset; an overwrite reuses an object already in the
+                // store.
+                if (b)
+                {
+                    this.store.Items.Add(i);
+                }
+                this.RebuildPresetButtons();
+            }
+            catch (Exception ex)
+            {
+                this.Log.Error(ex, Module1.wp<string>(3827584164u));
+                this.dialogs.ShowDialog(this, Module1.wr<string>(3957756691u) + Environment.NewLine + Environment.NewLine + Module1.xa<string>(3022260051u), Module1.ws<string>(1381589211u), (MessageIcon)Module1.ws<int>(458507554u), (MessageButtons)Module1.wp<int>(1931967580u), null);
+            }
+        }
+
+        private void GoToNextPage(object b, EventArgs i)
+        {
+            // No upper clamp here; the next button is only enabled while more presets remain past
+            // this page.
+            this.pageIndex += ControlKey;
+            this.RebuildPresetButtons();
+            this.host.SetItemState((ThemedButton)b, Module1.xa<int>(3702629010u) != 0);
+        }
+
+        private void OnEditorChanged(object b, EventArgs i)
+        {
+            FilteredTextBox textBox;
+            textBox = (FilteredTextBox)b;
+            this.host.BeginFocusHighlight(textBox);
+        }
+
+        public override void Activate()
+        {
+            // The counters are raised above other controls while the panel is active and lowered
+            // again in Deactivate.
+            this.totalCounter.BringToFront();
+            this.memoCounter.BringToFront();
+            this.depositCounter.BringToFront();
+            this.discountCounter.BringToFront();
+            this.extraCounter.BringToFront();
+            this.roundCounter.BringToFront();
+            this.feeCounter.BringToFront();
+            this.lockCounter.BringToFront();
+            this.tipCounter.BringToFront();
+            this.serviceCounter.BringToFront();
+            this.taxCounter.BringToFront();
+            this.amountCounter.BringToFront();
+        }
+
+        public override void Deactivate()
+        {
+            this.totalCounter.SendToBack();
+            this.memoCounter.SendToBack();
+            this.depositCounter.SendToBack();
+            this.discountCounter.SendToBack();
+            this.extraCounter.SendToBack();
+            this.roundCounter.SendToBack();
+            this.feeCounter.SendToBack();
+            this.lockCounter.SendToBack();
+            this.tipCounter.SendToBack();
+            this.serviceCounter.SendToBack();
+            this.taxCounter.SendToBack();
+            this.amountCounter.SendToBack();
+        }
+
+        public override void HandleKeyDown(KeyEventArgs b)
+        {
+        }
+
+        protected override void Dispose(bool b)
+        {
+            bool num;
+            num = b;
+            // Managed components are disposed only when called from Dispose, not from a finalizer.
+            if (num)
+            {
+                bool flag;
+                flag = this.components != null;
+                if (flag)
+                {
+                    this.components.Dispose();
+                }
+            }
+            base.Dispose(b);
+        }
+    }

@@ -1,0 +1,439 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Timers;
+
+// ReSharper disable once CheckNamespace
+internal class SimulationHub
+{
+    /// <summary>
+    /// These timers raise Elapsed on thread-pool threads, so FastTick and SlowTick handlers run off
+    /// the UI thread and must marshal any control access.
+    /// </summary>
+    private readonly Timer _fastTimer;
+    private readonly Timer _slowTimer;
+
+    /// <summary>
+    /// Timers are created stopped, and nothing ticks until StartTimers.
+    /// </summary>
+    public SimulationHub()
+    {
+        _fastTimer = new Timer { Interval = 100d };
+        _fastTimer.Elapsed += OnFastTimerElapsed;
+        _slowTimer = new Timer { Interval = 1000d };
+        _slowTimer.Elapsed += OnSlowTimerElapsed;
+        // Culture-independent formatting with '.' decimals and no grouping, so 1234.5 formatted
+        // with N1 gives "1234.5" in any locale.
+        NumberFormat = new NumberFormatInfo { NumberDecimalSeparator = ".", NumberGroupSeparator = string.Empty };
+    }
+
+    public void StartTimers()
+    {
+        _fastTimer.Start();
+        _slowTimer.Start();
+    }
+
+    public void StopTimers()
+    {
+        _fastTimer.Stop();
+        _slowTimer.Stop();
+    }
+
+    private void OnFastTimerElapsed(object sender, ElapsedEventArgs e)
+    {
+        // Elapsed can fire again while a slow handler is still running, so handlers may overlap.
+        FastTick?.Invoke();
+    }
+
+    public event Action FastTick;
+
+    private void OnSlowTimerElapsed(object sender, ElapsedEventArgs e)
+    {
+        SlowTick?.Invoke();
+    }
+
+    public event Action SlowTick;
+
+    public bool IsEnabled { get; set; }
+
+    public List<string> Items { get; set; }
+
+    /// <summary>
+    /// Creates the list on first use and skips strings already present, compared case-sensitively,
+    /// so entries keep first-insertion order.
+    /// </summary>
+    public void AddItem(string item)
+    {
+        if (Items == null)
+        {
+            Items = new List<string>();
+        }
+        if (Items.Contains(item))
+        {
+            return;
+        }
+        Items.Add(item);
+    }
+
+    public string Name { get; set; }
+
+    public EntryBase Settings { get; set; }
+
+    public NumberFormatInfo NumberFormat { get; set; }
+
+    public bool IsLocked { get; set; }
+
+    public DocumentData Import { get; set; }
+
+    public ImageTheme ListModel { get; set; }
+
+    public ChartDocument Selection { get; set; }
+
+    public MainForm ActiveFilter { get; set; }
+
+    public LicenseManager2.LicenseInfo DisplayMode { get; set; }
+
+    public JobItem Preferences { get; set; }
+
+    public ParseResult Tracker { get; set; }
+
+    public Facility Airport { get; set; }
+
+    public GeoHelper.LocationInfo Runway { get; set; }
+
+    public Helipad Aircraft { get; set; }
+
+    public bool IsLoadingData { get; set; }
+
+    public bool IsBusy { get; set; }
+
+    public event BusyChangedHandler BusyChanged;
+
+    /// <summary>
+    /// Every Raise method calls handlers synchronously on the caller's thread and does nothing
+    /// without subscribers; an exception in one handler skips the rest and reaches the caller.
+    /// </summary>
+    public void SetBusy(bool busy, bool forceEnableSimulator = false)
+    {
+        // The property is set before raising, so handlers read the new state.
+        IsBusy = busy;
+        BusyChanged?.Invoke(busy, forceEnableSimulator);
+    }
+
+    public event LockChangedHandler LockChanged;
+
+    /// <summary>
+    /// Notifies only; IsLocked is not changed here.
+    /// </summary>
+    public void SetLocked(bool locked, int sessionMinutes = 0)
+    {
+        LockChanged?.Invoke(locked, sessionMinutes);
+    }
+
+    public event Action Refreshed;
+
+    public void RaiseRefreshed()
+    {
+        Refreshed?.Invoke();
+    }
+
+    public event Action Reset;
+
+    public void RaiseReset()
+    {
+        Reset?.Invoke();
+    }
+
+    public event Action Started;
+
+    public void RaiseStarted()
+    {
+        Started?.Invoke();
+    }
+
+    public event Action Stopped;
+
+    public void RaiseStopped()
+    {
+        Stopped?.Invoke();
+    }
+
+    public event TitleChangedHandler TitleChanged;
+
+    public event Action Closed;
+
+    public void RaiseClosed()
+    {
+        Closed?.Invoke();
+    }
+
+    public event Action Opened;
+
+    public event AirportRunwayHandler AirportChanged;
+
+    public void RaiseAirportChanged(Facility airport, GeoHelper.LocationInfo runwayDefinition)
+    {
+        AirportChanged?.Invoke(airport, runwayDefinition);
+    }
+
+    public event AirportRunwayHandler RunwayChanged;
+
+    public void RaiseRunwayChanged(Facility airport, GeoHelper.LocationInfo runwayDefinition)
+    {
+        RunwayChanged?.Invoke(airport, runwayDefinition);
+    }
+
+    public event AirportRunwayHandler ModelLoaded;
+
+    public event ModuleAddedHandler ModuleAdded;
+
+    public event DatabaseObjectHandler DatabaseObjectSelected;
+
+    /// <summary>
+    /// zoomFactor defaults to int.MinValue when not given, which handlers can tell apart from any
+    /// real zoom.
+    /// </summary>
+    public void RaiseDatabaseObjectSelected(MapItem databaseObject, int zoomFactor = int.MinValue)
+    {
+        DatabaseObjectSelected?.Invoke(databaseObject, zoomFactor);
+    }
+
+    public event PositionHandler PositionChanged;
+
+    /// <summary>
+    /// Uses the same int.MinValue default for zoomFactor as RaiseDatabaseObjectSelected.
+    /// </summary>
+    public void RaisePositionChanged(GeoMath2.GeoPoint position, int zoomFactor = int.MinValue)
+    {
+        PositionChanged?.Invoke(position, zoomFactor);
+    }
+
+    public event Action Saved;
+
+    public void RaiseSaved()
+    {
+        Saved?.Invoke();
+    }
+
+    public event Action Loading;
+
+    public event Action Exported;
+
+    public event Action Imported;
+
+    public event Action Cleared;
+
+    public void RaiseCleared()
+    {
+        Cleared?.Invoke();
+    }
+
+    public event Action Updated;
+
+    public void RaiseUpdated()
+    {
+        Updated?.Invoke();
+    }
+
+    public event Action Validated;
+
+    public void RaiseValidated()
+    {
+        Validated?.Invoke();
+    }
+
+    public List<string> Keys { get; set; }
+
+    public event Action Connected;
+
+    public event Action Disconnected;
+
+    public void RaiseDisconnected()
+    {
+        Disconnected?.Invoke();
+    }
+
+    public event Action Compiled;
+
+    public void RaiseCompiled()
+    {
+        Compiled?.Invoke();
+    }
+
+    public event Action Flushed;
+
+    public void RaiseFlushed()
+    {
+        Flushed?.Invoke();
+    }
+
+    public event Action Paused;
+
+    public void RaisePaused()
+    {
+        Paused?.Invoke();
+    }
+
+    public event Action Resumed;
+
+    public void RaiseResumed()
+    {
+        Resumed?.Invoke();
+    }
+
+    public event Action Stalled;
+
+    public void RaiseStalled()
+    {
+        Stalled?.Invoke();
+    }
+
+    public event Action Aborted;
+
+    public void RaiseAborted()
+    {
+        Aborted?.Invoke();
+    }
+
+    public event Action Finished;
+
+    public void RaiseFinished()
+    {
+        Finished?.Invoke();
+    }
+
+    public event Action Queued;
+
+    public void RaiseQueued()
+    {
+        Queued?.Invoke();
+    }
+
+    public event Action Dequeued;
+
+    public void RaiseDequeued()
+    {
+        Dequeued?.Invoke();
+    }
+
+    public event Action Rendered;
+
+    public void RaiseRendered()
+    {
+        Rendered?.Invoke();
+    }
+
+    public event Action Completed;
+
+    public void RaiseCompleted()
+    {
+        Completed?.Invoke();
+    }
+
+    public event Action Failed;
+
+    public void RaiseFailed()
+    {
+        Failed?.Invoke();
+    }
+
+    public event Action Warned;
+
+    public void RaiseWarned()
+    {
+        Warned?.Invoke();
+    }
+
+    public event Action Notified;
+
+    public void RaiseNotified()
+    {
+        Notified?.Invoke();
+    }
+
+    public event Action Cancelled;
+
+    public void RaiseCancelled()
+    {
+        Cancelled?.Invoke();
+    }
+
+    public event Action Selected;
+
+    public void RaiseSelected()
+    {
+        Selected?.Invoke();
+    }
+
+    public event Action Deselected;
+
+    public void RaiseDeselected()
+    {
+        Deselected?.Invoke();
+    }
+
+    public event Action Moved;
+
+    public void RaiseMoved()
+    {
+        Moved?.Invoke();
+    }
+
+    public event Action Rotated;
+
+    public void RaiseRotated()
+    {
+        Rotated?.Invoke();
+    }
+
+    public event Action Zoomed;
+
+    public void RaiseZoomed()
+    {
+        Zoomed?.Invoke();
+    }
+
+    public event Action Scrolled;
+
+    public void RaiseScrolled()
+    {
+        Scrolled?.Invoke();
+    }
+
+    public event Action Resized;
+
+    public void RaiseResized()
+    {
+        Resized?.Invoke();
+    }
+
+    public event Action Focused;
+
+    public void RaiseFocused()
+    {
+        Focused?.Invoke();
+    }
+
+    public event Action Blurred;
+
+    public void RaiseBlurred()
+    {
+        Blurred?.Invoke();
+    }
+
+    public static readonly string Title = "RenriRix";
+
+    public delegate void LockChangedHandler(bool locked, int sessionMinutes);
+
+    public delegate void ModuleAddedHandler(ColorEntry module);
+
+    public delegate void BusyChangedHandler(bool busy, bool forceEnableSimulator);
+
+    public delegate void AirportRunwayHandler(Facility airport, GeoHelper.LocationInfo runwayDefinition);
+
+    public delegate void TitleChangedHandler(string title);
+
+    public delegate void PositionHandler(GeoMath2.GeoPoint position, int zoomFactor);
+
+    public delegate void DatabaseObjectHandler(MapItem databaseObject, int zoomFactor);
+}

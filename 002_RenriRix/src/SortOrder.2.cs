@@ -1,0 +1,7 @@
+/// <summary>
+/// Shares its name with System.Windows.Forms.SortOrder; files importing that namespace must qualify
+/// it.
+/// </summary>
+internal enum SortOrder {
+    Ascending, Descending
+}

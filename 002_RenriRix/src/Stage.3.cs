@@ -1,0 +1,9 @@
+/// <summary>
+/// Initial is zero and the default value.
+/// </summary>
+enum Stage
+{
+	Initial,
+	Running,
+	Complete
+}

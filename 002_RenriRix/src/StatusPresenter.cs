@@ -1,0 +1,303 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using NLog;
+
+// ReSharper disable once CheckNamespace
+
+internal class StatusPresenter
+{
+	private readonly Logger _logger;
+
+	private readonly AppContext _context;
+	private readonly WindowManager _windowManager;
+
+	private ConnectionMonitor _monitor;
+	private readonly Form _owner;
+	private readonly DisplayLabel _status;
+	private readonly DisplayLabel _info;
+
+	private string _lastValue;
+
+	/// <summary>
+	/// Binds the presenter to the shared context and window manager and subscribes to monitor
+	/// events, so the status label is filled before the form first paints.
+	/// </summary>
+	public StatusPresenter(Form owner, DisplayLabel status, DisplayLabel info)
+	{
+		_logger = LogManager.GetLogger(Module1.rx<string>(3114745657u));
+		_context = AppContext.AcA;
+		_windowManager = WindowManager.AcA;
+		_owner = owner;
+		_status = status;
+		_info = info;
+
+		// Both handlers stay attached for the presenter's lifetime; nothing here detaches them.
+		_context.x3B.km += ShowCurrentValue;
+		_context.x3B.hhB += Refresh;
+
+		InitMonitor();
+		RefreshStatus(Module1.sa<int>(3613609955u) != 0);
+	}
+
+	private void Refresh()
+	{
+		// A fresh monitor is fetched and subscribed again on every refresh, so the status always
+		// reflects the current instance.
+		InitMonitor();
+		RefreshStatus(false);
+	}
+
+	/// <summary>
+	/// Precedence: a disconnected monitor shows "No Connection" whatever the flag; the flag only
+	/// chooses between the orange text and the online/failed check.
+	/// </summary>
+	private void RefreshStatus(bool flightPlanAcuired)
+	{
+		if (_monitor != null && _monitor.bob)
+		{
+			if (flightPlanAcuired)
+			{
+				_status.Text = @"Connected on " + _context.x3B.ejt.ab + Module1.ru<string>(64946782u);
+				_status.FZA = Color.Orange;
+			}
+			else
+			{
+				if (_monitor != null && _monitor.E6)
+				{
+					_status.Text = @"Online with " + _context.x3B.ejt.ab;
+					_status.FZA = Color.LightGreen;
+				}
+				else
+				{
+					_status.Text = @"Connection failed";
+					_status.FZA = Color.Red;
+				}
+			}
+		}
+		else
+		{
+			_status.Text = @"No Connection";
+			_status.FZA = Color.LightBlue;
+		}
+	}
+
+	public void OnToggleClicked(object sender, EventArgs e)
+	{
+		// Does nothing until the context reports that toggling is allowed.
+		if (!_context.bS.iDB.CMC)
+		{
+			return;
+		}
+
+		// With exactly one target the toggle flips the monitor directly; otherwise a scan dialog
+		// lets the user pick, and its result arrives in AcquireFlightPlan.
+		if (_context.bS.JLB.Count == 1)
+		{
+			_monitor.bob = !_monitor.bob;
+			// Turning off also calls MgA so the monitor is told to stop, not just flagged.
+			if (!_monitor.bob)
+			{
+				_monitor.MgA();
+			}
+		}
+		else
+		{
+			var scanJob = new ScanJob();
+
+			_windowManager.gUA(_owner, scanJob, AcquireFlightPlan);
+			scanJob.Mw();
+		}
+	}
+
+	/// <summary>
+	/// Three outcomes: the current target re-enables the monitor, a null choice disables it, any
+	/// other target opens a result viewer instead of switching.
+	/// </summary>
+	private void AcquireFlightPlan(BaseForm args)
+	{
+		if ((int)args.esf == Module1.sa<int>(2733085166u))
+		{
+			return;
+		}
+
+		var scanJob = (ScanJob)args;
+
+		if (scanJob.LqA == _context.x3B.ejt)
+		{
+			// Already on, so the same target is a no-op and nothing is logged.
+			if (_monitor.bob)
+			{
+				return;
+			}
+
+			_logger.Debug(Module1.rx<string>(2010269365u));
+			_monitor.bob = true;
+		}
+		else
+		{
+			if (scanJob.LqA == null)
+			{
+				// Already off, so clearing again does not call MgA a second time.
+				if (!_monitor.bob)
+				{
+					return;
+				}
+
+				_logger.Debug(Module1.ru<string>(471903491u));
+				_monitor.bob = false;
+				_monitor.MgA();
+			}
+			else
+			{
+				var viewer = new ResultViewer();
+				viewer.psA(_owner, scanJob.LqA);
+			}
+		}
+	}
+
+	private void OnMonitorStateChanged()
+	{
+		RefreshStatus(false);
+	}
+
+	private void OnConnected()
+	{
+		_lastValue = null;
+		_info.Text = Module1.sa<string>(3795628539u);
+		RefreshStatus(false);
+	}
+
+	/// <summary>
+	/// Monitor events may arrive off the UI thread; this and the handlers below re-post themselves
+	/// to the form before touching labels.
+	/// </summary>
+	private void OnDisconnected()
+	{
+		if (_owner.InvokeRequired)
+		{
+			_owner.BeginInvoke(new Action(OnDisconnected));
+			return;
+		}
+
+		_lastValue = null;
+		_info.Text = Module1.sa<string>(3795628539u);
+		// Passes true, so a still-flagged monitor shows the orange "Connected on" text rather than
+		// online or failed.
+		RefreshStatus(true);
+
+		// Pumps pending messages so the label change shows at once.
+		Application.DoEvents();
+	}
+
+	private void FlightPlanDeleted()
+	{
+		if (_owner.InvokeRequired)
+		{
+			_owner.BeginInvoke(new Action(FlightPlanDeleted));
+			return;
+		}
+
+		RefreshStatus(false);
+	}
+
+	private void OnManagingChanged(bool managingDispatcherStatus)
+	{
+		if (_owner.InvokeRequired)
+		{
+			_owner.BeginInvoke(new ConnectionMonitor.WoA(OnManagingChanged), managingDispatcherStatus);
+			return;
+		}
+
+		_lastValue = null;
+		_info.Text = Module1.rx<string>(2973039739u);
+		RefreshStatus(false);
+	}
+
+	/// <summary>
+	/// Skips empty readings and readings equal to the last shown one, so the info label is only
+	/// rewritten on change; clearing _lastValue elsewhere forces the next reading to show.
+	/// </summary>
+	private void ShowCurrentValue()
+	{
+		if (_owner.InvokeRequired)
+		{
+			_owner.BeginInvoke(new Action(ShowCurrentValue));
+			return;
+		}
+
+		try
+		{
+			var roundedNextWaypoint = _monitor.cMD("ROUNDED_NEXT_WP");
+
+			if (string.IsNullOrEmpty(roundedNextWaypoint) || _lastValue == roundedNextWaypoint)
+			{
+				return;
+			}
+
+			_lastValue = roundedNextWaypoint;
+
+			_info.Text = bUB.c0C(
+				roundedNextWaypoint,
+				Module1.ru<int>(553892523u),
+				true);
+		}
+		catch (Exception ex)
+		{
+			_logger.Error(ex, @"Failed to communicate with flight plan wrapper.");
+		}
+	}
+
+	private void InitMonitor()
+	{
+		_monitor = ConnectionMonitor.Gzb();
+		_monitor.rQ += OnMonitorStateChanged;
+		_monitor.eml += OnConnected;
+		_monitor.Uk += OnDisconnected;
+		_monitor.ttA += FlightPlanDeleted;
+		_monitor.jBb += OnManagingChanged;
+		_monitor.Opb += OnPollTimerStopped;
+	}
+
+	private void OnPollTimerStopped()
+	{
+		if (_owner.InvokeRequired)
+		{
+			_owner.BeginInvoke(new Action(OnPollTimerStopped));
+			return;
+		}
+		_lastValue = null;
+		_info.Text = Module1.rt<string>(2346612625u);
+		RefreshStatus(false);
+	}
+
+	/// <summary>
+	/// Hover effect for picture-box buttons; the sender must be a PictureBox or the cast throws.
+	/// </summary>
+	public void OnGrayEnter(object sender, EventArgs e)
+	{
+		PictureBox pb = (PictureBox)sender;
+		pb.BackColor = Color.Gray;
+	}
+
+	public void OnGrayLeave(object sender, EventArgs e)
+	{
+		PictureBox pb = (PictureBox)sender;
+		pb.BackColor = Color.Transparent;
+	}
+
+	public void MinimizeWindow(object sender, EventArgs e)
+	{
+		_owner.WindowState = FormWindowState.Minimized;
+	}
+
+	/// <summary>
+	/// Any state other than Normal, including Minimized, goes back to Normal.
+	/// </summary>
+	public void ToggleMaximize(object sender, EventArgs e)
+	{
+		_owner.WindowState = _owner.WindowState == FormWindowState.Normal
+			? FormWindowState.Maximized
+			: FormWindowState.Normal;
+	}
+}

@@ -1,0 +1,97 @@
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+    /// <summary>
+    /// Compass card that turns against the rotation value. It has fixed triangles and an optional
+    /// centred overlay.
+    /// </summary>
+    class TickScaleGauge : PolarPlotControl
+    {
+        private double rotation;
+        private Bitmap overlay;
+
+        public TickScaleGauge()
+        {
+            this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
+        }
+
+        protected override void OnPaint(PaintEventArgs pePainte)
+        {
+            base.OnPaint(pePainte);
+            if (this.Width < 5 || this.Height < 10)
+            {
+                return;
+            }
+            // The rotation is negated so the card turns opposite to the value.
+            var num = GeoMath2.NormalizeDegrees(-this.rotation);
+            this.DrawCircleMarker(pePainte.Graphics, this.Width, this.Height, false);
+            Color lineColor = this.GetLineColor();
+            Color color = this.GetTextColor();
+            Pen pen = FontFactory.ARB(lineColor, 2f, DashStyle.Solid);
+            pePainte.Graphics.DrawEllipse(pen, 5, 5, this.Width - 10, this.Height - 10);
+            // Ticks and labels are all offset from num, so they rotate as a group with the card.
+            this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, num, num + 143.0, 30.0, 98.0, 2f, color, 100.0);
+            this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, num, num + 53.0, 20.0, 196.0, 3f, color, 20.0);
+            this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, num, num + 33.0, 30.0, 52.0, 2f, color, 40.0);
+            // All the labels share this font size.
+            int size = 11;
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "33", num, color, size, 20f, FontStyle.Regular);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "3", num + 68.0, color, size, 20f, FontStyle.Regular);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "E", num + 125.0, color, size, 20f, FontStyle.Regular);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "30", num + 50.0, color, size, 20f, FontStyle.Bold);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "S", num + 113.0, color, size, 20f, FontStyle.Regular);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "34", num + 38.0, color, size, 20f, FontStyle.Regular);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "Y", num + 45.0, color, size, 20f, FontStyle.Bold);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "N", num + 99.0, color, size, 20f, FontStyle.Regular);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "26", num + 69.0, color, size, 20f, FontStyle.Regular);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "25", num + 80.0, color, size, 20f, FontStyle.Bold);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "W", num + 117.0, color, size, 20f, FontStyle.Regular);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "18", num + 123.0, color, size, 20f, FontStyle.Italic);
+            // No triangle uses num, so they stay fixed while the card turns. Their sizes scale
+            // with Width.
+            this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, System.Drawing.Color.DarkOrange, 2.0, 40.0, true, (float)this.Width * 0.06f, (float)this.Width * 0.265f, false);
+            this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, System.Drawing.Color.DarkOrange, 168.0, 23.0, true, (float)this.Width * 0.185f, (float)this.Width * 0.265f, true);
+            this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, System.Drawing.Color.DarkOrange, 73.0, 40.0, true, (float)this.Width * 0.185f, (float)this.Width * 0.265f, false);
+            this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, System.Drawing.Color.DarkOrange, 168.0, 23.0, false, (float)this.Width * 0.265f, (float)this.Width * 0.185f, false);
+            this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, System.Drawing.Color.DarkOrange, 58.0, 45.0, true, (float)this.Width * 0.265f, (float)this.Width * 0.185f, false);
+            this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, System.Drawing.Color.DarkOrange, 110.0, 20.0, true, (float)this.Width * 0.185f, (float)this.Width * 0.185f, false);
+            this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, System.Drawing.Color.DarkOrange, 37.0, 10.0, true, (float)this.Width * 0.35f, (float)this.Width * 0.29f, false);
+            this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, System.Drawing.Color.DarkOrange, 168.0, 26.0, true, (float)this.Width * 0.185f, (float)this.Width * 0.265f, true);
+            // Without an overlay, painting stops here and the last tick set is skipped.
+            if (this.overlay == null)
+            {
+                return;
+            }
+            // The overlay is centred. On a 200 px control, an 8 px wide overlay is drawn at x =
+            // 96.
+            pePainte.Graphics.DrawImage(this.overlay, (float)this.Width / 2f - (float)this.overlay.Width / 2f, (float)this.Height / 2f - (float)this.overlay.Height / 2f);
+            // These ticks use the background colour and are painted over the overlay.
+            this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, 40.0, 40.0, 100.0, 18.0, 2f, this.GetBackgroundColor(), 50.0);
+        }
+        /// <summary>
+        /// The value is stored as given; it is negated and normalised only when painting.
+        /// </summary>
+        public void SetRotation(double value)
+        {
+            this.rotation = value;
+            this.Refresh();
+        }
+        /// <summary>
+        /// The overlay is scaled to 6.5% of the control width for "km/h", and 4% otherwise, keeping
+        /// its aspect ratio. At Width 200 with "km/h", a 100×50 image becomes 13×6 after
+        /// truncation. The size is fixed at call time, so a later resize does not rescale it. A
+        /// null image throws. A width that truncates to 0 (under 25 px at 4%) makes the Bitmap
+        /// constructor throw.
+        /// </summary>
+        public void SetOverlayImage(Image image, string unitname)
+        {
+            var num = unitname == "km/h" ? 0.065 : 0.04;
+            var num2 = (double)this.Width * num;
+            var num3 = (double)image.Height * (num2 / (double)image.Width);
+            this.overlay = new Bitmap(image, (int)num2, (int)num3);
+            // The tint uses the background colour as it is at the time of this call.
+            this.overlay = ImageTools.TintImage(this.overlay, this.GetBackgroundColor());
+            this.Refresh();
+        }
+    }

@@ -1,0 +1,8 @@
+/// <summary>
+/// Off is zero and the default value.
+/// </summary>
+enum Toggle
+{
+	Off,
+	On
+}

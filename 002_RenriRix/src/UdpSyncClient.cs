@@ -1,0 +1,1264 @@
+using NLog;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+internal partial class UdpSyncClient : IDisposable
+{
+    private static readonly int IdleCheckIntervalMs = 2000;
+    public static readonly int ServerPort = 31416;
+    private static readonly string MulticastAddress = "235.0.0.77";
+    private static readonly int DiscoveryPort = 31415;
+    private static readonly int DiscoveryTimeoutMs = 8000;
+    /// <summary>
+    /// Modules reporting this version or higher are not connected. Discovery raises VersionMismatch
+    /// instead.
+    /// </summary>
+    private static readonly int MinUnsupportedVersion = 34;
+    public static readonly int ProtocolVersion = 0;
+
+    private readonly AppContext appContext;
+
+    private readonly Logger logger;
+
+    private static UdpSyncClient instance;
+    private UdpClient sendClient;
+    private UdpClient receiveClient;
+    private Thread discoveryThread;
+    private Thread receiveThread;
+    private bool usingFallback;
+    private bool stopped;
+    private int replyLevel;
+
+    private readonly Dictionary<string, Dictionary<string, object>> groupData;
+    private readonly Dictionary<string, Dictionary<int, PendingRequest>> pendingRequests;
+    private readonly Dictionary<string, ChannelInfo> channels;
+    public Dictionary<string, TargetInfo> Targets;
+
+    private bool isActive;
+    private readonly Dictionary<string, byte[]> buffers;
+    private readonly List<int> acknowledged;
+    private bool idleNotified;
+    private DateTime lastSend;
+
+    ///<returns>インスタンスは1つだけ。</returns>
+    public static UdpSyncClient Instance
+    {
+        get
+        {
+            return instance ?? (instance = new UdpSyncClient());
+        }
+    }
+
+    public int ReplyLevel
+    {
+        get
+        {
+            return replyLevel;
+        }
+        private set
+        {
+            replyLevel = value;
+        }
+    }
+
+    public event Action Connected;
+
+    public event Action BecameIdle;
+
+    public event Action StatusChanged;
+    public event VersionMismatchHandler VersionMismatch;
+    public event GroupDataHandler GroupDataReceived;
+
+    public List<ChannelInfo> GetChannels()
+    {
+        return channels.Values.ToList();
+    }
+
+    public ChannelInfo FindChannel(string b)
+    {
+        if (channels.ContainsKey(b))
+        {
+            return channels[b];
+        }
+        return null;
+    }
+
+    public List<TargetInfo> GetTargets()
+    {
+        return Targets.Values.ToList();
+    }
+
+    public TargetInfo FindTarget(string b)
+    {
+        if (Targets.ContainsKey(b))
+        {
+            return Targets[b];
+        }
+        return null;
+    }
+
+    public bool IsActive
+    {
+        get
+        {
+            return isActive;
+        }
+        private set
+        {
+            isActive = value;
+        }
+    }
+
+    private UdpSyncClient()
+    {
+        appContext = AppContext.Instance;
+        logger = LogManager.GetLogger("Den.Dev.Orz.UdpClient");
+        pendingRequests = new Dictionary<string, Dictionary<int, PendingRequest>>();
+        groupData = new Dictionary<string, Dictionary<string, object>>();
+        buffers = new Dictionary<string, byte[]>();
+        acknowledged = new List<int>();
+        // The built-in channels use their own name as Address. Subscribe needs a non-empty Address
+        // before it will send anything.
+        channels = new Dictionary<string, ChannelInfo>
+        {
+            {
+                "AircraftLoaded",
+                new ChannelInfo("AircraftLoaded", "", "", "", "", true, "")
+            },
+            {
+                "Crashed",
+                new ChannelInfo("Crashed", "", "Boolean", "", "", true, "")
+            }
+        };
+        Targets = new Dictionary<string, TargetInfo>();
+
+        using (StringReader ajd = new StringReader(LocalizedResources.Text178))
+        {
+            string text;
+
+            while ((text = ajd.ReadLine()) != null)
+            {
+                var tmp = text.Split('\t');
+                // Each line must have at least three tab-separated fields. A repeated key makes
+                // Dictionary.Add throw, and that exception leaves the constructor and therefore
+                // Instance.
+                Targets.Add(tmp[0], new TargetInfo(tmp[1], tmp[2]));
+            }
+        }
+    }
+
+    private void LoadChannels()
+    {
+        // The threshold 34 matches MinUnsupportedVersion. Clear also removes the two built-in
+        // channels. Each line needs seven tab-separated fields, and field 1 becomes both Address
+        // and Label. When a key repeats, the first line with that key wins.
+        string t7 = ReplyLevel >= 34 ? LocalizedResources.Text182 : LocalizedResources.Text179;
+        channels.Clear();
+
+        using (StringReader ajd = new StringReader(t7))
+        {
+            string text;
+
+            while ((text = ajd.ReadLine()) != null)
+            {
+                string[] tmp = text.Split('\t');
+
+                if (!channels.ContainsKey(tmp[0]))
+                {
+                    channels.Add(tmp[0], new ChannelInfo(tmp[1], tmp[1], tmp[2], tmp[3], tmp[4], tmp[5] == "1", tmp[6]));
+                }
+            }
+        }
+    }
+
+    public void Restart()
+    {
+        try
+        {
+            logger.Debug("「UdpClient.OTA」");
+
+            // ResetState has to run while sendClient is still open. ClearPending sends its packets
+            // through that socket, and SendClientEvent returns without sending once sendClient is
+            // null.
+            if (!stopped)
+            {
+                //既に有効化されている場合はシャットダウン
+                ResetState();
+            }
+
+            if (receiveClient != null)
+            {
+                receiveClient.Close();
+                receiveClient = null;
+            }
+
+            if (sendClient != null)
+            {
+                sendClient.Close();
+                sendClient = null;
+            }
+
+            if (discoveryThread != null && discoveryThread.IsAlive)
+            {
+                logger.Info("「mLA.UdpClient.TBA」");
+                discoveryThread.Abort();
+                discoveryThread.Join();
+            }
+
+            if (receiveThread != null && receiveThread.IsAlive)
+            {
+                logger.Info("「qTA.UdpClient.TBA」");
+                receiveThread.Abort();
+                receiveThread.Join();
+            }
+
+            IsActive = false;
+
+            lock (pendingRequests)
+            {
+                pendingRequests.Clear();
+            }
+
+            groupData.Clear();
+            buffers.Clear();
+            acknowledged.Clear();
+            idleNotified = false;
+            usingFallback = false;
+            // This must be false before discovery starts again. ResetState set it to true, and the
+            // discovery loop exits as soon as it sees true.
+            stopped = false;
+
+            ExtendedOptions options = (ExtendedOptions)appContext.Simulation.mMd;
+
+            if (options.IsLocked)
+            {
+                logger.Debug("「{0}:{1}」", options.Name2, options.Level);
+                // IPAddress.Parse throws FormatException on text that is not a valid address. The
+                // outer catch logs it, and no connection is made.
+                IPEndPoint ipEndPoint = new IPEndPoint(IPAddress.Parse(options.Name2), options.Level);
+                ConnectTo(ipEndPoint);
+            }
+            else
+            {
+                logger.Debug("「ﾗ㓋㓚㓛ガガ掝攍暲」");
+                discoveryThread = new Thread(DiscoverServer);
+
+                try
+                {
+                    discoveryThread.Start();
+                }
+                catch (Exception ex)
+                {
+                    logger.Error(ex, "8㓜⑩㓝");
+                }
+            }
+        }
+        catch (Exception ex2)
+        {
+            logger.Error(ex2, "呵ｹ攄攃全涒流走呵");
+        }
+    }
+
+    public void DiscoverServer()
+    {
+        try
+        {
+            UdpClient udpClient = new UdpClient();
+            IPEndPoint ipEndPoint = new IPEndPoint(IPAddress.Any, DiscoveryPort);
+            udpClient.ExclusiveAddressUse = false;
+            udpClient.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            udpClient.Client.Bind(ipEndPoint);
+            // The one-second receive timeout lets the loop recheck the deadline and stopped about
+            // once a second. Each timeout surfaces as a SocketException, which is caught and
+            // followed by another pass.
+            udpClient.Client.ReceiveTimeout = 1000;
+            IPAddress address = IPAddress.Parse(MulticastAddress);
+            NetworkInterface[] allNetworkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
+
+            // The group is joined once on each interface that is up and supports IPv4, using that
+            // interface's first IPv4 address. An interface with no IPv4 address is skipped.
+            foreach (var networkInterface in allNetworkInterfaces)
+            {
+                if (networkInterface.Supports(NetworkInterfaceComponent.IPv4) && networkInterface.OperationalStatus == OperationalStatus.Up)
+                {
+                    var ipProperties = networkInterface.GetIPProperties();
+                    var unicastIPAddressInformationCollection = ipProperties.UnicastAddresses;
+                    IPAddress localAddress = null;
+
+                    foreach (var unicastIPAddressInformation in unicastIPAddressInformationCollection)
+                    {
+                        if (unicastIPAddressInformation.Address.AddressFamily == AddressFamily.InterNetwork)
+                        {
+                            localAddress = unicastIPAddressInformation.Address;
+                            break;
+                        }
+                    }
+
+                    if (localAddress != null)
+                    {
+                        udpClient.JoinMulticastGroup(address, localAddress);
+                    }
+                }
+            }
+
+            DateTime now = DateTime.Now;
+
+            while ((DateTime.Now - now).TotalMilliseconds < (double)DiscoveryTimeoutMs && !stopped)
+            {
+                try
+                {
+                    IPEndPoint ipEndPoint2 = null;
+                    byte[] array = udpClient.Receive(ref ipEndPoint2);
+
+                    if (array.Length == 0)
+                    {
+                        continue;
+                    }
+
+                    using (MemoryStream input = new MemoryStream(array))
+                    {
+                        using (BinaryReader binaryReader = new BinaryReader(input))
+                        {
+                            BinaryReaderExtensions.ReadNullTerminated(binaryReader, System.Text.Encoding.ASCII);
+                            binaryReader.ReadChar();
+                            binaryReader.ReadChar();
+                            binaryReader.ReadInt32();
+                            // ReplyLevel is assigned before the kind check, so a reply that is
+                            // skipped below still leaves its value here.
+                            ReplyLevel = binaryReader.ReadInt32();
+                            uint num = binaryReader.ReadUInt32();
+                            ushort num2 = binaryReader.ReadUInt16();
+
+                            // Only answers whose kind field is 1 are used. Any other answer is
+                            // logged with its sender and port and then ignored.
+                            if (num != 1)
+                            {
+                                logger.Debug("「ヘか跳化:{0}、255.0」", ipEndPoint2.Address, num2);
+                                continue;
+                            }
+
+                            logger.Debug("「FATの谄」");
+                            logger.Debug("「****************************************」");
+                            logger.Debug("「WasM攂:{0}」", ReplyLevel);
+                            logger.Debug("「WasM攃:{0}、255.0」", ipEndPoint2.Address, num2);
+
+                            // A module reporting 34 or higher raises VersionMismatch(true). The
+                            // method then returns with no connection and without trying the
+                            // fallback address.
+                            if (ReplyLevel >= MinUnsupportedVersion)
+                            {
+                                VersionMismatch?.Invoke(true);
+                                return;
+                            }
+
+                            IPEndPoint ipEndPoint3 = new IPEndPoint(ipEndPoint2.Address, num2);
+                            ConnectTo(ipEndPoint3);
+                            return;
+                        }
+                    }
+                }
+                catch (ThreadAbortException ex)
+                {
+                    // The runtime rethrows ThreadAbortException at the end of every catch block,
+                    // so this continue does not resume the loop. An Abort from Restart ends the
+                    // thread through the outer handler, and the fallback connect below is never
+                    // reached in that case.
+                    logger.Debug(ex, "「ウ㕔㰙㕚㕚㰙㔚霙隖㓛チ㘙トヂゼ易充対盪仙㕔」");
+                    continue;
+                }
+                catch (SocketException ex2)
+                {
+                    logger.Debug(ex2, "「敦将」");
+                    continue;
+                }
+                catch (Exception ex3)
+                {
+                    logger.Error(ex3, "「けどけ流走け」");
+                    continue;
+                }
+            }
+        }
+        catch (ThreadAbortException ex4)
+        {
+            logger.Debug(ex4, "「ぜど❻まぷ撤󦺥けた流走け」");
+        }
+        catch (SocketException ex5)
+        {
+            logger.Debug(ex5, "「齅梎」");
+        }
+        catch (Exception ex6)
+        {
+            logger.Error(ex6, "「齅梎」");
+        }
+
+        try
+        {
+            // This is reached after the 8000 ms deadline, after Restart sets stopped, or when
+            // setup or receive fails with anything other than an abort.
+            usingFallback = true;
+            IPEndPoint ipEndPoint = new IPEndPoint(IPAddress.Parse(NetworkHelper.ProtocolName), ServerPort);
+            ConnectTo(ipEndPoint);
+        }
+        catch (ThreadAbortException ex7)
+        {
+            logger.Debug(ex7, "「ゼガ充善仙ゼコʸ」");
+        }
+        catch (Exception ex8)
+        {
+            logger.Error(ex8, "「㘙㘛㕔㕚㕚㕔トゲゲ流走け」");
+        }
+    }
+
+    private void ConnectTo(IPEndPoint b)
+    {
+        try
+        {
+            sendClient = new UdpClient
+            {
+                ExclusiveAddressUse = false,
+
+                Client =
+                {
+                    SendTimeout = 1000
+                }
+            };
+
+            // Connect gives the send socket its local endpoint. The Bind below reads that
+            // endpoint, so it must come after this call.
+            sendClient.Connect(b);
+
+            receiveClient = new UdpClient
+            {
+                ExclusiveAddressUse = false
+            };
+
+            receiveClient.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, optionValue: true);
+            // The receive socket binds to the same local endpoint as the send socket, with
+            // ReuseAddress set. Replies sent to the port that sendClient sends from then arrive
+            // here.
+            receiveClient.Client.Bind(sendClient.Client.LocalEndPoint);
+            receiveClient.Client.ReceiveTimeout = 2000;
+
+            receiveThread = new Thread(xFA);
+
+            receiveThread.Start();
+
+            // The receive thread is started before these first subscriptions so that their replies
+            // are not sent before anything is listening.
+            Subscribe("AircraftLoaded", "AircraftLoaded", 0);
+            Subscribe("CrashReset", "Crashed", -1);
+        }
+        catch (ThreadAbortException ex)
+        {
+            logger.Debug(ex, "「䔲泤け」");
+        }
+        catch (SocketException ex2)
+        {
+            logger.Debug(ex2, "「䔲泤け」");
+        }
+        catch (Exception ex3)
+        {
+            logger.Error(ex3, "「齅水流走け」");
+        }
+
+    }
+
+    public void ResetState()
+    {
+        logger.Debug("「WasMの天宙DIP迹」");
+
+        // This runs before stopped is set, while the sockets are still open, so the packets
+        // ClearPending sends can still go out.
+        ClearPending();
+
+        ReplyLevel = 0;
+        // A running discovery loop stops at its next pass once this is true.
+        stopped = true;
+        IsActive = false;
+    }
+
+    public void Subscribe(string b, string i, int j)
+    {
+        if (sendClient == null)
+        {
+            return;
+        }
+
+        try
+        {
+            // After the loop, num holds the number of pending requests across all groups, and it
+            // becomes the next request id. Ids start again at 0 once ClearPending empties the
+            // table.
+            int num = 0;
+
+            lock (pendingRequests)
+            {
+                foreach (KeyValuePair<string, Dictionary<int, PendingRequest>> item in pendingRequests)
+                {
+                    num += item.Value.Count;
+
+                    // If the same group already holds this channel with this sequence, the call
+                    // returns and nothing is sent.
+                    if (!(item.Key != b))
+                    {
+                        foreach (PendingRequest value in item.Value.Values)
+                        {
+                            if (value.ChannelId == i && value.Sequence == j)
+                            {
+                                return;
+                            }
+                        }
+                    }
+                }
+            }
+
+            ChannelInfo channel = FindChannel(i);
+
+            if (channel == null)
+            {
+                return;
+            }
+
+            if (string.IsNullOrEmpty(channel.Address))
+            {
+                return;
+            }
+
+            lock (pendingRequests)
+            {
+                if (!pendingRequests.ContainsKey(b))
+                {
+                    pendingRequests.Add(b, new Dictionary<int, PendingRequest>());
+                }
+            }
+
+
+            if (channel.Range.StartsWith("STRING"))
+            {
+                // The text after "STRING" loses its last character and must then parse as an int.
+                // For example, "STRING16" followed by one closing character gives 16 requests with
+                // ids num to num+15 and addresses "<Address>:0:string" to "<Address>:15:string".
+                string text = channel.Range.Substring(6);
+                text = text.Substring(0, text.Length - 1);
+                int num2 = int.Parse(text);
+
+                for (int k = 0; k < num2; k++)
+                {
+                    string text2 = channel.Address + ":" + k + ":string";
+                    // Each packet is sent before its request is recorded, and the lock is not held
+                    // while sending.
+                    SendClientEvent(text2, j, num + k);
+
+                    lock (pendingRequests)
+                    {
+                        // Index receives the element count and Total receives the element
+                        // position. CheckIdle depends on this order to rebuild the same
+                        // ":k:string" address.
+                        pendingRequests[b].Add(num + k, new PendingRequest(i, j, num2, k));
+                    }
+                }
+            }
+            else
+            {
+                SendClientEvent(channel.Address, j, num);
+
+                lock (pendingRequests)
+                {
+                    pendingRequests[b].Add(num, new PendingRequest(i, j));
+                }
+            }
+        }
+        catch (ThreadAbortException ex)
+        {
+            logger.Debug(ex, "「協RRA迹」");
+        }
+        catch (Exception ex2)
+        {
+            logger.Error(ex2, "「−NIIRIII,IIRI:{0}、{1}、{2}」");
+        }
+    }
+
+    public void CheckIdle()
+    {
+        // Resending runs at most once every 2000 ms after the last send. SendClientEvent also
+        // updates lastSend, so recent subscription traffic postpones this check.
+        if ((DateTime.Now - lastSend).TotalMilliseconds < (double)IdleCheckIntervalMs)
+        {
+            return;
+        }
+
+        lastSend = DateTime.Now;
+
+        bool flag = false;
+        int num = 0;
+
+        lock (pendingRequests)
+        {
+            foreach (KeyValuePair<string, Dictionary<int, PendingRequest>> item in pendingRequests)
+            {
+                foreach (KeyValuePair<int, PendingRequest> item2 in item.Value)
+                {
+                    // Ids listed in acknowledged are skipped. Every other pending request is sent
+                    // again with its original sequence and id.
+                    if (acknowledged.Contains(item2.Key))
+                    {
+                        continue;
+                    }
+
+                    ChannelInfo channel = FindChannel(item2.Value.ChannelId);
+                    string text = channel.Address;
+
+                    // Index is above 0 only for STRING sub-requests, where it holds the count.
+                    // Total holds the position, so this reproduces the address that Subscribe
+                    // sent.
+                    if (item2.Value.Index > 0)
+                    {
+                        text = text + ":" + item2.Value.Total + ":string";
+                    }
+
+                    SendClientEvent(text, item2.Value.Sequence, item2.Key);
+
+                    if (item2.Value.ChannelId != "AircraftLoaded")
+                    {
+                        flag = true;
+                    }
+                }
+
+                num += item.Value.Count;
+            }
+        }
+
+        logger.Debug("「{0}、{1}」", acknowledged.Count, num);
+
+        // BecameIdle fires once, when every unacknowledged request is an AircraftLoaded one. It
+        // fires again only after Restart clears idleNotified.
+        if (flag || idleNotified)
+        {
+            return;
+        }
+
+        idleNotified = true;
+        BecameIdle?.Invoke();
+    }
+
+    private void SendClientEvent(string b, int i, int j)
+    {
+        try
+        {
+            // The packet size is fixed at 30 bytes, because Send uses the array length rather than
+            // the number of bytes written. A MemoryStream over a fixed array cannot grow, so
+            // writing past 30 bytes throws NotSupportedException. That exception is logged and
+            // nothing is sent.
+            byte[] array = new byte[30];
+
+            using (MemoryStream output = new MemoryStream(array))
+            {
+                using (BinaryWriter binaryWriter = new BinaryWriter(output))
+                {
+                    BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "ADDCLIENTEVENT", System.Text.Encoding.ASCII);
+                    binaryWriter.Write(i);
+                    binaryWriter.Write(j);
+                    BinaryWriterExtensions.WriteNullTerminated(binaryWriter, b, System.Text.Encoding.ASCII);
+                }
+            }
+
+            if (sendClient == null || !sendClient.Client.Connected)
+            {
+                return;
+            }
+
+            sendClient.Send(array, array.Length);
+            // Every subscription send moves lastSend forward, and CheckIdle waits on that
+            // timestamp.
+            lastSend = DateTime.Now;
+        }
+        catch (SocketException ex)
+        {
+            logger.Debug(ex, "「IRRIIQ IIRI気⑩隍厊I都遜匣気」");
+        }
+        catch (ThreadAbortException ex2)
+        {
+            logger.Debug(ex2, "「ぜど❻まぷ撤󦺥⑩迹」");
+        }
+        catch (Exception ex3)
+        {
+            logger.Error(ex3, "「天宙IRRIIQ迹」");
+        }
+    }
+
+    public void ClearPending()
+    {
+        lock (pendingRequests)
+        {
+            foreach (KeyValuePair<string, Dictionary<int, PendingRequest>> item in pendingRequests)
+            {
+                foreach (KeyValuePair<int, PendingRequest> item2 in item.Value)
+                {
+                    ChannelInfo channel = FindChannel(item2.Value.ChannelId);
+                    // Every pending id is sent again with sequence 0 before the table is emptied.
+                    // STRING sub-requests are sent with the channel's base Address.
+                    SendClientEvent(channel.Address, 0, item2.Key);
+                }
+            }
+
+            pendingRequests.Clear();
+        }
+    }
+
+    public void SendChannelValue(string b, float i)
+    {
+        try
+        {
+            string text = b;
+            string text2 = string.Empty;
+
+            // A name containing "+" must also contain "!". The part before "!" is looked up, and
+            // everything from "!" onward is appended to the address. For example, "Gear!+1" sends
+            // to Address + "!+1".
+            if (b.Contains("+"))
+            {
+                int num = b.IndexOf("!");
+                text = b.Substring(0, num);
+                text2 = b.Substring(num);
+            }
+
+            ChannelInfo channel = FindChannel(text);
+
+            if (channel == null)
+            {
+                logger.Info("「@{0}」", text);
+                return;
+            }
+
+            SendFloatValue(channel.Address + text2, i);
+        }
+        catch (Exception ex)
+        {
+            logger.Error(ex, "「GV」");
+        }
+    }
+
+    public void SendFloatValue(string b, float i)
+    {
+        if (sendClient == null)
+        {
+            return;
+        }
+
+        try
+        {
+            byte[] array = new byte[54];
+
+            using (MemoryStream output = new MemoryStream(array))
+            {
+                using (BinaryWriter binaryWriter = new BinaryWriter(output))
+                {
+                    BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "TRANSMITCLIENTEVENT", System.Text.Encoding.ASCII);
+                    binaryWriter.Write(i);
+                    BinaryWriterExtensions.WriteNullTerminated(binaryWriter, b, System.Text.Encoding.ASCII);
+                    // The rest of the 54-byte buffer after the address is filled with char 0, so
+                    // the packet is always exactly 54 bytes.
+                    BinaryWriterExtensions.WriteString(binaryWriter, new string((char)0, (int)((long)54 - (long)binaryWriter.BaseStream.Position)), System.Text.Encoding.ASCII);
+                }
+            }
+
+            if (sendClient == null || !sendClient.Client.Connected)
+            {
+                return;
+            }
+
+            sendClient.Send(array, array.Length);
+        }
+        catch (SocketException ex)
+        {
+            logger.Debug(ex, "「16隍厊I都遜元送迹」");
+        }
+        catch (Exception ex2)
+        {
+            logger.Error(ex2, "「齅晣IᡛҊSՍ需叱迹」");
+        }
+    }
+
+    public void SendOneShot(string b, string i, float j)
+    {
+        try
+        {
+            // This call uses its own short-lived socket with a 10 ms send timeout, sending to the
+            // given IP at ServerPort. It does not depend on sendClient or on discovery.
+            UdpClient udpClient = new UdpClient
+            {
+                ExclusiveAddressUse = false,
+
+                Client =
+                {
+                    SendTimeout = 10
+                }
+            };
+
+            IPEndPoint ipEndPoint = new IPEndPoint(IPAddress.Parse(b), ServerPort);
+            udpClient.Connect(ipEndPoint);
+            byte[] array = new byte[15];
+
+            using (MemoryStream output = new MemoryStream(array))
+            {
+                using (BinaryWriter binaryWriter = new BinaryWriter(output))
+                {
+                    BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "XML", System.Text.Encoding.ASCII);
+                    binaryWriter.Write(j);
+                    BinaryWriterExtensions.WriteNullTerminated(binaryWriter, i, System.Text.Encoding.ASCII);
+                    // The rest of the 15-byte buffer after the name is filled with char 250.
+                    BinaryWriterExtensions.WriteString(binaryWriter, new string((char)250, (int)(binaryWriter.BaseStream.Length - binaryWriter.BaseStream.Position)), System.Text.Encoding.ASCII);
+                }
+            }
+
+            if (udpClient == null || !udpClient.Client.Connected)
+            {
+                return;
+            }
+
+            udpClient.Send(array, array.Length);
+        }
+        catch (SocketException ex)
+        {
+            logger.Debug(ex, "「らへ、鵞力で、$仙KFSΆ膊ら離ナ滘ΜΕυ≒りぱわη蚸コ座将」");
+        }
+        catch (Exception ex2)
+        {
+            logger.Error(ex2, "「IRRII盉觶最■」");
+        }
+    }
+
+    public bool TryConnectTarget(string b)
+    {
+        try
+        {
+            TargetInfo target = FindTarget(b);
+
+            if (target == null)
+            {
+                logger.Info("「ぢ哿＞{0}」", b);
+                return false;
+            }
+
+            // The target's Name is what gets sent, not its Endpoint. An unknown key returns false
+            // without sending anything.
+            return SendNameQuery(target.Name);
+        }
+        catch (Exception ex)
+        {
+            logger.Error(ex, "「GVIRRII⒣迹」");
+        }
+
+        return false;
+    }
+
+    public bool SendNameQuery(string b)
+    {
+        if (sendClient == null)
+        {
+            return false;
+        }
+
+        try
+        {
+            // New arrays are zero-filled, so bytes after the name stay 0 and the packet is always
+            // 21 bytes. The name itself is written without a terminator.
+            byte[] array = new byte[21];
+
+            using (MemoryStream output = new MemoryStream(array))
+            {
+                using (BinaryWriter binaryWriter = new BinaryWriter(output))
+                {
+                    BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "EXTERNCOMMAND", System.Text.Encoding.ASCII);
+                    BinaryWriterExtensions.WriteString(binaryWriter, b, System.Text.Encoding.ASCII);
+                }
+            }
+
+            if (sendClient == null || !sendClient.Client.Connected)
+            {
+                return false;
+            }
+
+            sendClient.Send(array, array.Length);
+            return true;
+        }
+        catch (SocketException ex)
+        {
+            logger.Debug(ex, "「逡價嚁斬巨IRRIぢ緂IRRII盉觶最■」");
+        }
+        catch (Exception ex2)
+        {
+            logger.Error(ex2, "「GV/RHLWC盉觶最■」");
+        }
+
+        return false;
+    }
+
+    public void SendTransform(int b, double i, double j, double k, double l, double m, double n)
+    {
+        if (sendClient == null)
+        {
+            return;
+        }
+
+        try
+        {
+            byte[] array = new byte[41];
+
+            using (MemoryStream output = new MemoryStream(array))
+            {
+                using (BinaryWriter binaryWriter = new BinaryWriter(output))
+                {
+                    BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "ACCELEROMETER", System.Text.Encoding.ASCII);
+                    binaryWriter.Write(b);
+                    binaryWriter.Write(i);
+                    binaryWriter.Write(j);
+                    // This multiplier is π/180 in float precision, converting degrees to radians.
+                    // For example, 90 becomes about 1.5708.
+                    binaryWriter.Write(k * 0.01745329238474369);
+                    binaryWriter.Write((float)l);
+                    binaryWriter.Write((float)m);
+                    binaryWriter.Write((float)n);
+                }
+            }
+
+            if (sendClient == null || !sendClient.Client.Connected)
+            {
+                return;
+            }
+
+            sendClient.Send(array, array.Length);
+        }
+        catch (SocketException ex)
+        {
+            logger.Debug(ex, "「GV迹IRRIぢ眄盉觶」");
+        }
+        catch (Exception ex2)
+        {
+            logger.Error(ex2, "「GV迹IRRIぢ眄盉觶」");
+        }
+    }
+
+    public void SendPosition(int b, double i, double j, double k, double l, double m)
+    {
+        if (sendClient == null)
+        {
+            return;
+        }
+
+        try
+        {
+            byte[] array = new byte[37];
+
+            using (MemoryStream output = new MemoryStream(array))
+            {
+                using (BinaryWriter binaryWriter = new BinaryWriter(output))
+                {
+                    BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "SIMOBJECT", System.Text.Encoding.ASCII);
+                    binaryWriter.Write(1);
+                    binaryWriter.Write(b);
+                    // Write(byte[]) writes the raw bytes with no length prefix and no terminator,
+                    // unlike Write(string). The tag therefore takes exactly 8 bytes.
+                    binaryWriter.Write(Encoding.ASCII.GetBytes("AIRPLANE"));
+                    binaryWriter.Write(0);
+                    binaryWriter.Write(0);
+                    binaryWriter.Write(i);
+                    binaryWriter.Write(j);
+                    binaryWriter.Write(k);
+                    binaryWriter.Write(l);
+                    binaryWriter.Write(m);
+                }
+            }
+
+            if (sendClient == null || !sendClient.Client.Connected)
+            {
+                return;
+            }
+
+            sendClient.Send(array, array.Length);
+        }
+        catch (SocketException ex)
+        {
+            logger.Debug(ex, "「天宙無椆迹IRRIぢ眄盉觶」");
+        }
+        catch (Exception ex2)
+        {
+            logger.Error(ex2, "「無椆迹IRRIぢ眄盉觶」");
+        }
+    }
+
+    public void SendVector(int b, double i, double j, double k, float l, float m, float n)
+    {
+        if (sendClient == null)
+        {
+            return;
+        }
+
+        try
+        {
+            byte[] array = new byte[26];
+
+            using (MemoryStream output = new MemoryStream(array))
+            {
+                using (BinaryWriter binaryWriter = new BinaryWriter(output))
+                {
+                    BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "GRAVITY", System.Text.Encoding.ASCII);
+                    binaryWriter.Write(b);
+                    binaryWriter.Write(i);
+                    binaryWriter.Write(j);
+                    binaryWriter.Write(k);
+                    binaryWriter.Write(l);
+                    binaryWriter.Write(m);
+                    binaryWriter.Write(n);
+                }
+            }
+
+            if (sendClient == null || !sendClient.Client.Connected)
+            {
+                return;
+            }
+
+            sendClient.Send(array, array.Length);
+        }
+        catch (SocketException ex)
+        {
+            logger.Debug(ex, "「少芍乫﨑浈介」IRRIぢqd今男尓焰屭沄");
+        }
+        catch (Exception ex2)
+        {
+            logger.Error(ex2, "「天宙IRRIぢ眄盉觶」");
+        }
+    }
+
+    public bool SendStatus(string b, MessageKind i)
+    {
+        if (sendClient == null)
+        {
+            return false;
+        }
+
+        try
+        {
+            byte[] array = new byte[22];
+
+            using (MemoryStream output = new MemoryStream(array))
+            {
+                using (BinaryWriter binaryWriter = new BinaryWriter(output))
+                {
+                    BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "SETMODE", System.Text.Encoding.ASCII);
+                    // The enum is sent as a little-endian int32, from Unspecified = 0 to Tertiary
+                    // = 3.
+                    binaryWriter.Write((int)i);
+                    BinaryWriterExtensions.WriteString(binaryWriter, b, System.Text.Encoding.ASCII);
+                }
+            }
+
+            if (sendClient == null || !sendClient.Client.Connected)
+            {
+                return false;
+            }
+
+            sendClient?.Send(array, array.Length);
+            return true;
+        }
+        catch (SocketException ex)
+        {
+            logger.Debug(ex, "「磛㵟FS㓙ヂゼo道」");
+        }
+        catch (Exception ex2)
+        {
+            logger.Error(ex2, "「天指Od天IRRIIQSETMODE编硟」");
+        }
+
+        return false;
+    }
+
+    public void SendTextCommand(int b, string i)
+    {
+        if (sendClient == null)
+        {
+            return;
+        }
+
+        try
+        {
+            byte[] array = new byte[10];
+
+            using (MemoryStream output = new MemoryStream(array))
+            {
+                using (BinaryWriter binaryWriter = new BinaryWriter(output))
+                {
+                    BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "SETSLAVE", System.Text.Encoding.ASCII);
+                    binaryWriter.Write(b);
+                    BinaryWriterExtensions.WriteString(binaryWriter, i, System.Text.Encoding.ASCII);
+                }
+            }
+
+            if (sendClient == null || !sendClient.Client.Connected)
+            {
+                return;
+            }
+
+            sendClient.Send(array, array.Length);
+        }
+        catch (SocketException ex)
+        {
+            logger.Debug(ex, "「磛㵟KFS㓙易彐曪範高乚屭沄」");
+        }
+        catch (Exception ex2)
+        {
+            logger.Error(ex2, "「SETSLAVE编硟」");
+        }
+    }
+
+    public void SendDetailed(int b, string i, double j, double k, double l, double m, double n)
+    {
+        if (sendClient == null)
+        {
+            return;
+        }
+
+        try
+        {
+            byte[] array = new byte[47];
+
+            using (MemoryStream output = new MemoryStream(array))
+            {
+                using (BinaryWriter binaryWriter = new BinaryWriter(output))
+                {
+                    BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "SIMOBJECTAPP", System.Text.Encoding.ASCII);
+                    binaryWriter.Write(b);
+                    BinaryWriterExtensions.WriteString(binaryWriter, i, System.Text.Encoding.ASCII);
+                    // The object block always starts at byte 30, whatever the length of the name.
+                    // Bytes between the end of the name and offset 30 stay zero. A name reaching
+                    // past offset 30 is overwritten by the fields below.
+                    binaryWriter.BaseStream.Position = 30L;
+                    binaryWriter.Write(1);
+                    binaryWriter.Write(b);
+                    binaryWriter.Write(Encoding.ASCII.GetBytes("DRONE_01"));
+                    binaryWriter.Write(0);
+                    binaryWriter.Write(0);
+                    binaryWriter.Write(j);
+                    binaryWriter.Write(k);
+                    binaryWriter.Write(l);
+                    binaryWriter.Write(m);
+                    binaryWriter.Write(n);
+                }
+            }
+
+            if (sendClient == null || !sendClient.Client.Connected)
+            {
+                return;
+            }
+
+            sendClient.Send(array, array.Length);
+        }
+        catch (SocketException ex)
+        {
+            logger.Debug(ex, "「磛㵟KFS㓙易彐曪範高乚屭沄」");
+        }
+        catch (Exception ex2)
+        {
+            logger.Error(ex2, "「磛㵟KFS㓙易彐曪範高乚屭沄」");
+        }
+    }
+
+    public void Dispose()
+    {
+        // This only calls ResetState. Sockets and threads are closed by Restart.
+        ResetState();
+    }
+
+    public enum MessageKind
+    {
+        Unspecified,
+        Primary,
+        Secondary,
+        Tertiary
+    }
+
+    /// <summary>
+    /// One outstanding subscription, stored under its request id inside its group. Index and Total
+    /// stay 0 except for STRING sub-requests.
+    /// </summary>
+    public class PendingRequest
+    {
+        public PendingRequest(string b, int i, int j = 0, int k = 0)
+        {
+            ChannelId = b;
+            Sequence = i;
+            Index = j;
+            Total = k;
+        }
+
+        public string ChannelId { get; set; }
+
+        public int Sequence { get; set; }
+
+        public int Index { get; set; }
+
+        public int Total { get; set; }
+    }
+
+    /// <summary>
+    /// Range decides whether Subscribe sends one request or one per string element. Address is the
+    /// name sent in packets, and lookups use the dictionary key.
+    /// </summary>
+    public class ChannelInfo
+    {
+        public ChannelInfo(string b, string i, string j, string k, string l, bool m, string n)
+        {
+            Address = b;
+            Label = i;
+            Range = j;
+            Options = k;
+            Source = l;
+            Enabled = m;
+            Extra = n;
+        }
+
+        public string Address { get; set; }
+
+        public string Label { get; set; }
+
+        public string Range { get; set; }
+
+        public string Options { get; set; }
+
+        public string Source { get; set; }
+
+        public bool Enabled { get; set; }
+
+        public string Extra { get; set; }
+    }
+
+    /// <summary>
+    /// Name is the text sent by TryConnectTarget. Endpoint is kept as it was loaded.
+    /// </summary>
+    public class TargetInfo
+    {
+        public TargetInfo(string b, string i)
+        {
+            Name = b;
+            Endpoint = i;
+        }
+
+        public string Name { get; set; }
+
+        public string Endpoint { get; set; }
+    }
+
+    public delegate void GroupDataHandler(string group, Dictionary<string, object> dataRefs);
+
+    /// <summary>
+    /// Discovery raises this with true when the module's version is 34 or higher.
+    /// </summary>
+    public delegate void VersionMismatchHandler(bool unsupportedVersion);
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Hidden is zero and therefore the default value.
+/// </summary>
+internal enum Visibility
+{
+  Hidden,
+  Visible,
+}

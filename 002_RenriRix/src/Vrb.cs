@@ -1,0 +1,58 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+internal class Vrb
+{
+    /// <summary>
+    /// Throws Win32Exception with the last error when LoadLibrary fails, so an instance always
+    /// holds a loaded module.
+    /// </summary>
+    public Vrb(string b)
+    {
+        libraryHandle = LoadLibrary(b);
+        if (libraryHandle == IntPtr.Zero)
+        {
+            throw new Win32Exception();
+        }
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    public string AoC(int b)
+    {
+        IntPtr intPtr;
+        // A buffer size of 0 asks LoadString for a read-only pointer into the resource, and num is
+        // its length in characters. A zero length or a missing string gives null.
+        int num = LoadString(libraryHandle, b, out intPtr, 0);
+        if (num == 0)
+        {
+            return null;
+        }
+
+        return Marshal.PtrToStringAuto(intPtr, num);
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    public void n()
+    {
+        FreeLibrary(libraryHandle);
+        GC.SuppressFinalize(this);
+    }
+
+    ~Vrb()
+    {
+        n();
+    }
+    
+    [DllImport("kernel32", EntryPoint = "LoadLibrary", CharSet = CharSet.Auto)]
+    private static extern IntPtr LoadLibrary(string p0);
+
+    [DllImport("kernel32", EntryPoint = "FreeLibrary", CharSet = CharSet.Auto)]
+    private static extern bool FreeLibrary(IntPtr p0);
+
+    [DllImport("user32", EntryPoint = "LoadString", CharSet = CharSet.Auto)]
+    private static extern int LoadString(IntPtr p0, int p1, out IntPtr p2, int p3);
+
+    private IntPtr libraryHandle;
+}

@@ -1,0 +1,38 @@
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+internal static class XRA
+{
+	public static uint Qib(uint b)
+	{
+		return XRA.ConvertBase(b, (uint)Module1.qc<int>(3913512966u), (uint)Module1.qn<int>(2462434310u));
+	}
+
+	public static uint Glb(uint b)
+	{
+		return XRA.ConvertBase(b, (uint)Module1.qi<int>(3661479652u), (uint)Module1.py<int>(467630161u));
+	}
+
+	/// <summary>
+	/// Reads the digits of value in sourceBase and reassembles them with the same digit values in
+	/// targetBase; a digit not below targetBase carries into the next place.
+	/// </summary>
+	private static uint ConvertBase(uint value, uint sourceBase, uint targetBase)
+	{
+		uint remainder = value % sourceBase;
+		uint quotient = value / sourceBase;
+		bool flag = quotient != 0u || remainder != 0u;
+		uint result;
+		if (flag)
+		{
+			// Recurses on the higher-order digits first, then shifts them one place in targetBase;
+			// uint arithmetic wraps silently on overflow.
+			result = XRA.ConvertBase(quotient, sourceBase, targetBase) * targetBase + remainder;
+		}
+		else
+		{
+			result = (uint)Module1.qn<int>(1885848116u);
+		}
+		return result;
+	}
+}

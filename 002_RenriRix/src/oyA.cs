@@ -1,0 +1,27 @@
+internal enum oyA
+{
+    kI,
+    erB,
+    psA,
+    OXA,
+    OXB,
+    pOB,
+    B0C,
+    AGc,
+    zAB,
+    pUB,
+    Z7,
+    dGA,
+    IKA,
+    BF,
+    gJb,
+    Keb,
+    vX,
+    AVc,
+    ddv,
+    Rkb,
+    Scc,
+    ddw,
+    ddx,
+    jWA
+}

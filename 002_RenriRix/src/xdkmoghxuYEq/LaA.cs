@@ -1,0 +1,53 @@
+using System;
+
+namespace xdkmoghxuYEq
+{
+    internal sealed class LaA : KAB
+    {
+        public double sr
+        {
+            get
+            {
+                return this.firstValue;
+            }
+            set
+            {
+                this.firstValue = value;
+            }
+        }
+
+        public double xV
+        {
+            get
+            {
+                return this.secondValue;
+            }
+            set
+            {
+                this.secondValue = value;
+            }
+        }
+
+        public LaA(byte[] b, int c, KAB e)
+        {
+            this.pHb = e;
+            this.Sjb = c;
+            this.dT = (SceneryObjectType)Module1.sf<int>(4117544259u);
+            if (b.Length > Module1.sf<int>(3147824999u))
+            {
+                this.LD(b);
+            }
+        }
+
+        public override void LD(byte[] b)
+        {
+            base.LD(b);
+            this.sr = BitConverter.ToSingle(b, Module1.sf<int>(1836960740u));
+            this.xV = BitConverter.ToSingle(b, Module1.rx<int>(865447357u));
+        }
+
+        private double firstValue;
+
+        private double secondValue;
+    }
+}

@@ -1,0 +1,65 @@
+using System;
+using System.IO;
+
+internal static class PathHelper {
+	/// <summary>
+	/// Input is trimmed first, so null throws and blank input returns "". The existing separator
+	/// style is kept: "C:/sims" gives "C:/sims/" and "C:\sims" gives "C:\sims\".
+	/// </summary>
+	public static string AppendTrailingSeparator(string path) {
+		path=path.Trim();
+		if(string.IsNullOrEmpty(path)) {
+			return path;
+		}
+		string text=Path.DirectorySeparatorChar.ToString();
+		string text2=Path.AltDirectorySeparatorChar.ToString();
+		if(path.EndsWith(text)||path.EndsWith(text2)) {
+			return path;
+		}
+		if(path.Contains(text2)) {
+			return path+text2;
+		}else {
+			return path+text;
+		}
+	}
+	public static string GetProgramFilesFolder() {
+		if(Environment.Is64BitOperatingSystem&&!Environment.Is64BitProcess) {
+			return Environment.GetEnvironmentVariable("PROGRAMDATA");
+		}else {
+			return Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+		}
+	}
+	public static void DeleteFiles(string folder,string searchPattern) {
+		DirectoryInfo directoryInfo=new DirectoryInfo(folder);
+		foreach(FileInfo fileInfo in directoryInfo.EnumerateFiles(searchPattern)) {
+			fileInfo.Delete();
+		}
+	}
+	public static string SanitizeFileName(string name) {
+		string[] parts;
+		char[] invalidFileNameChars=System.IO.Path.GetInvalidFileNameChars();
+		name=name.Replace(":","");
+		// Splitting on invalid characters and rejoining drops them in place: "a:b?c" gives "abc".
+		parts=name.Split(invalidFileNameChars);
+		return string.Join("",parts);
+	}
+	public static FileInfo FindNewestFile(string folder,string searchPattern="*.*") {
+		DirectoryInfo directoryInfo=new DirectoryInfo(folder);
+		if(!directoryInfo.Exists) {
+			return null;
+		}
+		FileInfo[] files=directoryInfo.GetFiles(searchPattern);
+		DateTime dateTime=DateTime.MinValue;
+		FileInfo result=null;
+		FileInfo[] array=files;
+		foreach(FileInfo fileInfo in array) {
+			// Only a strictly newer time replaces the pick, so ties keep the earlier file in
+			// enumeration order. If there are no files, the result is null.
+			if(!(fileInfo.LastWriteTime<=dateTime)) {
+				dateTime=fileInfo.LastWriteTime;
+				result=fileInfo;
+			}
+		}
+		return result;
+	}
+}
