@@ -36,7 +36,7 @@ internal class NetworkHelper
 
     private static readonly int TimeoutMilliseconds = 10000;
 
-    private static readonly int HashLength = 4;
+    private static readonly int HashLength = 20;
 
     private static readonly int MacAddressLength = 12;
 
@@ -367,6 +367,7 @@ internal class NetworkHelper
                         }
                     }
                 }
+                else break;
             } while ((DateTime.Now - lastReceived).TotalMilliseconds <= TimeoutMilliseconds);
         }
         catch (Exception) { }

@@ -1,0 +1,120 @@
+extern alias RR;
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Xunit;
+using Net = RR::NetworkHelper;
+
+public class NetworkTests
+{
+	static int FreePort()
+	{
+		var l = new TcpListener(IPAddress.Loopback, 0);
+		l.Start();
+		int port = ((IPEndPoint)l.LocalEndpoint).Port;
+		l.Stop();
+		return port;
+	}
+
+	static byte[] SendAndWait(int port, byte[] data, Net.FrameMode mode)
+	{
+		byte[] reply = null;
+		var done = new ManualResetEvent(false);
+		Net.ConnectAndSend("127.0.0.1", port, data, r => { reply = r; done.Set(); }, mode);
+		Assert.True(done.WaitOne(5000), "no callback");
+		return reply;
+	}
+
+	// A framed request is answered through the program's own listener, in both framings that mark
+	// an end; a handshake frame that was tampered with is refused.
+	[Theory]
+	[InlineData(2)]
+	[InlineData(1)]
+	public void FramedRequestIsAnswered(int frameMode)
+	{
+		var mode = (Net.FrameMode)frameMode;
+		string received = null;
+		TcpListener listener = Net.StartListener(0, (client, data) =>
+		{
+			received = data == null ? null : Encoding.ASCII.GetString(data);
+			Net.WriteWithFraming(client, Encoding.ASCII.GetBytes("pong:" + received), mode);
+		}, mode);
+		try
+		{
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			byte[] reply = SendAndWait(port, Encoding.ASCII.GetBytes("ping"), mode);
+			Assert.Equal("ping", received);
+			Assert.Equal("pong:ping", Encoding.ASCII.GetString(reply));
+		}
+		finally { listener.Stop(); }
+	}
+
+	[Fact]
+	public void TamperedHandshakeFrameIsRefused()
+	{
+		var server = new TcpListener(IPAddress.Loopback, 0);
+		server.Start();
+		try
+		{
+			int port = ((IPEndPoint)server.LocalEndpoint).Port;
+			var t = new Thread(() =>
+			{
+				using (TcpClient c = server.AcceptTcpClient())
+				{
+					c.GetStream().Read(new byte[256], 0, 256);
+					// a valid frame, then one byte of its body changed
+					var s = new System.IO.MemoryStream();
+					byte[] body = Encoding.ASCII.GetBytes("answer");
+					byte[] hash = new System.Security.Cryptography.SHA1CryptoServiceProvider().ComputeHash(body);
+					body[0] = (byte)'X';
+					s.Write(body, 0, body.Length);
+					s.Write(hash, 0, hash.Length);
+					byte[] marker = Encoding.UTF8.GetBytes(Translation.FullNameOf.cSd);
+					s.Write(marker, 0, marker.Length);
+					c.GetStream().Write(s.ToArray(), 0, (int)s.Length);
+					Thread.Sleep(200);
+				}
+			});
+			t.Start();
+			Assert.Null(SendAndWait(port, Encoding.ASCII.GetBytes("q"), Net.FrameMode.Handshake));
+			t.Join();
+		}
+		finally { server.Stop(); }
+	}
+
+	[Fact]
+	public void NoListenerGivesNoReply()
+	{
+		Assert.Null(SendAndWait(FreePort(), new byte[] { 1 }, Net.FrameMode.Delimited));
+	}
+
+	// Offsets written through the connector reach the simulator's offset area and read back by size.
+	[Fact]
+	public void OffsetsAreWrittenAndReadThroughTheDriver()
+	{
+		DeviceConnector dc = DeviceConnector.Instance;
+		DeviceDriver.SimulatorRunning = false;
+		dc.Start();
+		Assert.Equal(0, dc.GetInt(0x0330));
+		DeviceDriver.SimulatorRunning = true;
+		try
+		{
+			dc.Start();
+			dc.Write(0x0330, 16212);
+			dc.Write(0x0570, 123456789012L);
+			dc.Write(0x0264, (short)-3);
+			Assert.Equal(16212, BitConverter.ToInt32(DeviceDriver.Memory, 0x0330));
+			Assert.Equal(16212, dc.GetInt(0x0330));
+			Assert.Equal(123456789012L, dc.GetLong(0x0570));
+			Assert.Equal(-3, dc.GetShort(0x0264));
+			Assert.Equal(0x54, dc.GetByte(0x0330));
+		}
+		finally
+		{
+			dc.Stop();
+			DeviceDriver.SimulatorRunning = false;
+		}
+	}
+}
