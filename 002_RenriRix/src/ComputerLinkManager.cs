@@ -64,7 +64,7 @@ internal class ComputerLinkManager
         if (requiredVersion == null)
             requiredVersion = new Version(requiredVersionText);
         if (typeModel == null)
-            typeModel = SerializerFactory.dxD();
+            typeModel = SerializerFactory.CreateModel();
         stopRequested = Module.td<int>(1589754059u) != 0;
         finishOnStop = Module.ta<int>(494978654u) != 0;
         finishStarted = Module.ta<int>(494978654u) != 0;
@@ -271,7 +271,7 @@ internal class ComputerLinkManager
                         {
                             request.j7A = (CiA.qHb)Module.ta<int>(494978654u);
                         }
-                        array = SerializerFactory.nib(typeModel, request);
+                        array = SerializerFactory.Serialize(typeModel, request);
                         logger.Debug(Module.ta<string>(3758706958u), graphicsComputer.AG,
                             graphicsComputer.BPC,
                             graphicsComputer.O5, UnitLabels.bxo(request.j7A));
@@ -350,7 +350,7 @@ internal class ComputerLinkManager
             state.Dispatched = Module.sv<int>(2523075529u) != 0;
             if (data != null)
             {
-                bBB response = SerializerFactory.XeA<bBB>(typeModel, data);
+                bBB response = SerializerFactory.Deserialize<bBB>(typeModel, data);
                 state.ClientVersion = response.gZ;
                 status = response.LZA;
                 logger.Debug(Module.ta<string>(3211069155u), graphicsComputer.AG,

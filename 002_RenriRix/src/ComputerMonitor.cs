@@ -47,7 +47,7 @@ internal class ComputerMonitor
 		}
 		if (this._typeModel == null)
 		{
-			this._typeModel = ComputerSerializer.CreateTypeModel();
+			this._typeModel = SerializerFactory.CreateModel();
 		}
 		this._cancellationRequested = Module.zd<int>(3709861856u) != 0;
 		this._clientCancellationRequested = (Module.yx<int>(2623004958u) != 0);
@@ -301,7 +301,7 @@ internal class ComputerMonitor
 					{
 						socketMessage.MessageType = SocketMessage.MessageTypes.KeepAlive;
 					}
-					byte[] data = ComputerSerializer.Serialize(this._typeModel, socketMessage);
+					byte[] data = SerializerFactory.Serialize(this._typeModel, socketMessage);
 					this.logger.Debug(Module.zg<string>(764362842u), new object[]
 					{
 						handler.Computer.Name,
@@ -353,7 +353,7 @@ internal class ComputerMonitor
 			{
 				try
 				{
-					SocketResponse socketMessage = ComputerSerializer.Deserialize<SocketResponse>(this._typeModel, responseBuffer);
+					SocketResponse socketMessage = SerializerFactory.Deserialize<SocketResponse>(this._typeModel, responseBuffer);
 					threadData.Version = socketMessage.Version;
 					responses = socketMessage.Response;
 					this.logger.Debug(Module.za<string>(3167446869u), new object[]

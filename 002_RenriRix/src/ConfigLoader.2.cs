@@ -14,7 +14,7 @@ internal sealed class ConfigLoader {
 
     public static AppConfig LoadConfig() {
         try {
-            TypeModel b = ModelProvider.GetTypeModel();
+            TypeModel b = SerializerFactory.CreateModel();
             // The path is built by plain concatenation, which relies on BaseDirectory ending with
             // a separator.
             using (var c = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "aGxvOvhSpuYtlthwoYVwUfjNPxjMpOBf",

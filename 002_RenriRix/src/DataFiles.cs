@@ -21,7 +21,7 @@ internal static class DataFiles
     {
         try
         {
-            var serializer = SerializerFactory.Create();
+            var serializer = SerializerFactory.CreateModel();
             using (var stream = new System.IO.FileStream(AppDomain.CurrentDomain.BaseDirectory + "TelmerexCommClient.FlightControl.Json", System.IO.FileMode.Open,
                 System.IO.FileAccess.Read, System.IO.FileShare.Read))
             {
@@ -73,7 +73,7 @@ internal static class DataFiles
     {
         try
         {
-            var serializer = SerializerFactory.Create();
+            var serializer = SerializerFactory.CreateModel();
             using (var stream = new System.IO.FileStream(AppDomain.CurrentDomain.BaseDirectory + "TelmerexCommClient.FlightControl.Settings2",
                 System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
             {
@@ -128,7 +128,7 @@ internal static class DataFiles
     {
         try
         {
-            var serializer = SerializerFactory.Create();
+            var serializer = SerializerFactory.CreateModel();
             using (var stream = new System.IO.FileStream(AppDomain.CurrentDomain.BaseDirectory + "TelmerexCommClient.CcrsData.binary",
                 System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
             {
@@ -146,7 +146,7 @@ internal static class DataFiles
     {
         try
         {
-            var serializer = SerializerFactory.Create();
+            var serializer = SerializerFactory.CreateModel();
             using (var stream = new System.IO.FileStream(AppDomain.CurrentDomain.BaseDirectory + "locGsData.TelmerexCommClient.binary",
                 System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.Read))
             {

@@ -21,7 +21,7 @@ internal sealed class DataLoader
     {
         try
         {
-            TypeModel tm = SerializerFactory.bxl();
+            TypeModel tm = SerializerFactory.CreateModel();
             // FileMode.Open throws if the file is absent, which ends in the fatal dialog and a
             // false return.
             using (var tfs = new FileStream((AppDomain.CurrentDomain.BaseDirectory + @"\YYA.res"), FileMode.Open, FileAccess.Read, FileShare.Read))
@@ -67,7 +67,7 @@ internal sealed class DataLoader
     {
         try
         {
-            TypeModel tm = SerializerFactory.bxl();
+            TypeModel tm = SerializerFactory.CreateModel();
             // OpenOrCreate creates an empty file when none exists, so the following Deserialize
             // runs on an empty stream.
             using (var tfs = new FileStream((AppDomain.CurrentDomain.BaseDirectory + @"\YgA.dat"), FileMode.OpenOrCreate,
@@ -123,7 +123,7 @@ internal sealed class DataLoader
     {
         try
         {
-            TypeModel tm = SerializerFactory.bxl();
+            TypeModel tm = SerializerFactory.CreateModel();
             using (var ept = new FileStream((AppDomain.CurrentDomain.BaseDirectory + @"\Phm.hz"), FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 return tm.Deserialize<ProfileData>(ept);
@@ -143,7 +143,7 @@ internal sealed class DataLoader
     {
         try
         {
-            TypeModel tm = SerializerFactory.bxl();
+            TypeModel tm = SerializerFactory.CreateModel();
             using (var ftd = new FileStream((AppDomain.CurrentDomain.BaseDirectory + @"\ObA.tmp"), FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 return tm.Deserialize<SnapshotData>(ftd);

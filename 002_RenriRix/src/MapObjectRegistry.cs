@@ -68,7 +68,7 @@ static class MapObjectRegistry
     {
         try
         {
-            var model = SerializerFactory.Jt();
+            var model = SerializerFactory.CreateModel();
 
             using (var fs = File.Create(filename))
             {
@@ -100,7 +100,7 @@ static class MapObjectRegistry
                 message = Module1.xf<string>(4218092730u);
             }
             
-            var model = SerializerFactory.Jt();
+            var model = SerializerFactory.CreateModel();
 
             using (var fs = new FileStream(
                 path, 

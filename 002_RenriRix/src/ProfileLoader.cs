@@ -23,7 +23,7 @@ internal static class ProfileLoader
     {
         try
         {
-            TypeModel typeModel = SerializerFactory.dxD();
+            TypeModel typeModel = SerializerFactory.CreateModel();
             using (FileStream fileStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + Module.ta<string>(3344178927u), (FileMode)Module.sn<int>(2825406742u), (FileAccess)Module.ta<int>(244568000u), (FileShare)Module.ta<int>(244568000u)))
             {
                 return typeModel.Deserialize<IconSet2>(fileStream);

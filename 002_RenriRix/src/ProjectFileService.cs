@@ -10,7 +10,7 @@ public static void SaveToFile(string path, DatabaseInfo data,ref string error)
 {
 try
 {
-AqlaSerializer.Meta.TypeModel model=SerializerFactory.geA();
+AqlaSerializer.Meta.TypeModel model=SerializerFactory.CreateModel();
 using(var fs=System.IO.File.Create(path))
 {
 model.Serialize(fs,data);
@@ -30,7 +30,7 @@ error=string.Empty;
 needsUpgrade=false;
 try
 {
-AqlaSerializer.Meta.TypeModel model=SerializerFactory.geA();
+AqlaSerializer.Meta.TypeModel model=SerializerFactory.CreateModel();
 using(FileStream fileStream=new FileStream(path, FileMode.Open,FileAccess.Read,FileShare.Read))
 {
 data=model.Deserialize<DatabaseInfo>(fileStream);

@@ -35,7 +35,7 @@ internal static class SettingsStore
 			{
 				try
 				{
-					var typeModel = SerializerFactory.Bac();
+					var typeModel = SerializerFactory.CreateModel();
 
 					using (var fileStream = new FileStream(fileInfo.FullName, 
 						(FileMode)Module1.rw<int>(2917893171u), 
@@ -136,7 +136,7 @@ internal static class SettingsStore
 
 		try
 		{
-			var typeModel = SerializerFactory.Bac();
+			var typeModel = SerializerFactory.CreateModel();
 			using (FileStream fileStream = File.Create(path))
 			{
 				typeModel.Serialize(fileStream, Context.Lf);

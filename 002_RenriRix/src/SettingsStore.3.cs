@@ -35,7 +35,7 @@ internal static class SettingsStore
             {
                 try
                 {
-                    TypeModel typeModel = SerializerFactory.dxD();
+                    TypeModel typeModel = SerializerFactory.CreateModel();
                     using (FileStream fileStream = new FileStream(fileInfo.FullName, (FileMode)Module.sy<int>(3806945147u), (FileAccess)Module.sv<int>(3842921987u), (FileShare)Module.sy<int>(801078795u)))
                     {
                         // The file stream is wrapped by a codec and the position is reset before
@@ -129,7 +129,7 @@ internal static class SettingsStore
         }
         try
         {
-            TypeModel typeModel = SerializerFactory.dxD();
+            TypeModel typeModel = SerializerFactory.CreateModel();
             using (FileStream fileStream = File.Create(buffer))
             {
                 typeModel.Serialize(fileStream, Context.eei);

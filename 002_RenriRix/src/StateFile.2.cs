@@ -35,7 +35,7 @@ internal sealed class StateFile
             {
                 try
                 {
-                    var model = SerializerFactory.DBD();
+                    var model = SerializerFactory.CreateModel();
                     using (var fs = new System.IO.FileStream(dataFile.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
                     {
                         var reader = StatusModels.lWA(fs);
@@ -128,7 +128,7 @@ internal sealed class StateFile
         }
         try
         {
-            var model = SerializerFactory.DBD();
+            var model = SerializerFactory.CreateModel();
             using (System.IO.FileStream stream = System.IO.File.Create(_dataFilepath))
             {
                 model.Serialize(stream, _settings.RLA);

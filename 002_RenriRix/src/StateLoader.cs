@@ -25,7 +25,7 @@ internal static class StateLoader
     {
         try
         {
-            TypeModel typeModel = SerializerFactory.dxD();
+            TypeModel typeModel = SerializerFactory.CreateModel();
             using (FileStream fileStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + Module.sv<string>(3032616596u), (FileMode)Module.ta<int>(912329744u), (FileAccess)Module.sn<int>(2973594406u), (FileShare)Module.sy<int>(801078795u)))
             {
                 Context.ft.eib = typeModel.Deserialize<AppStateData>(fileStream);
@@ -49,7 +49,7 @@ internal static class StateLoader
     {
         try
         {
-            TypeModel typeModel = SerializerFactory.dxD();
+            TypeModel typeModel = SerializerFactory.CreateModel();
             using (FileStream fileStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + Module.sn<string>(2253996159u), (FileMode)Module.ta<int>(912329744u), (FileAccess)Module.sy<int>(801078795u), (FileShare)Module.sy<int>(801078795u)))
             {
                 Context.ft.Ndc = typeModel.Deserialize<LayoutData>(fileStream);
@@ -106,7 +106,7 @@ internal static class StateLoader
     {
         try
         {
-            TypeModel typeModel = SerializerFactory.dxD();
+            TypeModel typeModel = SerializerFactory.CreateModel();
             using (FileStream fileStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + Module.sv<string>(3043549211u), (FileMode)Module.ta<int>(912329744u), (FileAccess)Module.td<int>(2533431449u), (FileShare)Module.sv<int>(3842921987u)))
             {
                 return typeModel.Deserialize<CatalogData>(fileStream);
@@ -123,7 +123,7 @@ internal static class StateLoader
     {
         try
         {
-            TypeModel typeModel = SerializerFactory.dxD();
+            TypeModel typeModel = SerializerFactory.CreateModel();
             using (FileStream fileStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + Module.td<string>(851068782u), (FileMode)Module.sv<int>(1198370131u), (FileAccess)Module.sn<int>(2973594406u), (FileShare)Module.ta<int>(244568000u)))
             {
                 return typeModel.Deserialize<InventoryData>(fileStream);

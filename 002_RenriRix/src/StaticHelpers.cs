@@ -18,7 +18,7 @@ internal static class ProfileLoader
 	{
 		try
 		{
-			var typeModel = SerializerFactory.Bac();
+			var typeModel = SerializerFactory.CreateModel();
 			using (FileStream fileStream = new FileStream(AppDomain.CurrentDomain
 				.BaseDirectory + Module1.ru<string>(2356420232u), 
 				(FileMode)Module1.rt<int>(4193023383u), 

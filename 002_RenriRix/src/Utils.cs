@@ -136,7 +136,7 @@ class MapFeatureStore
         //Write the Serializer to the file
         try
         {
-            AqlaSerializer.Meta.TypeModel typeModel = SerializerFactory.DBD();
+            AqlaSerializer.Meta.TypeModel typeModel = SerializerFactory.CreateModel();
             using (FileStream fs = System.IO.File.Create(path))
             {
                 typeModel.Serialize(fs, model);
@@ -163,7 +163,7 @@ class MapFeatureStore
         try
         {
             //Read the file back into the serializer
-            AqlaSerializer.Meta.TypeModel typeModel = SerializerFactory.DBD();
+            AqlaSerializer.Meta.TypeModel typeModel = SerializerFactory.CreateModel();
             using (var fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 model = typeModel.Deserialize<StoreModel>(fs);
