@@ -272,7 +272,7 @@ internal partial class ApproachMonitorPanel : UserControl, IReportView
 		{
 			// The ru-RU culture reads decimal commas and must match the culture OnSaveClicked
 			// writes with, or the numbers will not parse.
-			CsvConfiguration csvConfiguration = new CsvConfiguration();
+			Configuration csvConfiguration = new Configuration();
 			csvConfiguration.CultureInfo = CultureInfo.GetCultureInfo("ru-RU");
 			// Files written by OnSaveClicked start with an Excel separator line and then a title
 			// line before the header; these settings are what let such a file be read back.
@@ -509,7 +509,7 @@ internal partial class ApproachMonitorPanel : UserControl, IReportView
 		string fileName = saveFileDialog.FileName;
 		try
 		{
-			CsvConfiguration csvConfiguration = new CsvConfiguration();
+			Configuration csvConfiguration = new Configuration();
 			csvConfiguration.CultureInfo = CultureInfo.GetCultureInfo("ru-RU");
 			using (CsvWriter csvWriter = new CsvWriter(new StreamWriter(fileName), csvConfiguration))
 			{

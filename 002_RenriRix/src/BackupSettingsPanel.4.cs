@@ -999,7 +999,7 @@ internal partial class BackupSettingsPanel : ThemedUserControl
         var fileName = dialog.FileName;
         try
         {
-            var configuration = new CsvConfiguration
+            var configuration = new Configuration
             {
                 CultureInfo = CultureInfo.GetCultureInfo(Module1.wx<string>(2512783453u)),
                 AllowExcelSeparator = true,
@@ -1081,7 +1081,7 @@ internal partial class BackupSettingsPanel : ThemedUserControl
         var fileName = dialog.FileName;
         try
         {
-            var configuration = new CsvConfiguration
+            var configuration = new Configuration
             {
                 CultureInfo = CultureInfo.GetCultureInfo(Module1.xc<string>(276734244u))
             };

@@ -1,5 +1,6 @@
 using CsvHelper.Configuration;
 using CsvHelper.TypeConversion;
+using CsvHelper;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -18,7 +19,7 @@ class ClientKindConverter : ITypeConverter {
   /// <param name="options"></param>
   /// <param name="text"></param>
   /// <returns></returns>
-  public object ConvertFromString(TypeConverterOptions options, string text) {
+  public object ConvertFromString(string text, IReaderRow row, MemberMapData propertyMapData) {
     // Any text other than "B" or "A", including an empty field, maps to T3 and never throws.
     switch(text) {
       case "B":
@@ -35,7 +36,7 @@ class ClientKindConverter : ITypeConverter {
   /// <param name="options"></param>
   /// <param name="value"></param>
   /// <returns></returns>
-  public string ConvertToString(TypeConverterOptions options, object value) {
+  public string ConvertToString(object value, IWriterRow row, MemberMapData propertyMapData) {
     // This does not mirror ConvertFromString: ZU is written as "Engineering" and PSA as "1". Text
     // written here would read back as T3.
     switch((TPB.hx)value) {
@@ -261,7 +262,7 @@ class IvaoMonitor : OnlineNetworkMonitor {
 
     try {
       //  CSVHelper uses a com format so we need to adjust it to ivao's robot
-      CsvConfiguration config = new CsvConfiguration();
+      Configuration config = new Configuration();
       // A fixed culture keeps decimal parsing independent of the machine's locale.
       config.CultureInfo = System.Globalization.CultureInfo.GetCultureInfo("en");
       config.Delimiter = ":";

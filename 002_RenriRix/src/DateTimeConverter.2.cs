@@ -20,17 +20,17 @@ class DateTimeConverter : ITypeConverter
 			return type == typeof(DateTime);
 	}
 
-	public object ConvertFromString(TypeConverterOptions options, string text)
+	public object ConvertFromString(string text, IReaderRow row, MemberMapData propertyMapData)
 	{
 			// An empty or null field becomes DateTime.MinValue instead of throwing.
 			if (string.IsNullOrEmpty(text))
 			{
 					return DateTime.MinValue;
 			}
-			return DateTime.ParseExact(text, "dd.MM.yyyy HH:mm:ss", options.CultureInfo, System.Globalization.DateTimeStyles.None);
+			return DateTime.ParseExact(text, "dd.MM.yyyy HH:mm:ss", propertyMapData.TypeConverterOptions.CultureInfo, System.Globalization.DateTimeStyles.None);
 	}
 
-	public string ConvertToString(TypeConverterOptions options, object value)
+	public string ConvertToString(object value, IWriterRow row, MemberMapData propertyMapData)
 	{
 			return ((DateTime) value).ToString("dd.MM.yyyy HH:mm:ss");
 	}

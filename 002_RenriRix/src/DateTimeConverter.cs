@@ -20,7 +20,7 @@ internal class DateTimeConverter : ITypeConverter
         return type == typeof(DateTime);
     }
 
-    public object ConvertFromString(string text, ICsvReaderRow row, CsvPropertyMapData propertyMapData)
+    public object ConvertFromString(string text, IReaderRow row, MemberMapData propertyMapData)
     {
         // An empty or missing cell becomes DateTime.MinValue instead of throwing; ParseExact
         // throws on text that does not match the format.
@@ -33,7 +33,7 @@ internal class DateTimeConverter : ITypeConverter
     /// Writing uses the current thread culture, not the converter options culture used when
     /// reading.
     /// </summary>
-    public string ConvertToString(object value, ICsvWriterRow row, CsvPropertyMapData propertyMapData)
+    public string ConvertToString(object value, IWriterRow row, MemberMapData propertyMapData)
     {
         return ((DateTime)value).ToString("");
     }

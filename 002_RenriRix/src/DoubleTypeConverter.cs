@@ -22,7 +22,7 @@ internal class DoubleTypeConverter : ITypeConverter
     /// <summary>
     /// An empty field becomes 0, boxed as int rather than double.
     /// </summary>
-    public object ConvertFromString(TypeConverterOptions options, string text)
+    public object ConvertFromString(string text, IReaderRow row, MemberMapData propertyMapData)
     {
         // Number exists?
         if (string.IsNullOrEmpty(text))
@@ -48,7 +48,7 @@ internal class DoubleTypeConverter : ITypeConverter
             throw new ArgumentException();
     }
 
-    public string ConvertToString(TypeConverterOptions options, object value)
+    public string ConvertToString(object value, IWriterRow row, MemberMapData propertyMapData)
     {
         double curVal = (double)value;
         // Writes the M form, rounded to a whole number, which ConvertFromString reads back as an

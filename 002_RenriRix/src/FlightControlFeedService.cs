@@ -194,7 +194,7 @@ internal class FlightControlFeedService : DataSourceBase
         try
         {
             // CSV
-            CsvConfiguration config = new CsvConfiguration();
+            Configuration config = new Configuration();
             // en-US culture with a comma delimiter keeps decimal points in coordinates from being
             // read as separators on machines with other regional settings.
             config.CultureInfo = CultureInfo.GetCultureInfo("en-US");
@@ -205,7 +205,7 @@ internal class FlightControlFeedService : DataSourceBase
             // Every DateTime column is parsed with the feed's own timestamp format, not with the
             // culture default.
             TypeConverterOptions converterOptions = new TypeConverterOptions() { Format = DateFormats.FeedTimestamp };
-            config.TypeConverterOptionsFactory.AddOptions<DateTime>(converterOptions);
+            config.TypeConverterOptionsCache.AddOptions<DateTime>(converterOptions);
 
             List<EventRecord> list = new List<EventRecord>();
 

@@ -22,7 +22,7 @@ internal class SourceKindConverter : ITypeConverter
     }
 
     public object ConvertFromString(string text,
-        ICsvReaderRow row, CsvPropertyMapData propertyMapData)
+        IReaderRow row, MemberMapData propertyMapData)
     {
         if (text == Module.sv<string>(1439864188u))
             return fh.dDb.jcc;
@@ -33,7 +33,7 @@ internal class SourceKindConverter : ITypeConverter
     }
 
     public string ConvertToString(object value,
-        ICsvWriterRow row, CsvPropertyMapData propertyMapData)
+        IWriterRow row, MemberMapData propertyMapData)
     {
         // fm is written as empty text, so it round-trips through the default branch of
         // ConvertFromString.
@@ -76,7 +76,7 @@ internal class DateTimeTextConverter : ITypeConverter
     }
 
     public object ConvertFromString(string text,
-        ICsvReaderRow row, CsvPropertyMapData propertyMapData)
+        IReaderRow row, MemberMapData propertyMapData)
     {
         // An empty field reads as DateTime.MinValue; any other text must match the format exactly
         // or an exception is thrown.
@@ -87,7 +87,7 @@ internal class DateTimeTextConverter : ITypeConverter
     }
 
     public string ConvertToString(object value,
-        ICsvWriterRow row, CsvPropertyMapData propertyMapData)
+        IWriterRow row, MemberMapData propertyMapData)
     {
         return ((DateTime)value).ToString(Module.sy<string>(2888824412u));
     }

@@ -19,7 +19,7 @@ class KuConverter : ITypeConverter
 			return type == typeof(BY.Ku);
 	}
 
-	public object ConvertFromString(TypeConverterOptions options, string text)
+	public object ConvertFromString(string text, IReaderRow row, MemberMapData propertyMapData)
 	{
 			switch (text)
 			{
@@ -32,7 +32,7 @@ class KuConverter : ITypeConverter
 			}
 	}
 
-	public string ConvertToString(TypeConverterOptions options, object value)
+	public string ConvertToString(object value, IWriterRow row, MemberMapData propertyMapData)
 	{
 			switch ((BY.Ku) value)
 			{

@@ -30,7 +30,7 @@ internal partial class OptionsForm2 : ThemedControl
 
         try
         {
-            var config = new CsvHelper.Configuration.CsvConfiguration
+            var config = new CsvHelper.Configuration.Configuration
             {
                 CultureInfo = System.Globalization.CultureInfo.GetCultureInfo(Module1.wr<string>(3255016480u))
             };

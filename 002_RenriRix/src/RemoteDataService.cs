@@ -218,7 +218,7 @@ class RemoteDataService : Vub
 					}
 
 
-					CsvConfiguration configuration = new CsvConfiguration();
+					Configuration configuration = new Configuration();
 				configuration.CultureInfo = CultureInfo.GetCultureInfo("en-US");
 				configuration.Delimiter = ";";
 

@@ -202,7 +202,7 @@ internal class RemoteFeedLoader : LoaderBase
                 records.Clear();
             }
 
-            CsvConfiguration config = new CsvConfiguration();
+            Configuration config = new Configuration();
             config.CultureInfo = CultureInfo.GetCultureInfo(Constants.feedCulture);
             config.Delimiter = Constants.fieldSeparator;
             config.HasHeaderRecord = false;

@@ -802,7 +802,7 @@ internal partial class SettingsPage : ThemedUserControl {
 		try {
 			// Import reads with en-GB culture and export writes with en-US, so numbers and dates
 			// in a file are parsed with the first and produced with the second.
-			CsvConfiguration config = new CsvConfiguration {
+			Configuration config = new Configuration {
 				CultureInfo = CultureInfo.GetCultureInfo("en-GB"),
 				AllowExcelSeparator = true,
 				AllowComments = true,
@@ -862,7 +862,7 @@ internal partial class SettingsPage : ThemedUserControl {
 		}
 		string fileName = saveFileDialog.FileName;
 		try {
-			CsvConfiguration config = new CsvConfiguration {
+			Configuration config = new Configuration {
 				CultureInfo = CultureInfo.GetCultureInfo("en-US")
 			};
 			// The file starts with the Excel separator line, then one free-text title line, then

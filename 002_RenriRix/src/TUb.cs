@@ -175,7 +175,7 @@ class TUb : UwB
         {
             try
             {
-                CsvConfiguration csvConfiguration = new CsvConfiguration();
+                Configuration csvConfiguration = new Configuration();
                 csvConfiguration.CultureInfo = CultureInfo.GetCultureInfo("en-US");
                 csvConfiguration.Delimiter = ",";
                 csvConfiguration.HasHeaderRecord = false;

@@ -994,7 +994,7 @@ internal partial class Xlb : Skb
 
         try
         {
-            CsvConfiguration csvImport = new()
+            Configuration csvImport = new()
             {
                 CultureInfo = System.Globalization.CultureInfo.GetCultureInfo("en-US")
             };
@@ -1109,7 +1109,7 @@ internal partial class Xlb : Skb
 
         try
         {
-            CsvConfiguration csv = new()
+            Configuration csv = new()
             {
                 CultureInfo = System.Globalization.CultureInfo.GetCultureInfo("en-US")
             };

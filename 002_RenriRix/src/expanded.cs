@@ -19,7 +19,7 @@ internal class a0B : CsvHelper.TypeConversion.ITypeConverter
     {
         return type == typeof(JOD.akd);
     }
-    public object ConvertFromString(string text, CsvHelper.ICsvReaderRow row, CsvHelper.Configuration.CsvPropertyMapData propertyMapData)
+    public object ConvertFromString(string text, CsvHelper.IReaderRow row, CsvHelper.Configuration.MemberMapData propertyMapData)
     {
         if(text == Module1.pq<string>(3465929435u))
         {
@@ -35,7 +35,7 @@ internal class a0B : CsvHelper.TypeConversion.ITypeConverter
         }
         return (JOD.akd)Module1.pq<int>(1975038259u);
     }
-    public string ConvertToString(object value, CsvHelper.ICsvWriterRow row, CsvHelper.Configuration.CsvPropertyMapData propertyMapData)
+    public string ConvertToString(object value, CsvHelper.IWriterRow row, CsvHelper.Configuration.MemberMapData propertyMapData)
     {
         switch((JOD.akd)value)
         {

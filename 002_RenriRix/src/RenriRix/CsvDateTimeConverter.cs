@@ -1,6 +1,8 @@
 using System;
 using System.Globalization;
 using CsvHelper.TypeConversion;
+using CsvHelper;
+using CsvHelper.Configuration;
 
 namespace RenriRix
 {
@@ -24,7 +26,7 @@ namespace RenriRix
 			return Module.zu<int>(2279875624u) != 0;
 		}
 
-		public object ConvertFromString(TypeConverterOptions options, string text)
+		public object ConvertFromString(string text, IReaderRow row, MemberMapData propertyMapData)
 		{
 			// An empty or missing cell maps to DateTime.MinValue, so callers cannot tell a blank
 			// cell from a real minimum date.
@@ -34,10 +36,10 @@ namespace RenriRix
 			}
 			// The exact format comes from a lookup and is applied with the options culture. Text
 			// that does not match it throws a FormatException instead of yielding a default.
-			return DateTime.ParseExact(text, Module.zv<string>(1847387828u), options.CultureInfo, (DateTimeStyles)Module.zw<int>(1750054961u));
+			return DateTime.ParseExact(text, Module.zv<string>(1847387828u), propertyMapData.TypeConverterOptions.CultureInfo, (DateTimeStyles)Module.zw<int>(1750054961u));
 		}
 
-		public string ConvertToString(TypeConverterOptions options, object value)
+		public string ConvertToString(object value, IWriterRow row, MemberMapData propertyMapData)
 		{
 			return ((DateTime)value).ToString(Module.zz<string>(1259483119u));
 		}

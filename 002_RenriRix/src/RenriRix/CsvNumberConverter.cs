@@ -1,5 +1,7 @@
 using System;
 using CsvHelper.TypeConversion;
+using CsvHelper;
+using CsvHelper.Configuration;
 
 namespace RenriRix
 {
@@ -27,7 +29,7 @@ namespace RenriRix
 		/// The first character of the cell picks the parsing rule. Each branch returns a different
 		/// boxed type (int or double), so callers must not assume one numeric type.
 		/// </summary>
-		public object ConvertFromString(TypeConverterOptions options, string text)
+		public object ConvertFromString(string text, IReaderRow row, MemberMapData propertyMapData)
 		{
 			// Blank cells yield a lookup value instead of throwing.
 			if (string.IsNullOrEmpty(text))
@@ -56,7 +58,7 @@ namespace RenriRix
 			throw new ArgumentException();
 		}
 
-		public string ConvertToString(TypeConverterOptions options, object value)
+		public string ConvertToString(object value, IWriterRow row, MemberMapData propertyMapData)
 		{
 			double number = (double)value;
 			// The value is rounded to a fixed number of decimals and prefixed, so exact precision

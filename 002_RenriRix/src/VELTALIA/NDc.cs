@@ -1,5 +1,7 @@
 using System;
 using CsvHelper.TypeConversion;
+using CsvHelper;
+using CsvHelper.Configuration;
 
 namespace VELTALIA;
 
@@ -23,7 +25,7 @@ internal class NDc : ITypeConverter
         return false;
     }
 
-    public object ConvertFromString(TypeConverterOptions options, string text)
+    public object ConvertFromString(string text, IReaderRow row, MemberMapData propertyMapData)
     {
         if (text == Module.abi<string>(4009086709u))
             return Aeb.WPA.y9B;
@@ -34,7 +36,7 @@ internal class NDc : ITypeConverter
         return default(Aeb.WPA);
     }
 
-    public string ConvertToString(TypeConverterOptions options, object value)
+    public string ConvertToString(object value, IWriterRow row, MemberMapData propertyMapData)
     {
         switch ((Aeb.WPA)value)
         {

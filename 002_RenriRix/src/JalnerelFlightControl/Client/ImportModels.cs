@@ -37,7 +37,7 @@ namespace JalnerelFlightControl.Client
         /// Blank or "NA" cells, and any text that fails to parse, come back as DateTime.MinValue
         /// instead of throwing, so one bad time cell never aborts the import.
         /// </summary>
-        public object ConvertFromString(string text, ICsvReaderRow row, CsvPropertyMapData propertyMapData)
+        public object ConvertFromString(string text, IReaderRow row, MemberMapData propertyMapData)
         {
             if (string.IsNullOrEmpty(text) || text == "NA")
             {
@@ -60,7 +60,7 @@ namespace JalnerelFlightControl.Client
             }
         }
 
-        public string ConvertToString(object value, ICsvWriterRow row, CsvPropertyMapData propertyMapData)
+        public string ConvertToString(object value, IWriterRow row, MemberMapData propertyMapData)
         {
             var date = (DateTime)value;
             return date.ToString("HHmmssf");
@@ -80,12 +80,12 @@ namespace JalnerelFlightControl.Client
             return type == typeof(oBb.Tkb);
         }
 
-        public object ConvertFromString(string text, ICsvReaderRow row, CsvPropertyMapData propertyMapData)
+        public object ConvertFromString(string text, IReaderRow row, MemberMapData propertyMapData)
         {
            return ParsePayloadType(text);
         }
 
-        public string ConvertToString(object value, ICsvWriterRow row, CsvPropertyMapData propertyMapData)
+        public string ConvertToString(object value, IWriterRow row, MemberMapData propertyMapData)
         {
             var val = (oBb.Tkb)value;
             return WriteToString(val);
@@ -144,14 +144,14 @@ namespace JalnerelFlightControl.Client
         /// Blank cells give DateTime.MinValue, but malformed text throws from ParseExact, unlike
         /// the time converter.
         /// </summary>
-        public object ConvertFromString(string text, ICsvReaderRow row, CsvPropertyMapData propertyMapData)
+        public object ConvertFromString(string text, IReaderRow row, MemberMapData propertyMapData)
         {
             return string.IsNullOrEmpty(text)
                 ? DateTime.MinValue
                 : DateTime.ParseExact(text, Format, propertyMapData.TypeConverterOptions.CultureInfo, System.Globalization.DateTimeStyles.None);
         }
 
-        public string ConvertToString(object value, ICsvWriterRow row, CsvPropertyMapData propertyMapData)
+        public string ConvertToString(object value, IWriterRow row, MemberMapData propertyMapData)
         {
             var date = (DateTime)value;
             return date.ToString(Format);
