@@ -48,7 +48,23 @@ namespace MotionControlClient {
         // other
         CSVCommands                = 0x0d,
         PheripheralCommands        = 0x0e,
-        GetLogCatalog              = 0x14
+        GetLogCatalog              = 0x14,
+
+        /*
+         * Protocol 6 names the client sends, on the codes above --------
+         */
+        VersionInformation         = GetVersion,
+        State                      = GetStatusInformation,
+        Errors                     = GetErrorInformation,
+        StateCommand               = TransitionToState,
+        ReadPersistentSettings     = ReadSettings,
+        WritePersistentSettings    = WriteSettings,
+        ProfileCommand             = ProfileCommands,
+        ManualMotionCommandBurst   = ManualControlExtended,
+        SetDoorLock                = PheripheralCommands,
+        DoorLockOpen               = PheripheralCommand.UnlockDoor,
+        DoorLockClose              = PheripheralCommand.LockDoor,
+        LoggingCatalog             = GetLogCatalog
     }
 
     /// <summary>

@@ -89,7 +89,7 @@ namespace MotionControlClient
         {
             // length
             byte[] lengthBuffer = new byte[4];
-            receive(lengthBuffer, 0, 4);
+            if (receive(lengthBuffer, 0, 4) == 0) throw new EndOfStreamException();
             int length = BitConverter.ToInt32(lengthBuffer, 0);
             if (length < 0)
                 throw new InvalidDataException("Invalid packet length: " + length);
