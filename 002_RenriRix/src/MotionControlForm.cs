@@ -374,9 +374,9 @@ internal class MotionControlForm : ThemedControl
       if (motionService.IsConnected && motionService.State != null)
       {
          platformStateIndicator.ColorRole = GetPlatformStateRole(motionService.State.PlatformState);
-         platformStateLabel.Text = EnumLabels.PlatformStateLabel(motionService.State.PlatformState);
+         platformStateLabel.Text = StringLookups.GetPlatformStateLabel(motionService.State.PlatformState);
          positionStateIndicator.ColorRole = GetPositionStateRole(motionService.State.PositionState);
-         positionStateLabel.Text = string.Concat(Module1.ws<string>(1887682840u), EnumLabels.PositionStateLabel(motionService.State.PositionState));
+         positionStateLabel.Text = string.Concat(Module1.ws<string>(1887682840u), StringLookups.GetPositionStateLabel(motionService.State.PositionState));
          overweightIndicator.ColorRole = (ThemedColorControl.ThemeRole)(motionService.State.Overweight ? Module1.wr<int>(916024996u) : Module1.ws<int>(3943356771u));
          weightLabel.Text = string.Concat(Module1.xa<string>(1788512796u), Formatter.FormatFromTemperature(motionService.State.Weight, Module1.xa<int>(3702629010u), Module1.xa<int>(2025745891u) != 0));
          for (int driveIndex = Module1.ws<int>(458507554u); driveIndex < motionService.State.Drives.Length; driveIndex += Module1.xa<int>(2025745891u))
@@ -399,7 +399,7 @@ internal class MotionControlForm : ThemedControl
             ThemedLabel stateLabel = (ThemedLabel)driveGroup.Controls.Find(string.Concat(Module1.ws<string>(1039757199u), number, Module1.wr<string>(3315954567u)), Module1.xa<int>(2025745891u) != 0)[Module1.wp<int>(3761960705u)];
             ThemedLabel infoLabel = (ThemedLabel)driveGroup.Controls.Find(string.Concat(Module1.wr<string>(3929687407u), number, Module1.wr<string>(3162521357u)), Module1.xa<int>(2025745891u) != 0)[Module1.ws<int>(458507554u)];
             indicator.ColorRole = GetDriveStateRole(drive.State);
-            stateLabel.Text = EnumLabels.DriveStateLabel(drive.State);
+            stateLabel.Text = StringLookups.GetDriveStateLabel(drive.State);
             string errorText = string.Empty;
             DriveError[] errors = drive.Errors;
             // Errors are joined into one tooltip string. Each entry is its code, a separator and
@@ -423,7 +423,7 @@ internal class MotionControlForm : ThemedControl
          // Disconnected defaults. A fixed number of drive rows is reset, so values from an earlier
          // connected state do not remain on screen.
          platformStateIndicator.ColorRole = (ThemedColorControl.ThemeRole)Module1.xa<int>(288298111u);
-         platformStateLabel.Text = EnumLabels.PlatformStateLabel((PlatformState)Module1.xa<int>(3702629010u));
+         platformStateLabel.Text = StringLookups.GetPlatformStateLabel((PlatformState)Module1.xa<int>(3702629010u));
          positionStateIndicator.ColorRole = (ThemedColorControl.ThemeRole)Module1.xa<int>(288298111u);
          positionStateLabel.Text = Module1.xa<string>(1245435099u);
          overweightIndicator.ColorRole = (ThemedColorControl.ThemeRole)Module1.xf<int>(2534603165u);
@@ -435,7 +435,7 @@ internal class MotionControlForm : ThemedControl
             ThemedLabel stateLabel = (ThemedLabel)driveGroup.Controls.Find(string.Concat(Module1.wp<string>(581811058u), number, Module1.xa<string>(1872902471u)), Module1.xf<int>(2291145673u) != 0)[Module1.xf<int>(887652438u)];
             ThemedLabel infoLabel = (ThemedLabel)driveGroup.Controls.Find(string.Concat(Module1.xa<string>(762922063u), number, Module1.wp<string>(128253168u)), Module1.wp<int>(2385525470u) != 0)[Module1.ws<int>(458507554u)];
             indicator.ColorRole = (ThemedColorControl.ThemeRole)Module1.ws<int>(1607521439u);
-            stateLabel.Text = EnumLabels.DriveStateLabel((DriveState)Module1.wp<int>(3761960705u));
+            stateLabel.Text = StringLookups.GetDriveStateLabel((DriveState)Module1.wp<int>(3761960705u));
             toolTip.SetToolTip(stateLabel, string.Empty);
             infoLabel.Text = string.Concat(Formatter.FormatOffsetScaled(Module1.wp<double>(4109045452u), Module1.wp<int>(3761960705u), Module1.wr<int>(3293658459u) != 0), Module1.xa<string>(1456062812u), Formatter.FormatFromSpeed(Module1.wp<double>(4109045452u), Module1.xa<int>(3702629010u), Module1.wr<int>(3293658459u) != 0));
          }

@@ -1071,15 +1071,15 @@ internal static class StringLookups
 	{
 		switch (value)
 		{
-		case MotionControlClient.PlatformState.Unknown:
+		case MotionControlClient.PlatformState.CommLost:
 			return Module1.pl<string>(3093982357u);
-		case MotionControlClient.PlatformState.OnDuty:
+		case MotionControlClient.PlatformState.Fault:
 			return Module1.pp<string>(2576942855u);
-		case MotionControlClient.PlatformState.StandBy:
+		case MotionControlClient.PlatformState.Stopped:
 			return Module1.pl<string>(468713740u);
-		case MotionControlClient.PlatformState.Error:
+		case MotionControlClient.PlatformState.Initializing:
 			return Module1.po<string>(668527611u);
-		case MotionControlClient.PlatformState.Emergency:
+		case MotionControlClient.PlatformState.Operational:
 			return Module1.pm<string>(1692407249u);
 		default:
 			// The three motion-platform state methods return an empty string for unlisted values,
@@ -1093,21 +1093,21 @@ internal static class StringLookups
 	{
 		switch (value)
 		{
-		case MotionControlClient.PositionState.None:
+		case MotionControlClient.PositionState.PrePark:
 			return Module1.pm<string>(1928470429u);
-		case MotionControlClient.PositionState.InMotion:
+		case MotionControlClient.PositionState.Park:
 			return Module1.pp<string>(2444602558u);
-		case MotionControlClient.PositionState.Saftey:
+		case MotionControlClient.PositionState.PreSim:
 			return Module1.pm<string>(2825164868u);
-		case MotionControlClient.PositionState.Parking:
+		case MotionControlClient.PositionState.Sim:
 			return Module1.pk<string>(727734155u);
-		case MotionControlClient.PositionState.Loading:
+		case MotionControlClient.PositionState.PreManual:
 			return Module1.pm<string>(1456344069u);
-		case MotionControlClient.PositionState.ServiceMotion:
+		case MotionControlClient.PositionState.Manual:
 			return Module1.po<string>(2094304190u);
-		case MotionControlClient.PositionState.Disposing:
+		case MotionControlClient.PositionState.PreWeightMeasurement:
 			return Module1.po<string>(998599447u);
-		case MotionControlClient.PositionState.Reloading:
+		case MotionControlClient.PositionState.WeightMeasurement:
 			return Module1.pl<string>(2499718098u);
 		default:
 			return string.Empty;
@@ -1118,15 +1118,15 @@ internal static class StringLookups
 	{
 		switch (value)
 		{
-		case MotionControlClient.DriveState.Unknown:
+		case MotionControlClient.DriveState.NotConnected:
 			return Module1.pp<string>(657567465u);
-		case MotionControlClient.DriveState.MotionControlOn:
+		case MotionControlClient.DriveState.Fault:
 			return Module1.pl<string>(1127380219u);
-		case MotionControlClient.DriveState.All:
+		case MotionControlClient.DriveState.Stopped:
 			return Module1.pk<string>(2356890443u);
-		case MotionControlClient.DriveState.SafteyStop:
+		case MotionControlClient.DriveState.Initializing:
 			return Module1.pl<string>(688269233u);
-		case MotionControlClient.DriveState.Emergency:
+		case MotionControlClient.DriveState.Operational:
 			return Module1.pm<string>(1692407249u);
 		default:
 			return string.Empty;

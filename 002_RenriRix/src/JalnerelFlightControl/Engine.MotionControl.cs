@@ -136,10 +136,11 @@ namespace JalnerelFlightControl
                 {
                     if (!Client.IsConnected)
                     {
-                        // The 2000 passed to Connect is a timeout argument. A failed attempt is
-                        // simply retried on the next cycle, about once a second.
-                        var res = Client.Connect(_P2.uqB.eex.EOB.A7C, _P2.uqB.eex.EOB.W6b, 2000);
-                        UpdateMlConnected(res == ConnectionResult.Ok);
+                        // Connect's third argument is the logging port; the client's default
+                        // one is used. A failed attempt is simply retried on the next cycle,
+                        // about once a second.
+                        var res = Client.Connect(_P2.uqB.eex.EOB.A7C, _P2.uqB.eex.EOB.W6b);
+                        UpdateMlConnected(res == ConnectionResult.SUCCESS);
                         log.Debug(@"ML connection state: {0}", res);
                     }
 
