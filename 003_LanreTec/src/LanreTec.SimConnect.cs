@@ -477,7 +477,7 @@ using System.Threading.Tasks;
 		}
 	}
 
-	partial class SimConnectClient : IDisposable {
+	partial class AddOnProvider : IDisposable {
 		readonly string host;
 
 		public string Host {
@@ -521,13 +521,13 @@ using System.Threading.Tasks;
 
 		ConcurrentQueue<byte[]> packets;
 
-		ConcurrentQueue<bf> timingReplies;
+		ConcurrentQueue<RecordHeader> timingReplies;
 
 		AutoResetEvent timingSignal;
 
-		SimConnectClient(string hostName, ClientConfig clientConfig, SimulatorProfile simulatorProfile, Action onData, Action<Exception> onError) {
+		AddOnProvider(string hostName, ClientConfig clientConfig, SimulatorProfile simulatorProfile, Action onData, Action<Exception> onError) {
 			packets = new ConcurrentQueue<byte[]>();
-			timingReplies = new ConcurrentQueue<bf>();
+			timingReplies = new ConcurrentQueue<RecordHeader>();
 			timingSignal = new AutoResetEvent(false);
 
 			host = hostName;
@@ -538,7 +538,7 @@ using System.Threading.Tasks;
 		}
 
 		private void SendOpen() {
-			Send(CommandId.Command01, kG.e(new NameBuffer256(Host), 0x355266C7, Profile.ProtocolVersion, Profile.PacketSize, Profile.ClientId, Profile.Options, Profile.Timeout));
+			Send(ReservedId.Id01, ParameterPack.Create(new NameBuffer256(Host), 0x355266C7, Profile.ProtocolVersion, Profile.PacketSize, Profile.ClientId, Profile.Options, Profile.Timeout));
 		}
 
 		int packetCounter = 0;
@@ -582,13 +582,13 @@ using System.Threading.Tasks;
 
 			PerformanceTimer.QueryPerformanceCounter(out start);
 
-			Send(CommandId.Command02, ((uint)timings.Length));
+			Send(ReservedId.Id02, ((uint)timings.Length));
 
 			long sent;
 
 			PerformanceTimer.QueryPerformanceCounter(out sent);
 
-			bf reply;
+			RecordHeader reply;
 			// Waits with no timeout. The loop re-checks the queue because a reply may be queued
 			// before WaitOne is reached, and one AutoResetEvent set may cover several enqueues.
 			while (!timingReplies.TryDequeue(out reply)) {
@@ -606,15 +606,15 @@ using System.Threading.Tasks;
 			}
 
 			if (timings.Length > 2) {
-				timings[2] = (float)((double)(reply.LG - start) / frequency);
+				timings[2] = (float)((double)(reply.Stamp1 - start) / frequency);
 			}
 
 			if (timings.Length > 3) {
-				timings[3] = (float)((double)(reply.hG - start) / frequency);
+				timings[3] = (float)((double)(reply.Stamp2 - start) / frequency);
 			}
 
 			if (timings.Length > 4) {
-				timings[4] = (float)((double)(end - reply.hG) / frequency);
+				timings[4] = (float)((double)(end - reply.Stamp2) / frequency);
 			}
 		}
 
@@ -625,7 +625,7 @@ using System.Threading.Tasks;
 		private void OnPacket(byte[] packet) {
 			SIMCONNECT_RECV header = this.TF<SIMCONNECT_RECV>(packet);
 			if (header.dwID == (uint)SIMCONNECT_RECV_ID.QUERY_PERFORMANCE_COUNTER) {
-				bf reply = this.TF<bf>(packet);
+				RecordHeader reply = this.TF<RecordHeader>(packet);
 				timingReplies.Enqueue(reply);
 				timingSignal.Set();
 
@@ -739,9 +739,9 @@ using System.Threading.Tasks;
 		/// The only way to construct a client. It connects the pump and sends the open request
 		/// before returning.
 		/// </summary>
-		public static SimConnectClient Create(string hostName, ClientConfig clientConfig, SimulatorProfile simulatorProfile, Action onData,
+		public static AddOnProvider Create(string hostName, ClientConfig clientConfig, SimulatorProfile simulatorProfile, Action onData,
 							Action<Exception> onError) {
-			SimConnectClient client = new SimConnectClient(hostName, clientConfig, simulatorProfile, onData, onError);
+			AddOnProvider client = new AddOnProvider(hostName, clientConfig, simulatorProfile, onData, onError);
 			client.Initialize();
 
 			return client;
@@ -785,7 +785,7 @@ using System.Threading.Tasks;
 		}
 	}
 
-	sealed class StreamPump : IDisposable {
+	sealed partial class StreamPump : IDisposable {
 		readonly Action<byte[]> onPacket;
 
 		readonly Action<Exception> onError;
@@ -888,7 +888,11 @@ using System.Threading.Tasks;
 		private void ReadOnce(Stream stream, CancellationToken token) {
 			token.ThrowIfCancellationRequested();
 
-			filled += stream.Read(buffer, filled, buffer.Length - filled);
+			int read = stream.Read(buffer, filled, buffer.Length - filled);
+			if (read == 0) {
+				throw new EndOfStreamException("The simulator closed the connection.");
+			}
+			filled += read;
 
 			do {
 				token.ThrowIfCancellationRequested();
@@ -1049,7 +1053,7 @@ using System.Threading.Tasks;
 	}
 
 	[StructLayout(LayoutKind.Sequential, Pack = 1)]
-	struct NameBuffer256 {
+	partial struct NameBuffer256 {
 		NameBytes bytes;
 
 		[StructLayout(LayoutKind.Sequential, Size = 256)]

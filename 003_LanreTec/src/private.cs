@@ -27,6 +27,7 @@ internal abstract partial class DataAccessor
 
     protected DataAccessor(Func<Object, int> getByteSize)
     {
+        _staticByteSize = -1;
         _getByteSize = getByteSize;
     }
 
@@ -547,8 +548,8 @@ internal static partial class UnsafeMemory
     /// </summary>
     static UnsafeMemory()
     {
-        var constructor = typeof(SafeBuffer).GetMethod("Memset", BindingFlags.NonPublic | BindingFlags.Instance);
-        var wrappingMemset = typeof(SafeBuffer).GetMethod("WriteByte", BindingFlags.Public | BindingFlags.Instance);
+        var constructor = typeof(SafeBuffer).GetMethod("AcquirePointer", BindingFlags.Public | BindingFlags.Instance);
+        var wrappingMemset = typeof(SafeBuffer).GetMethod("ReleasePointer", BindingFlags.Public | BindingFlags.Instance);
         AcquirePointer = (AcquirePointerHandler)Delegate.CreateDelegate(typeof(AcquirePointerHandler), constructor);
         ReleasePointer = (ReleasePointerHandler)Delegate.CreateDelegate(typeof(ReleasePointerHandler), wrappingMemset);
 
@@ -688,11 +689,9 @@ internal class PerformanceTimer
     private long stopVal;
     private long freq;
 
-    [System.Runtime.InteropServices.DllImport("KERNEL32", EntryPoint = "QueryPerformanceCounter")]
-    public static extern bool QueryPerformanceCounter(out long lpPerformanceCount);
+    public static bool QueryPerformanceCounter(out long lpPerformanceCount) { lpPerformanceCount = System.Diagnostics.Stopwatch.GetTimestamp(); return true; }
 
-    [System.Runtime.InteropServices.DllImport("Kernel32.dll", EntryPoint = "QueryPerformanceFrequency")]
-    public static extern bool QueryPerformanceFrequency(out long lpFrequency);
+    public static bool QueryPerformanceFrequency(out long lpFrequency) { lpFrequency = System.Diagnostics.Stopwatch.Frequency; return true; }
 
     private decimal _mult = new decimal(1.0e9);
 

@@ -318,7 +318,7 @@ namespace LanreTec.SimConnect
             {
                 // The handle is only borrowed. If the WaitHandle has already been disposed, this
                 // signals a handle that is no longer valid.
-                SetEvent(this.hEventHandle.SafeWaitHandle.DangerousGetHandle());
+                ((EventWaitHandle)this.hEventHandle).Set();
             }
         }
 

@@ -57,7 +57,7 @@ namespace LanreTec.SimConnect.FSW
       uint UserEventWin32,
       WaitHandle hEventHandle,
       ClientConfig clientConfig)
-      : base(szName, hWnd, UserEventWin32, hEventHandle, clientConfig, SimulatorType.FlightSimulatorX)
+      : base(szName, hWnd, UserEventWin32, hEventHandle, clientConfig, SimulatorType.FSW)
     {
       // Init is called from the constructor, so the receive types are registered before any
       // message can be dispatched to this instance.
@@ -71,7 +71,7 @@ namespace LanreTec.SimConnect.FSW
     /// </summary>
     private void SetRecvIDCallback<T>(SIMCONNECT_RECV_ID_FSW recvId) where T : SIMCONNECT_RECV
     {
-      DataMarshaller.RegisterRecvType<T>((uint) recvId);
+      DataMarshaller.AddDispatcher<T>((uint) recvId);
     }
 
     /// <summary>
@@ -238,7 +238,7 @@ namespace LanreTec.SimConnect.FSW
     {
       // An explicit cast is used rather than "as", so a wrong runtime type fails at this line
       // instead of later as a null.
-      return (SimConnectFSW) SimConnect.Create(szName, hWnd, UserEventWin32, hEventHandle, ConfigIndex, SimulatorType.FlightSimulatorX);
+      return (SimConnectFSW) SimConnect.Create(szName, hWnd, UserEventWin32, hEventHandle, ConfigIndex, SimulatorType.FSW);
     }
 
     /// <summary>Request Data On Sim Object Type</summary>
@@ -441,7 +441,7 @@ namespace LanreTec.SimConnect.FSW
       // ArgPack must match the native signature.
       uint pdwSendID;
       uint pdwBuildIndex;
-      byte[] data = DataMarshaller.BuildData(pDataSet, out pdwSendID, out pdwBuildIndex);
+      byte[] data = DataMarshaller.ToBytes(pDataSet, out pdwSendID, out pdwBuildIndex);
       // The data array goes as a separate payload after the fixed arguments, not inside the
       // ArgPack.
       NativeCall.Invoke<SimConnectFunction, ArgPack5<uint, SIMCONNECT_DATA_INITPOSITION, bool, uint, uint>>(SimConnectFunction.Draw3DLines, ArgPack.Create<uint, SIMCONNECT_DATA_INITPOSITION, bool, uint, uint>(DefineID, LinePosition, bAltIsAGL, pdwSendID, pdwBuildIndex), data);
@@ -487,7 +487,7 @@ namespace LanreTec.SimConnect.FSW
       // not forwarded.
       uint pdwSendID;
       uint pdwBuildIndex;
-      byte[] data = DataMarshaller.BuildData(pDataSet, out pdwSendID, out pdwBuildIndex);
+      byte[] data = DataMarshaller.ToBytes(pDataSet, out pdwSendID, out pdwBuildIndex);
       NativeCall.Invoke<SimConnectFunction, ArgPack2<ushort, uint>>(SimConnectFunction.QueueWaveOnVoice, ArgPack.Create<ushort, uint>(index, pdwBuildIndex), data);
     }
 
@@ -498,7 +498,7 @@ namespace LanreTec.SimConnect.FSW
       // the built bytes are appended.
       uint pdwSendID;
       uint pdwBuildIndex;
-      byte[] data = DataMarshaller.BuildData(pDataSet, out pdwSendID, out pdwBuildIndex);
+      byte[] data = DataMarshaller.ToBytes(pDataSet, out pdwSendID, out pdwBuildIndex);
       NativeCall.Invoke<SimConnectFunction, ArgPack2<ushort, uint>>(SimConnectFunction.QueueWaveDataOnVoice, ArgPack.Create<ushort, uint>(index, pdwBuildIndex), data);
     }
 
@@ -666,7 +666,7 @@ namespace LanreTec.SimConnect.FSW
       // The XML is converted with ASCII encoding, so any non-ASCII characters do not survive the
       // conversion unchanged. The bytes are sent as the trailing payload rather than as a string
       // argument.
-      byte[] data = TextEncoding.GetBytes(szSimPropXml, Encoding.ASCII);
+      byte[] data = StringConverter.ToBytes(szSimPropXml, Encoding.ASCII);
       NativeCall.Invoke<SimConnectFunction, ArgPack2<uint, uint>>(SimConnectFunction.SceneryCreateObject, ArgPack.Create<uint, uint>(RequestID, ObjectID), data);
     }
 

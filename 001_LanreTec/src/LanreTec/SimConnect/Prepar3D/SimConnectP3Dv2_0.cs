@@ -20,7 +20,7 @@ namespace LanreTec.SimConnect.Prepar3D
         /// This public constructor fixes the simulator type to Prepar3Dv2 and calls Init itself.
         /// </summary>
         public SimConnectP3Dv2_0(string szName, IntPtr hWnd, uint UserEventWin32, WaitHandle hEventHandle, ClientConfig Config)
-            : base(szName, hWnd, UserEventWin32, hEventHandle, Config, SimulatorType.Prepar3Dv2)
+            : base(szName, hWnd, UserEventWin32, hEventHandle, Config, SimulatorType.Prepar3Dv2_0)
         {
             // Only this constructor calls Init. The protected constructor leaves Init to the
             // subclass that uses it.
@@ -125,7 +125,7 @@ namespace LanreTec.SimConnect.Prepar3D
         /// </summary>
         public new static SimConnectP3Dv2_0 Create(string szName, IntPtr hWnd, uint UserEventWin32, WaitHandle hEventHandle, uint ConfigIndex)
         {
-            return (SimConnectP3Dv2_0)SimConnect.Create(szName, hWnd, UserEventWin32, hEventHandle, ConfigIndex, SimulatorType.Prepar3Dv2);
+            return (SimConnectP3Dv2_0)SimConnect.Create(szName, hWnd, UserEventWin32, hEventHandle, ConfigIndex, SimulatorType.Prepar3Dv2_0);
         }
         
         // Effects

@@ -50,7 +50,7 @@ public class SimConnectP3Dv2_1 : SimConnectP3Dv2_0
     /// Always identifies the simulator as Prepar3D. Subclasses that need another type use the
     /// protected constructor.
     /// </summary>
-    public SimConnectP3Dv2_1(string szName, IntPtr hWnd, uint UserEventWin32, System.Threading.WaitHandle hEventHandle, ClientConfig ConfigIndex) : base(szName, hWnd, UserEventWin32, hEventHandle, ConfigIndex, SimulatorType.Prepar3D)
+    public SimConnectP3Dv2_1(string szName, IntPtr hWnd, uint UserEventWin32, System.Threading.WaitHandle hEventHandle, ClientConfig ConfigIndex) : base(szName, hWnd, UserEventWin32, hEventHandle, ConfigIndex, SimulatorType.Prepar3Dv2_1)
     {
         Init();
     }
@@ -173,7 +173,7 @@ public class SimConnectP3Dv2_1 : SimConnectP3Dv2_0
     {
         // Relies on the shared factory returning this type when asked for Prepar3D. If it returns
         // any other type, the cast throws InvalidCastException.
-        return (SimConnectP3Dv2_1)SimConnect.Create(szName, hWnd, UserEventWin32, hEventHandle, ConfigIndex, SimulatorType.Prepar3D);
+        return (SimConnectP3Dv2_1)SimConnect.Create(szName, hWnd, UserEventWin32, hEventHandle, ConfigIndex, SimulatorType.Prepar3Dv2_1);
     }
 
     /// <summary>

@@ -29,7 +29,7 @@ namespace LanreTec.SimConnect.Prepar3D
         /// </summary>
         public SimConnectP3Dv2_3(string szName, IntPtr hWnd, uint UserEventWin32, WaitHandle hEventHandle,
             ClientConfig ConfigIndex)
-            : base(szName, hWnd, UserEventWin32, hEventHandle, ConfigIndex, SimulatorType.PREPAR_3D_V2_3)
+            : base(szName, hWnd, UserEventWin32, hEventHandle, ConfigIndex, SimulatorType.Prepar3Dv2_3)
         {
             // Only the public constructors call Init. A subclass that calls this Init again would
             // register every 2.3 structure twice.
@@ -296,7 +296,7 @@ namespace LanreTec.SimConnect.Prepar3D
             uint ConfigIndex)
         {
             return (SimConnectP3Dv2_3)Create(szName, hWnd, UserEventWin32, hEventHandle, ConfigIndex,
-                SimulatorType.PREPAR_3D_V2_3);
+                SimulatorType.Prepar3Dv2_3);
         }
 
         #endregion

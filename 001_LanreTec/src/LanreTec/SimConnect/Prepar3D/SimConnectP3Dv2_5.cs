@@ -29,7 +29,7 @@ namespace LanreTec.SimConnect.Prepar3D
         /// </summary>
         public SimConnectP3Dv2_5(string szName, IntPtr hWnd, uint UserEventWin32, WaitHandle hEventHandle,
             ClientConfig ConfigIndex)
-            : base(szName, hWnd, UserEventWin32, hEventHandle, ConfigIndex, SimulatorType.PREPAR_3D_V2_5)
+            : base(szName, hWnd, UserEventWin32, hEventHandle, ConfigIndex, SimulatorType.Prepar3Dv2_5)
         {
             Init();
         }
@@ -327,7 +327,7 @@ namespace LanreTec.SimConnect.Prepar3D
             uint ConfigIndex)
         {
             return (SimConnectP3Dv2_5)Create(szName, hWnd, UserEventWin32, hEventHandle, ConfigIndex,
-                SimulatorType.PREPAR_3D_V2_5);
+                SimulatorType.Prepar3Dv2_5);
         }
 
         #endregion

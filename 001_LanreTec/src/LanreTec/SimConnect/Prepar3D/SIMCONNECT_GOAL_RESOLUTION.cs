@@ -1,0 +1,13 @@
+// Part of the SimConnect SDK surface the library reads.
+using System;
+using System.Runtime.InteropServices;
+
+namespace LanreTec.SimConnect.Prepar3D
+{
+    public enum SIMCONNECT_GOAL_RESOLUTION
+    {
+        COMPLETED,
+        FAILED,
+        PENDING
+    }
+}

@@ -1,0 +1,23 @@
+// Part of the SimConnect SDK surface the library reads; layout after the public SDK headers.
+using System;
+using System.Runtime.InteropServices;
+
+namespace LanreTec.SimConnect
+{
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct SIMCONNECT_DATA_FACILITY_VOR
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 9)] public string Icao;
+        public double Latitude;
+        public double Longitude;
+        public double Altitude;
+        public float fMagVar;
+        public uint fFrequency;
+        public uint Flags;
+        public float fLocalizer;
+        public double GlideLat;
+        public double GlideLon;
+        public double GlideAlt;
+        public float fGlideSlopeAngle;
+    }
+}

@@ -1,0 +1,15 @@
+// Part of the SimConnect SDK surface the library reads.
+using System;
+using System.Runtime.InteropServices;
+using LanreTec.SimConnect;
+
+namespace LanreTec.DataAccess.Simulator.SimConnect.Prepar3D.Structures
+{
+    /// <summary>
+    /// A Prepar3D message; its payload layout is not part of this library, so only the header is read.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public class SIMCONNECT_RECV_ATTACHPOINT_DATA : SIMCONNECT_RECV
+    {
+    }
+}

@@ -1,0 +1,14 @@
+// Part of the SimConnect SDK surface the library reads; layout after the public SDK headers.
+using System;
+using System.Runtime.InteropServices;
+
+namespace LanreTec.SimConnect
+{
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public class SIMCONNECT_RECV_CUSTOM_ACTION : SIMCONNECT_RECV_EVENT
+    {
+        public Guid guidInstanceId;
+        public uint dwWaitForCompletion;
+        [VariableSize] [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1)] public string szPayLoad;
+    }
+}

@@ -1,0 +1,14 @@
+// Part of the SimConnect SDK surface the library reads; layout after the public SDK headers.
+using System;
+using System.Runtime.InteropServices;
+
+namespace LanreTec.SimConnect
+{
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public class SIMCONNECT_RECV_EXCEPTION : SIMCONNECT_RECV
+    {
+        public uint dwException;
+        public uint dwSendID;
+        public uint dwIndex;
+    }
+}

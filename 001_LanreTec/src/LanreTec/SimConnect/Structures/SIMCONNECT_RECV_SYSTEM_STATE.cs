@@ -1,0 +1,15 @@
+// Part of the SimConnect SDK surface the library reads; layout after the public SDK headers.
+using System;
+using System.Runtime.InteropServices;
+
+namespace LanreTec.SimConnect
+{
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public class SIMCONNECT_RECV_SYSTEM_STATE : SIMCONNECT_RECV
+    {
+        public uint dwRequestID;
+        public uint dwInteger;
+        public float fFloat;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)] public string szString;
+    }
+}

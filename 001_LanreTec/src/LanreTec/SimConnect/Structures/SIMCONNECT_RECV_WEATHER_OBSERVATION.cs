@@ -1,0 +1,13 @@
+// Part of the SimConnect SDK surface the library reads; layout after the public SDK headers.
+using System;
+using System.Runtime.InteropServices;
+
+namespace LanreTec.SimConnect
+{
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public class SIMCONNECT_RECV_WEATHER_OBSERVATION : SIMCONNECT_RECV
+    {
+        public uint dwRequestID;
+        [VariableSize] [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 1)] public string szMetar;
+    }
+}

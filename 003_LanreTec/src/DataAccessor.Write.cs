@@ -1,0 +1,59 @@
+using System;
+using System.Runtime.InteropServices;
+
+internal abstract partial class DataAccessor
+{
+    /// <summary>
+    /// Copies numBytesToRead bytes at the cursor and moves the cursor past them.
+    /// </summary>
+    public static byte[] ReadByteArray(IntPtr p, ReadCursor cursor, int numBytesToRead)
+    {
+        byte[] bytes = new byte[numBytesToRead];
+        Marshal.Copy(p + cursor.Position, bytes, 0, numBytesToRead);
+        cursor.Position += numBytesToRead;
+        return bytes;
+    }
+
+    /// <summary>
+    /// Writes one value in this field's wire form at p and returns the bytes used: fixed strings
+    /// and byte blocks fill the whole field, a variable string takes its text and a zero, anything
+    /// else its marshalled layout. A value is converted to the field's type first, so an int given
+    /// for a double field is written as a double.
+    /// </summary>
+    public int GetStructBytes(object value, IntPtr p)
+    {
+        int size = GetSize(value) + (_staticByteSize < 0 ? 1 : 0);
+        if (value is string str)
+        {
+            UnsafeMemory.WriteAnsiStringTruncated(p, 0, str, size);
+            return size;
+        }
+        if (value is byte[] bytes)
+        {
+            Marshal.Copy(bytes, 0, p, Math.Min(bytes.Length, size));
+            return size;
+        }
+        if (DataType != typeof(object) && DataType != value.GetType() && value is IConvertible)
+        {
+            value = Convert.ChangeType(value, DataType);
+        }
+        else if (value is IConvertible && _staticByteSize > 0 && Marshal.SizeOf(value) != _staticByteSize)
+        {
+            value = Convert.ChangeType(value, ClientType(_staticByteSize, value));
+        }
+        Marshal.StructureToPtr(value, p, false);
+        return size;
+    }
+
+    private static Type ClientType(int size, object value)
+    {
+        bool real = value is float || value is double;
+        switch (size)
+        {
+            case 1: return typeof(byte);
+            case 2: return typeof(short);
+            case 8: return real ? typeof(double) : typeof(long);
+            default: return real ? typeof(float) : typeof(int);
+        }
+    }
+}
