@@ -28,7 +28,7 @@ internal class ActivationForm : BaseForm {
                 okButton.Text = "L";
             } else {
                 trialRadioButton.Checked = true;
-                if (licenseInfo.LicenseKind == LicenseManager2.LicenseType.Personal || licenseInfo.LicenseKind == LicenseManager2.LicenseType.Professional)
+                if (licenseInfo.LicenseKind == LicenseManager2.LicenseEdition.Standard || licenseInfo.LicenseKind == LicenseManager2.LicenseEdition.Professional)
                     trialGroupBox.Text = "L";
                 else
                     trialGroupBox.Text = "E";
@@ -160,7 +160,7 @@ internal class ActivationForm : BaseForm {
                 licenseInfo = licenseManager.GetLicenseInfo(keyTextBox.Text, nameTextBox.Text);
                 // An extra activation code is asked for only when a licensed, non-revoked key of
                 // another type has none stored yet.
-                if (licenseInfo.IsLicensed && licenseInfo.LicenseKind != LicenseManager2.LicenseType.Professional && licenseInfo.LicenseKind != LicenseManager2.LicenseType.Personal && !licenseInfo.IsRevoked && string.IsNullOrEmpty(appContext.Storage.LicenseSettings.ActivationKey)) {
+                if (licenseInfo.IsLicensed && licenseInfo.LicenseKind != LicenseManager2.LicenseEdition.Professional && licenseInfo.LicenseKind != LicenseManager2.LicenseEdition.Standard && !licenseInfo.IsRevoked && string.IsNullOrEmpty(appContext.Storage.LicenseSettings.ActivationKey)) {
                     InputDialog keyDialog = new InputDialog() {
                         Text = "Tidigare beslut att ignorera profilen",
                         Message = "Om du har ett konto och glömt bort det",

@@ -109,7 +109,7 @@ internal static class CrashReporter
                         ComputerInfo computerInfo = new ComputerInfo();
                         long totalMemory = GC.GetTotalMemory(false);
                         string str1 = text;
-                        string str2 = string.Format("Process Infos:" + Environment.NewLine + "Start DateTime = {0}" + Environment.NewLine + "Threads count = {1}" + Environment.NewLine + "Private memory size = {2}" + Environment.NewLine + "WorkingSet64 = {3}" + Environment.NewLine + "Computer total physical memory = {4}" + Environment.NewLine + "GC mem size = {5}", currentProcess.StartTime.ToString(EventHub.TimestampFormat), currentProcess.Threads.Count, currentProcess.PrivateMemorySize64, currentProcess.WorkingSet64, computerInfo.TotalPhysicalMemory, totalMemory);
+                        string str2 = string.Format("Process Infos:" + Environment.NewLine + "Start DateTime = {0}" + Environment.NewLine + "Threads count = {1}" + Environment.NewLine + "Private memory size = {2}" + Environment.NewLine + "WorkingSet64 = {3}" + Environment.NewLine + "Computer total physical memory = {4}" + Environment.NewLine + "GC mem size = {5}", currentProcess.StartTime.ToString(SimulationHub.TimestampFormat), currentProcess.Threads.Count, currentProcess.PrivateMemorySize64, currentProcess.WorkingSet64, computerInfo.TotalPhysicalMemory, totalMemory);
                         text = string.Concat(str1, str2);
                     }
                     catch (Exception exception1)

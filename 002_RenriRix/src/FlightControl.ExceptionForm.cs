@@ -92,7 +92,7 @@ internal class ExpiryDialog : BaseForm
 	{
 		chromeRenderer.SetItemState(checkButton, Module1.xa<int>(3702629010u) != 0);
 		// Stored in the field, not the property, so lastCheckedLabel keeps its earlier time.
-		serverStatus = licenseManager.apb(null, null);
+		serverStatus = licenseManager.GetLicenseInfo(null, null);
 		// Only the date part of the expiry counts. With an expiry at 18:30, a check at 00:05 the
 		// same day already passes.
 		if (serverStatus.LastCheckedUtc >= expiryDate.Date)

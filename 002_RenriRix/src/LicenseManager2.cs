@@ -26,9 +26,9 @@ internal class LicenseManager2
 
 	private static readonly string GroupSeparator = "#";
 
-	private static readonly string PrimaryUrl = "https://license.example/flightcontrol/verify.php";
+	private static readonly string PrimaryUrl = System.Configuration.ConfigurationManager.AppSettings["LicenseServerUrl"] ?? "https://license.example/flightcontrol/verify.php";
 
-	private static readonly string FallbackUrl = "https://license-backup.example/verify";
+	private static readonly string FallbackUrl = System.Configuration.ConfigurationManager.AppSettings["LicenseServerUrl"] ?? "https://license-backup.example/verify";
 
 	private static readonly string LicenseCommand = "license";
 
@@ -121,7 +121,7 @@ internal class LicenseManager2
 	{
 		if (key == null)
 		{
-			key = this.context.Storage.G2B.cmA;
+			key = this.context.Storage.LicenseSettings.LicenseKey;
 		}
 		if (key == null)
 		{
@@ -144,9 +144,9 @@ internal class LicenseManager2
 			string appVersion = AppInfo.GetVersionString();
 			string osVersion = Environment.OSVersion.ToString();
 			string account = string.Empty;
-			if (!string.IsNullOrEmpty(this.context.Storage.sIB) && !string.IsNullOrEmpty(this.context.Storage.Cud))
+			if (!string.IsNullOrEmpty(this.context.Storage.LicenseSettings.AccountName) && !string.IsNullOrEmpty(this.context.Storage.LicenseSettings.AccountKey))
 			{
-				account = this.context.Storage.sIB + "|" + this.context.Storage.Cud;
+				account = this.context.Storage.LicenseSettings.AccountName + "|" + this.context.Storage.LicenseSettings.AccountKey;
 			}
 			string products = this.GetInstalledProducts();
 			string message = string.Concat(new object[]
@@ -214,9 +214,9 @@ internal class LicenseManager2
 						{
 							return response;
 						}
-						this.context.Storage.G2B.cmA = response.Key;
-						this.context.Storage.G2B.FCB = response.HolderName;
-						this.context.Storage.G2B.wZA = response.SessionToken;
+						this.context.Storage.LicenseSettings.LicenseKey = response.Key;
+						this.context.Storage.LicenseSettings.HolderName = response.HolderName;
+						this.context.Storage.LicenseSettings.SessionToken = response.SessionToken;
 					}
 					else
 					{
@@ -241,11 +241,64 @@ internal class LicenseManager2
 		return null;
 	}
 
+	/// <summary>
+	/// Asks the licence server about the key (the stored one when key is null) and reads the
+	/// answer into a LicenseInfo bound to this machine. Without an answer the key is still decoded,
+	/// but it stays unauthorized and never checked.
+	/// </summary>
+	public LicenseManager2.LicenseInfo GetLicenseInfo(string key, string holderName)
+	{
+		LicenseManager2.LicenseResponse response = this.RequestLicense(key, true);
+		if (key == null)
+		{
+			key = this.context.Storage.LicenseSettings.LicenseKey;
+			holderName = this.context.Storage.LicenseSettings.HolderName;
+		}
+		LicenseManager2.LicenseInfo info = new LicenseManager2.LicenseInfo();
+		info.LoadLicense(key, holderName, DateTime.UtcNow, false);
+		info.SetHardwareBinding(this.cpuCode, this.biosCode, this.gpuCode, this.boardCode);
+		if (response == null)
+		{
+			return info;
+		}
+		info.IsAuthorized = response.Status == "VALID" || response.Status.StartsWith("VALID-CUSTOM");
+		if (info.IsAuthorized)
+		{
+			info.LastCheckedUtc = DateTime.UtcNow;
+		}
+		info.MinSeats = response.MinSeats;
+		info.MaxSeats = response.MaxSeats;
+		info.ServerNote = response.ServerNote;
+		this.ApplyLatestVersion(info, response);
+		return info;
+	}
+
+	/// <summary>
+	/// Decodes an activation code locally against the holder name; the server is not asked.
+	/// </summary>
+	public LicenseManager2.LicenseSnapshot CheckActivationKey(string key, string holderName, string purpose)
+	{
+		this.logger.Debug("Check {0} key", new object[]
+		{
+			purpose
+		});
+		LicenseManager2.LicenseInfo info = new LicenseManager2.LicenseInfo();
+		info.LoadLicense(key, holderName, DateTime.UtcNow, false);
+		return new LicenseManager2.LicenseSnapshot
+		{
+			ExpiryDate = info.ExpiryDate,
+			IsRevoked = info.IsRevoked,
+			HasLicenseData = info.HasLicenseData,
+			IsWithinValidity = info.IsWithinValidity,
+			IsHolderChecksumValid = info.IsHolderChecksumValid
+		};
+	}
+
 	public bool ActivateKey(string key = null, bool showDialog = true)
 	{
 		if (string.IsNullOrEmpty(key))
 		{
-			key = this.context.Storage.G2B.vn;
+			key = this.context.Storage.LicenseSettings.ActivationKey;
 		}
 		if (string.IsNullOrEmpty(key))
 		{
@@ -301,9 +354,9 @@ internal class LicenseManager2
 			{
 				return false;
 			}
-			this.context.Storage.G2B.cmA = parts[2];
-			this.context.Storage.G2B.FCB = parts[3];
-			this.context.Storage.G2B.vn = key;
+			this.context.Storage.LicenseSettings.LicenseKey = parts[2];
+			this.context.Storage.LicenseSettings.HolderName = parts[3];
+			this.context.Storage.LicenseSettings.ActivationKey = key;
 			return true;
 		}
 		catch (Exception ex)
@@ -317,7 +370,7 @@ internal class LicenseManager2
 	{
 		if (string.IsNullOrEmpty(key))
 		{
-			key = this.context.Storage.G2B.vn;
+			key = this.context.Storage.LicenseSettings.ActivationKey;
 		}
 		if (string.IsNullOrEmpty(key))
 		{
@@ -348,7 +401,7 @@ internal class LicenseManager2
 	{
 		if (key == null)
 		{
-			key = this.context.Storage.G2B.cmA;
+			key = this.context.Storage.LicenseSettings.LicenseKey;
 		}
 		if (key == null)
 		{
@@ -387,10 +440,10 @@ internal class LicenseManager2
 			{
 				return false;
 			}
-			this.context.Storage.G2B.FCB = string.Empty;
-			this.context.Storage.G2B.vn = string.Empty;
-			this.context.Storage.G2B.cmA = string.Empty;
-			this.context.Storage.G2B.wZA = string.Empty;
+			this.context.Storage.LicenseSettings.HolderName = string.Empty;
+			this.context.Storage.LicenseSettings.ActivationKey = string.Empty;
+			this.context.Storage.LicenseSettings.LicenseKey = string.Empty;
+			this.context.Storage.LicenseSettings.SessionToken = string.Empty;
 			return true;
 		}
 		catch (Exception ex)
@@ -418,7 +471,7 @@ internal class LicenseManager2
 				"#",
 				this.machineHash,
 				"#",
-				this.context.Storage.G2B.cmA
+				this.context.Storage.LicenseSettings.LicenseKey
 			});
 			int checksumValue = this.ComputeChecksum(message, 1546663326);
 			string checksum = checksumValue.ToString();
@@ -482,7 +535,7 @@ internal class LicenseManager2
 				"#",
 				this.machineHash,
 				"#",
-				this.context.Storage.G2B.cmA
+				this.context.Storage.LicenseSettings.LicenseKey
 			});
 			string checksum = this.ComputeChecksum(message, 1000000000).ToString();
 			string request = checksum + "#" + message;
@@ -539,7 +592,7 @@ internal class LicenseManager2
 				"#",
 				this.machineHash,
 				"#",
-				this.context.Storage.G2B.cmA,
+				this.context.Storage.LicenseSettings.LicenseKey,
 				"#",
 				CultureInfo.CurrentCulture.TwoLetterISOLanguageName,
 				"#",
@@ -786,21 +839,21 @@ internal class LicenseManager2
 		}
 		else if (this.context.Simulation.CTA.LicenseKind == LicenseManager2.LicenseEdition.Enterprise || this.context.Simulation.CTA.LicenseKind == LicenseManager2.LicenseEdition.Perpetual)
 		{
-			message = "Serial number: " + this.context.Storage.G2B.FCB;
+			message = "Serial number: " + this.context.Storage.LicenseSettings.HolderName;
 		}
 		else if (this.context.Simulation.CTA.LicenseKind == LicenseManager2.LicenseEdition.Subscription || this.context.Simulation.CTA.LicenseKind == LicenseManager2.LicenseEdition.Evaluation || this.context.Simulation.CTA.LicenseKind == LicenseManager2.LicenseEdition.Developer)
 		{
 			if (this.context.Simulation.CTA.Tier == LicenseManager2.PlanTier.Basic)
 			{
-				message = "Simsynergy flight: " + this.context.Storage.G2B.FCB;
+				message = "Simsynergy flight: " + this.context.Storage.LicenseSettings.HolderName;
 			}
 			else if (this.context.Simulation.CTA.Tier == LicenseManager2.PlanTier.Pro)
 			{
-				message = "SmartCars flight: " + this.context.Storage.G2B.FCB;
+				message = "SmartCars flight: " + this.context.Storage.LicenseSettings.HolderName;
 			}
 			else if (this.context.Simulation.CTA.Tier == LicenseManager2.PlanTier.Team)
 			{
-				message = "AviaDev development: " + this.context.Storage.G2B.FCB;
+				message = "AviaDev development: " + this.context.Storage.LicenseSettings.HolderName;
 			}
 		}
 		return message;
@@ -828,7 +881,7 @@ internal class LicenseManager2
 		try
 		{
 			List<string> list = new List<string>();
-			foreach (EntryBase entry in this.context.Storage.YAA)
+			foreach (EntryBase entry in this.context.Storage.Items)
 			{
 				if (!list.Contains("CARENADO") && entry.Plan.faC())
 				{

@@ -14,7 +14,7 @@ internal class MainForm : Form
 {
     private DataSource dataSource;
     private AppContext context;
-    private StatusModels status;
+    private LicenseManager2 status;
     private iSB remoteDisplay;
     private DialogService dialogs;
     private Logger log;
@@ -76,8 +76,8 @@ internal class MainForm : Form
     // INIT
     public MainForm()
     {
-        this.context = AppContext.MI;
-        this.status = StatusModels.MI;
+        this.context = AppContext.Instance;
+        this.status = LicenseManager2.Instance;
         this.remoteDisplay = iSB.MI;
         this.dialogs = DialogService.MI;
         this.log = NLog.LogManager.GetLogger(Module.ut<string>(2905611458u));
@@ -87,7 +87,7 @@ internal class MainForm : Form
             SplashForm.ShowMessage(Module.ve<string>(3192104448u));
 
             // Set defaults
-            this.shell = this.context.RLA.fdz[0];
+            this.shell = this.context.Storage.fdz[0];
         }
 
         try
@@ -119,19 +119,19 @@ internal class MainForm : Form
         {
             this.Icon = AppResources.esu;
 
-            this.context.IEA.SNB = this;
-            this.context.IEA.QBA += this.OnAircraftUpdated;
-            this.context.IEA.om += this.OnConnectionChanged;
-            this.context.IEA.mbb += this.OnBlockedChanged;
-            this.context.IEA.wJA += this.OnFormatRequested;
-            this.context.IEA.nDB += this.OnLicenseChanged;
-            this.context.IEA.wNB += this.ApplyTopMost;
-            this.context.IEA.eNb += this.OnInfoVisibilityChanged;
-            this.context.IEA.esg += this.OnScreenChanged;
-            this.context.IEA.BvD += this.OnColorsChanged;
-            this.context.IEA.esh += this.MoveToOrigin;
-            this.context.IEA.L9b += this.ResetSize;
-            this.context.IEA.sAB += this.OnButtonsChanged;
+            this.context.Simulation.SNB = this;
+            this.context.Simulation.QBA += this.OnAircraftUpdated;
+            this.context.Simulation.om += this.OnConnectionChanged;
+            this.context.Simulation.mbb += this.OnBlockedChanged;
+            this.context.Simulation.wJA += this.OnFormatRequested;
+            this.context.Simulation.nDB += this.OnLicenseChanged;
+            this.context.Simulation.wNB += this.ApplyTopMost;
+            this.context.Simulation.eNb += this.OnInfoVisibilityChanged;
+            this.context.Simulation.esg += this.OnScreenChanged;
+            this.context.Simulation.BvD += this.OnColorsChanged;
+            this.context.Simulation.esh += this.MoveToOrigin;
+            this.context.Simulation.L9b += this.ResetSize;
+            this.context.Simulation.sAB += this.OnButtonsChanged;
 
             this.AttachDataSource();
             this.UpdateInfoLabels();
@@ -199,7 +199,7 @@ internal class MainForm : Form
             this.MaximizedBounds = ColorScheme.ZW(this);
 
             // Restore size & position from last session
-            if (this.shell.ubc == ba.H145 && !string.IsNullOrEmpty(this.context.RLA.vZA.Cnd))
+            if (this.shell.ubc == ba.H145 && !string.IsNullOrEmpty(this.context.Storage.vZA.Cnd))
             {
                 this.shell.ubc = this.FirstAvailableFormat();
             }
@@ -221,8 +221,8 @@ internal class MainForm : Form
                 {
                     // The splash screen is hidden and paused while the dialog is shown so it
                     // cannot cover the dialog, then resumed.
-                    SplashForm.SetVisible(false);
-                    SplashForm.BeginPause();
+                    SplashForm.SetVisibleAsync(false);
+                    SplashForm.PauseTimer();
 
                     // Inform user about settings reset
                     var msg = "FlightControl has failed to find the saved screen." + Environment.NewLine + Environment.NewLine;
@@ -234,8 +234,8 @@ internal class MainForm : Form
                         this.shell.fcx = new Point(0, 0);
                     }
 
-                    SplashForm.EndPause();
-                    SplashForm.SetVisible(true);
+                    SplashForm.ResumeTimer();
+                    SplashForm.SetVisibleAsync(true);
                 }
 
                 // Placement is applied even when the user declines the reset, so the window may
@@ -268,7 +268,7 @@ internal class MainForm : Form
             helpButton.MouseLeave += this.buttonHints.cbl;
             helpButton.MouseHover += this.buttonHints.DIB;
 
-            this.context.IEA.mSb();
+            this.context.Simulation.mSb();
             this.StartTrialTimer();
             this.AttachRemoteDisplay();
 
@@ -296,15 +296,15 @@ internal class MainForm : Form
     private void OnFormShown(object sender, EventArgs e)
     {
         // Init child forms
-        for (var i = 1; i < this.context.RLA.fdz.Count; i++)
+        for (var i = 1; i < this.context.Storage.fdz.Count; i++)
         {
-            var settings = this.context.RLA.fdz[i];
+            var settings = this.context.Storage.fdz[i];
             jzA pp = new jzA(settings, true);
             pp.Show();
         }
-        if (this.context.RLA.I4 != null)
+        if (this.context.Storage.I4 != null)
         {
-            foreach (WidgetInfo info in this.context.RLA.I4)
+            foreach (WidgetInfo info in this.context.Storage.I4)
             {
                 WidgetForm ds = new WidgetForm(info);
                 ds.Show();
@@ -317,20 +317,20 @@ internal class MainForm : Form
         // stops and connection processing begins.
         this.RestartConnection();
 
-        SplashForm.StopThread();
+        SplashForm.Shutdown();
 
         // Start to process the connection
-        this.context.IEA.Dtb();
+        this.context.Simulation.Dtb();
 
         // Check for new version after UI is loaded
-        if (!string.IsNullOrEmpty(this.context.IEA.Nm.AS))
+        if (!string.IsNullOrEmpty(this.context.Simulation.CTA.AS))
         {
             this.updateTimer.Enabled = true;
         }
 
         // Remove TopMost property after load event
         this.TopMost = true;
-        if (!this.context.RLA.vZA.dVb)
+        if (!this.context.Storage.vZA.dVb)
         {
             this.TopMost = false;
         }
@@ -351,7 +351,7 @@ internal class MainForm : Form
 
     private void ApplyTopMost()
     {
-        this.TopMost = this.context.RLA.vZA.dVb;
+        this.TopMost = this.context.Storage.vZA.dVb;
     }
 
     private void OnInfoVisibilityChanged()
@@ -366,8 +366,8 @@ internal class MainForm : Form
 
     private void OnColorsChanged()
     {
-        this.BackColor = this.context.RLA.vZA.Z5["Back-Trans"];
-        this.ForeColor = this.context.RLA.vZA.Z5["Keyword"];
+        this.BackColor = this.context.Storage.vZA.Z5["Back-Trans"];
+        this.ForeColor = this.context.Storage.vZA.Z5["Keyword"];
         this.UpdateButtonStates();
         this.Refresh();
     }
@@ -442,16 +442,16 @@ internal class MainForm : Form
     private void StartTrialTimer()
     {
         // The countdown runs only when CAA is false, and KXB is called before the timer starts.
-        if (!this.context.IEA.Nm.CAA)
+        if (!this.context.Simulation.CTA.IsLicensed)
         {
-            this.status.KXB();
+            this.status.ResetDaysLeft();
             this.trialTimer.Enabled = true;
         }
     }
 
     private void UpdateInfoLabels()
     {
-        if (this.context.RLA.vZA.sJ)
+        if (this.context.Storage.vZA.sJ)
         {
             this.jogLabel.Visible = true;
             this.coordinatesLabel.Visible = true;
@@ -507,25 +507,25 @@ internal class MainForm : Form
 
         // dnd is saved before the early return, so it is written even when StateFile.SaveState is
         // skipped.
-        this.context.RLA.dnd = this.context.IEA.EtA;
+        this.context.Storage.dnd = this.context.Simulation.EtA;
 
         // When OFA is set and either ARD is 3 or UlB is 3 or 4, closing does not save state.
-        if (this.context.IEA.OFA)
+        if (this.context.Simulation.OFA)
         {
-            if ((int)this.context.IEA.Nm.ARD == 3 || (int)this.context.IEA.Nm.UlB == 3 || (int)this.context.IEA.Nm.UlB == 4)
+            if ((int)this.context.Simulation.CTA.ARD == 3 || (int)this.context.Simulation.CTA.UlB == 3 || (int)this.context.Simulation.CTA.UlB == 4)
             {
                 return;
             }
         }
 
-        StateFile.SaveState();
+        LoggingSetup2.SaveState();
     }
 
     private void OnFormClosed(object sender, FormClosedEventArgs e)
     {
         this.log.Debug("Closed form");
-        this.context.IEA.bUD();
-        this.context.IEA.dFC = true;
+        this.context.Simulation.bUD();
+        this.context.Simulation.dFC = true;
         // dataSource is used with no null check; it is assigned during load.
         this.dataSource.Dispose();
         CO.cbv();
@@ -554,7 +554,7 @@ internal class MainForm : Form
                 this.log.Debug("Aircraft initial loaded type is {0}", acType);
                 this.aircraftType = acType;
                 ht.clC(this.aircraftType);
-                this.context.IEA.qhb(this.aircraftType);
+                this.context.Simulation.qhb(this.aircraftType);
             }
 
             var b = this.dataSource.dRC(Module.ve<string>(3761260796u));
@@ -596,12 +596,12 @@ internal class MainForm : Form
 
         // The warning appears only when the pressure differs from EtA.B6C; the text then says
         // whether the new value matches one of the CwA presets.
-        if (this.dataSource.WN != this.context.IEA.EtA.B6C)
+        if (this.dataSource.WN != this.context.Simulation.EtA.B6C)
         {
-            this.log.Debug("Pressure change: {0} to {1} initial {2}", KindFormatter.yE(this.dataSource.WN), KindFormatter.yE(this.dataSource.WN), this.context.IEA.EtA.B6C);
+            this.log.Debug("Pressure change: {0} to {1} initial {2}", KindFormatter.yE(this.dataSource.WN), KindFormatter.yE(this.dataSource.WN), this.context.Simulation.EtA.B6C);
 
             var find = false;
-            foreach (LabelSource fact1 in this.context.RLA.CwA)
+            foreach (LabelSource fact1 in this.context.Storage.CwA)
             {
                 if (fact1.B6C == this.dataSource.WN)
                 {
@@ -620,7 +620,7 @@ internal class MainForm : Form
                 msg = "Beware to use different QNH settings than the standard.";
             }
 
-            this.dialogs.S0(this, string.Format("New QNH is {0} vs {1}, the initial value" + Environment.NewLine + "If it is an update send from simconnect aircraft variable" + Environment.NewLine + Module.um<string>(618349714u) + Environment.NewLine + "Click cancel to reject update." + Environment.NewLine + Environment.NewLine + msg, KindFormatter.CeA(this.dataSource.WN), KindFormatter.CeA(this.context.IEA.EtA.B6C)), "QNH change detected", AlertKind.Notice, AlertStyle.Warning, null);
+            this.dialogs.S0(this, string.Format("New QNH is {0} vs {1}, the initial value" + Environment.NewLine + "If it is an update send from simconnect aircraft variable" + Environment.NewLine + Module.um<string>(618349714u) + Environment.NewLine + "Click cancel to reject update." + Environment.NewLine + Environment.NewLine + msg, KindFormatter.CeA(this.dataSource.WN), KindFormatter.CeA(this.context.Simulation.EtA.B6C)), "QNH change detected", AlertKind.Notice, AlertStyle.Warning, null);
         }
     }
 
@@ -632,13 +632,13 @@ internal class MainForm : Form
             return;
         }
         this.log.Debug("Network Changed: {0} version {1}", this.dataSource.je, this.dataSource.E0);
-        this.context.RLA.dVA = true;
-        this.context.RLA.fdt = this.dataSource.je;
-        this.context.RLA.qiB = this.dataSource.E0.ToString();
+        this.context.Storage.dVA = true;
+        this.context.Storage.fdt = this.dataSource.je;
+        this.context.Storage.qiB = this.dataSource.E0.ToString();
 
         // The companion version warning shows once per session because uzA is set afterward, and
         // only for LiveMode sources below the required version.
-        if (!this.context.RLA.uzA && this.dataSource is LiveMode && this.dataSource.E0 < new Version(Module.ve<int>(231569476u), 0))
+        if (!this.context.Storage.uzA && this.dataSource is LiveMode && this.dataSource.E0 < new Version(Module.ve<int>(231569476u), 0))
         {
             if (this.dataSource.E0 < new Version(10, Module.ve<int>(920164194u)))
             {
@@ -647,7 +647,7 @@ internal class MainForm : Form
             {
                 this.dialogs.S0(this, "You must install the latest version of Flight Control Companion module:" + Environment.NewLine + Environment.NewLine + "It is no incompatible." + Environment.NewLine + Environment.NewLine + "Please, install it and restart the program and the sim.", "Companion was updated", AlertKind.Notice, AlertStyle.Warning, null);
             }
-            this.context.RLA.uzA = true;
+            this.context.Storage.uzA = true;
         }
     }
 
@@ -663,7 +663,7 @@ internal class MainForm : Form
 
         // Connection warnings are held back until the splash screen has stopped, so they are not
         // hidden behind it.
-        if (!SplashForm.IsStopped)
+        if (!SplashForm.IsLoading)
         {
             return;
         }
@@ -675,7 +675,7 @@ internal class MainForm : Form
             this.dialogs.S0(this, "Detected some modules using method available with Facebook Harmony premium plan." + Environment.NewLine + Environment.NewLine + "You may see some requests to check option to turn-off some features in give-up to another module installed." + Environment.NewLine + Environment.NewLine + "You may kill them and recheck them if needed or ask module dev and users for any new update that will take care of this detection." + Environment.NewLine + Environment.NewLine + Module.uk<string>(2930990334u) + Environment.NewLine + Environment.NewLine + Module.va<string>(2316130591u), "Modules uses premium plan", AlertKind.Notice, AlertStyle.Warning, null);
         }
 
-        if (!this.connectionWarningShown && !this.context.RLA.dVA)
+        if (!this.connectionWarningShown && !this.context.Storage.dVA)
         {
             this.connectionWarningShown = true;
             this.dialogs.S0(this, "Error communicating with MSFS." + Environment.NewLine + Environment.NewLine + "Check all modules are UP and Running.", "Check modules!", AlertKind.Notice, AlertStyle.Information, null);
@@ -732,7 +732,7 @@ internal class MainForm : Form
             return;
         }
 
-        this.context.IEA.gaB(ba.H145);
+        this.context.Simulation.gaB(ba.H145);
     }
 
     private void OnFolderPromptClosed(PromptResult strm)
@@ -749,15 +749,15 @@ internal class MainForm : Form
     {
         // QY counts down by one per tick and never goes below zero; at 3600 ms per tick, a start
         // value of 1000 runs out after one hour.
-        if (this.status.QY > 0)
+        if (this.status.DaysLeft > 0)
         {
-            this.status.QY--;
+            this.status.DaysLeft--;
         }
         this.Invalidate();
 
         Control mapctr = this.layoutTable.GetControlFromPosition(0, 1);
         // The time-out dialog is shown only once, because the timer is stopped before it opens.
-        if (this.status.QY == 0 && mapctr.Enabled)
+        if (this.status.DaysLeft == 0 && mapctr.Enabled)
         {
             this.trialTimer.Enabled = false;
             this.log.Debug("PropertyUpdate is disabled.");
@@ -768,24 +768,24 @@ internal class MainForm : Form
 
     private void OnTrialExpired(PromptResult strm)
     {
-        Ug form = new Ug();
-        form.Eld = true;
-        form.Nm = this.context.IEA.Nm;
+        ActivationForm form = new ActivationForm();
+        form.IsTrialMode = true;
+        form.CurrentStatus = this.context.Simulation.CTA;
 
         // The dialog repeats until it is cancelled or CAA becomes true; if CAA is still false
         // afterward, the application exits.
         while (form.ShowDialog() == DialogResult.OK)
         {
-            if (form.Nm.CAA)
+            if (form.CurrentStatus.IsLicensed)
             {
                 break;
             }
         }
 
-        if (form.Nm.CAA)
+        if (form.CurrentStatus.IsLicensed)
         {
-            this.context.IEA.Nm = form.Nm;
-            this.context.IEA.afp();
+            this.context.Simulation.CTA = form.CurrentStatus;
+            this.context.Simulation.afp();
         }
         else
         {
@@ -840,12 +840,12 @@ internal class MainForm : Form
             rrw.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, (float)1 / rrw.ColumnCount));
         }
         // The +1 accounts for the combined panel placed in the last cell.
-        int nbBtns = this.context.RLA.vZA.rDA.Count + 1; // All buttons
-        if (this.context.RLA.vZA.boB)
+        int nbBtns = this.context.Storage.vZA.rDA.Count + 1; // All buttons
+        if (this.context.Storage.vZA.boB)
         {
             nbBtns += 1; // Check
         }
-        if (this.context.RLA.vZA.zBb)
+        if (this.context.Storage.vZA.zBb)
         {
             nbBtns += 1; // Apply
         }
@@ -869,7 +869,7 @@ internal class MainForm : Form
         for (int k = 0; k < rrw.RowCount; k++)
         {
             for (int l = 0; l < rrw.ColumnCount; l++) {
-                if (j == this.context.RLA.vZA.rDA.Count)
+                if (j == this.context.Storage.vZA.rDA.Count)
                 {
                     break;
                 }
@@ -880,7 +880,7 @@ internal class MainForm : Form
                 {
                     aircraftWidth = 2;
                 }
-                ActionButton value = this.CreatePageButton(this.context.RLA.vZA.rDA[j], aircraftWidth, rrw.RowCount, ref r);
+                ActionButton value = this.CreatePageButton(this.context.Storage.vZA.rDA[j], aircraftWidth, rrw.RowCount, ref r);
                 rrw.Controls.Add(value, l, k);
                 j++;
             }
@@ -888,7 +888,7 @@ internal class MainForm : Form
 
         // Add Check
         ActionButton bjy = null;
-        if (this.context.RLA.vZA.boB)
+        if (this.context.Storage.vZA.boB)
         {
             bjy = this.CreateButton(rrw.RowCount, rrw.RowCount, false, ref r);
             bjy.Text = "CHECK";
@@ -897,7 +897,7 @@ internal class MainForm : Form
 
         // Add Apply
         ActionButton qehelm = null;
-        if (this.context.RLA.vZA.zBb)
+        if (this.context.Storage.vZA.zBb)
         {
             qehelm = this.CreateButton(rrw.RowCount, rrw.RowCount, false, ref r);
             qehelm.Text = "APPLY";
@@ -932,14 +932,14 @@ internal class MainForm : Form
         rrw.Controls.Add(tablelayoutpane2, x, y);
 
         // Add Apply
-        if (this.context.RLA.vZA.zBb)
+        if (this.context.Storage.vZA.zBb)
         {
             x--;
             rrw.Controls.Add(qehelm, x, y);
         }
 
         // Add Check
-        if (this.context.RLA.vZA.boB)
+        if (this.context.Storage.vZA.boB)
         {
             x--;
             rrw.Controls.Add(bjy, x, y);
@@ -1013,7 +1013,7 @@ internal class MainForm : Form
 
         // Without reset, the Custom page first asks for an image; OnCustomImageSelected calls back
         // with reset true once the image matches Cnd.
-        if (frm == ba.Custom && !string.IsNullOrEmpty(this.context.RLA.vZA.Cnd) && !reset)
+        if (frm == ba.Custom && !string.IsNullOrEmpty(this.context.Storage.vZA.Cnd) && !reset)
         {
             this.AskCustomImage();
             return;
@@ -1046,10 +1046,10 @@ internal class MainForm : Form
             case ba.A350:
                 this.currentPage = this.page8;
 
-                if (!this.context.RLA.fee)
+                if (!this.context.Storage.fee)
                 {
                     this.dialogs.S0(this, "Sorry, A350 is not stable enough yet." + Environment.NewLine + Environment.NewLine + "Note: unexpected auto-climb/dscent behaviours and game crashes have been reported by some users." + Environment.NewLine + "Waiting for a stable release with editable weights & cg + brakes. Anyway you can use .ialigin4 to have navigation capabilities." + Environment.NewLine + Module.um<string>(4153936595u) + Environment.NewLine + Module.va<string>(1823286435u) + Environment.NewLine + Module.va<string>(2355499448u) + Environment.NewLine + Module.uk<string>(2536445112u) + Environment.NewLine + Module.um<string>(1672494130u) + Environment.NewLine + Module.ve<string>(2061754310u) + Environment.NewLine + Environment.NewLine + Module.um<string>(2638903913u), "A350 is not ready", AlertKind.Notice, AlertStyle.Information, null);
-                    this.context.RLA.fee = true;
+                    this.context.Storage.fee = true;
                 }
 
                 break;
@@ -1109,7 +1109,7 @@ internal class MainForm : Form
             return;
         }
 
-        if (parameters.fbt == this.context.RLA.vZA.Cnd)
+        if (parameters.fbt == this.context.Storage.vZA.Cnd)
         {
             this.log.Debug("This image is already loaded");
             // The page is shown only when the chosen file equals the stored Cnd; any other file
@@ -1127,7 +1127,7 @@ internal class MainForm : Form
     private ba FirstAvailableFormat()
     {
         // H145 is skipped; when no other page is configured, Seaplane68 is used.
-        foreach (ba i in this.context.RLA.vZA.rDA)
+        foreach (ba i in this.context.Storage.vZA.rDA)
         {
             if (i != ba.H145)
             {
@@ -1239,7 +1239,7 @@ internal class MainForm : Form
     private void ExitApplication()
     {
         this.log.Debug("Closing application");
-        if (this.context.RLA.vZA.NbA)
+        if (this.context.Storage.vZA.NbA)
         {
             this.ConfirmExit();
         }
@@ -1282,7 +1282,7 @@ internal class MainForm : Form
             // Another instance asks this one to close
             if (msg.Msg == eXC.hiA || msg.Msg == eXC.dWA)
             {
-                if (!this.context.IEA.dFC)
+                if (!this.context.Simulation.dFC)
                 {
                     this.log.Info("Restarting the program");
                     this.Close();
@@ -1316,7 +1316,7 @@ internal class MainForm : Form
         var secondheadwind = this.status.y6A();
         // When hTb.LdA is "None" the header reads GPS Alt, and the second value is blanked unless
         // HW is true.
-        if (this.context.RLA.hTb.LdA == "None")
+        if (this.context.Storage.hTb.LdA == "None")
         {
             headwind = "GPS Alt";
             if (!HW)
@@ -1383,7 +1383,7 @@ internal class MainForm : Form
         LgB pW = new LgB();
         pW.ubc = this.shell.ubc;
         // The new window's settings are added to fdz, so OnFormShown reopens it at the next start.
-        this.context.RLA.fdz.Add(pW);
+        this.context.Storage.fdz.Add(pW);
 
         jzA pp = new jzA(pW, false);
         pp.Show();
@@ -1397,7 +1397,7 @@ internal class MainForm : Form
     private void OnCloseClick(object sender, EventArgs e)
     {
         this.log.Debug("Closing application");
-        if (this.context.RLA.vZA.NbA)
+        if (this.context.Storage.vZA.NbA)
         {
             this.ConfirmExit();
         }
@@ -1594,7 +1594,7 @@ internal class MainForm : Form
             {
                 // JPEG is used on the tab page when the ery.oh.feo setting is non-zero; every
                 // other case uses PNG.
-                if (this.currentPage is tab && (int)this.context.IEA.ery.oh.feo != 0)
+                if (this.currentPage is tab && (int)this.context.Simulation.ery.oh.feo != 0)
                 {
                     this.remoteDisplay.Avc = ImageFormat.Jpeg;
                 }
@@ -1631,7 +1631,7 @@ internal class MainForm : Form
         }
         
         // Done
-        this.captureTimer.Interval = 1000 / this.context.RLA.fdx.eED;
+        this.captureTimer.Interval = 1000 / this.context.Storage.fdx.eED;
         this.captureTimer.Enabled = true;
     }
 
@@ -1667,10 +1667,10 @@ internal class MainForm : Form
             this.sizeBeforeRemote = this.Size;
             this.stateBeforeRemote = this.WindowState;
 
-            this.savedFirstSetting = this.context.RLA.vZA.gTb;
-            this.savedSecondSetting = this.context.RLA.vZA.PW;
-            this.context.RLA.vZA.gTb = true;
-            this.context.RLA.vZA.PW = true;
+            this.savedFirstSetting = this.context.Storage.vZA.gTb;
+            this.savedSecondSetting = this.context.Storage.vZA.PW;
+            this.context.Storage.vZA.gTb = true;
+            this.context.Storage.vZA.PW = true;
             this.remoteResized = true;
         }
 
@@ -1699,7 +1699,7 @@ internal class MainForm : Form
         this.log.Debug("Phys: {0} *{1}x{2}- zooming {3} {4}x{5}", this.remoteDisplay.oFb, cursorX, cursorY, ar, this.Width, this.Height);
         // The capture interval is a frame budget divided by the configured rate, so a rate of zero
         // throws DivideByZeroException here on the UI thread.
-        this.captureTimer.Interval = Module.um<int>(2460638536u) / this.context.RLA.fdx.eED;
+        this.captureTimer.Interval = Module.um<int>(2460638536u) / this.context.Storage.fdx.eED;
         this.captureTimer.Enabled = true;
 
         // rTA is set after capturing has started, marking the form as streaming to the remote
@@ -1911,8 +1911,8 @@ internal class MainForm : Form
             this.Location = this.locationBeforeRemote;
             this.Size = this.sizeBeforeRemote;
             this.WindowState = this.stateBeforeRemote;
-            this.context.RLA.vZA.gTb = this.savedFirstSetting;
-            this.context.RLA.vZA.PW = this.savedSecondSetting;
+            this.context.Storage.vZA.gTb = this.savedFirstSetting;
+            this.context.Storage.vZA.PW = this.savedSecondSetting;
             this.remoteResized = false;
         }
 

@@ -13,25 +13,25 @@ using NLog;
 internal static class Program
 {
   private static readonly Logger logger = LogManager.GetLogger("AppStart");
-  private static readonly lp appState = lp.pG;
-  private static readonly YE shutdownManager = YE.pG;
-  private static readonly OnB registrationService = OnB.pG;
+  private static readonly AppContext appState = AppContext.Instance;
+  private static readonly ComputerMonitor shutdownManager = ComputerMonitor.Instance;
+  private static readonly LicenseManager2 registrationService = LicenseManager2.Instance;
   private static readonly string lockName = "DraneRia.lock";
-  private static uwB pendingUpdate;
+  private static UpdateDialog pendingUpdate;
 
   [STAThread]
   private static void Main(string[] args)
   {
     var thread = new Thread(() => {
       Thread.Sleep(1);
-      crc.axx();
-      ll.axy();
+      DebuggerGuard.StartMonitoring();
+      ErrorReporter.LoadState();
     });
     thread.Start();
 
-    appState.cRC = new Esd();
-    appState.cRC.zX = new bzb.GIc();
-    appState.cRC.Ege = new b7A();
+    appState.Simulation = new SimulationHub();
+    appState.Simulation.Tracker = new ParseResult();
+    appState.Simulation.Preferences = new JobItem();
 
     // Arguments are matched case-insensitively; unknown arguments are ignored rather than
     // rejected.
@@ -39,7 +39,7 @@ internal static class Program
     foreach (string text in args) {
       switch (text.ToLower()) {
         case "-debug":
-          appState.cRC.bcA = true;
+          appState.Simulation.IsDebug = true;
           continue;
         case "-autoreset":
           autoReset = true;
@@ -51,15 +51,15 @@ internal static class Program
       // Global exception handling is only installed without a debugger, so a debugging session
       // breaks at the throwing line instead.
       if (!Debugger.IsAttached) {
-        AppDomain.CurrentDomain.UnhandledException += ei.k3C;
+        AppDomain.CurrentDomain.UnhandledException += CrashReporter.OnUnhandledException;
         Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
       }
 
-      IeB.evC();
+      LoggingSetup.ConfigureLogging();
 
-      DateTime buildDate = PbA.lkB(Assembly.GetExecutingAssembly(), null).ToUniversalTime();
-      string version = saB.dLc();
-      logger.Info("{0} {1}, Build {2}", Application.ProductName, version, buildDate.ToString(Esd.kyB));
+      DateTime buildDate = AssemblyExtensions.GetLinkerTimestamp(Assembly.GetExecutingAssembly(), null).ToUniversalTime();
+      string version = AppInfo.GetVersionString();
+      logger.Info("{0} {1}, Build {2}", Application.ProductName, version, buildDate.ToString(SimulationHub.TimestampFormat));
       if (args.Length != 0) {
         logger.Debug("Command line arguments: {0}", string.Join(", ", args));
       }
@@ -74,79 +74,79 @@ internal static class Program
       Application.EnableVisualStyles();
       Application.SetCompatibleTextRenderingDefault(false);
 
-      if (!d2C.ced()) {
+      if (!StartupGuard.ConfigureTls()) {
         Shutdown();
         return;
       }
 
-      GCA.Fhb(false);
-      if (appState.xeb.uA.uI) {
-        cAc.Fhb(false);
+      LoggingSetup2.LoadState(false);
+      if (appState.Storage.IsEnabled) {
+        StateFile.LoadState(false);
       }
 
       // A null result means another copy holds the lock, so this copy returns without Shutdown and
       // leaves the other copy's state alone.
-      instanceMutex = d2C.Uf(lockName);
+      instanceMutex = StartupGuard.AcquireSingleInstanceMutex(lockName);
       if (instanceMutex == null) {
         return;
       }
 
-      d2C.imB(autoReset);
+      StartupGuard.RunStartupCheck(autoReset);
 
-      appState.cRC.hDA = appState.xeb.JO;
+      appState.Simulation.Settings = appState.Storage.RootItem;
       // With no stored plane selection, the first plane in the list is used; with an empty list
       // the selection stays null.
-      if (appState.cRC.hDA == null && appState.xeb.qgA.Count > 0) {
-        appState.cRC.hDA = appState.xeb.qgA[0];
+      if (appState.Simulation.Settings == null && appState.Storage.Items.Count > 0) {
+        appState.Simulation.Settings = appState.Storage.Items[0];
       }
-      if (appState.cRC.hDA != null) {
-        logger.Debug("Plane {0} loaded", appState.cRC.hDA.fg);
+      if (appState.Simulation.Settings != null) {
+        logger.Debug("Plane {0} loaded", appState.Simulation.Settings.Name);
       }
 
-      OTA.d0b();
+      SplashForm.EnsureStarted();
       // Lets pending window messages run before the slower registration and update steps.
       Application.DoEvents();
 
       // The stored version is overwritten only when it differs, so the update time records the
       // first start of each new version.
-      if (appState.xeb.XEA.zob != version) {
-        logger.Debug("Application updated from {0} to {1}", appState.xeb.XEA.zob, version);
-        appState.xeb.XEA.zob = version;
-        appState.xeb.XEA.uAA = DateTime.Now;
+      if (appState.Storage.SessionClock.SessionName != version) {
+        logger.Debug("Application updated from {0} to {1}", appState.Storage.SessionClock.SessionName, version);
+        appState.Storage.SessionClock.SessionName = version;
+        appState.Storage.SessionClock.UpdatedAt = DateTime.Now;
       }
 
-      OnB.rwb registration = d2C.g8A(buildDate);
+      LicenseManager2.LicenseInfo registration = StartupGuard.EnsureLicenseValid(buildDate);
       if (registration == null) {
         Shutdown();
         return;
       }
 
-      appState.cRC.jyA = registration;
-      IeB.WeB(registrationService);
-      if (!d2C.ACc(out pendingUpdate)) {
+      appState.Simulation.CTA = registration;
+      LoggingSetup.AppendRequestParameters(registrationService);
+      if (!StartupGuard.CheckForUpdate(out pendingUpdate)) {
         Shutdown();
         return;
       }
 
-      if (!d2C.jp(false)) {
+      if (!StartupGuard.SyncDataFiles(false)) {
         Shutdown();
         return;
       }
-      d2C.cch();
-      OTA.wc("Completed start");
+      StartupGuard.ShowSetupPrompt();
+      SplashForm.ShowMessage("Completed start");
 
-      if (!TZ.g0D()) {
+      if (!DataFiles.LoadLayout()) {
         Shutdown();
         return;
       }
-      TZ.wGB();
+      DataFiles.LoadSettings();
 
       // Blocks until the main window closes; Shutdown then runs on the normal exit path too.
-      Application.Run(new FvA());
+      Application.Run(new MainForm());
       Shutdown();
     }
     catch (Exception ex) {
-      ei.auc(ex, "Application start failure", false);
+      CrashReporter.ReportException(ex, "Application start failure", false);
     }
   }
 
@@ -155,24 +155,24 @@ internal static class Program
     logger.Debug("Application {0} ended", (object)Application.ProductName);
     // Power settings other than the first enum value map one-to-one onto the action passed to the
     // shutdown manager.
-    if (appState.xeb.WH.Rg != IU.VtB.auF) {
+    if (appState.Storage.PowerSettings.Action != PowerSettings.PowerAction.None) {
       logger.Debug("Perform shutdown action");
 
       var action = new v6B();
-      switch (appState.xeb.WH.Rg) {
-        case IU.VtB.mHb:
+      switch (appState.Storage.PowerSettings.Action) {
+        case PowerSettings.PowerAction.Shutdown:
           action.nT = v6B.pt.mHb;
           break;
 
-        case IU.VtB.zHC:
+        case PowerSettings.PowerAction.Hibernate:
           action.nT = v6B.pt.atE;
           break;
 
-        case IU.VtB.EeA:
+        case PowerSettings.PowerAction.Suspend:
           action.nT = v6B.pt.CsF;
           break;
       }
-      shutdownManager.lrA(action);
+      shutdownManager.Broadcast(action);
     }
 
     var formMessage = FkD.edC();
@@ -183,7 +183,7 @@ internal static class Program
     // Each subsystem is closed in turn; one exception stops the rest of this list but never blocks
     // the mutex release or the log flush.
     try {
-      shutdownManager.md(true);
+      shutdownManager.Stop(true);
       P1A.pG.md();
       ke.pG.wKA(false);
       cj.pG.md();
@@ -209,23 +209,23 @@ internal static class Program
     }
 
     // A ready pending update takes priority, so the Windows power action is skipped for that run.
-    if (pendingUpdate != null && pendingUpdate.QIb) {
-      pendingUpdate.ebD();
+    if (pendingUpdate != null && pendingUpdate.CloseOnFinish) {
+      pendingUpdate.RunInstaller(false);
     }
-    else if (appState.xeb.WH.Rg != IU.VtB.auF && appState.xeb.WH.j0C) {
+    else if (appState.Storage.PowerSettings.Action != PowerSettings.PowerAction.None && appState.Storage.PowerSettings.AlsoThisComputer) {
       logger.Debug("Execute Windows shutdown actions");
       try {
-        switch (appState.xeb.WH.Rg) {
-          case IU.VtB.mHb:
-            CtA.ccs();
+        switch (appState.Storage.PowerSettings.Action) {
+          case PowerSettings.PowerAction.Shutdown:
+            SystemPower.LaunchHelp();
             break;
 
-          case IU.VtB.zHC:
-            CtA.B6c();
+          case PowerSettings.PowerAction.Hibernate:
+            SystemPower.Hibernate();
             break;
 
-          case IU.VtB.EeA:
-            CtA.Beb();
+          case PowerSettings.PowerAction.Suspend:
+            SystemPower.Suspend();
             break;
         }
       }

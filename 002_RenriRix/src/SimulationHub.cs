@@ -56,6 +56,11 @@ internal class SimulationHub
 
     public bool IsEnabled { get; set; }
 
+    /// <summary>
+    /// Set by the -debug command-line argument.
+    /// </summary>
+    public bool IsDebug { get; set; }
+
     public List<string> Items { get; set; }
 
     /// <summary>
@@ -83,15 +88,15 @@ internal class SimulationHub
 
     public bool IsLocked { get; set; }
 
-    public DocumentData Import { get; set; }
+    public DocumentData Layout { get; set; }
 
     public ImageTheme ListModel { get; set; }
 
-    public ChartDocument Selection { get; set; }
+    public ChartDocument Chart { get; set; }
 
     public MainForm ActiveFilter { get; set; }
 
-    public LicenseManager2.LicenseInfo DisplayMode { get; set; }
+    public LicenseManager2.LicenseInfo CTA { get; set; }
 
     public JobItem Preferences { get; set; }
 
@@ -422,6 +427,11 @@ internal class SimulationHub
     }
 
     public static readonly string Title = "RenriRix";
+
+    /// <summary>
+    /// The format of the dates written to the log: the build date and a crashed process's start.
+    /// </summary>
+    public static readonly string TimestampFormat = "yyyy-MM-dd HH:mm:ss";
 
     public delegate void LockChangedHandler(bool locked, int sessionMinutes);
 

@@ -356,7 +356,7 @@ internal class SplashForm : Form
                     }
 
                     // Without license info the module is 0 and no module title is drawn.
-                    LicenseManager2.ProductModule module = (LicenseManager2.ProductModule)(_appContext.Simulation.DisplayMode != null
+                    LicenseManager2.ProductModule module = (LicenseManager2.ProductModule)(_appContext.Simulation.CTA != null
                         ? (int)LicenseCache.GetValue() : 0);
 
                     if ((int)module != 0)

@@ -142,7 +142,7 @@ internal sealed class StartupGuard
             }
         }
         // A licensed result is refreshed again only when a key is stored in the account settings.
-        if (license.IsLicensed && ((int)license.LicenseKind == Module1.xa<int>(2025745891u) || (int)license.LicenseKind == Module1.ws<int>(420699992u)) && !string.IsNullOrEmpty(context.Storage.Account.LicenseKey))
+        if (license.IsLicensed && ((int)license.LicenseKind == Module1.xa<int>(2025745891u) || (int)license.LicenseKind == Module1.ws<int>(420699992u)) && !string.IsNullOrEmpty(context.Storage.LicenseSettings.LicenseKey))
         {
             license = RefreshLicense(license, Module1.xa<int>(3702629010u) != 0);
         }
@@ -297,7 +297,7 @@ internal sealed class StartupGuard
         dialog = null;
         try
         {
-            if (context.Simulation.ServerLicense.ProductVersion == null)
+            if (context.Simulation.CTA.ProductVersion == null)
             {
                 return Module1.xa<int>(2025745891u) != 0;
             }
@@ -309,7 +309,7 @@ internal sealed class StartupGuard
             Version current = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
             // Version compares component by component, so 1.2.10 is newer than 1.2.9. Missing
             // components count as lower: 1.2 is less than 1.2.0.
-            if (current >= context.Simulation.ServerLicense.ProductVersion)
+            if (current >= context.Simulation.CTA.ProductVersion)
             {
                 return Module1.wr<int>(3293658459u) != 0;
             }
@@ -317,7 +317,7 @@ internal sealed class StartupGuard
             SplashForm.PauseTimer();
             dialog = new UpdateDialog
             {
-                UpdateState = context.Simulation.ServerLicense
+                UpdateState = context.Simulation.CTA
             };
             dialog.ShowDialog();
             // On this path the splash stays hidden and its timer paused.

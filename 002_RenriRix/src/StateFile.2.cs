@@ -7,15 +7,16 @@ using System.IO;
 /// <summary>
 /// Loads and saves the settings in Settings.dat, keeping a backup copy in Settings.bak
 /// </summary>
-internal sealed class StateFile
+internal sealed class LoggingSetup2
 {
     #region Constructor(s)/Instance
-    private StateFile() { }
+    private LoggingSetup2() { }
     #endregion
     #region Private Variable(s)
 
     private static Logger _logger = LogManager.GetLogger(nameof(StateFile));
-    static AppContext _settings = AppContext.MI;
+    static AppContext _settings = AppContext.Instance;
+    public static readonly string HaA = "Settings.dat";
     #endregion
     #region Public Method(s)
     /// <summary>
@@ -27,7 +28,7 @@ internal sealed class StateFile
     {
         _logger.Debug("Started");
         bool restoreRequired = true;
-        string dataFilepath = PathProvider.qAb() + "\\Settings.dat";
+        string dataFilepath = MapObjectRegistry.GetBaseDirectory() + "\\Settings.dat";
         System.IO.FileInfo dataFile = new System.IO.FileInfo(dataFilepath);
         if (dataFile.Exists)
         {
@@ -35,14 +36,14 @@ internal sealed class StateFile
             {
                 try
                 {
-                    var model = SerializerFactory.DBD();
+                    var model = SerializerFactory.CreateModel();
                     using (var fs = new System.IO.FileStream(dataFile.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
                     {
-                        var reader = StatusModels.lWA(fs);
+                        var reader = LicenseManager2.ExtractVerifiedStream(fs);
                         // The reader is rewound before deserializing, so that reading starts from
                         // its first byte.
                         reader.Position = 0;
-                        _settings.RLA = model.Deserialize<AppData>(reader);
+                        _settings.Storage = model.Deserialize<UserStorage>(reader);
                     }
                     restoreRequired = false;
                 }
@@ -63,13 +64,13 @@ internal sealed class StateFile
             {
                 try
                 {
-                    string bkFilepath = PathProvider.qAb() + "\\Settings.bak";
+                    string bkFilepath = MapObjectRegistry.GetBaseDirectory() + "\\Settings.bak";
                     if (System.IO.File.Exists(bkFilepath))
                     {
                         _logger.Info("Backup file found, restoring automatically.");
                         // The damaged copy is refreshed only when an older damaged file already
                         // exists.
-                        string damagedFilepath = PathProvider.qAb() + "\\settings.damaged.dat";
+                        string damagedFilepath = MapObjectRegistry.GetBaseDirectory() + "\\settings.damaged.dat";
                         if (System.IO.File.Exists(damagedFilepath))
                         {
                             System.IO.File.Delete(damagedFilepath);
@@ -95,10 +96,10 @@ internal sealed class StateFile
                 }
             }
             _logger.Info("Loading default settings.");
-            _settings.RLA = new AppData();
+            _settings.Storage = new UserStorage();
         }
         // Runs on every path, whether the settings were loaded, restored or defaulted.
-        _settings.RLA.eba();
+        _settings.Storage.Upgrade();
     }
 
     /// <summary>
@@ -109,8 +110,8 @@ internal sealed class StateFile
     {
         _logger.Debug("Started");
 
-        string _dataFilepath = PathProvider.qAb() + "\\Settings.dat";
-        string _bkFilepath = PathProvider.qAb() + "\\Settings.bak";
+        string _dataFilepath = MapObjectRegistry.GetBaseDirectory() + "\\Settings.dat";
+        string _bkFilepath = MapObjectRegistry.GetBaseDirectory() + "\\Settings.bak";
         try
         {
             if (System.IO.File.Exists(_dataFilepath))
@@ -128,13 +129,13 @@ internal sealed class StateFile
         }
         try
         {
-            var model = SerializerFactory.DBD();
+            var model = SerializerFactory.CreateModel();
             using (System.IO.FileStream stream = System.IO.File.Create(_dataFilepath))
             {
-                model.Serialize(stream, _settings.RLA);
+                model.Serialize(stream, _settings.Storage);
                 // Extra bytes are appended after the serialized model in the same stream, which
                 // the loader reads back through its own reader.
-                byte[] bytes = StatusModels.Wgb(stream);
+                byte[] bytes = LicenseManager2.ComputeSaltedHash(stream);
                 stream.Write(bytes, 0, bytes.Length);
             }
         }

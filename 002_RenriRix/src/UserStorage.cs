@@ -121,6 +121,12 @@ internal class UserStorage
     [SerializableMember(1004, ValueFormat.NotSpecified)]
     public bool IsPinned { get; set; }
 
+    [SerializableMember(1005, ValueFormat.NotSpecified)]
+    public LicenseSettings LicenseSettings { get; set; }
+
+    [SerializableMember(1006, ValueFormat.NotSpecified)]
+    public PowerSettings PowerSettings { get; set; }
+
     /// <summary>
     /// Brings a loaded or new store up to CurrentVersion. Members missing from older data come back
     /// null, so they are created first. The version-gated steps then run in order, so a store
@@ -207,6 +213,14 @@ internal class UserStorage
         if (CacheSettings == null)
         {
             CacheSettings = new ScenarioSettings(Module1.wp<int>(2385525470u) != 0);
+        }
+        if (LicenseSettings == null)
+        {
+            LicenseSettings = new LicenseSettings();
+        }
+        if (PowerSettings == null)
+        {
+            PowerSettings = new PowerSettings();
         }
         if (Profiles == null)
         {
