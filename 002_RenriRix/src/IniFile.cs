@@ -9,14 +9,12 @@ using System.Text;
 /// </summary>
 internal class IniFile
 {
-    [DllImport("kernel32", EntryPoint = "WritePrivateProfileString")]
-    private static extern long WriteProfileString(string section, string key, string value,
-    string filePath);
+    private static long WriteProfileString(string section, string key, string value,
+    string filePath) => PrivateProfile.Write(section, key, value, filePath);
 
-    [DllImport("kernel32", EntryPoint = "GetPrivateProfileString")]
-    private static extern int ReadProfileString(string section, string key,
+    private static int ReadProfileString(string section, string key,
     string def, System.Text.StringBuilder retVal, int size,
-    string filePath);
+    string filePath) => PrivateProfile.Read(section, key, def, retVal, size, filePath);
 
     public string FilePath;
 

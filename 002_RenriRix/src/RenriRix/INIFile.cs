@@ -70,11 +70,9 @@ namespace RenriRix {
       #endregion
 
 
-      [DllImport("kernel32")]
-      extern private static long WritePrivateProfileString(string lpAppName, string lpKeyName, string lpString, string lpFileName);
+      private static long WritePrivateProfileString(string lpAppName, string lpKeyName, string lpString, string lpFileName) => PrivateProfile.Write(lpAppName, lpKeyName, lpString, lpFileName);
 
-      [DllImport("kernel32")]
-      extern private static int GetPrivateProfileString(string lpAppName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, int nSize, string lpFileName);
+      private static int GetPrivateProfileString(string lpAppName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, int nSize, string lpFileName) => PrivateProfile.Read(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
 
       /// <summary>値の後ろに続くコメントの開始文字列</summary>
       private const string Commenter = "COMMENT_MARKER";
