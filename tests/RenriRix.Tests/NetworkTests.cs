@@ -1,11 +1,11 @@
-extern alias RR;
+extern alias renririx;
 using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Xunit;
-using Net = RR::NetworkHelper;
+using Net = renririx::NetworkHelper;
 
 public class NetworkTests
 {
