@@ -51,6 +51,27 @@ public class NetworkTests
 		finally { listener.Stop(); }
 	}
 
+	// Unframed (the status page's HTTP mode): the request ends when the client closes its side.
+	[Fact]
+	public void UnframedRequestEndsWhenTheClientStopsSending()
+	{
+		TcpListener listener = Net.StartListener(0, (client, data) =>
+			Net.WriteWithFraming(client, Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\n\r\n" + Encoding.ASCII.GetString(data).Length)));
+		try
+		{
+			using (var c = new TcpClient("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port))
+			{
+				c.ReceiveTimeout = 3000;
+				byte[] req = Encoding.ASCII.GetBytes("GET / HTTP/1.0\r\n\r\n");
+				c.GetStream().Write(req, 0, req.Length);
+				c.Client.Shutdown(SocketShutdown.Send);
+				var reply = new System.IO.StreamReader(c.GetStream()).ReadLine();
+				Assert.Equal("HTTP/1.1 200 OK", reply);
+			}
+		}
+		finally { listener.Stop(); }
+	}
+
 	[Fact]
 	public void TamperedHandshakeFrameIsRefused()
 	{
