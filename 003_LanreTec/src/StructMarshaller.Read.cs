@@ -110,9 +110,10 @@ internal partial class StructMarshaller
                 : new object[] { MarshalStructs(defineId, kind, pointer, cursor) };
         }
 
+        // A struct (or the raw uint fallback) fills the rest of the packet, record after record.
         var recordType = GetTypeOfRequestId(message.GetType(), defineId);
-        var records = new object[count];
-        for (var i = 0; i < count; i++)
+        var records = new object[(length - cursor.Position) / Marshal.SizeOf(recordType)];
+        for (var i = 0; i < records.Length; i++)
         {
             records[i] = Marshal.PtrToStructure(pointer + cursor.Position, recordType);
             cursor.Position += Marshal.SizeOf(recordType);

@@ -1,0 +1,317 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Threading;
+using LanreTec.LVarBridge;
+using LanreTec.SimConnect;
+using SimulatorStandIn;
+using Xunit;
+
+public class LanreTecTests : IDisposable
+{
+	private readonly SimulatorServer sim = new SimulatorServer();
+
+	public LanreTecTests()
+	{
+		sim.Start();
+	}
+
+	public void Dispose()
+	{
+		sim.Dispose();
+	}
+
+	private ClientConfig Config(int port)
+	{
+		return new ClientConfig { Protocol = Protocol.IPv4, Address = "127.0.0.1", Port = port.ToString(), DisableNagle = true };
+	}
+
+	/// <summary>
+	/// A session opened the way Init opens one after its licence check, which no key passes:
+	/// the receive types registered and the transport opened with the class's own callbacks.
+	/// </summary>
+	private sealed class Session : SimConnect
+	{
+		public readonly AutoResetEvent Signal = new AutoResetEvent(false);
+		public readonly List<Exception> Errors = new List<Exception>();
+
+		public Session(ClientConfig config) : base("LanreTecTests", IntPtr.Zero, 0, null, config, SimulatorType.FSX_SP2)
+		{
+			typeof(SimConnect).GetField("hEventHandle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(this, Signal);
+			_RealCallbackProvider.AddDispatcher<SIMCONNECT_RECV_EXCEPTION>((uint)SIMCONNECT_RECV_ID.SIMCONNECT_RECV_ID_EXCEPTION);
+			_RealCallbackProvider.AddDispatcher<SIMCONNECT_RECV_OPEN>((uint)SIMCONNECT_RECV_ID.SIMCONNECT_RECV_ID_OPEN);
+			_RealCallbackProvider.AddDispatcher<SIMCONNECT_RECV_EVENT>((uint)SIMCONNECT_RECV_ID.SIMCONNECT_RECV_ID_EVENT);
+			_RealCallbackProvider.AddDispatcher<SIMCONNECT_RECV_SIMOBJECT_DATA>((uint)SIMCONNECT_RECV_ID.SIMCONNECT_RECV_ID_SIMOBJECT_DATA);
+			_RealCallbackProvider.AddDispatcher<SIMCONNECT_RECV_CLIENT_DATA>((uint)SIMCONNECT_RECV_ID.SIMCONNECT_RECV_ID_CLIENT_DATA);
+			OnInternalError += (sender, e) => { lock (Errors) Errors.Add(e); Signal.Set(); };
+			_AddOnProvider = AddOnProvider.Open("LanreTecTests", config, SimulatorTypeConverter.ToNative(SimType),
+				(Action)Delegate.CreateDelegate(typeof(Action), this, "ProcCallback"),
+				(Action<Exception>)Delegate.CreateDelegate(typeof(Action<Exception>), this, "RaiseInternalError"));
+		}
+
+		/// <summary>
+		/// Receives and dispatches until done holds, for at most five seconds.
+		/// </summary>
+		public bool Until(Func<bool> done)
+		{
+			DateTime end = DateTime.UtcNow.AddSeconds(5);
+			while (!done() && DateTime.UtcNow < end)
+			{
+				Signal.WaitOne(50);
+				ReceiveMessage();
+			}
+			return done();
+		}
+	}
+
+	[StructLayout(LayoutKind.Sequential, Pack = 1)]
+	private struct Position
+	{
+		public double Altitude;
+		public int Gear;
+	}
+
+	[Fact]
+	public void OpeningIsRefusedWithoutLicence()
+	{
+		Assert.False(SimConnect.RegisterLicense("ANY-KEY-0000"));
+		var error = Assert.Throws<InvalidOperationException>(() => SimConnect.Create("LanreTecTests", IntPtr.Zero, 0, new AutoResetEvent(false), Config(sim.Port), SimulatorType.FSX_SP2));
+		Assert.Equal("License Expired!", error.Message);
+		Assert.False(SimConnect.IsLicensed());
+		Assert.True(SimConnect.IsDemoExpired());
+	}
+
+	[Fact]
+	public void OpenIsAnsweredWithTheSimulatorsName()
+	{
+		using (var session = new Session(Config(sim.Port)))
+		{
+			SIMCONNECT_RECV_OPEN open = null;
+			session.OnRecvOpen += (s, data) => open = data;
+			Assert.True(session.Until(() => open != null));
+			Assert.Equal("SimulatorServer", open.szApplicationName);
+			Assert.Equal(10u, open.dwSimConnectVersionMajor);
+		}
+	}
+
+	[Fact]
+	public void DataSetOnTheUserAircraftIsReadBack()
+	{
+		using (var session = new Session(Config(sim.Port)))
+		{
+			var replies = new List<SIMCONNECT_RECV_SIMOBJECT_DATA>();
+			session.OnRecvSimobjectData += (s, data) => replies.Add(data);
+			session.AddToDataDefinition(1u, "PLANE ALTITUDE", "feet", SIMCONNECT_DATATYPE.FLOAT64, 0, 0);
+			session.AddToDataDefinition(1u, "TITLE", null, SIMCONNECT_DATATYPE.STRING256, 0, 1);
+			session.AddToDataDefinition(1u, "GEAR HANDLE POSITION", "bool", SIMCONNECT_DATATYPE.INT32, 0, 2);
+			session.SetDataOnSimObject(1u, SimConnect.SIMCONNECT_OBJECT_ID_USER, SIMCONNECT_DATA_SET_FLAG.DEFAULT, new object[] { 1500.5, "Stand-in 172", 1 });
+
+			// Untagged: the values in definition order.
+			session.RequestDataOnSimObject(7u, 1u, SimConnect.SIMCONNECT_OBJECT_ID_USER, SIMCONNECT_PERIOD.ONCE, SIMCONNECT_DATA_REQUEST_FLAG.DEFAULT, 0, 0, 0);
+			Assert.True(session.Until(() => replies.Count == 1));
+			Assert.Equal(7u, replies[0].dwRequestID);
+			Assert.Equal(new object[] { 1500.5, "Stand-in 172", 1 }, (object[])replies[0].dwData[0]);
+
+			// Tagged: each value with its datum id.
+			session.RequestDataOnSimObject(8u, 1u, SimConnect.SIMCONNECT_OBJECT_ID_USER, SIMCONNECT_PERIOD.ONCE, SIMCONNECT_DATA_REQUEST_FLAG.TAGGED, 0, 0, 0);
+			Assert.True(session.Until(() => replies.Count == 2));
+			var tagged = (StructDatum[])replies[1].dwData[0];
+			Assert.Equal(new uint[] { 0, 1, 2 }, tagged.Select(d => d.DatumId));
+			Assert.Equal("Stand-in 172", tagged[1].Datum);
+		}
+	}
+
+	[Fact]
+	public void RegisteredStructIsWrittenAndReadAsAWhole()
+	{
+		using (var session = new Session(Config(sim.Port)))
+		{
+			SIMCONNECT_RECV_SIMOBJECT_DATA reply = null;
+			session.OnRecvSimobjectData += (s, data) => reply = data;
+			session.AddToDataDefinition(2u, "PLANE ALTITUDE", "feet", SIMCONNECT_DATATYPE.FLOAT64, 0, SimConnect.SIMCONNECT_UNUSED);
+			session.AddToDataDefinition(2u, "GEAR HANDLE POSITION", "bool", SIMCONNECT_DATATYPE.INT32, 0, SimConnect.SIMCONNECT_UNUSED);
+			session.RegisterDataDefineStruct<Position>(2u);
+			session.SetDataOnSimObject(2u, SimConnect.SIMCONNECT_OBJECT_ID_USER, SIMCONNECT_DATA_SET_FLAG.DEFAULT, new Position { Altitude = 320.25, Gear = 1 });
+			session.RequestDataOnSimObject(3u, 2u, SimConnect.SIMCONNECT_OBJECT_ID_USER, SIMCONNECT_PERIOD.ONCE, SIMCONNECT_DATA_REQUEST_FLAG.DEFAULT, 0, 0, 0);
+			Assert.True(session.Until(() => reply != null));
+			var position = (Position)reply.dwData.Single();
+			Assert.Equal(320.25, position.Altitude);
+			Assert.Equal(1, position.Gear);
+		}
+	}
+
+	[Fact]
+	public void TransmittedEventComesBackToItsGroup()
+	{
+		using (var session = new Session(Config(sim.Port)))
+		{
+			SIMCONNECT_RECV_EVENT received = null;
+			session.OnRecvEvent += (s, data) => received = data;
+			uint eventId = session.IdManager.GetNextEventId(), groupId = session.IdManager.GetNextGroupId();
+			session.MapClientEventToSimEvent(eventId, "PARKING_BRAKES");
+			session.AddClientEventToNotificationGroup(groupId, eventId, false);
+			session.TransmitClientEvent(SimConnect.SIMCONNECT_OBJECT_ID_USER, eventId, 5u, groupId, SIMCONNECT_EVENT_FLAG.GROUPID_IS_PRIORITY);
+			Assert.True(session.Until(() => received != null));
+			Assert.Equal(eventId, received.uEventID);
+			Assert.Equal(groupId, received.uGroupID);
+			Assert.Equal(5u, received.dwData);
+		}
+	}
+
+	[Fact]
+	public void ClientDataSetIsDeliveredToAnOnSetRequest()
+	{
+		using (var session = new Session(Config(sim.Port)))
+		{
+			var replies = new List<object[]>();
+			session.OnRecvClientData += (s, data) => replies.Add((object[])data.dwData[0]);
+			uint areaId = session.IdManager.GetClientDataNameId("LanreTecTests.Area");
+			session.CreateClientData(areaId, 16, SIMCONNECT_CREATE_CLIENT_DATA_FLAG.DEFAULT);
+			uint defineId = session.IdManager.GetClientDataDefinitionId(new List<LanreTec.Helper.ClientDataDefinitionEntry>
+			{
+				new LanreTec.Helper.ClientDataDefinitionEntry(0, SIMCONNECT_CLIENTDATATYPE.INT32),
+				new LanreTec.Helper.ClientDataDefinitionEntry(4, SIMCONNECT_CLIENTDATATYPE.FLOAT64),
+			});
+			session.RequestClientData(areaId, 4u, defineId, SIMCONNECT_CLIENT_DATA_PERIOD.ON_SET, SIMCONNECT_CLIENT_DATA_REQUEST_FLAG.DEFAULT, 0, 0, 0);
+			session.SetClientData(areaId, defineId, SIMCONNECT_CLIENT_DATA_SET_FLAG.DEFAULT, 0, new object[] { 42, 2.5 });
+			Assert.True(session.Until(() => replies.Count == 2));
+			Assert.Equal(new object[] { 0, 0.0 }, replies[0]);
+			Assert.Equal(new object[] { 42, 2.5 }, replies[1]);
+		}
+	}
+
+	[Fact]
+	public void LargeDataIsSplitIntoChunksAndRebuilt()
+	{
+		using (var session = new Session(Config(sim.Port)))
+		{
+			var channel = new ChunkedDataChannel(session, "LanreTecTests.Chunks", 16, 20);
+			byte[] received = null;
+			channel.MessageRecv += bytes => received = bytes;
+			channel.SetDataPeriod(SIMCONNECT_CLIENT_DATA_PERIOD.ON_SET);
+			byte[] sent = Enumerable.Range(0, 40).Select(i => (byte)(i + 1)).ToArray();
+			channel.Transmit(sent);
+			Assert.True(session.Until(() => received != null));
+			Assert.Equal(sent, received);
+		}
+	}
+
+	[Fact]
+	public void LVarBridgeConnectsAndReceivesNames()
+	{
+		using (var gauge = new Session(Config(sim.Port)))
+		using (var session = new Session(Config(sim.Port)))
+		{
+			// The bridge's side: its handshake (protocol 2, 32-byte chunks), then its names.
+			uint areaId = gauge.IdManager.GetClientDataNameId("LVM_RECV_HANDSHAKE");
+			uint defineId = gauge.IdManager.GetClientDataDefinitionId(new List<LanreTec.Helper.ClientDataDefinitionEntry>
+			{
+				new LanreTec.Helper.ClientDataDefinitionEntry(SimConnect.SIMCONNECT_CLIENTDATAOFFSET_AUTO, SIMCONNECT_CLIENTDATATYPE.INT32),
+				new LanreTec.Helper.ClientDataDefinitionEntry(SimConnect.SIMCONNECT_CLIENTDATAOFFSET_AUTO, SIMCONNECT_CLIENTDATATYPE.INT32),
+			});
+			object[] written = null;
+			gauge.OnRecvClientData += (s, data) => written = (object[])data.dwData[0];
+			gauge.SetClientData(areaId, defineId, SIMCONNECT_CLIENT_DATA_SET_FLAG.DEFAULT, 0, new object[] { LvarBridgeHandler.ProtocolVersion, 32 });
+			gauge.RequestClientData(areaId, 1u, defineId, SIMCONNECT_CLIENT_DATA_PERIOD.ONCE, SIMCONNECT_CLIENT_DATA_REQUEST_FLAG.DEFAULT, 0, 0, 0);
+			Assert.True(gauge.Until(() => written != null));
+
+			var bridge = new LvarBridgeHandler(session);
+			bool connected = false;
+			List<string> names = null;
+			bridge.Connected += () => connected = true;
+			bridge.RecvNames += list => names = list;
+			bridge.Connect(5000);
+			Assert.True(session.Until(() => connected));
+
+			new ChunkedDataChannel(gauge, "LVM_RECV_OMNAMES", 32, 20).Transmit(Encoding.UTF8.GetBytes("L:GEAR\0L:FLAPS\0"));
+			Assert.True(session.Until(() => names != null));
+			Assert.Equal(new[] { "L:GEAR", "L:FLAPS" }, names);
+			bridge.Dispose();
+		}
+	}
+
+	[Fact]
+	public void LVarBridgeRefusesAnotherProtocolVersion()
+	{
+		using (var session = new Session(Config(sim.Port)))
+		{
+			var bridge = new LvarBridgeHandler(session);
+			ConnectFailedReason? reason = null;
+			bridge.ConnectFailed += r => reason = r;
+			bridge.Connect(5000);
+			Assert.True(session.Until(() => reason != null));
+			Assert.Equal(ConnectFailedReason.VersionMismatch, reason);
+			Assert.False(bridge.IsConnected);
+		}
+	}
+
+	[Fact]
+	public void RequestOnAnUnknownDefinitionIsAnsweredWithAnException()
+	{
+		using (var session = new Session(Config(sim.Port)))
+		{
+			SIMCONNECT_RECV_EXCEPTION exception = null;
+			session.OnRecvException += (s, data) => exception = data;
+			session.RequestDataOnSimObject(1u, 99u, SimConnect.SIMCONNECT_OBJECT_ID_USER, SIMCONNECT_PERIOD.ONCE, SIMCONNECT_DATA_REQUEST_FLAG.DEFAULT, 0, 0, 0);
+			Assert.True(session.Until(() => exception != null));
+			Assert.Equal((uint)SIMCONNECT_EXCEPTION.UNRECOGNIZED_ID, exception.dwException);
+		}
+	}
+
+	[Fact]
+	public void NoSimulatorListeningFailsTheOpen()
+	{
+		var listener = new TcpListener(IPAddress.Loopback, 0);
+		listener.Start();
+		int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+		listener.Stop();
+		Assert.ThrowsAny<SocketException>(() => new Session(Config(port)));
+	}
+
+	[Fact]
+	public void SimulatorGoneIsReportedAsInternalError()
+	{
+		using (var session = new Session(Config(sim.Port)))
+		{
+			bool open = false;
+			session.OnRecvOpen += (s, data) => open = true;
+			Assert.True(session.Until(() => open));
+			sim.Dispose();
+			Assert.True(session.Until(() => session.Errors.Count > 0));
+			Assert.IsType<EndOfStreamException>(session.Errors[0]);
+		}
+	}
+
+	[Fact]
+	public void ReplyWithABadSizeIsReportedAsInternalError()
+	{
+		var listener = new TcpListener(IPAddress.Loopback, 0);
+		listener.Start();
+		var peer = new Thread(() =>
+		{
+			using (var client = listener.AcceptTcpClient())
+			{
+				client.GetStream().Write(new byte[24], 0, 24);
+				Thread.Sleep(2000);
+			}
+		});
+		peer.Start();
+		try
+		{
+			using (var session = new Session(Config(((IPEndPoint)listener.LocalEndpoint).Port)))
+			{
+				Assert.True(session.Until(() => session.Errors.Count > 0));
+				Assert.IsType<InvalidDataException>(session.Errors[0]);
+			}
+		}
+		finally
+		{
+			listener.Stop();
+		}
+	}
+}
