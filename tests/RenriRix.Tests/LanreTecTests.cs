@@ -202,7 +202,7 @@ public class LanreTecTests : IDisposable
 	}
 
 	[Fact]
-	public void LVarBridgeConnectsAndReceivesNames()
+	public void LVarBridgeConnectsAndReceivesNamesAndValues()
 	{
 		using (var gauge = new Session(Config(sim.Port)))
 		using (var session = new Session(Config(sim.Port)))
@@ -231,7 +231,35 @@ public class LanreTecTests : IDisposable
 			new ChunkedDataChannel(gauge, "LVM_RECV_OMNAMES", 32, 20).Transmit(Encoding.UTF8.GetBytes("L:GEAR\0L:FLAPS\0"));
 			Assert.True(session.Until(() => names != null));
 			Assert.Equal(new[] { "L:GEAR", "L:FLAPS" }, names);
+
+			// Values: the bridge writes them under a send counter and announces the counter.
+			List<VarValue> values = null;
+			bridge.RecvValues += list => values = list;
+			bridge.AddSubscription(new VarSubscription { Name = "L:GEAR", Type = VarType.Float64, Mode = SubscriptionMode.OnChanged });
+			int clientId = (int)typeof(LvarBridgeHandler).GetField("m_clientId", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(bridge);
+			var record = new MemoryStream();
+			var writer = new BinaryWriter(record);
+			writer.Write(clientId);
+			writer.Write(0);
+			writer.Write(3.5);
+			new ChunkedDataChannel(gauge, "LVM_SEND_SENDCOUNTER30", 32, 20).Transmit(record.ToArray());
+			gauge.SetClientData(gauge.IdManager.GetClientDataNameId("LVM_RECV_SIZE"), defineId, SIMCONNECT_CLIENT_DATA_SET_FLAG.DEFAULT, 0, new object[] { clientId, 30 });
+			Assert.True(session.Until(() => values != null));
+			Assert.Equal("L:GEAR", values.Single().Name);
+			Assert.Equal(3.5, values.Single().Value);
 			bridge.Dispose();
+		}
+	}
+
+	[Fact]
+	public void ResponseTimesAreMeasuredAgainstTheSimulator()
+	{
+		using (var session = new Session(Config(sim.Port)))
+		{
+			var times = new float[5];
+			Assert.True(System.Threading.Tasks.Task.Run(() => session.RequestResponseTimes(times)).Wait(5000));
+			Assert.True(times[0] >= times[1] && times[1] >= 0);
+			Assert.True(times[0] >= times[3]);
 		}
 	}
 
