@@ -890,6 +890,7 @@ using System.Threading.Tasks;
 
 			int read = stream.Read(buffer, filled, buffer.Length - filled);
 			if (read == 0) {
+				token.ThrowIfCancellationRequested();
 				throw new EndOfStreamException("The simulator closed the connection.");
 			}
 			filled += read;

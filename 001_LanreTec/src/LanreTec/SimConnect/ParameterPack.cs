@@ -6,8 +6,8 @@ namespace LanreTec.SimConnect
 {
     /// <summary>
     /// The arguments of one call in the order they go on the wire. Numbers and enums take four
-    /// bytes, doubles and longs eight, strings their fixed SParameterString block, and structs
-    /// their marshalled layout.
+    /// bytes, doubles and longs eight, strings their fixed SParameterString block (plain strings
+    /// 256 bytes), and structs their marshalled layout.
     /// </summary>
     internal class ParameterPack
     {
@@ -50,6 +50,11 @@ namespace LanreTec.SimConnect
             if (value is SParameterString text)
             {
                 writer.Write(StringConverter.ToFixedBytes(text.Value, text.Size));
+                return;
+            }
+            if (value is string name)
+            {
+                writer.Write(StringConverter.ToFixedBytes(name, 256));
                 return;
             }
             if (value is byte[] bytes)
