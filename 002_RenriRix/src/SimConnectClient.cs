@@ -664,7 +664,7 @@ partial class SimConnectClient : IDisposable
             // SetInitPosition depends on it.
             _initPositionDefineId = _simConnect.IdManager.GetNextDefineId();
             _simConnect.AddToDataDefinition(_initPositionDefineId, "STRUCT INITPOSITION", null,
-                SIMCONNECT_DATATYPE.INITPOSITION, 0.0f, LanreTec.SimConnect.Constants.UNUSED);
+                SIMCONNECT_DATATYPE.INITPOSITION, 0.0f, LanreTec.SimConnect.SimConnect.SIMCONNECT_UNUSED);
 
             // IsConnected becomes true only here, after the sim has answered and the license gate
             // has passed.
@@ -952,7 +952,7 @@ partial class SimConnectClient : IDisposable
             // dictionaries passed to DataReceived are keyed by the names callers used.
             group.DatumNames.Add(simvarName);
 
-            var datum = (uint)LanreTec.SimConnect.Constants.UNUSED;
+            var datum = (uint)LanreTec.SimConnect.SimConnect.SIMCONNECT_UNUSED;
 
             if (groupName.StartsWith("panel-"))
             {

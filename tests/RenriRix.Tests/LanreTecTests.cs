@@ -315,6 +315,52 @@ public class LanreTecTests : IDisposable
 		}
 	}
 
+	private static byte[] Frame(uint id, params uint[] fields)
+	{
+		var bytes = new List<byte>();
+		foreach (uint value in new[] { (uint)(12 + fields.Length * 4), 4u, id }.Concat(fields))
+		{
+			bytes.AddRange(BitConverter.GetBytes(value));
+		}
+		return bytes.ToArray();
+	}
+
+	[Fact]
+	public void FramesSplitAcrossReadsOrSharingOneAreEachDispatched()
+	{
+		var listener = new TcpListener(IPAddress.Loopback, 0);
+		listener.Start();
+		var peer = new Thread(() =>
+		{
+			using (var client = listener.AcceptTcpClient())
+			{
+				var stream = client.GetStream();
+				byte[] first = Frame((uint)SIMCONNECT_RECV_ID.SIMCONNECT_RECV_ID_EVENT, 1, 10, 100);
+				stream.Write(first, 0, 10);
+				Thread.Sleep(200);
+				byte[] rest = first.Skip(10).Concat(Frame((uint)SIMCONNECT_RECV_ID.SIMCONNECT_RECV_ID_EVENT, 1, 11, 101)).Concat(Frame((uint)SIMCONNECT_RECV_ID.SIMCONNECT_RECV_ID_EVENT, 1, 12, 102)).ToArray();
+				stream.Write(rest, 0, rest.Length);
+				Thread.Sleep(2000);
+			}
+		});
+		peer.IsBackground = true;
+		peer.Start();
+		try
+		{
+			using (var session = new Session(Config(((IPEndPoint)listener.LocalEndpoint).Port)))
+			{
+				var events = new List<uint>();
+				session.OnRecvEvent += (s, data) => events.Add(data.uEventID);
+				Assert.True(session.Until(() => events.Count == 3));
+				Assert.Equal(new uint[] { 10, 11, 12 }, events);
+			}
+		}
+		finally
+		{
+			listener.Stop();
+		}
+	}
+
 	[Fact]
 	public void ReplyWithABadSizeIsReportedAsInternalError()
 	{
@@ -328,6 +374,7 @@ public class LanreTecTests : IDisposable
 				Thread.Sleep(2000);
 			}
 		});
+		peer.IsBackground = true;
 		peer.Start();
 		try
 		{
