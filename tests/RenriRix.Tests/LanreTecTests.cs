@@ -146,6 +146,24 @@ public class LanreTecTests : IDisposable
 	}
 
 	[Fact]
+	public void IdsStartHighAndEqualNamesAndLayoutsShareOneId()
+	{
+		using (var session = new Session(Config(sim.Port)))
+		{
+			var ids = session.IdManager;
+			Assert.Equal(0x80000001u, ids.GetNextRequestId());
+			Assert.Equal(0x80000002u, ids.GetNextRequestId());
+			Assert.Equal(1u, ids.GetNextGroupId());
+			uint area = ids.GetClientDataNameId("LanreTecTests.A");
+			Assert.Equal(area, ids.GetClientDataNameId("LanreTecTests.A"));
+			Assert.NotEqual(area, ids.GetClientDataNameId("LanreTecTests.B"));
+			uint layout = ids.GetClientDataDefinitionId(0, SIMCONNECT_CLIENTDATATYPE.INT32);
+			Assert.Equal(layout, ids.GetClientDataDefinitionId(0, SIMCONNECT_CLIENTDATATYPE.INT32));
+			Assert.NotEqual(layout, ids.GetClientDataDefinitionId(0, SIMCONNECT_CLIENTDATATYPE.INT64));
+		}
+	}
+
+	[Fact]
 	public void TransmittedEventComesBackToItsGroup()
 	{
 		using (var session = new Session(Config(sim.Port)))
