@@ -33,7 +33,6 @@ namespace LanreTec.SimConnect
         SIMCONNECT_RECV_ID_EVENT_MULTIPLAYER_SESSION_ENDED = 24,
         SIMCONNECT_RECV_ID_EVENT_RACE_END = 25,
         SIMCONNECT_RECV_ID_EVENT_RACE_LAP = 26,
-        CLIENT_DATA = SIMCONNECT_RECV_ID_CLIENT_DATA,
         // The reply to RequestResponseTimes; it carries the simulator's two counter stamps.
         QUERY_PERFORMANCE_COUNTER = 0xF0000002
     }
