@@ -17,10 +17,10 @@ internal abstract partial class DataAccessor
     /// <summary>
     /// Writes one value in this field's wire form at p and returns the bytes used: fixed strings
     /// and byte blocks fill the whole field, a variable string takes its text and a zero, anything
-    /// else its marshalled layout. A value is converted to the field's type first, so an int given
-    /// for a double field is written as a double.
+    /// else its marshalled layout. A number of another type is converted to the field's type
+    /// first, so an int given for a FLOAT64 field is written as a double.
     /// </summary>
-    public int GetStructBytes(object value, IntPtr p)
+    public unsafe int GetStructBytes(object value, IntPtr p)
     {
         int size = GetSize(value) + (_staticByteSize < 0 ? 1 : 0);
         if (value is string str)
@@ -33,27 +33,17 @@ internal abstract partial class DataAccessor
             Marshal.Copy(bytes, 0, p, Math.Min(bytes.Length, size));
             return size;
         }
-        if (DataType != typeof(object) && DataType != value.GetType() && value is IConvertible)
+        if (value is IConvertible && _staticByteSize > 0)
         {
-            value = Convert.ChangeType(value, DataType);
-        }
-        else if (value is IConvertible && _staticByteSize > 0 && Marshal.SizeOf(value) != _staticByteSize)
-        {
-            value = Convert.ChangeType(value, ClientType(_staticByteSize, value));
+            // The field's own type is the type its reader gives back.
+            byte* zeros = stackalloc byte[_staticByteSize];
+            Type fieldType = ReadValue((IntPtr)zeros, new ReadCursor()).GetType();
+            if (fieldType != value.GetType() && fieldType.IsPrimitive)
+            {
+                value = Convert.ChangeType(value, fieldType);
+            }
         }
         Marshal.StructureToPtr(value, p, false);
         return size;
-    }
-
-    private static Type ClientType(int size, object value)
-    {
-        bool real = value is float || value is double;
-        switch (size)
-        {
-            case 1: return typeof(byte);
-            case 2: return typeof(short);
-            case 8: return real ? typeof(double) : typeof(long);
-            default: return real ? typeof(float) : typeof(int);
-        }
     }
 }

@@ -109,7 +109,8 @@ public class LanreTecTests : IDisposable
 			session.AddToDataDefinition(1u, "PLANE ALTITUDE", "feet", SIMCONNECT_DATATYPE.FLOAT64, 0, 0);
 			session.AddToDataDefinition(1u, "TITLE", null, SIMCONNECT_DATATYPE.STRING256, 0, 1);
 			session.AddToDataDefinition(1u, "GEAR HANDLE POSITION", "bool", SIMCONNECT_DATATYPE.INT32, 0, 2);
-			session.SetDataOnSimObject(1u, SimConnect.SIMCONNECT_OBJECT_ID_USER, SIMCONNECT_DATA_SET_FLAG.DEFAULT, new object[] { 1500.5, "Stand-in 172", 1 });
+			// A float given for the FLOAT64 field goes out as a double.
+			session.SetDataOnSimObject(1u, SimConnect.SIMCONNECT_OBJECT_ID_USER, SIMCONNECT_DATA_SET_FLAG.DEFAULT, new object[] { 1500.5f, "Stand-in 172", 1 });
 
 			// Untagged: the values in definition order.
 			session.RequestDataOnSimObject(7u, 1u, SimConnect.SIMCONNECT_OBJECT_ID_USER, SIMCONNECT_PERIOD.ONCE, SIMCONNECT_DATA_REQUEST_FLAG.DEFAULT, 0, 0, 0);
