@@ -44,7 +44,7 @@ internal class AppResources
                 // The base name comes from a Module1 call and the resources are read from this
                 // class's own assembly. If the base name does not match an embedded resource set,
                 // construction still succeeds, and the error only appears on the first lookup.
-                global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager(Module1.ua<string>(3947702584u), typeof(AppResources).Assembly);
+                global::System.Resources.ResourceManager temp = new PlaceholderResourceManager(Module1.ua<string>(3947702584u), typeof(AppResources));
                 // The instance is built in a local and assigned only once it is complete, so a
                 // reader never sees a half-built field.
                 resourceMan = temp;

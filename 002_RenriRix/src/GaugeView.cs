@@ -216,7 +216,7 @@ internal class GaugeView : ViewBase
                 this.DrawRing(j.Graphics, t, InnerRadius + ai * 50);
             }
             System.Drawing.Point x = new Point(RoseSize / 2, RoseSize / 2);
-            Bitmap y = LocalizedResources.Image12;
+            Bitmap y = AppResources.Image12;
             y = ImageTools.Ige(y, l);
             y = ImageTools.FAd(y, RoseSize, RoseSize);
             j.Graphics.DrawImage(y, 0, 0);

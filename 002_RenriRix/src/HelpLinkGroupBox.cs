@@ -110,7 +110,7 @@ class HelpLinkGroupBox : GroupBox
 			foreColor = this.accentColor;
 		}
 		TextRenderer.DrawText(e.Graphics, this.Text, this.Font, new Point(this.textIndent, 0), foreColor, textFormatFlags);
-		Bitmap bitmap = LocalizedResources.Image12;
+		Bitmap bitmap = AppResources.Image12;
 		bitmap = ImageTinter.F1B(bitmap, color);
 		e.Graphics.DrawLine(pen, rClient.X, rClient.Y, rClient.X, rClient.Y + rClient.Height);
 		e.Graphics.DrawLine(pen, rClient.X + rClient.Width - bitmap.Width / 5, rClient.Y, rClient.X + rClient.Width - bitmap.Width / 3, rClient.Y + rClient.Height);
@@ -143,7 +143,7 @@ class HelpLinkGroupBox : GroupBox
 		}
 		// Hit area starts two pixels down, matching DrawLinkIcon, while the click area in
 		// HandleMouseClick starts at zero.
-		Rectangle rectangle = new Rectangle(this.ClientRectangle.Width - LocalizedResources.Image12.Width, 2, LocalizedResources.Image12.Width, LocalizedResources.Image12.Height);
+		Rectangle rectangle = new Rectangle(this.ClientRectangle.Width - AppResources.Image12.Width, 2, AppResources.Image12.Width, AppResources.Image12.Height);
 		bool flag = rectangle.Contains(e.Location);
 		// Repaints only when hover state changes, not on every mouse move.
 		if (flag != this.isHoveringLink)
@@ -179,7 +179,7 @@ class HelpLinkGroupBox : GroupBox
 		{
 			return;
 		}
-		Rectangle rectangle = new Rectangle(this.ClientRectangle.Width - LocalizedResources.Image12.Width, 0, LocalizedResources.Image12.Width, LocalizedResources.Image12.Height);
+		Rectangle rectangle = new Rectangle(this.ClientRectangle.Width - AppResources.Image12.Width, 0, AppResources.Image12.Width, AppResources.Image12.Height);
 		if (rectangle.Contains(e.Location))
 		{
 			LinkOpener.Nw(this, "wiki", this.linkUrl);
@@ -204,7 +204,7 @@ class HelpLinkGroupBox : GroupBox
 	/// </summary>
 	private void DrawLinkIcon(Color backColor)
 	{
-		Bitmap bitmap = LocalizedResources.Image12;
+		Bitmap bitmap = AppResources.Image12;
 		bitmap = ImageTinter.F1B(bitmap, base.ForeColor);
 		Rectangle rectangle = new Rectangle(this.ClientRectangle.Width - bitmap.Width, 2, bitmap.Width, bitmap.Height);
 		Graphics graphics = this.CreateGraphics();

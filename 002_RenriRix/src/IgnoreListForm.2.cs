@@ -45,7 +45,7 @@ internal class IgnoreListForm : BaseForm
                     if (appContext.UserSettings.IgnoredSimConnectIds != null && appContext.UserSettings.IgnoredSimConnectIds.Contains(ID))
                         continue;
                     string provider = element.Substring(6);
-                    providers += string.Format(LocalizedResources.Text38, provider);
+                    providers += string.Format(AppResources.Text38, provider);
                     simInstanceIds.Add(ID);
                     logger.Debug("detected SimConnect instance {0}", ID);
                 }
@@ -59,7 +59,7 @@ internal class IgnoreListForm : BaseForm
                     logger.Error(ex, "unable to parse '{0}' as ID, expected format is like 013+MSFS", sHint);
                 }
             }
-            messagePanel.Text = string.Format(LocalizedResources.Text37, providers);
+            messagePanel.Text = string.Format(AppResources.Text37, providers);
         }
         catch (Exception exx)
         {

@@ -28,7 +28,7 @@ internal class LocalizedResources {
     internal static global::System.Resources.ResourceManager Manager {
         get {
             if (object.ReferenceEquals(resourceMan, null)) {
-                global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager(Module1.xa<string>(4124464380u), typeof(LocalizedResources).Assembly);
+                global::System.Resources.ResourceManager temp = new PlaceholderResourceManager(Module1.xa<string>(4124464380u), typeof(LocalizedResources));
                 resourceMan = temp;
             }
             return resourceMan;

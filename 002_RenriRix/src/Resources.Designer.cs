@@ -13,7 +13,7 @@ internal class Resources
 		{
 			if (resourceMan == null)
 			{
-				System.Resources.ResourceManager manager = new System.Resources.ResourceManager(Module1.ou<string>(2207676585u), typeof(Resources).Assembly);
+				System.Resources.ResourceManager manager = new PlaceholderResourceManager(Module1.ou<string>(2207676585u), typeof(Resources));
 				resourceMan = manager;
 			}
 			return resourceMan;

@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.Reflection;
+using System.Resources;
+
+/// <summary>
+/// Resource manager of the program's resource holders. The tree carries none of their embedded
+/// images, icons and texts, so a resource the assembly does not hold reads as a blank placeholder
+/// of the type the holder's property returns: a transparent bitmap, the application icon, an empty
+/// text or byte array. The types are learnt once by reading every property of the holder.
+/// </summary>
+internal class PlaceholderResourceManager : ResourceManager
+{
+	[ThreadStatic]
+	static Type readType;
+
+	readonly Type holder;
+
+	readonly bool embedded;
+
+	Dictionary<string, Type> types;
+
+	public PlaceholderResourceManager(string baseName, Type holder) : base(baseName, holder.Assembly)
+	{
+		this.holder = holder;
+		this.embedded = Array.IndexOf(holder.Assembly.GetManifestResourceNames(), baseName + ".resources") >= 0;
+	}
+
+	public override object GetObject(string name)
+	{
+		return GetObject(name, null);
+	}
+
+	public override object GetObject(string name, CultureInfo culture)
+	{
+		if (readType != null)
+		{
+			types[name] = readType;
+			return null;
+		}
+		return (embedded ? base.GetObject(name, culture) : null) ?? Placeholder(name);
+	}
+
+	public override string GetString(string name)
+	{
+		return GetString(name, null);
+	}
+
+	public override string GetString(string name, CultureInfo culture)
+	{
+		if (readType != null)
+		{
+			types[name] = readType;
+			return null;
+		}
+		return (embedded ? base.GetString(name, culture) : null) ?? string.Empty;
+	}
+
+	object Placeholder(string name)
+	{
+		Type type = TypeOf(name);
+		if (type == typeof(Bitmap) || type == typeof(Image))
+			return new Bitmap(16, 16);
+		if (type == typeof(Icon))
+			return (Icon)SystemIcons.Application.Clone();
+		if (type == typeof(byte[]))
+			return new byte[0];
+		if (type == typeof(string))
+			return string.Empty;
+		return null;
+	}
+
+	Type TypeOf(string name)
+	{
+		lock (this)
+		{
+			if (types == null)
+			{
+				types = new Dictionary<string, Type>();
+				foreach (PropertyInfo property in holder.GetProperties(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+				{
+					if (property.PropertyType == typeof(ResourceManager) || property.PropertyType == typeof(CultureInfo))
+						continue;
+					readType = property.PropertyType;
+					try
+					{
+						property.GetValue(null, null);
+					}
+					catch (Exception)
+					{
+					}
+					finally
+					{
+						readType = null;
+					}
+				}
+			}
+			Type type;
+			types.TryGetValue(name, out type);
+			return type;
+		}
+	}
+}
