@@ -28,34 +28,27 @@ internal class PlaceholderResourceManager : ResourceManager
 		this.embedded = Array.IndexOf(holder.Assembly.GetManifestResourceNames(), baseName + ".resources") >= 0;
 	}
 
-	public override object GetObject(string name)
-	{
-		return GetObject(name, null);
-	}
-
 	public override object GetObject(string name, CultureInfo culture)
 	{
-		if (readType != null)
-		{
-			types[name] = readType;
+		if (Reading(name))
 			return null;
-		}
 		return (embedded ? base.GetObject(name, culture) : null) ?? Placeholder(name);
-	}
-
-	public override string GetString(string name)
-	{
-		return GetString(name, null);
 	}
 
 	public override string GetString(string name, CultureInfo culture)
 	{
-		if (readType != null)
-		{
-			types[name] = readType;
+		if (Reading(name))
 			return null;
-		}
 		return (embedded ? base.GetString(name, culture) : null) ?? string.Empty;
+	}
+
+	// While the holder's properties are read to learn their types, a lookup only notes its type.
+	bool Reading(string name)
+	{
+		if (readType == null)
+			return false;
+		types[name] = readType;
+		return true;
 	}
 
 	object Placeholder(string name)
