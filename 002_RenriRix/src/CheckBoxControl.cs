@@ -1,0 +1,6 @@
+/// <summary>
+/// ThemedCheckBox under the name its callers use.
+/// </summary>
+class CheckBoxControl : ThemedCheckBox
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// ScrollableListBox under the name its callers use.
+/// </summary>
+class ComboControl : ScrollableListBox
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// ThemedButton under the name its callers use.
+/// </summary>
+class CommandButton : ThemedButton
+{
+}

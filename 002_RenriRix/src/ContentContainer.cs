@@ -1,0 +1,6 @@
+/// <summary>
+/// ThemedGroupBox under the name its callers use.
+/// </summary>
+class ContentContainer : ThemedGroupBox
+{
+}

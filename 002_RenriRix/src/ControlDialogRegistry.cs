@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+/// <summary>
+/// Shows DialogBase panels over the form of the control that asks for them, one above the other,
+/// and calls the caller back when a panel closes.
+/// </summary>
+class ControlDialogRegistry
+{
+    static ControlDialogRegistry instance;
+    public static ControlDialogRegistry Instance
+    {
+        get
+        {
+            if (instance == null)
+                instance = new ControlDialogRegistry();
+            return instance;
+        }
+    }
+
+    readonly Dictionary<Control, List<DialogBase>> openDialogs = new Dictionary<Control, List<DialogBase>>();
+
+    ControlDialogRegistry()
+    {
+    }
+
+    public int GetDialogCount(Control owner)
+    {
+        List<DialogBase> dialogs;
+        return openDialogs.TryGetValue(FindHost(owner), out dialogs) ? dialogs.Count : 0;
+    }
+
+    public void AttachDialog(Control owner, DialogBase dialog, DialogBase.ClosedHandler closedHandler)
+    {
+        Control host = FindHost(owner);
+        List<DialogBase> dialogs;
+        if (!openDialogs.TryGetValue(host, out dialogs))
+        {
+            dialogs = new List<DialogBase>();
+            openDialogs.Add(host, dialogs);
+        }
+        if (dialogs.Count > 0)
+            dialogs[dialogs.Count - 1].OnDeactivated();
+        dialogs.Add(dialog);
+        dialog.Closed += delegate (DialogBase closed)
+        {
+            dialogs.Remove(closed);
+            if (dialogs.Count > 0)
+                dialogs[dialogs.Count - 1].OnActivated();
+            if (closedHandler != null)
+                closedHandler(closed);
+        };
+        dialog.ShowIn(host);
+    }
+
+    private static Control FindHost(Control owner)
+    {
+        Control host = owner.FindForm() ?? owner;
+        while (host.Parent != null)
+            host = host.Parent;
+        return host;
+    }
+}

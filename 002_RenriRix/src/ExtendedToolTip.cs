@@ -1,0 +1,6 @@
+/// <summary>
+/// RateLimitedToolTip under the name its callers use.
+/// </summary>
+class ExtendedToolTip : RateLimitedToolTip
+{
+}

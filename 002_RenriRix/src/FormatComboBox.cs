@@ -1,0 +1,6 @@
+/// <summary>
+/// ListBoxControl under the name its callers use.
+/// </summary>
+class FormatComboBox : ListBoxControl
+{
+}

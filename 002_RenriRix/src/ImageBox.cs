@@ -1,0 +1,6 @@
+/// <summary>
+/// BorderedPictureBox under the name its callers use.
+/// </summary>
+class ImageBox : BorderedPictureBox
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// LoadingCircleControl under the name its callers use.
+/// </summary>
+class IndicatorControl : LoadingCircleControl
+{
+}

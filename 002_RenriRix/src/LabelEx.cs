@@ -1,0 +1,6 @@
+/// <summary>
+/// ThemedLabel under the name its callers use.
+/// </summary>
+class LabelEx : ThemedLabel
+{
+}

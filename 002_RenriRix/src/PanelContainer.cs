@@ -1,0 +1,6 @@
+/// <summary>
+/// ContentPanel under the name its callers use.
+/// </summary>
+class PanelContainer : ContentPanel
+{
+}

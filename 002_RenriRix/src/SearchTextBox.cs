@@ -1,0 +1,6 @@
+/// <summary>
+/// FilteredTextBox under the name its callers use.
+/// </summary>
+class SearchTextBox : FilteredTextBox
+{
+}

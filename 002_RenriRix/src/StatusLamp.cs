@@ -1,0 +1,6 @@
+/// <summary>
+/// ThemedColorControl under the name its callers use.
+/// </summary>
+class StatusLamp : ThemedColorControl
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// HtmlLabelPanel under the name its callers use.
+/// </summary>
+class StyledPanel : HtmlLabelPanel
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// VerticalScrollBar under the name its callers use.
+/// </summary>
+class ValueScrollBar : VerticalScrollBar
+{
+}
