@@ -47,8 +47,8 @@ public class BorderedListBox : ListBox {
     {
         base.OnResize( e );
         // Forces a full redraw so the custom border is not left at its old size after a resize.
-        NativeMethods.RedrawWindow( this.Handle, IntPtr.Zero, IntPtr.Zero,
-                ( (NativeMethods.WindowFlags)(uint)Module.ut<int>( 3616100327u ) ) );
+        Win32Methods.RedrawWindow( this.Handle, IntPtr.Zero, IntPtr.Zero,
+                ( (Win32Methods.WindowFlags)(uint)Module.ut<int>( 3616100327u ) ) );
     }
 
 
@@ -59,7 +59,7 @@ public class BorderedListBox : ListBox {
         // The default painting runs first so the border drawn next lies on top of it.
         base.WndProc( ref m );
         if ( m.Msg == Module.va<int>( 2755809816u ) ) {
-            IntPtr        hdc = NativeMethods.GetWindowDC( m.HWnd );
+            IntPtr        hdc = Win32Methods.GetWindowDC( m.HWnd );
             // Outer rectangle uses the border colour; the inner one hides the standard frame with
             // the window colour.
             Pen           pen = new Pen( BorderColor );
@@ -77,7 +77,7 @@ public class BorderedListBox : ListBox {
             }
             // The DC from GetWindowDC must be released on this path; the Graphics is disposed
             // before that.
-            NativeMethods.ReleaseDC( m.HWnd, hdc );
+            Win32Methods.ReleaseDC( m.HWnd, hdc );
             pen.Dispose();
         }
     }

@@ -310,6 +310,24 @@ internal partial class FilteredTextBox : System.Windows.Forms.UserControl
         }
         this.dialogRegistry.AttachDialog(this, inputParms, OnNumericEntryClosed);
     }
+    /// <summary>
+    /// Takes the pad's text on OK, then runs the validation that was held back while it was open.
+    /// </summary>
+    private void OnNumericEntryClosed(DialogBase result)
+    {
+        validationSuppressed = false;
+        AutoValidate = AutoValidate.Disable;
+        if (result.DialogResult == DialogResult.OK)
+        {
+            Text = ((NumericEntryDialog)result).EntryText;
+            InputTextChanged?.Invoke(this, EventArgs.Empty);
+        }
+        var args = new CancelEventArgs();
+        OnValidating(args);
+        if (!args.Cancel) OnValidated(EventArgs.Empty);
+        Focus();
+    }
+
     private string savedText;
 
     private void OnTextBoxEnter(object sender, EventArgs e)
@@ -359,6 +377,12 @@ internal partial class FilteredTextBox : System.Windows.Forms.UserControl
         lastSelectionStart = SelectionStart;
         lastSelectionLength = SelectionLength;
         SelectionChanged?.Invoke(this, e);
+    }
+
+    private void OnTextBoxTextChanged(object sender, EventArgs e)
+    {
+        InputTextChanged?.Invoke(this, e);
+        RaiseSelectionChanged(e);
     }
 
     private void OnTextBoxKeyDown(object sender, KeyEventArgs e) { OnKeyDown(e); }

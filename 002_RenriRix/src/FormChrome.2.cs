@@ -174,7 +174,7 @@ internal class FormChrome
 	{
 		try
 		{
-			if (c.Msg == NativeMethods.eha)
+			if (c.Msg == Win32Methods.eha)
 			{
 				// LParam packs screen coordinates as 16-bit signed values, but the low word is
 				// masked without sign extension. On a monitor left of the primary, X = -10 comes
@@ -212,7 +212,7 @@ internal class FormChrome
 	{
 		try
 		{
-			if (c.Msg == NativeMethods.eha)
+			if (c.Msg == Win32Methods.eha)
 			{
 				Point location = new Point(c.LParam.ToInt32() & 0xFFFF, c.LParam.ToInt32() >> 16);
 				location = b.PointToClient(location);
@@ -327,8 +327,8 @@ internal class FormChrome
 			// Mouse capture is released and a caption-click message is sent first, so a press
 			// anywhere in the title bar starts a window drag. The button checks still run after
 			// this.
-			NativeMethods.d0b();
-			NativeMethods.cAB(control.Handle, NativeMethods.xOB, HitTestCaption, 0);
+			Win32Methods.d0b();
+			Win32Methods.cAB(control.Handle, Win32Methods.xOB, HitTestCaption, 0);
 			if (!HideCloseButton)
 			{
 				Rectangle rectangle = new Rectangle(control.Width - buttonSize - borderWidth, borderWidth, buttonSize, buttonSize);

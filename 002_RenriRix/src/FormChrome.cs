@@ -217,7 +217,7 @@ internal class FormChrome
     {
         try
         {
-            if (message.Msg == NativeMethods.NativeValue03)
+            if (message.Msg == Win32Methods.NativeValue03)
             {
                 // LParam holds screen coordinates: x in the low 16 bits, y in the high 16 bits.
                 Point pt = new Point(message.LParam.ToInt32() & 65535, message.LParam.ToInt32() >> 16);
@@ -252,7 +252,7 @@ internal class FormChrome
     {
         try
         {
-            if (message.Msg == NativeMethods.NativeValue03)
+            if (message.Msg == Win32Methods.NativeValue03)
             {
                 Point pt = new Point(message.LParam.ToInt32() & 65535, message.LParam.ToInt32() >> 16);
                 pt = control.PointToClient(pt);
@@ -379,8 +379,8 @@ internal class FormChrome
             return;
         }
         Control control = (Control)sender;
-        NativeMethods.ReleaseCapture();
-        NativeMethods.SendMessage(control.Handle, NativeMethods.NativeValue04, FormChrome.HitTestCaption, 0);
+        Win32Methods.ReleaseCapture();
+        Win32Methods.SendMessage(control.Handle, Win32Methods.NativeValue04, FormChrome.HitTestCaption, 0);
         // Close is ignored while inactive.
         if (!this.IsInactive)
         {

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
 
-internal static class NativeMethods
+internal static class Win32Methods
 {
 	[Serializable]
 	public struct NativeRect
@@ -303,5 +303,69 @@ internal static class NativeMethods
 	public static int PackRgb(int red, int green, int blue)
 	{
 		return red | (green << 8) | (blue << 16);
+	}
+
+	public const int WHEEL_DELTA = 120;
+
+	public const int GYd = WHEEL_DELTA;
+
+	public const int WS_HSCROLL = 0x100000;
+
+	public const int WsVScroll = 0x200000;
+
+	public const int SuppressedWindowStyle = 0x2000000;
+
+	public const int wF = 0x20000;
+
+	public const int xQb = 0x20000;
+
+	public const int WM_NCPAINT = WmNcPaint;
+
+	public const int WM_NCHITTEST = 0x84;
+
+	public const int CSD = WM_NCHITTEST;
+
+	public const int MouseMessage = 0xA0;
+
+	public const int fGc = 0xA1;
+
+	public const int VSb = 0xA3;
+
+	public const int GHd = 0x2A2;
+
+	public const int mFC = WmPaint;
+
+	public const int drA = 0x200;
+
+	public const int TdB = 0x2A3;
+
+	public const int TCM_HITTEST = 0x130D;
+
+	public const int gGe = 2;
+
+	public const int nrb = 17;
+
+	public const int kB = 5;
+
+	public const int gZA = 2;
+
+	public const int kYC = 1;
+
+	public const int lTB = 4;
+
+	public const int gjd = 0x10;
+
+	[DllImport("user32.dll")]
+	public static extern bool SetWindowPos(IntPtr hWnd, int insertAfter, int x, int y, int width, int height, int flags);
+
+	/// <summary>
+	/// The non-client mouse messages carry the pointer in screen coordinates, packed as two signed
+	/// 16-bit values in LParam: (x, y) = (-10, 300) on screen, with the control's client origin at
+	/// (100, 50), gives (-110, 250).
+	/// </summary>
+	public static Point GetClientPointFromLParam(System.Windows.Forms.Control control, ref System.Windows.Forms.Message message)
+	{
+		int lParam = (int)message.LParam.ToInt64();
+		return control.PointToClient(new Point((short)(lParam & 0xFFFF), (short)((lParam >> 16) & 0xFFFF)));
 	}
 }

@@ -44,7 +44,7 @@ public class ColorListBox : ListBox
     {
         base.OnResize(e);
         // Runs after the base resize so that the native window works with the new size.
-        NativeMethods.BJA(Handle, IntPtr.Zero, IntPtr.Zero, NativeMethods.SetWindowPosFlags._);
+        Win32Methods.BJA(Handle, IntPtr.Zero, IntPtr.Zero, Win32Methods.SetWindowPosFlags._);
     }
 
     protected override void WndProc(ref Message m)
@@ -54,7 +54,7 @@ public class ColorListBox : ListBox
         // of the items and is not painted over by them.
         if (m.Msg == 15)
         {
-            IntPtr hdc = NativeMethods.X1(m.HWnd);
+            IntPtr hdc = Win32Methods.X1(m.HWnd);
             Pen pen = new Pen(BorderColor);
             using (Graphics graphics = Graphics.FromHdc(hdc))
             {
@@ -68,7 +68,7 @@ public class ColorListBox : ListBox
 
             // The device context obtained above is handed back here, after the Graphics built on
             // it has been disposed by the using block.
-            NativeMethods.DoB(m.HWnd, hdc);
+            Win32Methods.DoB(m.HWnd, hdc);
             pen.Dispose();
         }
     }

@@ -384,7 +384,7 @@ public class SelectionListBox : ListBox {
 
     protected override void OnResize(EventArgs e) {
         base.OnResize(e);
-        NativeMethods.h3A(this.Handle, IntPtr.Zero, IntPtr.Zero, NativeMethods.CXb.FrameChanged);
+        Win32Methods.h3A(this.Handle, IntPtr.Zero, IntPtr.Zero, Win32Methods.CXb.FrameChanged);
     }
 
     protected override void WndProc(ref Message m) {
@@ -410,14 +410,14 @@ public class SelectionListBox : ListBox {
         }
         // The device context obtained here is released only after the Graphics built on it has
         // been disposed.
-        var hdc = NativeMethods.eci(m.HWnd);
+        var hdc = Win32Methods.eci(m.HWnd);
         Pen pen = new Pen(base.ForeColor);
 
         using (Graphics graphics = Graphics.FromHdc(hdc)) {
             graphics.DrawRectangle(pen, new Rectangle(0, 1, this.Width - 1, this.Height - 2));
             graphics.DrawRectangle(SystemPens.Window, new Rectangle(1, 1, this.Width - 2, this.Height - 4));
         }
-        NativeMethods.ab(m.HWnd, hdc);
+        Win32Methods.ab(m.HWnd, hdc);
         pen.Dispose();
     }
 

@@ -352,15 +352,15 @@ internal class PopupDialogBase : UserControl
 			KeyEventArgs keyEventArgs = null;
 			// Character messages are skipped here; only key down and key up are turned into key
 			// events.
-			if (m.Msg != NativeMethods.a5C && m.Msg != NativeMethods.Sb && m.Msg != NativeMethods.n6b)
+			if (m.Msg != Win32Methods.a5C && m.Msg != Win32Methods.Sb && m.Msg != Win32Methods.n6b)
 			{
 				// The key code is taken from WParam and combined with the current modifier state.
 				keyEventArgs = new KeyEventArgs((Keys)((int)(long)m.WParam | (int)ModifierKeys));
-				if (m.Msg == NativeMethods.kvB || m.Msg == NativeMethods.MPb)
+				if (m.Msg == Win32Methods.kvB || m.Msg == Win32Methods.MPb)
 				{
 					OnKeyDown(keyEventArgs);
 				}
-				else if (m.Msg == NativeMethods.ADe || m.Msg == NativeMethods.AbD)
+				else if (m.Msg == Win32Methods.ADe || m.Msg == Win32Methods.AbD)
 				{
 					OnKeyUp(keyEventArgs);
 				}
@@ -368,9 +368,9 @@ internal class PopupDialogBase : UserControl
 				// not produce text afterwards.
 				if (keyEventArgs.SuppressKeyPress)
 				{
-					RemovePendingMessages(NativeMethods.a5C, NativeMethods.a5C);
-					RemovePendingMessages(NativeMethods.Sb, NativeMethods.Sb);
-					RemovePendingMessages(NativeMethods.n6b, NativeMethods.n6b);
+					RemovePendingMessages(Win32Methods.a5C, Win32Methods.a5C);
+					RemovePendingMessages(Win32Methods.Sb, Win32Methods.Sb);
+					RemovePendingMessages(Win32Methods.n6b, Win32Methods.n6b);
 				}
 				// Returning true consumes the message; unhandled keys continue to the child
 				// control.
@@ -391,12 +391,12 @@ internal class PopupDialogBase : UserControl
 	{
 		if (!base.IsDisposed)
 		{
-			NativeMethods.MessageStruct msg = default(NativeMethods.MessageStruct);
+			Win32Methods.MessageStruct msg = default(Win32Methods.MessageStruct);
 			IntPtr handle = base.Handle;
 			do
 			{
 			}
-			while (NativeMethods.Dwd(ref msg, new HandleRef(this, handle), filterMin, filterMax, Module.aan<int>(3671283147u)));
+			while (Win32Methods.Dwd(ref msg, new HandleRef(this, handle), filterMin, filterMax, Module.aan<int>(3671283147u)));
 		}
 	}
 

@@ -65,7 +65,7 @@ internal partial class ScrollableListBox
         ResumeLayout(false);
     }
 
-    public static readonly int ScrollBarWidth = WindowButtonPainter.VPc;
+    public static readonly int ScrollBarWidth = ScrollingContainer.ScrollBarWidth;
 
     private IContainer components;
     private VerticalScrollBar scrollBar;

@@ -16,7 +16,9 @@ class ThemedButton : Button
         Armed,
         Disabled,
         Flat,
-        Inactive
+        Inactive,
+        Active = Hover,
+        Alternate = Focused
     }
 
     private readonly AppContext fs;

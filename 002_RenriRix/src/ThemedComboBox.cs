@@ -103,8 +103,8 @@ internal partial class ThemedComboBox : ComboBox
 				// BackColor. Each such message creates a new brush handle.
 				case 308:
 					ApplyThemeColors();
-					NativeMethods.SetTextColor(b.WParam, ColorTranslator.ToWin32(BackColor));
-					b.Result = NativeMethods.CreateSolidBrush(ColorTranslator.ToWin32(BackColor));
+					Win32Methods.SetTextColor(b.WParam, ColorTranslator.ToWin32(BackColor));
+					b.Result = Win32Methods.CreateSolidBrush(ColorTranslator.ToWin32(BackColor));
 					break;
 				// 36 is WM_GETMINMAXINFO. Its LParam is passed to PaintNonClientBorder as if it
 				// were a window handle.
@@ -174,26 +174,26 @@ internal partial class ThemedComboBox : ComboBox
 	/// </summary>
 	public void PaintNonClientBorder(nint b)
 	{
-		NativeMethods.NativeRect rect;
-		NativeMethods.GetWindowRect(b, out rect);
+		Win32Methods.NativeRect rect;
+		Win32Methods.GetWindowRect(b, out rect);
 		rect.Right -= rect.Left;
 		rect.Bottom -= rect.Top;
 		rect.Top = (rect.Left = 0);
-		nint e = NativeMethods.GetWindowDC(b);
-		NativeMethods.NativeRect f = rect;
+		nint e = Win32Methods.GetWindowDC(b);
+		Win32Methods.NativeRect f = rect;
 		f.Left++;
 		f.Top++;
 		f.Right -= 1;
 		f.Bottom -= 1;
-		NativeMethods.ExcludeClipRect(e, f.Left, f.Top, f.Right, f.Bottom);
+		Win32Methods.ExcludeClipRect(e, f.Left, f.Top, f.Right, f.Bottom);
 		Color color = ControlStyler.GetAccentColor(DesignMode);
-		nint hpen = NativeMethods.CreatePen(NativeMethods.PenStyle.Solid, 1, NativeMethods.RGB(color.R, color.G, color.B));
-		nint hgdiobj = NativeMethods.SelectObject(e, hpen);
-		NativeMethods.Rectangle(e, rect.Left, rect.Top, rect.Right, rect.Bottom);
-		NativeMethods.SelectObject(e, hgdiobj);
-		NativeMethods.DeleteObject(hpen);
-		NativeMethods.ReleaseDC(b, e);
-		NativeMethods.ValidateRect(b);
+		nint hpen = Win32Methods.CreatePen(Win32Methods.PenStyle.Solid, 1, Win32Methods.RGB(color.R, color.G, color.B));
+		nint hgdiobj = Win32Methods.SelectObject(e, hpen);
+		Win32Methods.Rectangle(e, rect.Left, rect.Top, rect.Right, rect.Bottom);
+		Win32Methods.SelectObject(e, hgdiobj);
+		Win32Methods.DeleteObject(hpen);
+		Win32Methods.ReleaseDC(b, e);
+		Win32Methods.ValidateRect(b);
 	}
 
 	public Message CreateMessageFor(nint b)
@@ -212,9 +212,9 @@ internal partial class ThemedComboBox : ComboBox
 	{
 		// cbSize must be set before the call or GetComboBoxInfo fails. On failure this returns
 		// zero.
-		NativeMethods.ComboBoxInfo info = default(NativeMethods.ComboBoxInfo);
+		Win32Methods.ComboBoxInfo info = default(Win32Methods.ComboBoxInfo);
 		info.cbSize = Marshal.SizeOf((object)info);
-		if (!NativeMethods.GetComboBoxInfo(b, ref info))
+		if (!Win32Methods.GetComboBoxInfo(b, ref info))
 		{
 			return IntPtr.Zero;
 		}

@@ -98,9 +98,9 @@ internal class ThemedTabControl : TabControl {
         // With no hooked window, the clip width works out to displayRect.Width, because
         // TabWidthPadding is added here and taken off again below.
         int clipWidth = displayRect.Width + TabWidthPadding;
-        if (toolTipHooked && NativeMethods.heC(toolTipWindow.Handle)) {
+        if (toolTipHooked && Win32Methods.heC(toolTipWindow.Handle)) {
             Rectangle toolTipRect = default(Rectangle);
-            NativeMethods.mlb(toolTipWindow.Handle, ref toolTipRect);
+            Win32Methods.mlb(toolTipWindow.Handle, ref toolTipRect);
             // If the hooked window sits at client X 250, the tabs are clipped to 250 - 6 = 244
             // pixels from displayRect.Left, so none are drawn under it.
             clipWidth = RectangleToClient(toolTipRect).X;
@@ -283,9 +283,9 @@ internal class ThemedTabControl : TabControl {
         // Each child window's class name is read into a buffer of up to 256 characters and
         // compared with the tooltip class.
         bool found = false;
-        for (nint child = NativeMethods.pdb(Handle, NativeMethods.eqD); child != IntPtr.Zero; child = NativeMethods.pdb(child, NativeMethods.BxC)) {
+        for (nint child = Win32Methods.pdb(Handle, Win32Methods.eqD); child != IntPtr.Zero; child = Win32Methods.pdb(child, Win32Methods.BxC)) {
             char[] buffer = new char[256];
-            int length = NativeMethods.SY(child, buffer, buffer.Length);
+            int length = Win32Methods.SY(child, buffer, buffer.Length);
             string className = new string(buffer, 0, length);
             if (className == "tooltips_class32") {
                 found = true;
@@ -306,10 +306,10 @@ internal class ThemedTabControl : TabControl {
 
     private void PositionToolTip() {
         // Does nothing unless a window is hooked and its handle passes the heC check.
-        if (!toolTipHooked || !NativeMethods.heC(toolTipWindow.Handle)) return;
+        if (!toolTipHooked || !Win32Methods.heC(toolTipWindow.Handle)) return;
         Rectangle bounds = default(Rectangle);
-        NativeMethods.FyA(toolTipWindow.Handle, ref bounds);
-        NativeMethods.egn(toolTipWindow.Handle, ref bounds, true);
+        Win32Methods.FyA(toolTipWindow.Handle, ref bounds);
+        Win32Methods.egn(toolTipWindow.Handle, ref bounds, true);
     }
 
     /// <summary>
@@ -320,8 +320,8 @@ internal class ThemedTabControl : TabControl {
         if (message.Msg == WM_WINDOWPOSCHANGING) {
             message.Result = IntPtr.Zero;
             Rectangle bounds = default(Rectangle);
-            NativeMethods.FyA(toolTipWindow.Handle, ref bounds);
-            NativeMethods.ego(toolTipWindow.Handle, ref bounds);
+            Win32Methods.FyA(toolTipWindow.Handle, ref bounds);
+            Win32Methods.ego(toolTipWindow.Handle, ref bounds);
             return 1;
         }
         return 0;

@@ -213,7 +213,7 @@ internal class TitleBarButtons
         try
         {
             // mouse
-            if (c.Msg == NativeMethods.pPb)
+            if (c.Msg == Win32Methods.pPb)
             {
                 // LParam packs the screen X in the low 16 bits and Y in the high 16 bits; the
                 // result is converted to client coordinates before being compared with the title
@@ -266,7 +266,7 @@ internal class TitleBarButtons
         try
         {
             // mouse
-            if (c.Msg == NativeMethods.pPb)
+            if (c.Msg == Win32Methods.pPb)
             {
                 // Same coordinate unpacking as in HandleNcHitTest, but there is no title bar test,
                 // so dragging from the top is not provided here.
@@ -429,8 +429,8 @@ internal class TitleBarButtons
             Control g = (Control) b; /* cast object to form control */
 
             // move form
-            NativeMethods.e6B();
-            NativeMethods.fm(g.Handle, NativeMethods.ZDB, captionHit, 0);
+            Win32Methods.e6B();
+            Win32Methods.fm(g.Handle, Win32Methods.ZDB, captionHit, 0);
 
             // minimize window
             if (!IsCompact)

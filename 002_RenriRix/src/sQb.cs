@@ -1,9 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 
-internal sealed class sQb
+internal sealed class FontFactory
 {
-    private sQb()
+    private FontFactory()
     {
     }
     
@@ -25,6 +27,53 @@ internal sealed class sQb
 
         return fontCache[c][b];
     }
+
+    public static Font GetFont(float size, FontStyle style = FontStyle.Regular) => YIB(size, style);
+
+    public static Font CreateFont(float size, FontStyle style = FontStyle.Regular) => YIB(size, style);
+
+    public static Font ctD(float size, FontStyle style = FontStyle.Regular) => YIB(size, style);
+
+    public static string DefaultFamily => FontName;
+
+    /// <summary>
+    /// Brushes and pens are cached like the fonts: callers share them and never dispose them.
+    /// </summary>
+    public static SolidBrush GetBrush(Color color)
+    {
+        if (!brushCache.ContainsKey(color))
+        {
+            brushCache.Add(color, new SolidBrush(color));
+        }
+
+        return brushCache[color];
+    }
+
+    public static SolidBrush GetCachedBrush(Color color) => GetBrush(color);
+
+    public static SolidBrush ziB(Color color) => GetBrush(color);
+
+    public static SolidBrush CreateBrush(Color color) => GetBrush(color);
+
+    public static Pen GetPen(Color color, float width, DashStyle style)
+    {
+        var key = Tuple.Create(color, width, style);
+        if (!penCache.ContainsKey(key))
+        {
+            penCache.Add(key, new Pen(color, width) { DashStyle = style });
+        }
+
+        return penCache[key];
+    }
+
+    public static Pen GetCachedPen(Color color, float width, DashStyle style) => GetPen(color, width, style);
+
+    public static Pen ARB(Color color, float width, DashStyle style) => GetPen(color, width, style);
+
+    public static Pen CreatePen(Color color, float width, DashStyle style) => GetPen(color, width, style);
+
+    private static Dictionary<Color, SolidBrush> brushCache = new Dictionary<Color, SolidBrush>();
+    private static Dictionary<Tuple<Color, float, DashStyle>, Pen> penCache = new Dictionary<Tuple<Color, float, DashStyle>, Pen>();
 
     private static readonly string FontName = "Cambria";
     private static Dictionary<FontStyle, Dictionary<float, Font>> fontCache = new Dictionary<FontStyle, Dictionary<float, Font>>();
