@@ -213,6 +213,9 @@ internal static class Win32Methods
 
 	public static readonly int NativeValue18 = 111;
 
+	[DllImport("shlwapi.dll", CharSet = CharSet.Unicode)]
+	public static extern int StrCmpLogicalW(string x, string y);
+
 	[DllImport("User32.dll", EntryPoint = "GetWindowDC", CharSet = CharSet.Auto)]
 	public static extern IntPtr GetWindowDC(IntPtr hWnd);
 
