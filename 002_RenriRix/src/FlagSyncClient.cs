@@ -123,7 +123,7 @@ class FlagSyncClient {
             if (udp_receiver == null) {
                 return;
             }
-            byte[] data = StringExtensions.ToBytes(GoodbyeMessage, false);
+            byte[] data = Encoding.ASCII.GetBytes(GoodbyeMessage);
             udp_receiver.Send(data, data.Length);
         } catch (Exception e) {
             log.Error(e, "请求断开 SimConnect 连接失败");
@@ -173,6 +173,9 @@ class FlagSyncClient {
             // back to the sender's port reach this listening socket. It must come after Connect,
             // because before that the local port is not yet assigned.
             udp_megascreen.Client.Bind(udp_receiver.Client.LocalEndPoint);
+            // Connected to the same peer, so that replies reach this socket on Linux too, where
+            // the connected send socket would otherwise take them.
+            udp_megascreen.Connect(receiverEndpoint);
 
             udp_megascreen.Client.ReceiveTimeout = MEGASCREEN_TIMEOUT_MS;
 
@@ -196,7 +199,7 @@ class FlagSyncClient {
     /// </summary>
     private void UdpSendRequest() {
         try {
-            byte[] data = StringExtensions.ToBytes(KeepAliveMessage, false);
+            byte[] data = Encoding.ASCII.GetBytes(KeepAliveMessage);
             udp_receiver.Send(data, data.Length);
         } catch (Exception e) {
             log.Error(e, "向 SimConnect 请求连接失败");
