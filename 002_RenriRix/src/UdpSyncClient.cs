@@ -444,6 +444,9 @@ internal partial class UdpSyncClient : IDisposable
             // ReuseAddress set. Replies sent to the port that sendClient sends from then arrive
             // here.
             receiveClient.Client.Bind(sendClient.Client.LocalEndPoint);
+            // Connected to the same peer, so that replies reach this socket on Linux too, where
+            // the connected send socket would otherwise take them.
+            receiveClient.Connect(b);
             receiveClient.Client.ReceiveTimeout = 2000;
 
             receiveThread = new Thread(xFA);
