@@ -17,7 +17,7 @@ internal static class AppHelper
 
     public static string GetAppDataPath()
     {
-        return Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + "\\Zenmetor Productions\\SimConnectNetwork\\";
+        return Environment.GetEnvironmentVariable("ProgramFiles") + "\\Zenmetor Productions\\SimConnectNetwork\\";
     }
 
     public static string FormatLongDuration(TimeSpan duration)

@@ -1894,7 +1894,7 @@ internal static class InstallLocator
 
 			if (folderName != null)
 			{
-				string packagePath = System.IO.Path.Combine(PathHelper.GetAppDataPath(), "Microsoft Solitaire Collection", folderName);
+				string packagePath = System.IO.Path.Combine(AppHelper.GetAppDataPath(), "Microsoft Solitaire Collection", folderName);
 
 				if (System.IO.Directory.Exists(packagePath))
 				{
@@ -1963,7 +1963,7 @@ internal static class InstallLocator
 
 			if (folderName != null)
 			{
-				string packagePath = System.IO.Path.Combine(PathHelper.GetAppDataPath(), "", folderName);
+				string packagePath = System.IO.Path.Combine(AppHelper.GetAppDataPath(), "", folderName);
 
 				if (System.IO.Directory.Exists(packagePath))
 				{

@@ -6,7 +6,7 @@ internal static class PathHelper {
 	/// Input is trimmed first, so null throws and blank input returns "". The existing separator
 	/// style is kept: "C:/sims" gives "C:/sims/" and "C:\sims" gives "C:\sims\".
 	/// </summary>
-	public static string AppendTrailingSeparator(string path) {
+	public static string NormalizeDirectory(string path) {
 		path=path.Trim();
 		if(string.IsNullOrEmpty(path)) {
 			return path;

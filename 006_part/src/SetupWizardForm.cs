@@ -1206,7 +1206,7 @@ public partial class SetupWizardForm : Form
         finishPage.Location = new Point(Module.bk<int>(1821726082u), Module.bl<int>(3969340896u));
         finishPage.Name = Module.bk<string>(2942644667u);
         finishPage.Size = new Size(Module.bn<int>(3465405467u), Module.bk<int>(3550902417u));
-        finishPage.Style = (FirewallProfileKind)Module.bm<int>(3305294450u);
+        finishPage.PageStyle = (WizardPageStyle)Module.bm<int>(3305294450u);
         finishPage.TabIndex = Module.bj<int>(3684875436u);
         finishHeaderLabel.BackColor = Color.White;
         finishHeaderLabel.Location = new Point(Module.bj<int>(804860828u), Module.bl<int>(599346366u));
@@ -1473,7 +1473,7 @@ public partial class SetupWizardForm : Form
         productPage.Location = new Point(Module.bm<int>(4235908694u), Module.bm<int>(4235908694u));
         productPage.Name = Module.bn<string>(2586304164u);
         productPage.Size = new Size(Module.bj<int>(2102025165u), Module.bm<int>(2443522987u));
-        productPage.Style = (FirewallProfileKind)Module.bm<int>(700694219u);
+        productPage.PageStyle = (WizardPageStyle)Module.bm<int>(700694219u);
         productPage.TabIndex = Module.bk<int>(3258679255u);
         noProductHintLabel.BackColor = Color.White;
         noProductHintLabel.Location = new Point(Module.bk<int>(2715531184u), Module.bk<int>(1725183168u));

@@ -49,6 +49,6 @@ internal class StringResourceLoader
     // Destructor
     ~StringResourceLoader()
     {
-        Release();
+        if (moduleHandle != IntPtr.Zero) Release();
     }
 }

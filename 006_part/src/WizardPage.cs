@@ -15,7 +15,7 @@ public class WizardPage:Panel{
 	private static readonly int HeaderGlyphSize=48;
 	private static readonly int TextPadding=8;
 	private static readonly int WelcomeGlyphWidth=164;
-	private FirewallProfileKind style;
+	private WizardPageStyle style;
 	private string title;
 	private string description;
 	public WizardPage(){
@@ -28,7 +28,7 @@ public class WizardPage:Panel{
 		// designer, which offers no resize handles.
 		SetStyle(ControlStyles.FixedHeight|ControlStyles.FixedWidth,true);
 	}
-	[DefaultValue(FirewallProfileKind.Domain),Category("Wizard"),Description("Gets or sets the style of the wizard page.")]public FirewallProfileKind PageStyle{
+	[DefaultValue(WizardPageStyle.Standard),Category("Wizard"),Description("Gets or sets the style of the wizard page.")]public WizardPageStyle PageStyle{
 		get{
 			return style;
 		}
@@ -90,7 +90,7 @@ public class WizardPage:Panel{
 		Font font4;
 		WizardPager wiz2;
 		// Custom pages draw nothing beyond the base panel.
-		if(PageStyle==FirewallProfileKind.Custom){
+		if(PageStyle==WizardPageStyle.Custom){
 			return;
 		}
 		Rectangle clientRectangle=ClientRectangle;
@@ -102,7 +102,7 @@ public class WizardPage:Panel{
 		sf.Alignment=StringAlignment.Near;
 		sf.Trimming=StringTrimming.EllipsisCharacter;
 		switch(PageStyle){
-			case FirewallProfileKind.Domain:
+			case WizardPageStyle.Standard:
 				clientRectangle.Height=HeaderAreaHeight;
 				ControlPaint.DrawBorder3D(e.Graphics,clientRectangle,Border3DStyle.Etched,Border3DSide.Bottom);
 				// Shrinks the fill area so the white fill does not paint over the etched bottom
@@ -142,8 +142,8 @@ public class WizardPage:Panel{
 				e.Graphics.DrawString(title,font2,SystemBrushes.WindowText,titleRect,sf);
 				e.Graphics.DrawString(description,font,SystemBrushes.WindowText,descRect,sf);
 				break;
-			case FirewallProfileKind.Welcome:
-			case FirewallProfileKind.Complete:
+			case WizardPageStyle.Welcome:
+			case WizardPageStyle.Complete:
 				e.Graphics.FillRectangle(SystemBrushes.Window,clientRectangle);
 				logoRect.Location=Point.Empty;
 				logoRect.Size=new Size(WelcomeGlyphWidth,Height);
