@@ -2,8 +2,13 @@ extern alias wizard;
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
 using Xunit;
 using InstallLocator = wizard::InstallLocator;
+using SetupWizardForm = wizard::SetupWizardForm;
+using WizardPager = wizard::WizardPager;
 using Program = wizard::Program;
 using StringResourceLoader = wizard::StringResourceLoader;
 using WizardInfo = wizard::WizardInfo;
@@ -35,12 +40,7 @@ public class WizardTests
 	[Fact]
 	public void SimulatorConfigFolderIsFoundByItsContentFile()
 	{
-		string appData = Path.Combine(Path.GetTempPath(), "wizard-" + Guid.NewGuid().ToString("N"));
-		string folder = Path.Combine(appData, "Microsoft Shared", "DW");
-		string saved = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-		Directory.CreateDirectory(folder);
-		Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", appData);
-		try
+		InMadeFolders((appData, folder) =>
 		{
 			// A folder without a content file is no simulator.
 			Assert.False(InstallLocator.FindSdkPaths().ContainsKey(InstallLocator.InstallKind.Stable));
@@ -48,17 +48,119 @@ public class WizardTests
 			// as the documents probe found nothing.
 			File.WriteAllText(Path.Combine(folder, "contents.xml"), "");
 			var paths = InstallLocator.FindSdkPaths();
-			string found = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Microsoft Shared\\DW";
+			string found = appData + "\\Microsoft Shared\\DW";
 			Assert.Equal(found, paths[InstallLocator.InstallKind.Stable]);
 			Assert.Equal(found, paths[InstallLocator.InstallKind.Insiders]);
 			Assert.Equal(found, InstallLocator.FindSdkPath(InstallLocator.ProductLine.Small));
 			Assert.Equal(found, InstallLocator.FindSdkPath(InstallLocator.ProductLine.Medium));
 			Assert.Equal(string.Empty, InstallLocator.FindSdkPath(InstallLocator.ProductLine.Web));
+		});
+	}
+
+	// The form's designer code cannot run on the neutral hidden values (a font of size 0, a timer
+	// interval of 0), so these tests give the server page the controls it reads and run its own
+	// handlers: the product page's fill and commit, then the "Update XML" button.
+	[Fact]
+	public void ServerSideWritesSimConnectXmlAndSavesProgress()
+	{
+		InMadeFolders((appData, folder) =>
+		{
+			File.WriteAllText(Path.Combine(folder, "Content.xml"), "");
+			string xmlPath = InstallLocator.FindSdkPaths()[InstallLocator.InstallKind.Stable] + Module.bk<string>(1756616403u);
+			File.WriteAllText(xmlPath, "<old/>");
+			SetupWizardForm form = ServerPage("500");
+			Run(form, "UpdateXmlButton_Click");
+			Assert.Equal("<old/>", File.ReadAllText(xmlPath + Module.bj<string>(826093940u)));
+			Assert.True(File.Exists(xmlPath));
+			WizardInfo saved = WizardSettingsStorage.LoadWizardInfo(false);
+			Assert.Equal((int)InstallLocator.InstallKind.Stable, saved.SimulatorApplicationType);
+			Assert.Equal("127.0.0.1", saved.Ip);
+			Assert.Equal(500, saved.Port);
+		});
+	}
+
+	[Fact]
+	public void BadPortOrMissingConfigFolderLeavesProgressUnsaved()
+	{
+		InMadeFolders((appData, folder) =>
+		{
+			File.WriteAllText(Path.Combine(folder, "Content.xml"), "");
+			Run(ServerPage(""), "UpdateXmlButton_Click");
+			Assert.Null(WizardSettingsStorage.LoadWizardInfo(false).Ip);
+			SetupWizardForm form = ServerPage("500");
+			typeof(SetupWizardForm).GetField("selectedKind", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, InstallLocator.InstallKind.Home);
+			Run(form, "UpdateXmlButton_Click");
+			Assert.Null(WizardSettingsStorage.LoadWizardInfo(false).Ip);
+		});
+	}
+
+	private static SetupWizardForm ServerPage(string port)
+	{
+		var form = (SetupWizardForm)FormatterServices.GetUninitializedObject(typeof(SetupWizardForm));
+		GC.SuppressFinalize(form);
+		foreach (string name in new[] { "xmlUpdatedLabel", "firewallOpenedLabel", "shareCreatedLabel", "productListLabel", "noProductLabel", "noProductHintLabel" })
+		{
+			Set(form, name, new Label());
+		}
+		Set(form, "wizardPager", new WizardPager());
+		Set(form, "wizardInfo", new WizardInfo());
+		Set(form, "ipLabel", new Label { Text = "127.0.0.1" });
+		Set(form, "portTextBox", new TextBox { Text = port });
+		// The locator's install probes are blank in this copy, so the product the page would list
+		// is put in the list here.
+		var products = new ListBox();
+		products.Items.Add(InstallLocator.GetDisplayName(InstallLocator.InstallKind.Stable));
+		Set(form, "productListBox", products);
+		Run(form, "InitializeProductPage");
+		Run(form, "CommitProductSelection");
+		return form;
+	}
+
+	private static void Set(SetupWizardForm form, string field, object value)
+	{
+		typeof(SetupWizardForm).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, value);
+	}
+
+	// Runs a handler of the form, closing each message box it shows.
+	private static void Run(SetupWizardForm form, string method)
+	{
+		var closer = new Timer { Interval = 50 };
+		closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().FirstOrDefault()?.Close();
+		closer.Start();
+		try
+		{
+			MethodInfo handler = typeof(SetupWizardForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance);
+			handler.Invoke(form, handler.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty });
 		}
 		finally
 		{
-			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", saved);
-			Directory.Delete(appData, true);
+			closer.Dispose();
+		}
+	}
+
+	// Points the user's application data and the program folder at a new temporary folder, with
+	// the simulator's configuration folder and the wizard's own folder made in it.
+	private static void InMadeFolders(Action<string, string> test)
+	{
+		string root = Path.Combine(Path.GetTempPath(), "wizard-" + Guid.NewGuid().ToString("N"));
+		string folder = Path.Combine(root, "Microsoft Shared", "DW");
+		string[] names = { "XDG_CONFIG_HOME", "ProgramFiles" };
+		string[] saved = names.Select(Environment.GetEnvironmentVariable).ToArray();
+		Directory.CreateDirectory(folder);
+		Directory.CreateDirectory(Path.Combine(root, "Zenmetor Productions", "SimConnectNetwork"));
+		Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", root);
+		Environment.SetEnvironmentVariable("ProgramFiles", root);
+		try
+		{
+			test(root, folder);
+		}
+		finally
+		{
+			for (int i = 0; i < names.Length; i++)
+			{
+				Environment.SetEnvironmentVariable(names[i], saved[i]);
+			}
+			Directory.Delete(root, true);
 		}
 	}
 
