@@ -6,7 +6,7 @@ using System.Text;
 /// </summary>
 [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-internal class AppResources
+internal partial class AppResources
 {
     /// <summary>
     /// Stays null until the first read of ResourceManager and is then reused for the life of the

@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
+using IconResources = LocalizedResources;
 
 internal partial class ApproachMonitorPanel : UserControl, IReportView
 {

@@ -1,4 +1,5 @@
 using System.Linq;
+using IconResources = LocalizedResources;
 
 internal partial class ApproachMonitorPanel : System.Windows.Forms.UserControl, IReportView
 {

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using AqlaSerializer;
+using ImageResources = LocalizedResources;
 
 /// <summary>
 /// Member numbers are the serialized identity of each field; renumbering or reusing one breaks

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using DataTables = LocalizedResources;
 
 public partial class BudgetControl : UserControl, IBudgetView
 {

@@ -1,4 +1,5 @@
 using System;
+using HSB = LocalizedResources;
 
 internal sealed class CJd
 {

@@ -1,3 +1,4 @@
+using ImageResources = LocalizedResources;
 internal partial class CachedPageControl : PageControlBase
 {
         private void InitializeComponent()

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using IconResources = LocalizedResources;
 
 internal partial class ConfigurationForm : BaseForm
 {

@@ -1,3 +1,4 @@
+using bn = LocalizedResources;
 #region
 
 using System;

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using HSB = LocalizedResources;
 
 /// <summary>
 /// Writes the loaded flight plan to route and flight plan files

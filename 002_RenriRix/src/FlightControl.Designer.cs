@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using fa = LocalizedResources;
 
 // ReSharper disable once CheckNamespace
 internal partial class FlightControl

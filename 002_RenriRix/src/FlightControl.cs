@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using fa = LocalizedResources;
 
 internal partial class FlightControl : Uw
 {

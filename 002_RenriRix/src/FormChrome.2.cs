@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using static System.String;
+using ImageResources = LocalizedResources;
 
 /// <summary>
 /// Draws and handles a borderless window frame: title bar, border, resize grip and up to three

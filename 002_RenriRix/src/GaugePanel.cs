@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using ImageResources = LocalizedResources;
 
 internal class GaugePanel : ControlBase {
     private string upperText;

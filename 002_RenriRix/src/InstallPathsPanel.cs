@@ -1,4 +1,3 @@
-using RenriRix.Properties;
 using System;
 using System.Diagnostics;
 using System.Drawing;

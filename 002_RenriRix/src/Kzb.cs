@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using ar = LocalizedResources;
 
 
 internal partial class Kzb : Bsc

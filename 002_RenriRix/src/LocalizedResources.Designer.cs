@@ -11,7 +11,7 @@ using System;
 [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-internal class LocalizedResources {
+internal partial class LocalizedResources {
     
     private static global::System.Resources.ResourceManager resourceMan;
     

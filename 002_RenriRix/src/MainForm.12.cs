@@ -1,3 +1,4 @@
+using IconResources = LocalizedResources;
 internal class MainForm : BaseForm {
     private DataSession session;
     private readonly ControlState controlState;

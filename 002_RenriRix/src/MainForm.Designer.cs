@@ -7,6 +7,7 @@ using System.Security.Permissions;
 using System.Threading;
 using System.Windows.Forms;
 using NLog;
+using H2B = LocalizedResources;
 
 partial class MainForm
 {

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using ImageResources = LocalizedResources;
 internal class MotionPanelForm : FormBase
 {
     private readonly AxisController axisController;

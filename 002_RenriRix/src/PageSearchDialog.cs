@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using TheArtOfDev.HtmlRenderer.WinForms;
+using IconResources = LocalizedResources;
 
 internal class PageSearchDialog : FormBase
 {

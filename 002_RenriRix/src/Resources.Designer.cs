@@ -1,6 +1,6 @@
 [System.Diagnostics.DebuggerNonUserCode]
 [System.CodeDom.Compiler.GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
-internal class Resources
+internal partial class Resources
 {
 	private static System.Resources.ResourceManager resourceMan;
 

@@ -4,6 +4,7 @@ using SPAD.neXt.SimConnect.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DataTables = LocalizedResources;
 
 internal partial class SimConnectService : IDisposable
 {

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using NLog;
+using ImageResources = LocalizedResources;
 
 internal class ToolbarPanel : UserControl, IDisplayable
 {

@@ -8,6 +8,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using DataTables = LocalizedResources;
 
 internal partial class UdpSyncClient : IDisposable
 {

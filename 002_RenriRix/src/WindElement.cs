@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using ImageResources = LocalizedResources;
 
 /// <summary>
 /// Round hue/saturation picker: angle from the centre is hue in degrees (0 at the right edge,

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
+using bn = LocalizedResources;
 
 /// <summary>
 /// Airport services panel. Base buttons send ground-service requests to the simulator, and ramp

@@ -1,3 +1,4 @@
+using IOC = LocalizedResources;
 internal class hzD : htC
 {
     private readonly PzB planService;

@@ -3,6 +3,7 @@ using Microsoft.VisualBasic.CompilerServices;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
+using IOC = LocalizedResources;
 
 internal partial class kzD : htC
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using ePc = LocalizedResources;
 
 internal class mTA : zSb {
 	

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using HSB = LocalizedResources;
 
 internal class nPB : LMb {
     private eFC controller;

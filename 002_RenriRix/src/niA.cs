@@ -16,6 +16,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ZO;
+using HSB = LocalizedResources;
 
 partial class niA : LMb
 {

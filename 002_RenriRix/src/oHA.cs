@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using zLB = LocalizedResources;
 
 internal partial class oHA : cFA
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using NLog;
+using SHb = LocalizedResources;
 
 namespace FlightControl;
 

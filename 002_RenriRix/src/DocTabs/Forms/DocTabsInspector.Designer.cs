@@ -360,7 +360,7 @@ namespace DocTabs.Forms
             // 
             this.setting1CalendarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.setting1CalendarButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.setting1CalendarButton.Image = global::DocTabs.Properties.Resources.calendar_picker;
+            this.setting1CalendarButton.Image = global::LocalizedResources.calendar_picker;
             this.setting1CalendarButton.Location = new System.Drawing.Point(157, 13);
             this.setting1CalendarButton.Name = "setting1CalendarButton";
             this.setting1CalendarButton.Size = new System.Drawing.Size(59, 58);
@@ -512,7 +512,7 @@ namespace DocTabs.Forms
             // 
             this.setting2CalendarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.setting2CalendarButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.setting2CalendarButton.Image = global::DocTabs.Properties.Resources.calendar_picker;
+            this.setting2CalendarButton.Image = global::LocalizedResources.calendar_picker;
             this.setting2CalendarButton.Location = new System.Drawing.Point(61, 12);
             this.setting2CalendarButton.Name = "setting2CalendarButton";
             this.setting2CalendarButton.Size = new System.Drawing.Size(59, 66);
@@ -660,7 +660,7 @@ namespace DocTabs.Forms
             // 
             this.setting3CalendarButton.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom);
             this.setting3CalendarButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.setting3CalendarButton.Image = global::DocTabs.Properties.Resources.calendar_picker;
+            this.setting3CalendarButton.Image = global::LocalizedResources.calendar_picker;
             this.setting3CalendarButton.Location = new System.Drawing.Point(61, 13);
             this.setting3CalendarButton.Name = "setting3CalendarButton";
             this.setting3CalendarButton.Size = new System.Drawing.Size(111, 66);
@@ -808,7 +808,7 @@ namespace DocTabs.Forms
             // 
             this.setting4CalendarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.setting4CalendarButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.setting4CalendarButton.Image = global::DocTabs.Properties.Resources.calendar_picker;
+            this.setting4CalendarButton.Image = global::LocalizedResources.calendar_picker;
             this.setting4CalendarButton.Location = new System.Drawing.Point(61, 13);
             this.setting4CalendarButton.Name = "setting4CalendarButton";
             this.setting4CalendarButton.Size = new System.Drawing.Size(59, 66);
@@ -956,7 +956,7 @@ namespace DocTabs.Forms
             // 
             this.setting5CalendarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.setting5CalendarButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.setting5CalendarButton.Image = global::DocTabs.Properties.Resources.calendar_picker;
+            this.setting5CalendarButton.Image = global::LocalizedResources.calendar_picker;
             this.setting5CalendarButton.Location = new System.Drawing.Point(148, 13);
             this.setting5CalendarButton.Name = "setting5CalendarButton";
             this.setting5CalendarButton.Size = new System.Drawing.Size(363, 70);
@@ -1104,7 +1104,7 @@ namespace DocTabs.Forms
             // 
             this.setting6CalendarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.setting6CalendarButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.setting6CalendarButton.Image = global::DocTabs.Properties.Resources.calendar_picker;
+            this.setting6CalendarButton.Image = global::LocalizedResources.calendar_picker;
             this.setting6CalendarButton.Location = new System.Drawing.Point(61, 13);
             this.setting6CalendarButton.Name = "setting6CalendarButton";
             this.setting6CalendarButton.Size = new System.Drawing.Size(363, 66);
@@ -1252,7 +1252,7 @@ namespace DocTabs.Forms
             // 
             this.setting7CalendarButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.setting7CalendarButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.setting7CalendarButton.Image = global::DocTabs.Properties.Resources.calendar_picker;
+            this.setting7CalendarButton.Image = global::LocalizedResources.calendar_picker;
             this.setting7CalendarButton.Location = new System.Drawing.Point(61, 13);
             this.setting7CalendarButton.Name = "setting7CalendarButton";
             this.setting7CalendarButton.Size = new System.Drawing.Size(202, 70);
@@ -1400,7 +1400,7 @@ namespace DocTabs.Forms
             // 
             this.setting8CalendarButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.setting8CalendarButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.setting8CalendarButton.Image = global::DocTabs.Properties.Resources.calendar_picker;
+            this.setting8CalendarButton.Image = global::LocalizedResources.calendar_picker;
             this.setting8CalendarButton.Location = new System.Drawing.Point(525, 13);
             this.setting8CalendarButton.Name = "setting8CalendarButton";
             this.setting8CalendarButton.Size = new System.Drawing.Size(167, 106);
@@ -1548,7 +1548,7 @@ namespace DocTabs.Forms
             // 
             this.setting9CalendarButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.setting9CalendarButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.setting9CalendarButton.Image = global::DocTabs.Properties.Resources.calendar_picker;
+            this.setting9CalendarButton.Image = global::LocalizedResources.calendar_picker;
             this.setting9CalendarButton.Location = new System.Drawing.Point(524, 13);
             this.setting9CalendarButton.Name = "setting9CalendarButton";
             this.setting9CalendarButton.Size = new System.Drawing.Size(201, 74);
@@ -1696,7 +1696,7 @@ namespace DocTabs.Forms
             // 
             this.setting10CalendarButton.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left);
             this.setting10CalendarButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.setting10CalendarButton.Image = global::DocTabs.Properties.Resources.calendar_picker;
+            this.setting10CalendarButton.Image = global::LocalizedResources.calendar_picker;
             this.setting10CalendarButton.Location = new System.Drawing.Point(36, 13);
             this.setting10CalendarButton.Name = "setting10CalendarButton";
             this.setting10CalendarButton.Size = new System.Drawing.Size(405, 74);
@@ -1844,7 +1844,7 @@ namespace DocTabs.Forms
             // 
             this.setting11CalendarButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.setting11CalendarButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.setting11CalendarButton.Image = global::DocTabs.Properties.Resources.calendar_picker;
+            this.setting11CalendarButton.Image = global::LocalizedResources.calendar_picker;
             this.setting11CalendarButton.Location = new System.Drawing.Point(525, 13);
             this.setting11CalendarButton.Name = "setting11CalendarButton";
             this.setting11CalendarButton.Size = new System.Drawing.Size(163, 66);
@@ -1992,7 +1992,7 @@ namespace DocTabs.Forms
             // 
             this.setting12CalendarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.setting12CalendarButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.setting12CalendarButton.Image = global::DocTabs.Properties.Resources.calendar_picker;
+            this.setting12CalendarButton.Image = global::LocalizedResources.calendar_picker;
             this.setting12CalendarButton.Location = new System.Drawing.Point(61, 13);
             this.setting12CalendarButton.Name = "setting12CalendarButton";
             this.setting12CalendarButton.Size = new System.Drawing.Size(405, 56);

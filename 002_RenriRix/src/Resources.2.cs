@@ -1,0 +1,93 @@
+using System.Drawing;
+using System.Resources;
+
+/// <summary>
+/// The rest of the holder: resources its callers name that its generated part does not list. They
+/// are not in the tree either, so they read as blank placeholders.
+/// </summary>
+internal partial class Resources
+{
+	internal static Bitmap A320K_AP_On_HG_ => (Bitmap)ResourceManager.GetObject(nameof(A320K_AP_On_HG_), resourceCulture);
+	internal static Bitmap A320K_AP_On_LG_ => (Bitmap)ResourceManager.GetObject(nameof(A320K_AP_On_LG_), resourceCulture);
+	internal static Bitmap A320K_AP_On_MG_ => (Bitmap)ResourceManager.GetObject(nameof(A320K_AP_On_MG_), resourceCulture);
+	internal static Bitmap A320K_BrakeOn_LG => (Bitmap)ResourceManager.GetObject(nameof(A320K_BrakeOn_LG), resourceCulture);
+	internal static Bitmap A320K_Off_LG_ => (Bitmap)ResourceManager.GetObject(nameof(A320K_Off_LG_), resourceCulture);
+	internal static Bitmap A320K_On_HG_ => (Bitmap)ResourceManager.GetObject(nameof(A320K_On_HG_), resourceCulture);
+	internal static Bitmap A320K_On_LG_ => (Bitmap)ResourceManager.GetObject(nameof(A320K_On_LG_), resourceCulture);
+	internal static Bitmap A320K_On_MG_ => (Bitmap)ResourceManager.GetObject(nameof(A320K_On_MG_), resourceCulture);
+	internal static Bitmap A320K_darkAP_On_HG_ => (Bitmap)ResourceManager.GetObject(nameof(A320K_darkAP_On_HG_), resourceCulture);
+	internal static Bitmap A320K_darkAP_On_LG_ => (Bitmap)ResourceManager.GetObject(nameof(A320K_darkAP_On_LG_), resourceCulture);
+	internal static Bitmap BK117_AP_On_HG_ => (Bitmap)ResourceManager.GetObject(nameof(BK117_AP_On_HG_), resourceCulture);
+	internal static Bitmap BK117_AP_On_LG_ => (Bitmap)ResourceManager.GetObject(nameof(BK117_AP_On_LG_), resourceCulture);
+	internal static Bitmap BK117_AP_On_MG_ => (Bitmap)ResourceManager.GetObject(nameof(BK117_AP_On_MG_), resourceCulture);
+	internal static Bitmap BK117_BrakeOn_LG => (Bitmap)ResourceManager.GetObject(nameof(BK117_BrakeOn_LG), resourceCulture);
+	internal static Bitmap BK117_Off_LG => (Bitmap)ResourceManager.GetObject(nameof(BK117_Off_LG), resourceCulture);
+	internal static Bitmap BK117_On_HG_ => (Bitmap)ResourceManager.GetObject(nameof(BK117_On_HG_), resourceCulture);
+	internal static Bitmap BK117_On_LG_ => (Bitmap)ResourceManager.GetObject(nameof(BK117_On_LG_), resourceCulture);
+	internal static Bitmap BK117_On_MG_ => (Bitmap)ResourceManager.GetObject(nameof(BK117_On_MG_), resourceCulture);
+	internal static Bitmap BK117_darkAP_On_HG_ => (Bitmap)ResourceManager.GetObject(nameof(BK117_darkAP_On_HG_), resourceCulture);
+	internal static Bitmap BK117_darkAP_On_LG_ => (Bitmap)ResourceManager.GetObject(nameof(BK117_darkAP_On_LG_), resourceCulture);
+	internal static Bitmap ButtonImage => (Bitmap)ResourceManager.GetObject(nameof(ButtonImage), resourceCulture);
+	internal static string Co => ResourceManager.GetString(nameof(Co), resourceCulture);
+	internal static string DOd => ResourceManager.GetString(nameof(DOd), resourceCulture);
+	internal static string Ddc => ResourceManager.GetString(nameof(Ddc), resourceCulture);
+	internal static string EventList => ResourceManager.GetString(nameof(EventList), resourceCulture);
+	internal static string FPc => ResourceManager.GetString(nameof(FPc), resourceCulture);
+	internal static string Fb => ResourceManager.GetString(nameof(Fb), resourceCulture);
+	internal static string GPc => ResourceManager.GetString(nameof(GPc), resourceCulture);
+	internal static string Hg => ResourceManager.GetString(nameof(Hg), resourceCulture);
+	internal static string Hsb => ResourceManager.GetString(nameof(Hsb), resourceCulture);
+	internal static string Igb => ResourceManager.GetString(nameof(Igb), resourceCulture);
+	internal static string Ik => ResourceManager.GetString(nameof(Ik), resourceCulture);
+	internal static string MPc => ResourceManager.GetString(nameof(MPc), resourceCulture);
+	internal static string MaxQueueLengthMessage => ResourceManager.GetString(nameof(MaxQueueLengthMessage), resourceCulture);
+	internal static string MaxQueueLengthTitle => ResourceManager.GetString(nameof(MaxQueueLengthTitle), resourceCulture);
+	internal static string NPc => ResourceManager.GetString(nameof(NPc), resourceCulture);
+	internal static string Nhb => ResourceManager.GetString(nameof(Nhb), resourceCulture);
+	internal static Bitmap PushbackIdle => (Bitmap)ResourceManager.GetObject(nameof(PushbackIdle), resourceCulture);
+	internal static Bitmap PushbackLeft => (Bitmap)ResourceManager.GetObject(nameof(PushbackLeft), resourceCulture);
+	internal static Bitmap PushbackLeftArrow => (Bitmap)ResourceManager.GetObject(nameof(PushbackLeftArrow), resourceCulture);
+	internal static Bitmap PushbackRight => (Bitmap)ResourceManager.GetObject(nameof(PushbackRight), resourceCulture);
+	internal static Bitmap PushbackRightArrow => (Bitmap)ResourceManager.GetObject(nameof(PushbackRightArrow), resourceCulture);
+	internal static Bitmap PushbackStraight => (Bitmap)ResourceManager.GetObject(nameof(PushbackStraight), resourceCulture);
+	internal static Bitmap PushbackStraightArrow => (Bitmap)ResourceManager.GetObject(nameof(PushbackStraightArrow), resourceCulture);
+	internal static string Qhb => ResourceManager.GetString(nameof(Qhb), resourceCulture);
+	internal static string Qyc => ResourceManager.GetString(nameof(Qyc), resourceCulture);
+	internal static string RPc => ResourceManager.GetString(nameof(RPc), resourceCulture);
+	internal static string Rdc => ResourceManager.GetString(nameof(Rdc), resourceCulture);
+	internal static Bitmap SU7_AP_On_HG_ => (Bitmap)ResourceManager.GetObject(nameof(SU7_AP_On_HG_), resourceCulture);
+	internal static Bitmap SU7_AP_On_LG_ => (Bitmap)ResourceManager.GetObject(nameof(SU7_AP_On_LG_), resourceCulture);
+	internal static Bitmap SU7_AP_On_MG_ => (Bitmap)ResourceManager.GetObject(nameof(SU7_AP_On_MG_), resourceCulture);
+	internal static Bitmap SU7_BrakeOn_LG => (Bitmap)ResourceManager.GetObject(nameof(SU7_BrakeOn_LG), resourceCulture);
+	internal static Bitmap SU7_Off_LG_ => (Bitmap)ResourceManager.GetObject(nameof(SU7_Off_LG_), resourceCulture);
+	internal static Bitmap SU7_On_HG_ => (Bitmap)ResourceManager.GetObject(nameof(SU7_On_HG_), resourceCulture);
+	internal static Bitmap SU7_On_LG_ => (Bitmap)ResourceManager.GetObject(nameof(SU7_On_LG_), resourceCulture);
+	internal static Bitmap SU7_On_MG_ => (Bitmap)ResourceManager.GetObject(nameof(SU7_On_MG_), resourceCulture);
+	internal static Bitmap SU7_darkAP_On_HG_ => (Bitmap)ResourceManager.GetObject(nameof(SU7_darkAP_On_HG_), resourceCulture);
+	internal static Bitmap SU7_darkAP_On_LG_ => (Bitmap)ResourceManager.GetObject(nameof(SU7_darkAP_On_LG_), resourceCulture);
+	internal static string Sdc => ResourceManager.GetString(nameof(Sdc), resourceCulture);
+	internal static string SimVarList => ResourceManager.GetString(nameof(SimVarList), resourceCulture);
+	internal static string Ufc => ResourceManager.GetString(nameof(Ufc), resourceCulture);
+	internal static string Vk => ResourceManager.GetString(nameof(Vk), resourceCulture);
+	internal static string Wg => ResourceManager.GetString(nameof(Wg), resourceCulture);
+	internal static string XPc => ResourceManager.GetString(nameof(XPc), resourceCulture);
+	internal static string Yda => ResourceManager.GetString(nameof(Yda), resourceCulture);
+	internal static string Yuc => ResourceManager.GetString(nameof(Yuc), resourceCulture);
+	internal static string ZPc => ResourceManager.GetString(nameof(ZPc), resourceCulture);
+	internal static string cdc => ResourceManager.GetString(nameof(cdc), resourceCulture);
+	internal static string de => ResourceManager.GetString(nameof(de), resourceCulture);
+	internal static Icon egd => (Icon)ResourceManager.GetObject(nameof(egd), resourceCulture);
+	internal static string fSc => ResourceManager.GetString(nameof(fSc), resourceCulture);
+	internal static Bitmap g9 => (Bitmap)ResourceManager.GetObject(nameof(g9), resourceCulture);
+	internal static string hxb => ResourceManager.GetString(nameof(hxb), resourceCulture);
+	internal static string kwb => ResourceManager.GetString(nameof(kwb), resourceCulture);
+	internal static string lId => ResourceManager.GetString(nameof(lId), resourceCulture);
+	internal static string pyc => ResourceManager.GetString(nameof(pyc), resourceCulture);
+	internal static string qPc => ResourceManager.GetString(nameof(qPc), resourceCulture);
+	internal static string sn => ResourceManager.GetString(nameof(sn), resourceCulture);
+	internal static string tOc => ResourceManager.GetString(nameof(tOc), resourceCulture);
+	internal static string taa => ResourceManager.GetString(nameof(taa), resourceCulture);
+	internal static string vdc => ResourceManager.GetString(nameof(vdc), resourceCulture);
+	internal static string yk => ResourceManager.GetString(nameof(yk), resourceCulture);
+	internal static string zk => ResourceManager.GetString(nameof(zk), resourceCulture);
+}
