@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
+using System.IO;
 using System.Reflection;
 using System.Resources;
 
@@ -9,7 +10,8 @@ using System.Resources;
 /// Resource manager of the program's resource holders. The tree carries none of their embedded
 /// images, icons and texts, so a resource the assembly does not hold reads as a blank placeholder
 /// of the type the holder's property returns: a transparent bitmap, the application icon, an empty
-/// text or byte array. The types are learnt once by reading every property of the holder.
+/// text, and for byte arrays (the holders' metafiles) a blank metafile. The types are learnt once
+/// by reading every property of the holder.
 /// </summary>
 internal class PlaceholderResourceManager : ResourceManager
 {
@@ -59,10 +61,20 @@ internal class PlaceholderResourceManager : ResourceManager
 		if (type == typeof(Icon))
 			return (Icon)SystemIcons.Application.Clone();
 		if (type == typeof(byte[]))
-			return new byte[0];
+			return BlankMetafile();
 		if (type == typeof(string))
 			return string.Empty;
 		return null;
+	}
+
+	// An enhanced metafile of a 16 x 16 frame holding nothing: its header record and its end record.
+	static byte[] BlankMetafile()
+	{
+		MemoryStream stream = new MemoryStream();
+		BinaryWriter writer = new BinaryWriter(stream);
+		foreach (int value in new int[] { 1, 108, 0, 0, 15, 15, 0, 0, 423, 423, 0x464D4520, 0x10000, 128, 2, 1, 0, 0, 0, 1024, 768, 320, 240, 0, 0, 0, 320000, 240000, 14, 20, 0, 16, 20 })
+			writer.Write(value);
+		return stream.ToArray();
 	}
 
 	Type TypeOf(string name)
