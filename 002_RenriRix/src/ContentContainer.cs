@@ -1,6 +1,0 @@
-/// <summary>
-/// ThemedGroupBox under the name its callers use.
-/// </summary>
-class ContentContainer : ThemedGroupBox
-{
-}

@@ -1,6 +1,0 @@
-/// <summary>
-/// RateLimitedToolTip under the name its callers use.
-/// </summary>
-class ExtendedToolTip : RateLimitedToolTip
-{
-}

@@ -1,6 +1,0 @@
-/// <summary>
-/// LoadingCircleControl under the name its callers use.
-/// </summary>
-class IndicatorControl : LoadingCircleControl
-{
-}

@@ -1,6 +1,0 @@
-/// <summary>
-/// ThemedButton under the name its callers use.
-/// </summary>
-class PanelButton : ThemedButton
-{
-}

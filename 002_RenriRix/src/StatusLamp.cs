@@ -1,6 +1,0 @@
-/// <summary>
-/// ThemedColorControl under the name its callers use.
-/// </summary>
-class StatusLamp : ThemedColorControl
-{
-}

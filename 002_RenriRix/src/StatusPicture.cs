@@ -1,6 +1,0 @@
-/// <summary>
-/// BorderedPictureBox under the name its callers use.
-/// </summary>
-class StatusPicture : BorderedPictureBox
-{
-}

@@ -1,6 +1,0 @@
-/// <summary>
-/// CircleRadioButton under the name its callers use.
-/// </summary>
-class ThemedRadioButton : CircleRadioButton
-{
-}

@@ -1,6 +1,0 @@
-/// <summary>
-/// VerticalScrollBar under the name its callers use.
-/// </summary>
-class ValueScrollBar : VerticalScrollBar
-{
-}
