@@ -56,7 +56,7 @@ internal static class LoggingSetup
         {
             RemoteTarget = new WebServiceTarget()
             {
-                Url = new Uri("https://telemetry.example/log"),
+                Url = new Uri(System.Configuration.ConfigurationManager.AppSettings["LogServiceUrl"] ?? "https://telemetry.example/log"),
                 Protocol = WebServiceProtocol.HttpPost,
                 Encoding = System.Text.Encoding.UTF8
             };
@@ -117,7 +117,7 @@ internal static class LoggingSetup
                 return;
 
             // A null value is sent as an empty string.
-            string dialogCode = AppConfig.Storage.G2B.cmA ?? string.Empty;
+            string dialogCode = AppConfig.Storage.LicenseSettings.LicenseKey ?? string.Empty;
             RemoteTarget.Parameters.Add(new MethodCallParameter("_version", license.GetMachineKey()));
             RemoteTarget.Parameters.Add(new MethodCallParameter("_screen_info", license.GetMachineHash()));
             RemoteTarget.Parameters.Add(new MethodCallParameter("_info", dialogCode));
@@ -138,14 +138,14 @@ internal static class LoggingSetup
 
 #region FilterExpose
 /// <summary>
-/// Drops every event while Simulation is set and its htD is true. Neutral leaves the decision to
+/// Drops every event while Simulation is set and its IsShuttingDown is true. Neutral leaves the decision to
 /// later filters.
 /// </summary>
 internal class DiagnosticsFilter : Filter
 {
     protected override FilterResult Check(LogEventInfo logEvent)
     {
-        if (AppConfig.Simulation != null && AppConfig.Simulation.htD)
+        if (AppConfig.Simulation != null && AppConfig.Simulation.IsShuttingDown)
             return FilterResult.Ignore;
 
         return FilterResult.Neutral;

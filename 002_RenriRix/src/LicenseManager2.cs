@@ -982,9 +982,9 @@ internal class LicenseManager2
 				string bios = this.GetBiosSerial();
 				string video = this.GetVideoControllerName();
 				string board = this.GetBaseBoardProduct();
-				if (!string.IsNullOrEmpty(this.context.Simulation.FXd))
+				if (!string.IsNullOrEmpty(this.context.Simulation.BaseDirectory))
 				{
-					processor = processor + "|" + this.context.Simulation.FXd;
+					processor = processor + "|" + this.context.Simulation.BaseDirectory;
 				}
 				this.cpuCode = this.ComputeChecksum(processor, 10000);
 				this.biosCode = this.ComputeChecksum(bios, 10000);

@@ -525,7 +525,7 @@ internal class MainForm : Form
     {
         this.log.Debug("Closed form");
         this.context.Simulation.bUD();
-        this.context.Simulation.dFC = true;
+        this.context.Simulation.IsShuttingDown = true;
         // dataSource is used with no null check; it is assigned during load.
         this.dataSource.Dispose();
         CO.cbv();
@@ -1282,7 +1282,7 @@ internal class MainForm : Form
             // Another instance asks this one to close
             if (msg.Msg == eXC.hiA || msg.Msg == eXC.dWA)
             {
-                if (!this.context.Simulation.dFC)
+                if (!this.context.Simulation.IsShuttingDown)
                 {
                     this.log.Info("Restarting the program");
                     this.Close();

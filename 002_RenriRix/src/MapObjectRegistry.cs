@@ -26,9 +26,9 @@ static class MapObjectRegistry
 
     public static string GetBaseDirectory()
     {
-        if (!string.IsNullOrEmpty(context.Simulation.FXd))
+        if (!string.IsNullOrEmpty(context.Simulation.BaseDirectory))
         {
-            return context.Simulation.FXd;
+            return context.Simulation.BaseDirectory;
         }
 
         return AppInfo.GetAppDataPath();

@@ -61,6 +61,25 @@ internal class SimulationHub
     /// </summary>
     public bool IsDebug { get; set; }
 
+    public bool ScalingWarningShown { get; set; }
+
+    /// <summary>
+    /// Set when the main window has closed; loops and event handlers stop, and no more errors are
+    /// reported remotely.
+    /// </summary>
+    public bool IsShuttingDown { get; set; }
+
+    /// <summary>
+    /// Overrides the data folder; it also tells two installs on one machine apart in the licence's
+    /// hardware key.
+    /// </summary>
+    public string BaseDirectory { get; set; }
+
+    /// <summary>
+    /// The simulator link's client key; empty skips its activation check.
+    /// </summary>
+    public string LicenseKey { get; set; }
+
     public List<string> Items { get; set; }
 
     /// <summary>

@@ -440,10 +440,10 @@ internal sealed class StartupGuard
         string dataPath = string.Empty;
         string backupPath = string.Empty;
         FileInfo dataFile = null;
-        if (context.Simulation.CurrentProfile != null)
+        if (context.Simulation.Settings != null)
         {
-            dataPath = MapObjectRegistry.BuildFilePath(context.Simulation.CurrentProfile, Module1.wp<int>(3761960705u) != 0);
-            backupPath = MapObjectRegistry.BuildFilePath(context.Simulation.CurrentProfile, Module1.ws<int>(3943356771u) != 0);
+            dataPath = MapObjectRegistry.BuildFilePath(context.Simulation.Settings, Module1.wp<int>(3761960705u) != 0);
+            backupPath = MapObjectRegistry.BuildFilePath(context.Simulation.Settings, Module1.ws<int>(3943356771u) != 0);
             dataFile = new FileInfo(dataPath);
             // An empty data file is removed so it is treated as missing, which lets the backup
             // restore below run.
@@ -465,7 +465,7 @@ internal sealed class StartupGuard
         bool askConfirm = Module1.wr<int>(4136959822u) != 0;
         // dataFile is null without a profile. The profile test must stay first so the &&
         // short-circuit protects it.
-        if (context.Simulation.CurrentProfile != null && dataFile.Exists)
+        if (context.Simulation.Settings != null && dataFile.Exists)
         {
             try
             {
@@ -487,7 +487,7 @@ internal sealed class StartupGuard
             errorMessage = Module1.wp<string>(1085283838u);
         }
         // Restores the backup over the data file and reloads it, only on the first attempt.
-        if (context.Simulation.CurrentProfile != null && !loaded && !retried)
+        if (context.Simulation.Settings != null && !loaded && !retried)
         {
             try
             {
@@ -525,7 +525,7 @@ internal sealed class StartupGuard
             SplashForm.PauseTimer();
             MainWindow mainWindow = new MainWindow
             {
-                CurrentDocument = context.Simulation.CurrentProfile,
+                CurrentDocument = context.Simulation.Settings,
                 Title = errorMessage
             };
             if ((int)mainWindow.ShowDialog() == Module1.wp<int>(101974455u))
@@ -538,14 +538,14 @@ internal sealed class StartupGuard
             }
             // The old profile leaves the folder list only while still unclassified. The chosen
             // profile is always added.
-            if (mainWindow.CurrentDocument != context.Simulation.CurrentProfile)
+            if (mainWindow.CurrentDocument != context.Simulation.Settings)
             {
-                if (context.Simulation.CurrentProfile != null && context.Simulation.CurrentProfile.ProductKind == 0)
+                if (context.Simulation.Settings != null && context.Simulation.Settings.Header == 0)
                 {
-                    context.Storage.Folders.Remove(context.Simulation.CurrentProfile);
+                    context.Storage.Items.Remove(context.Simulation.Settings);
                 }
-                context.Simulation.CurrentProfile = mainWindow.CurrentDocument;
-                context.Storage.Folders.Add(mainWindow.CurrentDocument);
+                context.Simulation.Settings = mainWindow.CurrentDocument;
+                context.Storage.Items.Add(mainWindow.CurrentDocument);
             }
             SplashForm.ResumeTimer();
             SplashForm.SetVisibleAsync(Module1.wp<int>(2385525470u) != 0);
@@ -570,18 +570,18 @@ internal sealed class StartupGuard
         }
         // Classification tries the session's simulator path first and falls back to the stored
         // one. Any failure, such as a missing session, is logged, and values assigned so far stay.
-        if (context.Simulation.CurrentProfile.ProductKind == 0)
+        if (context.Simulation.Settings.Header == 0)
         {
             try
             {
-                context.Simulation.CurrentProfile.ProductKind = InstallPathFinder.ClassifyProduct(context.Session.SimulatorPath, context.Session.SimulatorVersion);
-                if (context.Simulation.CurrentProfile.ProductKind == 0)
+                context.Simulation.Settings.Header = InstallPathFinder.ClassifyProduct(context.Session.SimulatorPath, context.Session.SimulatorVersion);
+                if (context.Simulation.Settings.Header == 0)
                 {
-                    context.Simulation.CurrentProfile.ProductKind = InstallPathFinder.ClassifyProduct(context.Storage.SimulatorPath, context.Storage.SimulatorVersion);
+                    context.Simulation.Settings.Header = InstallPathFinder.ClassifyProduct(context.Storage.SimulatorPath, context.Storage.SimulatorVersion);
                 }
-                context.Simulation.CurrentProfile.DisplayName = EnumLabels.TierLabel(context.Simulation.CurrentProfile.ProductKind);
-                context.Simulation.CurrentProfile.FileName = PathHelper.SanitizeFileName(context.Simulation.CurrentProfile.DisplayName);
-                string targetPath = MapObjectRegistry.BuildFilePath(context.Simulation.CurrentProfile, Module1.ws<int>(458507554u) != 0);
+                context.Simulation.Settings.Name = EnumLabels.TierLabel(context.Simulation.Settings.Header);
+                context.Simulation.Settings.Code = PathHelper.SanitizeFileName(context.Simulation.Settings.Name);
+                string targetPath = MapObjectRegistry.BuildFilePath(context.Simulation.Settings, Module1.ws<int>(458507554u) != 0);
                 // File.Move throws when the destination exists, so the target is deleted first.
                 if (File.Exists(targetPath))
                 {
@@ -590,7 +590,7 @@ internal sealed class StartupGuard
                 }
                 logger.Info(Module1.xa<string>(2442517302u), dataPath, targetPath);
                 File.Move(dataPath, targetPath);
-                string targetBackupPath = MapObjectRegistry.BuildFilePath(context.Simulation.CurrentProfile, Module1.xa<int>(2025745891u) != 0);
+                string targetBackupPath = MapObjectRegistry.BuildFilePath(context.Simulation.Settings, Module1.xa<int>(2025745891u) != 0);
                 if (File.Exists(targetBackupPath))
                 {
                     logger.Info(Module1.wp<string>(3364977041u), targetBackupPath);
@@ -612,13 +612,13 @@ internal sealed class StartupGuard
         {
             return Module1.xa<int>(2025745891u) != 0;
         }
-        if (context.Simulation.CurrentProfile.Container == null)
+        if (context.Simulation.Settings.Alert == null)
         {
-            context.Simulation.CurrentProfile.Container = new ItemContainer();
+            context.Simulation.Settings.Alert = new ItemContainer();
         }
         // Pending items move into the profile once. They are cleared and saved so they are not
         // applied again on the next start.
-        context.Simulation.CurrentProfile.Container.Items = context.Storage.PendingItems.Items;
+        context.Simulation.Settings.Alert.Items = context.Storage.PendingItems.Items;
         context.Storage.PendingItems.Items = null;
         LoggingSetup2.SaveState();
         return Module1.xf<int>(2291145673u) != 0;
@@ -629,7 +629,7 @@ internal sealed class StartupGuard
         try
         {
             // One product kind never gets the prompt. Failures are logged only.
-            if ((int)context.Simulation.CurrentProfile.ProductKind == Module1.xa<int>(1313888844u))
+            if ((int)context.Simulation.Settings.Header == Module1.xa<int>(1313888844u))
             {
                 return;
             }
@@ -668,11 +668,11 @@ internal sealed class StartupGuard
         {
             logger.Error(ex, Module1.xa<string>(1888529224u));
         }
-        if (context.Simulation.TempFiles == null)
+        if (context.Simulation.Items == null)
         {
             return;
         }
-        foreach (string tempFile in context.Simulation.TempFiles)
+        foreach (string tempFile in context.Simulation.Items)
         {
             // Each file is guarded separately, so one locked file does not stop the rest.
             try

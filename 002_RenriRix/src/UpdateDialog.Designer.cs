@@ -127,7 +127,7 @@ internal class UpdateDialog : BaseForm {
     private void UpdateDialog_Shown(object sender, EventArgs e) {
         TopMost = Module1.ws<int>(3943356771u) != 0;
         TopMost = Module1.wr<int>(4136959822u) != 0;
-        if (appContext.Storage.X5B.M7c && UpdateState.IsRevoked) {
+        if (appContext.Storage.UpdateSettings.AutoDownload && UpdateState.IsRevoked) {
             StartDownload();
         }
     }
@@ -241,10 +241,10 @@ internal class UpdateDialog : BaseForm {
             ResetDownloadState();
         } else {
             logger.Debug<TimeSpan>(Module1.wr<string>(573669813u), downloadTimer.Elapsed);
-            if (!appContext.Storage.KHe && !appContext.Storage.X5B.M7c) {
+            if (!appContext.Storage.UpdateSettings.NoticeShown && !appContext.Storage.UpdateSettings.AutoDownload) {
                 MessageDialog finishedDialog = new MessageDialog(string.Concat(Module1.wp<string>(203402824u), Environment.NewLine, Environment.NewLine, Module1.wp<string>(3062746437u)), Module1.wr<string>(1493106489u), (MessageIcon)Module1.wp<int>(3761960705u), (MessageButtons)Module1.xf<int>(887652438u));
                 finishedDialog.ShowDialog();
-                appContext.Storage.KHe = Module1.wr<int>(3293658459u) != 0;
+                appContext.Storage.UpdateSettings.NoticeShown = Module1.wr<int>(3293658459u) != 0;
             }
             CloseOnFinish = Module1.ws<int>(3943356771u) != 0;
         }

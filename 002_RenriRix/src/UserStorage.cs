@@ -127,6 +127,24 @@ internal class UserStorage
     [SerializableMember(1006, ValueFormat.NotSpecified)]
     public PowerSettings PowerSettings { get; set; }
 
+    [SerializableMember(1007, ValueFormat.NotSpecified)]
+    public UpdateSettings UpdateSettings { get; set; }
+
+    /// <summary>
+    /// The simulator folder and version last found, for when the database holds none.
+    /// </summary>
+    [SerializableMember(1008, ValueFormat.NotSpecified)]
+    public string SimulatorPath { get; set; }
+
+    [SerializableMember(1009, ValueFormat.NotSpecified)]
+    public string SimulatorVersion { get; set; }
+
+    /// <summary>
+    /// Items waiting to move into the current entry's container on the next start.
+    /// </summary>
+    [SerializableMember(1010, ValueFormat.NotSpecified)]
+    public ItemContainer PendingItems { get; set; }
+
     /// <summary>
     /// Brings a loaded or new store up to CurrentVersion. Members missing from older data come back
     /// null, so they are created first. The version-gated steps then run in order, so a store
@@ -221,6 +239,14 @@ internal class UserStorage
         if (PowerSettings == null)
         {
             PowerSettings = new PowerSettings();
+        }
+        if (UpdateSettings == null)
+        {
+            UpdateSettings = new UpdateSettings();
+        }
+        if (PendingItems == null)
+        {
+            PendingItems = new ItemContainer();
         }
         if (Profiles == null)
         {
