@@ -119,7 +119,7 @@ internal class MainForm : Form
         {
             this.Icon = AppResources.esu;
 
-            this.context.Simulation.SNB = this;
+            this.context.Simulation.ActiveFilter = this;
             this.context.Simulation.QBA += this.OnAircraftUpdated;
             this.context.Simulation.om += this.OnConnectionChanged;
             this.context.Simulation.mbb += this.OnBlockedChanged;
@@ -320,7 +320,7 @@ internal class MainForm : Form
         SplashForm.Shutdown();
 
         // Start to process the connection
-        this.context.Simulation.Dtb();
+        this.context.Simulation.StartTimers();
 
         // Check for new version after UI is loaded
         if (!string.IsNullOrEmpty(this.context.Simulation.CTA.AS))
@@ -524,7 +524,7 @@ internal class MainForm : Form
     private void OnFormClosed(object sender, FormClosedEventArgs e)
     {
         this.log.Debug("Closed form");
-        this.context.Simulation.bUD();
+        this.context.Simulation.StopTimers();
         this.context.Simulation.IsShuttingDown = true;
         // dataSource is used with no null check; it is assigned during load.
         this.dataSource.Dispose();
@@ -1312,8 +1312,8 @@ internal class MainForm : Form
         this.colorScheme.fAb(this, e);
 
         string headwind = "HW " + PathProvider.Gxb();
-        var HW = this.status.dFb();
-        var secondheadwind = this.status.y6A();
+        var HW = this.status.IsLicenseInactive();
+        var secondheadwind = this.status.GetStatusMessage();
         // When hTb.LdA is "None" the header reads GPS Alt, and the second value is blanked unless
         // HW is true.
         if (this.context.Storage.hTb.LdA == "None")
