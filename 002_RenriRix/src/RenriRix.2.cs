@@ -379,48 +379,6 @@ internal enum ObjectKind
     Object3
 }
 
-internal enum CategoryKind
-{
-    Unknown,
-    Category1,
-    Category2,
-    Category3,
-    Category4,
-    Category5,
-    Category6,
-    Category7,
-    Category8,
-    Category9,
-    Category10,
-    Category11,
-    Category12,
-    Category13,
-    Category14,
-    Category15,
-    Category16,
-    Category17,
-    Category18,
-    Category19,
-    Category20,
-    Category21,
-    Category22,
-    Category23,
-    Category24,
-    Category25,
-    Category26,
-    Category27,
-    Category28,
-    Category29,
-    Category30,
-    Category31,
-    Category32,
-    Category33,
-    Category34,
-    Category35,
-    Category36,
-    Category37
-}
-
 internal enum ScenePart
 {
     Part0,
@@ -556,25 +514,6 @@ public enum ClusterSink
     Sink1,
     Sink2,
     Sink3
-}
-
-internal enum StepKind
-{
-    Unknown,
-    Step1,
-    Step2,
-    Step3,
-    Step4,
-    Step5,
-    Step6,
-    Step7,
-    Step8,
-    Step9,
-    Step10,
-    Step11,
-    Step12,
-    Step13,
-    Step14
 }
 
 internal enum FactionKind
@@ -885,36 +824,6 @@ internal enum LevelKind
     Level6
 }
 
-/// <summary>
-/// Numbering starts at 1, so default(ErrorCode) is 0, which has no name.
-/// </summary>
-internal enum ErrorCode
-{
-    Error1 = 1,
-    Error2,
-    Error3,
-    Error4,
-    Error5,
-    Error6,
-    Error7,
-    Error8,
-    Error9,
-    Error101 = 101,
-    Error102,
-    Error103,
-    Error104,
-    Error105,
-    Error106,
-    Error201 = 201,
-    Error202,
-    Error203,
-    Error204,
-    Error205,
-    Error206,
-    Error207,
-    Error301 = 301
-}
-
 internal enum PageSlot
 {
     Slot0,
@@ -1106,14 +1015,6 @@ internal enum TextAlignment
     Alignment15
 }
 
-internal enum MessageIcon
-{
-    Icon0,
-    Icon1,
-    Icon2,
-    Icon3
-}
-
 internal enum CardStatus
 {
     Status0,
@@ -1178,14 +1079,6 @@ internal struct NativeRect
     public int Top;
     public int Right;
     public int Bottom;
-}
-
-internal enum PhaseKind
-{
-    Unknown,
-    Phase1,
-    Phase2,
-    Phase3
 }
 
 public enum FormatVersion
@@ -1343,22 +1236,6 @@ internal enum ChildKind
     None,
     Child1,
     Child2
-}
-
-internal enum Flag
-{
-    Flag0,
-    Flag1,
-    Flag2,
-    Flag3,
-    Flag4,
-    Flag5,
-    Flag6,
-    Flag7,
-    Flag8,
-    Flag9,
-    Flag10,
-    Flag11
 }
 
 internal enum BehaviorKind
