@@ -87,7 +87,7 @@ internal class QuadTreeNode {
         // This node's own items straddle quadrant lines, so each one is tested on its own.
         List<MapItem> result = new List<MapItem>();
         foreach (MapItem item in Items) {
-            if (rect.IntersectsWith(item.vH))
+            if (rect.IntersectsWith(item.GetBounds()))
                 result.Add(item);
         }
 
@@ -114,14 +114,14 @@ internal class QuadTreeNode {
 
     public void Insert(MapItem mapItem) {
         // An item not wholly inside the bounds is dropped, and the caller is not told.
-        if (!bounds.Contains(mapItem.vH))//mapItem is out
+        if (!bounds.Contains(mapItem.GetBounds()))//mapItem is out
             return;
         // A leaf splits on its first insert. If Split declines, the item stays here.
         if (children.Count == 0)
             Split();
 
         foreach (var item in children)
-            if (item.Bounds.Contains(mapItem.vH)) {
+            if (item.Bounds.Contains(mapItem.GetBounds())) {
                 item.Insert(mapItem);
                 return;
             }
@@ -145,12 +145,12 @@ internal class QuadTreeNode {
                 continue;
             // A child that holds the item whole is the only place it can be below, so the search
             // ends there.
-            if (item.Bounds.Contains(mapItem.vH)) {
+            if (item.Bounds.Contains(mapItem.GetBounds())) {
                 item.Remove(mapItem);
                 return;
             }
             else
-                if (item.Bounds.IntersectsWith(mapItem.vH)) {
+                if (item.Bounds.IntersectsWith(mapItem.GetBounds())) {
                     item.Remove(mapItem);
                 }
         }

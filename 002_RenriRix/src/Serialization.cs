@@ -160,7 +160,7 @@ class Envelope : TimingConfig
 	/// Returns an empty string rather than null when no node is attached, so callers can
 	/// concatenate or display the result without a check.
 	/// </summary>
-	public override string Describe()
+	public string Describe()
 	{
 		if (Content != null) {
 			return Content.ToString();
