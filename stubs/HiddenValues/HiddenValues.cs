@@ -1,6 +1,8 @@
 // Stand-in for the program's hidden-value holders (Module1, Module and their kin).
-// Their data is not in the tree: every key answers the same neutral value of its type,
-// default(T) for value types and enums, an empty array for arrays, the key's digits for strings.
+// Their data is not in the tree: every key answers the same neutral value of its type:
+// 1 for numbers (0 is no valid size, interval or font size, so no form could open), the first
+// defined value for enums, default(T) for other value types, an empty array for arrays, the key's
+// digits for strings.
 // No table of values and no decoding.
 using System;
 
@@ -12,6 +14,10 @@ internal static class HiddenValue
 			return (T)(object)key.ToString();
 		if (typeof(T).IsArray)
 			return (T)(object)Array.CreateInstance(typeof(T).GetElementType(), 0);
+		if (typeof(T).IsEnum)
+			return (T)(Enum.IsDefined(typeof(T), 0) ? Enum.ToObject(typeof(T), 0) : Enum.GetValues(typeof(T)).GetValue(0));
+		if (typeof(T).IsPrimitive && typeof(T) != typeof(bool) && typeof(T) != typeof(char))
+			return (T)Convert.ChangeType(1, typeof(T));
 		return default(T);
 	}
 }

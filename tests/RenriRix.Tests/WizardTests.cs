@@ -72,7 +72,7 @@ public class WizardTests
 			Run(form, "UpdateXmlButton_Click");
 			Assert.Equal("<old/>", File.ReadAllText(xmlPath + Module.bj<string>(826093940u)));
 			Assert.True(File.Exists(xmlPath));
-			WizardInfo saved = WizardSettingsStorage.LoadWizardInfo(false);
+			WizardInfo saved = WizardSettingsStorage.LoadWizardInfo();
 			Assert.Equal((int)InstallLocator.InstallKind.Stable, saved.SimulatorApplicationType);
 			Assert.Equal("127.0.0.1", saved.Ip);
 			Assert.Equal(500, saved.Port);
@@ -86,11 +86,11 @@ public class WizardTests
 		{
 			File.WriteAllText(Path.Combine(folder, "Content.xml"), "");
 			Run(ServerPage(""), "UpdateXmlButton_Click");
-			Assert.Null(WizardSettingsStorage.LoadWizardInfo(false).Ip);
+			Assert.Null(WizardSettingsStorage.LoadWizardInfo().Ip);
 			SetupWizardForm form = ServerPage("500");
 			typeof(SetupWizardForm).GetField("selectedKind", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, InstallLocator.InstallKind.Home);
 			Run(form, "UpdateXmlButton_Click");
-			Assert.Null(WizardSettingsStorage.LoadWizardInfo(false).Ip);
+			Assert.Null(WizardSettingsStorage.LoadWizardInfo().Ip);
 		});
 	}
 
@@ -107,8 +107,9 @@ public class WizardTests
 		Set(form, "ipLabel", new Label { Text = "127.0.0.1" });
 		Set(form, "portTextBox", new TextBox { Text = port });
 		// The locator's install probes are blank in this copy, so the product the page would list
-		// is put in the list here.
+		// is put in the list here, at the index the page selects (the stand-in's hidden 1).
 		var products = new ListBox();
+		products.Items.Add(string.Empty);
 		products.Items.Add(InstallLocator.GetDisplayName(InstallLocator.InstallKind.Stable));
 		Set(form, "productListBox", products);
 		Run(form, "InitializeProductPage");
@@ -161,6 +162,7 @@ public class WizardTests
 				Environment.SetEnvironmentVariable(names[i], saved[i]);
 			}
 			Directory.Delete(root, true);
+			WizardSettingsStorage.DeleteWizardInfo();
 		}
 	}
 
