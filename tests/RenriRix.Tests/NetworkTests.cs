@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.IO;
 using Xunit;
 using Net = renririx::NetworkHelper;
 
@@ -65,7 +66,7 @@ public class NetworkTests
 				byte[] req = Encoding.ASCII.GetBytes("GET / HTTP/1.0\r\n\r\n");
 				c.GetStream().Write(req, 0, req.Length);
 				c.Client.Shutdown(SocketShutdown.Send);
-				var reply = new System.IO.StreamReader(c.GetStream()).ReadLine();
+				var reply = new StreamReader(c.GetStream()).ReadLine();
 				Assert.Equal("HTTP/1.1 200 OK", reply);
 			}
 		}
@@ -109,6 +110,44 @@ public class NetworkTests
 	public void NoListenerGivesNoReply()
 	{
 		Assert.Null(SendAndWait(FreePort(), new byte[] { 1 }, Net.FrameMode.Delimited));
+	}
+
+	// The feedback upload: fields and a file go out as multipart form data, the reply reaches the
+	// callback and the uploaded file is removed afterwards.
+	[Fact]
+	public void UploadIsPostedAndAnswered()
+	{
+		int port = FreePort();
+		var http = new HttpListener();
+		http.Prefixes.Add("http://127.0.0.1:" + port + "/");
+		http.Start();
+		string file = Path.GetTempFileName();
+		File.WriteAllText(file, "log line");
+		try
+		{
+			string body = null;
+			http.BeginGetContext(ar =>
+			{
+				HttpListenerContext ctx = http.EndGetContext(ar);
+				body = new StreamReader(ctx.Request.InputStream).ReadToEnd();
+				byte[] ok = Encoding.UTF8.GetBytes("received");
+				ctx.Response.OutputStream.Write(ok, 0, ok.Length);
+				ctx.Response.Close();
+			}, null);
+			string reply = null;
+			var done = new ManualResetEvent(false);
+			var fields = new System.Collections.Specialized.NameValueCollection { { "subject", "hello" } };
+			var files = new System.Collections.Generic.List<FileUploader.UploadFile> { new FileUploader.UploadFile { FieldName = "logs", FilePath = file } };
+			FileUploader.Upload("http://127.0.0.1:" + port + "/feedback", files, fields, r => { reply = r; done.Set(); });
+			Assert.True(done.WaitOne(5000));
+			Assert.Equal("received", reply);
+			Assert.Contains("name=\"subject\"\r\n\r\nhello\r\n", body);
+			Assert.Contains("log line", body);
+			for (int i = 0; i < 100 && File.Exists(file); i++)
+				Thread.Sleep(20);
+			Assert.False(File.Exists(file));
+		}
+		finally { http.Close(); File.Delete(file); }
 	}
 
 	// Offsets written through the connector reach the simulator's offset area and read back by size.
