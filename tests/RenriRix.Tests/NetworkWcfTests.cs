@@ -53,7 +53,7 @@ public class NetworkWcfTests
 				Assert.Equal(50.0, host.GetValue("sim/altitude"));
 				Assert.Contains(sdk.GetAllDescriptions(), d => d.name == "sim/altitude");
 				// a name the host does not know is refused and reads as null
-				Assert.Null(WaitFor(() => sdk.GetDataRef("sim/unknown"), v => v != null));
+				Assert.Null(sdk.GetDataRef("sim/unknown"));
 			}
 			finally { sdk.Dispose(); }
 		}
