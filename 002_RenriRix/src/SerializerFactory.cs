@@ -1,15 +1,24 @@
 using AqlaSerializer.Meta;
+using System.Drawing;
 using System.IO;
 
 /// <summary>
 /// Makes the serializer model the program saves and loads its data files, settings and computer
-/// messages with. The model reads the serializable types' attributes when it first meets them.
+/// messages with. The model reads the serializable types' attributes when it first meets them; the
+/// drawing types the data holds are written through their serializable stand-ins.
 /// </summary>
 internal static class SerializerFactory
 {
 	public static TypeModel CreateModel()
 	{
-		return RuntimeTypeModel.Create();
+		RuntimeTypeModel model = RuntimeTypeModel.Create();
+		model.Add(typeof(Bitmap), false).SetSurrogate(typeof(BitmapBytes));
+		model.Add(typeof(Image), false).SetSurrogate(typeof(PngImage));
+		model.Add(typeof(Color), false).SetSurrogate(typeof(ColorValue));
+		model.Add(typeof(Point), false).SetSurrogate(typeof(PointValue));
+		model.Add(typeof(Size), false).SetSurrogate(typeof(SizeValue));
+		model.Add(typeof(RectangleF), false).SetSurrogate(typeof(RectangleValue));
+		return model;
 	}
 
 	public static byte[] Serialize(TypeModel model, object value)

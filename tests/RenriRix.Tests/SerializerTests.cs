@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using Xunit;
 
 public class SerializerTests
@@ -16,6 +17,16 @@ public class SerializerTests
 	}
 
 	[Fact]
+	public void SettingsKeepTheirColours()
+	{
+		var settings = new FailureSettings(true);
+		var model = SerializerFactory.CreateModel();
+		FailureSettings read = SerializerFactory.Deserialize<FailureSettings>(model, SerializerFactory.Serialize(model, settings));
+		Assert.Equal(3, read.ColorsByName.Count);
+		Assert.Equal(Color.DarkRed.ToArgb(), read.ColorsByName["Drastic Test"].ToArgb());
+	}
+
+	[Fact]
 	public void DerivedEntitiesKeepTheirTypeAndIdentifier()
 	{
 		var endpoint = new EndpointConfig { Host = "127.0.0.1", Protocol = (EndpointConfig.ProtocolKind)1, Revision = 3 };
@@ -29,5 +40,18 @@ public class SerializerTests
 		Assert.Equal(endpoint.Protocol, readEndpoint.Protocol);
 		Assert.Equal(3, readEndpoint.Revision);
 		Assert.Equal("text", Assert.IsType<SimpleDescriptor>(read[1]).DisplayText);
+	}
+
+	[Fact]
+	public void RecordsBehindInterfacesAndBasesKeepTheirType()
+	{
+		var session = new SessionRecord { Name = "a", Child = new TextItem { Text = "b" } };
+		var content = new ContentRecord { Entries = new List<SerializedEntity> { new PriorityItem() } };
+		var model = SerializerFactory.CreateModel();
+		SessionRecord readSession = SerializerFactory.Deserialize<SessionRecord>(model, SerializerFactory.Serialize(model, session));
+		Assert.Equal("b", Assert.IsType<TextItem>(readSession.Child).Text);
+		var entry = new SettingEntry { Name = "c", Child = content };
+		SettingEntry readEntry = SerializerFactory.Deserialize<SettingEntry>(model, SerializerFactory.Serialize(model, entry));
+		Assert.IsType<PriorityItem>(Assert.Single(Assert.IsType<ContentRecord>(readEntry.Child).Entries));
 	}
 }

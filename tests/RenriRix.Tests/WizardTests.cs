@@ -1,3 +1,4 @@
+extern alias wizard;
 using System;
 using System.IO;
 using Xunit;
@@ -7,11 +8,11 @@ public class WizardTests
 	[Fact]
 	public void WizardProgressIsSavedAndReadBack()
 	{
-		var info = new WizardInfo { Ip = "127.0.0.1", Port = 500, SimConnectXmlUpdated = true, NetworkShareSkipped = true };
+		var info = new wizard::WizardInfo { Ip = "127.0.0.1", Port = 500, SimConnectXmlUpdated = true, NetworkShareSkipped = true };
 		Assert.True(WizardSettingsStorage.SaveWizardInfo(info));
 		try
 		{
-			WizardInfo read = WizardSettingsStorage.LoadWizardInfo();
+			wizard::WizardInfo read = WizardSettingsStorage.LoadWizardInfo();
 			Assert.Equal("127.0.0.1", read.Ip);
 			Assert.Equal(500, read.Port);
 			Assert.True(read.SimConnectXmlUpdated);

@@ -1,4 +1,7 @@
-// Stand-in for AqlaSerializer.Meta.RuntimeTypeModel: the model the program's factories create.
+// Stand-in for AqlaSerializer.Meta.RuntimeTypeModel: the model the program's factories create,
+// with the types they set up by hand (surrogates).
+using System;
+
 namespace AqlaSerializer.Meta
 {
 	public sealed class RuntimeTypeModel : TypeModel
@@ -10,6 +13,11 @@ namespace AqlaSerializer.Meta
 		public static RuntimeTypeModel Create()
 		{
 			return new RuntimeTypeModel();
+		}
+
+		public MetaType Add(Type type, bool applyDefaultBehaviour)
+		{
+			return new MetaType(this, model.Add(type, applyDefaultBehaviour));
 		}
 	}
 }

@@ -6,13 +6,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using ProtoBuf.Meta;
+using ValueMember = ProtoBuf.Meta.ValueMember;
 
 namespace AqlaSerializer.Meta
 {
 	public abstract class TypeModel
 	{
-		readonly ProtoBuf.Meta.RuntimeTypeModel model = ProtoBuf.Meta.RuntimeTypeModel.Create();
+		internal readonly ProtoBuf.Meta.RuntimeTypeModel model = ProtoBuf.Meta.RuntimeTypeModel.Create();
 
 		readonly HashSet<Type> added = new HashSet<Type>();
 
@@ -28,12 +28,25 @@ namespace AqlaSerializer.Meta
 			return (T)model.Deserialize(source, null, typeof(T));
 		}
 
-		void Prepare(Type type)
+		internal void Prepare(Type type)
 		{
 			lock (added)
 			{
 				Add(type);
 			}
+		}
+
+		// A type whose constructors all take arguments is made by the one whose arguments all have
+		// defaults, called with them.
+		static object CreateWithDefaults(Type type)
+		{
+			foreach (ConstructorInfo constructor in type.GetConstructors(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+			{
+				ParameterInfo[] parameters = constructor.GetParameters();
+				if (Array.TrueForAll(parameters, parameter => parameter.IsOptional))
+					return constructor.Invoke(Array.ConvertAll(parameters, parameter => parameter.DefaultValue));
+			}
+			throw new MissingMethodException(type.FullName, ".ctor");
 		}
 
 		// Adds a type to the protobuf-net model as its attributes describe it, and with it every
@@ -60,8 +73,10 @@ namespace AqlaSerializer.Meta
 			SerializableTypeAttribute contract = type.GetCustomAttribute<SerializableTypeAttribute>(false);
 			if (contract == null)
 				return;
-			MetaType meta = model.Add(type, false);
+			ProtoBuf.Meta.MetaType meta = model.Add(type, false);
 			meta.UseConstructor = !contract.SkipConstructor;
+			if (!contract.SkipConstructor && !type.IsAbstract && !type.IsValueType && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) == null)
+				meta.SetFactory(typeof(TypeModel).GetMethod(nameof(CreateWithDefaults), BindingFlags.Static | BindingFlags.NonPublic));
 			foreach (MemberInfo member in type.GetMembers(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
 			{
 				SerializableMemberAttribute attribute = member.GetCustomAttribute<SerializableMemberAttribute>();
