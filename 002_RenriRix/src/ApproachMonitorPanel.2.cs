@@ -277,7 +277,6 @@ internal partial class ApproachMonitorPanel : UserControl, IReportView
 			csvConfiguration.CultureInfo = CultureInfo.GetCultureInfo("ru-RU");
 			// Files written by OnSaveClicked start with an Excel separator line and then a title
 			// line before the header; these settings are what let such a file be read back.
-			csvConfiguration.HasExcelSeparator = true;
 			csvConfiguration.AllowComments = true;
 			csvConfiguration.HasHeaderRecord = true;
 			using (CsvReader csvReader = new CsvReader(new StreamReader(fileName), csvConfiguration))
@@ -514,7 +513,7 @@ internal partial class ApproachMonitorPanel : UserControl, IReportView
 			csvConfiguration.CultureInfo = CultureInfo.GetCultureInfo("ru-RU");
 			using (CsvWriter csvWriter = new CsvWriter(new StreamWriter(fileName), csvConfiguration))
 			{
-				csvWriter.WriteExcelSeparator();
+				csvWriter.WriteField("sep=" + csvConfiguration.Delimiter, false); csvWriter.NextRecord();
 				// The title line takes its date and time from the first sample; with an empty list
 				// this throws, and the catch below reports it as a failed save.
 				csvWriter.WriteField(string.Format("Запись ЭСУР от {0} сбрасывается в {1}", this.flightSamples[0].Time.ToShortDateString(), this.flightSamples[0].Time.ToLongTimeString()));

@@ -281,7 +281,7 @@ class IvaoMonitor : OnlineNetworkMonitor {
           //  Start reading only after the CLIENTS header
           if(inClients) {
             //  This assumes there are post clients
-            if(csv.Parser.RawRecord.StartsWith("!!CLIENTS")) {
+            if(csv.Context.RawRecord.StartsWith("!!CLIENTS")) {
               break;
             }
 
@@ -297,11 +297,11 @@ class IvaoMonitor : OnlineNetworkMonitor {
             }catch(Exception ed) {
               //  Cannot parse the record because it is malformed.
               //  Don't panic just skip it
-              log.Debug(ed, "Error when parsing: " + csv.Parser.RawRecord);
+              log.Debug(ed, "Error when parsing: " + csv.Context.RawRecord);
 
             }
           } else {
-            if(csv.Parser.RawRecord.Trim() == "!CLIENTS") {
+            if(csv.Context.RawRecord.Trim() == "!CLIENTS") {
               inClients = true;
             }
           }

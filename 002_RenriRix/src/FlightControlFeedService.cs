@@ -204,7 +204,7 @@ internal class FlightControlFeedService : DataSourceBase
 
             // Every DateTime column is parsed with the feed's own timestamp format, not with the
             // culture default.
-            TypeConverterOptions converterOptions = new TypeConverterOptions() { Format = DateFormats.FeedTimestamp };
+            TypeConverterOptions converterOptions = new TypeConverterOptions() { Formats = new[] { DateFormats.FeedTimestamp } };
             config.TypeConverterOptionsCache.AddOptions<DateTime>(converterOptions);
 
             List<EventRecord> list = new List<EventRecord>();
@@ -219,7 +219,7 @@ internal class FlightControlFeedService : DataSourceBase
                 {
                     if (start == true)
                     {
-                        if (csv.Parser.RawRecord.StartsWith(";"))
+                        if (csv.Context.RawRecord.StartsWith(";"))
                             break;
 
                         // A row that fails to convert is logged and skipped, so one bad line does
@@ -244,12 +244,12 @@ internal class FlightControlFeedService : DataSourceBase
                             Logger2.Debug(
                                 e,
                                 "Flightcontrol.Feed.Client_DownloadStringCompleted CSV ConvertException: " +
-                                csv.Parser.RawRecord);
+                                csv.Context.RawRecord);
                         }
                     }
                     else
                     {
-                        if (csv.Parser.RawRecord.Trim() == ";START PILOTS")
+                        if (csv.Context.RawRecord.Trim() == ";START PILOTS")
                             start = true;
                     }
                 }

@@ -240,7 +240,7 @@ class RemoteDataService : Vub
 									if (isMission)
 									{
 
-											if (streamReaderRaw.Parser.RawRecord.StartsWith("<p>*"))
+											if (streamReaderRaw.Context.RawRecord.StartsWith("<p>*"))
 									{
 										break;
 									}
@@ -260,14 +260,14 @@ class RemoteDataService : Vub
 									{
 											// A single bad row is logged and skipped; the rest of
 											// the block is still read.
-											Wc.Debug(exception1, "Could not read the mission record: " + streamReaderRaw.Parser.RawRecord);
+											Wc.Debug(exception1, "Could not read the mission record: " + streamReaderRaw.Context.RawRecord);
 									}
 									}
 
 									else
 
 									{
-									if (streamReaderRaw.Parser.RawRecord.Trim() == "missionscsv")
+									if (streamReaderRaw.Context.RawRecord.Trim() == "missionscsv")
 									{
 										isMission = true;
 									}

@@ -218,7 +218,7 @@ internal class RemoteFeedLoader : LoaderBase
                     if (dataStarted)
                     {
                         // Everything after the end marker is ignored.
-                        if (csv.Parser.RawRecord.StartsWith(Constants.feedEndMarker))
+                        if (csv.Context.RawRecord.StartsWith(Constants.feedEndMarker))
                         {
                             break;
                         }
@@ -236,12 +236,12 @@ internal class RemoteFeedLoader : LoaderBase
                         {
                             // A bad row is logged with its raw text and skipped, so one row cannot
                             // abort the load.
-                            logger.Debug(ex, string.Concat(Constants.feedRecordInvalid, csv.Parser.RawRecord));
+                            logger.Debug(ex, string.Concat(Constants.feedRecordInvalid, csv.Context.RawRecord));
                             continue;
                         }
                     }
 
-                    if (csv.Parser.RawRecord.Trim() == Constants.feedStartMarker)
+                    if (csv.Context.RawRecord.Trim() == Constants.feedStartMarker)
                     {
                         dataStarted = true;
                     }

@@ -190,7 +190,7 @@ class TUb : UwB
                     {
                         if (inAircraftSection)
                         {
-                            if (csvReader.Parser.RawRecord.StartsWith("where_ivao_"))
+                            if (csvReader.Context.RawRecord.StartsWith("where_ivao_"))
                             {
                                 break;
                             }
@@ -204,10 +204,10 @@ class TUb : UwB
                             }
                             catch (Exception arg)
                             {
-                                this.Rd.Debug(arg, "Error reading the csv lines " + csvReader.Parser.RawRecord);
+                                this.Rd.Debug(arg, "Error reading the csv lines " + csvReader.Context.RawRecord);
                             }
                         }
-                        else if (csvReader.Parser.RawRecord.Trim() == "[interesting_aircraft]")
+                        else if (csvReader.Context.RawRecord.Trim() == "[interesting_aircraft]")
                         {
                             inAircraftSection = true;
                         }
