@@ -1,6 +1,6 @@
 /// <summary>
-/// ListBoxControl under the name its callers use.
+/// ComboBoxControl under the name its callers use.
 /// </summary>
-class ChoiceBox : ListBoxControl
+class ChoiceBox : ComboBoxControl
 {
 }

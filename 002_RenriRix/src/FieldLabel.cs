@@ -1,6 +1,0 @@
-/// <summary>
-/// ThemedLabel under the name its callers use.
-/// </summary>
-class FieldLabel : ThemedLabel
-{
-}

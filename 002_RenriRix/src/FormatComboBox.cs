@@ -1,6 +1,0 @@
-/// <summary>
-/// ListBoxControl under the name its callers use.
-/// </summary>
-class FormatComboBox : ListBoxControl
-{
-}

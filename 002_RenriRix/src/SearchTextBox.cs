@@ -1,6 +1,0 @@
-/// <summary>
-/// FilteredTextBox under the name its callers use.
-/// </summary>
-class SearchTextBox : FilteredTextBox
-{
-}
