@@ -1,6 +1,0 @@
-/// <summary>
-/// ScrollableListBox under the name its callers use.
-/// </summary>
-class ComboControl : ScrollableListBox
-{
-}

@@ -1,6 +1,0 @@
-/// <summary>
-/// ContentPanel under the name its callers use.
-/// </summary>
-class LayoutPanel : ContentPanel
-{
-}

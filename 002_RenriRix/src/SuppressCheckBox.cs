@@ -1,6 +1,0 @@
-/// <summary>
-/// ThemedCheckBox under the name its callers use.
-/// </summary>
-class SuppressCheckBox : ThemedCheckBox
-{
-}
