@@ -266,6 +266,11 @@ internal class LicenseManager2
 		{
 			info.LastCheckedUtc = DateTime.UtcNow;
 		}
+		// The server's refusal outweighs a key that decodes well on this machine.
+		if (response.Status.StartsWith("UNLICENSED-"))
+		{
+			info.SetDeferred();
+		}
 		info.MinSeats = response.MinSeats;
 		info.MaxSeats = response.MaxSeats;
 		info.ServerNote = response.ServerNote;
