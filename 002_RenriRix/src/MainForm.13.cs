@@ -37,7 +37,7 @@ internal class MainForm : Form
     private fZc page12;
     private ZmB page13;
     private esb page14;
-    private LgB shell;
+    private WindowPlacement shell;
     private jp buttonHints;
 
     private bool loaded;
@@ -87,7 +87,7 @@ internal class MainForm : Form
             SplashForm.ShowMessage(Module.ve<string>(3192104448u));
 
             // Set defaults
-            this.shell = this.context.Storage.fdz[0];
+            this.shell = this.context.Storage.Presets[0];
         }
 
         try
@@ -199,18 +199,18 @@ internal class MainForm : Form
             this.MaximizedBounds = ColorScheme.ZW(this);
 
             // Restore size & position from last session
-            if (this.shell.ubc == ba.H145 && !string.IsNullOrEmpty(this.context.Storage.vZA.Cnd))
+            if (this.shell.Display == ColorEntry.H145 && !string.IsNullOrEmpty(this.context.Storage.ExportSettings.Cnd))
             {
-                this.shell.ubc = this.FirstAvailableFormat();
+                this.shell.Display = this.FirstAvailableFormat();
             }
-            if (this.shell.ubc != ba.None)
+            if (this.shell.Display != ColorEntry.None)
             {
                 bool screenFound = false;
                 // The saved location is kept only if some current screen still contains it;
                 // otherwise the user is asked, and the location is reset to 0,0 only on OK.
                 foreach (var screen in Screen.AllScreens)
                 {
-                    if (screen.Bounds.Contains(this.shell.fcx))
+                    if (screen.Bounds.Contains(this.shell.Location))
                     {
                         screenFound = true;
                         break;
@@ -231,7 +231,7 @@ internal class MainForm : Form
                     DialogResult result = d.ShowDialog();
                     if (result == DialogResult.OK)
                     {
-                        this.shell.fcx = new Point(0, 0);
+                        this.shell.Location = new Point(0, 0);
                     }
 
                     SplashForm.ResumeTimer();
@@ -240,17 +240,17 @@ internal class MainForm : Form
 
                 // Placement is applied even when the user declines the reset, so the window may
                 // open off screen.
-                this.Location = this.shell.fcx;
-                this.Size = this.shell.SD;
-                this.WindowState = this.shell.D2b;
+                this.Location = this.shell.Location;
+                this.Size = this.shell.WindowSize;
+                this.WindowState = this.shell.WindowState;
             }
             else
             {
-                this.shell.ubc = ba.Standard;
+                this.shell.Display = ColorEntry.Standard;
             }
             // ShowPage needs the buttons from BuildButtonBar above, since it looks them up to
             // update their state.
-            this.ShowPage(this.shell.ubc);
+            this.ShowPage(this.shell.Display);
 
             // Button hints
             this.buttonHints = new jp(this, this.stateLabel, this.coordinatesLabel);
@@ -296,9 +296,9 @@ internal class MainForm : Form
     private void OnFormShown(object sender, EventArgs e)
     {
         // Init child forms
-        for (var i = 1; i < this.context.Storage.fdz.Count; i++)
+        for (var i = 1; i < this.context.Storage.Presets.Count; i++)
         {
-            var settings = this.context.Storage.fdz[i];
+            var settings = this.context.Storage.Presets[i];
             jzA pp = new jzA(settings, true);
             pp.Show();
         }
@@ -330,7 +330,7 @@ internal class MainForm : Form
 
         // Remove TopMost property after load event
         this.TopMost = true;
-        if (!this.context.Storage.vZA.dVb)
+        if (!this.context.Storage.ExportSettings.dVb)
         {
             this.TopMost = false;
         }
@@ -351,7 +351,7 @@ internal class MainForm : Form
 
     private void ApplyTopMost()
     {
-        this.TopMost = this.context.Storage.vZA.dVb;
+        this.TopMost = this.context.Storage.ExportSettings.dVb;
     }
 
     private void OnInfoVisibilityChanged()
@@ -366,8 +366,8 @@ internal class MainForm : Form
 
     private void OnColorsChanged()
     {
-        this.BackColor = this.context.Storage.vZA.Z5["Back-Trans"];
-        this.ForeColor = this.context.Storage.vZA.Z5["Keyword"];
+        this.BackColor = this.context.Storage.ExportSettings.ColorPalette["Back-Trans"];
+        this.ForeColor = this.context.Storage.ExportSettings.ColorPalette["Keyword"];
         this.UpdateButtonStates();
         this.Refresh();
     }
@@ -391,9 +391,9 @@ internal class MainForm : Form
         this.UpdateButtonStates();
     }
 
-    private void OnFormatRequested(ba format)
+    private void OnFormatRequested(ColorEntry format)
     {
-        if (this.shell.ubc != format)
+        if (this.shell.Display != format)
         {
             this.ShowPage(format, false);
         }
@@ -451,7 +451,7 @@ internal class MainForm : Form
 
     private void UpdateInfoLabels()
     {
-        if (this.context.Storage.vZA.sJ)
+        if (this.context.Storage.ExportSettings.sJ)
         {
             this.jogLabel.Visible = true;
             this.coordinatesLabel.Visible = true;
@@ -475,7 +475,7 @@ internal class MainForm : Form
             // the last restored placement.
             if (this.WindowState == FormWindowState.Normal)
             {
-                this.shell.fcx = this.Location;
+                this.shell.Location = this.Location;
             }
 
             this.MaximizedBounds = ColorScheme.ZW(this);
@@ -489,14 +489,14 @@ internal class MainForm : Form
         {
             if (this.WindowState == FormWindowState.Normal)
             {
-                this.shell.SD = this.Size;
+                this.shell.WindowSize = this.Size;
             }
-            // D2b is compared before it is updated, so the tool icons are refreshed only when the
+            // WindowState is compared before it is updated, so the tool icons are refreshed only when the
             // window state actually changes.
-            if (this.shell.D2b != this.WindowState)
+            if (this.shell.WindowState != this.WindowState)
             {
                 this.UpdateToolButtons();
-                this.shell.D2b = this.WindowState;
+                this.shell.WindowState = this.WindowState;
             }
         }
     }
@@ -732,7 +732,7 @@ internal class MainForm : Form
             return;
         }
 
-        this.context.Simulation.gaB(ba.H145);
+        this.context.Simulation.gaB(ColorEntry.H145);
     }
 
     private void OnFolderPromptClosed(PromptResult strm)
@@ -840,12 +840,12 @@ internal class MainForm : Form
             rrw.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, (float)1 / rrw.ColumnCount));
         }
         // The +1 accounts for the combined panel placed in the last cell.
-        int nbBtns = this.context.Storage.vZA.rDA.Count + 1; // All buttons
-        if (this.context.Storage.vZA.boB)
+        int nbBtns = this.context.Storage.ExportSettings.Items.Count + 1; // All buttons
+        if (this.context.Storage.ExportSettings.boB)
         {
             nbBtns += 1; // Check
         }
-        if (this.context.Storage.vZA.zBb)
+        if (this.context.Storage.ExportSettings.zBb)
         {
             nbBtns += 1; // Apply
         }
@@ -869,7 +869,7 @@ internal class MainForm : Form
         for (int k = 0; k < rrw.RowCount; k++)
         {
             for (int l = 0; l < rrw.ColumnCount; l++) {
-                if (j == this.context.Storage.vZA.rDA.Count)
+                if (j == this.context.Storage.ExportSettings.Items.Count)
                 {
                     break;
                 }
@@ -880,7 +880,7 @@ internal class MainForm : Form
                 {
                     aircraftWidth = 2;
                 }
-                ActionButton value = this.CreatePageButton(this.context.Storage.vZA.rDA[j], aircraftWidth, rrw.RowCount, ref r);
+                ActionButton value = this.CreatePageButton(this.context.Storage.ExportSettings.Items[j], aircraftWidth, rrw.RowCount, ref r);
                 rrw.Controls.Add(value, l, k);
                 j++;
             }
@@ -888,7 +888,7 @@ internal class MainForm : Form
 
         // Add Check
         ActionButton bjy = null;
-        if (this.context.Storage.vZA.boB)
+        if (this.context.Storage.ExportSettings.boB)
         {
             bjy = this.CreateButton(rrw.RowCount, rrw.RowCount, false, ref r);
             bjy.Text = "CHECK";
@@ -897,7 +897,7 @@ internal class MainForm : Form
 
         // Add Apply
         ActionButton qehelm = null;
-        if (this.context.Storage.vZA.zBb)
+        if (this.context.Storage.ExportSettings.zBb)
         {
             qehelm = this.CreateButton(rrw.RowCount, rrw.RowCount, false, ref r);
             qehelm.Text = "APPLY";
@@ -905,7 +905,7 @@ internal class MainForm : Form
         }
 
         // Add panels
-        ActionButton panel2 = this.CreatePageButton(ba.Seaplane68, rrw.RowCount, rrw.RowCount, ref r);
+        ActionButton panel2 = this.CreatePageButton(ColorEntry.Seaplane68, rrw.RowCount, rrw.RowCount, ref r);
         ActionButton panel1 = this.CreateButton(rrw.RowCount, rrw.RowCount, true, ref r);
         panel1.Text = "REGION";
         panel1.Click += this.OnExitClick;
@@ -932,14 +932,14 @@ internal class MainForm : Form
         rrw.Controls.Add(tablelayoutpane2, x, y);
 
         // Add Apply
-        if (this.context.Storage.vZA.zBb)
+        if (this.context.Storage.ExportSettings.zBb)
         {
             x--;
             rrw.Controls.Add(qehelm, x, y);
         }
 
         // Add Check
-        if (this.context.Storage.vZA.boB)
+        if (this.context.Storage.ExportSettings.boB)
         {
             x--;
             rrw.Controls.Add(bjy, x, y);
@@ -949,10 +949,10 @@ internal class MainForm : Form
         this.layoutTable.Controls.Add(rrw, 0, 1);
     }
 
-    private ActionButton CreatePageButton(ba Format, int aircraftWidth, int aircraftHeight, ref int tabIndex)
+    private ActionButton CreatePageButton(ColorEntry Format, int aircraftWidth, int aircraftHeight, ref int tabIndex)
     {
         bool aircraftWidth1 = false;
-        if (Format == ba.Seaplane68)
+        if (Format == ColorEntry.Seaplane68)
         {
             aircraftWidth1 = true;
         }
@@ -1004,16 +1004,16 @@ internal class MainForm : Form
     private void OnPageButtonClick(object sender, EventArgs e)
     {
         ActionButton aircraftHeight = (ActionButton)sender;
-        this.ShowPage((ba) aircraftHeight.Tag, false);
+        this.ShowPage((ColorEntry) aircraftHeight.Tag, false);
     }
 
-    private void ShowPage(ba frm, bool reset = false)
+    private void ShowPage(ColorEntry frm, bool reset = false)
     {
         this.log.Debug("Showform: {0}", KindFormatter.ElC(frm, false));
 
         // Without reset, the Custom page first asks for an image; OnCustomImageSelected calls back
         // with reset true once the image matches Cnd.
-        if (frm == ba.Custom && !string.IsNullOrEmpty(this.context.Storage.vZA.Cnd) && !reset)
+        if (frm == ColorEntry.Custom && !string.IsNullOrEmpty(this.context.Storage.ExportSettings.Cnd) && !reset)
         {
             this.AskCustomImage();
             return;
@@ -1022,28 +1022,28 @@ internal class MainForm : Form
 
         switch (frm)
         {
-            case ba.Standard:
+            case ColorEntry.Standard:
                 this.currentPage = this.page1;
                 break;
-            case ba.Biplane:
+            case ColorEntry.Biplane:
                 this.currentPage = this.page2;
                 break;
-            case ba.DHC:
+            case ColorEntry.DHC:
                 this.currentPage = this.page3;
                 break;
-            case ba.A319:
+            case ColorEntry.A319:
                 this.currentPage = this.page4;
                 break;
-            case ba.A320:
+            case ColorEntry.A320:
                 this.currentPage = this.page5;
                 break;
-            case ba.A330:
+            case ColorEntry.A330:
                 this.currentPage = this.page6;
                 break;
-            case ba.A340_500:
+            case ColorEntry.A340_500:
                 this.currentPage = this.page7;
                 break;
-            case ba.A350:
+            case ColorEntry.A350:
                 this.currentPage = this.page8;
 
                 if (!this.context.Storage.fee)
@@ -1053,27 +1053,27 @@ internal class MainForm : Form
                 }
 
                 break;
-            case ba.CDB_420:
+            case ColorEntry.CDB_420:
                 this.currentPage = this.page9;
                 break;
-            case ba.B747:
+            case ColorEntry.B747:
                 this.currentPage = this.page10;
                 break;
-            case ba.C172SP:
+            case ColorEntry.C172SP:
                 this.currentPage = this.page11;
                 break;
-            case ba.Custom:
+            case ColorEntry.Custom:
                 this.currentPage = this.page12;
                 break;
-            case ba.H145:
+            case ColorEntry.H145:
                 this.currentPage = this.page13;
                 break;
-            case ba.Seaplane68:
+            case ColorEntry.Seaplane68:
                 this.currentPage = this.page14;
                 break;
         }
 
-        this.shell.ubc = frm;
+        this.shell.Display = frm;
         // currentPage keeps its previous value for any value not handled by the switch.
         this.currentPage.Show();
         this.currentPage.BringToFront();
@@ -1109,12 +1109,12 @@ internal class MainForm : Form
             return;
         }
 
-        if (parameters.fbt == this.context.Storage.vZA.Cnd)
+        if (parameters.fbt == this.context.Storage.ExportSettings.Cnd)
         {
             this.log.Debug("This image is already loaded");
             // The page is shown only when the chosen file equals the stored Cnd; any other file
             // reopens the prompt and shows an error.
-            this.ShowPage(ba.Custom, true);
+            this.ShowPage(ColorEntry.Custom, true);
         }
         else 
         {
@@ -1124,22 +1124,22 @@ internal class MainForm : Form
         }
     }
 
-    private ba FirstAvailableFormat()
+    private ColorEntry FirstAvailableFormat()
     {
         // H145 is skipped; when no other page is configured, Seaplane68 is used.
-        foreach (ba i in this.context.Storage.vZA.rDA)
+        foreach (ColorEntry i in this.context.Storage.ExportSettings.Items)
         {
-            if (i != ba.H145)
+            if (i != ColorEntry.H145)
             {
                 return i;
             }
         }
 
         // Fallback..
-        return ba.Seaplane68;
+        return ColorEntry.Seaplane68;
     }
 
-    private ActionButton FindPageButton(ba Format)
+    private ActionButton FindPageButton(ColorEntry Format)
     {
         string name = KindFormatter.ElC(Format, false);
         TableLayoutPanel topPanel = (TableLayoutPanel)this.layoutTable.GetControlFromPosition(0, 1);
@@ -1169,7 +1169,7 @@ internal class MainForm : Form
 
     private void UpdateButtonStates()
     {
-        ActionButton btnForm = this.FindPageButton(this.shell.ubc);
+        ActionButton btnForm = this.FindPageButton(this.shell.Display);
         if (btnForm == null)
         {
             return;
@@ -1239,7 +1239,7 @@ internal class MainForm : Form
     private void ExitApplication()
     {
         this.log.Debug("Closing application");
-        if (this.context.Storage.vZA.NbA)
+        if (this.context.Storage.ExportSettings.NbA)
         {
             this.ConfirmExit();
         }
@@ -1380,10 +1380,10 @@ internal class MainForm : Form
 
     private void OnNewWindowClick(object sender, EventArgs e)
     {
-        LgB pW = new LgB();
-        pW.ubc = this.shell.ubc;
-        // The new window's settings are added to fdz, so OnFormShown reopens it at the next start.
-        this.context.Storage.fdz.Add(pW);
+        WindowPlacement pW = new WindowPlacement();
+        pW.Display = this.shell.Display;
+        // The new window's settings are added to Presets, so OnFormShown reopens it at the next start.
+        this.context.Storage.Presets.Add(pW);
 
         jzA pp = new jzA(pW, false);
         pp.Show();
@@ -1397,7 +1397,7 @@ internal class MainForm : Form
     private void OnCloseClick(object sender, EventArgs e)
     {
         this.log.Debug("Closing application");
-        if (this.context.Storage.vZA.NbA)
+        if (this.context.Storage.ExportSettings.NbA)
         {
             this.ConfirmExit();
         }
@@ -1427,46 +1427,46 @@ internal class MainForm : Form
             switch (code)
             {
                 case Keys.P:
-                    this.ShowPage(ba.Standard);
+                    this.ShowPage(ColorEntry.Standard);
                     break;
                 case Keys.M:
-                    this.ShowPage(ba.Biplane);
+                    this.ShowPage(ColorEntry.Biplane);
                     break;
                 case Keys.F:
-                    this.ShowPage(ba.DHC);
+                    this.ShowPage(ColorEntry.DHC);
                     break;
                 case Keys.C:
-                    this.ShowPage(ba.A319);
+                    this.ShowPage(ColorEntry.A319);
                     break;
                 case Keys.B:
-                    this.ShowPage(ba.A320);
+                    this.ShowPage(ColorEntry.A320);
                     break;
                 case Keys.L:
-                    this.ShowPage(ba.A330);
+                    this.ShowPage(ColorEntry.A330);
                     break;
                 case Keys.V:
-                    this.ShowPage(ba.A340_500);
+                    this.ShowPage(ColorEntry.A340_500);
                     break;
                 case Keys.I:
-                    this.ShowPage(ba.A350);
+                    this.ShowPage(ColorEntry.A350);
                     break;
                 case Keys.A:
-                    this.ShowPage(ba.CDB_420);
+                    this.ShowPage(ColorEntry.CDB_420);
                     break;
                 case Keys.S:
-                    this.ShowPage(ba.B747);
+                    this.ShowPage(ColorEntry.B747);
                     break;
                 case Keys.N:
-                    this.ShowPage(ba.C172SP);
+                    this.ShowPage(ColorEntry.C172SP);
                     break;
                 case Keys.O:
-                    this.ShowPage(ba.H145);
+                    this.ShowPage(ColorEntry.H145);
                     break;
                 case Keys.T:
-                    this.ShowPage(ba.Custom);
+                    this.ShowPage(ColorEntry.Custom);
                     break;
                 case Keys.H:
-                    this.ShowPage(ba.Seaplane68);
+                    this.ShowPage(ColorEntry.Seaplane68);
                     break;
                 case Keys.Z:
                     this.dataSource.qwb();
@@ -1667,10 +1667,10 @@ internal class MainForm : Form
             this.sizeBeforeRemote = this.Size;
             this.stateBeforeRemote = this.WindowState;
 
-            this.savedFirstSetting = this.context.Storage.vZA.gTb;
-            this.savedSecondSetting = this.context.Storage.vZA.PW;
-            this.context.Storage.vZA.gTb = true;
-            this.context.Storage.vZA.PW = true;
+            this.savedFirstSetting = this.context.Storage.ExportSettings.gTb;
+            this.savedSecondSetting = this.context.Storage.ExportSettings.PW;
+            this.context.Storage.ExportSettings.gTb = true;
+            this.context.Storage.ExportSettings.PW = true;
             this.remoteResized = true;
         }
 
@@ -1911,8 +1911,8 @@ internal class MainForm : Form
             this.Location = this.locationBeforeRemote;
             this.Size = this.sizeBeforeRemote;
             this.WindowState = this.stateBeforeRemote;
-            this.context.Storage.vZA.gTb = this.savedFirstSetting;
-            this.context.Storage.vZA.PW = this.savedSecondSetting;
+            this.context.Storage.ExportSettings.gTb = this.savedFirstSetting;
+            this.context.Storage.ExportSettings.PW = this.savedSecondSetting;
             this.remoteResized = false;
         }
 

@@ -1433,21 +1433,21 @@ internal enum Kind2
 
 internal enum ColorEntry
 {
-    Default,
-    Color1,
-    Color2,
-    Color3,
-    Color4,
-    Color5,
-    Color6,
-    Color7,
-    Color8,
-    Color9,
-    Color10,
-    Color11,
-    Color12,
-    Color13,
-    Color14
+    None,
+    Standard,
+    Biplane,
+    DHC,
+    A319,
+    A320,
+    A330,
+    A340_500,
+    A350,
+    CDB_420,
+    B747,
+    C172SP,
+    Custom,
+    H145,
+    Seaplane68
 }
 
 internal enum GaugeMode

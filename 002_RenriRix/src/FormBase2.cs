@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+
+/// <summary>
+/// A page of the main window. The window shows one page at a time, passes it every key and the
+/// screen-capture start and end, and asks it for its title and whether the new-window button applies.
+/// </summary>
+internal abstract class FormBase2 : UserControl
+{
+    public abstract bool ShowsToolbar { get; }
+
+    public abstract string PanelTitle { get; }
+
+    public abstract void OnActivated();
+
+    public abstract void OnDeactivated();
+
+    public new abstract void OnKeyDown(KeyEventArgs e);
+}
