@@ -302,9 +302,9 @@ internal class MainForm : Form
             jzA pp = new jzA(settings, true);
             pp.Show();
         }
-        if (this.context.Storage.I4 != null)
+        if (this.context.Storage.Markers != null)
         {
-            foreach (WidgetInfo info in this.context.Storage.I4)
+            foreach (WindowLayout info in this.context.Storage.Markers)
             {
                 WidgetForm ds = new WidgetForm(info);
                 ds.Show();

@@ -1,6 +1,6 @@
 /// <summary>
 /// Borderless window that shows one gauge, chosen by layout.State. The layout object is the same
-/// one kept in Storage.WidgetLayouts, so changes to State, position, size and pin state here are
+/// one kept in Storage.Markers, so changes to State, position, size and pin state here are
 /// what gets saved.
 /// </summary>
 internal class WidgetForm : BaseForm
@@ -38,16 +38,16 @@ internal class WidgetForm : BaseForm
         this.ForeColor = WindowButtonPainter.GetButtonColor(this.DesignMode, Module1.wp<int>(2385525470u) != 0);
         this.BackColor = WindowButtonPainter.GetBorderColor(this.DesignMode);
         this.layout = layout;
-        if (((this.appContext.Storage.WidgetLayouts == null)))
+        if (((this.appContext.Storage.Markers == null)))
         {
-            this.appContext.Storage.WidgetLayouts = new System.Collections.Generic.List<WindowLayout>();
+            this.appContext.Storage.Markers = new System.Collections.Generic.List<WindowLayout>();
         }
 
         // Adds the layout only if it is not already listed, so reopening a window for a stored
         // layout does not create a duplicate entry.
-        if (!(this.appContext.Storage.WidgetLayouts.Contains(layout)))
+        if (!(this.appContext.Storage.Markers.Contains(layout)))
         {
-            this.appContext.Storage.WidgetLayouts.Add(layout);
+            this.appContext.Storage.Markers.Add(layout);
         }
 
         this.Text = EnumLabels.CycleLabel(layout.State);
@@ -410,7 +410,7 @@ internal class WidgetForm : BaseForm
         // stays saved.
         if (((((int)(e.CloseReason)) == Module1.xa<int>(2194525241u))))
         {
-            this.appContext.Storage.WidgetLayouts.Remove(this.layout);
+            this.appContext.Storage.Markers.Remove(this.layout);
         }
     }
 
