@@ -1,6 +1,6 @@
 using System;
 
-internal static class StringExtensions
+internal static partial class StringExtensions
 {
     /// <summary>
     /// Reverses UTF-16 code units, so a surrogate pair ends up with its halves swapped.

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 
-internal static class StringExtensions
+internal static partial class StringExtensions
 {
 	public static byte[] ToBytes(this string text, bool separated = false)
 	{
