@@ -7,11 +7,6 @@ using System.Windows.Forms;
 
 internal partial class ScheduleEditorForm : ThemedControl {
 
-	/// <summary>
-	/// Number of tiles per page, and also the step by which paging moves the offset.
-	/// </summary>
-	private static readonly int FirstLookupValue;
-
 	private void RebuildGrid() {
 		this.mainLayoutPanel.Controls.Clear();
 		this.mainLayoutPanel.ColumnStyles.Clear();

@@ -709,7 +709,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		document.Spread.BaseAmount = Formatter.ParseGradeUnit(this.budgetBox.Text);
 	}
 
-	private void OnSaveClick(object b, EventArgs i)
+	private void OnSaveClick3(object b, EventArgs i)
 	{
 		this.navigator.ApplyProfile(document, Module1.ws<int>(3943356771u) != 0, Module1.xa<int>(3702629010u) != 0);
 		this.ChangeTracker.SetItemState(this.saveButton3, Module1.wr<int>(4136959822u) != 0);

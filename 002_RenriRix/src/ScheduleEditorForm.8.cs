@@ -6,8 +6,6 @@ using System.Windows.Forms;
 
 internal partial class ScheduleEditorForm : ThemedControl
 {
-    private static readonly int PageSize;
-
     private void OnPriorityChanged(object sender, EventArgs e)
 	{
 		Annotation2 annotation = (Annotation2)detailSource.DataSource;

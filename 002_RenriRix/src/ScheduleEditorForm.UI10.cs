@@ -9,12 +9,6 @@ using System.Drawing.Drawing2D;
 partial class ScheduleEditorForm : ThemedControl
 {
     /// <summary>
-    /// Clock drift limit in milliseconds for RefreshStatus; a larger difference passes the local
-    /// time to connection.IsExpired.
-    /// </summary>
-    private static readonly int ThirdLookupValue;
-
-    /// <summary>
     /// Sets unit captions from Formatter, then picks validators, filters and limits for the input
     /// boxes from profile key bindings.
     /// </summary>
