@@ -1115,7 +1115,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		}
 		if (b == null)
 		{
-			ShowFilteredRecordDetails();
+			ShowSelectedRecord();
 		}
 		else
 		{

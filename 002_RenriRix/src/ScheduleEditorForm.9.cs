@@ -49,7 +49,7 @@ internal partial class ScheduleEditorForm : ThemedControl
           break;
         default:
           // Unknown values change no selection, but the status label below is still updated.
-          Logger2.Debug<ActionScheduler.Material>("vFgKOyVsdbhxrWHBIRfLC2x7ZyfigoBxX6uu_jgIaeDg", b);
+          Log.Debug<ActionScheduler.Material>("vFgKOyVsdbhxrWHBIRfLC2x7ZyfigoBxX6uu_jgIaeDg", b);
           break;
       }
       this.statusLabel2.Text = EnumLabels.MaterialLabel(b);
