@@ -66,7 +66,7 @@ internal partial class ImportIdsDialog : DialogBase {
     }
     private void FormMessage_KeyDown(object b, KeyEventArgs i) {
         if( i.KeyCode != Keys.Escape ) return;
-        DoCancel();
+        Cancel();
         i.Handled = true;
     }
 }

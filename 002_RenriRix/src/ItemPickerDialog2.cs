@@ -133,7 +133,7 @@ internal partial class ItemPickerDialog2 : DialogBase {
     private void FormButtonGrid_KeyDown(object b, KeyEventArgs i) {
         if( i.KeyCode != Keys.Escape )
             return;
-        DoCancel();
+        Cancel();
         i.Handled = true;
     }
 }

@@ -547,7 +547,7 @@ internal class NumericEntryDialog : DialogBase
     {
         // Cancel also applies the checkbox setting before closing.
         ApplySettings();
-        BOB();
+        Cancel();
     }
 
     private void ApplySettings()
@@ -566,7 +566,7 @@ internal class NumericEntryDialog : DialogBase
         if ((int)e.KeyCode != Module1.ws<int>(1048641521u))
             return;
 
-        BOB();
+        Cancel();
         e.Handled = true;
     }
 

@@ -42,11 +42,11 @@ internal partial class PromptDialog : DialogBase {
         loadingCircle.Spinning = true;
     }
     private void CancelButton_Click(object b, EventArgs i) {
-        DoCancel();
+        Cancel();
     }
     private void FormYesNo_KeyDown(object b, KeyEventArgs i) {
         if( !IsChineseLang || i.KeyCode != Keys.Escape ) return;
-        DoCancel();
+        Cancel();
         i.Handled = true;
     }
 }

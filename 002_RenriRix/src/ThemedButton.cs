@@ -18,7 +18,8 @@ class ThemedButton : Button
         Flat,
         Inactive,
         Active = Hover,
-        Alternate = Focused
+        Alternate = Focused,
+        Selected = Checked
     }
 
     private readonly AppContext fs;

@@ -335,6 +335,21 @@ internal class WindowButtonPainter {
         }
     }
 
+    /// <summary>
+    /// The frame handlers under the names the forms hook them by.
+    /// </summary>
+    public void PaintBackground(object sender, PaintEventArgs e) => PaintBorder(sender, e);
+
+    public void K4c(object sender, PaintEventArgs e) => PaintBorder(sender, e);
+
+    public void HandleMouseMove(object sender, MouseEventArgs e) => UpdateTitleHover(sender, e);
+
+    public void ASA(object sender, MouseEventArgs e) => UpdateTitleHover(sender, e);
+
+    public void HandleMouseLeave(object sender, EventArgs e) => ResetTitleHover(sender, e);
+
+    public void gw(object sender, EventArgs e) => ResetTitleHover(sender, e);
+
     public void PaintResizeGrip(object sender, PaintEventArgs e)
     {
         try
