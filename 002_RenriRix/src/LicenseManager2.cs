@@ -266,6 +266,11 @@ internal class LicenseManager2
 		{
 			info.LastCheckedUtc = DateTime.UtcNow;
 		}
+		// The server's refusal outweighs a key that decodes well on this machine.
+		if (response.Status.StartsWith("UNLICENSED-"))
+		{
+			info.SetDeferred();
+		}
 		info.MinSeats = response.MinSeats;
 		info.MaxSeats = response.MaxSeats;
 		info.ServerNote = response.ServerNote;
@@ -982,9 +987,9 @@ internal class LicenseManager2
 				string bios = this.GetBiosSerial();
 				string video = this.GetVideoControllerName();
 				string board = this.GetBaseBoardProduct();
-				if (!string.IsNullOrEmpty(this.context.Simulation.FXd))
+				if (!string.IsNullOrEmpty(this.context.Simulation.BaseDirectory))
 				{
-					processor = processor + "|" + this.context.Simulation.FXd;
+					processor = processor + "|" + this.context.Simulation.BaseDirectory;
 				}
 				this.cpuCode = this.ComputeChecksum(processor, 10000);
 				this.biosCode = this.ComputeChecksum(bios, 10000);
