@@ -489,6 +489,15 @@ internal partial class FilteredTextBox : System.Windows.Forms.UserControl
         Letters = 2,
         Decimal = 3,
         Digits = 4,
-        Custom = 5
+        Custom = 5,
+        Integer = Digits,
+        UnsignedInteger = Digits,
+        SignedDecimal = Decimal,
+        UnsignedDecimal = Decimal,
+        UpDown = Decimal,
+        DownUp = Decimal,
+        Normal = None,
+        Plain = None,
+        Simple = None
     }
 }

@@ -19,7 +19,8 @@ class ThemedButton : Button
         Inactive,
         Active = Hover,
         Alternate = Focused,
-        Selected = Checked
+        Selected = Checked,
+        Unknown = Normal
     }
 
     private readonly AppContext fs;

@@ -229,7 +229,14 @@ class ThemedLabel : System.Windows.Forms.Label
         Hover,
         Pressed,
         Disabled,
-        Focused
+        Focused,
+        Alert = Pressed,
+        Invalid = Pressed,
+        Warning = Hover,
+        Highlighted = Hover,
+        Success = Disabled,
+        Active = Disabled,
+        Info = Focused
     }
     #endregion
 }
