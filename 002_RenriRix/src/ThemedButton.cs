@@ -20,7 +20,11 @@ class ThemedButton : Button
         Active = Hover,
         Alternate = Focused,
         Selected = Checked,
-        Unknown = Normal
+        Unknown = Normal,
+        Clear = Normal,
+        Cl = Normal,
+        Gn = Hover,
+        Busy = Focused
     }
 
     private readonly AppContext fs;
