@@ -29,7 +29,7 @@ public class NetworkTests
 	}
 
 	// A framed request is answered through the program's own listener, in both framings that mark
-	// an end; a handshake frame that was tampered with is refused.
+	// an end (2 = delimited, 1 = handshake with its hash and end marker).
 	[Theory]
 	[InlineData(2)]
 	[InlineData(1)]
