@@ -18,7 +18,7 @@ internal class MetarDownloader {
   private ConcurrentDictionary<EnvironmentSettings.SeasonKind, SynchronizedCollection<string>> sources;
   private static readonly string springSource = "$@@";
   private static readonly string winterSource = "$@.";
-  private static readonly string apiSuffix = ":80/api/data/metar?ids=";
+  private static readonly string apiSuffix = ":80/api/data/metar?ids={0}";
   public event MetarReceivedHandler MetarReceived;
   public event RequestFailedHandler RequestFailed;
 
