@@ -6,8 +6,6 @@ using System.Windows.Forms;
 
     partial class SettingsForm : ThemedControl
     {
-        private static readonly int ControlKey;
-
         public override bool IsActive
         {
             get
