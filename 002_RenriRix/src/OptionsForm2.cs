@@ -813,7 +813,7 @@ internal partial class OptionsForm2 : ThemedControl {
     private FilteredTextBox textBox98;
     private ThemedLabel label189;
     private ThemedGroupBox groupBox70;
-    private MigrationSettingsControl migrationSettingsControl1;
+    private MigrationSettingsControl migrationSettingsControl;
     private PageCacheForm jobRunner;
     private ThemedButton button119;
     private ListBoxControl listControl4;
@@ -824,7 +824,7 @@ internal partial class OptionsForm2 : ThemedControl {
     private FilteredTextBox textBox99;
     private ThemedLabel label193;
     private ThemedLabel label194;
-    private DatabasePathPanel databasePathPanel1;
+    private DatabasePathPanel databasePathPanel;
     private ThemedButton button121;
     private ThemedGroupBox groupBox71;
     private ThemedGroupBox groupBox72;
