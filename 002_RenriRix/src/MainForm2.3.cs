@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Module1 = OmJJLfUl5qj1IqTYUJIbWPpA9jN;
+//using Module1 = OmJJLfUl5qj1IqTYUJIbWPpA9jN;
 
 internal partial class MainForm2 : ThemedControl
 {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Module1 = jsX.UZD;
+//using Module1 = jsX.UZD;
 
 internal class OptionsPage : ThemedControl
 {

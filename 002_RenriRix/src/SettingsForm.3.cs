@@ -1,4 +1,4 @@
-using Module1 = mMmXq6htoP4vbyvGQaVuoylG89x.mMmXq6htoP4vbyvGQaVuoylG89x;
+//using Module1 = mMmXq6htoP4vbyvGQaVuoylG89x.mMmXq6htoP4vbyvGQaVuoylG89x;
 
 internal partial class SettingsForm : ThemedControl
 {

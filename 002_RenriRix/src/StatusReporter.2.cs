@@ -8,7 +8,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
-using Module1 = Global.Module1;
+//using Module1 = Global.Module1;
 
 internal class StatusReporter
 {

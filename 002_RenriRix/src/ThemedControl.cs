@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using NLog;
-using Module1 = mMmXq6htoP4vbyvGQaVuoylG89x.mMmXq6htoP4vbyvGQaVuoylG89x;
+//using Module1 = mMmXq6htoP4vbyvGQaVuoylG89x.mMmXq6htoP4vbyvGQaVuoylG89x;
 
 internal class ThemedControl : UserControl
 {

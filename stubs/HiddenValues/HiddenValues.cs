@@ -377,25 +377,5 @@ public class Global
 	public static T ValueC<T>(uint key) => HiddenValue.Of<T>(key);
 	public static T ValueD<T>(uint key) => HiddenValue.Of<T>(key);
 	public static T ValueE<T>(uint key) => HiddenValue.Of<T>(key);
-	public class Module1 : global::Module1
-	{
-	}
 }
 
-public class OmJJLfUl5qj1IqTYUJIbWPpA9jN : Module1
-{
-}
-
-namespace jsX
-{
-	public class UZD : global::Module1
-	{
-	}
-}
-
-namespace mMmXq6htoP4vbyvGQaVuoylG89x
-{
-	public class mMmXq6htoP4vbyvGQaVuoylG89x : global::Module1
-	{
-	}
-}
