@@ -1,0 +1,22 @@
+using System.Windows.Forms;
+
+/// <summary>
+/// The main window's H145 page (MainForm.13). Its content is not in the tree: the page shows empty,
+/// with the members the window calls.
+/// </summary>
+internal class ZmB : FormBase2
+{
+    public override bool ShowsToolbar {
+        get { return false; }
+    }
+
+    public override string PanelTitle {
+        get { return "H145"; }
+    }
+
+    public override void OnActivated() { }
+
+    public override void OnDeactivated() { }
+
+    public override void OnKeyDown(KeyEventArgs e) { }
+}

@@ -1,0 +1,22 @@
+using System.Windows.Forms;
+
+/// <summary>
+/// The main window's A340_500 page (MainForm.13). Its content is not in the tree: the page shows empty,
+/// with the members the window calls.
+/// </summary>
+internal class ca : FormBase2
+{
+    public override bool ShowsToolbar {
+        get { return false; }
+    }
+
+    public override string PanelTitle {
+        get { return "A340_500"; }
+    }
+
+    public override void OnActivated() { }
+
+    public override void OnDeactivated() { }
+
+    public override void OnKeyDown(KeyEventArgs e) { }
+}
