@@ -15,7 +15,7 @@ internal class MainForm : Form
     private DataSource dataSource;
     private AppContext context;
     private LicenseManager2 status;
-    private iSB remoteDisplay;
+    private TcpRemoteServer remoteDisplay;
     private DialogService dialogs;
     private Logger log;
     private ColorScheme colorScheme;
@@ -78,7 +78,7 @@ internal class MainForm : Form
     {
         this.context = AppContext.Instance;
         this.status = LicenseManager2.Instance;
-        this.remoteDisplay = iSB.MI;
+        this.remoteDisplay = TcpRemoteServer.Instance;
         this.dialogs = DialogService.MI;
         this.log = NLog.LogManager.GetLogger(Module.ut<string>(2905611458u));
         this.lastDoubleClick = DateTime.MinValue;
@@ -227,7 +227,7 @@ internal class MainForm : Form
                     // Inform user about settings reset
                     var msg = "FlightControl has failed to find the saved screen." + Environment.NewLine + Environment.NewLine;
                     msg += "Default values are restored.";
-                    Jzb d = new Jzb(msg, "Screen not found", AlertKind.Confirm, AlertStyle.Question);
+                    MessageDialog d = new MessageDialog(msg, "Screen not found", (MessageIcon)AlertKind.Confirm, (MessageButtons)AlertStyle.Question);
                     DialogResult result = d.ShowDialog();
                     if (result == DialogResult.OK)
                     {
@@ -299,7 +299,7 @@ internal class MainForm : Form
         for (var i = 1; i < this.context.Storage.Presets.Count; i++)
         {
             var settings = this.context.Storage.Presets[i];
-            jzA pp = new jzA(settings, true);
+            FlightControl.ToolWindow pp = new FlightControl.ToolWindow(settings, true);
             pp.Show();
         }
         if (this.context.Storage.Markers != null)
@@ -1385,7 +1385,7 @@ internal class MainForm : Form
         // The new window's settings are added to Presets, so OnFormShown reopens it at the next start.
         this.context.Storage.Presets.Add(pW);
 
-        jzA pp = new jzA(pW, false);
+        FlightControl.ToolWindow pp = new FlightControl.ToolWindow(pW, false);
         pp.Show();
     }
 
@@ -1413,7 +1413,7 @@ internal class MainForm : Form
         // The timer fires only once and is stopped before the dialog opens.
         this.updateTimer.Enabled = false;
 
-        cTc isGoodJob = new cTc();
+        UpdateDialog isGoodJob = new UpdateDialog();
         this.dialogs.Ipb(this, isGoodJob, null);
     }
 
@@ -1524,13 +1524,13 @@ internal class MainForm : Form
     // REMOTE DISPLAY
     private void AttachRemoteDisplay()
     {
-        this.remoteDisplay.cC += this.OnRemoteResize;
-        this.remoteDisplay.Ctd += this.OnRemoteClick;
-        this.remoteDisplay.JT += this.OnRemoteWheel;
-        this.remoteDisplay.ju += this.OnRemoteDisconnected;
+        this.remoteDisplay.Resized += this.OnRemoteResize;
+        this.remoteDisplay.Command += this.OnRemoteClick;
+        this.remoteDisplay.Zoomed += this.OnRemoteWheel;
+        this.remoteDisplay.Disconnected += this.OnRemoteDisconnected;
 
         // The handlers are attached before CW runs, so early remote events are not missed.
-        this.remoteDisplay.CW();
+        this.remoteDisplay.StartListening();
     }
 
     private void OnCaptureTimerTick(object sender, EventArgs e)
@@ -1552,7 +1552,7 @@ internal class MainForm : Form
 
             Bitmap screenshot;
             Point pinta;
-            if (this.dialogs.Mib(this) || acopa == null || this.remoteDisplay.AaD == null)
+            if (this.dialogs.Mib(this) || acopa == null || this.remoteDisplay.Frame == null)
             {
                 this.dialogs.e1d(this, false);
 
@@ -1590,31 +1590,31 @@ internal class MainForm : Form
             }
 
             // Update shared image if change
-            if (this.remoteDisplay.AaD == null || !fYB.h9b(screenshot, this.remoteDisplay.AaD))
+            if (this.remoteDisplay.Frame == null || !fYB.h9b(screenshot, this.remoteDisplay.Frame))
             {
                 // JPEG is used on the tab page when the ery.oh.feo setting is non-zero; every
                 // other case uses PNG.
                 if (this.currentPage is tab && (int)this.context.Simulation.ery.oh.feo != 0)
                 {
-                    this.remoteDisplay.Avc = ImageFormat.Jpeg;
+                    this.remoteDisplay.ImageFormat = ImageFormat.Jpeg;
                 }
                 else
                 {
-                    this.remoteDisplay.Avc = ImageFormat.Png;
+                    this.remoteDisplay.ImageFormat = ImageFormat.Png;
                 }
 
-                this.remoteDisplay.b1D = pinta;
+                this.remoteDisplay.FramePosition = pinta;
                 // The shared image is disposed before it is replaced, so the remote display never
                 // holds two bitmaps at once.
-                if (this.remoteDisplay.AaD != null)
+                if (this.remoteDisplay.Frame != null)
                 {
-                    this.remoteDisplay.AaD.Dispose();
+                    this.remoteDisplay.Frame.Dispose();
                 }
 
-                this.remoteDisplay.AaD = screenshot;
+                this.remoteDisplay.Frame = screenshot;
 
                 // Flag new image
-                this.remoteDisplay.nmB = true;
+                this.remoteDisplay.FrameReady = true;
             }
             else
             {
@@ -1654,7 +1654,7 @@ internal class MainForm : Form
         // the same arguments.
         if (this.InvokeRequired)
         {
-            iSB.acD physics = new iSB.acD(this.OnRemoteResize);
+            TcpRemoteServer.ResizeHandler physics = new TcpRemoteServer.ResizeHandler(this.OnRemoteResize);
             object[] args = { cursorX, cursorY };
             this.BeginInvoke(physics, args);
             return;
@@ -1696,7 +1696,7 @@ internal class MainForm : Form
             this.Height = (int)Math.Round(Module.va<double>(1479814436u) / ar);
         }
 
-        this.log.Debug("Phys: {0} *{1}x{2}- zooming {3} {4}x{5}", this.remoteDisplay.oFb, cursorX, cursorY, ar, this.Width, this.Height);
+        this.log.Debug("Phys: {0} *{1}x{2}- zooming {3} {4}x{5}", this.remoteDisplay.ProtocolVersion, cursorX, cursorY, ar, this.Width, this.Height);
         // The capture interval is a frame budget divided by the configured rate, so a rate of zero
         // throws DivideByZeroException here on the UI thread.
         this.captureTimer.Interval = Module.um<int>(2460638536u) / this.context.Storage.fdx.eED;
@@ -1704,7 +1704,7 @@ internal class MainForm : Form
 
         // rTA is set after capturing has started, marking the form as streaming to the remote
         // display.
-        this.remoteDisplay.rTA = true;
+        this.remoteDisplay.SendFrames = true;
         this.UpdateToolButtons();
     }
 
@@ -1720,7 +1720,7 @@ internal class MainForm : Form
 
         if (this.InvokeRequired)
         {
-            iSB.ee shellShockers = new iSB.ee(this.OnRemoteClick);
+            TcpRemoteServer.CommandHandler shellShockers = new TcpRemoteServer.CommandHandler(this.OnRemoteClick);
             object[] args = {src, cursorX, cursorY};
             this.BeginInvoke(shellShockers, args);
             return;
@@ -1858,7 +1858,7 @@ internal class MainForm : Form
     {
         if (this.InvokeRequired)
         {
-            iSB.vRA ttl = new iSB.vRA(this.OnRemoteWheel);
+            TcpRemoteServer.ZoomHandler ttl = new TcpRemoteServer.ZoomHandler(this.OnRemoteWheel);
             object[] args = {cursorX, cursorY, zoomScreenshot};
             this.BeginInvoke(ttl, args);
             return;
@@ -1901,12 +1901,12 @@ internal class MainForm : Form
 
         if (this.InvokeRequired)
         {
-            this.BeginInvoke(new iSB.iDB(this.OnRemoteDisconnected));
+            this.BeginInvoke(new TcpRemoteServer.DisconnectedHandler(this.OnRemoteDisconnected));
             return;
         }
 
         // Restore the window as it was before the remote display resized it
-        if (this.remoteResized && this.remoteDisplay.ZJb == 0)
+        if (this.remoteResized && this.remoteDisplay.ActiveReaders == 0)
         {
             this.Location = this.locationBeforeRemote;
             this.Size = this.sizeBeforeRemote;

@@ -12,7 +12,7 @@ internal class ToolWindow : Form
     private bool isLoaded;
     private readonly bool restoreBounds;
     private UserControl content;
-    private readonly T8A windowSettings;
+    private readonly WindowPlacement windowSettings;
     private System.ComponentModel.IContainer components;
     private PictureBox topLeftButton;
     private PictureBox topRightButton;
@@ -32,7 +32,7 @@ internal class ToolWindow : Form
         this.InitializeComponent();
     }
 
-    public ToolWindow(T8A b, bool c = false) : this()
+    public ToolWindow(WindowPlacement b, bool c = false) : this()
     {
         this.chromeHelper = new hec(this.DesignMode);
         this.restoreBounds = c;
@@ -46,11 +46,11 @@ internal class ToolWindow : Form
         try
         {
             this.Icon = SHb.qkB;
-            this.Text = (128.DK(203) + gl.Yac(this.windowSettings.ewl, false) + 54.DK(6));
+            this.Text = (128.DK(203) + gl.Yac(this.windowSettings.Display, false) + 54.DK(6));
         
             // The panel is chosen by the settings kind minus 1002, so only kinds 1002 to 1015 are
             // valid; any other value throws, and the catch below logs it.
-            switch ((int)this.windowSettings.ewl - 1002)
+            switch ((int)this.windowSettings.Display - 1002)
             {
                 case 0:
                     this.content = new GcB();
@@ -116,15 +116,15 @@ internal class ToolWindow : Form
             // baseline.
             if (this.restoreBounds)
             {
-                this.Location = this.windowSettings.Vs;
-                this.Size = this.windowSettings.B9;
-                this.WindowState = this.windowSettings.aXc;
+                this.Location = this.windowSettings.Location;
+                this.Size = this.windowSettings.WindowSize;
+                this.WindowState = this.windowSettings.WindowState;
             }
             else
             {
-                this.windowSettings.Vs = this.Location;
-                this.windowSettings.B9 = this.Size;
-                this.windowSettings.aXc = this.WindowState;
+                this.windowSettings.Location = this.Location;
+                this.windowSettings.WindowSize = this.Size;
+                this.windowSettings.WindowState = this.WindowState;
             }
         
             this.titleBarHandler = new ufb(this, this.actionLabel, this.infoLabel);
@@ -318,7 +318,7 @@ internal class ToolWindow : Form
                 // never replaces the restored one.
                 if (0 == (int)this.WindowState)
                 {
-                    this.windowSettings.Vs = this.Location;
+                    this.windowSettings.Location = this.Location;
                 }
 
                 // The maximized bounds are recomputed after each move.
@@ -338,15 +338,15 @@ internal class ToolWindow : Form
             // Size is saved only in the Normal state, for the same reason as in ToolWindow_Move.
             if (0 == (int)this.WindowState)
             {
-                this.windowSettings.B9 = this.Size;
+                this.windowSettings.WindowSize = this.Size;
             }
 
             // The buttons are refreshed only on a state change, because top-right enablement
             // depends on WindowState.
-            if (this.windowSettings.aXc != this.WindowState)
+            if (this.windowSettings.WindowState != this.WindowState)
             {
                 this.UpdateButtons();
-                this.windowSettings.aXc = this.WindowState;
+                this.windowSettings.WindowState = this.WindowState;
             }
 
             // At 660 pixels wide or more the title panel gets one hec layout, and below that
