@@ -38,7 +38,7 @@ internal class MainForm : Form
     private ZmB page13;
     private esb page14;
     private WindowPlacement shell;
-    private jp buttonHints;
+    private StatusPresenter buttonHints;
 
     private bool loaded;
     private Dictionary<string, string> packages;
@@ -253,20 +253,20 @@ internal class MainForm : Form
             this.ShowPage(this.shell.Display);
 
             // Button hints
-            this.buttonHints = new jp(this, this.stateLabel, this.coordinatesLabel);
-            stateLabel.Click += this.buttonHints.bwD;
-            refreshButton.Click += this.buttonHints.dwD;
-            refreshButton.MouseLeave += this.buttonHints.cbl;
-            refreshButton.MouseHover += this.buttonHints.DIB;
-            maximizeButton.Click += this.buttonHints.b9b;
-            maximizeButton.MouseLeave += this.buttonHints.cbl;
-            maximizeButton.MouseHover += this.buttonHints.DIB;
-            minimizeButton.MouseLeave += this.buttonHints.cbl;
-            minimizeButton.MouseHover += this.buttonHints.DIB;
-            newWindowButton.MouseLeave += this.buttonHints.cbl;
-            newWindowButton.MouseHover += this.buttonHints.DIB;
-            helpButton.MouseLeave += this.buttonHints.cbl;
-            helpButton.MouseHover += this.buttonHints.DIB;
+            this.buttonHints = new StatusPresenter(this, this.stateLabel, this.coordinatesLabel);
+            stateLabel.Click += this.buttonHints.OnToggleClicked;
+            refreshButton.Click += this.buttonHints.MinimizeWindow;
+            refreshButton.MouseLeave += this.buttonHints.OnGrayLeave;
+            refreshButton.MouseHover += this.buttonHints.OnGrayEnter;
+            maximizeButton.Click += this.buttonHints.ToggleMaximize;
+            maximizeButton.MouseLeave += this.buttonHints.OnGrayLeave;
+            maximizeButton.MouseHover += this.buttonHints.OnGrayEnter;
+            minimizeButton.MouseLeave += this.buttonHints.OnGrayLeave;
+            minimizeButton.MouseHover += this.buttonHints.OnGrayEnter;
+            newWindowButton.MouseLeave += this.buttonHints.OnGrayLeave;
+            newWindowButton.MouseHover += this.buttonHints.OnGrayEnter;
+            helpButton.MouseLeave += this.buttonHints.OnGrayLeave;
+            helpButton.MouseHover += this.buttonHints.OnGrayEnter;
 
             this.context.Simulation.mSb();
             this.StartTrialTimer();

@@ -14,8 +14,8 @@ internal class StatusPresenter
 
 	private ConnectionMonitor _monitor;
 	private readonly Form _owner;
-	private readonly DisplayLabel _status;
-	private readonly DisplayLabel _info;
+	private readonly ThemedLabel _status;
+	private readonly ThemedLabel _info;
 
 	private string _lastValue;
 
@@ -23,7 +23,7 @@ internal class StatusPresenter
 	/// Binds the presenter to the shared context and window manager and subscribes to monitor
 	/// events, so the status label is filled before the form first paints.
 	/// </summary>
-	public StatusPresenter(Form owner, DisplayLabel status, DisplayLabel info)
+	public StatusPresenter(Form owner, ThemedLabel status, ThemedLabel info)
 	{
 		_logger = LogManager.GetLogger(Module1.rx<string>(3114745657u));
 		_context = AppContext.AcA;
