@@ -90,6 +90,11 @@ class Edge : MapItem
     {
     }
 
+    // The MapItem position: Ev is the latitude, bD the longitude.
+    public double Ev { get => GetLeft(); set => SetLeft(value); }
+
+    public double bD { get => GetTop(); set => SetTop(value); }
+
     public RectangleF GetBounds()
     {
         List<GeoMath2.GeoPoint> points = new List<GeoMath2.GeoPoint> { Start.Position, End.Position };
@@ -294,6 +299,11 @@ class Node : IComparable, MapItem
     {
         longitude = value;
     }
+
+    // The MapItem position: Ev is the latitude, bD the longitude.
+    public double Ev { get => GetX(); set => SetX(value); }
+
+    public double bD { get => GetY(); set => SetY(value); }
 
     [SerializableMember(6)]
     public List<Edge> Edges
@@ -520,6 +530,11 @@ class Facility : IComparable, MapItem
     {
         longitude = value;
     }
+
+    // The MapItem position: Ev is the latitude, bD the longitude.
+    public double Ev { get => GetX(); set => SetX(value); }
+
+    public double bD { get => GetY(); set => SetY(value); }
 
     [SerializableMember(7)]
     public RectangleF Bounds

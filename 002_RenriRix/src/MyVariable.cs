@@ -979,6 +979,11 @@ internal class ChartArea2 : MapItem
         this.baseY = value;
     }
 
+    // The MapItem position: Ev is the latitude, bD the longitude.
+    public double Ev { get => GetBaseX(); set => SetBaseX(value); }
+
+    public double bD { get => GetBaseY(); set => SetBaseY(value); }
+
     [AqlaSerializer.SerializableMemberAttribute(5, AqlaSerializer.ValueFormat.NotSpecified)]
     public float Thickness
     {

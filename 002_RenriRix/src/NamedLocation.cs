@@ -29,6 +29,11 @@ internal class NamedLocation : MapItem
 
   public void SetOffsetY(double b) => this.longitude = b;
 
+  // The MapItem position: Ev is the latitude, bD the longitude.
+  public double Ev { get => GetOffsetX(); set => SetOffsetX(value); }
+
+  public double bD { get => GetOffsetY(); set => SetOffsetY(value); }
+
   public NamedLocation()
   {
   }

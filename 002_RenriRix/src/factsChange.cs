@@ -470,6 +470,11 @@ class Glyph : System.IComparable, MapItem
 		this.height = value;
 	}
 
+	// The MapItem position: Ev is the latitude, bD the longitude.
+	public double Ev { get => GetWidth(); set => SetWidth(value); }
+
+	public double bD { get => GetHeight(); set => SetHeight(value); }
+
 	[AqlaSerializer.SerializableMember(5, AqlaSerializer.ValueFormat.NotSpecified)]
 	public float Zoom
 	{
@@ -725,6 +730,11 @@ class Shape : System.IComparable, MapItem
 	public void SetCenterX(double value)
 	{
 	}
+
+	// The MapItem position: Ev is the latitude, bD the longitude.
+	public double Ev { get => GetCenterY(); set => SetCenterY(value); }
+
+	public double bD { get => GetCenterX(); set => SetCenterX(value); }
 
 	public System.Drawing.RectangleF GetBounds()
 	{
