@@ -30,6 +30,11 @@ internal class BoundsItem : MapItem
 	{
 	}
 
+	// The MapItem position: Ev is the latitude, bD the longitude.
+	public double Ev { get => ReadX(); set => WriteX(value); }
+
+	public double bD { get => ReadY(); set => WriteY(value); }
+
 	public RectangleF Bounds()
 	{
 		return new RectangleF((float)bD, (float)Ev, 1, 1);

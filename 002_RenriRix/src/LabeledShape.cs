@@ -9,6 +9,11 @@ using AqlaSerializer;
 /// </summary>
 [SerializableType(ImplicitFields = ImplicitFieldsMode.None, EnumPassthru = true)]
 internal class LabeledShape : MapItem {
+    // The MapItem position: Ev is the latitude, bD the longitude.
+    public double Ev { get; set; }
+
+    public double bD { get; set; }
+
     public enum TextAlignment {
         First,
         Second,

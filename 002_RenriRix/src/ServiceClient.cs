@@ -1730,6 +1730,11 @@ internal abstract class ServiceClient : IDisposable
   /// </summary>
   public class Session : MapItem
   {
+    // The MapItem position: Ev is the latitude, bD the longitude.
+    public double Ev { get; set; }
+
+    public double bD { get; set; }
+
     private ServiceClient.SessionKind kind;
     private string name;
     private string title;

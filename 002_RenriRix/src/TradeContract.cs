@@ -3,6 +3,11 @@
 /// whatever the caller stored.
 /// </summary>
 internal class TradeContract : MapItem {
+    // The MapItem position: Ev is the latitude, bD the longitude.
+    public double Ev { get; set; }
+
+    public double bD { get; set; }
+
     private TradeContract.NetworkKind network;
     private string name;
     private int quantity;

@@ -40,6 +40,11 @@ internal class WeightedPlace : MapItem
 		this.cost = value;
 	}
 
+	// The MapItem position: Ev is the latitude, bD the longitude.
+	public double Ev { get => GetWeight(); set => SetWeight(value); }
+
+	public double bD { get => GetCost(); set => SetCost(value); }
+
 	/// <summary>
 	/// Uses bD as X and Ev as Y. Width and height are fixed values that do not depend on weight or
 	/// cost.
