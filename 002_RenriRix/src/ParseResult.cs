@@ -212,7 +212,7 @@ internal class ParseResult
 					}
 					if (!string.IsNullOrEmpty(captures[Module1.xa<int>(4016362696u)]))
 					{
-						this.Base.Secondary = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.qtb);
+						this.Base.Secondary = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.NumberFormat);
 					}
 				}
 				else if (PatternMatcher.MatchWithCaptures(Module1.xa<string>(3294371384u), token, ref captures))
@@ -238,14 +238,14 @@ internal class ParseResult
 						if (string.IsNullOrEmpty(captures[Module1.wp<int>(1931967580u)]))
 						{
 							day = reference.Day;
-							hour = Convert.ToInt32(captures[Module1.ws<int>(3943356771u)], this.context.Simulation.qtb);
-							minute = Convert.ToInt32(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.qtb);
+							hour = Convert.ToInt32(captures[Module1.ws<int>(3943356771u)], this.context.Simulation.NumberFormat);
+							minute = Convert.ToInt32(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.NumberFormat);
 						}
 						else
 						{
-							day = Convert.ToInt32(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.qtb);
-							hour = Convert.ToInt32(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.qtb);
-							minute = Convert.ToInt32(captures[Module1.ws<int>(2398735737u)], this.context.Simulation.qtb);
+							day = Convert.ToInt32(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat);
+							hour = Convert.ToInt32(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.NumberFormat);
+							minute = Convert.ToInt32(captures[Module1.ws<int>(2398735737u)], this.context.Simulation.NumberFormat);
 						}
 						// A day later than the reference day is read as belonging to the previous
 						// month. When stepping back takes the month below the lower bound, the
@@ -285,48 +285,48 @@ internal class ParseResult
 					}
 					else
 					{
-						period.LowRange.DfA = Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.qtb);
+						period.LowRange.DfA = Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat);
 					}
 					string unit = captures[Module1.wp<int>(1841256002u)];
 					if (unit == Module1.wr<string>(1685239507u))
 					{
-						period.StartTime.MOb = Convert.ToDouble(captures[Module1.ws<int>(420699992u)], this.context.Simulation.qtb);
+						period.StartTime.MOb = Convert.ToDouble(captures[Module1.ws<int>(420699992u)], this.context.Simulation.NumberFormat);
 					}
 					else if (unit == Module1.xf<string>(3993964651u))
 					{
-						period.StartTime.tJb = Convert.ToDouble(captures[Module1.xa<int>(4016362696u)], this.context.Simulation.qtb);
+						period.StartTime.tJb = Convert.ToDouble(captures[Module1.xa<int>(4016362696u)], this.context.Simulation.NumberFormat);
 					}
 					else if (unit == Module1.xa<string>(2076176287u))
 					{
-						period.StartTime.vYA = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.qtb);
+						period.StartTime.vYA = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.NumberFormat);
 					}
 					else if (unit == Module1.xf<string>(2188044023u))
 					{
-						period.StartTime.Lx = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.qtb);
+						period.StartTime.Lx = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.NumberFormat);
 					}
 					if (!string.IsNullOrEmpty(captures[Module1.ws<int>(2398735737u)]))
 					{
 						string endUnit = captures[Module1.wp<int>(1841256002u)];
 						if (endUnit == Module1.xa<string>(483682843u))
 						{
-							period.EndTime.MOb = Convert.ToDouble(captures[Module1.wr<int>(2526492409u)], this.context.Simulation.qtb);
+							period.EndTime.MOb = Convert.ToDouble(captures[Module1.wr<int>(2526492409u)], this.context.Simulation.NumberFormat);
 						}
 						else if (endUnit == Module1.ws<string>(2402817177u))
 						{
-							period.EndTime.tJb = Convert.ToDouble(captures[Module1.xa<int>(2194525241u)], this.context.Simulation.qtb);
+							period.EndTime.tJb = Convert.ToDouble(captures[Module1.xa<int>(2194525241u)], this.context.Simulation.NumberFormat);
 						}
 						else if (endUnit == Module1.xf<string>(3432567357u))
 						{
-							period.EndTime.vYA = Convert.ToDouble(captures[Module1.ws<int>(2398735737u)], this.context.Simulation.qtb);
+							period.EndTime.vYA = Convert.ToDouble(captures[Module1.ws<int>(2398735737u)], this.context.Simulation.NumberFormat);
 						}
 						else if (endUnit == Module1.wr<string>(1224939877u))
 						{
-							period.EndTime.Lx = Convert.ToDouble(captures[Module1.xf<int>(3096000459u)], this.context.Simulation.qtb);
+							period.EndTime.Lx = Convert.ToDouble(captures[Module1.xf<int>(3096000459u)], this.context.Simulation.NumberFormat);
 						}
 					}
 					if (!string.IsNullOrEmpty(captures[Module1.wp<int>(646243923u)]))
 					{
-						period.Pressure.Secondary = Convert.ToInt32(captures[Module1.wp<int>(646243923u)], this.context.Simulation.qtb);
+						period.Pressure.Secondary = Convert.ToInt32(captures[Module1.wp<int>(646243923u)], this.context.Simulation.NumberFormat);
 					}
 					// Empty summary and icon captures are replaced by default texts.
 					period.Summary = ((!string.IsNullOrEmpty(captures[Module1.wp<int>(3793483835u)])) ? captures[Module1.wp<int>(3793483835u)] : Module1.ws<string>(3194031475u));
@@ -343,52 +343,52 @@ internal class ParseResult
 					}
 					else
 					{
-						forecastPeriod.LowRange.DfA = Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.qtb);
+						forecastPeriod.LowRange.DfA = Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat);
 					}
 					string unit2 = captures[Module1.wp<int>(646243923u)];
 					if (unit2 == Module1.wp<string>(1146478870u))
 					{
-						forecastPeriod.StartTime.MOb = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.qtb);
+						forecastPeriod.StartTime.MOb = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.NumberFormat);
 					}
 					else if (unit2 == Module1.wp<string>(1055767292u))
 					{
-						forecastPeriod.StartTime.tJb = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.qtb);
+						forecastPeriod.StartTime.tJb = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.NumberFormat);
 					}
 					else if (unit2 == Module1.xf<string>(3432567357u))
 					{
-						forecastPeriod.StartTime.vYA = Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.qtb);
+						forecastPeriod.StartTime.vYA = Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.NumberFormat);
 					}
 					else if (unit2 == Module1.xa<string>(1279929565u))
 					{
-						forecastPeriod.StartTime.Lx = Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.qtb);
+						forecastPeriod.StartTime.Lx = Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.NumberFormat);
 					}
 					if (!string.IsNullOrEmpty(captures[Module1.wr<int>(2526492409u)]))
 					{
 						string endUnit2 = captures[Module1.xa<int>(1313888844u)];
 						if (endUnit2 == Module1.wp<string>(1146478870u))
 						{
-							forecastPeriod.EndTime.MOb = Convert.ToDouble(captures[Module1.wp<int>(1931967580u)], this.context.Simulation.qtb);
+							forecastPeriod.EndTime.MOb = Convert.ToDouble(captures[Module1.wp<int>(1931967580u)], this.context.Simulation.NumberFormat);
 						}
 						else if (endUnit2 == Module1.ws<string>(2402817177u))
 						{
-							forecastPeriod.EndTime.tJb = Convert.ToDouble(captures[Module1.wr<int>(2526492409u)], this.context.Simulation.qtb);
+							forecastPeriod.EndTime.tJb = Convert.ToDouble(captures[Module1.wr<int>(2526492409u)], this.context.Simulation.NumberFormat);
 						}
 						else if (endUnit2 == Module1.xa<string>(2076176287u))
 						{
-							forecastPeriod.EndTime.vYA = Convert.ToDouble(captures[Module1.ws<int>(2398735737u)], this.context.Simulation.qtb);
+							forecastPeriod.EndTime.vYA = Convert.ToDouble(captures[Module1.ws<int>(2398735737u)], this.context.Simulation.NumberFormat);
 						}
 						else if (endUnit2 == Module1.wp<string>(874344136u))
 						{
-							forecastPeriod.EndTime.Lx = Convert.ToDouble(captures[Module1.ws<int>(2398735737u)], this.context.Simulation.qtb);
+							forecastPeriod.EndTime.Lx = Convert.ToDouble(captures[Module1.ws<int>(2398735737u)], this.context.Simulation.NumberFormat);
 						}
 					}
 					if (!string.IsNullOrEmpty(captures[Module1.wr<int>(2373059199u)]))
 					{
-						forecastPeriod.HighRange.DfA = Convert.ToDouble(captures[Module1.wr<int>(2373059199u)], this.context.Simulation.qtb);
+						forecastPeriod.HighRange.DfA = Convert.ToDouble(captures[Module1.wr<int>(2373059199u)], this.context.Simulation.NumberFormat);
 					}
 					if (!string.IsNullOrEmpty(captures[Module1.ws<int>(1400952100u)]))
 					{
-						forecastPeriod.Pressure.Secondary = Convert.ToInt32(captures[Module1.ws<int>(1400952100u)], this.context.Simulation.qtb);
+						forecastPeriod.Pressure.Secondary = Convert.ToInt32(captures[Module1.ws<int>(1400952100u)], this.context.Simulation.NumberFormat);
 					}
 					forecastPeriod.Summary = ((!string.IsNullOrEmpty(captures[Module1.xf<int>(569712636u)])) ? captures[Module1.xa<int>(348862772u)] : Module1.xf<string>(260394649u));
 					forecastPeriod.Icon = ((!string.IsNullOrEmpty(captures[Module1.wp<int>(4124807017u)])) ? captures[Module1.xa<int>(2592648602u)] : Module1.wr<string>(918073457u));
@@ -405,8 +405,8 @@ internal class ParseResult
 					}
 					else
 					{
-						this.lastPeriod.LowRange.IMC = Convert.ToDouble(captures[Module1.wp<int>(2385525470u)], this.context.Simulation.qtb);
-						this.lastPeriod.LowRange.dDd = Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.qtb);
+						this.lastPeriod.LowRange.IMC = Convert.ToDouble(captures[Module1.wp<int>(2385525470u)], this.context.Simulation.NumberFormat);
+						this.lastPeriod.LowRange.dDd = Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.NumberFormat);
 					}
 				}
 				else if (PatternMatcher.IsPatternMatch(Module1.xa<string>(2764208320u), token))
@@ -422,11 +422,11 @@ internal class ParseResult
 						// A fractional value is the numerator divided by the denominator; for
 						// example, captures 3 and 4 give 0.75. The division is on doubles, so a
 						// zero denominator yields infinity or NaN instead of throwing.
-						position = Convert.ToDouble(captures[Module1.wp<int>(1931967580u)], this.context.Simulation.qtb) / Convert.ToDouble(captures[Module1.ws<int>(2756535324u)], this.context.Simulation.qtb);
+						position = Convert.ToDouble(captures[Module1.wp<int>(1931967580u)], this.context.Simulation.NumberFormat) / Convert.ToDouble(captures[Module1.ws<int>(2756535324u)], this.context.Simulation.NumberFormat);
 					}
 					else
 					{
-						position = Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.qtb);
+						position = Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat);
 					}
 					if (captures[Module1.ws<int>(458507554u)][Module1.xa<int>(3702629010u)] == Module1.xa<int>(1612703645u) || captures[Module1.xa<int>(3702629010u)][Module1.wp<int>(3761960705u)] == Module1.ws<int>(1293018422u))
 					{
@@ -463,7 +463,7 @@ internal class ParseResult
 					else
 					{
 						sample2.Order = Module1.xa<int>(3702629010u);
-						sample2.Position.Secondary = Convert.ToDouble(captures[Module1.wp<int>(2385525470u)], this.context.Simulation.qtb);
+						sample2.Position.Secondary = Convert.ToDouble(captures[Module1.wp<int>(2385525470u)], this.context.Simulation.NumberFormat);
 					}
 					sample2.Label = ((!string.IsNullOrEmpty(captures[Module1.wr<int>(916024996u)])) ? captures[Module1.xa<int>(4016362696u)] : Module1.wp<string>(2191590923u));
 					if (!string.IsNullOrEmpty(captures[Module1.xf<int>(3096000459u)]))
@@ -480,7 +480,7 @@ internal class ParseResult
 				{
 					Sample sample3 = new Sample();
 					sample3.Order = Module1.xf<int>(887652438u);
-					sample3.Position.Tertiary = Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.qtb);
+					sample3.Position.Tertiary = Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.NumberFormat);
 					sample3.Label = Module1.wr<string>(1457996152u);
 					if (!string.IsNullOrEmpty(captures[Module1.xa<int>(4016362696u)]))
 					{
@@ -514,12 +514,12 @@ internal class ParseResult
 						{
 							observation.Hour = Module1.xa<int>(2449472508u);
 						}
-						observation.Dewpoint.Secondary = Convert.ToDouble(captures[Module1.wr<int>(2373059199u)], this.context.Simulation.qtb);
+						observation.Dewpoint.Secondary = Convert.ToDouble(captures[Module1.wr<int>(2373059199u)], this.context.Simulation.NumberFormat);
 						if (captures[Module1.wp<int>(3793483835u)] == Module1.wr<string>(2837732458u))
 						{
 							observation.Minute = Module1.xa<int>(2025745891u);
 						}
-						observation.Pressure.Secondary = Convert.ToDouble(captures[Module1.wp<int>(2401287035u)], this.context.Simulation.qtb);
+						observation.Pressure.Secondary = Convert.ToDouble(captures[Module1.wp<int>(2401287035u)], this.context.Simulation.NumberFormat);
 					}
 					else
 					{
@@ -535,7 +535,7 @@ internal class ParseResult
 						{
 							observation.Day = Module1.wr<int>(3293658459u);
 						}
-						observation.Temperature.Secondary = Convert.ToDouble(captures[Module1.ws<int>(1607521439u)], this.context.Simulation.qtb);
+						observation.Temperature.Secondary = Convert.ToDouble(captures[Module1.ws<int>(1607521439u)], this.context.Simulation.NumberFormat);
 						this.Tickets.Add(observation);
 					}
 				}
@@ -590,7 +590,7 @@ internal class ParseResult
 					}
 					else if (captures[Module1.xf<int>(3096000459u)] != string.Empty)
 					{
-						annotation2.Total.Primary = Convert.ToDouble(captures[Module1.wp<int>(1931967580u)], this.context.Simulation.qtb) * Module1.xf<double>(280123303u);
+						annotation2.Total.Primary = Convert.ToDouble(captures[Module1.wp<int>(1931967580u)], this.context.Simulation.NumberFormat) * Module1.xf<double>(280123303u);
 					}
 					if (captures[Module1.wr<int>(2373059199u)] != string.Empty)
 					{
@@ -610,26 +610,26 @@ internal class ParseResult
 					annotation2.Description = ((captures[Module1.xa<int>(1002159410u)] != string.Empty) ? captures[Module1.ws<int>(3697607618u)] : Module1.ws<string>(3194031475u));
 					if (captures[Module1.ws<int>(948633608u)] != string.Empty)
 					{
-						annotation2.Discount.Secondary = Convert.ToDouble(captures[Module1.wp<int>(768478631u)], this.context.Simulation.qtb) * Module1.wp<double>(2386186104u);
+						annotation2.Discount.Secondary = Convert.ToDouble(captures[Module1.wp<int>(768478631u)], this.context.Simulation.NumberFormat) * Module1.wp<double>(2386186104u);
 					}
 					annotation2.Tag = ((captures[Module1.xf<int>(532471481u)] != string.Empty) ? captures[Module1.xf<int>(532471481u)] : Module1.wp<string>(783632558u));
 					if (captures[Module1.ws<int>(2360928175u)] != string.Empty)
 					{
-						annotation2.Tax.Primary = Convert.ToDouble(captures[Module1.xa<int>(2508258927u)], this.context.Simulation.qtb) * Module1.ws<double>(978515405u);
+						annotation2.Tax.Primary = Convert.ToDouble(captures[Module1.xa<int>(2508258927u)], this.context.Simulation.NumberFormat) * Module1.ws<double>(978515405u);
 					}
 					this.Segments.Add(annotation2);
 				}
 				else if (PatternMatcher.MatchWithCaptures(Module1.xa<string>(3954569899u), token, ref captures))
 				{
 					SortableReading reading = new SortableReading();
-					reading.MinTemperature.DK = Convert.ToDouble(captures[Module1.wr<int>(3293658459u)].Replace(Module1.ws<string>(2761989016u), Module1.wp<string>(2806622275u)), this.context.Simulation.qtb);
+					reading.MinTemperature.DK = Convert.ToDouble(captures[Module1.wr<int>(3293658459u)].Replace(Module1.ws<string>(2761989016u), Module1.wp<string>(2806622275u)), this.context.Simulation.NumberFormat);
 					if (captures[Module1.wr<int>(916024996u)] != string.Empty)
 					{
-						reading.MaxTemperature.DK = Convert.ToDouble(captures[Module1.wr<int>(916024996u)].Replace(Module1.ws<string>(2761989016u), Module1.ws<string>(4272919244u)), this.context.Simulation.qtb);
+						reading.MaxTemperature.DK = Convert.ToDouble(captures[Module1.wr<int>(916024996u)].Replace(Module1.ws<string>(2761989016u), Module1.ws<string>(4272919244u)), this.context.Simulation.NumberFormat);
 					}
 					if (captures[Module1.wr<int>(2526492409u)] != string.Empty)
 					{
-						reading.Rank.Secondary = Convert.ToDouble(captures[Module1.xf<int>(3096000459u)], this.context.Simulation.qtb);
+						reading.Rank.Secondary = Convert.ToDouble(captures[Module1.xf<int>(3096000459u)], this.context.Simulation.NumberFormat);
 					}
 					this.Grid.Readings.Add(reading);
 				}
@@ -639,14 +639,14 @@ internal class ParseResult
 					// other spread form therefore clears the field set here.
 					this.Spread = new Measurement
 					{
-						Meters = Convert.ToDouble(captures[Module1.wp<int>(2385525470u)], this.context.Simulation.qtb) / Module1.ws<double>(978515405u)
+						Meters = Convert.ToDouble(captures[Module1.wp<int>(2385525470u)], this.context.Simulation.NumberFormat) / Module1.ws<double>(978515405u)
 					};
 				}
 				else if (PatternMatcher.MatchWithCaptures(Module1.xf<string>(4180170426u), token, ref captures))
 				{
 					this.Spread = new Measurement
 					{
-						BaseAmount = Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.qtb)
+						BaseAmount = Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat)
 					};
 				}
 				else if (PatternMatcher.MatchWithCaptures(Module1.ws<string>(2728298210u), token, ref captures))
@@ -654,28 +654,28 @@ internal class ParseResult
 					SortableReading reading2 = new SortableReading();
 					// The cast to int truncates toward zero after the division; for example, 7.9
 					// becomes "7" and -7.9 becomes "-7". The result is stored as text.
-					reading2.MinTemperature.MBe = ((int)(Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.qtb) / Module1.ws<double>(3707521129u))).ToString();
-					reading2.MaxTemperature.MBe = ((int)(Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.qtb) / Module1.xa<double>(865885193u))).ToString();
+					reading2.MinTemperature.MBe = ((int)(Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat) / Module1.ws<double>(3707521129u))).ToString();
+					reading2.MaxTemperature.MBe = ((int)(Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.NumberFormat) / Module1.xa<double>(865885193u))).ToString();
 					this.Grid.Readings.Add(reading2);
 				}
 				else if (PatternMatcher.MatchWithCaptures(Module1.xa<string>(1107141711u), token, ref captures))
 				{
 					SortableReading reading3 = new SortableReading();
-					reading3.MinTemperature.MBe = ((int)(Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.qtb) / Module1.wp<double>(552665484u))).ToString();
+					reading3.MinTemperature.MBe = ((int)(Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.NumberFormat) / Module1.wp<double>(552665484u))).ToString();
 					this.Grid.Readings.Add(reading3);
 				}
 				else if (PatternMatcher.MatchWithCaptures(Module1.xf<string>(2448732108u), token, ref captures))
 				{
-					this.Grid.Bands.cVd.MBe = ((int)(Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.qtb) / Module1.xf<double>(1265073147u))).ToString();
+					this.Grid.Bands.cVd.MBe = ((int)(Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.NumberFormat) / Module1.xf<double>(1265073147u))).ToString();
 				}
 				else if (PatternMatcher.MatchWithCaptures(Module1.xa<string>(1420875397u), token, ref captures))
 				{
-					this.Grid.Bands.mCd.MBe = ((int)(Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.qtb) / Module1.wr<double>(758536681u))).ToString();
+					this.Grid.Bands.mCd.MBe = ((int)(Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat) / Module1.wr<double>(758536681u))).ToString();
 				}
 				else if (PatternMatcher.MatchWithCaptures(Module1.xf<string>(3253586894u), token, ref captures))
 				{
-					this.Grid.Bands.g2b.MBe = ((int)(Convert.ToDouble(captures[Module1.wr<int>(3293658459u)], this.context.Simulation.qtb) / Module1.ws<double>(3707521129u))).ToString();
-					this.Grid.Bands.Gfc.MBe = ((int)(Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.qtb) / Module1.xa<double>(865885193u))).ToString();
+					this.Grid.Bands.g2b.MBe = ((int)(Convert.ToDouble(captures[Module1.wr<int>(3293658459u)], this.context.Simulation.NumberFormat) / Module1.ws<double>(3707521129u))).ToString();
+					this.Grid.Bands.Gfc.MBe = ((int)(Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.NumberFormat) / Module1.xa<double>(865885193u))).ToString();
 				}
 				else if (PatternMatcher.MatchWithCaptures(Module1.xf<string>(4095682835u), token, ref captures))
 				{
@@ -688,7 +688,7 @@ internal class ParseResult
 					}
 					else
 					{
-						this.SizeInfo.ShowHistory.Plain = Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.qtb) / Module1.wp<double>(2386186104u);
+						this.SizeInfo.ShowHistory.Plain = Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat) / Module1.wp<double>(2386186104u);
 					}
 				}
 				else if (PatternMatcher.MatchWithCaptures(Module1.xf<string>(3879461217u), token, ref captures))
@@ -700,7 +700,7 @@ internal class ParseResult
 					}
 					else
 					{
-						this.SizeInfo.AutoRefresh.Plain = Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.qtb) / Module1.xf<double>(280123303u);
+						this.SizeInfo.AutoRefresh.Plain = Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.NumberFormat) / Module1.xf<double>(280123303u);
 					}
 				}
 				else if (PatternMatcher.MatchWithCaptures(Module1.wr<string>(3830979279u), token, ref captures))
@@ -712,7 +712,7 @@ internal class ParseResult
 					}
 					else
 					{
-						this.SizeInfo.ShowUnits.Plain = Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.qtb) / Module1.xf<double>(280123303u);
+						this.SizeInfo.ShowUnits.Plain = Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.NumberFormat) / Module1.xf<double>(280123303u);
 					}
 				}
 				else if (PatternMatcher.MatchWithCaptures(Module1.xa<string>(1059491683u), token, ref captures))
@@ -724,7 +724,7 @@ internal class ParseResult
 					}
 					else
 					{
-						this.SizeInfo.UseMetric.Plain = Convert.ToDouble(captures[Module1.ws<int>(3943356771u)], this.context.Simulation.qtb);
+						this.SizeInfo.UseMetric.Plain = Convert.ToDouble(captures[Module1.ws<int>(3943356771u)], this.context.Simulation.NumberFormat);
 					}
 				}
 				else
@@ -802,16 +802,16 @@ internal class ParseResult
 						// the earlier fields filled, and the formatters test only for null.
 						this.Forecast = new BudgetPlan
 						{
-							Bid = Convert.ToDouble(budgetItems[Module1.xf<int>(887652438u)], this.context.Simulation.qtb),
-							Ask = Convert.ToDouble(budgetItems[Module1.wp<int>(2385525470u)], this.context.Simulation.qtb)
+							Bid = Convert.ToDouble(budgetItems[Module1.xf<int>(887652438u)], this.context.Simulation.NumberFormat),
+							Ask = Convert.ToDouble(budgetItems[Module1.wp<int>(2385525470u)], this.context.Simulation.NumberFormat)
 						};
-						this.Forecast.Notional.Secondary = Convert.ToDouble(budgetItems[Module1.xf<int>(3254970360u)], this.context.Simulation.qtb);
-						this.Forecast.Margin = Convert.ToDouble(budgetItems[Module1.xa<int>(2194525241u)], this.context.Simulation.qtb);
-						this.Forecast.Fee = Convert.ToDouble(budgetItems[Module1.xf<int>(2534603165u)], this.context.Simulation.qtb);
-						this.Forecast.Side = (Kind)int.Parse(budgetItems[Module1.ws<int>(2756535324u)], this.context.Simulation.qtb);
+						this.Forecast.Notional.Secondary = Convert.ToDouble(budgetItems[Module1.xf<int>(3254970360u)], this.context.Simulation.NumberFormat);
+						this.Forecast.Margin = Convert.ToDouble(budgetItems[Module1.xa<int>(2194525241u)], this.context.Simulation.NumberFormat);
+						this.Forecast.Fee = Convert.ToDouble(budgetItems[Module1.xf<int>(2534603165u)], this.context.Simulation.NumberFormat);
+						this.Forecast.Side = (Kind)int.Parse(budgetItems[Module1.ws<int>(2756535324u)], this.context.Simulation.NumberFormat);
 						this.Forecast.IsSettled = (budgetItems[Module1.wp<int>(3793483835u)] == Module1.wr<string>(1912482862u));
-						this.Forecast.Premium.Secondary = Convert.ToDouble(budgetItems[Module1.wp<int>(2401287035u)], this.context.Simulation.qtb);
-						this.Forecast.Weight = Convert.ToDouble(budgetItems[Module1.xf<int>(1570778478u)], this.context.Simulation.qtb);
+						this.Forecast.Premium.Secondary = Convert.ToDouble(budgetItems[Module1.wp<int>(2401287035u)], this.context.Simulation.NumberFormat);
+						this.Forecast.Weight = Convert.ToDouble(budgetItems[Module1.xf<int>(1570778478u)], this.context.Simulation.NumberFormat);
 					}
 					catch (Exception exception)
 					{
@@ -1220,7 +1220,7 @@ internal class ParseResult
 				double spread;
 				// The stored setting is cast to int, and a value that is not a boxed int makes the
 				// cast throw InvalidCastException. That ends formatting through the outer catch.
-				if (mode == ReportMode.Compact || (int)this.context.Storage.X5B.d4B[Module1.wr<string>(3521787691u)] == Module1.ws<int>(2360928175u))
+				if (mode == ReportMode.Compact || (int)this.context.Storage.ExportSettings.KeyBindings[Module1.wr<string>(3521787691u)] == Module1.ws<int>(2360928175u))
 				{
 					spreadText += Module1.xa<string>(4075699221u);
 					spread = this.Spread.BaseAmount;
@@ -1239,11 +1239,11 @@ internal class ParseResult
 				forecastText += Module1.xf<string>(4247427424u);
 				// Brief mode appends the budget values in a fixed field order, each formatted with
 				// the shared provider.
-				forecastText = forecastText + this.Forecast.Bid.ToString(this.context.Simulation.qtb) + Module1.xf<string>(294855835u);
-				forecastText = forecastText + this.Forecast.Ask.ToString(this.context.Simulation.qtb) + Module1.ws<string>(3310198665u);
-				forecastText = forecastText + this.Forecast.Notional.Secondary.ToString(this.context.Simulation.qtb) + Module1.xa<string>(4028049193u);
-				forecastText = forecastText + this.Forecast.Margin.ToString(this.context.Simulation.qtb) + Module1.wp<string>(2877714476u);
-				forecastText = forecastText + this.Forecast.Fee.ToString(this.context.Simulation.qtb) + Module1.wp<string>(2877714476u);
+				forecastText = forecastText + this.Forecast.Bid.ToString(this.context.Simulation.NumberFormat) + Module1.xf<string>(294855835u);
+				forecastText = forecastText + this.Forecast.Ask.ToString(this.context.Simulation.NumberFormat) + Module1.ws<string>(3310198665u);
+				forecastText = forecastText + this.Forecast.Notional.Secondary.ToString(this.context.Simulation.NumberFormat) + Module1.xa<string>(4028049193u);
+				forecastText = forecastText + this.Forecast.Margin.ToString(this.context.Simulation.NumberFormat) + Module1.wp<string>(2877714476u);
+				forecastText = forecastText + this.Forecast.Fee.ToString(this.context.Simulation.NumberFormat) + Module1.wp<string>(2877714476u);
 				forecastText = forecastText + ((int)this.Forecast.Side).ToString() + Module1.wp<string>(2877714476u);
 				if (this.Forecast.IsSettled)
 				{
@@ -1253,8 +1253,8 @@ internal class ParseResult
 				{
 					forecastText += Module1.wr<string>(4283140821u);
 				}
-				forecastText = forecastText + this.Forecast.Premium.Secondary.ToString(this.context.Simulation.qtb) + Module1.wr<string>(295039945u);
-				forecastText += this.Forecast.Weight.ToString(this.context.Simulation.qtb);
+				forecastText = forecastText + this.Forecast.Premium.Secondary.ToString(this.context.Simulation.NumberFormat) + Module1.wr<string>(295039945u);
+				forecastText += this.Forecast.Weight.ToString(this.context.Simulation.NumberFormat);
 				text = this.AppendPart(text, forecastText);
 			}
 		}
@@ -1315,9 +1315,9 @@ internal class ParseResult
 					titleText = Module1.wp<string>(4163438133u);
 					// A title that has a session entry is shown as that entry. A null entry adds
 					// nothing because of the null-conditional call.
-					if (this.context.Session.ezl.sub.ContainsKey(title))
+					if (this.context.Session.Metadata.ItemsById.ContainsKey(title))
 					{
-						titleText += this.context.Session.ezl.sub[title]?.ToString();
+						titleText += this.context.Session.Metadata.ItemsById[title]?.ToString();
 					}
 					else
 					{
@@ -1535,7 +1535,7 @@ internal class ParseResult
 				int decimals = Module1.xa<int>(3702629010u);
 				// The number of decimals switches to the other value when either of the two stored
 				// display settings asks for it.
-				if ((int)this.context.Storage.X5B.d4B[Module1.xa<string>(2835683362u)] != 0 || (int)this.context.Storage.X5B.d4B[Module1.ws<string>(314103250u)] != Module1.wp<int>(2385525470u))
+				if ((int)this.context.Storage.ExportSettings.KeyBindings[Module1.xa<string>(2835683362u)] != 0 || (int)this.context.Storage.ExportSettings.KeyBindings[Module1.ws<string>(314103250u)] != Module1.wp<int>(2385525470u))
 				{
 					decimals = Module1.xa<int>(2025745891u);
 				}
@@ -1888,7 +1888,7 @@ internal class ParseResult
 					}
 					else if (memo == Module1.xf<string>(3159094022u))
 					{
-						string value3 = ((int)this.context.Storage.X5B.d4B[Module1.xa<string>(2835683362u)] == Module1.ws<int>(176323091u)) ? Formatter.FormatExtendedUnit(Module1.xa<double>(1041566420u), Module1.wr<int>(4136959822u), Module1.ws<int>(3943356771u) != 0) : Formatter.FormatLegacyUnit(Module1.ws<double>(3707521129u), Module1.wp<int>(3761960705u), Module1.ws<int>(3943356771u) != 0);
+						string value3 = ((int)this.context.Storage.ExportSettings.KeyBindings[Module1.xa<string>(2835683362u)] == Module1.ws<int>(176323091u)) ? Formatter.FormatExtendedUnit(Module1.xa<double>(1041566420u), Module1.wr<int>(4136959822u), Module1.ws<int>(3943356771u) != 0) : Formatter.FormatLegacyUnit(Module1.ws<double>(3707521129u), Module1.wp<int>(3761960705u), Module1.ws<int>(3943356771u) != 0);
 						string value4 = Formatter.FormatRatioRounded(Module1.wr<double>(4192763854u), Module1.ws<int>(458507554u), Module1.xf<int>(2291145673u) != 0, Module1.wp<int>(2385525470u));
 						segmentText = segmentText + Module1.wr<string>(2965588820u) + value3 + Module1.wr<string>(4269189813u) + value4 + Module1.xf<string>(167567151u);
 					}
@@ -2198,7 +2198,7 @@ internal class ParseResult
 			if (this.Spread != null)
 			{
 				int spreadDecimals = Module1.wr<int>(4136959822u);
-				if ((int)this.context.Storage.X5B.d4B[Module1.ws<string>(939300275u)] == Module1.wp<int>(3083552776u))
+				if ((int)this.context.Storage.ExportSettings.KeyBindings[Module1.ws<string>(939300275u)] == Module1.wp<int>(3083552776u))
 				{
 					spreadDecimals = Module1.wp<int>(101974455u);
 				}

@@ -99,7 +99,7 @@ internal static class ReportExporter
                 departureLabel = planController.FlightPlan.fVd.Label;
                 // The position is "lat;lon;" followed by the altitude. The arrival and waypoint
                 // positions put a comma before the altitude instead.
-                departurePosition = GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, planController.FlightPlan.fVd.Ev, app.Simulation.qtb, 2, true) + ";" + GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, planController.FlightPlan.fVd.bD, app.Simulation.qtb, 2, true) + ";";
+                departurePosition = GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, planController.FlightPlan.fVd.Ev, app.Simulation.NumberFormat, 2, true) + ";" + GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, planController.FlightPlan.fVd.bD, app.Simulation.NumberFormat, 2, true) + ";";
                 // The runway name is filled only when u9B.bDA is present. Otherwise the altitude
                 // is "0" and the runway field stays empty.
                 if (planController.FlightPlan.u9B.bDA != null)
@@ -123,7 +123,7 @@ internal static class ReportExporter
             {
                 arrivalKey = planController.FlightPlan.fGB.Key;
                 arrivalLabel = planController.FlightPlan.fGB.Label;
-                arrivalPosition = GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, planController.FlightPlan.fGB.Ev, app.Simulation.qtb, 2, true) + ";" + GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, planController.FlightPlan.fGB.bD, app.Simulation.qtb, 2, true) + ",";
+                arrivalPosition = GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, planController.FlightPlan.fGB.Ev, app.Simulation.NumberFormat, 2, true) + ";" + GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, planController.FlightPlan.fGB.bD, app.Simulation.NumberFormat, 2, true) + ",";
                 if (planController.FlightPlan.VqA.bDA != null)
                 {
                     // Altitude
@@ -156,7 +156,7 @@ internal static class ReportExporter
                 {
                     hasNodes = true;
                 }
-                var position = GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, step.Place.vH.Y, app.Simulation.qtb, 2, true) + ";" + GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, step.Place.vH.X, app.Simulation.qtb, 2, true) + ",";
+                var position = GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, step.Place.vH.Y, app.Simulation.NumberFormat, 2, true) + ";" + GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, step.Place.vH.X, app.Simulation.NumberFormat, 2, true) + ",";
                 var label = RouteHelpers.GetLabel(step.Place, unnamedCounter);
                 var description = string.Empty;
                 // Labels starting with "///" count as unnamed. They advance the counter, so the
@@ -361,7 +361,7 @@ internal static class ReportExporter
                 if (planController.FlightPlan.fVd != null)
                 {
                     writer.WriteLine("<rtept lat=\"{2}\" lon=\"{3}\"><ele>{1}</ele><name>{0}</name><desc>DEP</desc></rtept>", planController.FlightPlan.fVd.Key,
-                        GeoHelper.GetElevation(planController.FlightPlan.fVd) * Formatter.ScaleEnc, planController.FlightPlan.fVd.Ev.ToString("0.0000000", app.Simulation.qtb), planController.FlightPlan.fVd.bD.ToString("0.0000000", app.Simulation.qtb));
+                        GeoHelper.GetElevation(planController.FlightPlan.fVd) * Formatter.ScaleEnc, planController.FlightPlan.fVd.Ev.ToString("0.0000000", app.Simulation.NumberFormat), planController.FlightPlan.fVd.bD.ToString("0.0000000", app.Simulation.NumberFormat));
                 }
                 foreach (var step in routeSteps)
                 {
@@ -370,32 +370,32 @@ internal static class ReportExporter
                         // "NA" stands in when the step has no airway link.
                         var airway = step.Link != null ? step.Link.Label : "NA";
                         writer.WriteLine("<rtept lat=\"{2}\" lon=\"{3}\"><ele>NA</ele><name>{0}</name><desc>{1}</desc></rtept>",
-                            node.Name, airway, node.Ev.ToString("0.0000000", app.Simulation.qtb), node.bD.ToString("0.0000000", app.Simulation.qtb));
+                            node.Name, airway, node.Ev.ToString("0.0000000", app.Simulation.NumberFormat), node.bD.ToString("0.0000000", app.Simulation.NumberFormat));
                     }
                     else if (step.Place is LabeledShape shape)
                     {
                         writer.WriteLine("<rtept lat=\"{1}\" lon=\"{2}\"><ele>NA</ele><name>{0}</name><desc>VOR</desc></rtept>",
-                            shape.Name, shape.Ev.ToString("0.0000000", app.Simulation.qtb), shape.bD.ToString("0.0000000", app.Simulation.qtb));
+                            shape.Name, shape.Ev.ToString("0.0000000", app.Simulation.NumberFormat), shape.bD.ToString("0.0000000", app.Simulation.NumberFormat));
                     }
                     else if (step.Place is ChartArea2 area)
                     {
                         writer.WriteLine("<rtept lat=\"{1}\" lon=\"{2}\"><ele>NA</ele><name>{0}</name><desc>NDB</desc></rtept>",
-                            area.Name, area.Ev.ToString("0.0000000", app.Simulation.qtb), area.bD.ToString("0.0000000", app.Simulation.qtb));
+                            area.Name, area.Ev.ToString("0.0000000", app.Simulation.NumberFormat), area.bD.ToString("0.0000000", app.Simulation.NumberFormat));
                     }
                     else
                     {
                         var latitude = step.Place.vH.Y;
                         var longitude = step.Place.vH.X;
-                        var position = latitude.ToString("0.0000000", app.Simulation.qtb) + ";" + longitude.ToString("0.0000000", app.Simulation.qtb);
+                        var position = latitude.ToString("0.0000000", app.Simulation.NumberFormat) + ";" + longitude.ToString("0.0000000", app.Simulation.NumberFormat);
 
                         writer.WriteLine("<rtept lat=\"{1}\" lon=\"{2}\"><ele>NA</ele><name>{0}</name><desc>GEO</desc></rtept>",
-                            position, latitude.ToString("0.0000000", app.Simulation.qtb), longitude.ToString("0.0000000", app.Simulation.qtb));
+                            position, latitude.ToString("0.0000000", app.Simulation.NumberFormat), longitude.ToString("0.0000000", app.Simulation.NumberFormat));
                     }
                 }
                 if (planController.FlightPlan.fGB != null)
                 {
                     writer.WriteLine("<rtept lat=\"{2}\" lon=\"{3}\"><ele>{1}</ele><name>{0}</name><desc>ARR</desc></rtept>",
-                        planController.FlightPlan.fGB.Key, GeoHelper.GetElevation(planController.FlightPlan.fGB) * Formatter.ScaleEnc, planController.FlightPlan.fGB.Ev.ToString("0.0000000", app.Simulation.qtb), planController.FlightPlan.fGB.bD.ToString("0.0000000", app.Simulation.qtb));
+                        planController.FlightPlan.fGB.Key, GeoHelper.GetElevation(planController.FlightPlan.fGB) * Formatter.ScaleEnc, planController.FlightPlan.fGB.Ev.ToString("0.0000000", app.Simulation.NumberFormat), planController.FlightPlan.fGB.bD.ToString("0.0000000", app.Simulation.NumberFormat));
                 }
             }//-using(var writer = File.CreateText(fileName))
             // The success dialog comes after the using block, so the file is closed and complete
@@ -667,12 +667,12 @@ internal static class ReportExporter
 
     /// <summary>
     /// Each axis is written as the hemisphere letter, a literal "N", then the absolute value with
-    /// six decimals in qtb. Example: latitude 45.5 gives the letter followed by ",N,45.500000".
+    /// six decimals in NumberFormat. Example: latitude 45.5 gives the letter followed by ",N,45.500000".
     /// </summary>
     private static string FormatFlpCoordinates(double latitude, double longitude)
     {
-        return GeoMath2.HemisphereLetter(GeoMath2.CoordinateAxis.Latitude, latitude) + ",N," + Math.Abs(latitude).ToString("0.000000", app.Simulation.qtb) + "," +
-                GeoMath2.HemisphereLetter(GeoMath2.CoordinateAxis.Longitude, longitude) + ",N," + Math.Abs(longitude).ToString("0.000000", app.Simulation.qtb);
+        return GeoMath2.HemisphereLetter(GeoMath2.CoordinateAxis.Latitude, latitude) + ",N," + Math.Abs(latitude).ToString("0.000000", app.Simulation.NumberFormat) + "," +
+                GeoMath2.HemisphereLetter(GeoMath2.CoordinateAxis.Longitude, longitude) + ",N," + Math.Abs(longitude).ToString("0.000000", app.Simulation.NumberFormat);
     }//--FormatFlpCoordinates()
 
     /// <summary>
@@ -777,8 +777,8 @@ internal static class ReportExporter
                 break;
         }
         var result = GeoMath2.HemisphereLetter(axis, value);
-        result += degrees.ToString(padding, app.Simulation.qtb);
-        result += minutes.ToString("00.000000", app.Simulation.qtb).Replace(app.Simulation.qtb.NumberDecimalSeparator, "");
+        result += degrees.ToString(padding, app.Simulation.NumberFormat);
+        result += minutes.ToString("00.000000", app.Simulation.NumberFormat).Replace(app.Simulation.NumberFormat.NumberDecimalSeparator, "");
         return result;
     }//--FormatCoordinate
 
@@ -1392,9 +1392,9 @@ internal static class ReportExporter
                     // with four digits.
                     var prefix = "\t<ICAO id=\"" + id.ToString().PadLeft(3, '0') + "\">";
                     writer.WriteLine(prefix + "\t<ICAOIdent>" + planController.FlightPlan.fVd.Key);
-                    writer.WriteLine(prefix + "\t<Lat>" + planController.FlightPlan.fVd.Ev.ToString("0.000000", app.Simulation.qtb));
-                    writer.WriteLine(prefix + "\t<Lon>" + planController.FlightPlan.fVd.bD.ToString("0.000000", app.Simulation.qtb));
-                    writer.WriteLine(prefix + "\t<Alt>" + GeoHelper.GetElevation(planController.FlightPlan.fVd).ToString("0.0", app.Simulation.qtb));
+                    writer.WriteLine(prefix + "\t<Lat>" + planController.FlightPlan.fVd.Ev.ToString("0.000000", app.Simulation.NumberFormat));
+                    writer.WriteLine(prefix + "\t<Lon>" + planController.FlightPlan.fVd.bD.ToString("0.000000", app.Simulation.NumberFormat));
+                    writer.WriteLine(prefix + "\t<Alt>" + GeoHelper.GetElevation(planController.FlightPlan.fVd).ToString("0.0", app.Simulation.NumberFormat));
                     id++;
                 }
                 foreach (var step in planController.FlightPlan.KFb)
@@ -1409,8 +1409,8 @@ internal static class ReportExporter
                     var node = (Node)step.Place;
                     var prefix = "\t<Wpt id=\"" + id.ToString().PadLeft(3, '0') + "\">";
                     writer.WriteLine(prefix + "\t<WptIdent>" + node.Name);
-                    writer.WriteLine(prefix + "\t<Lat>" + node.Ev.ToString("0.0000000", app.Simulation.qtb));
-                    writer.WriteLine(prefix + "\t<Lon>" + node.bD.ToString("0.0000000", app.Simulation.qtb));
+                    writer.WriteLine(prefix + "\t<Lat>" + node.Ev.ToString("0.0000000", app.Simulation.NumberFormat));
+                    writer.WriteLine(prefix + "\t<Lon>" + node.bD.ToString("0.0000000", app.Simulation.NumberFormat));
                     writer.WriteLine(prefix + "\t</Wpt>");
                     id += 1;
                 }
@@ -1418,9 +1418,9 @@ internal static class ReportExporter
                 {
                     var prefix = "\t<ICAO id=\"" + id.ToString().PadLeft(3, '0') + "\">";
                     writer.WriteLine(prefix + "\t<ICAOIdent>" + planController.FlightPlan.fGB.Key);
-                    writer.WriteLine(prefix + "\t<Lat>" + planController.FlightPlan.fGB.Ev.ToString("0.0000000", app.Simulation.qtb));
-                    writer.WriteLine(prefix + "\t<Lon>" + planController.FlightPlan.fGB.bD.ToString("0.0000000", app.Simulation.qtb));
-                    writer.WriteLine(prefix + "\t<Alt>" + GeoHelper.GetElevation(planController.FlightPlan.fGB).ToString("0.0", app.Simulation.qtb));
+                    writer.WriteLine(prefix + "\t<Lat>" + planController.FlightPlan.fGB.Ev.ToString("0.0000000", app.Simulation.NumberFormat));
+                    writer.WriteLine(prefix + "\t<Lon>" + planController.FlightPlan.fGB.bD.ToString("0.0000000", app.Simulation.NumberFormat));
+                    writer.WriteLine(prefix + "\t<Alt>" + GeoHelper.GetElevation(planController.FlightPlan.fGB).ToString("0.0", app.Simulation.NumberFormat));
                     id += 1;
                 }
                 writer.WriteLine("<ListSize>" + id.ToString());
