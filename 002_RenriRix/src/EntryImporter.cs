@@ -28,12 +28,12 @@ internal class EntryImporter {
 			// coordinates and level are used.
 			if (Document.Metadata.ItemsById.ContainsKey(glyph.Code)) {
 				Facility facility = Document.Metadata.ItemsById[glyph.Code];
-				glyph.ExtentY = facility.ExtentY;
-				glyph.ExtentZ = facility.ExtentZ;
+				glyph.Ev = facility.Ev;
+				glyph.bD = facility.bD;
 				glyph.Zoom = GeoHelper.GetElevation(facility);
 			} else {
-				glyph.ExtentY = meta.X;
-				glyph.ExtentZ = meta.Y;
+				glyph.Ev = meta.X;
+				glyph.bD = meta.Y;
 				glyph.Zoom = meta.Level;
 			}
 			

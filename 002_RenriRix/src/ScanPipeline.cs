@@ -28,7 +28,7 @@ internal abstract class ScanPipeline {
 
 	protected int FileCount;
 
-	protected int MergedCount;
+	protected int RecordCount;
 
 	protected int RetryCount;
 
@@ -53,7 +53,7 @@ internal abstract class ScanPipeline {
 
     protected abstract void ReadMetadata(string path, string producer);
 
-    protected abstract void ReadExtras(string path, string producer);
+    protected abstract void ReadRecords(string path, string producer);
 
     protected abstract void ReadNotes(string path, string producer);
 
@@ -72,19 +72,26 @@ internal abstract class ScanPipeline {
         ReadDirectories(path);
         ReadMetadata(path, producer);
         ReadLinks(path, producer, keywords);
-        ReadExtras(path, producer);
+        ReadRecords(path, producer);
         ReadNotes(path, producer);
         ReadFileEntries(path, producer, keywords, filter);
         watch.Stop();
         // Scan does not clear the counters, so they keep adding up over repeated scans unless a
         // reader resets them.
-        Log.Debug(Module1.xf<string>(283814181u), watch.ElapsedMilliseconds / Module1.xa<double>(3078055011u), ImportedCount, NewCount, UpdatedCount, SkippedCount, ErrorCount, RemovedCount, FileCount, MergedCount, RetryCount, CacheHitCount);
+        Log.Debug(Module1.xf<string>(283814181u), watch.ElapsedMilliseconds / Module1.xa<double>(3078055011u), ImportedCount, NewCount, UpdatedCount, SkippedCount, ErrorCount, RemovedCount, FileCount, RecordCount, RetryCount, CacheHitCount);
         return Session;
     }
 
     private void CreateSession(string path, string producer, string keywords) {
         // Subject holds the scanned path and Timestamp the local start time.
         Session = new DocumentProperties{Version = DocumentProperties.DefaultLimit, Timestamp = System.DateTime.Now, Subject = path, Keywords = keywords, Producer = producer, Metadata = new SpatialIndex2(DefaultBounds)};
+    }
+
+    /// <summary>
+    /// Hands an importer's progress text on to whoever listens to StatusChanged.
+    /// </summary>
+    protected void Report(string status) {
+        StatusChanged?.Invoke(status);
     }
 
     protected ScanPipeline() {
