@@ -36,9 +36,9 @@ class ProductInfoLoader : ConfigurableLoaderBase
         // written.
         if (versionInfo != null)
         {
-            Session.ProductName = versionInfo.ProductName;
-            Session.ProductVersion = versionInfo.ProductVersion;
-            ScanPipeline.Log.Debug(Module1.wr<string>(2557298812u), Session.ProductName, Session.ProductVersion);
+            Session.Author = versionInfo.ProductName;
+            Session.Title = versionInfo.ProductVersion;
+            ScanPipeline.Log.Debug(Module1.wr<string>(2557298812u), Session.Author, Session.Title);
         }
         else
         {
@@ -49,21 +49,21 @@ class ProductInfoLoader : ConfigurableLoaderBase
     protected override void ReadMetadata(string basePath, string name)
     {
         var filePath = Path.Combine(basePath, Module1.xa<string>(209867863u));
-        var loader = new BitmapLoader(Session, ReportProgress);
+        var loader = new BitmapLoader(Session, Report);
         loader.LoadSamples(filePath);
     }
 
     protected override void ReadRecords(string basePath, string name)
     {
         var filePath = Path.Combine(basePath, Module1.xf<string>(663464080u));
-        var loader = new RecordReader(Session, ReportProgress);
-        this.Records = loader.LoadRecords(filePath);
+        var loader = new RecordReader(Session, Report);
+        this.RecordCount = loader.LoadRecords(filePath);
     }
 
     protected override void ReadNotes(string basePath, string name)
     {
         var filePath = Path.Combine(basePath, Module1.wp<string>(1459809578u));
-        var loader = new ImageListLoader(Session, ReportProgress);
+        var loader = new ImageListLoader(Session, Report);
         // IsEnabled is passed by reference, so the loader can change this instance's flag while it
         // runs.
         this.RetryCount = loader.LoadImageList(basePath, filePath, ref this.IsEnabled);
@@ -71,14 +71,14 @@ class ProductInfoLoader : ConfigurableLoaderBase
 
     protected override void ReadFileEntries(string basePath, string name, string vrs, string jsons)
     {
-        var loader = new PackageScanner2(Session, FilesByPath, ReportProgress);
+        var loader = new PackageScanner2(Session, FilesByPath, Report);
         this.CacheHitCount = loader.ScanPackages(basePath, vrs, jsons, ref this.IsEnabled);
     }
 
 
     protected override void ReadLinks(string basePath, string name, string target)
     {
-        var loader = new ArchiveImporter(Session, FilesByPath, ReportProgress, this.IncludeOptional);
+        var loader = new ArchiveImporter(Session, FilesByPath, Report, this.IncludeOptional);
         loader.Run(basePath, name, target, ref this.IsEnabled);
         this.ImportedCount = loader.FeatureCount;
         this.NewCount = loader.PointCount;
