@@ -322,7 +322,7 @@ class ChartFileImporter
             }
         }
         // Each shape that has points is passed here once and counted in ProcessedCount.
-        document.Metadata.NT(shape);
+        document.Metadata.Insert(shape);
         processedCount++;
     }
 

@@ -206,7 +206,7 @@ internal class DataFileLoader : CacheResolverBase
 									else
 									{
 										this.Cache.LayoutEntries.Add(text3, ssToEdit);
-										this.Context.Metadata.Add(ssToEdit);
+										this.Context.Metadata.Insert(ssToEdit);
 									}
 								}
 								else if (text == "DAMAGEFACTORPERSQUAREINCH" || text == "FAILUREGROUP" || text == "ASSIGNFAILURE")
@@ -272,7 +272,7 @@ internal class DataFileLoader : CacheResolverBase
 									else
 									{
 										this.Cache.Entries.Add(text4, ssToEdit2);
-										this.Context.Metadata.Add(ssToEdit2);
+										this.Context.Metadata.Insert(ssToEdit2);
 									}
 								}
 								else if (text == "CorrodedHingeMomentModifier" || text == "HINGEಗMಯINCREASEಗFACTOR" || text == "HINGEINCREASEFACTOR")
@@ -321,7 +321,7 @@ internal class DataFileLoader : CacheResolverBase
 									else
 									{
 										this.Cache.NodeGroups.Add(key, ssToEdit3);
-										this.Context.Metadata.Add(ssToEdit3);
+										this.Context.Metadata.Insert(ssToEdit3);
 									}
 								}
 								else if (text == "SKINTHICKNESSINCH")
@@ -329,11 +329,11 @@ internal class DataFileLoader : CacheResolverBase
 									// Field 12 names the facility. The line is skipped if the
 									// facility is unknown or has no features.
 									string item = array[12];
-									if (!this.Context.Metadata.Facilities.ContainsKey(item))
+									if (!this.Context.Metadata.ItemsById.ContainsKey(item))
 									{
 										continue;
 									}
-									Facility facility = this.Context.Metadata.Facilities[item];
+									Facility facility = this.Context.Metadata.ItemsById[item];
 									if (facility.Features == null)
 									{
 										continue;
@@ -368,11 +368,11 @@ internal class DataFileLoader : CacheResolverBase
 								else if (text == "INCLUDEDEQUIPMENTINCLUSIVEตOFᛜᑌᛞᛊTIPPING")
 								{
 									string item2 = array[12];
-									if (!this.Context.Metadata.Facilities.ContainsKey(item2))
+									if (!this.Context.Metadata.ItemsById.ContainsKey(item2))
 									{
 										continue;
 									}
-									Facility facility2 = this.Context.Metadata.Facilities[item2];
+									Facility facility2 = this.Context.Metadata.ItemsById[item2];
 									if (facility2.Features == null)
 									{
 										continue;

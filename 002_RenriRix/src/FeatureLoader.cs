@@ -198,25 +198,25 @@ internal abstract class FeatureLoader
         foreach (Facility s in features.Values)
         {
             DataFiles.FillMissingNames(session, s);
-            Host.Metadata.Register(s);
+            Host.Metadata.Insert(s);
         }
         foreach (PlacedShape c in placedShapes.Values)
         {
-            Host.Metadata.Register(c);
+            Host.Metadata.Insert(c);
         }
         foreach (ChartArea2 hw in chartAreas.Values)
         {
-            Host.Metadata.Register(hw);
+            Host.Metadata.Insert(hw);
         }
         foreach (LabeledShape pw in labeledShapes.Values)
         {
-            Host.Metadata.Register(pw);
+            Host.Metadata.Insert(pw);
         }
         if (shapes != null)
         {
             foreach (Shape r in shapes.Values)
             {
-                Host.Metadata.Register(r);
+                Host.Metadata.Insert(r);
             }
         }
     }

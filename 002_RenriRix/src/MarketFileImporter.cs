@@ -164,7 +164,7 @@ class MarketFileImporter : CacheResolverBase {
 									CacheResolverBase.Log.Info(Module1.xf<string>(2275940584u) + path, shape.Title);
 								} else {
 									Cache.LayoutEntries.Add(fullKey, shape);
-									Context.Metadata.Add(shape);
+									Context.Metadata.Insert(shape);
 								}
 							} else if (type == Module1.wp<string>(3775569039u) || type == Module1.xa<string>(1296249267u) || type == Module1.xa<string>(500002545u)) {
 								string key = ident + region;
@@ -209,7 +209,7 @@ class MarketFileImporter : CacheResolverBase {
 									CacheResolverBase.Log.Info(Module1.ws<string>(4078316769u), area.Description);
 								} else {
 									Cache.Entries.Add(key, area);
-									Context.Metadata.Add(area);
+									Context.Metadata.Insert(area);
 								}
 							} else if (type == Module1.wp<string>(1385544881u) || type == Module1.xf<string>(1984620692u) || type == Module1.ws<string>(3526989262u)) {
 								// Points have no identifier, so they are keyed by their formatted
@@ -242,15 +242,15 @@ class MarketFileImporter : CacheResolverBase {
 									CacheResolverBase.Log.Info(Module1.wr<string>(1727920579u), key);
 								} else {
 									Cache.NodeGroups.Add(key, placed);
-									Context.Metadata.Add(placed);
+									Context.Metadata.Insert(placed);
 								}
 							} else if (type == Module1.xa<string>(2654441399u)) {
 								// Lines that update features apply only to facilities already in
-								// Context.Metadata.Facilities. Lines for other sites are dropped
+								// Context.Metadata.ItemsById. Lines for other sites are dropped
 								// without logging.
-								if (!Context.Metadata.Facilities.ContainsKey(siteKey))
+								if (!Context.Metadata.ItemsById.ContainsKey(siteKey))
 									continue;
-								Facility facility = Context.Metadata.Facilities[siteKey];
+								Facility facility = Context.Metadata.ItemsById[siteKey];
 								if (facility.Features == null)
 									continue;
 								string featureName = fields[Module1.wp<int>(2428952353u)];
@@ -272,12 +272,12 @@ class MarketFileImporter : CacheResolverBase {
 										metrics.Angle = coordY;
 										break;
 									}
-							} else if (type == Module1.xa<string>(2823220749u) && Context.Metadata.Facilities.ContainsKey(siteKey) && Context.Metadata.Facilities[siteKey].Features != null) {
+							} else if (type == Module1.xa<string>(2823220749u) && Context.Metadata.ItemsById.ContainsKey(siteKey) && Context.Metadata.ItemsById[siteKey].Features != null) {
 								string featureName = fields[Module1.wr<int>(452237614u)];
 								// Only the leading characters of this field are parsed as the
 								// integer before it is divided.
 								float spacing = int.Parse(fields[Module1.ws<int>(1400952100u)].Substring(0, Module1.ws<int>(2398735737u)).Trim(), (NumberStyles)Module1.wp<int>(2401287035u), AppContext2.AppHub.Culture) / Module1.xa<float>(1225490665u);
-								foreach (Metrics metrics in Context.Metadata.Facilities[siteKey].Features)
+								foreach (Metrics metrics in Context.Metadata.ItemsById[siteKey].Features)
 									if (metrics.Title == featureName) {
 										metrics.Opacity = coordX;
 										metrics.Scale = coordY;
@@ -523,11 +523,11 @@ class MarketFileImporter : CacheResolverBase {
 				// Only files whose name without extension matches an existing facility key are
 				// imported. A facility that already has Obstacles is skipped, so scanning the same
 				// folder again does not load it twice.
-				if (Context.Metadata.Facilities.ContainsKey(name)) {
+				if (Context.Metadata.ItemsById.ContainsKey(name)) {
 					Reporter?.Invoke(Module1.xf<string>(455569332u) + file.Name);
-					Facility facility = Context.Metadata.Facilities[name];
+					Facility facility = Context.Metadata.ItemsById[name];
 					if (facility.Obstacles == null)
-						ImportScheduleFile(Context.Metadata.Facilities[name], file.FullName);
+						ImportScheduleFile(Context.Metadata.ItemsById[name], file.FullName);
 				}
 			}
 		} catch (IOException ex) {

@@ -661,14 +661,14 @@ internal class RecordReader(DocumentProperties b, Action<string> i)
                 glyph.Name = System.Text.Encoding.ASCII.GetString(binaryReader.ReadBytes(b2));
                 // A code that is already present is logged and not counted, so the result counts
                 // only the records actually added.
-                if (Context.Metadata.sub.ContainsKey(glyph.Code))
+                if (Context.Metadata.Groups.ContainsKey(glyph.Code))
                 {
                     Log.Info(Module1.xf<string>(549511425u), glyph.Code);
                 }
                 else
                 {
                     result += Module1.wp<int>(2385525470u);
-                    Context.Metadata.NT(glyph);
+                    Context.Metadata.Insert(glyph);
                 }
 
                 // Progress is reported only when the count of added records reaches a multiple of

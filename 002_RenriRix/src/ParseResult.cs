@@ -1315,9 +1315,9 @@ internal class ParseResult
 					titleText = Module1.wp<string>(4163438133u);
 					// A title that has a session entry is shown as that entry. A null entry adds
 					// nothing because of the null-conditional call.
-					if (this.context.Session.Metadata.ItemsById.ContainsKey(title))
+					if (this.context.Session.Metadata.Groups.ContainsKey(title))
 					{
-						titleText += this.context.Session.Metadata.ItemsById[title]?.ToString();
+						titleText += this.context.Session.Metadata.Groups[title]?.ToString();
 					}
 					else
 					{

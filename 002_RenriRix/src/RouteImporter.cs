@@ -210,7 +210,7 @@ class RouteImporter
 									facility = null;
 								}
 								string key = fields[Module1.xa<int>(288298111u)];
-								if (document.Metadata.Facilities.ContainsKey(key))
+								if (document.Metadata.ItemsById.ContainsKey(key))
 								{
 									log.Info(Module1.xa<string>(3453641170u), key);
 									// A facility already in the document is not re-imported:
@@ -721,7 +721,7 @@ class RouteImporter
 		}
 		// The count rises only once the facility has been added, so it matches the facilities
 		// actually stored.
-		document.Metadata.AddFacility(facility);
+		document.Metadata.Insert(facility);
 		importedCount += Module1.ws<int>(3943356771u);
 	}
 

@@ -68,7 +68,7 @@ internal class TextFileScanner : ImageLoaderBase {
 					// Empty opacity keeps the default; text that will not parse is logged and
 					// ignored.
 					if (!string.IsNullOrEmpty(opacity))
-						if (float.TryParse(opacity, (System.Globalization.NumberStyles)Module1.wr<int>(1856955537u), AppConfig.Simulation.FormatProvider, out float value))
+						if (float.TryParse(opacity, (System.Globalization.NumberStyles)Module1.wr<int>(1856955537u), AppConfig.Simulation.NumberFormat, out float value))
 							settings.Opacity = value;
 						else
 							Log.Info(Module1.wr<string>(1567511865u), opacity);

@@ -257,7 +257,7 @@ internal class TextRecordImporter : CacheResolverBase
                                 else
                                 {
                                     Cache.Entries.Add(key, point);
-                                    Context.Metadata.NT(point);
+                                    Context.Metadata.Insert(point);
                                 }
                             }
                             else if (category == "EPA" || category == "PA")
@@ -381,7 +381,7 @@ internal class TextRecordImporter : CacheResolverBase
                                 else
                                 {
                                     Cache.LayoutEntries.Add(key, shape);
-                                    Context.Metadata.NT(shape);
+                                    Context.Metadata.Insert(shape);
                                 }
 
                             }
@@ -501,7 +501,7 @@ internal class TextRecordImporter : CacheResolverBase
                                 else
                                 {
                                     Cache.NodeGroups.Add(key, placedShape);
-                                    Context.Metadata.NT(placedShape);
+                                    Context.Metadata.Insert(placedShape);
                                 }
                             }
                             else if (category == "MSA")
@@ -510,12 +510,12 @@ internal class TextRecordImporter : CacheResolverBase
 
                                 // Sector records only update features of airports already
                                 // registered in cgc; records for other airports are dropped.
-                                if (!Context.Metadata.cgc.ContainsKey(airportCode))
+                                if (!Context.Metadata.ItemsById.ContainsKey(airportCode))
                                 {
                                     continue;
                                 }
 
-                                Facility facility = Context.Metadata.cgc[airportCode];
+                                Facility facility = Context.Metadata.ItemsById[airportCode];
 
                                 if (facility.Features == null)
                                 {
@@ -851,12 +851,12 @@ internal class TextRecordImporter : CacheResolverBase
                             else if (category == "EA" || category == "TA" || category == "TPA")
                             {
                                 string airportCode = line.Substring(6, 4).Trim();
-                                if (!Context.Metadata.cgc.ContainsKey(airportCode))
+                                if (!Context.Metadata.ItemsById.ContainsKey(airportCode))
                                 {
                                     continue;
                                 }
 
-                                Facility currentFacility = Context.Metadata.cgc[airportCode];
+                                Facility currentFacility = Context.Metadata.ItemsById[airportCode];
 
                                 // Procedure items are buffered per airport and passed to
                                 // RebuildEntries when the airport column changes. The file must
@@ -866,7 +866,7 @@ internal class TextRecordImporter : CacheResolverBase
                                 // this check, and they neither flush nor change the buffer.
                                 if (currentFacilityKey != null && currentFacilityKey != airportCode)
                                 {
-                                    Facility previousFacility = Context.Metadata.cgc[currentFacilityKey];
+                                    Facility previousFacility = Context.Metadata.ItemsById[currentFacilityKey];
                                     RebuildEntries(previousFacility, items);
                                     items.Clear();
                                 }
@@ -1349,7 +1349,7 @@ internal class TextRecordImporter : CacheResolverBase
             // whatever was read up to that point still reaches RebuildEntries.
             if (currentFacilityKey != null)
             {
-                Facility lastFacility = Context.Metadata.cgc[currentFacilityKey];
+                Facility lastFacility = Context.Metadata.ItemsById[currentFacilityKey];
 
                 RebuildEntries(lastFacility, items);
             }
