@@ -96,7 +96,7 @@ internal class ArchiveImporter : FeatureLoader
                     Log.Debug(Module1.wp<string>(704800051u), local);
                     continue;
                 }
-                SourceEntry entry = new SourceEntry { SortOrder = int.Parse(layer, AppContext2.AppHub.Culture), FullPath = local };
+                SourceEntry entry = new SourceEntry { SortOrder = int.Parse(layer, loadStatus.Simulation.NumberFormat), FullPath = local };
                 entries.Add(entry);
             }
             catch (Exception ex)
@@ -196,7 +196,7 @@ internal class ArchiveImporter : FeatureLoader
                 XmlNode layerNode = xn.SelectSingleNode(Module1.xf<string>(2912934783u));
                 if (layerNode != null && !string.IsNullOrEmpty(layerNode.InnerText))
                 {
-                    layer = int.Parse(layerNode.InnerText, AppContext2.AppHub.Culture);
+                    layer = int.Parse(layerNode.InnerText, loadStatus.Simulation.NumberFormat);
                 }
                 string sceneryFolder = ResolveSceneryFolder(folder, root, pathNode.InnerText);
                 if (!Directory.Exists(sceneryFolder))

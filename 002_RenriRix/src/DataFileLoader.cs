@@ -137,10 +137,10 @@ internal class DataFileLoader : CacheResolverBase
 								{
 									continue;
 								}
-								double num = double.Parse(array[1], NumberStyles.Float, AppContext2.AppHub.Culture);
-								double num2 = double.Parse(array[5], NumberStyles.Float, AppContext2.AppHub.Culture);
-								int num3 = int.Parse(array[3], NumberStyles.Integer, AppContext2.AppHub.Culture);
-								int num4 = int.Parse(array[9], NumberStyles.Integer, AppContext2.AppHub.Culture);
+								double num = double.Parse(array[1], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
+								double num2 = double.Parse(array[5], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
+								int num3 = int.Parse(array[3], NumberStyles.Integer, AppConfig.Simulation.NumberFormat);
+								int num4 = int.Parse(array[9], NumberStyles.Integer, AppConfig.Simulation.NumberFormat);
 								string text2 = array[7];
 								if (text == "cDAMAGEFACTORPERSQUAREINCH")
 								{
@@ -161,7 +161,7 @@ internal class DataFileLoader : CacheResolverBase
 									ssToEdit.Longitude = num2;
 									ssToEdit.StrokeWidth = num3;
 									ssToEdit.Opacity = num4;
-									int num5 = int.Parse(array[10], NumberStyles.Integer, AppContext2.AppHub.Culture);
+									int num5 = int.Parse(array[10], NumberStyles.Integer, AppConfig.Simulation.NumberFormat);
 									// For example, a field value of 2 gives a Margin of 110000.
 									ssToEdit.Margin = num5 * 55000;
 									ssToEdit.Name = text2;
@@ -227,7 +227,7 @@ internal class DataFileLoader : CacheResolverBase
 									// This is float division, so 12 gives 2.4.
 									ssToEdit2.Stroke = num4 / 5f;
 									// For example, a field value of 3 gives a Corner of 165000.
-									ssToEdit2.Corner = int.Parse(array[10], NumberStyles.Integer, AppContext2.AppHub.Culture) * 55000;
+									ssToEdit2.Corner = int.Parse(array[10], NumberStyles.Integer, AppConfig.Simulation.NumberFormat) * 55000;
 									ssToEdit2.Name = text2;
 									ssToEdit2.Placement = ChartArea2.AnchorPoint.Default;
 									ssToEdit2.Description = this.JoinLines(array, 11);
@@ -277,7 +277,7 @@ internal class DataFileLoader : CacheResolverBase
 								}
 								else if (text == "CorrodedHingeMomentModifier" || text == "HINGEಗMಯINCREASEಗFACTOR" || text == "HINGEINCREASEFACTOR")
 								{
-									float num6 = float.Parse(array[6], NumberStyles.Float, AppContext2.AppHub.Culture);
+									float num6 = float.Parse(array[6], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
 									// This key has no name. Shapes at the same point with the same
 									// scale and stroke width merge into one.
 									string key = num.ToString(CultureInfo.CurrentCulture) + num2.ToString() + num6.ToString() + num3.ToString();
@@ -338,7 +338,7 @@ internal class DataFileLoader : CacheResolverBase
 									{
 										continue;
 									}
-									float num7 = float.Parse(array[6], NumberStyles.Float, AppContext2.AppHub.Culture);
+									float num7 = float.Parse(array[6], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
 									string text5 = array[9];
 									// Only the first matching feature is updated. Title is tested
 									// before Label on each feature.
@@ -381,7 +381,7 @@ internal class DataFileLoader : CacheResolverBase
 									// Only the first two characters of field 9 are used, so "75"
 									// gives 0.75. A shorter field throws, and the per-line catch
 									// skips the line.
-									float num8 = int.Parse(array[9].Substring(0, 2).Trim(), NumberStyles.Integer, AppContext2.AppHub.Culture) / 100f;
+									float num8 = int.Parse(array[9].Substring(0, 2).Trim(), NumberStyles.Integer, AppConfig.Simulation.NumberFormat) / 100f;
 									foreach (Metrics metrics2 in facility2.Features)
 									{
 										if (metrics2.Title == text6)
@@ -475,8 +475,8 @@ internal class DataFileLoader : CacheResolverBase
 						{
 							try
 							{
-								double lat = double.Parse(array[0], NumberStyles.Float, AppContext2.AppHub.Culture);
-								double lon = double.Parse(array[1], NumberStyles.Float, AppContext2.AppHub.Culture);
+								double lat = double.Parse(array[0], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
+								double lon = double.Parse(array[1], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
 								string name = array[2];
 								// This key follows the same name-plus-coordinates scheme as the
 								// record file.
@@ -575,16 +575,16 @@ internal class DataFileLoader : CacheResolverBase
 						{
 							try
 							{
-								double lat = double.Parse(array[1], NumberStyles.Float, AppContext2.AppHub.Culture);
-								double lon = double.Parse(array[2], NumberStyles.Float, AppContext2.AppHub.Culture);
+								double lat = double.Parse(array[1], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
+								double lon = double.Parse(array[2], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
 								Node startNode = this.ResolveNode(array[0], lat, lon);
-								double lat2 = double.Parse(array[4], NumberStyles.Float, AppContext2.AppHub.Culture);
-								double lon2 = double.Parse(array[5], NumberStyles.Float, AppContext2.AppHub.Culture);
+								double lat2 = double.Parse(array[4], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
+								double lon2 = double.Parse(array[5], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
 								Node endNode = this.ResolveNode(array[3], lat2, lon2);
 								Edge.EdgeKind kind = array[6] == "ON-GROUND" ? Edge.EdgeKind.Ground : Edge.EdgeKind.Airborne;
 								// For example, width 3 gives 30000 and height 5 gives 5000.
-								int width = int.Parse(array[7], NumberStyles.Integer, AppContext2.AppHub.Culture) * 10000;
-								int height = int.Parse(array[8], NumberStyles.Integer, AppContext2.AppHub.Culture) * 1000;
+								int width = int.Parse(array[7], NumberStyles.Integer, AppConfig.Simulation.NumberFormat) * 10000;
+								int height = int.Parse(array[8], NumberStyles.Integer, AppConfig.Simulation.NumberFormat) * 1000;
 								// list2 collects only the edges this line actually adds. list
 								// keeps those added by the previous line.
 								list2.Clear();

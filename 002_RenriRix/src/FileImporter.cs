@@ -103,8 +103,8 @@ internal class FileImporter : FeatureLoader
                             {
                                 Key = fields[1],
                                 Label = fields[Module1.ws<int>(420699992u)],
-                                Latitude = double.Parse(fields[Module1.wp<int>(1931967580u)], AppContext2.AppHub.Culture),
-                                Longitude = double.Parse(fields[Module1.wp<int>(1841256002u)], AppContext2.AppHub.Culture),
+                                Latitude = double.Parse(fields[Module1.wp<int>(1931967580u)], loadStatus.Simulation.NumberFormat),
+                                Longitude = double.Parse(fields[Module1.wp<int>(1841256002u)], loadStatus.Simulation.NumberFormat),
                                 Features = new List<Metrics>(),
                                 SourceFiles = new List<LabelItem>()
                             };
@@ -114,8 +114,8 @@ internal class FileImporter : FeatureLoader
                         {
                             // A feature line needs a preceding header. Without one, facility is
                             // null, and the per-line handler logs the resulting exception.
-                            double latitude = double.Parse(fields[Module1.wr<int>(455725366u)], AppContext2.AppHub.Culture);
-                            double longitude = double.Parse(fields[Module1.ws<int>(25092843u)], AppContext2.AppHub.Culture);
+                            double latitude = double.Parse(fields[Module1.wr<int>(455725366u)], loadStatus.Simulation.NumberFormat);
+                            double longitude = double.Parse(fields[Module1.ws<int>(25092843u)], loadStatus.Simulation.NumberFormat);
                             double correction = GridInterpolation.Interpolate(latitude, longitude, Host.PageOrder);
                             // The local grid correction is added to the integer heading, and the
                             // sum is normalized before matching. For example, 90 plus a correction
@@ -163,10 +163,10 @@ internal class FileImporter : FeatureLoader
                                     Epsilon = (float)(int.Parse(fields[Module1.wp<int>(1841256002u)]) / Formatter.ScaleEnc),
                                     Alpha = latitude,
                                     Beta = longitude,
-                                    Gamma = (float)(double.Parse(fields[Module1.wr<int>(452237614u)], AppContext2.AppHub.Culture) / Formatter.ScaleEnc),
-                                    Padding = float.Parse(fields[Module1.xa<int>(638771444u)], AppContext2.AppHub.Culture),
-                                    Extent = float.Parse(fields[Module1.xa<int>(348862772u)], AppContext2.AppHub.Culture),
-                                    Spacing = float.Parse(fields[Module1.wr<int>(3368631188u)], AppContext2.AppHub.Culture)
+                                    Gamma = (float)(double.Parse(fields[Module1.wr<int>(452237614u)], loadStatus.Simulation.NumberFormat) / Formatter.ScaleEnc),
+                                    Padding = float.Parse(fields[Module1.xa<int>(638771444u)], loadStatus.Simulation.NumberFormat),
+                                    Extent = float.Parse(fields[Module1.xa<int>(348862772u)], loadStatus.Simulation.NumberFormat),
+                                    Spacing = float.Parse(fields[Module1.wr<int>(3368631188u)], loadStatus.Simulation.NumberFormat)
                                 };
                                 facility.Features.Add(match);
                             }
@@ -175,9 +175,9 @@ internal class FileImporter : FeatureLoader
                                 // Second end: the matched entry gains the second designator in
                                 // Label plus its own values.
                                 match.Label = fields[1];
-                                match.Width = float.Parse(fields[Module1.xf<int>(1354556860u)], AppContext2.AppHub.Culture);
-                                match.Bottom = float.Parse(fields[Module1.ws<int>(119611748u)], AppContext2.AppHub.Culture);
-                                match.Depth = float.Parse(fields[Module1.wr<int>(3368631188u)], AppContext2.AppHub.Culture);
+                                match.Width = float.Parse(fields[Module1.xf<int>(1354556860u)], loadStatus.Simulation.NumberFormat);
+                                match.Bottom = float.Parse(fields[Module1.ws<int>(119611748u)], loadStatus.Simulation.NumberFormat);
+                                match.Depth = float.Parse(fields[Module1.wr<int>(3368631188u)], loadStatus.Simulation.NumberFormat);
                             }
                         }
                     }

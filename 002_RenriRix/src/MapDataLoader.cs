@@ -246,13 +246,13 @@ internal partial class MapDataLoader
 							{
 								string major = l.Trim();
 								major = major.Substring(major.IndexOf("version=\"", StringComparison.Ordinal) + 2);
-								info.Major = int.Parse(major, context.Simulation.Culture);
+								info.Major = int.Parse(major, context.Simulation.NumberFormat);
 							}
 							else if (l.StartsWith("			<VersionMinor") || l.StartsWith("              <VersionMinor"))
 							{
 								string minor = l.Trim();
 								minor = minor.Substring(minor.IndexOf(">", StringComparison.Ordinal) + 2);
-								info.Minor = int.Parse(minor, context.Simulation.Culture);
+								info.Minor = int.Parse(minor, context.Simulation.NumberFormat);
 							}
 						}
 					}
@@ -320,7 +320,7 @@ internal partial class MapDataLoader
 							if (line.Trim() == string.Empty)
 								continue;
 							values = line.Split(',');
-							IFormatProvider culture = context.Simulation.Culture;
+							IFormatProvider culture = context.Simulation.NumberFormat;
 
 							switch (values[0])
 							{
@@ -1120,9 +1120,9 @@ internal partial class MapDataLoader
 		// beyond that share a key. Example with a '.' separator: name "ABC", x "12.3456789" and y
 		// "-4.5" give 12.34568 and -4.5. The key is "ABC12.34568-4.50", because the format keeps
 		// at least two decimals.
-		double alpha = Math.Round(double.Parse(x, context.Simulation.Culture), 5, MidpointRounding.AwayFromZero);
-		double beta = Math.Round(double.Parse(y, context.Simulation.Culture), 5, MidpointRounding.AwayFromZero);
-		string key = name + alpha.ToString("0.00####", context.Simulation.Culture) + beta.ToString("0.00####", context.Simulation.Culture);
+		double alpha = Math.Round(double.Parse(x, context.Simulation.NumberFormat), 5, MidpointRounding.AwayFromZero);
+		double beta = Math.Round(double.Parse(y, context.Simulation.NumberFormat), 5, MidpointRounding.AwayFromZero);
+		string key = name + alpha.ToString("0.00####", context.Simulation.NumberFormat) + beta.ToString("0.00####", context.Simulation.NumberFormat);
 
 		// A reused node keeps the note from its first call; later notes are ignored.
 		if (!nodeCache.ContainsKey(key))
@@ -1169,11 +1169,11 @@ internal partial class MapDataLoader
 				{
 					if (text.StartsWith("var "))
 					{
-						return int.Parse(text.Substring(2), context.Simulation.Culture) * 1000;
+						return int.Parse(text.Substring(2), context.Simulation.NumberFormat) * 1000;
 					}
 					else
 					{
-						return int.Parse(text, context.Simulation.Culture);
+						return int.Parse(text, context.Simulation.NumberFormat);
 					}
 				}
 			}

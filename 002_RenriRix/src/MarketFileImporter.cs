@@ -103,12 +103,12 @@ class MarketFileImporter : CacheResolverBase {
 							// All numbers use the application culture's decimal format. A value
 							// that does not parse throws into the per-line handler, which logs the
 							// line and continues with the next one.
-							double coordX = double.Parse(fields[1], (NumberStyles)Module1.ws<int>(377569905u), AppContext2.AppHub.Culture);
-							double coordY = double.Parse(fields[Module1.xa<int>(4016362696u)], (NumberStyles)Module1.wr<int>(1856955537u), AppContext2.AppHub.Culture);
-							int level = int.Parse(fields[Module1.wr<int>(2526492409u)], (NumberStyles)Module1.xf<int>(569712636u), AppContext2.AppHub.Culture);
-							int channel = int.Parse(fields[Module1.wp<int>(1841256002u)], (NumberStyles)Module1.xf<int>(569712636u), AppContext2.AppHub.Culture);
-							int extent = int.Parse(fields[Module1.xa<int>(1313888844u)], (NumberStyles)Module1.wp<int>(2401287035u), AppContext2.AppHub.Culture);
-							float angle = float.Parse(fields[Module1.ws<int>(1400952100u)], (NumberStyles)Module1.wp<int>(3012896884u), AppContext2.AppHub.Culture);
+							double coordX = double.Parse(fields[1], (NumberStyles)Module1.ws<int>(377569905u), AppConfig.Simulation.NumberFormat);
+							double coordY = double.Parse(fields[Module1.xa<int>(4016362696u)], (NumberStyles)Module1.wr<int>(1856955537u), AppConfig.Simulation.NumberFormat);
+							int level = int.Parse(fields[Module1.wr<int>(2526492409u)], (NumberStyles)Module1.xf<int>(569712636u), AppConfig.Simulation.NumberFormat);
+							int channel = int.Parse(fields[Module1.wp<int>(1841256002u)], (NumberStyles)Module1.xf<int>(569712636u), AppConfig.Simulation.NumberFormat);
+							int extent = int.Parse(fields[Module1.xa<int>(1313888844u)], (NumberStyles)Module1.wp<int>(2401287035u), AppConfig.Simulation.NumberFormat);
+							float angle = float.Parse(fields[Module1.ws<int>(1400952100u)], (NumberStyles)Module1.wp<int>(3012896884u), AppConfig.Simulation.NumberFormat);
 							string ident = fields[Module1.ws<int>(119611748u)];
 							string siteKey = fields[Module1.ws<int>(835210922u)];
 							string region = fields[Module1.ws<int>(25092843u)];
@@ -276,7 +276,7 @@ class MarketFileImporter : CacheResolverBase {
 								string featureName = fields[Module1.wr<int>(452237614u)];
 								// Only the leading characters of this field are parsed as the
 								// integer before it is divided.
-								float spacing = int.Parse(fields[Module1.ws<int>(1400952100u)].Substring(0, Module1.ws<int>(2398735737u)).Trim(), (NumberStyles)Module1.wp<int>(2401287035u), AppContext2.AppHub.Culture) / Module1.xa<float>(1225490665u);
+								float spacing = int.Parse(fields[Module1.ws<int>(1400952100u)].Substring(0, Module1.ws<int>(2398735737u)).Trim(), (NumberStyles)Module1.wp<int>(2401287035u), AppConfig.Simulation.NumberFormat) / Module1.xa<float>(1225490665u);
 								foreach (Metrics metrics in Context.Metadata.ItemsById[siteKey].Features)
 									if (metrics.Title == featureName) {
 										metrics.Opacity = coordX;
@@ -336,8 +336,8 @@ class MarketFileImporter : CacheResolverBase {
 					string[] fields = line.Split(new char[] { (char)Module1.wr<int>(342387365u) }, StringSplitOptions.RemoveEmptyEntries);
 					if (fields.Length >= Module1.wr<int>(1836624256u))
 						try {
-							double coordX = double.Parse(fields[0], (NumberStyles)Module1.wp<int>(3012896884u), AppContext2.AppHub.Culture);
-							double coordY = double.Parse(fields[1], (NumberStyles)Module1.ws<int>(377569905u), AppContext2.AppHub.Culture);
+							double coordX = double.Parse(fields[0], (NumberStyles)Module1.wp<int>(3012896884u), AppConfig.Simulation.NumberFormat);
+							double coordY = double.Parse(fields[1], (NumberStyles)Module1.ws<int>(377569905u), AppConfig.Simulation.NumberFormat);
 							string ident = fields[Module1.wp<int>(101974455u)];
 							string note = fields[Module1.ws<int>(2398735737u)];
 							string region = fields[Module1.xa<int>(288298111u)];
@@ -434,8 +434,8 @@ class MarketFileImporter : CacheResolverBase {
 							Edge reverse = null;
 							edge.Label = fields[Module1.xa<int>(1002159410u)];
 							// Width and height are scaled by a fixed factor when they are read.
-							edge.Width = int.Parse(fields[Module1.wr<int>(455725366u)], (NumberStyles)Module1.ws<int>(119611748u), AppContext2.AppHub.Culture) * Module1.xa<int>(2436783885u);
-							edge.Height = int.Parse(fields[Module1.wp<int>(2748371782u)], (NumberStyles)Module1.xa<int>(348862772u), AppContext2.AppHub.Culture) * Module1.xa<int>(2436783885u);
+							edge.Width = int.Parse(fields[Module1.wr<int>(455725366u)], (NumberStyles)Module1.ws<int>(119611748u), AppConfig.Simulation.NumberFormat) * Module1.xa<int>(2436783885u);
+							edge.Height = int.Parse(fields[Module1.wp<int>(2748371782u)], (NumberStyles)Module1.xa<int>(348862772u), AppConfig.Simulation.NumberFormat) * Module1.xa<int>(2436783885u);
 							edge.Kind = fields[Module1.xa<int>(348862772u)] == Module1.xa<string>(2591420466u) ? Edge.EdgeKind.Primary : Edge.EdgeKind.Secondary;
 							string direction = fields[Module1.xa<int>(638771444u)];
 							// One direction value keeps the file's order (first endpoint to
@@ -585,7 +585,7 @@ class MarketFileImporter : CacheResolverBase {
 								Scope = (fields[Module1.wr<int>(916024996u)].Trim())
 							};
 							current.Value = NormalizeValue(fields[Module1.xa<int>(2194525241u)]);
-							current.Order = int.Parse(fields[1], AppContext2.AppHub.Culture);
+							current.Order = int.Parse(fields[1], AppConfig.Simulation.NumberFormat);
 							current.Steps = new List<TimingConfig>();
 							Cache.Events.Add(current);
 							accept = Module1.xf<int>(887652438u) != 0;
@@ -595,7 +595,7 @@ class MarketFileImporter : CacheResolverBase {
 								Scope = (fields[Module1.xa<int>(4016362696u)].Trim())
 							};
 							current.Value = NormalizeValue(fields[Module1.wr<int>(2526492409u)]);
-							current.Order = int.Parse(fields[1], AppContext2.AppHub.Culture);
+							current.Order = int.Parse(fields[1], AppConfig.Simulation.NumberFormat);
 							current.Steps = new List<TimingConfig>();
 							Cache.Events.Add(current);
 							accept = Module1.xf<int>(887652438u) != 0;
@@ -635,9 +635,9 @@ class MarketFileImporter : CacheResolverBase {
 								Caption = (fields[Module1.ws<int>(2360928175u)])
 							};
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wr<int>(3336078836u)]))
-								total.Share = double.Parse(fields[Module1.wp<int>(1272848711u)], AppContext2.AppHub.Culture) / Module1.wr<double>(758536681u);
+								total.Share = double.Parse(fields[Module1.wp<int>(1272848711u)], AppConfig.Simulation.NumberFormat) / Module1.wr<double>(758536681u);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wp<int>(2960987751u)]))
-								total.Variance = double.Parse(fields[Module1.ws<int>(1256583112u)], AppContext2.AppHub.Culture) / Module1.ws<double>(3707521129u);
+								total.Variance = double.Parse(fields[Module1.ws<int>(1256583112u)], AppConfig.Simulation.NumberFormat) / Module1.ws<double>(3707521129u);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xa<int>(3346142921u)])) {
 								// TryParse leaves 0 when the text is not a number, so a bad
 								// optional value becomes 0 without any log entry. Fields read with
@@ -658,7 +658,7 @@ class MarketFileImporter : CacheResolverBase {
 								total.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xa<int>(2960934193u)]))
-								total.Priority = int.Parse(fields[Module1.wr<int>(664367377u)], AppContext2.AppHub.Culture);
+								total.Priority = int.Parse(fields[Module1.wr<int>(664367377u)], AppConfig.Simulation.NumberFormat);
 							// These one-character Substring flag checks throw if the field is
 							// shorter than the offset. That drops the step. Hidden can be set by
 							// either check, but Role is set only by the last one.
@@ -686,7 +686,7 @@ class MarketFileImporter : CacheResolverBase {
 								key.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wp<int>(2369433588u)]))
-								key.Priority = int.Parse(fields[Module1.xa<int>(2960934193u)], AppContext2.AppHub.Culture);
+								key.Priority = int.Parse(fields[Module1.xa<int>(2960934193u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.wp<int>(4124807017u)].Substring(1, 1) == Module1.wp<string>(585101887u))
 								key.Enabled = true;
 							if (fields[Module1.xf<int>(1570778478u)].Substring(Module1.xa<int>(4016362696u), 1) == Module1.xa<string>(2523953928u))
@@ -722,7 +722,7 @@ class MarketFileImporter : CacheResolverBase {
 								offset.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wr<int>(664367377u)]))
-								offset.Priority = int.Parse(fields[Module1.xa<int>(2960934193u)], AppContext2.AppHub.Culture);
+								offset.Priority = int.Parse(fields[Module1.xa<int>(2960934193u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.xf<int>(1570778478u)].Substring(1, 1) == Module1.xa<string>(4241418864u))
 								offset.Enabled = true;
 							if (fields[Module1.wp<int>(4124807017u)].Substring(Module1.ws<int>(420699992u), 1) == Module1.wr<string>(2991165668u))
@@ -737,9 +737,9 @@ class MarketFileImporter : CacheResolverBase {
 							weight.Content = ResolveReference(facility, fields[Module1.wp<int>(1841256002u)], fields[Module1.xf<int>(1449049732u)], fields[Module1.xa<int>(638771444u)], fields[Module1.wp<int>(2401287035u)], fields[Module1.wp<int>(4124807017u)], null);
 							weight.Title = (fields[Module1.wr<int>(3600524879u)]);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xa<int>(3573482680u)]))
-								weight.Start = double.Parse(fields[Module1.xf<int>(747578504u)], AppContext2.AppHub.Culture) / Module1.ws<double>(3707521129u);
+								weight.Start = double.Parse(fields[Module1.xf<int>(747578504u)], AppConfig.Simulation.NumberFormat) / Module1.ws<double>(3707521129u);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xf<int>(740353192u)]))
-								weight.End = double.Parse(fields[Module1.wr<int>(3964925268u)], AppContext2.AppHub.Culture) / Module1.wr<double>(758536681u);
+								weight.End = double.Parse(fields[Module1.wr<int>(3964925268u)], AppConfig.Simulation.NumberFormat) / Module1.wr<double>(758536681u);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wp<int>(377636684u)])) {
 								double.TryParse(fields[Module1.ws<int>(2783672617u)], out double dbl);
 								weight.Count = (int)dbl / Module1.xf<int>(4019804022u);
@@ -757,7 +757,7 @@ class MarketFileImporter : CacheResolverBase {
 								weight.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wp<int>(2369433588u)]))
-								weight.Priority = int.Parse(fields[Module1.xa<int>(2960934193u)], AppContext2.AppHub.Culture);
+								weight.Priority = int.Parse(fields[Module1.xa<int>(2960934193u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.wp<int>(4124807017u)].Substring(1, 1) == Module1.wp<string>(585101887u))
 								weight.Enabled = true;
 							if (fields[Module1.ws<int>(835210922u)].Substring(Module1.wp<int>(101974455u), 1) == Module1.xa<string>(2523953928u))
@@ -783,7 +783,7 @@ class MarketFileImporter : CacheResolverBase {
 								indexRecord.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xf<int>(872087219u)]))
-								indexRecord.Priority = int.Parse(fields[Module1.wp<int>(2369433588u)], AppContext2.AppHub.Culture);
+								indexRecord.Priority = int.Parse(fields[Module1.wp<int>(2369433588u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.ws<int>(835210922u)].Substring(1, 1) == Module1.wp<string>(585101887u))
 								indexRecord.Enabled = true;
 							if (fields[Module1.xa<int>(2592648602u)].Substring(Module1.xf<int>(3254970360u), 1) == Module1.wp<string>(1950979319u))
@@ -797,7 +797,7 @@ class MarketFileImporter : CacheResolverBase {
 							LabelRecord labelRecord = new LabelRecord();
 							labelRecord.Text = (fields[Module1.xa<int>(2508258927u)]);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xa<int>(3573482680u)])) {
-								labelRecord.Score = double.Parse(fields[Module1.xa<int>(3573482680u)], AppContext2.AppHub.Culture) / Module1.xf<double>(1265073147u);
+								labelRecord.Score = double.Parse(fields[Module1.xa<int>(3573482680u)], AppConfig.Simulation.NumberFormat) / Module1.xf<double>(1265073147u);
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xa<int>(253562716u)])) {
 								double.TryParse(fields[Module1.wr<int>(2444544176u)], out double dbl);
@@ -812,7 +812,7 @@ class MarketFileImporter : CacheResolverBase {
 								labelRecord.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.ws<int>(1048641521u)]))
-								labelRecord.Priority = int.Parse(fields[Module1.wp<int>(2369433588u)], AppContext2.AppHub.Culture);
+								labelRecord.Priority = int.Parse(fields[Module1.wp<int>(2369433588u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.wp<int>(4124807017u)].Substring(1, 1) == Module1.xa<string>(4241418864u))
 								labelRecord.Enabled = true;
 							if (fields[Module1.xa<int>(2592648602u)].Substring(Module1.xa<int>(4016362696u), 1) == Module1.wr<string>(2991165668u))
@@ -827,7 +827,7 @@ class MarketFileImporter : CacheResolverBase {
 							score.Content = ResolveReference(facility, fields[Module1.xa<int>(288298111u)], fields[Module1.xa<int>(1313888844u)], fields[Module1.xf<int>(1354556860u)], fields[Module1.wp<int>(2401287035u)], fields[Module1.wp<int>(4124807017u)], null);
 							score.Note = (fields[Module1.wr<int>(3600524879u)]);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xf<int>(747578504u)]))
-								score.Low = double.Parse(fields[Module1.ws<int>(3142844456u)], AppContext2.AppHub.Culture) / Module1.wp<double>(552665484u);
+								score.Low = double.Parse(fields[Module1.ws<int>(3142844456u)], AppConfig.Simulation.NumberFormat) / Module1.wp<double>(552665484u);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wr<int>(2444544176u)])) {
 								double.TryParse(fields[Module1.wp<int>(2941698691u)], out double dbl);
 								score.High = dbl / Module1.wr<double>(758536681u);
@@ -841,7 +841,7 @@ class MarketFileImporter : CacheResolverBase {
 								score.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wp<int>(2369433588u)]))
-								score.Priority = int.Parse(fields[Module1.ws<int>(1048641521u)], AppContext2.AppHub.Culture);
+								score.Priority = int.Parse(fields[Module1.ws<int>(1048641521u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.wp<int>(4124807017u)].Substring(1, 1) == Module1.wr<string>(2074937964u))
 								score.Enabled = true;
 							if (fields[Module1.wp<int>(4124807017u)].Substring(Module1.xa<int>(4016362696u), 1) == Module1.xf<string>(1420430392u))
@@ -856,7 +856,7 @@ class MarketFileImporter : CacheResolverBase {
 							countRecord.Content = ResolveReference(facility, fields[Module1.ws<int>(1607521439u)], fields[Module1.xf<int>(1449049732u)], fields[Module1.xa<int>(638771444u)], fields[Module1.xa<int>(348862772u)], fields[Module1.wr<int>(455725366u)], null);
 							countRecord.Description = (fields[Module1.xa<int>(2508258927u)]);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wr<int>(3336078836u)])) {
-								countRecord.Start = double.Parse(fields[Module1.xf<int>(747578504u)], AppContext2.AppHub.Culture) / Module1.ws<double>(3707521129u);
+								countRecord.Start = double.Parse(fields[Module1.xf<int>(747578504u)], AppConfig.Simulation.NumberFormat) / Module1.ws<double>(3707521129u);
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wr<int>(2444544176u)])) {
 								double.TryParse(fields[Module1.ws<int>(1172734476u)], out double dbl);
@@ -875,7 +875,7 @@ class MarketFileImporter : CacheResolverBase {
 								countRecord.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wp<int>(2369433588u)]))
-								countRecord.Priority = int.Parse(fields[Module1.xa<int>(2960934193u)], AppContext2.AppHub.Culture);
+								countRecord.Priority = int.Parse(fields[Module1.xa<int>(2960934193u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.wr<int>(455725366u)].Substring(1, 1) == Module1.xf<string>(1763507248u))
 								countRecord.Enabled = true;
 							if (fields[Module1.wr<int>(455725366u)].Substring(Module1.wr<int>(916024996u), 1) == Module1.ws<string>(2761989016u))
@@ -890,7 +890,7 @@ class MarketFileImporter : CacheResolverBase {
 							rate.Content = ResolveReference(facility, fields[Module1.wr<int>(2373059199u)], fields[Module1.ws<int>(2756535324u)], fields[Module1.wr<int>(3065252520u)], fields[Module1.xf<int>(569712636u)], fields[Module1.wp<int>(4124807017u)], null);
 							rate.Title = (fields[Module1.wp<int>(2566948626u)]);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xa<int>(3573482680u)]))
-								rate.Minimum = double.Parse(fields[Module1.ws<int>(3142844456u)], AppContext2.AppHub.Culture) / Module1.xa<double>(865885193u);
+								rate.Minimum = double.Parse(fields[Module1.ws<int>(3142844456u)], AppConfig.Simulation.NumberFormat) / Module1.xa<double>(865885193u);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wp<int>(2941698691u)])) {
 								double.TryParse(fields[Module1.wp<int>(2941698691u)], out double dbl);
 								rate.Maximum = dbl / Module1.wr<double>(758536681u);
@@ -912,7 +912,7 @@ class MarketFileImporter : CacheResolverBase {
 								rate.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xf<int>(872087219u)]))
-								rate.Priority = int.Parse(fields[Module1.xf<int>(872087219u)], AppContext2.AppHub.Culture);
+								rate.Priority = int.Parse(fields[Module1.xf<int>(872087219u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.ws<int>(835210922u)].Substring(1, 1) == Module1.wr<string>(2074937964u))
 								rate.Enabled = true;
 							if (fields[Module1.xa<int>(2592648602u)].Substring(Module1.xf<int>(3254970360u), 1) == Module1.xf<string>(1420430392u))
@@ -927,7 +927,7 @@ class MarketFileImporter : CacheResolverBase {
 							price.Content = ResolveReference(facility, fields[Module1.ws<int>(1607521439u)], fields[Module1.xf<int>(1449049732u)], fields[Module1.wr<int>(3065252520u)], fields[Module1.xa<int>(348862772u)], fields[Module1.xf<int>(1570778478u)], null);
 							price.Code = (fields[Module1.xf<int>(3096000459u)]);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.ws<int>(3142844456u)]))
-								price.Low = double.Parse(fields[Module1.wp<int>(1272848711u)], AppContext2.AppHub.Culture) / Module1.xf<double>(1265073147u);
+								price.Low = double.Parse(fields[Module1.wp<int>(1272848711u)], AppConfig.Simulation.NumberFormat) / Module1.xf<double>(1265073147u);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xa<int>(253562716u)])) {
 								double.TryParse(fields[Module1.wr<int>(2444544176u)], out double dbl);
 								price.High = dbl / Module1.xa<double>(865885193u);
@@ -949,7 +949,7 @@ class MarketFileImporter : CacheResolverBase {
 								price.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xf<int>(872087219u)]))
-								price.Priority = int.Parse(fields[Module1.wr<int>(664367377u)], AppContext2.AppHub.Culture);
+								price.Priority = int.Parse(fields[Module1.wr<int>(664367377u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.xf<int>(1570778478u)].Substring(1, 1) == Module1.xa<string>(4241418864u))
 								price.Enabled = true;
 							if (fields[Module1.wp<int>(4124807017u)].Substring(Module1.ws<int>(420699992u), 1) == Module1.wr<string>(2991165668u))
@@ -964,7 +964,7 @@ class MarketFileImporter : CacheResolverBase {
 							valueRecord.Content = ResolveReference(facility, fields[Module1.wr<int>(2373059199u)], fields[Module1.xf<int>(1449049732u)], fields[Module1.xa<int>(638771444u)], fields[Module1.ws<int>(119611748u)], fields[Module1.xf<int>(1570778478u)], null);
 							valueRecord.Label = (fields[Module1.wp<int>(2566948626u)]);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wp<int>(1272848711u)]))
-								valueRecord.Start = double.Parse(fields[Module1.wr<int>(3336078836u)], AppContext2.AppHub.Culture) / Module1.xf<double>(1265073147u);
+								valueRecord.Start = double.Parse(fields[Module1.wr<int>(3336078836u)], AppConfig.Simulation.NumberFormat) / Module1.xf<double>(1265073147u);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.ws<int>(1172734476u)])) {
 								double.TryParse(fields[Module1.ws<int>(1172734476u)], out double dbl);
 								valueRecord.End = dbl / Module1.ws<double>(3707521129u);
@@ -982,7 +982,7 @@ class MarketFileImporter : CacheResolverBase {
 								valueRecord.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.ws<int>(1048641521u)]))
-								valueRecord.Priority = int.Parse(fields[Module1.wp<int>(2369433588u)], AppContext2.AppHub.Culture);
+								valueRecord.Priority = int.Parse(fields[Module1.wp<int>(2369433588u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.xf<int>(1570778478u)].Substring(1, 1) == Module1.xf<string>(1763507248u))
 								valueRecord.Enabled = true;
 							if (fields[Module1.xa<int>(2592648602u)].Substring(Module1.wr<int>(916024996u), 1) == Module1.xf<string>(1420430392u))
@@ -997,7 +997,7 @@ class MarketFileImporter : CacheResolverBase {
 							sample.Content = ResolveReference(facility, fields[Module1.xf<int>(2534603165u)], fields[Module1.ws<int>(2756535324u)], fields[Module1.ws<int>(1400952100u)], fields[Module1.xf<int>(569712636u)], fields[Module1.ws<int>(835210922u)], null);
 							sample.Name = (fields[Module1.ws<int>(2360928175u)]);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.ws<int>(3142844456u)]))
-								sample.Minimum = double.Parse(fields[Module1.wp<int>(1272848711u)], AppContext2.AppHub.Culture) / Module1.xf<double>(1265073147u);
+								sample.Minimum = double.Parse(fields[Module1.wp<int>(1272848711u)], AppConfig.Simulation.NumberFormat) / Module1.xf<double>(1265073147u);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xf<int>(2430105012u)])) {
 								double.TryParse(fields[Module1.xa<int>(253562716u)], out double dbl);
 								sample.Maximum = dbl / Module1.wr<double>(758536681u);
@@ -1019,7 +1019,7 @@ class MarketFileImporter : CacheResolverBase {
 								sample.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xa<int>(2960934193u)]))
-								sample.Priority = int.Parse(fields[Module1.xa<int>(2960934193u)], AppContext2.AppHub.Culture);
+								sample.Priority = int.Parse(fields[Module1.xa<int>(2960934193u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.ws<int>(835210922u)].Substring(1, 1) == Module1.wr<string>(2074937964u))
 								sample.Enabled = true;
 							if (fields[Module1.xa<int>(2592648602u)].Substring(Module1.xa<int>(4016362696u), 1) == Module1.xa<string>(2523953928u))
@@ -1034,7 +1034,7 @@ class MarketFileImporter : CacheResolverBase {
 							guard.Content = ResolveReference(facility, fields[Module1.xa<int>(288298111u)], fields[Module1.xa<int>(1313888844u)], fields[Module1.wp<int>(3793483835u)], fields[Module1.wr<int>(1220566248u)], fields[Module1.xf<int>(1570778478u)], null);
 							guard.Description = (fields[Module1.ws<int>(2360928175u)]);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wr<int>(3336078836u)]))
-								guard.Minimum = double.Parse(fields[Module1.ws<int>(3142844456u)], AppContext2.AppHub.Culture) / Module1.wr<double>(758536681u);
+								guard.Minimum = double.Parse(fields[Module1.ws<int>(3142844456u)], AppConfig.Simulation.NumberFormat) / Module1.wr<double>(758536681u);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xf<int>(2430105012u)])) {
 								double.TryParse(fields[Module1.ws<int>(1842600323u)], out double dbl);
 								guard.Maximum = dbl / Module1.wp<double>(552665484u);
@@ -1056,7 +1056,7 @@ class MarketFileImporter : CacheResolverBase {
 								guard.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xa<int>(2960934193u)]))
-								guard.Priority = int.Parse(fields[Module1.xf<int>(872087219u)], AppContext2.AppHub.Culture);
+								guard.Priority = int.Parse(fields[Module1.xf<int>(872087219u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.xa<int>(2592648602u)].Substring(1, 1) == Module1.wp<string>(585101887u))
 								guard.Enabled = true;
 							if (fields[Module1.ws<int>(835210922u)].Substring(Module1.xa<int>(4016362696u), 1) == Module1.xf<string>(1420430392u))
@@ -1071,7 +1071,7 @@ class MarketFileImporter : CacheResolverBase {
 							condition.Content = ResolveReference(facility, fields[Module1.wp<int>(1841256002u)], fields[Module1.wp<int>(646243923u)], fields[Module1.xf<int>(1354556860u)], fields[Module1.wp<int>(2401287035u)], fields[Module1.xa<int>(2592648602u)], null);
 							condition.Description = (fields[Module1.xf<int>(1168351085u)]);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wr<int>(3336078836u)]))
-								condition.Minimum = double.Parse(fields[Module1.wr<int>(3336078836u)], AppContext2.AppHub.Culture) / Module1.ws<double>(3707521129u);
+								condition.Minimum = double.Parse(fields[Module1.wr<int>(3336078836u)], AppConfig.Simulation.NumberFormat) / Module1.ws<double>(3707521129u);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xf<int>(2430105012u)])) {
 								double.TryParse(fields[Module1.wp<int>(2941698691u)], out double dbl);
 								condition.Maximum = dbl / Module1.ws<double>(3707521129u);
@@ -1093,7 +1093,7 @@ class MarketFileImporter : CacheResolverBase {
 								condition.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xf<int>(872087219u)]))
-								condition.Priority = int.Parse(fields[Module1.wp<int>(2369433588u)], AppContext2.AppHub.Culture);
+								condition.Priority = int.Parse(fields[Module1.wp<int>(2369433588u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.xf<int>(1570778478u)].Substring(1, 1) == Module1.xf<string>(1763507248u))
 								condition.Enabled = true;
 							if (fields[Module1.xa<int>(2592648602u)].Substring(Module1.wp<int>(101974455u), 1) == Module1.wp<string>(1950979319u))
@@ -1108,9 +1108,9 @@ class MarketFileImporter : CacheResolverBase {
 							annotation.Content = ResolveReference(facility, fields[Module1.xf<int>(2534603165u)], fields[Module1.wr<int>(1836624256u)], fields[Module1.ws<int>(1400952100u)], fields[Module1.wr<int>(1220566248u)], fields[Module1.ws<int>(835210922u)], null);
 							annotation.Text = (fields[Module1.wr<int>(3600524879u)]);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.ws<int>(3142844456u)]))
-								annotation.Offset = double.Parse(fields[Module1.wr<int>(3336078836u)], AppContext2.AppHub.Culture) / Module1.ws<double>(3707521129u);
+								annotation.Offset = double.Parse(fields[Module1.wr<int>(3336078836u)], AppConfig.Simulation.NumberFormat) / Module1.ws<double>(3707521129u);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wp<int>(2960987751u)]))
-								annotation.Distance = double.Parse(fields[Module1.ws<int>(1256583112u)], AppContext2.AppHub.Culture) / Module1.xa<double>(865885193u);
+								annotation.Distance = double.Parse(fields[Module1.ws<int>(1256583112u)], AppConfig.Simulation.NumberFormat) / Module1.xa<double>(865885193u);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wp<int>(2889895550u)])) {
 								int.TryParse(fields[Module1.xa<int>(3512918019u)], out int index);
 								annotation.Index = index;
@@ -1120,7 +1120,7 @@ class MarketFileImporter : CacheResolverBase {
 								annotation.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wr<int>(664367377u)]))
-								annotation.Priority = int.Parse(fields[Module1.wr<int>(664367377u)], AppContext2.AppHub.Culture);
+								annotation.Priority = int.Parse(fields[Module1.wr<int>(664367377u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.xa<int>(2592648602u)].Substring(1, 1) == Module1.wp<string>(585101887u))
 								annotation.Enabled = true;
 							if (fields[Module1.xa<int>(2592648602u)].Substring(Module1.xa<int>(4016362696u), 1) == Module1.xf<string>(1420430392u))
@@ -1151,7 +1151,7 @@ class MarketFileImporter : CacheResolverBase {
 								rule.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.ws<int>(1048641521u)]))
-								rule.Priority = int.Parse(fields[Module1.wr<int>(664367377u)], AppContext2.AppHub.Culture);
+								rule.Priority = int.Parse(fields[Module1.wr<int>(664367377u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.wp<int>(4124807017u)].Substring(1, 1) == Module1.ws<string>(2039478144u))
 								rule.Enabled = true;
 							if (fields[Module1.ws<int>(835210922u)].Substring(Module1.wp<int>(101974455u), 1) == Module1.xf<string>(1420430392u))
@@ -1166,9 +1166,9 @@ class MarketFileImporter : CacheResolverBase {
 							span.Content = ResolveReference(facility, fields[Module1.xa<int>(288298111u)], fields[Module1.xa<int>(1313888844u)], fields[Module1.xf<int>(1354556860u)], fields[Module1.ws<int>(119611748u)], fields[Module1.ws<int>(835210922u)], null);
 							span.Name = (fields[Module1.xf<int>(3184933393u)]);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xa<int>(3573482680u)]))
-								span.Start = double.Parse(fields[Module1.ws<int>(3142844456u)], AppContext2.AppHub.Culture) / Module1.xf<double>(1265073147u);
+								span.Start = double.Parse(fields[Module1.ws<int>(3142844456u)], AppConfig.Simulation.NumberFormat) / Module1.xf<double>(1265073147u);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.ws<int>(3269681915u)]))
-								span.End = double.Parse(fields[Module1.xf<int>(3977002929u)], AppContext2.AppHub.Culture) / Module1.ws<double>(978515405u);
+								span.End = double.Parse(fields[Module1.xf<int>(3977002929u)], AppConfig.Simulation.NumberFormat) / Module1.ws<double>(978515405u);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xf<int>(1542428009u)])) {
 								int.TryParse(fields[Module1.wp<int>(2889895550u)], out int index);
 								span.Index = index;
@@ -1178,7 +1178,7 @@ class MarketFileImporter : CacheResolverBase {
 								span.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wr<int>(664367377u)])) {
-								span.Priority = int.Parse(fields[Module1.xf<int>(872087219u)], AppContext2.AppHub.Culture);
+								span.Priority = int.Parse(fields[Module1.xf<int>(872087219u)], AppConfig.Simulation.NumberFormat);
 							}
 							if (fields[Module1.xa<int>(2592648602u)].Substring(1, 1) == Module1.wr<string>(2074937964u))
 								span.Enabled = true;
@@ -1194,10 +1194,10 @@ class MarketFileImporter : CacheResolverBase {
 							frame.Content = ResolveReference(facility, fields[Module1.xa<int>(288298111u)], fields[Module1.ws<int>(2756535324u)], fields[Module1.xa<int>(638771444u)], fields[Module1.wr<int>(1220566248u)], fields[Module1.ws<int>(835210922u)], null);
 							frame.Title = (fields[Module1.xf<int>(1168351085u)]);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.ws<int>(3142844456u)])) {
-								frame.Left = double.Parse(fields[Module1.xf<int>(747578504u)], AppContext2.AppHub.Culture) / Module1.xf<double>(1265073147u);
+								frame.Left = double.Parse(fields[Module1.xf<int>(747578504u)], AppConfig.Simulation.NumberFormat) / Module1.xf<double>(1265073147u);
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.ws<int>(1256583112u)])) {
-								frame.Top = double.Parse(fields[Module1.ws<int>(1256583112u)], AppContext2.AppHub.Culture) / Module1.wr<double>(758536681u);
+								frame.Top = double.Parse(fields[Module1.ws<int>(1256583112u)], AppConfig.Simulation.NumberFormat) / Module1.wr<double>(758536681u);
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wp<int>(377636684u)])) {
 								double.TryParse(fields[Module1.ws<int>(2783672617u)], out double dbl);
@@ -1216,7 +1216,7 @@ class MarketFileImporter : CacheResolverBase {
 								frame.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xf<int>(872087219u)]))
-								frame.Priority = int.Parse(fields[Module1.wr<int>(664367377u)], AppContext2.AppHub.Culture);
+								frame.Priority = int.Parse(fields[Module1.wr<int>(664367377u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.wr<int>(455725366u)].Substring(1, 1) == Module1.wp<string>(585101887u))
 								frame.Enabled = true;
 							if (fields[Module1.xa<int>(2592648602u)].Substring(Module1.wp<int>(101974455u), 1) == Module1.wp<string>(1950979319u))
@@ -1241,7 +1241,7 @@ class MarketFileImporter : CacheResolverBase {
 								tally.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wr<int>(664367377u)]))
-								tally.Priority = int.Parse(fields[Module1.xa<int>(2960934193u)], AppContext2.AppHub.Culture);
+								tally.Priority = int.Parse(fields[Module1.xa<int>(2960934193u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.ws<int>(835210922u)].Substring(1, 1) == Module1.ws<string>(2039478144u))
 								tally.Enabled = true;
 							if (fields[Module1.ws<int>(835210922u)].Substring(Module1.wr<int>(916024996u), 1) == Module1.wp<string>(1950979319u))
@@ -1256,7 +1256,7 @@ class MarketFileImporter : CacheResolverBase {
 							shape.Content = ResolveReference(facility, fields[Module1.xf<int>(2534603165u)], fields[Module1.ws<int>(2756535324u)], fields[Module1.xa<int>(638771444u)], fields[Module1.ws<int>(119611748u)], fields[Module1.xf<int>(1570778478u)], null);
 							shape.Title = (fields[Module1.ws<int>(2360928175u)]);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wp<int>(1272848711u)]))
-								shape.Width = double.Parse(fields[Module1.wr<int>(3336078836u)], AppContext2.AppHub.Culture) / Module1.xf<double>(1265073147u);
+								shape.Width = double.Parse(fields[Module1.wr<int>(3336078836u)], AppConfig.Simulation.NumberFormat) / Module1.xf<double>(1265073147u);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wp<int>(2941698691u)])) {
 								double.TryParse(fields[Module1.ws<int>(1172734476u)], out double dbl);
 								shape.Height = dbl / Module1.wr<double>(758536681u);
@@ -1278,7 +1278,7 @@ class MarketFileImporter : CacheResolverBase {
 								shape.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.ws<int>(1048641521u)]))
-								shape.Priority = int.Parse(fields[Module1.ws<int>(1048641521u)], AppContext2.AppHub.Culture);
+								shape.Priority = int.Parse(fields[Module1.ws<int>(1048641521u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.wr<int>(455725366u)].Substring(1, 1) == Module1.wp<string>(585101887u))
 								shape.Enabled = true;
 							if (fields[Module1.xa<int>(2592648602u)].Substring(Module1.wr<int>(916024996u), 1) == Module1.xf<string>(1420430392u))
@@ -1304,7 +1304,7 @@ class MarketFileImporter : CacheResolverBase {
 								marker.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wp<int>(2369433588u)]))
-								marker.Priority = int.Parse(fields[Module1.xf<int>(872087219u)], AppContext2.AppHub.Culture);
+								marker.Priority = int.Parse(fields[Module1.xf<int>(872087219u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.xf<int>(1570778478u)].Substring(1, 1) == Module1.xf<string>(1763507248u))
 								marker.Enabled = true;
 							if (fields[Module1.xf<int>(1570778478u)].Substring(Module1.xf<int>(3254970360u), 1) == Module1.wr<string>(2991165668u))
@@ -1336,7 +1336,7 @@ class MarketFileImporter : CacheResolverBase {
 								coordinate.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.xf<int>(872087219u)]))
-								coordinate.Priority = int.Parse(fields[Module1.ws<int>(1048641521u)], AppContext2.AppHub.Culture);
+								coordinate.Priority = int.Parse(fields[Module1.ws<int>(1048641521u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.xa<int>(2592648602u)].Substring(1, 1) == Module1.xf<string>(1763507248u))
 								coordinate.Enabled = true;
 							if (fields[Module1.wr<int>(455725366u)].Substring(Module1.wp<int>(101974455u), 1) == Module1.xa<string>(2523953928u))
@@ -1350,7 +1350,7 @@ class MarketFileImporter : CacheResolverBase {
 							Sample2 sample2 = new Sample2();
 							sample2.Label = (fields[Module1.wr<int>(3600524879u)]);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wr<int>(3336078836u)]))
-								sample2.Weight = double.Parse(fields[Module1.xf<int>(747578504u)], AppContext2.AppHub.Culture) / Module1.ws<double>(3707521129u);
+								sample2.Weight = double.Parse(fields[Module1.xf<int>(747578504u)], AppConfig.Simulation.NumberFormat) / Module1.ws<double>(3707521129u);
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wp<int>(377636684u)])) {
 								double.TryParse(fields[Module1.xa<int>(3346142921u)], out double dbl);
 								sample2.Count = (int)dbl / Module1.xa<int>(1002159410u);
@@ -1364,7 +1364,7 @@ class MarketFileImporter : CacheResolverBase {
 								sample2.Duration = duration;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.ws<int>(1048641521u)]))
-								sample2.Priority = int.Parse(fields[Module1.wp<int>(2369433588u)], AppContext2.AppHub.Culture);
+								sample2.Priority = int.Parse(fields[Module1.wp<int>(2369433588u)], AppConfig.Simulation.NumberFormat);
 							if (fields[Module1.xa<int>(2592648602u)].Substring(1, 1) == Module1.xa<string>(4241418864u))
 								sample2.Enabled = true;
 							if (fields[Module1.xa<int>(2592648602u)].Substring(Module1.wp<int>(101974455u), 1) == Module1.wp<string>(1950979319u))

@@ -286,7 +286,7 @@ internal class PackageScanner2(DocumentProperties b,
 
                             text2 = text2.Trim();
                             if (float.TryParse(text2, (NumberStyles)Module1.wr<int>(1856955537u),
-                                    AppContext2.AppHub.qtb, out var num2))
+                                    AppContext.Instance.Simulation.NumberFormat, out var num2))
                             {
                                 dictionary ??= new Dictionary<int, float>();
 
@@ -310,7 +310,7 @@ internal class PackageScanner2(DocumentProperties b,
                         {
                             int aWB;
                             if (int.TryParse(text3, (NumberStyles)Module1.wp<int>(3761960705u),
-                                    AppContext2.AppHub.qtb, out aWB))
+                                    AppContext.Instance.Simulation.NumberFormat, out aWB))
                                 y5A.Revision = aWB;
                             else
                                 Log.Info(Module1.xa<string>(2918354471u), text3);
@@ -322,7 +322,7 @@ internal class PackageScanner2(DocumentProperties b,
                         {
                             float num3;
                             if (float.TryParse(text4, (NumberStyles)Module1.xa<int>(3411831217u),
-                                    AppContext2.AppHub.qtb, out num3))
+                                    AppContext.Instance.Simulation.NumberFormat, out num3))
                                 y5A.Scale = num3;
                             else
                                 Log.Info(Module1.wr<string>(2033057062u), text4);
@@ -334,7 +334,7 @@ internal class PackageScanner2(DocumentProperties b,
                         {
                             float num4;
                             if (float.TryParse(text5, (NumberStyles)Module1.wp<int>(3012896884u),
-                                    AppContext2.AppHub.qtb, out num4))
+                                    AppContext.Instance.Simulation.NumberFormat, out num4))
                                 y5A.Opacity = num4;
                             else
                                 Log.Info(Module1.wp<string>(1092114503u), text5);

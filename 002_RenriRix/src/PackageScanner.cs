@@ -247,7 +247,7 @@ internal class PackageScanner : ImageLoaderBase
             if (!string.IsNullOrEmpty(revisionText))
             {
                 int revision;
-                if (int.TryParse(revisionText, (NumberStyles)Module1.wp<int>(3761960705u), AppContext2.AppHub.Culture, out revision))
+                if (int.TryParse(revisionText, (NumberStyles)Module1.wp<int>(3761960705u), AppConfig.Simulation.NumberFormat, out revision))
                 {
                     settings.Revision = revision;
                 }
@@ -261,7 +261,7 @@ internal class PackageScanner : ImageLoaderBase
             if (!string.IsNullOrEmpty(scaleText))
             {
                 float scale;
-                if (float.TryParse(scaleText, (NumberStyles)Module1.wp<int>(3012896884u), AppContext2.AppHub.Culture, out scale))
+                if (float.TryParse(scaleText, (NumberStyles)Module1.wp<int>(3012896884u), AppConfig.Simulation.NumberFormat, out scale))
                 {
                     settings.Scale = scale;
                 }
@@ -308,7 +308,7 @@ internal class PackageScanner : ImageLoaderBase
                 value = value.Trim();
 
                 float score;
-                if (float.TryParse(value, (NumberStyles)Module1.wp<int>(3012896884u), AppContext2.AppHub.Culture, out score))
+                if (float.TryParse(value, (NumberStyles)Module1.wp<int>(3012896884u), AppConfig.Simulation.NumberFormat, out score))
                 {
                     if (scores == null)
                     {
@@ -330,7 +330,7 @@ internal class PackageScanner : ImageLoaderBase
             if (!string.IsNullOrEmpty(opacityText))
             {
                 float opacity;
-                if (float.TryParse(opacityText, (NumberStyles)Module1.xf<int>(3308353587u), AppContext2.AppHub.Culture, out opacity))
+                if (float.TryParse(opacityText, (NumberStyles)Module1.xf<int>(3308353587u), AppConfig.Simulation.NumberFormat, out opacity))
                 {
                     settings.Opacity = opacity;
                 }

@@ -224,7 +224,7 @@ class RouteImporter
 									facility = new Facility();
 									// The scale is read from the header and then stamped on every
 									// feature and helipad until the next header.
-									scale = (float)(int.Parse(fields[Module1.xf<int>(2291145673u)], Config.Simulation.Culture) / Formatter.ScaleEnc);
+									scale = (float)(int.Parse(fields[Module1.xf<int>(2291145673u)], Config.Simulation.NumberFormat) / Formatter.ScaleEnc);
 									facility.Key = key;
 									facility.Label = string.Empty;
 									// A name with separators in it was split into several fields,
@@ -255,7 +255,7 @@ class RouteImporter
 									{
 										Metrics feature = new Metrics
 										{
-											Epsilon = float.Parse(fields[Module1.wp<int>(2385525470u)], Config.Simulation.Culture),
+											Epsilon = float.Parse(fields[Module1.wp<int>(2385525470u)], Config.Simulation.NumberFormat),
 											Style = ParseAppearance(fields[Module1.wr<int>(916024996u)]),
 											Title = fields[Module1.ws<int>(835210922u)],
 											Label = fields[Module1.xa<int>(3661880859u)]
@@ -264,14 +264,14 @@ class RouteImporter
 										// coordinates: the midpoint becomes the position, the
 										// haversine distance the length, and the initial bearing
 										// from start to end, normalised, the heading.
-										GeoMath2.GeoPoint start = new GeoMath2.GeoPoint(double.Parse(fields[Module1.wp<int>(2748371782u)], Config.Simulation.Culture), double.Parse(fields[Module1.xf<int>(4019804022u)], Config.Simulation.Culture));
-										GeoMath2.GeoPoint end = new GeoMath2.GeoPoint(double.Parse(fields[Module1.xa<int>(3573482680u)], Config.Simulation.Culture), double.Parse(fields[Module1.ws<int>(1256583112u)], Config.Simulation.Culture));
+										GeoMath2.GeoPoint start = new GeoMath2.GeoPoint(double.Parse(fields[Module1.wp<int>(2748371782u)], Config.Simulation.NumberFormat), double.Parse(fields[Module1.xf<int>(4019804022u)], Config.Simulation.NumberFormat));
+										GeoMath2.GeoPoint end = new GeoMath2.GeoPoint(double.Parse(fields[Module1.xa<int>(3573482680u)], Config.Simulation.NumberFormat), double.Parse(fields[Module1.ws<int>(1256583112u)], Config.Simulation.NumberFormat));
 										GeoMath2.GeoPoint middle = GeoMath2.MidPoint(start, end);
 										feature.Alpha = middle.Latitude;
 										feature.Beta = middle.Longitude;
 										feature.Delta = (float)GeoMath2.HaversineDistance(start, end, (GeoMath2.DistanceUnit)Module1.wr<int>(3293658459u));
 										feature.Zeta = (float)GeoMath2.NormalizeDegrees(GeoMath2.InitialBearing(start, end));
-										double startExtension = double.Parse(fields[Module1.xa<int>(2086310552u)], Config.Simulation.Culture);
+										double startExtension = double.Parse(fields[Module1.xa<int>(2086310552u)], Config.Simulation.NumberFormat);
 										// An extension is applied only when it is above the
 										// threshold. The start extension is projected from the
 										// start along the heading.
@@ -282,7 +282,7 @@ class RouteImporter
 											feature.Lead = sweep.Longitude;
 											feature.Weight = feature.Zeta;
 										}
-										double endExtension = double.Parse(fields[Module1.xa<int>(3346142921u)], Config.Simulation.Culture);
+										double endExtension = double.Parse(fields[Module1.xa<int>(3346142921u)], Config.Simulation.NumberFormat);
 										if (endExtension > Module1.xf<double>(3292211515u))
 										{
 											// The end extension is projected from the end along
@@ -317,13 +317,13 @@ class RouteImporter
 										// otherwise it is derived the same way as above.
 										Metrics feature = new Metrics
 										{
-											Epsilon = float.Parse(fields[Module1.xf<int>(2291145673u)], Config.Simulation.Culture),
+											Epsilon = float.Parse(fields[Module1.xf<int>(2291145673u)], Config.Simulation.NumberFormat),
 											Style = (Appearance)Module1.wr<int>(916024996u),
 											Title = fields[Module1.wr<int>(2526492409u)],
 											Label = fields[Module1.wp<int>(3793483835u)]
 										};
-										GeoMath2.GeoPoint start = new GeoMath2.GeoPoint(double.Parse(fields[Module1.wp<int>(1841256002u)], Config.Simulation.Culture), double.Parse(fields[Module1.ws<int>(2756535324u)], Config.Simulation.Culture));
-										GeoMath2.GeoPoint end = new GeoMath2.GeoPoint(double.Parse(fields[Module1.ws<int>(119611748u)], Config.Simulation.Culture), double.Parse(fields[Module1.wr<int>(455725366u)], Config.Simulation.Culture));
+										GeoMath2.GeoPoint start = new GeoMath2.GeoPoint(double.Parse(fields[Module1.wp<int>(1841256002u)], Config.Simulation.NumberFormat), double.Parse(fields[Module1.ws<int>(2756535324u)], Config.Simulation.NumberFormat));
+										GeoMath2.GeoPoint end = new GeoMath2.GeoPoint(double.Parse(fields[Module1.ws<int>(119611748u)], Config.Simulation.NumberFormat), double.Parse(fields[Module1.wr<int>(455725366u)], Config.Simulation.NumberFormat));
 										GeoMath2.GeoPoint middle = GeoMath2.MidPoint(start, end);
 										feature.Alpha = middle.Latitude;
 										feature.Beta = middle.Longitude;
@@ -348,11 +348,11 @@ class RouteImporter
 									{
 										Helipad helipad = new Helipad
 										{
-											PositionY = double.Parse(fields[Module1.wr<int>(916024996u)], Config.Simulation.Culture),
-											PositionX = double.Parse(fields[Module1.xf<int>(3096000459u)], Config.Simulation.Culture),
-											Elevation = float.Parse(fields[Module1.wr<int>(2373059199u)], Config.Simulation.Culture),
-											Depth = float.Parse(fields[Module1.ws<int>(2756535324u)], Config.Simulation.Culture),
-											Heading = float.Parse(fields[Module1.ws<int>(1400952100u)], Config.Simulation.Culture),
+											PositionY = double.Parse(fields[Module1.wr<int>(916024996u)], Config.Simulation.NumberFormat),
+											PositionX = double.Parse(fields[Module1.xf<int>(3096000459u)], Config.Simulation.NumberFormat),
+											Elevation = float.Parse(fields[Module1.wr<int>(2373059199u)], Config.Simulation.NumberFormat),
+											Depth = float.Parse(fields[Module1.ws<int>(2756535324u)], Config.Simulation.NumberFormat),
+											Heading = float.Parse(fields[Module1.ws<int>(1400952100u)], Config.Simulation.NumberFormat),
 											Material = ParseAppearance(fields[Module1.wp<int>(2401287035u)]),
 											Width = scale
 										};
@@ -400,8 +400,8 @@ class RouteImporter
 									}
 									Vertex vertex = new Vertex
 									{
-										Y = double.Parse(fields[Module1.wr<int>(3293658459u)], Config.Simulation.Culture),
-										X = double.Parse(fields[Module1.wr<int>(916024996u)], Config.Simulation.Culture)
+										Y = double.Parse(fields[Module1.wr<int>(3293658459u)], Config.Simulation.NumberFormat),
+										X = double.Parse(fields[Module1.wr<int>(916024996u)], Config.Simulation.NumberFormat)
 									};
 									if (boundary.Points == null)
 									{
@@ -426,10 +426,10 @@ class RouteImporter
 								{
 									Point2D node = new Point2D
 									{
-										X = double.Parse(fields[Module1.xa<int>(2025745891u)], Config.Simulation.Culture),
-										Y = double.Parse(fields[Module1.xf<int>(3254970360u)], Config.Simulation.Culture)
+										X = double.Parse(fields[Module1.xa<int>(2025745891u)], Config.Simulation.NumberFormat),
+										Y = double.Parse(fields[Module1.xf<int>(3254970360u)], Config.Simulation.NumberFormat)
 									};
-									int nodeId = int.Parse(fields[Module1.xf<int>(2534603165u)], Config.Simulation.Culture);
+									int nodeId = int.Parse(fields[Module1.xf<int>(2534603165u)], Config.Simulation.NumberFormat);
 									// Node ids must be unique within a facility. On a duplicate
 									// the first node is kept and the new one is logged and
 									// ignored.
@@ -451,7 +451,7 @@ class RouteImporter
 									{
 										continue;
 									}
-									int fromId = int.Parse(fields[Module1.xf<int>(2291145673u)], Config.Simulation.Culture);
+									int fromId = int.Parse(fields[Module1.xf<int>(2291145673u)], Config.Simulation.NumberFormat);
 									// Both ends must refer to nodes already read for this
 									// facility. Otherwise the fence is logged and dropped, so
 									// nodes have to come before the fences that use them.
@@ -461,7 +461,7 @@ class RouteImporter
 									}
 									else
 									{
-										int toId = int.Parse(fields[Module1.wp<int>(101974455u)], Config.Simulation.Culture);
+										int toId = int.Parse(fields[Module1.wp<int>(101974455u)], Config.Simulation.NumberFormat);
 										if (!nodes.ContainsKey(toId))
 										{
 											log.Info(Module1.wr<string>(2165563760u), toId);
@@ -501,9 +501,9 @@ class RouteImporter
 								{
 									ChartItem light = new ChartItem
 									{
-										Minimum = double.Parse(fields[Module1.wr<int>(3293658459u)], Config.Simulation.Culture),
-										Maximum = double.Parse(fields[Module1.ws<int>(420699992u)], Config.Simulation.Culture),
-										Ratio = float.Parse(fields[Module1.xf<int>(3096000459u)], Config.Simulation.Culture)
+										Minimum = double.Parse(fields[Module1.wr<int>(3293658459u)], Config.Simulation.NumberFormat),
+										Maximum = double.Parse(fields[Module1.ws<int>(420699992u)], Config.Simulation.NumberFormat),
+										Ratio = float.Parse(fields[Module1.xf<int>(3096000459u)], Config.Simulation.NumberFormat)
 									};
 									// For the first code the text starts at an earlier field and
 									// no kind is parsed. For the other, the kind comes from two
@@ -553,7 +553,7 @@ class RouteImporter
 									}
 									else if (fields[Module1.wp<int>(101974455u)] == Module1.xf<string>(3746140038u))
 									{
-										facility.Rank = int.Parse(fields[Module1.xa<int>(4016362696u)], Config.Simulation.Culture);
+										facility.Rank = int.Parse(fields[Module1.xa<int>(4016362696u)], Config.Simulation.NumberFormat);
 									}
 								}
 								else if (fields[Module1.wr<int>(4136959822u)] == Module1.wr<string>(1934832653u) || fields[Module1.xf<int>(887652438u)] == Module1.wp<string>(243856854u) || fields[Module1.wp<int>(3761960705u)] == Module1.ws<string>(1897828441u) || fields[Module1.wp<int>(3761960705u)] == Module1.wr<string>(1474533023u) || fields[Module1.xf<int>(887652438u)] == Module1.ws<string>(4233663773u) || fields[Module1.wr<int>(4136959822u)] == Module1.wp<string>(4175977838u) || fields[Module1.xf<int>(887652438u)] == Module1.xa<string>(3490380817u) || fields[Module1.wp<int>(3761960705u)] == Module1.wr<string>(860800183u) || fields[Module1.xf<int>(887652438u)] == Module1.wr<string>(707366973u) || fields[Module1.wp<int>(3761960705u)] == Module1.xf<string>(2126425185u) || fields[Module1.ws<int>(458507554u)] == Module1.wp<string>(819649452u) || fields[Module1.xf<int>(887652438u)] == Module1.wr<string>(2706649039u) || fields[Module1.ws<int>(458507554u)] == Module1.xf<string>(3370948519u) || fields[Module1.ws<int>(458507554u)] == Module1.wp<string>(547514718u))
@@ -571,7 +571,7 @@ class RouteImporter
 									trimChars[Module1.xa<int>(3702629010u)] = (char)Module1.xa<int>(3008584221u);
 									surfaceText = surfaceText.TrimEnd(trimChars);
 									runway.Surface = ParseSurface(fields[Module1.wp<int>(3761960705u)], surfaceText);
-									runway.Width = int.Parse(fields[Module1.ws<int>(3943356771u)], Config.Simulation.Culture);
+									runway.Width = int.Parse(fields[Module1.ws<int>(3943356771u)], Config.Simulation.NumberFormat);
 									// The width is read as an integer and divided by one of two
 									// factors, chosen by the code's prefix.
 									if (fields[Module1.wp<int>(3761960705u)].StartsWith(Module1.xa<string>(1713240341u)))

@@ -164,18 +164,18 @@ internal class TextRecordImporter : CacheResolverBase
                                 // 106 and 111, and the point is marked visible.
                                 if (!string.IsNullOrWhiteSpace(line.Substring(64, 14)))
                                 {
-                                    point.Ev = ParseDegreeMinuteSecond(line.Substring(74, 12), AppContext2.AppHub.qtb);
-                                    point.bD = ParseDegreeMinuteSecond(line.Substring(87, 12), AppContext2.AppHub.qtb);
+                                    point.Ev = ParseDegreeMinuteSecond(line.Substring(74, 12), AppConfig.Simulation.NumberFormat);
+                                    point.bD = ParseDegreeMinuteSecond(line.Substring(87, 12), AppConfig.Simulation.NumberFormat);
                                 }
                                 else
                                 {
-                                    point.Ev = ParseDegreeMinuteSecond(line.Substring(106, 4), AppContext2.AppHub.qtb);
-                                    point.bD = ParseDegreeMinuteSecond(line.Substring(111, 4), AppContext2.AppHub.qtb);
+                                    point.Ev = ParseDegreeMinuteSecond(line.Substring(106, 4), AppConfig.Simulation.NumberFormat);
+                                    point.bD = ParseDegreeMinuteSecond(line.Substring(111, 4), AppConfig.Simulation.NumberFormat);
                                     point.Visible = true;
                                 }
 
                                 // Columns 99–103 are in tenths, so "00125" gives 12.5.
-                                point.Stroke = (int.Parse(line.Substring(99, 5), System.Globalization.NumberStyles.AllowThousands, AppContext2.AppHub.qtb) / 10.0f);
+                                point.Stroke = (int.Parse(line.Substring(99, 5), System.Globalization.NumberStyles.AllowThousands, AppConfig.Simulation.NumberFormat) / 10.0f);
 
                                 point.Name = region;
 
@@ -236,7 +236,7 @@ internal class TextRecordImporter : CacheResolverBase
                                 // replaces the one read from the record line.
                                 if (!reducedFormat && !String.IsNullOrWhiteSpace(nextLine.Substring(116, 5)))
                                 {
-                                    point.Thickness = int.Parse(nextLine.Substring(141, 9), System.Globalization.NumberStyles.AllowDecimalPoint, AppContext2.AppHub.qtb);
+                                    point.Thickness = int.Parse(nextLine.Substring(141, 9), System.Globalization.NumberStyles.AllowDecimalPoint, AppConfig.Simulation.NumberFormat);
                                 }
 
                                 // SourceFiles lists each file a point came from exactly once.
@@ -320,19 +320,19 @@ internal class TextRecordImporter : CacheResolverBase
 
                                 LabeledShape shape = Cache.LayoutEntries.ContainsKey(key) ? Cache.LayoutEntries[key] : new LabeledShape();
 
-                                shape.Ev = ParseDegreeMinuteSecond(line.Substring(64, 14), AppContext2.AppHub.qtb);
-                                shape.bD = ParseDegreeMinuteSecond(line.Substring(80, 12), AppContext2.AppHub.qtb);
+                                shape.Ev = ParseDegreeMinuteSecond(line.Substring(64, 14), AppConfig.Simulation.NumberFormat);
+                                shape.bD = ParseDegreeMinuteSecond(line.Substring(80, 12), AppConfig.Simulation.NumberFormat);
 
                                 if (!reducedFormat && !String.IsNullOrWhiteSpace(nextLine.Substring(116, 5)))
                                 {
-                                    shape.StrokeWidth = int.Parse(nextLine.Substring(141, 9), System.Globalization.NumberStyles.AllowDecimalPoint, AppContext2.AppHub.qtb);
+                                    shape.StrokeWidth = int.Parse(nextLine.Substring(141, 9), System.Globalization.NumberStyles.AllowDecimalPoint, AppConfig.Simulation.NumberFormat);
                                 }
 
                                 if (!string.IsNullOrWhiteSpace(line.Substring(99, 8)))
                                 {
                                     // Opacity comes from columns 107–113 in hundredths, so
                                     // "0000075" gives 0.75.
-                                    shape.Opacity = int.Parse(line.Substring(107, 7), System.Globalization.NumberStyles.AllowDecimalPoint, AppContext2.AppHub.qtb) / 100.0f;
+                                    shape.Opacity = int.Parse(line.Substring(107, 7), System.Globalization.NumberStyles.AllowDecimalPoint, AppConfig.Simulation.NumberFormat) / 100.0f;
                                 }
 
                                 shape.Name = region;
@@ -401,8 +401,8 @@ internal class TextRecordImporter : CacheResolverBase
                                     continue;
                                 }
 
-                                double alpha = ParseDegreeMinuteSecond(line.Substring(64, 14), AppContext2.AppHub.qtb);
-                                double beta = ParseDegreeMinuteSecond(line.Substring(80, 12), AppContext2.AppHub.qtb);
+                                double alpha = ParseDegreeMinuteSecond(line.Substring(64, 14), AppConfig.Simulation.NumberFormat);
+                                double beta = ParseDegreeMinuteSecond(line.Substring(80, 12), AppConfig.Simulation.NumberFormat);
 
                                 string ident = line.Substring(13, 5);
                                 string name = line.Substring(19, 5).Trim();
@@ -445,12 +445,12 @@ internal class TextRecordImporter : CacheResolverBase
                             }
                             else if (category == "PAX")
                             {
-                                double alpha = ParseDegreeMinuteSecond(line.Substring(130, 4), AppContext2.AppHub.qtb);
-                                double beta = ParseDegreeMinuteSecond(line.Substring(134, 4), AppContext2.AppHub.qtb);
+                                double alpha = ParseDegreeMinuteSecond(line.Substring(130, 4), AppConfig.Simulation.NumberFormat);
+                                double beta = ParseDegreeMinuteSecond(line.Substring(134, 4), AppConfig.Simulation.NumberFormat);
 
                                 // Integer division by 10 drops the last digit, so "00125" gives
                                 // 12.
-                                int scale = int.Parse(line.Substring(138, 5), System.Globalization.NumberStyles.AllowDecimalPoint, AppContext2.AppHub.qtb) / 10;
+                                int scale = int.Parse(line.Substring(138, 5), System.Globalization.NumberStyles.AllowDecimalPoint, AppConfig.Simulation.NumberFormat) / 10;
 
                                 // Records with the same position and scale share one key and
                                 // therefore one cached shape.
@@ -462,7 +462,7 @@ internal class TextRecordImporter : CacheResolverBase
                                 placedShape.bD = beta;
                                 if (!string.IsNullOrWhiteSpace(line.Substring(101, 5)))
                                 {
-                                    placedShape.StrokeWidth = int.Parse(line.Substring(106, 4), System.Globalization.NumberStyles.AllowDecimalPoint, AppContext2.AppHub.qtb);
+                                    placedShape.StrokeWidth = int.Parse(line.Substring(106, 4), System.Globalization.NumberStyles.AllowDecimalPoint, AppConfig.Simulation.NumberFormat);
                                 }
 
                                 placedShape.Scale = scale;
@@ -533,8 +533,8 @@ internal class TextRecordImporter : CacheResolverBase
 
                                 string featureId = line.Substring(33, 3).Trim();
 
-                                double left = ParseDegreeMinuteSecond(line.Substring(6, 14), AppContext2.AppHub.qtb);
-                                double top = ParseDegreeMinuteSecond(line.Substring(20, 12), AppContext2.AppHub.qtb);
+                                double left = ParseDegreeMinuteSecond(line.Substring(6, 14), AppConfig.Simulation.NumberFormat);
+                                double top = ParseDegreeMinuteSecond(line.Substring(20, 12), AppConfig.Simulation.NumberFormat);
 
                                 double offset;
                                 // This 12-character field from column 10 overlaps the coordinate
@@ -559,8 +559,8 @@ internal class TextRecordImporter : CacheResolverBase
                                 // Columns 25–28 are in thousandths, so "1500" gives 1.5.
                                 float margin = int.Parse(line.Substring(25, 4)) / 1000.0f;
 
-                                double opacity = ParseDegreeMinuteSecond(line.Substring(14, 14), AppContext2.AppHub.qtb);
-                                double scale = ParseDegreeMinuteSecond(line.Substring(28, 13), AppContext2.AppHub.qtb);
+                                double opacity = ParseDegreeMinuteSecond(line.Substring(14, 14), AppConfig.Simulation.NumberFormat);
+                                double scale = ParseDegreeMinuteSecond(line.Substring(28, 13), AppConfig.Simulation.NumberFormat);
 
                                 // The first feature whose Title or Label equals the identifier
                                 // takes the values, and the loop stops there. A Title match fills
@@ -749,7 +749,7 @@ internal class TextRecordImporter : CacheResolverBase
                                     // Anything else uses columns 69–74 unscaled.
                                     if (previousLine.Substring(61, 3) == "MEA")
                                     {
-                                        edge.Width = int.Parse(previousLine.Substring(51, 10), System.Globalization.NumberStyles.AllowDecimalPoint, AppContext2.AppHub.qtb) * 100;
+                                        edge.Width = int.Parse(previousLine.Substring(51, 10), System.Globalization.NumberStyles.AllowDecimalPoint, AppConfig.Simulation.NumberFormat) * 100;
                                     }
                                     else if (previousLine.Substring(56, 8) == "UNLIMTED" || previousLine.Substring(58, 6) == "UNL FL")
                                     {
@@ -761,7 +761,7 @@ internal class TextRecordImporter : CacheResolverBase
                                     }
                                     else
                                     {
-                                        edge.Width = int.Parse(previousLine.Substring(69, 6), System.Globalization.NumberStyles.AllowDecimalPoint, AppContext2.AppHub.qtb);
+                                        edge.Width = int.Parse(previousLine.Substring(69, 6), System.Globalization.NumberStyles.AllowDecimalPoint, AppConfig.Simulation.NumberFormat);
                                     }
 
                                     // Height follows the same pattern with "MAA" in columns 82–84
@@ -769,7 +769,7 @@ internal class TextRecordImporter : CacheResolverBase
                                     // 77–82.
                                     if (previousLine.Substring(82, 3) == "MAA")
                                     {
-                                        edge.Height = int.Parse(previousLine.Substring(72, 9), System.Globalization.NumberStyles.AllowDecimalPoint, AppContext2.AppHub.qtb) * 100;
+                                        edge.Height = int.Parse(previousLine.Substring(72, 9), System.Globalization.NumberStyles.AllowDecimalPoint, AppConfig.Simulation.NumberFormat) * 100;
                                     }
                                     else if (previousLine.Substring(77, 8) == "UNLIMTED")
                                     {
@@ -781,7 +781,7 @@ internal class TextRecordImporter : CacheResolverBase
                                     }
                                     else
                                     {
-                                        edge.Height = int.Parse(previousLine.Substring(77, 6), System.Globalization.NumberStyles.AllowDecimalPoint, AppContext2.AppHub.qtb);
+                                        edge.Height = int.Parse(previousLine.Substring(77, 6), System.Globalization.NumberStyles.AllowDecimalPoint, AppConfig.Simulation.NumberFormat);
                                     }
 
                                     // In columns 85–86, "FG" and "ME" map to their own kinds;
@@ -929,7 +929,7 @@ internal class TextRecordImporter : CacheResolverBase
                                         item.Value = valueText.Trim().Substring(3);
                                     }
 
-                                    item.Order = int.Parse(line.Substring(21, 4), AppContext2.AppHub.qtb);
+                                    item.Order = int.Parse(line.Substring(21, 4), AppConfig.Simulation.NumberFormat);
                                     item.Steps = new List<TimingConfig>();
                                     items.Add(item);
                                     newItem = false;
