@@ -4,7 +4,7 @@ using System;
 /// ProjectionKind and treats Spherical and Mercator alike, with Geodesic going through
 /// GeodesicSolver on Ellipsoid.Default.
 /// </summary>
-internal static class GeoMath
+internal static partial class GeoMath
 {
     /// <summary>
     /// Shared by every caller in the process; the methods below take the kind as a parameter and

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 
-internal static class GeoMath
+internal static partial class GeoMath
 {
     public static double ToRadians(double degrees)
     {
