@@ -352,9 +352,9 @@ internal partial class VIA : ThemedControl
 				// The print scheme is applied only around PrintPaint, then the screen scheme is
 				// put back. The serializer reload in finally covers the case where PrintPaint
 				// throws.
-				ApplyChartTheme(chart, Module1.ws<string>(3733392118u));
+				StyleChart(chart, Module1.ws<string>(3733392118u));
 				chart.Printing.PrintPaint(graphics, rectangle);
-				ApplyChartTheme(chart, Module1.xa<string>(1250965997u));
+				StyleChart(chart, Module1.xa<string>(1250965997u));
 			}
 			catch (System.Exception exception)
 			{
@@ -393,7 +393,7 @@ internal partial class VIA : ThemedControl
 	/// Sets chart colours from the scheme's colour table. Names are compared as strings, so any
 	/// scheme that does not match gets the black-on-white values in each branch.
 	/// </summary>
-	void ApplyChartTheme(
+	void StyleChart(
 		System.Windows.Forms.DataVisualization.Charting.Chart chart,
 		string scheme)
 	{

@@ -196,7 +196,7 @@ internal partial class VIA : ThemedControl
 		this.barJ.TabIndex = Module1.xa<int>(2592648602u);
 		this.barJ.Text = "Instruments";
 		this.barJ.UseVisualStyleBackColor = (Module1.wr<int>(3293658459u) != 0);
-		this.barJ.Click += this.OnBarJClick;
+		this.barJ.Click += this.OnPrintChartsClick;
 		this.barI.Enabled = (Module1.ws<int>(458507554u) != 0);
 		this.barI.FlatStyle = (FlatStyle)Module1.xf<int>(887652438u);
 		this.barI.Location = new Point(Module1.ws<int>(1499280014u), Module1.wr<int>(4136959822u));
@@ -658,7 +658,7 @@ internal partial class VIA : ThemedControl
 		this.barK.TabIndex = Module1.xa<int>(915765483u);
 		this.barK.Text = "calculate load";
 		this.barK.UseVisualStyleBackColor = (Module1.wr<int>(3293658459u) != 0);
-		this.barK.Click += this.OnBarKClick;
+		this.barK.Click += this.OnPrintDetailClick;
 		this.gaugeMain.BorderStyle = (BorderStyle)Module1.ws<int>(3943356771u);
 		this.gaugeMain.Controls.Add(this.hintLabel);
 		this.gaugeMain.Controls.Add(this.gaugeSide);
@@ -715,7 +715,7 @@ internal partial class VIA : ThemedControl
 		this.bottomPanel.RowStyles.Add(new RowStyle((SizeType)Module1.xf<int>(3254970360u), Module1.xa<float>(3975614545u)));
 		this.bottomPanel.Size = new Size(Module1.xa<int>(1091943487u), Module1.xf<int>(1403403485u));
 		this.bottomPanel.TabIndex = Module1.wp<int>(4124807017u);
-		this.bottomPanel.SizeChanged += this.OnBottomPanelSizeChanged;
+		this.bottomPanel.SizeChanged += this.OnCenterLegendClick;
 		this.DetailChart.BackColor = Color.Black;
 		this.DetailChart.BorderlineWidth = Module1.wr<int>(916024996u);
 		chartArea5.Area3DStyle.Inclination = Module1.wp<int>(1202417144u);

@@ -118,7 +118,7 @@ internal partial class VIA : ThemedControl
         {
             return;
         }
-        InitializeRuntime();
+        ApplyAnchors();
     }
 
     private void OnFormLoad(object sender, EventArgs e)
@@ -413,7 +413,7 @@ internal partial class VIA : ThemedControl
             {
                 if (!liveMode)
                 {
-                    UpdateIdleView();
+                    RefreshFacilityButtons();
                 }
                 UpdateButtonStates();
             }
