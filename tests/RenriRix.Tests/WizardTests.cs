@@ -11,7 +11,6 @@ using SetupWizardForm = wizard::SetupWizardForm;
 using WizardPager = wizard::WizardPager;
 using Program = wizard::Program;
 using StringResourceLoader = wizard::StringResourceLoader;
-using WizardInfo = wizard::WizardInfo;
 using WizardSettingsStorage = wizard::WizardSettingsStorage;
 
 public class WizardTests
@@ -72,7 +71,7 @@ public class WizardTests
 			Run(form, "UpdateXmlButton_Click");
 			Assert.Equal("<old/>", File.ReadAllText(xmlPath + Module.bj<string>(826093940u)));
 			Assert.True(File.Exists(xmlPath));
-			WizardInfo saved = WizardSettingsStorage.LoadWizardInfo();
+			wizard::WizardInfo saved = WizardSettingsStorage.LoadWizardInfo();
 			Assert.Equal((int)InstallLocator.InstallKind.Stable, saved.SimulatorApplicationType);
 			Assert.Equal("127.0.0.1", saved.Ip);
 			Assert.Equal(500, saved.Port);
@@ -103,7 +102,7 @@ public class WizardTests
 			Set(form, name, new Label());
 		}
 		Set(form, "wizardPager", new WizardPager());
-		Set(form, "wizardInfo", new WizardInfo());
+		Set(form, "wizardInfo", new wizard::WizardInfo());
 		Set(form, "ipLabel", new Label { Text = "127.0.0.1" });
 		Set(form, "portTextBox", new TextBox { Text = port });
 		// The locator's install probes are blank in this copy, so the product the page would list
