@@ -16,6 +16,16 @@ public class SerializerTests
 		Assert.Equal(500, read.SimConnectRemotePort);
 	}
 
+	// The settings loaders restore the backup when reading throws: a cut file must throw.
+	[Fact]
+	public void CutSettingsDoNotRead()
+	{
+		var settings = new SimulatorLegacySettings { SimConnectRemoteHost = "127.0.0.1" };
+		byte[] data = SerializerFactory.Serialize(SerializerFactory.CreateModel(), settings);
+		Array.Resize(ref data, data.Length - 3);
+		Assert.ThrowsAny<Exception>(() => SerializerFactory.Deserialize<SimulatorLegacySettings>(SerializerFactory.CreateModel(), data));
+	}
+
 	[Fact]
 	public void SettingsKeepTheirColours()
 	{
