@@ -277,6 +277,7 @@ internal partial class ApproachMonitorPanel : UserControl, IReportView
 			csvConfiguration.CultureInfo = CultureInfo.GetCultureInfo("ru-RU");
 			// Files written by OnSaveClicked start with an Excel separator line and then a title
 			// line before the header; these settings are what let such a file be read back.
+			csvConfiguration.ShouldSkipRecord = row => row[0].StartsWith("sep=");
 			csvConfiguration.AllowComments = true;
 			csvConfiguration.HasHeaderRecord = true;
 			using (CsvReader csvReader = new CsvReader(new StreamReader(fileName), csvConfiguration))

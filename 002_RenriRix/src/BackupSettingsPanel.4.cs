@@ -1002,7 +1002,7 @@ internal partial class BackupSettingsPanel : ThemedUserControl
             var configuration = new Configuration
             {
                 CultureInfo = CultureInfo.GetCultureInfo(Module1.wx<string>(2512783453u)),
-                AllowExcelSeparator = true,
+                ShouldSkipRecord = row => row[0].StartsWith("sep="),
                 AllowComments = true,
                 HasHeaderRecord = true
             };
@@ -1087,7 +1087,7 @@ internal partial class BackupSettingsPanel : ThemedUserControl
             };
             using (var csvWriter = new CsvWriter(new StreamWriter(fileName), configuration))
             {
-                csvWriter.WriteExcelSeparator();
+                csvWriter.WriteField("sep=" + configuration.Delimiter, false);
                 csvWriter.NextRecord();
                 csvWriter.WriteField(Module1.wv<string>(2569284279u) + Converter.hkc(DateTime.Today, false) + Module1.wq<string>(312372562u) + Converter.chg(DateTime.Now, true) + Module1.xc<string>(2797749235u));
                 csvWriter.NextRecord();

@@ -42,7 +42,7 @@ internal partial class OptionsForm2 : ThemedControl
 
                 // The Excel separator line must stay the first line of the file, because Excel
                 // only reads it there. The title line and the header follow it.
-                csv.WriteExcelSeparator();
+                csv.WriteField("sep=" + config.Delimiter, false);
                 csv.NextRecord();
                 csv.WriteField(Module1.wr<string>(347439859u) + Formatter.FormatDate(DateTime.Today, Module1.xf<int>(887652438u) != 0) + Module1.wr<string>(1646279004u) + Formatter.FormatDateTime(DateTime.Now, Module1.xa<int>(2025745891u) != 0) + Module1.wr<string>(1804474062u));
                 csv.NextRecord();

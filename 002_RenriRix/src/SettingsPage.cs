@@ -804,7 +804,7 @@ internal partial class SettingsPage : ThemedUserControl {
 			// in a file are parsed with the first and produced with the second.
 			Configuration config = new Configuration {
 				CultureInfo = CultureInfo.GetCultureInfo("en-GB"),
-				AllowExcelSeparator = true,
+				ShouldSkipRecord = row => row[0].StartsWith("sep="),
 				AllowComments = true,
 				HasHeaderRecord = true
 			};
@@ -870,7 +870,7 @@ internal partial class SettingsPage : ThemedUserControl {
 			// reading the header.
 			using (StreamWriter writer = new StreamWriter(fileName))
 			using (CsvWriter csvWriter = new CsvWriter((TextWriter)writer, config)) {
-				csvWriter.WriteExcelSeparator();
+				csvWriter.WriteField("sep=" + config.Delimiter, false);
 				csvWriter.NextRecord();
 				csvWriter.WriteField("PrineTra - " + FormatHelpers.qWb(DateTime.Today, false) + " " + FormatHelpers.bbC(DateTime.Now, true) + " - Hub12Cherry configuration file");
 				csvWriter.NextRecord();

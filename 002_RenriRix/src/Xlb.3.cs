@@ -1000,7 +1000,7 @@ internal partial class Xlb : Skb
             };
             // Lets the file start with an Excel "sep=" line, as written by the export below, and
             // allows comment lines; the header row maps columns to Do properties by name.
-            csvImport.AllowExcelSeparator = true;
+            csvImport.ShouldSkipRecord = row => row[0].StartsWith("sep=");
             csvImport.AllowComments = true;
             csvImport.HasHeaderRecord = true;
 
@@ -1122,7 +1122,7 @@ internal partial class Xlb : Skb
                 // Row order is Excel separator line, one field with the save time, header, data.
                 // On import the time line is read as the header record, so this layout and the
                 // reader settings must stay in step.
-                csvWriter.WriteExcelSeparator();
+                csvWriter.WriteField("sep=" + csv.Delimiter, false);
                 csvWriter.NextRecord();
                 csvWriter.WriteField(Module1.rv<string>(1151984933u) + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + Module1.rv<string>(1851982660u));
                 csvWriter.NextRecord();
