@@ -54,17 +54,17 @@ class PrintJobSettings {
     /// change nothing.
     /// </summary>
     public void InitializeOptions() {
-        this.SetOptionState(Properties.Resources.rmA, this.AllowRetry);
-        this.SetOptionState(Properties.Resources.ewn, this.AllowRetry);
-        this.SetOptionState(Properties.Resources.ewo, this.UseColor);
-        this.SetOptionState(Properties.Resources.ewp, this.AutoFeed);
-        this.SetOptionState(Properties.Resources.ewq, this.AllowRetry);
+        this.SetOptionState(Resources.rmA, this.AllowRetry);
+        this.SetOptionState(Resources.ewn, this.AllowRetry);
+        this.SetOptionState(Resources.ewo, this.UseColor);
+        this.SetOptionState(Resources.ewp, this.AutoFeed);
+        this.SetOptionState(Resources.ewq, this.AllowRetry);
 
-        this.SetExtraState(Properties.Resources.ewr, this.ShowHeader);
-        this.SetExtraState(Properties.Resources.ews, this.ShowHeader);
-        this.SetExtraState(Properties.Resources.ewt, this.Collate);
-        this.SetExtraState(Properties.Resources.ewu, this.AutoFeed);
-        this.SetExtraState(Properties.Resources.ewv, this.AllowRetry);
+        this.SetExtraState(Resources.ewr, this.ShowHeader);
+        this.SetExtraState(Resources.ews, this.ShowHeader);
+        this.SetExtraState(Resources.ewt, this.Collate);
+        this.SetExtraState(Resources.ewu, this.AutoFeed);
+        this.SetExtraState(Resources.ewv, this.AllowRetry);
     }
 
 
