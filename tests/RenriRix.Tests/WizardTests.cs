@@ -71,7 +71,7 @@ public class WizardTests
 			Run(form, "UpdateXmlButton_Click");
 			Assert.Equal("<old/>", File.ReadAllText(xmlPath + Module.bj<string>(826093940u)));
 			Assert.True(File.Exists(xmlPath));
-			wizard::WizardInfo saved = WizardSettingsStorage.LoadWizardInfo();
+			var saved = WizardSettingsStorage.LoadWizardInfo();
 			Assert.Equal((int)InstallLocator.InstallKind.Stable, saved.SimulatorApplicationType);
 			Assert.Equal("127.0.0.1", saved.Ip);
 			Assert.Equal(500, saved.Port);
