@@ -18,7 +18,13 @@ class ThemedButton : Button
         Flat,
         Inactive,
         Active = Hover,
-        Alternate = Focused
+        Alternate = Focused,
+        Selected = Checked,
+        Unknown = Normal,
+        Clear = Normal,
+        Cl = Normal,
+        Gn = Hover,
+        Busy = Focused
     }
 
     private readonly AppContext fs;

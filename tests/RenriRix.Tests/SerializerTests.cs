@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using Xunit;
 
 public class SerializerTests
@@ -13,6 +14,26 @@ public class SerializerTests
 		Assert.True(read.SimConnectRemoteEnabled);
 		Assert.Equal("127.0.0.1", read.SimConnectRemoteHost);
 		Assert.Equal(500, read.SimConnectRemotePort);
+	}
+
+	// The settings loaders restore the backup when reading throws: a cut file must throw.
+	[Fact]
+	public void CutSettingsDoNotRead()
+	{
+		var settings = new SimulatorLegacySettings { SimConnectRemoteHost = "127.0.0.1" };
+		byte[] data = SerializerFactory.Serialize(SerializerFactory.CreateModel(), settings);
+		Array.Resize(ref data, data.Length - 3);
+		Assert.ThrowsAny<Exception>(() => SerializerFactory.Deserialize<SimulatorLegacySettings>(SerializerFactory.CreateModel(), data));
+	}
+
+	[Fact]
+	public void SettingsKeepTheirColours()
+	{
+		var settings = new FailureSettings(true);
+		var model = SerializerFactory.CreateModel();
+		FailureSettings read = SerializerFactory.Deserialize<FailureSettings>(model, SerializerFactory.Serialize(model, settings));
+		Assert.Equal(3, read.ColorsByName.Count);
+		Assert.Equal(Color.DarkRed.ToArgb(), read.ColorsByName["Drastic Test"].ToArgb());
 	}
 
 	[Fact]
@@ -29,5 +50,18 @@ public class SerializerTests
 		Assert.Equal(endpoint.Protocol, readEndpoint.Protocol);
 		Assert.Equal(3, readEndpoint.Revision);
 		Assert.Equal("text", Assert.IsType<SimpleDescriptor>(read[1]).DisplayText);
+	}
+
+	[Fact]
+	public void RecordsBehindInterfacesAndBasesKeepTheirType()
+	{
+		var session = new SessionRecord { Name = "a", Child = new TextItem { Text = "b" } };
+		var content = new ContentRecord { Entries = new List<SerializedEntity> { new PriorityItem() } };
+		var model = SerializerFactory.CreateModel();
+		SessionRecord readSession = SerializerFactory.Deserialize<SessionRecord>(model, SerializerFactory.Serialize(model, session));
+		Assert.Equal("b", Assert.IsType<TextItem>(readSession.Child).Text);
+		var entry = new SettingEntry { Name = "c", Child = content };
+		SettingEntry readEntry = SerializerFactory.Deserialize<SettingEntry>(model, SerializerFactory.Serialize(model, entry));
+		Assert.IsType<PriorityItem>(Assert.Single(Assert.IsType<ContentRecord>(readEntry.Child).Entries));
 	}
 }
