@@ -142,7 +142,7 @@ class ChartFileImporter
                                 Runway runway = new Runway
                                 {
                                     Surface = Runway.RunwaySurface.Unknown,
-                                    Width = float.Parse(line.Substring(15).TrimStart(), NumberStyles.Number | NumberStyles.AllowExponent, locale.Simulation.qtb)
+                                    Width = float.Parse(line.Substring(15).TrimStart(), NumberStyles.Number | NumberStyles.AllowExponent, locale.Simulation.NumberFormat)
                                 };
                                 shape.Style = runway;
                             }
@@ -222,7 +222,7 @@ class ChartFileImporter
                                 ShapePoint altitudePoint = new ShapePoint
                                 {
                                     Kind = ShapePoint.PointKind.Altitude,
-                                    Radius = float.Parse(line.Substring(16).TrimStart(), NumberStyles.HexNumber, locale.Simulation.qtb),
+                                    Radius = float.Parse(line.Substring(16).TrimStart(), NumberStyles.HexNumber, locale.Simulation.NumberFormat),
                                     Flags = sequence
                                 };
                                 sequence = (byte)(sequence + 1);
@@ -519,7 +519,7 @@ class ChartFileImporter
             {
                 if (!string.IsNullOrEmpty(value) && value != "NAN")
                 {
-                    scale = int.Parse(value, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, locale.Simulation.qtb);
+                    scale = int.Parse(value, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, locale.Simulation.NumberFormat);
                     if (convert)
                     {
                         scale *= Formatter.ScaleEnc;
@@ -554,9 +554,9 @@ class ChartFileImporter
         string longitude = text.Substring(8).Trim();
         longitude = longitude.Replace("\"", string.Empty);
         string[] parts = latitude.Substring(0, latitude.Length - 1).Split(new char[1] { '^' });
-        point.X = GeoMath2.gKC(parts[0], parts[1], parts[2], latitude.Last().ToString(), locale.Simulation.qtb);
+        point.X = GeoMath2.gKC(parts[0], parts[1], parts[2], latitude.Last().ToString(), locale.Simulation.NumberFormat);
         parts = longitude.Substring(0, longitude.Length - 1).Split(new char[1] { '^' });
-        point.Y = GeoMath2.gKC(parts[0], parts[1], parts[2], longitude.Last().ToString(), locale.Simulation.qtb);
+        point.Y = GeoMath2.gKC(parts[0], parts[1], parts[2], longitude.Last().ToString(), locale.Simulation.NumberFormat);
     }
 
 }
