@@ -4,7 +4,7 @@ using System.Windows.Forms;
 /// <summary>
 /// Common window base adding a Caption shown in the designer.
 /// </summary>
-internal abstract class BaseForm : Form
+internal abstract partial class BaseForm : Form
 {
     private string caption;
 
@@ -15,4 +15,9 @@ internal abstract class BaseForm : Form
     protected BaseForm()
     {
     }
+
+    /// <summary>
+    /// Called with the form when a form shown through DialogService.Ipb closes.
+    /// </summary>
+    public delegate void MenuCallback(BaseForm form);
 }

@@ -9,7 +9,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 /// <summary>
 /// Base for the themed forms. Derived forms assign chromeRenderer themselves.
 /// </summary>
-internal abstract class BaseForm : System.Windows.Forms.Form
+internal abstract partial class BaseForm : System.Windows.Forms.Form
 {
     protected WindowButtonPainter chromeRenderer;
 

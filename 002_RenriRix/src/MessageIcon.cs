@@ -1,6 +1,6 @@
 /// <summary>
-/// Numbered 0 to 3 in declaration order; Start is the default value.
+/// Numbered 0 to 3 in declaration order; AbortOnly is the default value.
 /// </summary>
 internal enum MessageIcon {
-    Start, Center, End, Stretch
+    AbortOnly, RetryCancel, YesNo, NoOk
 }

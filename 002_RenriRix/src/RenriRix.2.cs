@@ -426,14 +426,6 @@ internal enum ValidationResult
     Result3
 }
 
-internal enum MessageButtons
-{
-    Buttons0,
-    Buttons1,
-    Buttons2,
-    Buttons3
-}
-
 internal enum Category2
 {
     Category0,
@@ -477,15 +469,6 @@ internal enum RecordKind
     Record3,
     Record4,
     Record5
-}
-
-/// <summary>
-/// Exposes a dialog outcome together with an arbitrary payload object that the implementer sets.
-/// </summary>
-internal interface IDialogResultSource
-{
-    System.Windows.Forms.DialogResult DialogResult { get; set; }
-    object Payload { get; set; }
 }
 
 internal enum ModelKind

@@ -1,0 +1,43 @@
+using System.Windows.Forms;
+
+/// <summary>
+/// Shows the program's message boxes and dialog forms over the form of their owner and calls the
+/// caller back with the answer when they close.
+/// </summary>
+internal class DialogService
+{
+    public static readonly DialogService MI = new DialogService();
+
+    public delegate void MessageOptions(PromptResult result);
+
+    /// <summary>
+    /// Shows text in a MessageDialog titled title; callback, when given, gets the button pressed.
+    /// </summary>
+    public void S0(Control owner, string text, string title, AlertKind kind, AlertStyle style, MessageOptions callback)
+    {
+        MessageDialog dialog = new MessageDialog(text, title, (MessageIcon)kind, (MessageButtons)style);
+        dialog.FormClosed += delegate
+        {
+            if (callback != null)
+            {
+                callback(new PromptResult { B0A = dialog.DialogResult });
+            }
+        };
+        dialog.Show(owner == null ? null : owner.FindForm());
+    }
+
+    /// <summary>
+    /// Shows form over the form of owner; callback, when given, gets the form once it has closed.
+    /// </summary>
+    public void Ipb(Control owner, BaseForm form, BaseForm.MenuCallback callback)
+    {
+        form.FormClosed += delegate
+        {
+            if (callback != null)
+            {
+                callback(form);
+            }
+        };
+        form.Show(owner == null ? null : owner.FindForm());
+    }
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Exposes a dialog outcome together with an arbitrary payload object that the implementer sets.
+/// </summary>
+internal interface IDialogResultSource
+{
+    System.Windows.Forms.DialogResult DialogResult { get; set; }
+    object Payload { get; set; }
+}

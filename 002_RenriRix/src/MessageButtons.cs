@@ -1,0 +1,7 @@
+internal enum MessageButtons
+{
+    Caution,
+    Warning,
+    Information,
+    Input
+}
