@@ -489,7 +489,7 @@ internal class DialogBase : UserControl
             return;
         }
 
-        Win32Methods.NativeMsg message = default(Win32Methods.NativeMsg);
+        Win32Methods.NativeMessage message = default(Win32Methods.NativeMessage);
 
         IntPtr handle = this.Handle;
 
@@ -564,12 +564,12 @@ internal class DialogBase : UserControl
 
     private void OnCaptionMouseMove(object sender, MouseEventArgs e)
     {
-        this.renderer.ASA(sender, e, !this.highlighted);
+        this.renderer.UpdateTitleHover(sender, e, !this.highlighted);
     }
 
     private void OnCaptionMouseLeave(object sender, EventArgs e)
     {
-        this.renderer.gw(sender, e, !this.highlighted);
+        this.renderer.ResetTitleHover(sender, e, !this.highlighted);
     }
 
     public delegate void ClosedHandler(DialogBase sender);

@@ -3,27 +3,27 @@ using System.Drawing;
 using System.Windows.Forms;
 using QB = LocalizedResources;
 
-partial class KnobInputForm
+partial class InputDialog
 {
     private bool painted;
     private string message;
     private string initialValue;
     private char character;
-    private INb.ok knobMode;
-    private ButtonLayout buttons = ButtonLayout.OkOnly;
+    private FilteredTextBox.InputFilter knobMode;
+    private ButtonMode buttons = ButtonMode.OkOnly;
 
     private System.ComponentModel.IContainer components;
     private TableLayoutPanel tableLayoutPanel;
-    private GcB messageLabel;
-    private MxA pictureBox;
-    private lbA buttonPanel;
-    private oa cancelButton;
-    private oa confirmButton;
-    private INb knobInput;
+    private ThemedLabel messageLabel;
+    private BorderedPictureBox pictureBox;
+    private ContentPanel buttonPanel;
+    private ThemedButton cancelButton;
+    private ThemedButton confirmButton;
+    private FilteredTextBox knobInput;
 
-    public enum ButtonLayout { OkOnly, OkCancel }
+    public enum ButtonMode { OkOnly, OkCancel }
 
-    public string Value {
+    public string EnteredText {
         get { return knobInput.Text; }
     }
 
@@ -32,7 +32,7 @@ partial class KnobInputForm
         set { message = value; }
     }
 
-    public string InitialValue {
+    public string InitialText {
         get { return initialValue; }
         set { initialValue = value; }
     }
@@ -42,19 +42,19 @@ partial class KnobInputForm
         set { character = value; }
     }
 
-    public INb.ok KnobMode {
+    public FilteredTextBox.InputFilter InputKind {
         get { return knobMode; }
         set { knobMode = value; }
     }
 
-    public ButtonLayout Buttons {
+    public ButtonMode Result {
         get { return buttons; }
         set { buttons = value; }
     }
 
-    readonly ig options = ig.zP;
+    readonly AppContext options = AppContext.Instance;
 
-    public KnobInputForm()
+    public InputDialog()
     {
         InitializeComponent();
     }
@@ -63,15 +63,15 @@ partial class KnobInputForm
     {
         if (DesignMode) { return; }
 
-        switch (Buttons)
+        switch (Result)
         {
-            case ButtonLayout.OkOnly:
+            case ButtonMode.OkOnly:
                 confirmButton.Text = Module1.ri<string>(1704887779);
                 confirmButton.Location = new Point(buttonPanel.Width / Module1.rb<int>(3273797465)
                     - confirmButton.Width / Module1.rb<int>(3273797465), Module1.ra<int>(244960740));
-                gi.bEe(cancelButton);
+                WindowButtonPainter.HideControl(cancelButton);
                 break;
-            case ButtonLayout.OkCancel:
+            case ButtonMode.OkCancel:
                 confirmButton.Text = Module1.rt<string>(1789753778);
                 cancelButton.Text = Module1.rt<string>(265991246);
                 break;
@@ -79,10 +79,10 @@ partial class KnobInputForm
 
         messageLabel.Text = Message;
 
-        if (InitialValue != null) { knobInput.Text = InitialValue; }
+        if (InitialText != null) { knobInput.Text = InitialText; }
 
-        knobInput.eyf = Character;
-        knobInput.Khb = KnobMode;
+        knobInput.PasswordChar = Character;
+        knobInput.Filter = InputKind;
         knobInput.Select();
     }
 
@@ -92,20 +92,20 @@ partial class KnobInputForm
 
         painted = Module1.ri<int>(2054293602) != 0;
 
-        if (options.r6A)
+        if (options.Storage.Settings.TouchInputEnabled)
         {
-            knobInput.udc();
+            knobInput.RequestInput();
         }
     }
 
     void OnConfirmClick(object sender, EventArgs e)
     {
-        c8B(DialogResult.OK);
+        CloseWithResult(DialogResult.OK);
     }
 
     void OnCancelClick(object sender, EventArgs e)
     {
-        Rx();
+        Cancel();
     }
 
     void OnFormKeyDown(object sender, KeyEventArgs e)
@@ -113,11 +113,11 @@ partial class KnobInputForm
         switch (e.KeyCode)
         {
             case Keys.Escape:
-                c8B(DialogResult.OK);
+                CloseWithResult(DialogResult.OK);
                 e.Handled = Module1.rb<int>(2768750741) != 0;
                 break;
             case Keys.Enter:
-                Rx();
+                Cancel();
                 e.Handled = Module1.rb<int>(2768750741) != 0;
                 break;
         }
@@ -135,12 +135,12 @@ partial class KnobInputForm
     void InitializeComponent()
     {
         tableLayoutPanel = new TableLayoutPanel();
-        messageLabel = new GcB();
-        pictureBox = new MxA();
-        buttonPanel = new lbA();
-        cancelButton = new oa();
-        confirmButton = new oa();
-        knobInput = new INb();
+        messageLabel = new ThemedLabel();
+        pictureBox = new BorderedPictureBox();
+        buttonPanel = new ContentPanel();
+        cancelButton = new ThemedButton();
+        confirmButton = new ThemedButton();
+        knobInput = new FilteredTextBox();
         tableLayoutPanel.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(pictureBox)).BeginInit();
         buttonPanel.SuspendLayout();
@@ -228,8 +228,8 @@ partial class KnobInputForm
         AutoSize = Module1.ra<int>(3043145186) != 0;
         AutoSizeMode = AutoSizeMode.GrowAndShrink;
         Controls.Add(tableLayoutPanel);
-        VXA = Module1.rb<int>(2768750741) != 0;
-        yx = Module1.rt<string>(1089956327);
+        HandlesKeys = Module1.rb<int>(2768750741) != 0;
+        HeaderText = Module1.rt<string>(1089956327);
         Name = Module1.ra<string>(1202825453);
         Size = new Size(Module1.rb<int>(3466015013), Module1.rt<int>(1049982818));
         Load += OnFormLoad;

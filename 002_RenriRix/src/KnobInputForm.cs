@@ -1,5 +1,5 @@
 using System.Windows.Forms;
 
-internal partial class KnobInputForm : vHB
+internal partial class InputDialog : DialogBase
 {
 }

@@ -379,3 +379,35 @@ public class Global
 	public static T ValueE<T>(uint key) => HiddenValue.Of<T>(key);
 }
 
+
+// The namespaces the holders stood in, which files name in `using`: the same holder under each
+// (the files' calls still reach the global one first).
+namespace XgyFpGHkqpIwKzLLevCqWRYsWLnqA
+{
+	public class Module : global::Module { }
+}
+
+namespace CBsDTTjqipeuGiusDudYdndZmhye
+{
+	public class Module1 : global::Module1 { }
+}
+
+namespace iceZZVoqzKsUNrrdqtdeTjWkuCte
+{
+	public class Module1 : global::Module1 { }
+}
+
+namespace sIDypiLKxpaErHpHUxnMCpvseDVEA
+{
+	public class Module1 : global::Module1 { }
+}
+
+namespace uDJptxDxlxYoeyQlGIBNsavyhnDF
+{
+	public class Module1 : global::Module1 { }
+}
+
+namespace jfdkBuiTRhbZa.mEFvtClVElNzNhaDlHcOmMRqvXOt
+{
+	public class Module1 : global::Module1 { }
+}
