@@ -14,7 +14,7 @@ using NLog;
 internal class ComboBoxControl : ComboBox
 {
     private AppContext appContext;
-    private MessageDialog messageDialog;
+    private DialogService messageDialog;
     private Logger logger;
     private bool designMode;
     private bool raiseSelectionChanged;
@@ -61,7 +61,7 @@ internal class ComboBoxControl : ComboBox
     public ComboBoxControl()
     {
         appContext = AppContext.Sd;
-        messageDialog = MessageDialog.Sd;
+        messageDialog = DialogService.MI;
         logger = LogManager.GetLogger("UI.ForeColorComboBox");
         raiseSelectionChanged = true;
         InitializeComponent();
@@ -192,14 +192,14 @@ internal class ComboBoxControl : ComboBox
         {
             itemList.mKb.Add(item.ToString());
         }
-        messageDialog.yU(this, itemList, HandleDialogClosed);
+        messageDialog.Ipb(this, itemList, HandleDialogClosed);
         itemList.ZG();
     }
 
-    private void HandleDialogClosed(ManagedForm form)
+    private void HandleDialogClosed(BaseForm form)
     {
         // Result 6 is treated as a cancel: state is restored and no selection is raised.
-        if ((int)form.XR == 6)
+        if ((int)form.DialogResult == 6)
         {
             Enabled = true;
             raiseSelectionChanged = true;

@@ -19,6 +19,7 @@ class ControlDialogRegistry
     }
 
     readonly Dictionary<Control, List<DialogBase>> openDialogs = new Dictionary<Control, List<DialogBase>>();
+    readonly HashSet<Control> changedHosts = new HashSet<Control>();
 
     ControlDialogRegistry()
     {
@@ -28,6 +29,31 @@ class ControlDialogRegistry
     {
         List<DialogBase> dialogs;
         return openDialogs.TryGetValue(FindHost(owner), out dialogs) ? dialogs.Count : 0;
+    }
+
+    /// <summary>
+    /// The panel on top over the form of owner, or null when none is open.
+    /// </summary>
+    public DialogBase GetTopDialog(Control owner)
+    {
+        List<DialogBase> dialogs;
+        return openDialogs.TryGetValue(FindHost(owner), out dialogs) && dialogs.Count > 0 ? dialogs[dialogs.Count - 1] : null;
+    }
+
+    /// <summary>
+    /// Whether a panel opened or closed over the form of owner since the mark was last cleared.
+    /// </summary>
+    public bool IsChanged(Control owner)
+    {
+        return changedHosts.Contains(FindHost(owner));
+    }
+
+    public void SetChanged(Control owner, bool changed)
+    {
+        if (changed)
+            changedHosts.Add(FindHost(owner));
+        else
+            changedHosts.Remove(FindHost(owner));
     }
 
     public void AttachDialog(Control owner, DialogBase dialog, DialogBase.ClosedHandler closedHandler)
@@ -42,9 +68,11 @@ class ControlDialogRegistry
         if (dialogs.Count > 0)
             dialogs[dialogs.Count - 1].OnDeactivated();
         dialogs.Add(dialog);
+        changedHosts.Add(host);
         dialog.Closed += delegate (DialogBase closed)
         {
             dialogs.Remove(closed);
+            changedHosts.Add(host);
             if (dialogs.Count > 0)
                 dialogs[dialogs.Count - 1].OnActivated();
             if (closedHandler != null)

@@ -40,4 +40,25 @@ internal class DialogService
         };
         form.Show(owner == null ? null : owner.FindForm());
     }
+
+    /// <summary>
+    /// The DialogBase panel on top over the form of owner, or null.
+    /// </summary>
+    public DialogBase csB(Control owner)
+    {
+        return ControlDialogRegistry.Instance.GetTopDialog(owner);
+    }
+
+    /// <summary>
+    /// Whether a panel opened or closed over the form of owner since e1d last cleared the mark.
+    /// </summary>
+    public bool Mib(Control owner)
+    {
+        return ControlDialogRegistry.Instance.IsChanged(owner);
+    }
+
+    public void e1d(Control owner, bool changed)
+    {
+        ControlDialogRegistry.Instance.SetChanged(owner, changed);
+    }
 }
