@@ -739,10 +739,8 @@ internal class TradeContract : MapItem {
  /// Always a 1-by-1 rectangle whose origin is bD and Ev cast to float, so the origin can be less
  /// precise than the source values.
  /// </summary>
- public System.Drawing.RectangleF Bounds {
- get {
+ public System.Drawing.RectangleF GetBounds() {
  return new System.Drawing.RectangleF((float) this.bD, (float) this.Ev, 1f, 1f);
- }
  }
 
  public enum ContractClass {
