@@ -10,7 +10,7 @@ internal class StatusPresenter
 	private readonly Logger _logger;
 
 	private readonly AppContext _context;
-	private readonly WindowManager _windowManager;
+	private readonly DialogService _windowManager;
 
 	private ConnectionMonitor _monitor;
 	private readonly Form _owner;
@@ -27,7 +27,7 @@ internal class StatusPresenter
 	{
 		_logger = LogManager.GetLogger(Module1.rx<string>(3114745657u));
 		_context = AppContext.AcA;
-		_windowManager = WindowManager.AcA;
+		_windowManager = DialogService.MI;
 		_owner = owner;
 		_status = status;
 		_info = info;
@@ -105,7 +105,7 @@ internal class StatusPresenter
 		{
 			var scanJob = new ScanJob();
 
-			_windowManager.gUA(_owner, scanJob, AcquireFlightPlan);
+			_windowManager.Ipb(_owner, scanJob, AcquireFlightPlan);
 			scanJob.Mw();
 		}
 	}
