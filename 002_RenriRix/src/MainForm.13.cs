@@ -18,7 +18,7 @@ internal class MainForm : Form
     private TcpRemoteServer remoteDisplay;
     private DialogService dialogs;
     private Logger log;
-    private ColorScheme colorScheme;
+    private WindowButtonPainter colorScheme;
 
     private PerformanceCounter cpuCounter;
     private PerformanceCounter ramCounter;
@@ -99,7 +99,7 @@ internal class MainForm : Form
             this.log.Error(ex, Module.va<string>(3177395337u));
         }
 
-        this.colorScheme = new ColorScheme(this.DesignMode);
+        this.colorScheme = new WindowButtonPainter(this.DesignMode);
         if (this.DesignMode)
         {
             return;
@@ -196,7 +196,7 @@ internal class MainForm : Form
             this.page14.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page14);
 
-            this.MaximizedBounds = ColorScheme.ZW(this);
+            this.MaximizedBounds = WindowButtonPainter.GetFormBounds(this);
 
             // Restore size & position from last session
             if (this.shell.Display == ColorEntry.H145 && !string.IsNullOrEmpty(this.context.Storage.ExportSettings.Cnd))
@@ -361,7 +361,7 @@ internal class MainForm : Form
 
     private void OnScreenChanged()
     {
-        this.MaximizedBounds = ColorScheme.ZW(this);
+        this.MaximizedBounds = WindowButtonPainter.GetFormBounds(this);
     }
 
     private void OnColorsChanged()
@@ -478,7 +478,7 @@ internal class MainForm : Form
                 this.shell.Location = this.Location;
             }
 
-            this.MaximizedBounds = ColorScheme.ZW(this);
+            this.MaximizedBounds = WindowButtonPainter.GetFormBounds(this);
         }
         catch (ObjectDisposedException) { }
     }
@@ -1274,7 +1274,7 @@ internal class MainForm : Form
         {
             // The color scheme handles some messages itself and gets the flag that capture is off;
             // when it returns true, base processing is skipped.
-            if (this.colorScheme.xPb(this, ref msg, !this.captureTimer.Enabled))
+            if (this.colorScheme.HandleHitTest(this, ref msg, !this.captureTimer.Enabled))
             {
                 return;
             }
@@ -1303,13 +1303,13 @@ internal class MainForm : Form
         {
             // The window creation parameters are adjusted by the color scheme, which a borderless
             // form relies on.
-            return ColorScheme.BLD(base.CreateParams);
+            return WindowButtonPainter.AddFormStyles(base.CreateParams);
         }
     }
 
     private void OnFormPaint(object sender, PaintEventArgs e)
     {
-        this.colorScheme.fAb(this, e);
+        this.colorScheme.PaintBorder(this, e);
 
         string headwind = "HW " + PathProvider.Gxb();
         var HW = this.status.IsLicenseInactive();
@@ -1729,7 +1729,7 @@ internal class MainForm : Form
         Point pointScreenCoords = this.PointToScreen(new Point(cursorX, cursorY));
         // The click point is converted to screen coordinates to find the control under it, then
         // converted back into that control's own client coordinates.
-        xrA.targetControl = this.colorScheme.cYD(this, pointScreenCoords);
+        xrA.targetControl = this.colorScheme.FindControlAtPoint(this, pointScreenCoords);
         if (xrA.targetControl == null)
         {
             this.log.Debug("{0} clicked outside MSFS {1},{2}.", src, cursorX, cursorY);
@@ -1865,7 +1865,7 @@ internal class MainForm : Form
         }
 
         Point pointScreenCoords = this.PointToScreen(new Point(cursorX, cursorY));
-        Control ctrlrUnderIteration = this.colorScheme.cYD(this, pointScreenCoords);
+        Control ctrlrUnderIteration = this.colorScheme.FindControlAtPoint(this, pointScreenCoords);
         this.log.Debug("Pilot {0}x{1}. Control {3}", cursorX, cursorY, zoomScreenshot, ctrlrUnderIteration?.Name);
         // Zooming applies only to a RenderOptions control under the pointer; anything else is
         // ignored.

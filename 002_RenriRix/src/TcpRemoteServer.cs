@@ -46,7 +46,7 @@ internal class TcpRemoteServer
     }
   }
 
-  private AppConfig _c = AppConfig.Instance;
+  private AppContext _c = AppContext.Instance;
 
   private Logger l = LogManager.GetLogger("WebThread");
 
@@ -118,7 +118,7 @@ internal class TcpRemoteServer
       NetworkStream stream = this._tcpClient.GetStream();
       int length = 0;
       byte[] numArray1 = new byte[this._tcpClient.ReceiveBufferSize];
-      while (!this._c.Runtime.AppIsClosing && this._tcpClient.Connected && ((length = stream.Read(numArray1, 0, numArray1.Length)) > 0))
+      while (!this._c.Simulation.IsShuttingDown && this._tcpClient.Connected && ((length = stream.Read(numArray1, 0, numArray1.Length)) > 0))
       {
         if (length > 0)
         {
@@ -165,7 +165,7 @@ internal class TcpRemoteServer
                 {
                   int posX = int.Parse(strArray[2]);
                   int posY = int.Parse(strArray[3]);
-                  float scaleFactor = float.Parse(strArray[4], this._c.Runtime.USNumberFormat);
+                  float scaleFactor = float.Parse(strArray[4], this._c.Simulation.NumberFormat);
                   if (this.Zoomed != null)
                     this.Zoomed(posX, posY, scaleFactor);
                 }
@@ -287,7 +287,7 @@ internal class TcpRemoteServer
     try
     {
       NetworkStream stream = this._tcpClient.GetStream();
-      while (!this._c.Runtime.AppIsClosing && this._tcpClient != null && (this._tcpClient.Connected && stream.CanWrite))
+      while (!this._c.Simulation.IsShuttingDown && this._tcpClient != null && (this._tcpClient.Connected && stream.CanWrite))
       {
         try
         {
@@ -376,7 +376,7 @@ internal class TcpRemoteServer
   {
     l.Debug("Broadcast - initialized");
     this._dateTimeLastDataToClient = DateTime.Now;
-    while (!this._c.Runtime.AppIsClosing)
+    while (!this._c.Simulation.IsShuttingDown)
     {
       if ((DateTime.Now - this._dateTimeLastDataToClient).TotalSeconds > this._c.SettingsFile.SettingsData.WebServerClientTimeout)
           break;
