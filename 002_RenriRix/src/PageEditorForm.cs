@@ -37,9 +37,9 @@ internal class PageEditorForm : FormBase2
     private TextLabel lblStateTitle;
     private TextLabel lblState;
     private TextLabel lblElapsedTitle;
-    private HintProvider hintProvider;
+    private RateLimitedToolTip hintProvider;
     private TextLabel lblItemType;
-    private ItemComboBox cmbItemType;
+    private ComboBoxControl cmbItemType;
     private System.Windows.Forms.Panel pnlPageList;
     private ActionButton btnDeletePage;
     private ActionButton btnGlobalAction4;
@@ -58,7 +58,7 @@ internal class PageEditorForm : FormBase2
     private System.Windows.Forms.Timer elapsedTimer;
     private System.Windows.Forms.Panel pnlPages;
     private TextLabel lblIntroTitle;
-    private DetailPanel pnlIntro;
+    private ContentPanel pnlIntro;
     private TextLabel lblIntroText2;
     private TextLabel lblIntroText1;
     private ColoredLinkLabel lnkHelp;
@@ -1388,7 +1388,7 @@ internal class PageEditorForm : FormBase2
         this.pnlPageList = new System.Windows.Forms.Panel();
         this.pnlPages = new System.Windows.Forms.Panel();
         this.elapsedTimer = new System.Windows.Forms.Timer(this.components);
-        this.pnlIntro = new DetailPanel();
+        this.pnlIntro = new ContentPanel();
         this.lnkDataFolder = new ColoredLinkLabel();
         this.lblLiveModeHint = new TextLabel();
         this.lblIntroText4 = new TextLabel();
@@ -1412,7 +1412,7 @@ internal class PageEditorForm : FormBase2
         this.btnPageAction2 = new ActionButton();
         this.lblItemType = new TextLabel();
         this.btnDeletePage = new ActionButton();
-        this.cmbItemType = new ItemComboBox();
+        this.cmbItemType = new ComboBoxControl();
         this.btnSendPage = new ActionButton();
         this.lblElapsed = new TextLabel();
         this.lblStateTitle = new TextLabel();
@@ -1438,7 +1438,7 @@ internal class PageEditorForm : FormBase2
         this.chkPassword = new OptionCheckBox();
         this.txtServerName = new InputBox();
         this.lblServerName = new TextLabel();
-        this.hintProvider = new HintProvider();
+        this.hintProvider = new RateLimitedToolTip();
         this.pnlPageList.SuspendLayout();
         this.pnlIntro.SuspendLayout();
         this.grpPage.SuspendLayout();
