@@ -3,12 +3,12 @@ internal class ThemedUserControl : System.Windows.Forms.UserControl {
     internal NLog.Logger Log = NLog.LogManager.GetLogger(Module1.xc<string>(456615732u));
     public ThemedUserControl() {
         // Colours are only applied when the theme changes, not here at construction.
-        themeContext.AgB.eji += new System.Action(OnThemeChanged);
+        themeContext.Simulation.ThemeChanged += new System.Action(OnThemeChanged);
     }
 
     private void OnThemeChanged() {
-        this.BackColor = themeContext.Ebc.mB.Ki[Module1.wx<string>(2199133658u)];
-        this.ForeColor = themeContext.Ebc.mB.Ki[Module1.wv<string>(953829959u)];
+        this.BackColor = themeContext.Storage.ActiveTheme.Colors[Module1.wx<string>(2199133658u)];
+        this.ForeColor = themeContext.Storage.ActiveTheme.Colors[Module1.wv<string>(953829959u)];
     }
 
     /// <summary>
