@@ -1,0 +1,74 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+public class DialogServiceTests
+{
+	static MessageDialog OpenMessageDialog()
+	{
+		return Application.OpenForms.OfType<MessageDialog>().Single();
+	}
+
+	static void Click(MessageDialog dialog, string button)
+	{
+		((Button)typeof(MessageDialog).GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+	}
+
+	[Fact]
+	public void ConfirmAnswersYesOrNoAndNoticeAnswersOk()
+	{
+		using (var owner = new Form())
+		{
+			owner.Show();
+			PromptResult answer = null;
+			DialogService.MI.S0(owner, "text", "title", AlertKind.Confirm, AlertStyle.Question, r => answer = r);
+			Click(OpenMessageDialog(), "rightButton");
+			Assert.Equal(DialogResult.Yes, answer.B0A);
+
+			DialogService.MI.S0(owner, "text", "title", AlertKind.Confirm, AlertStyle.Question, r => answer = r);
+			Click(OpenMessageDialog(), "leftButton");
+			Assert.Equal(DialogResult.No, answer.B0A);
+
+			DialogService.MI.S0(owner, "text", "title", AlertKind.Notice, AlertStyle.Warning, r => answer = r);
+			Click(OpenMessageDialog(), "leftButton");
+			Assert.Equal(DialogResult.OK, answer.B0A);
+
+			// No callback: closing must not fail.
+			DialogService.MI.S0(owner, "text", "title", AlertKind.OK, AlertStyle.Error, null);
+			Click(OpenMessageDialog(), "leftButton");
+			Assert.Empty(Application.OpenForms.OfType<MessageDialog>());
+		}
+	}
+
+	[Fact]
+	public void PanelsOverAFormAreTrackedUntilTheyClose()
+	{
+		using (var owner = new Form())
+		{
+			owner.Show();
+			var service = DialogService.MI;
+			Assert.Null(service.csB(owner));
+			service.e1d(owner, false);
+
+			var first = new DialogBase();
+			var second = new DialogBase();
+			DialogBase closed = null;
+			ControlDialogRegistry.Instance.AttachDialog(owner, first, d => closed = d);
+			ControlDialogRegistry.Instance.AttachDialog(owner, second, null);
+			Assert.Same(second, service.csB(owner));
+			Assert.True(service.Mib(owner));
+
+			service.e1d(owner, false);
+			Assert.False(service.Mib(owner));
+			second.Cancel();
+			Assert.Same(first, service.csB(owner));
+			Assert.True(service.Mib(owner));
+
+			first.CloseWithResult();
+			Assert.Same(first, closed);
+			Assert.Equal(DialogResult.OK, closed.DialogResult);
+			Assert.Null(service.csB(owner));
+		}
+	}
+}
