@@ -131,14 +131,14 @@ static partial class GeoHelper
 
     public static string GetCurrentLocationName()
     {
-        if (context.Simulation.bmb.Feature != null)
+        if (context.Simulation.Runway.Feature != null)
         {
-            return GeoHelper.GetLocationName(context.Simulation.bmb);
+            return GeoHelper.GetLocationName(context.Simulation.Runway);
         }
 
-        if (context.Simulation.eaB != null)
+        if (context.Simulation.Aircraft != null)
         {
-            return context.Simulation.eaB.Style.ToString();
+            return context.Simulation.Aircraft.Style.ToString();
         }
 
         return string.Empty;
@@ -158,12 +158,12 @@ static partial class GeoHelper
 
     public static double GetCurrentHeading()
     {
-        return GeoHelper.GetHeading(context.Simulation.bmb, context.Simulation.eaB);
+        return GeoHelper.GetHeading(context.Simulation.Runway, context.Simulation.Aircraft);
     }
 
     public static double GetCurrentY()
     {
-        return GeoHelper.GetY(context.Simulation.bmb, context.Simulation.eaB);
+        return GeoHelper.GetY(context.Simulation.Runway, context.Simulation.Aircraft);
     }
 
     /// <summary>
@@ -187,7 +187,7 @@ static partial class GeoHelper
     
     public static double GetCurrentX()
     {
-        return GeoHelper.GetX(context.Simulation.bmb, context.Simulation.eaB);
+        return GeoHelper.GetX(context.Simulation.Runway, context.Simulation.Aircraft);
     }
 
     public static double GetX(LocationInfo data, Helipad helipad = null)
@@ -207,7 +207,7 @@ static partial class GeoHelper
     
     public static GeoMath2.GeoPoint GetCurrentPosition()
     {
-        return GeoHelper.GetPosition(context.Simulation.bmb, context.Simulation.eaB);
+        return GeoHelper.GetPosition(context.Simulation.Runway, context.Simulation.Aircraft);
     }
     
     public static GeoMath2.GeoPoint GetPosition(LocationInfo data, Helipad helipad = null)
@@ -237,7 +237,7 @@ static partial class GeoHelper
 
     public static double GetCurrentEdgeDistance()
     {
-        return GeoHelper.GetEdgeDistance(context.Simulation.bmb);
+        return GeoHelper.GetEdgeDistance(context.Simulation.Runway);
     }
 
     public static double GetEdgeDistance(LocationInfo target)
@@ -252,7 +252,7 @@ static partial class GeoHelper
 
     public static double GetCurrentScale()
     {
-        return GeoHelper.GetScale(context.Simulation.bmb);
+        return GeoHelper.GetScale(context.Simulation.Runway);
     }
 
     /// <summary>
@@ -277,7 +277,7 @@ static partial class GeoHelper
 
     public static double GetCurrentDefaultScale()
     {
-        return GeoHelper.GetDefaultScale(context.Simulation.bmb);
+        return GeoHelper.GetDefaultScale(context.Simulation.Runway);
     }
 
     public static double GetDefaultScale(LocationInfo target)
@@ -297,7 +297,7 @@ static partial class GeoHelper
 
     public static double GetCurrentOffset()
     {
-        return GeoHelper.GetOffset(context.Simulation.bmb);
+        return GeoHelper.GetOffset(context.Simulation.Runway);
     }
 
     /// <summary>
@@ -321,7 +321,7 @@ static partial class GeoHelper
 
     public static GeoMath2.GeoPoint GetLimitPoint()
     {
-        return GeoHelper.ComputeLimitPoint(context.Simulation.bmb);
+        return GeoHelper.ComputeLimitPoint(context.Simulation.Runway);
     }
 
     /// <summary>
@@ -364,7 +364,7 @@ static partial class GeoHelper
 
     public static GeoMath2.GeoPoint GetShiftedPosition()
     {
-        return GeoHelper.ComputeShiftedPosition(context.Simulation.bmb);
+        return GeoHelper.ComputeShiftedPosition(context.Simulation.Runway);
     }
 
     /// <summary>
@@ -422,12 +422,12 @@ static partial class GeoHelper
 
     public static GeoMath2.GeoPoint GetAdjustedPosition()
     {
-        return GeoHelper.GetAdjustedPosition(context.Simulation.bmb, false);
+        return GeoHelper.GetAdjustedPosition(context.Simulation.Runway, false);
     }
 
     public static GeoMath2.GeoPoint GetOrbitPosition()
     {
-        return GeoHelper.ComputeOrbitPosition(context.Simulation.bmb);
+        return GeoHelper.ComputeOrbitPosition(context.Simulation.Runway);
     }
 
     public static GeoMath2.GeoPoint ComputeOrbitPosition(LocationInfo target)

@@ -236,7 +236,7 @@ internal static class IconRenderer
     {
         if (location == null)
         {
-            location = appContext.Simulation.bmb;
+            location = appContext.Simulation.Runway;
         }
 
         if (location.Feature == null)
