@@ -818,7 +818,7 @@ internal class MainForm : Form
             if (c.GetType() == typeof(ActionButton))
             {
                 ActionButton btn = (ActionButton)c;
-                btn.Z5 = ActionButton.ButtonLook.Normal;
+                btn.State = ActionButton.ButtonVisualState.Normal;
             }
         }
         // The last cell of the bar holds the inner panel with the Seaplane68 and REGION buttons,
@@ -826,7 +826,7 @@ internal class MainForm : Form
         Control rightPanel = topPanel.GetControlFromPosition(topPanel.ColumnCount - 1, topPanel.RowCount - 1);
         foreach (ActionButton c in rightPanel.Controls)
         {
-            c.Z5 = ActionButton.ButtonLook.Normal;
+            c.State = ActionButton.ButtonVisualState.Normal;
         }
     }
 
@@ -1174,7 +1174,7 @@ internal class MainForm : Form
         {
             return;
         }
-        btnForm.Z5 = ActionButton.ButtonLook.Selected;
+        btnForm.State = ActionButton.ButtonVisualState.Selected;
 
         ActionButton btnCheck = null;
         ActionButton btnApply = null;
@@ -1201,22 +1201,22 @@ internal class MainForm : Form
         {
             if (this.dataSource.dRC(Module.ve<string>(3761260796u)))
             {
-                btnCheck.Z5 = ActionButton.ButtonLook.Active;
+                btnCheck.State = ActionButton.ButtonVisualState.Active;
             }
             else
             {
-                btnCheck.Z5 = ActionButton.ButtonLook.Normal;
+                btnCheck.State = ActionButton.ButtonVisualState.Normal;
             }
         }
         if (btnApply != null)
         {
             if (this.dataSource.dRC(Module.uk<string>(1447568878u)))
             {
-                btnApply.Z5 = ActionButton.ButtonLook.Active;
+                btnApply.State = ActionButton.ButtonVisualState.Active;
                 // The return only leaves the method early; nothing follows it.
                 return;
             }
-            btnApply.Z5 = ActionButton.ButtonLook.Normal;
+            btnApply.State = ActionButton.ButtonVisualState.Normal;
         }
     }
 
@@ -1341,11 +1341,11 @@ internal class MainForm : Form
         if (this.captureTimer.Enabled)
         {
             this.refreshButton.Enabled = false;
-            this.refreshButton.Image = (Image) ImageTinter.QZA(AppResources.etv, Color.Gray);
+            this.refreshButton.Image = (Image) ImageTools.TintImage(AppResources.etv, Color.Gray);
         } else
         {
             this.refreshButton.Enabled = true;
-            this.refreshButton.Image = (Image) ImageTinter.QZA(AppResources.etv, Color.White);
+            this.refreshButton.Image = (Image) ImageTools.TintImage(AppResources.etv, Color.White);
         }
 
         if (this.WindowState == FormWindowState.Normal)
@@ -1353,29 +1353,29 @@ internal class MainForm : Form
             if (this.captureTimer.Enabled)
             {
                 this.maximizeButton.Enabled = false;
-                this.maximizeButton.Image = (Image) ImageTinter.QZA(AppResources.cOc, Color.Gray);
+                this.maximizeButton.Image = (Image) ImageTools.TintImage(AppResources.cOc, Color.Gray);
             } else
             {
                 this.maximizeButton.Enabled = true;
-                this.maximizeButton.Image = (Image) ImageTinter.QZA(AppResources.cOc, Color.White);
+                this.maximizeButton.Image = (Image) ImageTools.TintImage(AppResources.cOc, Color.White);
             }
         } else
         {
-            this.maximizeButton.Image = (Image) ImageTinter.QZA(AppResources.EIB, Color.White);
+            this.maximizeButton.Image = (Image) ImageTools.TintImage(AppResources.EIB, Color.White);
         }
 
         if (this.currentPage.ShowsToolbar)
         {
             this.newWindowButton.Enabled = true;
-            this.newWindowButton.Image = (Image) ImageTinter.QZA(AppResources.etu, Color.White);
+            this.newWindowButton.Image = (Image) ImageTools.TintImage(AppResources.etu, Color.White);
         } else
         {
             this.newWindowButton.Enabled = false;
-            this.newWindowButton.Image = (Image) ImageTinter.QZA(AppResources.etu, Color.Gray);
+            this.newWindowButton.Image = (Image) ImageTools.TintImage(AppResources.etu, Color.Gray);
         }
 
-        this.helpButton.Image = (Image) ImageTinter.QZA(AppResources.qfB, Color.White);
-        this.minimizeButton.Image = (Image) ImageTinter.QZA(AppResources.FIB, Color.White);
+        this.helpButton.Image = (Image) ImageTools.TintImage(AppResources.qfB, Color.White);
+        this.minimizeButton.Image = (Image) ImageTools.TintImage(AppResources.FIB, Color.White);
     }
 
     private void OnNewWindowClick(object sender, EventArgs e)
