@@ -48,7 +48,7 @@ internal class CalendarDialog : DialogBase
 		monthCalendar.Weekdays.Font = normalFont;
 		monthCalendar.Weeknumbers.Font = normalFont;
 		monthCalendar.BorderColor = foreColor;
-		monthCalendar.TodayColor = (base.DesignMode ? System.Drawing.Color.LightBlue : appContext.Storage.X5B.eJ[Module1.wp<string>(482262231u)]);
+		monthCalendar.TodayColor = (base.DesignMode ? System.Drawing.Color.LightBlue : appContext.Storage.ExportSettings.ColorPalette[Module1.wp<string>(482262231u)]);
 		monthCalendar.Month.Colors.BackColor1 = backColor;
 		monthCalendar.Month.Colors.BackColor2 = backColor;
 		monthCalendar.Month.Colors.Selected.Border = foreColor;

@@ -3,7 +3,7 @@ using System.Globalization;
 
 /// <summary>
 /// Extension methods that convert and format measured values. Each group reads the chosen unit from
-/// Context.Storage.X5B.KeyBindings at every call, so a changed setting applies to the next call
+/// Context.Storage.ExportSettings.KeyBindings at every call, so a changed setting applies to the next call
 /// without caching. A binding value no branch handles throws NotImplementedException. Formatting
 /// and parsing follow the current culture.
 /// </summary>
@@ -69,7 +69,7 @@ internal static class Formatter
 
 	public static readonly double ScaleYd;
 
-	public static string PrimaryUnitSuffix() => Context.Storage.X5B.KeyBindings[Context.HxC()] switch
+	public static string PrimaryUnitSuffix() => Context.Storage.ExportSettings.KeyBindings[Context.HxC()] switch
 	{
 		ProfileSettings.BindingKey.InchesOfMercury => "in.Hg", 
 		ProfileSettings.BindingKey.Hectopascals => "hPa", 
@@ -77,7 +77,7 @@ internal static class Formatter
 		_ => throw new NotImplementedException(), 
 	};
 
-	public static double ToPrimaryUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.HxC()] switch
+	public static double ToPrimaryUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.HxC()] switch
 	{
 		ProfileSettings.BindingKey.InchesOfMercury => value, 
 		ProfileSettings.BindingKey.Hectopascals => value * ScaleDvB, 
@@ -99,7 +99,7 @@ internal static class Formatter
 		return text;
 	}
 
-	public static double FromPrimaryUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.C7()] switch
+	public static double FromPrimaryUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.C7()] switch
 	{
 		ProfileSettings.BindingKey.InchesOfMercury => value / ScaleDvB, 
 		ProfileSettings.BindingKey.Hectopascals => value, 
@@ -117,7 +117,7 @@ internal static class Formatter
 		return text;
 	}
 
-	public static double ToSecondaryUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.Tbc()] switch
+	public static double ToSecondaryUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.Tbc()] switch
 	{
 		ProfileSettings.BindingKey.InchesOfMercury => value / ScaleLGd, 
 		ProfileSettings.BindingKey.Hectopascals => value / ScaleE0b, 
@@ -138,7 +138,7 @@ internal static class Formatter
 	/// <summary>
 	/// Every branch multiplies by its own factor; none returns the value unchanged.
 	/// </summary>
-	public static double ToTertiaryUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.Tbc()] switch
+	public static double ToTertiaryUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.Tbc()] switch
 	{
 		ProfileSettings.BindingKey.InchesOfMercury => value * ScaleLkc, 
 		ProfileSettings.BindingKey.Hectopascals => value * ScaleM5C, 
@@ -169,7 +169,7 @@ internal static class Formatter
 			// double.Parse uses the current culture and accepts group separators. So "1,013" reads
 			// as 1013 under en-US, and "29.92" reads as 2992 under de-DE, where "." groups digits.
 			double number = double.Parse(text);
-			return Context.Storage.X5B.KeyBindings[Context.K3B()] switch
+			return Context.Storage.ExportSettings.KeyBindings[Context.K3B()] switch
 			{
 				ProfileSettings.BindingKey.InchesOfMercury => number, 
 				ProfileSettings.BindingKey.Hectopascals => number / ScaleDvB, 
@@ -201,14 +201,14 @@ internal static class Formatter
 		return text;
 	}
 
-	public static string SecondaryUnitSuffix() => Context.Storage.X5B.KeyBindings[Context.X4()] switch
+	public static string SecondaryUnitSuffix() => Context.Storage.ExportSettings.KeyBindings[Context.X4()] switch
 	{
 		ProfileSettings.BindingKey.Imperial => "din. lb", 
 		ProfileSettings.BindingKey.Metric => "kPa", 
 		_ => throw new NotImplementedException(), 
 	};
 
-	public static double ToAlternateUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.X4()] switch
+	public static double ToAlternateUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.X4()] switch
 	{
 		ProfileSettings.BindingKey.Imperial => value, 
 		ProfileSettings.BindingKey.Metric => value / ScaleEnc, 
@@ -244,14 +244,14 @@ internal static class Formatter
 		}
 	}
 
-	public static string AlternateUnitSuffix() => Context.Storage.X5B.KeyBindings[Context.X4()] switch
+	public static string AlternateUnitSuffix() => Context.Storage.ExportSettings.KeyBindings[Context.X4()] switch
 	{
 		ProfileSettings.BindingKey.Imperial => "in.Hg", 
 		ProfileSettings.BindingKey.Metric => "hPa", 
 		_ => throw new NotImplementedException(), 
 	};
 
-	public static double FromAlternateUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.X4()] switch
+	public static double FromAlternateUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.X4()] switch
 	{
 		ProfileSettings.BindingKey.Imperial => value, 
 		ProfileSettings.BindingKey.Metric => value / ScaleEnc, 
@@ -275,7 +275,7 @@ internal static class Formatter
 			// There is no empty check here. Null or empty text throws inside the try, so it is
 			// logged and returns -1 instead of 0.
 			double number = double.Parse(text);
-			return Context.Storage.X5B.KeyBindings[Context.X4()] switch
+			return Context.Storage.ExportSettings.KeyBindings[Context.X4()] switch
 			{
 				ProfileSettings.BindingKey.Imperial => number, 
 				ProfileSettings.BindingKey.Metric => number * ScaleEnc, 
@@ -289,14 +289,14 @@ internal static class Formatter
 		}
 	}
 
-	public static string RatioUnitSuffix() => Context.Storage.X5B.KeyBindings[Context.X4()] switch
+	public static string RatioUnitSuffix() => Context.Storage.ExportSettings.KeyBindings[Context.X4()] switch
 	{
 		ProfileSettings.BindingKey.Imperial => "mb", 
 		ProfileSettings.BindingKey.Metric => "hPa", 
 		_ => throw new NotImplementedException(), 
 	};
 
-	public static double FromRatioBase(this double value) => Context.Storage.X5B.KeyBindings[Context.X4()] switch
+	public static double FromRatioBase(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.X4()] switch
 	{
 		ProfileSettings.BindingKey.Imperial => value, 
 		ProfileSettings.BindingKey.Metric => value / ScaleEnc, 
@@ -322,7 +322,7 @@ internal static class Formatter
 		return text;
 	}
 
-	public static double ToRatioBase(this double value) => Context.Storage.X5B.KeyBindings[Context.X4()] switch
+	public static double ToRatioBase(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.X4()] switch
 	{
 		ProfileSettings.BindingKey.Imperial => value * ScaleEnc, 
 		ProfileSettings.BindingKey.Metric => value, 
@@ -356,7 +356,7 @@ internal static class Formatter
 			// Parses with NumberStyles.Float, so group separators are rejected as in
 			// ParseWithStyles. Failure returns -1.
 			double number = double.Parse(text, NumberStyles.Float);
-			return Context.Storage.X5B.KeyBindings[Context.Tbc()] switch
+			return Context.Storage.ExportSettings.KeyBindings[Context.Tbc()] switch
 			{
 				ProfileSettings.BindingKey.Imperial => number, 
 				ProfileSettings.BindingKey.Metric => number * ScaleEnc, 
@@ -404,14 +404,14 @@ internal static class Formatter
 		}
 	}
 
-	public static string OffsetUnitSuffix() => Context.Storage.X5B.KeyBindings[Context.hCd()] switch
+	public static string OffsetUnitSuffix() => Context.Storage.ExportSettings.KeyBindings[Context.hCd()] switch
 	{
 		ProfileSettings.BindingKey.Feet => "ft", 
 		ProfileSettings.BindingKey.Meters => "m", 
 		_ => throw new NotImplementedException(), 
 	};
 
-	public static double ToOffsetUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.SSB()] switch
+	public static double ToOffsetUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.SSB()] switch
 	{
 		ProfileSettings.BindingKey.Feet => value, 
 		ProfileSettings.BindingKey.Meters => value * ScaleLGd, 
@@ -428,7 +428,7 @@ internal static class Formatter
 		return text;
 	}
 
-	public static double FromOffsetUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.Eux()] switch
+	public static double FromOffsetUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.Eux()] switch
 	{
 		ProfileSettings.BindingKey.Feet => value / ScaleLGd, 
 		ProfileSettings.BindingKey.Meters => value, 
@@ -454,7 +454,7 @@ internal static class Formatter
 				return 0.0;
 			}
 			double number = double.Parse(text);
-			return Context.Storage.X5B.KeyBindings[Context.hCd()] switch
+			return Context.Storage.ExportSettings.KeyBindings[Context.hCd()] switch
 			{
 				ProfileSettings.BindingKey.Feet => number, 
 				ProfileSettings.BindingKey.Meters => number / ScaleLGd, 
@@ -468,14 +468,14 @@ internal static class Formatter
 		}
 	}
 
-	public static string ScaleUnitSuffix() => Context.Storage.X5B.KeyBindings[Context.Euc()] switch
+	public static string ScaleUnitSuffix() => Context.Storage.ExportSettings.KeyBindings[Context.Euc()] switch
 	{
 		ProfileSettings.BindingKey.Imperial => "lb", 
 		ProfileSettings.BindingKey.Metric => "kg", 
 		_ => throw new NotImplementedException(), 
 	};
 
-	public static double ToScaleUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.Euc()] switch
+	public static double ToScaleUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.Euc()] switch
 	{
 		ProfileSettings.BindingKey.Imperial => value, 
 		ProfileSettings.BindingKey.Metric => value / ScaleEnc, 
@@ -492,7 +492,7 @@ internal static class Formatter
 		return text;
 	}
 
-	public static double FromScaleUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.Euc()] switch
+	public static double FromScaleUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.Euc()] switch
 	{
 		ProfileSettings.BindingKey.Imperial => value / ScaleAyc, 
 		ProfileSettings.BindingKey.Metric => value / ScaleVwB, 
@@ -509,7 +509,7 @@ internal static class Formatter
 		return text;
 	}
 
-	public static double ToScaledValue(this double value) => Context.Storage.X5B.KeyBindings[Context.Euc()] switch
+	public static double ToScaledValue(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.Euc()] switch
 	{
 		ProfileSettings.BindingKey.Imperial => value * ScaleEnc, 
 		ProfileSettings.BindingKey.Metric => value, 
@@ -535,7 +535,7 @@ internal static class Formatter
 				return 0.0;
 			}
 			double number = double.Parse(text);
-			switch (Context.Storage.X5B.KeyBindings[Context.Euc()])
+			switch (Context.Storage.ExportSettings.KeyBindings[Context.Euc()])
 			{
 			case ProfileSettings.BindingKey.Imperial:
 				return number;
@@ -562,7 +562,7 @@ internal static class Formatter
 				return 0.0;
 			}
 			double number = double.Parse(text);
-			return Context.Storage.X5B.KeyBindings[Context.Euc()] switch
+			return Context.Storage.ExportSettings.KeyBindings[Context.Euc()] switch
 			{
 				ProfileSettings.BindingKey.Imperial => number / ScaleEnc, 
 				ProfileSettings.BindingKey.Metric => number, 
@@ -577,7 +577,7 @@ internal static class Formatter
 		}
 	}
 
-	public static string ExtendedUnitSuffix() => Context.Storage.X5B.KeyBindings[Context.cjh()] switch
+	public static string ExtendedUnitSuffix() => Context.Storage.ExportSettings.KeyBindings[Context.cjh()] switch
 	{
 		ProfileSettings.BindingKey.Celsius => "°C", 
 		ProfileSettings.BindingKey.Kelvin => "K", 
@@ -586,7 +586,7 @@ internal static class Formatter
 		_ => throw new NotImplementedException(), 
 	};
 
-	public static double ToExtendedUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.cjh()] switch
+	public static double ToExtendedUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.cjh()] switch
 	{
 		ProfileSettings.BindingKey.Celsius => value * ScaleEnc, 
 		ProfileSettings.BindingKey.Kelvin => value, 
@@ -605,7 +605,7 @@ internal static class Formatter
 		return text;
 	}
 
-	public static double FromExtendedUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.C7()] switch
+	public static double FromExtendedUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.C7()] switch
 	{
 		ProfileSettings.BindingKey.Celsius => value * ScaleKPc, 
 		ProfileSettings.BindingKey.Kelvin => value * ScaleZEB, 
@@ -624,7 +624,7 @@ internal static class Formatter
 		return text;
 	}
 
-	public static double ToLegacyUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.iEB()] switch
+	public static double ToLegacyUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.iEB()] switch
 	{
 		ProfileSettings.BindingKey.Celsius => value * ScaleHDC, 
 		ProfileSettings.BindingKey.Kelvin => value * ScaleCjf, 
@@ -652,7 +652,7 @@ internal static class Formatter
 				return 0.0;
 			}
 			double number = double.Parse(text);
-			return Context.Storage.X5B.KeyBindings[Context.iEB()] switch
+			return Context.Storage.ExportSettings.KeyBindings[Context.iEB()] switch
 			{
 				ProfileSettings.BindingKey.Celsius => number * ScaleEnc, 
 				ProfileSettings.BindingKey.Kelvin => number, 
@@ -668,7 +668,7 @@ internal static class Formatter
 		}
 	}
 
-	public static string SignSuffix() => Context.Storage.X5B.KeyBindings[Context.qjC()] switch
+	public static string SignSuffix() => Context.Storage.ExportSettings.KeyBindings[Context.qjC()] switch
 	{
 		ProfileSettings.BindingKey.Celsius => "°C", 
 		ProfileSettings.BindingKey.Fahrenheit => "°F", 
@@ -679,7 +679,7 @@ internal static class Formatter
 	/// Scales first, then adds the 32 offset. FromOffsetScaled undoes this in the reverse order,
 	/// subtracting 32 before dividing.
 	/// </summary>
-	public static double ToOffsetScaled(this double value) => Context.Storage.X5B.KeyBindings[Context.qjC()] switch
+	public static double ToOffsetScaled(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.qjC()] switch
 	{
 		ProfileSettings.BindingKey.Celsius => value, 
 		ProfileSettings.BindingKey.Fahrenheit => value * ScaleCjf + 32.0, 
@@ -697,7 +697,7 @@ internal static class Formatter
 		return text;
 	}
 
-	public static double FromOffsetScaled(this double value) => Context.Storage.X5B.KeyBindings[Context.qjC()] switch
+	public static double FromOffsetScaled(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.qjC()] switch
 	{
 		ProfileSettings.BindingKey.Celsius => (value - 32.0) / ScaleCjf, 
 		ProfileSettings.BindingKey.Fahrenheit => value, 
@@ -718,7 +718,7 @@ internal static class Formatter
 	/// Removes the absolute-zero offset before any scaling: 288.15 K gives 15.0 before the division
 	/// by ScaleFUc, and 518.67 °R gives 59.0.
 	/// </summary>
-	public static double ToShiftedUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.C6()] switch
+	public static double ToShiftedUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.C6()] switch
 	{
 		ProfileSettings.BindingKey.Kelvin => (value - 273.15) / ScaleFUc, 
 		ProfileSettings.BindingKey.Rankine => value - 459.67, 
@@ -746,7 +746,7 @@ internal static class Formatter
 			// The inverse removes the same 459.67 offset before dividing, matching ToShiftedUnit's
 			// order.
 			double number = double.Parse(text);
-			return Context.Storage.X5B.KeyBindings[Context.hCd()] switch
+			return Context.Storage.ExportSettings.KeyBindings[Context.hCd()] switch
 			{
 				ProfileSettings.BindingKey.Kelvin => number, 
 				ProfileSettings.BindingKey.Rankine => (number - 459.67) / ScaleFUc, 
@@ -760,14 +760,14 @@ internal static class Formatter
 		}
 	}
 
-	public static string GradeSuffix() => Context.Storage.X5B.KeyBindings[Context.X4()] switch
+	public static string GradeSuffix() => Context.Storage.ExportSettings.KeyBindings[Context.X4()] switch
 	{
 		ProfileSettings.BindingKey.Feet => "ft", 
 		ProfileSettings.BindingKey.Meters => "m", 
 		_ => throw new NotImplementedException(), 
 	};
 
-	public static double ToGradeUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.X4()] switch
+	public static double ToGradeUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.X4()] switch
 	{
 		ProfileSettings.BindingKey.Feet => value, 
 		ProfileSettings.BindingKey.Meters => value / ScaleDtA, 
@@ -778,7 +778,7 @@ internal static class Formatter
 	{
 		double converted = value.ToGradeUnit();
 		string text;
-		switch (Context.Storage.X5B.KeyBindings[Context.mkD()])
+		switch (Context.Storage.ExportSettings.KeyBindings[Context.mkD()])
 		{
 		case ProfileSettings.BindingKey.Feet:
 			// For Feet, a precision of 0 or less prints every digit the culture gives instead of
@@ -808,7 +808,7 @@ internal static class Formatter
 				return 0.0;
 			}
 			double number = double.Parse(text);
-			return Context.Storage.X5B.KeyBindings[Context.X4()] switch
+			return Context.Storage.ExportSettings.KeyBindings[Context.X4()] switch
 			{
 				ProfileSettings.BindingKey.Feet => number, 
 				ProfileSettings.BindingKey.Meters => number * ScaleDtA, 
@@ -823,7 +823,7 @@ internal static class Formatter
 		}
 	}
 
-	public static string DensitySuffix() => Context.Storage.X5B.KeyBindings[Context.wuA()] switch
+	public static string DensitySuffix() => Context.Storage.ExportSettings.KeyBindings[Context.wuA()] switch
 	{
 		ProfileSettings.BindingKey.MilesPerHour => "mph", 
 		ProfileSettings.BindingKey.FeetPerSecond => "fps", 
@@ -831,7 +831,7 @@ internal static class Formatter
 		_ => throw new NotImplementedException(), 
 	};
 
-	public static double ToDensityUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.x6()] switch
+	public static double ToDensityUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.x6()] switch
 	{
 		ProfileSettings.BindingKey.Knots => value * ScaleADB, 
 		ProfileSettings.BindingKey.KilometersPerHour => value, 
@@ -849,7 +849,7 @@ internal static class Formatter
 		return text;
 	}
 
-	public static double FromDensityUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.ExC()] switch
+	public static double FromDensityUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.ExC()] switch
 	{
 		ProfileSettings.BindingKey.Knots => value / ScaleE4D, 
 		ProfileSettings.BindingKey.MilesPerHour => value / ScaleAbD, 
@@ -867,7 +867,7 @@ internal static class Formatter
 		return text;
 	}
 
-	public static double ToPressureUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.hyA()] switch
+	public static double ToPressureUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.hyA()] switch
 	{
 		ProfileSettings.BindingKey.Knots => value, 
 		ProfileSettings.BindingKey.MilesPerHour => value / ScaleADB, 
@@ -885,21 +885,21 @@ internal static class Formatter
 		return text;
 	}
 
-	public static string TemperatureSuffix() => Context.Storage.X5B.KeyBindings[Context.cjr()] switch
+	public static string TemperatureSuffix() => Context.Storage.ExportSettings.KeyBindings[Context.cjr()] switch
 	{
 		ProfileSettings.BindingKey.Inches => "in.", 
 		ProfileSettings.BindingKey.Millimeters => "mm", 
 		_ => throw new NotImplementedException(), 
 	};
 
-	public static double ToTemperatureUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.hyA()] switch
+	public static double ToTemperatureUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.hyA()] switch
 	{
 		ProfileSettings.BindingKey.Inches => value / ScaleVHA, 
 		ProfileSettings.BindingKey.Millimeters => value, 
 		_ => throw new NotImplementedException(), 
 	};
 
-	public static double FromTemperatureUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.x6()] switch
+	public static double FromTemperatureUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.x6()] switch
 	{
 		ProfileSettings.BindingKey.Inches => value, 
 		ProfileSettings.BindingKey.Millimeters => value * ScaleVHA, 
@@ -935,7 +935,7 @@ internal static class Formatter
 				return 0.0;
 			}
 			double number = double.Parse(text);
-			return Context.Storage.X5B.KeyBindings[Context.x6()] switch
+			return Context.Storage.ExportSettings.KeyBindings[Context.x6()] switch
 			{
 				ProfileSettings.BindingKey.Inches => number * ScaleVHA, 
 				ProfileSettings.BindingKey.Millimeters => number, 
@@ -949,7 +949,7 @@ internal static class Formatter
 		}
 	}
 
-	public static string FlowSuffix() => Context.Storage.X5B.KeyBindings[Context.kid()] switch
+	public static string FlowSuffix() => Context.Storage.ExportSettings.KeyBindings[Context.kid()] switch
 	{
 		ProfileSettings.BindingKey.Inches => "in.", 
 		ProfileSettings.BindingKey.Millimeters => "mm", 
@@ -965,7 +965,7 @@ internal static class Formatter
 		{
 			scale = 1.0;
 		}
-		return Context.Storage.X5B.KeyBindings[Context.kid()] switch
+		return Context.Storage.ExportSettings.KeyBindings[Context.kid()] switch
 		{
 			ProfileSettings.BindingKey.Inches => value * scale / ScaleVHA, 
 			ProfileSettings.BindingKey.Millimeters => value * scale, 
@@ -1007,7 +1007,7 @@ internal static class Formatter
 				return 0.0;
 			}
 			double number = double.Parse(text);
-			return Context.Storage.X5B.KeyBindings[Context.BQB()] switch
+			return Context.Storage.ExportSettings.KeyBindings[Context.BQB()] switch
 			{
 				ProfileSettings.BindingKey.Inches => number / scale * ScaleVHA, 
 				ProfileSettings.BindingKey.Millimeters => number / scale, 
@@ -1067,7 +1067,7 @@ internal static class Formatter
 		return text;
 	}
 
-	public static string MassSuffix() => Context.Storage.X5B.KeyBindings[Context.uEC()] switch
+	public static string MassSuffix() => Context.Storage.ExportSettings.KeyBindings[Context.uEC()] switch
 	{
 		ProfileSettings.BindingKey.Gallons => "gal", 
 		ProfileSettings.BindingKey.Liters => "l", 
@@ -1085,21 +1085,21 @@ internal static class Formatter
 		return text;
 	}
 
-	public static string SpeedSuffix() => Context.Storage.X5B.KeyBindings[Context.uEC()] switch
+	public static string SpeedSuffix() => Context.Storage.ExportSettings.KeyBindings[Context.uEC()] switch
 	{
 		ProfileSettings.BindingKey.Gallons => "gal/h", 
 		ProfileSettings.BindingKey.Liters => "l/h", 
 		_ => throw new NotImplementedException(), 
 	};
 
-	public static double ToSpeedUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.uEC()] switch
+	public static double ToSpeedUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.uEC()] switch
 	{
 		ProfileSettings.BindingKey.Gallons => value, 
 		ProfileSettings.BindingKey.Liters => value * ScaleJud, 
 		_ => throw new NotImplementedException(), 
 	};
 
-	public static double FromSpeedUnit(this double value) => Context.Storage.X5B.KeyBindings[Context.dxB()] switch
+	public static double FromSpeedUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.dxB()] switch
 	{
 		ProfileSettings.BindingKey.Gallons => value / ScaleJud, 
 		ProfileSettings.BindingKey.Liters => value, 
@@ -1138,7 +1138,7 @@ internal static class Formatter
 		return text;
 	}
 
-	public static string PowerSuffix() => Context.Storage.X5B.KeyBindings[Context.Euc()] switch
+	public static string PowerSuffix() => Context.Storage.ExportSettings.KeyBindings[Context.Euc()] switch
 	{
 		ProfileSettings.BindingKey.Pounds => "lbs", 
 		ProfileSettings.BindingKey.Kilograms => "kg", 
@@ -1153,7 +1153,7 @@ internal static class Formatter
 		{
 			scale = 1.0;
 		}
-		return Context.Storage.X5B.KeyBindings[Context.BQB()] switch
+		return Context.Storage.ExportSettings.KeyBindings[Context.BQB()] switch
 		{
 			ProfileSettings.BindingKey.Pounds => value / ScaleVHA, 
 			ProfileSettings.BindingKey.Kilograms => value, 
@@ -1451,7 +1451,7 @@ internal static class Formatter
 
 	public static string FormatDisplayValue(this GeoMath2.CoordinateAxis axis, double value, int precision = 20)
 	{
-		ProfileSettings.BindingKey format = Context.Storage.X5B.KeyBindings[Context.Euc()];
+		ProfileSettings.BindingKey format = Context.Storage.ExportSettings.KeyBindings[Context.Euc()];
 		if (format == ProfileSettings.BindingKey.DegreesMinutesSeconds)
 		{
 			// In the degrees-minutes-seconds branch the `precision` argument is ignored.

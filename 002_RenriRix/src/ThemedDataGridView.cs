@@ -113,9 +113,9 @@ public class ThemedDataGridView : System.Windows.Forms.DataGridView
         catch (System.NullReferenceException)
         {
         }
-        DefaultCellStyle.SelectionBackColor = appContext.Storage.X5B.eJ["webb74blue"];
+        DefaultCellStyle.SelectionBackColor = appContext.Storage.ExportSettings.ColorPalette["webb74blue"];
         DefaultCellStyle.SelectionForeColor = DefaultCellStyle.ForeColor;
-        ColumnHeadersDefaultCellStyle.BackColor = appContext.Storage.X5B.eJ["frozen10"];
+        ColumnHeadersDefaultCellStyle.BackColor = appContext.Storage.ExportSettings.ColorPalette["frozen10"];
         ColumnHeadersDefaultCellStyle.ForeColor = DefaultCellStyle.ForeColor;
         // Column styles are overwritten, so per-column colours do not survive a theme change.
         foreach (System.Windows.Forms.DataGridViewColumn column in Columns)

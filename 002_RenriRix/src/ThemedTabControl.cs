@@ -226,7 +226,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
         System.Drawing.Color fillColor;
         if (isSelected)
         {
-            fillColor = isDesignMode ? System.Drawing.Color.DarkGreen : appContext.Storage.X5B.eJ["horizon24blue"];
+            fillColor = isDesignMode ? System.Drawing.Color.DarkGreen : appContext.Storage.ExportSettings.ColorPalette["horizon24blue"];
         }
         else
         {
