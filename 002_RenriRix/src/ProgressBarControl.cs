@@ -202,7 +202,7 @@ public class ProgressBarControl : UserControl
 			// RemainRect
 			if (filledWidth < ClientRectangle.Width)
 			{
-				color = this.designMode ? Color.Gray : this.appContext.Storage.Settings.Colors["WhiteSmoke"];
+				color = this.designMode ? Color.Gray : this.appContext.Storage.ExportSettings.ColorPalette["WhiteSmoke"];
 
 				var remainBrush = FontFactory.GetBrush(color);
 				e.Graphics.FillRectangle(remainBrush, filledWidth, 0, ClientRectangle.Width - filledWidth, ClientRectangle.Height);
@@ -211,7 +211,7 @@ public class ProgressBarControl : UserControl
 			// ElapseRect
 			if (filledWidth > 0)
 			{
-				color = this.designMode ? Color.DarkGreen : this.appContext.Storage.Settings.Colors["Success"];
+				color = this.designMode ? Color.DarkGreen : this.appContext.Storage.ExportSettings.ColorPalette["Success"];
 
 				var elapsedBrush = FontFactory.GetBrush(color);
 				e.Graphics.FillRectangle(elapsedBrush, 0, 0, filledWidth, ClientRectangle.Height);

@@ -193,11 +193,11 @@ public class SelectionListBox : ListBox
 		{
 			if (e.State.HasFlag(DrawItemState.Selected) && e.State.HasFlag(DrawItemState.Focus))
 			{
-				backColor = appContext.Storage.Settings.Colors["Highlight"];
+				backColor = appContext.Storage.ExportSettings.ColorPalette["Highlight"];
 			}
 			else if (e.State.HasFlag(DrawItemState.Selected) && this.Enabled && selectionTracking)
 			{
-				backColor = appContext.Storage.Settings.Colors["ContentPress"];
+				backColor = appContext.Storage.ExportSettings.ColorPalette["ContentPress"];
 			}
 			else
 			{

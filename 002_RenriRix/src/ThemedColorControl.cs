@@ -118,15 +118,15 @@ public class ThemedColorControl : UserControl
             switch (this.colorRole)
             {
                 case ThemedColorControl.ThemeRole.Primary:
-                    return this.context.Storage.Theme.Colors[Module1.ws<string>(421729181u)];
+                    return this.context.Storage.ExportSettings.ColorPalette[Module1.ws<string>(421729181u)];
                 case ThemedColorControl.ThemeRole.Secondary:
-                    return this.context.Storage.Theme.Colors[Module1.xf<string>(1326449188u)];
+                    return this.context.Storage.ExportSettings.ColorPalette[Module1.xf<string>(1326449188u)];
                 case ThemedColorControl.ThemeRole.Tertiary:
-                    return this.context.Storage.Theme.Colors[Module1.xa<string>(4083475300u)];
+                    return this.context.Storage.ExportSettings.ColorPalette[Module1.xa<string>(4083475300u)];
                 case ThemedColorControl.ThemeRole.Accent:
-                    return this.context.Storage.Theme.Colors[Module1.xf<string>(3195324878u)];
+                    return this.context.Storage.ExportSettings.ColorPalette[Module1.xf<string>(3195324878u)];
                 case ThemedColorControl.ThemeRole.Muted:
-                    return this.context.Storage.Theme.Colors[Module1.xf<string>(3476023525u)];
+                    return this.context.Storage.ExportSettings.ColorPalette[Module1.xf<string>(3476023525u)];
                 default:
                     return Color.Black;
             }
@@ -144,7 +144,7 @@ public class ThemedColorControl : UserControl
     {
         try
         {
-            return this.Enabled ? this.context.Storage.Theme.Colors[Module1.wp<string>(2947485409u)] : this.context.Storage.Theme.Colors[Module1.wr<string>(3194878563u)];
+            return this.Enabled ? this.context.Storage.ExportSettings.ColorPalette[Module1.wp<string>(2947485409u)] : this.context.Storage.ExportSettings.ColorPalette[Module1.wr<string>(3194878563u)];
         }
         catch (Exception)
         {

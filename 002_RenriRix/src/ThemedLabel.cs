@@ -165,7 +165,7 @@ class ThemedLabel : System.Windows.Forms.Label
             // Enabled is checked first, so a disabled label ignores CustomForeColor and State.
             if (!this.Enabled)
             {
-                return this.fs.Storage.Settings.ColorMap["ColorBlackTrans"];
+                return this.fs.Storage.ExportSettings.ColorPalette["ColorBlackTrans"];
             }
 
             if (!_customForeColor.Equals(System.Drawing.Color.Empty))
@@ -176,17 +176,17 @@ class ThemedLabel : System.Windows.Forms.Label
             switch (_colorState)
             {
                 case LabelVisualState.Normal:
-                    return this.fs.Storage.Settings.ColorMap["ColorWhite"];
+                    return this.fs.Storage.ExportSettings.ColorPalette["ColorWhite"];
                 case LabelVisualState.Hover:
-                    return this.fs.Storage.Settings.ColorMap["ColorYellow"];
+                    return this.fs.Storage.ExportSettings.ColorPalette["ColorYellow"];
                 case LabelVisualState.Pressed:
-                    return this.fs.Storage.Settings.ColorMap["ColorRed2"];
+                    return this.fs.Storage.ExportSettings.ColorPalette["ColorRed2"];
                 // LabelVisualState.Disabled is only a colour choice and is separate from Enabled.
                 // It applies while the label is enabled.
                 case LabelVisualState.Disabled:
-                    return this.fs.Storage.Settings.ColorMap["ColorGreen"];
+                    return this.fs.Storage.ExportSettings.ColorPalette["ColorGreen"];
                 case LabelVisualState.Focused:
-                    return this.fs.Storage.Settings.ColorMap["ColorGreenDim"];
+                    return this.fs.Storage.ExportSettings.ColorPalette["ColorGreenDim"];
                 default:
                     return Color.White;
             }
