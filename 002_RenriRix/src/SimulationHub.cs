@@ -445,6 +445,21 @@ internal class SimulationHub
         Blurred?.Invoke();
     }
 
+    // Read by the themed controls; what raises them is not in the tree.
+    public event Action ThemeChanged;
+
+    public event Action AppearanceChanged;
+
+    public event Action StyleChanged;
+
+    public event Action Changed;
+
+    public event Action ahC;
+
+    public event Action ydA;
+
+    public bool nM { get; set; }
+
     public static readonly string Title = "RenriRix";
 
     /// <summary>
