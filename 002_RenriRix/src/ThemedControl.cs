@@ -26,8 +26,8 @@ internal class ThemedControl : UserControl
 
 	private void ApplyTheme()
 	{
-		BackColor = Theme.Storage.ActiveTheme.Colors[Module1.wr<string>(3600815525u)];
-		ForeColor = Theme.Storage.ActiveTheme.Colors[Module1.wr<string>(1223182062u)];
+		BackColor = Theme.Storage.ExportSettings.ColorPalette[Module1.wr<string>(3600815525u)];
+		ForeColor = Theme.Storage.ExportSettings.ColorPalette[Module1.wr<string>(1223182062u)];
 	}
 
 	/// <summary>

@@ -7,8 +7,8 @@ internal class ThemedUserControl : System.Windows.Forms.UserControl {
     }
 
     private void OnThemeChanged() {
-        this.BackColor = themeContext.Storage.ActiveTheme.Colors[Module1.wx<string>(2199133658u)];
-        this.ForeColor = themeContext.Storage.ActiveTheme.Colors[Module1.wv<string>(953829959u)];
+        this.BackColor = themeContext.Storage.ExportSettings.ColorPalette[Module1.wx<string>(2199133658u)];
+        this.ForeColor = themeContext.Storage.ExportSettings.ColorPalette[Module1.wv<string>(953829959u)];
     }
 
     /// <summary>
