@@ -172,7 +172,7 @@ internal class PageEditorForm : FormBase2
     /// whether the data-folder hint is shown.
     /// </summary>
     private void UpdateDataSource() {
-        dataSource = DataSource.GetCurrent();
+        dataSource = DataSource.qRB();
         DisplayPageList();
 
         if (dataSource is LiveMode) {
