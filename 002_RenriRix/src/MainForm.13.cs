@@ -1325,7 +1325,7 @@ internal class MainForm : Form
             }
         }
 
-        this.colorScheme.cgt(this, e, headwind, secondheadwind, HW);
+        this.colorScheme.PaintCaption(this, e, headwind, false, true, false, false, false, false, true, false, secondheadwind, HW);
 
         // Bubble badges
         if (!this.captureTimer.Enabled)
@@ -1573,7 +1573,7 @@ internal class MainForm : Form
                 this.RestoreAfterCapture();
 
                 // Cut the borders off the screenshot
-                screenshot = this.captureBitmap.Clone(new Rectangle(ColorScheme.bdB, ColorScheme.bdB, this.captureBitmap.Width - ColorScheme.bdB * 2, this.captureBitmap.Height - ColorScheme.bdB * 2), this.captureBitmap.PixelFormat);
+                screenshot = this.captureBitmap.Clone(new Rectangle(WindowButtonPainter.ButtonMargin, WindowButtonPainter.ButtonMargin, this.captureBitmap.Width - WindowButtonPainter.ButtonMargin * 2, this.captureBitmap.Height - WindowButtonPainter.ButtonMargin * 2), this.captureBitmap.PixelFormat);
 
                 pinta = new Point(0, 0);
             } else
@@ -1586,7 +1586,7 @@ internal class MainForm : Form
 
                 // The dialog's offset is shifted by the same border width, so it lines up with the
                 // cropped form image.
-                pinta = new Point(acopa.Location.X - ColorScheme.bdB, acopa.Location.Y - ColorScheme.bdB);
+                pinta = new Point(acopa.Location.X - WindowButtonPainter.ButtonMargin, acopa.Location.Y - WindowButtonPainter.ButtonMargin);
             }
 
             // Update shared image if change

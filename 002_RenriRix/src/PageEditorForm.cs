@@ -15,7 +15,7 @@ internal class PageEditorForm : FormBase2
     private PageStore pageStore;
     private StatusReporter statusReporter;
     private DialogService dialogService;
-    private ColorScheme colorScheme;
+    private WindowButtonPainter colorScheme;
     private Page selectedPage;
 
     private IContainer components;
@@ -90,7 +90,7 @@ internal class PageEditorForm : FormBase2
         InitializeComponent();
         // The colour scheme is built after InitializeComponent because it is handed PanelTitle and
         // the design-mode flag.
-        colorScheme = new ColorScheme(DesignMode, PanelTitle, false);
+        colorScheme = new WindowButtonPainter(DesignMode, PanelTitle, false);
         // The horizontal scroll bar is disabled and zeroed before AutoScroll is switched on, so
         // the items panel only scrolls vertically. Item groups are sized to the panel width and
         // should never need sideways scrolling.
@@ -176,15 +176,15 @@ internal class PageEditorForm : FormBase2
         DisplayPageList();
 
         if (dataSource is LiveMode) {
-            ColorScheme.Hide(lblLiveModeHint);
-            ColorScheme.Hide(lnkDataFolder);
+            WindowButtonPainter.HideControl(lblLiveModeHint);
+            WindowButtonPainter.HideControl(lnkDataFolder);
             pnlIntro.Height = Module.va<int>(150973514u);
             pnlIntro.Top = Module.ut<int>(2784847526u);
             return;
         }
 
-        ColorScheme.Show(lblLiveModeHint);
-        ColorScheme.Show(lnkDataFolder);
+        WindowButtonPainter.RevealControl(lblLiveModeHint);
+        WindowButtonPainter.RevealControl(lnkDataFolder);
         pnlIntro.Height = Module.va<int>(3329772053u);
         pnlIntro.Top = Module.um<int>(343207752u);
     }
@@ -275,7 +275,7 @@ internal class PageEditorForm : FormBase2
             btnGlobalAction2.Enabled = true;
             btnGlobalAction3.Enabled = true;
             btnGlobalAction4.Enabled = true;
-            ColorScheme.Hide(pnlIntro);
+            WindowButtonPainter.HideControl(pnlIntro);
             return;
         }
 
@@ -283,7 +283,7 @@ internal class PageEditorForm : FormBase2
         btnGlobalAction2.Enabled = false;
         btnGlobalAction3.Enabled = false;
         btnGlobalAction4.Enabled = false;
-        ColorScheme.Show(pnlIntro);
+        WindowButtonPainter.RevealControl(pnlIntro);
     }
 
     /// <summary>
@@ -344,15 +344,15 @@ internal class PageEditorForm : FormBase2
             txtOrder.Text = selectedPage.Order.ToString();
             chkEnabled.Checked = selectedPage.Enabled;
             chkHighlight.Checked = selectedPage.Highlight;
-            ColorScheme.Show(grpPage);
-            ColorScheme.Hide(grpServer);
+            WindowButtonPainter.RevealControl(grpPage);
+            WindowButtonPainter.HideControl(grpServer);
             btnSettings.Look = ActionButton.ButtonLook.Normal;
             DisplayPageState();
             DisplayItems();
             return;
         }
 
-        ColorScheme.Hide(grpPage);
+        WindowButtonPainter.HideControl(grpPage);
     }
 
     /// <summary>
@@ -446,7 +446,7 @@ internal class PageEditorForm : FormBase2
         }
 
         AddPage();
-        colorScheme.Flash(btnAddPage, false);
+        colorScheme.SetItemState(btnAddPage, false);
     }
 
     /// <summary>
@@ -500,7 +500,7 @@ internal class PageEditorForm : FormBase2
     }
 
     private void btnSync_Click(object sender, EventArgs e) {
-        colorScheme.Flash(btnSync, false);
+        colorScheme.SetItemState(btnSync, false);
         SyncHelper.Sync(this, null, false);
     }
 
@@ -649,22 +649,22 @@ internal class PageEditorForm : FormBase2
 
     private void btnGlobalAction1_Click(object sender, EventArgs e) {
         SendGlobalAction(ActionItem.ActionKind.Show);
-        colorScheme.Flash(btnGlobalAction1, false);
+        colorScheme.SetItemState(btnGlobalAction1, false);
     }
 
     private void btnGlobalAction2_Click(object sender, EventArgs e) {
         SendGlobalAction(ActionItem.ActionKind.Hide);
-        colorScheme.Flash(btnGlobalAction2, false);
+        colorScheme.SetItemState(btnGlobalAction2, false);
     }
 
     private void btnGlobalAction3_Click(object sender, EventArgs e) {
         SendGlobalAction(ActionItem.ActionKind.Next);
-        colorScheme.Flash(btnGlobalAction3, false);
+        colorScheme.SetItemState(btnGlobalAction3, false);
     }
 
     private void btnGlobalAction4_Click(object sender, EventArgs e) {
         SendGlobalAction(ActionItem.ActionKind.Previous);
-        colorScheme.Flash(btnGlobalAction4, false);
+        colorScheme.SetItemState(btnGlobalAction4, false);
     }
 
     /// <summary>
@@ -1299,12 +1299,12 @@ internal class PageEditorForm : FormBase2
     /// the timer tick do nothing.
     /// </summary>
     private void btnSettings_Click(object sender, EventArgs e) {
-        ColorScheme.Hide(grpPage);
-        ColorScheme.Show(grpServer);
+        WindowButtonPainter.HideControl(grpPage);
+        WindowButtonPainter.RevealControl(grpServer);
         btnSettings.Look = ActionButton.ButtonLook.Highlighted;
         selectedPage = null;
         HighlightSelectedPage();
-        ColorScheme.Hide(pnlIntro);
+        WindowButtonPainter.HideControl(pnlIntro);
     }
 
     /// <summary>
