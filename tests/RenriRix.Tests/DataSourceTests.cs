@@ -1,0 +1,22 @@
+using Xunit;
+
+public class DataSourceTests
+{
+	// The library refuses every session: the live source stays disconnected, tells its listeners
+	// so, and reads give empty values.
+	[Fact]
+	public void RefusedSessionLeavesSourceDisconnected()
+	{
+		DataSource source = DataSource.qRB();
+		Assert.IsType<LiveMode>(source);
+		bool? status = null;
+		source.Fg += isSet => status = isSet;
+		source.euy = true;
+		source.U9();
+		Assert.False(status);
+		Assert.Equal(string.Empty, source.brk("TITLE"));
+		Assert.Equal(0.0, source.WN);
+		source.Dispose();
+		Assert.NotSame(source, DataSource.qRB());
+	}
+}
