@@ -49,6 +49,8 @@ public class DataSource : IDisposable
     {
         this.je = string.Empty;
         this.E0 = new Version(0, 0);
+        // The pressure setting is always followed, so euz can report its changes.
+        this.texts[PressureName] = false;
     }
 
     public static DataSource qRB()
