@@ -1,6 +1,7 @@
 using NLog;
 using System;
 using System.Collections.Generic;
+using RenriRix;
 
 /// <summary>
 /// Holds the fields parsed from one coded weather report and renders them as a coded line through
@@ -188,23 +189,23 @@ internal class ParseResult
 				// The branches below are tried in order and the first match wins. A pattern that
 				// also accepts tokens meant for a later branch must stay above it, because
 				// reordering changes which field a token lands in.
-				if (PatternMatcher.IsPatternMatch(Module1.ws<string>(2273235214u), token))
+				if (RegexHelper.RegexMatch(Module1.ws<string>(2273235214u), token))
 				{
 					this.Remarks = this.Remarks + token + Module1.wr<string>(1646279004u);
 				}
-				else if (PatternMatcher.IsPatternMatch(Module1.wr<string>(2229812538u), token))
+				else if (RegexHelper.RegexMatch(Module1.wr<string>(2229812538u), token))
 				{
 					this.Code = token;
 				}
-				else if (PatternMatcher.IsPatternMatch(Module1.ws<string>(3140064636u), token))
+				else if (RegexHelper.RegexMatch(Module1.ws<string>(3140064636u), token))
 				{
 					this.Category = token;
 				}
-				else if (PatternMatcher.IsPatternMatch(Module1.ws<string>(31918787u), token))
+				else if (RegexHelper.RegexMatch(Module1.ws<string>(31918787u), token))
 				{
 					this.Status = token;
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.wr<string>(2995816004u), token, ref captures) && this.Title == string.Empty)
+				else if (RegexHelper.RegexMatch(Module1.wr<string>(2995816004u), token, ref captures) && this.Title == string.Empty)
 				{
 					if (captures[Module1.ws<int>(3943356771u)] != Module1.wp<string>(4041203425u))
 					{
@@ -215,11 +216,11 @@ internal class ParseResult
 						this.Base.Secondary = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.NumberFormat);
 					}
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.xa<string>(3294371384u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.xa<string>(3294371384u), token, ref captures))
 				{
 					this.Tags = this.Tags + captures[Module1.wp<int>(2385525470u)] + Module1.xa<string>(2055470656u);
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.wp<string>(2341490949u), token, ref captures) && !this.timeParsed)
+				else if (RegexHelper.RegexMatch(Module1.wp<string>(2341490949u), token, ref captures) && !this.timeParsed)
 				{
 					this.timeParsed = (Module1.xf<int>(2291145673u) != 0);
 					int timeCode = int.Parse(captures[Module1.ws<int>(3943356771u)] + captures[Module1.wr<int>(916024996u)] + captures[Module1.xa<int>(2194525241u)]);
@@ -275,53 +276,53 @@ internal class ParseResult
 						}
 					}
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.xa<string>(1026760540u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.xa<string>(1026760540u), token, ref captures))
 				{
 					ForecastPeriod period = new ForecastPeriod();
 					period.IsEmpty = (Module1.wp<int>(2385525470u) != 0);
 					if (captures[Module1.ws<int>(3943356771u)] == Module1.xa<string>(314903493u))
 					{
-						period.LowRange.rKb = (Module1.xf<int>(2291145673u) != 0);
+						period.LowRange.Enabled = (Module1.xf<int>(2291145673u) != 0);
 					}
 					else
 					{
-						period.LowRange.DfA = Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat);
+						period.LowRange.Step = Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat);
 					}
 					string unit = captures[Module1.wp<int>(1841256002u)];
 					if (unit == Module1.wr<string>(1685239507u))
 					{
-						period.StartTime.MOb = Convert.ToDouble(captures[Module1.ws<int>(420699992u)], this.context.Simulation.NumberFormat);
+						period.StartTime.AsMiles = Convert.ToDouble(captures[Module1.ws<int>(420699992u)], this.context.Simulation.NumberFormat);
 					}
 					else if (unit == Module1.xf<string>(3993964651u))
 					{
-						period.StartTime.tJb = Convert.ToDouble(captures[Module1.xa<int>(4016362696u)], this.context.Simulation.NumberFormat);
+						period.StartTime.AsMetres = Convert.ToDouble(captures[Module1.xa<int>(4016362696u)], this.context.Simulation.NumberFormat);
 					}
 					else if (unit == Module1.xa<string>(2076176287u))
 					{
-						period.StartTime.vYA = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.NumberFormat);
+						period.StartTime.AsFeet = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.NumberFormat);
 					}
 					else if (unit == Module1.xf<string>(2188044023u))
 					{
-						period.StartTime.Lx = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.NumberFormat);
+						period.StartTime.AsYards = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.NumberFormat);
 					}
 					if (!string.IsNullOrEmpty(captures[Module1.ws<int>(2398735737u)]))
 					{
 						string endUnit = captures[Module1.wp<int>(1841256002u)];
 						if (endUnit == Module1.xa<string>(483682843u))
 						{
-							period.EndTime.MOb = Convert.ToDouble(captures[Module1.wr<int>(2526492409u)], this.context.Simulation.NumberFormat);
+							period.EndTime.AsMiles = Convert.ToDouble(captures[Module1.wr<int>(2526492409u)], this.context.Simulation.NumberFormat);
 						}
 						else if (endUnit == Module1.ws<string>(2402817177u))
 						{
-							period.EndTime.tJb = Convert.ToDouble(captures[Module1.xa<int>(2194525241u)], this.context.Simulation.NumberFormat);
+							period.EndTime.AsMetres = Convert.ToDouble(captures[Module1.xa<int>(2194525241u)], this.context.Simulation.NumberFormat);
 						}
 						else if (endUnit == Module1.xf<string>(3432567357u))
 						{
-							period.EndTime.vYA = Convert.ToDouble(captures[Module1.ws<int>(2398735737u)], this.context.Simulation.NumberFormat);
+							period.EndTime.AsFeet = Convert.ToDouble(captures[Module1.ws<int>(2398735737u)], this.context.Simulation.NumberFormat);
 						}
 						else if (endUnit == Module1.wr<string>(1224939877u))
 						{
-							period.EndTime.Lx = Convert.ToDouble(captures[Module1.xf<int>(3096000459u)], this.context.Simulation.NumberFormat);
+							period.EndTime.AsYards = Convert.ToDouble(captures[Module1.xf<int>(3096000459u)], this.context.Simulation.NumberFormat);
 						}
 					}
 					if (!string.IsNullOrEmpty(captures[Module1.wp<int>(646243923u)]))
@@ -334,57 +335,57 @@ internal class ParseResult
 					this.lastPeriod = period;
 					this.Legs.Add(period);
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.xa<string>(3186156695u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.xa<string>(3186156695u), token, ref captures))
 				{
 					ForecastPeriod forecastPeriod = new ForecastPeriod();
 					if (captures[Module1.xa<int>(2025745891u)] == Module1.wr<string>(1838672717u))
 					{
-						forecastPeriod.LowRange.rKb = (Module1.ws<int>(3943356771u) != 0);
+						forecastPeriod.LowRange.Enabled = (Module1.ws<int>(3943356771u) != 0);
 					}
 					else
 					{
-						forecastPeriod.LowRange.DfA = Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat);
+						forecastPeriod.LowRange.Step = Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat);
 					}
 					string unit2 = captures[Module1.wp<int>(646243923u)];
 					if (unit2 == Module1.wp<string>(1146478870u))
 					{
-						forecastPeriod.StartTime.MOb = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.NumberFormat);
+						forecastPeriod.StartTime.AsMiles = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.NumberFormat);
 					}
 					else if (unit2 == Module1.wp<string>(1055767292u))
 					{
-						forecastPeriod.StartTime.tJb = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.NumberFormat);
+						forecastPeriod.StartTime.AsMetres = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.NumberFormat);
 					}
 					else if (unit2 == Module1.xf<string>(3432567357u))
 					{
-						forecastPeriod.StartTime.vYA = Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.NumberFormat);
+						forecastPeriod.StartTime.AsFeet = Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.NumberFormat);
 					}
 					else if (unit2 == Module1.xa<string>(1279929565u))
 					{
-						forecastPeriod.StartTime.Lx = Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.NumberFormat);
+						forecastPeriod.StartTime.AsYards = Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.NumberFormat);
 					}
 					if (!string.IsNullOrEmpty(captures[Module1.wr<int>(2526492409u)]))
 					{
 						string endUnit2 = captures[Module1.xa<int>(1313888844u)];
 						if (endUnit2 == Module1.wp<string>(1146478870u))
 						{
-							forecastPeriod.EndTime.MOb = Convert.ToDouble(captures[Module1.wp<int>(1931967580u)], this.context.Simulation.NumberFormat);
+							forecastPeriod.EndTime.AsMiles = Convert.ToDouble(captures[Module1.wp<int>(1931967580u)], this.context.Simulation.NumberFormat);
 						}
 						else if (endUnit2 == Module1.ws<string>(2402817177u))
 						{
-							forecastPeriod.EndTime.tJb = Convert.ToDouble(captures[Module1.wr<int>(2526492409u)], this.context.Simulation.NumberFormat);
+							forecastPeriod.EndTime.AsMetres = Convert.ToDouble(captures[Module1.wr<int>(2526492409u)], this.context.Simulation.NumberFormat);
 						}
 						else if (endUnit2 == Module1.xa<string>(2076176287u))
 						{
-							forecastPeriod.EndTime.vYA = Convert.ToDouble(captures[Module1.ws<int>(2398735737u)], this.context.Simulation.NumberFormat);
+							forecastPeriod.EndTime.AsFeet = Convert.ToDouble(captures[Module1.ws<int>(2398735737u)], this.context.Simulation.NumberFormat);
 						}
 						else if (endUnit2 == Module1.wp<string>(874344136u))
 						{
-							forecastPeriod.EndTime.Lx = Convert.ToDouble(captures[Module1.ws<int>(2398735737u)], this.context.Simulation.NumberFormat);
+							forecastPeriod.EndTime.AsYards = Convert.ToDouble(captures[Module1.ws<int>(2398735737u)], this.context.Simulation.NumberFormat);
 						}
 					}
 					if (!string.IsNullOrEmpty(captures[Module1.wr<int>(2373059199u)]))
 					{
-						forecastPeriod.HighRange.DfA = Convert.ToDouble(captures[Module1.wr<int>(2373059199u)], this.context.Simulation.NumberFormat);
+						forecastPeriod.HighRange.Step = Convert.ToDouble(captures[Module1.wr<int>(2373059199u)], this.context.Simulation.NumberFormat);
 					}
 					if (!string.IsNullOrEmpty(captures[Module1.ws<int>(1400952100u)]))
 					{
@@ -395,7 +396,7 @@ internal class ParseResult
 					this.lastPeriod = forecastPeriod;
 					this.Legs.Add(forecastPeriod);
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.ws<string>(1009426391u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.ws<string>(1009426391u), token, ref captures))
 				{
 					// A range token applies to the most recent forecast period. One that comes
 					// before any period has nothing to attach to, so it is only logged.
@@ -405,15 +406,15 @@ internal class ParseResult
 					}
 					else
 					{
-						this.lastPeriod.LowRange.IMC = Convert.ToDouble(captures[Module1.wp<int>(2385525470u)], this.context.Simulation.NumberFormat);
-						this.lastPeriod.LowRange.dDd = Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.NumberFormat);
+						this.lastPeriod.LowRange.Min = Convert.ToDouble(captures[Module1.wp<int>(2385525470u)], this.context.Simulation.NumberFormat);
+						this.lastPeriod.LowRange.Max = Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.NumberFormat);
 					}
 				}
-				else if (PatternMatcher.IsPatternMatch(Module1.xa<string>(2764208320u), token))
+				else if (RegexHelper.RegexMatch(Module1.xa<string>(2764208320u), token))
 				{
 					pendingPrefix = token;
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.ws<string>(180404531u), ((!string.IsNullOrEmpty(pendingPrefix)) ? (pendingPrefix + Module1.wp<string>(998785071u)) : string.Empty) + token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.ws<string>(180404531u), ((!string.IsNullOrEmpty(pendingPrefix)) ? (pendingPrefix + Module1.wp<string>(998785071u)) : string.Empty) + token, ref captures))
 				{
 					Sample sample = new Sample();
 					double position;
@@ -447,7 +448,7 @@ internal class ParseResult
 					}
 					this.Brackets.Add(sample);
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.wp<string>(468070941u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.wp<string>(468070941u), token, ref captures))
 				{
 					Sample sample2 = new Sample();
 					if (captures[Module1.ws<int>(3943356771u)] == Module1.xf<string>(6931876u))
@@ -476,7 +477,7 @@ internal class ParseResult
 					}
 					this.Brackets.Add(sample2);
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.xa<string>(3995318050u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.xa<string>(3995318050u), token, ref captures))
 				{
 					Sample sample3 = new Sample();
 					sample3.Order = Module1.xf<int>(887652438u);
@@ -492,7 +493,7 @@ internal class ParseResult
 					}
 					this.Brackets.Add(sample3);
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.ws<string>(4193187364u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.ws<string>(4193187364u), token, ref captures))
 				{
 					Observation observation = new Observation();
 					observation.RawText = captures[Module1.xa<int>(2025745891u)];
@@ -539,7 +540,7 @@ internal class ParseResult
 						this.Tickets.Add(observation);
 					}
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.wp<string>(1769556163u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.wp<string>(1769556163u), token, ref captures))
 				{
 					Endpoints endpoints = new Endpoints();
 					// Captured texts are stored as they are, and FormatDetailed maps them to
@@ -552,13 +553,13 @@ internal class ParseResult
 					endpoints.Urls = captures[Module1.wr<int>(1220566248u)];
 					this.Annotations.Add(endpoints);
 				}
-				else if (PatternMatcher.IsPatternMatch(Module1.wp<string>(3311652989u), token))
+				else if (RegexHelper.RegexMatch(Module1.wp<string>(3311652989u), token))
 				{
 					Annotation2 annotation = new Annotation2();
 					annotation.Memo = token;
 					this.Segments.Add(annotation);
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.wr<string>(1993268511u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.wr<string>(1993268511u), token, ref captures))
 				{
 					Annotation2 annotation2 = new Annotation2();
 					annotation2.Memo = captures[Module1.ws<int>(3943356771u)];
@@ -619,13 +620,13 @@ internal class ParseResult
 					}
 					this.Segments.Add(annotation2);
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.xa<string>(3954569899u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.xa<string>(3954569899u), token, ref captures))
 				{
 					SortableReading reading = new SortableReading();
-					reading.MinTemperature.DK = Convert.ToDouble(captures[Module1.wr<int>(3293658459u)].Replace(Module1.ws<string>(2761989016u), Module1.wp<string>(2806622275u)), this.context.Simulation.NumberFormat);
+					reading.MinTemperature.Celsius = Convert.ToDouble(captures[Module1.wr<int>(3293658459u)].Replace(Module1.ws<string>(2761989016u), Module1.wp<string>(2806622275u)), this.context.Simulation.NumberFormat);
 					if (captures[Module1.wr<int>(916024996u)] != string.Empty)
 					{
-						reading.MaxTemperature.DK = Convert.ToDouble(captures[Module1.wr<int>(916024996u)].Replace(Module1.ws<string>(2761989016u), Module1.ws<string>(4272919244u)), this.context.Simulation.NumberFormat);
+						reading.MaxTemperature.Celsius = Convert.ToDouble(captures[Module1.wr<int>(916024996u)].Replace(Module1.ws<string>(2761989016u), Module1.ws<string>(4272919244u)), this.context.Simulation.NumberFormat);
 					}
 					if (captures[Module1.wr<int>(2526492409u)] != string.Empty)
 					{
@@ -633,7 +634,7 @@ internal class ParseResult
 					}
 					this.Grid.Readings.Add(reading);
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.ws<string>(3105001578u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.ws<string>(3105001578u), token, ref captures))
 				{
 					// Each matching token replaces the whole Measurement. A later token of the
 					// other spread form therefore clears the field set here.
@@ -642,42 +643,42 @@ internal class ParseResult
 						Meters = Convert.ToDouble(captures[Module1.wp<int>(2385525470u)], this.context.Simulation.NumberFormat) / Module1.ws<double>(978515405u)
 					};
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.xf<string>(4180170426u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.xf<string>(4180170426u), token, ref captures))
 				{
 					this.Spread = new Measurement
 					{
 						BaseAmount = Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat)
 					};
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.ws<string>(2728298210u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.ws<string>(2728298210u), token, ref captures))
 				{
 					SortableReading reading2 = new SortableReading();
 					// The cast to int truncates toward zero after the division; for example, 7.9
 					// becomes "7" and -7.9 becomes "-7". The result is stored as text.
-					reading2.MinTemperature.MBe = ((int)(Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat) / Module1.ws<double>(3707521129u))).ToString();
-					reading2.MaxTemperature.MBe = ((int)(Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.NumberFormat) / Module1.xa<double>(865885193u))).ToString();
+					reading2.MinTemperature.Text = ((int)(Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat) / Module1.ws<double>(3707521129u))).ToString();
+					reading2.MaxTemperature.Text = ((int)(Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.NumberFormat) / Module1.xa<double>(865885193u))).ToString();
 					this.Grid.Readings.Add(reading2);
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.xa<string>(1107141711u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.xa<string>(1107141711u), token, ref captures))
 				{
 					SortableReading reading3 = new SortableReading();
-					reading3.MinTemperature.MBe = ((int)(Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.NumberFormat) / Module1.wp<double>(552665484u))).ToString();
+					reading3.MinTemperature.Text = ((int)(Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.NumberFormat) / Module1.wp<double>(552665484u))).ToString();
 					this.Grid.Readings.Add(reading3);
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.xf<string>(2448732108u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.xf<string>(2448732108u), token, ref captures))
 				{
 					this.Grid.Bands.cVd.MBe = ((int)(Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.NumberFormat) / Module1.xf<double>(1265073147u))).ToString();
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.xa<string>(1420875397u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.xa<string>(1420875397u), token, ref captures))
 				{
 					this.Grid.Bands.mCd.MBe = ((int)(Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat) / Module1.wr<double>(758536681u))).ToString();
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.xf<string>(3253586894u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.xf<string>(3253586894u), token, ref captures))
 				{
 					this.Grid.Bands.g2b.MBe = ((int)(Convert.ToDouble(captures[Module1.wr<int>(3293658459u)], this.context.Simulation.NumberFormat) / Module1.ws<double>(3707521129u))).ToString();
 					this.Grid.Bands.Gfc.MBe = ((int)(Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.NumberFormat) / Module1.xa<double>(865885193u))).ToString();
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.xf<string>(4095682835u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.xf<string>(4095682835u), token, ref captures))
 				{
 					// Each of these four branches creates a fresh FlagSettings. A later token of
 					// any of the four kinds therefore discards the value set by an earlier one.
@@ -691,7 +692,7 @@ internal class ParseResult
 						this.SizeInfo.ShowHistory.Plain = Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat) / Module1.wp<double>(2386186104u);
 					}
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.xf<string>(3879461217u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.xf<string>(3879461217u), token, ref captures))
 				{
 					this.SizeInfo = new FlagSettings();
 					if (captures[Module1.ws<int>(3943356771u)] == Module1.ws<string>(1028330172u))
@@ -703,7 +704,7 @@ internal class ParseResult
 						this.SizeInfo.AutoRefresh.Plain = Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.NumberFormat) / Module1.xf<double>(280123303u);
 					}
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.wr<string>(3830979279u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.wr<string>(3830979279u), token, ref captures))
 				{
 					this.SizeInfo = new FlagSettings();
 					if (captures[Module1.xa<int>(2025745891u)] == Module1.wr<string>(2071728992u))
@@ -715,7 +716,7 @@ internal class ParseResult
 						this.SizeInfo.ShowUnits.Plain = Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.NumberFormat) / Module1.xf<double>(280123303u);
 					}
 				}
-				else if (PatternMatcher.MatchWithCaptures(Module1.xa<string>(1059491683u), token, ref captures))
+				else if (RegexHelper.RegexMatch(Module1.xa<string>(1059491683u), token, ref captures))
 				{
 					this.SizeInfo = new FlagSettings();
 					if (captures[Module1.xf<int>(2291145673u)] == Module1.xa<string>(3681584364u))
@@ -749,13 +750,13 @@ internal class ParseResult
 					// trimmed before matching.
 					if (!string.IsNullOrEmpty(trendToken))
 					{
-						if (PatternMatcher.MatchWithCaptures(Module1.ws<string>(3218424264u), trendToken.Trim(), ref captures))
+						if (RegexHelper.RegexMatch(Module1.ws<string>(3218424264u), trendToken.Trim(), ref captures))
 						{
 							ForecastPeriod trendPeriod = new ForecastPeriod();
 							trendPeriod.Pressure.Primary = double.Parse(captures[Module1.wr<int>(3293658459u)]) * Module1.ws<double>(978515405u);
-							trendPeriod.Temperature.DK = double.Parse(captures[Module1.ws<int>(420699992u)]);
-							trendPeriod.LowRange.DfA = int.Parse(captures[Module1.xa<int>(2194525241u)]);
-							trendPeriod.StartTime.MOb = double.Parse(captures[Module1.xa<int>(288298111u)]);
+							trendPeriod.Temperature.Celsius = double.Parse(captures[Module1.ws<int>(420699992u)]);
+							trendPeriod.LowRange.Step = int.Parse(captures[Module1.xa<int>(2194525241u)]);
+							trendPeriod.StartTime.AsMiles = double.Parse(captures[Module1.xa<int>(288298111u)]);
 							bool merged = Module1.ws<int>(458507554u) != 0;
 							// Merging takes the first leg with the same low-range value and start
 							// time and copies only the two temperature parts. Every other field of
@@ -763,11 +764,11 @@ internal class ParseResult
 							// is added as a leg of its own and sorted in with the rest.
 							foreach (ForecastPeriod leg in this.Legs)
 							{
-								if (leg.LowRange.DfA == trendPeriod.LowRange.DfA && leg.StartTime.emj == trendPeriod.StartTime.emj && leg.StartTime.oQ == trendPeriod.StartTime.oQ)
+								if (leg.LowRange.Step == trendPeriod.LowRange.Step && leg.StartTime.Unit == trendPeriod.StartTime.Unit && leg.StartTime.Value == trendPeriod.StartTime.Value)
 								{
 									merged = Module1.wr<int>(3293658459u) != 0;
-									leg.Temperature.emf = trendPeriod.Temperature.emf;
-									leg.Temperature.oQ = trendPeriod.Temperature.oQ;
+									leg.Temperature.Unit = trendPeriod.Temperature.Unit;
+									leg.Temperature.RawValue = trendPeriod.Temperature.RawValue;
 									break;
 								}
 							}
@@ -972,22 +973,22 @@ internal class ParseResult
 				if (mode != ReportMode.Raw || leg.IsEmpty)
 				{
 					string legText = string.Empty;
-					if (leg.LowRange.rKb)
+					if (leg.LowRange.Enabled)
 					{
 						legText += Module1.xa<string>(314903493u);
 					}
 					else
 					{
-						legText += leg.LowRange.DfA.ToString(Module1.ws<string>(599032217u));
+						legText += leg.LowRange.Step.ToString(Module1.ws<string>(599032217u));
 					}
-					legText += leg.StartTime.MOb.ToString(Module1.xf<string>(2401485672u));
-					if (leg.EndTime.oQ > Module1.ws<double>(363988649u))
+					legText += leg.StartTime.AsMiles.ToString(Module1.xf<string>(2401485672u));
+					if (leg.EndTime.Value > Module1.ws<double>(363988649u))
 					{
-						legText = legText + Module1.ws<string>(2026113809u) + leg.EndTime.MOb.ToString(Module1.xf<string>(2401485672u));
+						legText = legText + Module1.ws<string>(2026113809u) + leg.EndTime.AsMiles.ToString(Module1.xf<string>(2401485672u));
 					}
 					if (mode == ReportMode.Brief && !leg.IsEmpty)
 					{
-						legText = legText + Module1.wp<string>(661067533u) + leg.HighRange.DfA.ToString(Module1.wr<string>(3367191897u));
+						legText = legText + Module1.wp<string>(661067533u) + leg.HighRange.Step.ToString(Module1.wr<string>(3367191897u));
 					}
 					legText += Module1.wr<string>(1685239507u);
 					if (mode != ReportMode.Raw && leg.Pressure.Amount > Module1.xf<double>(3292211515u))
@@ -1020,12 +1021,12 @@ internal class ParseResult
 					}
 					text = this.AppendPart(text, legText);
 					// The second range part is printed only when its two ends differ.
-					if (leg.LowRange.IMC != leg.LowRange.dDd)
+					if (leg.LowRange.Min != leg.LowRange.Max)
 					{
 						string rangeText = string.Empty;
-						rangeText += leg.LowRange.IMC.ToString(Module1.wp<string>(582259708u));
+						rangeText += leg.LowRange.Min.ToString(Module1.wp<string>(582259708u));
 						rangeText += Module1.xa<string>(3205973205u);
-						rangeText += leg.LowRange.dDd.ToString(Module1.wp<string>(582259708u));
+						rangeText += leg.LowRange.Max.ToString(Module1.wp<string>(582259708u));
 						text = this.AppendPart(text, rangeText);
 					}
 				}
@@ -1173,7 +1174,7 @@ internal class ParseResult
 			}
 			foreach (SortableReading reading in this.Grid.Readings)
 			{
-				double minimum = reading.MinTemperature.DK;
+				double minimum = reading.MinTemperature.Celsius;
 				// Values outside the bounds are replaced by fixed values before printing, so the
 				// coded field always holds a value inside them.
 				if (minimum > Module1.ws<double>(430613503u))
@@ -1184,7 +1185,7 @@ internal class ParseResult
 				{
 					minimum = Module1.ws<double>(3557663133u);
 				}
-				double maximum = reading.MaxTemperature.DK;
+				double maximum = reading.MaxTemperature.Celsius;
 				if (maximum > Module1.wr<double>(607428639u))
 				{
 					maximum = Module1.xa<double>(1614481887u);
@@ -1394,27 +1395,27 @@ internal class ParseResult
 				if (!shortForm || leg.IsEmpty)
 				{
 					string legText = string.Empty;
-					if (leg.LowRange.rKb)
+					if (leg.LowRange.Enabled)
 					{
 						legText += Module1.wp<string>(2652864437u);
 					}
 					else
 					{
-						legText = legText + Module1.xa<string>(1989782360u) + Formatter.FormatArea(leg.LowRange.DfA, Module1.wp<int>(3761960705u), Module1.xf<int>(2291145673u) != 0) + Module1.wp<string>(2909237606u);
+						legText = legText + Module1.xa<string>(1989782360u) + Formatter.FormatArea(leg.LowRange.Step, Module1.wp<int>(3761960705u), Module1.xf<int>(2291145673u) != 0) + Module1.wp<string>(2909237606u);
 					}
 					legText += string.Format(Module1.xa<string>(566068266u), (object)leg.StartTime);
-					if (leg.EndTime.oQ > Module1.xf<double>(3292211515u))
+					if (leg.EndTime.Value > Module1.xf<double>(3292211515u))
 					{
 						legText += string.Format(Module1.xf<string>(481061610u), (object)leg.EndTime);
 					}
-					if (leg.HighRange.DfA > Module1.xa<double>(4269531721u))
+					if (leg.HighRange.Step > Module1.xa<double>(4269531721u))
 					{
-						legText = legText + Module1.wr<string>(2597700679u) + Formatter.FormatArea(leg.HighRange.DfA, Module1.xa<int>(3702629010u), Module1.wp<int>(2385525470u) != 0) + Module1.ws<string>(3480332694u);
+						legText = legText + Module1.wr<string>(2597700679u) + Formatter.FormatArea(leg.HighRange.Step, Module1.xa<int>(3702629010u), Module1.wp<int>(2385525470u) != 0) + Module1.ws<string>(3480332694u);
 					}
 					legText += Module1.wr<string>(3333476961u);
-					if (leg.LowRange.IMC != leg.LowRange.dDd)
+					if (leg.LowRange.Min != leg.LowRange.Max)
 					{
-						legText = legText + Module1.ws<string>(4271546992u) + Formatter.FormatArea(leg.LowRange.IMC, Module1.xa<int>(3702629010u), Module1.ws<int>(3943356771u) != 0) + Module1.xa<string>(1844828024u) + Formatter.FormatArea(leg.LowRange.dDd, Module1.ws<int>(458507554u), Module1.wr<int>(3293658459u) != 0) + Module1.wr<string>(1063368579u);
+						legText = legText + Module1.ws<string>(4271546992u) + Formatter.FormatArea(leg.LowRange.Min, Module1.xa<int>(3702629010u), Module1.ws<int>(3943356771u) != 0) + Module1.xa<string>(1844828024u) + Formatter.FormatArea(leg.LowRange.Max, Module1.ws<int>(458507554u), Module1.wr<int>(3293658459u) != 0) + Module1.wr<string>(1063368579u);
 					}
 					if (!shortForm)
 					{
@@ -1433,7 +1434,7 @@ internal class ParseResult
 								legText += string.Format(Module1.xf<string>(1931801281u), (object)leg.Pressure);
 							}
 						}
-						if (leg.Temperature.oQ > Module1.wp<double>(4109045452u))
+						if (leg.Temperature.RawValue > Module1.wp<double>(4109045452u))
 						{
 							legText += string.Format(Module1.xf<string>(967976594u), (object)leg.Temperature);
 						}
@@ -1994,12 +1995,12 @@ internal class ParseResult
 					// by the memo text receives codeText. Braces that do not form a valid
 					// placeholder make string.Format throw FormatException, which ends the whole
 					// method through the outer catch.
-					segmentText = string.Format(segmentText, (object)codeText) + string.Format(Module1.wp<string>(3240230471u), (object)Measure.Subtract(annotation.Total, this.Base));
+					segmentText = string.Format(segmentText, (object)codeText) + string.Format(Module1.wp<string>(3240230471u), (object)(annotation.Total - this.Base));
 					// Tax is shown only in long form, and only when a forecast exists or the
 					// simulation setting matches.
 					if (!shortForm && (Forecast != null || (int)this.context.Simulation.mMd.PB.XeA == Module1.xf<int>(2291145673u)))
 					{
-						segmentText += string.Format(Module1.ws<string>(1772438891u), (object)Measure.Subtract(annotation.Tax, this.Base));
+						segmentText += string.Format(Module1.ws<string>(1772438891u), (object)(annotation.Tax - this.Base));
 					}
 					segmentText += Module1.wr<string>(123005391u);
 					if (!shortForm && Forecast == null)
@@ -2162,7 +2163,7 @@ internal class ParseResult
 			for (int k = Module1.wr<int>(3293658459u); k < this.Grid.Readings.Count; k += Module1.xa<int>(2025745891u))
 			{
 				SortableReading reading = this.Grid.Readings[k];
-				if (reading.MaxTemperature.DK != Module1.xa<double>(4269531721u))
+				if (reading.MaxTemperature.Celsius != Module1.xa<double>(4269531721u))
 				{
 					showMaximum = (Module1.xa<int>(2025745891u) != 0);
 					break;
