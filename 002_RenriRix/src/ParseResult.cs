@@ -437,7 +437,7 @@ internal class ParseResult
 					{
 						sample.Order = Module1.wp<int>(3761960705u);
 					}
-					sample.Position.Quaternary = position;
+					sample.Position.AsFourth = position;
 					if (!string.IsNullOrEmpty(captures[Module1.wp<int>(646243923u)]))
 					{
 						sample.Value.Secondary = int.Parse(captures[Module1.ws<int>(2756535324u)]);
@@ -454,17 +454,17 @@ internal class ParseResult
 					if (captures[Module1.ws<int>(3943356771u)] == Module1.xf<string>(6931876u))
 					{
 						sample2.Order = Module1.ws<int>(2179059372u);
-						sample2.Position.Secondary = Module1.wp<double>(316242009u);
+						sample2.Position.AsAlternate = Module1.wp<double>(316242009u);
 					}
 					else if (captures[Module1.xa<int>(2025745891u)] == Module1.xf<string>(2495978544u))
 					{
 						sample2.Order = Module1.wp<int>(2385525470u);
-						sample2.Position.Secondary = Module1.wp<double>(134818853u);
+						sample2.Position.AsAlternate = Module1.wp<double>(134818853u);
 					}
 					else
 					{
 						sample2.Order = Module1.xa<int>(3702629010u);
-						sample2.Position.Secondary = Convert.ToDouble(captures[Module1.wp<int>(2385525470u)], this.context.Simulation.NumberFormat);
+						sample2.Position.AsAlternate = Convert.ToDouble(captures[Module1.wp<int>(2385525470u)], this.context.Simulation.NumberFormat);
 					}
 					sample2.Label = ((!string.IsNullOrEmpty(captures[Module1.wr<int>(916024996u)])) ? captures[Module1.xa<int>(4016362696u)] : Module1.wp<string>(2191590923u));
 					if (!string.IsNullOrEmpty(captures[Module1.xf<int>(3096000459u)]))
@@ -481,7 +481,7 @@ internal class ParseResult
 				{
 					Sample sample3 = new Sample();
 					sample3.Order = Module1.xf<int>(887652438u);
-					sample3.Position.Tertiary = Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.NumberFormat);
+					sample3.Position.AsThird = Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.NumberFormat);
 					sample3.Label = Module1.wr<string>(1457996152u);
 					if (!string.IsNullOrEmpty(captures[Module1.xa<int>(4016362696u)]))
 					{
@@ -667,16 +667,16 @@ internal class ParseResult
 				}
 				else if (RegexHelper.RegexMatch(Module1.xf<string>(2448732108u), token, ref captures))
 				{
-					this.Grid.Bands.cVd.MBe = ((int)(Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.NumberFormat) / Module1.xf<double>(1265073147u))).ToString();
+					this.Grid.Bands.Lowest.Text = ((int)(Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.NumberFormat) / Module1.xf<double>(1265073147u))).ToString();
 				}
 				else if (RegexHelper.RegexMatch(Module1.xa<string>(1420875397u), token, ref captures))
 				{
-					this.Grid.Bands.mCd.MBe = ((int)(Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat) / Module1.wr<double>(758536681u))).ToString();
+					this.Grid.Bands.Low.Text = ((int)(Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat) / Module1.wr<double>(758536681u))).ToString();
 				}
 				else if (RegexHelper.RegexMatch(Module1.xf<string>(3253586894u), token, ref captures))
 				{
-					this.Grid.Bands.g2b.MBe = ((int)(Convert.ToDouble(captures[Module1.wr<int>(3293658459u)], this.context.Simulation.NumberFormat) / Module1.ws<double>(3707521129u))).ToString();
-					this.Grid.Bands.Gfc.MBe = ((int)(Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.NumberFormat) / Module1.xa<double>(865885193u))).ToString();
+					this.Grid.Bands.High.Text = ((int)(Convert.ToDouble(captures[Module1.wr<int>(3293658459u)], this.context.Simulation.NumberFormat) / Module1.ws<double>(3707521129u))).ToString();
+					this.Grid.Bands.Highest.Text = ((int)(Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.NumberFormat) / Module1.xa<double>(865885193u))).ToString();
 				}
 				else if (RegexHelper.RegexMatch(Module1.xf<string>(4095682835u), token, ref captures))
 				{
@@ -930,7 +930,7 @@ internal class ParseResult
 		Sample sample = new Sample();
 		sample.Value.Primary = Module1.xf<double>(3292211515u);
 		sample.Total.Primary = Module1.wr<double>(1299026729u);
-		sample.Position.Secondary = Module1.xf<double>(3292211515u);
+		sample.Position.AsAlternate = Module1.xf<double>(3292211515u);
 		sample.Label = Module1.xf<string>(1420430392u);
 		this.Brackets.Add(sample);
 		return sample;
@@ -1037,7 +1037,7 @@ internal class ParseResult
 				{
 					Sample sample = this.Brackets[i];
 					string sampleText = string.Empty;
-					if (sample.Position.Secondary >= Module1.wr<double>(4212527782u))
+					if (sample.Position.AsAlternate >= Module1.wr<double>(4212527782u))
 					{
 						if (mode == ReportMode.Raw)
 						{
@@ -1045,14 +1045,14 @@ internal class ParseResult
 						}
 						else
 						{
-							sampleText = sampleText + sample.Position.Tertiary.ToString(Module1.xa<string>(1120056344u)) + Module1.wp<string>(3291703295u);
+							sampleText = sampleText + sample.Position.AsThird.ToString(Module1.xa<string>(1120056344u)) + Module1.wp<string>(3291703295u);
 						}
 					}
 					else
 					{
-						sampleText += sample.Position.Secondary.ToString(Module1.wp<string>(2554437235u));
+						sampleText += sample.Position.AsAlternate.ToString(Module1.wp<string>(2554437235u));
 					}
-					if (sample.Position.Secondary < Module1.xa<double>(1843825898u))
+					if (sample.Position.AsAlternate < Module1.xa<double>(1843825898u))
 					{
 						if (!string.IsNullOrEmpty(sample.Label))
 						{
@@ -1540,7 +1540,7 @@ internal class ParseResult
 				{
 					decimals = Module1.xa<int>(2025745891u);
 				}
-				sampleText += Formatter.FormatLegacyUnit(sample.Position.Tertiary, decimals, Module1.wr<int>(3293658459u) != 0);
+				sampleText += Formatter.FormatLegacyUnit(sample.Position.AsThird, decimals, Module1.wr<int>(3293658459u) != 0);
 				string labelText = string.Empty;
 				string label = sample.Label;
 				// A null label is logged. A one-character label is matched by its character and
@@ -1650,13 +1650,13 @@ internal class ParseResult
 				string sideText = string.Empty;
 				switch (this.Forecast.Side)
 				{
-				case Kind.vtB:
+				case Kind.Kind0:
 					sideText = Module1.xa<string>(3904915619u);
 					break;
-				case Kind.GXC:
+				case Kind.Kind1:
 					sideText = ((!this.Forecast.IsSettled) ? Module1.xa<string>(406195045u) : Module1.xa<string>(2167467839u));
 					break;
-				case Kind.XSB:
+				case Kind.Kind2:
 					sideText = ((!this.Forecast.IsSettled) ? Module1.xa<string>(3675571608u) : Module1.ws<string>(1900648602u));
 					break;
 				}

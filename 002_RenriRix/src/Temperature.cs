@@ -79,9 +79,9 @@ internal class Temperature {
     set {
       double parsed;
       if ((value.StartsWith("M"))) {
-        parsed = -Convert.ToDouble(value.Substring(1), context.Simulation.qtb);
+        parsed = -Convert.ToDouble(value.Substring(1), context.Simulation.NumberFormat);
       } else {
-        parsed = Convert.ToDouble(value, context.Simulation.qtb);
+        parsed = Convert.ToDouble(value, context.Simulation.NumberFormat);
       }
       Celsius = parsed;
     }
