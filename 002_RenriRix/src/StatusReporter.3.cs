@@ -23,7 +23,7 @@ internal class StatusReporter
     private volatile bool _shouldStopIOThread = false;
     private ConcurrentDictionary<string, string> _jsonData;
     AppContext _settings = AppContext.MI;
-    DeviceSource _dataStore = DeviceSource.MI;
+    FlightPlanController _dataStore = FlightPlanController.Instance;
     Logger _log = LogManager.GetLogger(nameof(StatusReporter));
     #endregion
     #region Constructor(s)/Instance
@@ -170,17 +170,17 @@ internal class StatusReporter
                 value = SimConnectObject.TXT_FLYING;
             _jsonData.AddOrUpdate(CDB.esb, value, (k, v) => value);
 
-            if (_dataStore.ewh.Dw == null)
+            if (_dataStore.FlightPlan.StartNode == null)
             {
                 _jsonData.AddOrUpdate(CDB.XSB, CDB.ATC, (k, v) => CDB.CTC);
             }
             else
             {
-                value = _dataStore.ewh.Dw.ToString();
+                value = _dataStore.FlightPlan.StartNode.ToString();
                 _jsonData.AddOrUpdate(CDB.lsb, value, (k, v) => value);
             }
 
-            if (_dataStore.ewh.sq == null)
+            if (_dataStore.FlightPlan.EndNode == null)
             {
                 _jsonData.AddOrUpdate(CDB.YSB, CDB.ATC, (k, v) => CDB.CTC);
                 _jsonData.AddOrUpdate(CDB.bTB, CDB.TOB, (k, v) => CDB.TOB);
@@ -189,16 +189,16 @@ internal class StatusReporter
             }
             else
             {
-                value = _dataStore.ewh.sq.ToString();
+                value = _dataStore.FlightPlan.EndNode.ToString();
                 _jsonData.AddOrUpdate(CDB.yUB, value, (k, v) => value);
 
-                if (_dataStore.uaB == null)
+                if (_dataStore.CurrentPoint == null)
                 {
                     value = CDB.ATC;
                 }
                 else
                 {
-                    value = ValueFormatter.qbc(_dataStore.Txb, 1, true);
+                    value = ValueFormatter.qbc(_dataStore.TotalRemaining, 1, true);
                 }
                 _jsonData.AddOrUpdate(CDB.zYB, value, (k, v) => value);
 
@@ -208,7 +208,7 @@ internal class StatusReporter
                 double gsKnots = _dataManager.H4A(CDB.BVB);
                 if (gsKnots > BAB.Fhb)
                 {
-                    double timeRemainingHours = _dataStore.Txb / gsKnots;
+                    double timeRemainingHours = _dataStore.TotalRemaining / gsKnots;
                     value = TimeSpan.FromHours(timeRemainingHours).ToString(CDB.ZXB);
                     _jsonData.AddOrUpdate(CDB.GST, value, (k, v) => value);
 

@@ -1,0 +1,8 @@
+internal class PageModel
+{
+    public enum PageChange
+    {
+        None,
+        ItemSelected
+    }
+}
