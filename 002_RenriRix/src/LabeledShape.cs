@@ -65,7 +65,7 @@ internal class LabeledShape : MapItem {
     public List<LabelItem> SourceFiles { get; set; }
 
 
-    public override String GetLabel() {
+    public String GetLabel() {
         // Title, three spaces, then Name. A null part adds nothing.
         return Title + "   " + Name;
     }

@@ -510,16 +510,6 @@ internal enum FactionKind
     Faction6
 }
 
-internal enum ResponseKind
-{
-    Response0,
-    Response1,
-    Response2,
-    Response3,
-    Response4,
-    Response5
-}
-
 internal enum AxisKind
 {
     Axis0,
@@ -735,12 +725,6 @@ internal enum OrientationKind
     OrientationMinus7,
     OrientationMinus6,
     OrientationMinus5
-}
-
-internal enum SwitchState
-{
-    State0,
-    State1
 }
 
 internal enum BodyKind
@@ -1042,17 +1026,6 @@ internal enum CodeKind
     Code16
 }
 
-internal enum StageKind
-{
-    Stage0,
-    Stage1,
-    Stage2,
-    Stage3,
-    Stage4,
-    Stage5,
-    Stage6
-}
-
 /// <summary>
 /// Structs default to sequential layout, so this field order fixes the 16-byte memory layout.
 /// </summary>
@@ -1247,14 +1220,6 @@ internal struct NativeEntry
     public short Second;
     public int Third;
     public int Fourth;
-}
-
-internal enum ItemCategory
-{
-    Category0,
-    Category1,
-    Category2,
-    Category3
 }
 
 internal enum Shape3

@@ -4,12 +4,6 @@ internal enum LevelSetting : int {
     Medium = 2,
     High = 3
 };
-public enum DisplayMode : int {
-    Normal = 0,
-    Compact = 1,
-    Expanded = 2,
-    Hidden = 3
-};
 internal enum ViewKind : int {
     Map = 0,
     List = 1,
@@ -22,13 +16,6 @@ internal enum ConnectionStatus : int {
     Connected = 2,
     Disconnecting = 3,
     Disconnected = 4
-};
-/// <summary>
-/// No member is zero, so default(ResultCode) has no name.
-/// </summary>
-internal enum ResultCode : int {
-    Succeeded = 1,
-    Failed = 2
 };
 /// <summary>
 /// None and Unknown both equal 0, so ToString and comparisons cannot tell them apart. Test the
@@ -161,26 +148,6 @@ internal enum LoadState : int {
     Loaded = 2,
     Failed = 3
 };
-internal enum CommandKind : int {
-    Command0 = 0,
-    Command1 = 1,
-    Command2 = 2,
-    Command3 = 3,
-    Command4 = 4,
-    Command5 = 5,
-    Command6 = 6,
-    Command7 = 7,
-    Command8 = 8,
-    Command9 = 9,
-    Command10 = 10,
-    Command11 = 11,
-    Command12 = 12,
-    Command13 = 13,
-    Command14 = 14,
-    Command15 = 15,
-    Command16 = 16,
-    Command17 = 17
-};
 internal enum VisibilityState : int {
     Hidden = 0,
     Visible = 1
@@ -193,14 +160,6 @@ internal enum SyncMode : int {
     Read = 1,
     Write = 2,
     ReadWrite = 3
-};
-internal enum SourceKind : int {
-    Source0 = 0,
-    Source1 = 1,
-    Source2 = 2,
-    Source3 = 3,
-    Source4 = 4,
-    Source5 = 5
 };
 internal enum ActivityState : int {
     Idle = 0,

@@ -1,0 +1,11 @@
+/// <summary>
+/// Written from its callers (declared nowhere in the first commit).
+/// </summary>
+internal class Callbacks
+{
+    public delegate void FeedbackCallback();
+
+    public class FeedbackAttachment
+    {
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Written from its callers (declared nowhere in the first commit).
+/// </summary>
+internal class ComputerInfo
+{
+}

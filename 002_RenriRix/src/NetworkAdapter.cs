@@ -1,0 +1,10 @@
+internal static class NetworkAdapter
+{
+    public delegate void SendResponse(byte[] data);
+
+    public enum ProtocolType
+    {
+        UDP,
+        TCP
+    }
+}

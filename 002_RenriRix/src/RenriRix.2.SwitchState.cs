@@ -1,0 +1,8 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+internal enum SwitchState
+{
+    State0,
+    State1
+}

@@ -1,0 +1,9 @@
+internal class SocketResponse
+{
+    public enum ClientResponses
+    {
+        Ready,
+        MonitorResponse,
+        Restart
+    }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Written from its callers (declared nowhere in the first commit).
+/// </summary>
+internal enum ThemeStyle
+{
+    A6A
+}

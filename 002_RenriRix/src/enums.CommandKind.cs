@@ -1,0 +1,20 @@
+internal enum CommandKind : int {
+    Command0 = 0,
+    Command1 = 1,
+    Command2 = 2,
+    Command3 = 3,
+    Command4 = 4,
+    Command5 = 5,
+    Command6 = 6,
+    Command7 = 7,
+    Command8 = 8,
+    Command9 = 9,
+    Command10 = 10,
+    Command11 = 11,
+    Command12 = 12,
+    Command13 = 13,
+    Command14 = 14,
+    Command15 = 15,
+    Command16 = 16,
+    Command17 = 17
+};
