@@ -108,7 +108,7 @@ internal class OdbcRateMonitor
     {
       // If the marker is missing, IndexOf gives -1. A negative or too-long length makes Substring
       // throw, which lands in the catch and leaves connection null.
-      var databasePath = context.Simulation.mMd.Gbe.eva.Substring(Module1.wp<int>(3761960705u) , context.Simulation.mMd.Gbe.eva.IndexOf(Module1.ws<string>(1360223454u) , StringComparison.OrdinalIgnoreCase) + Module1.xa<int>(1002159410u) ) + Module1.wr<string>(540856766u) ;
+      var databasePath = context.Simulation.Settings.Gbe.eva.Substring(Module1.wp<int>(3761960705u) , context.Simulation.Settings.Gbe.eva.IndexOf(Module1.ws<string>(1360223454u) , StringComparison.OrdinalIgnoreCase) + Module1.xa<int>(1002159410u) ) + Module1.wr<string>(540856766u) ;
       if (!System.IO.File.Exists(databasePath))
       {
         logger.Info( Module1.ws<string>(983520086u) , databasePath);
@@ -198,7 +198,7 @@ internal class OdbcRateMonitor
           resetRequested = Module1.wp<int>(3761960705u)  != 0;
         }
 
-        string planPath = context.Simulation.mMd.Gbe.eva + Module1.wp<string>(1515825530u) ;
+        string planPath = context.Simulation.Settings.Gbe.eva + Module1.wp<string>(1515825530u) ;
         if (!string.IsNullOrEmpty(planPath) && System.IO.File.Exists(planPath))
         {
           List<CustomPoint> points = new List<CustomPoint>();
@@ -234,7 +234,7 @@ internal class OdbcRateMonitor
             // A value that does not parse skips only this entry, not the whole file.
             try
             {
-              latitude = double.Parse(latitudeText, context.Simulation.qtb);
+              latitude = double.Parse(latitudeText, context.Simulation.NumberFormat);
             }
             catch (Exception)
             {
@@ -246,7 +246,7 @@ internal class OdbcRateMonitor
             double longitude;
             try
             {
-              longitude = double.Parse(longitudeText, context.Simulation.qtb);
+              longitude = double.Parse(longitudeText, context.Simulation.NumberFormat);
             }
             catch (Exception)
             {

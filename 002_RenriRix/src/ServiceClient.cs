@@ -390,9 +390,9 @@ internal abstract class ServiceClient : IDisposable
   /// </summary>
   public static ServiceClient GetInstance()
   {
-    if (AppState.Simulation.ActiveEntry == null)
+    if (AppState.Simulation.Settings == null)
       return (ServiceClient) null;
-    return (int) AppState.Simulation.ActiveEntry.Header == Module1.xf<int>(1449049732U) ? (ServiceClient) TelemetryBridge.Instance : (ServiceClient) SimVariableBridge.Instance;
+    return (int) AppState.Simulation.Settings.Header == Module1.xf<int>(1449049732U) ? (ServiceClient) TelemetryBridge.Instance : (ServiceClient) SimVariableBridge.Instance;
   }
 
   /// <summary>
@@ -401,12 +401,12 @@ internal abstract class ServiceClient : IDisposable
   /// </summary>
   public RampBase CreateStore()
   {
-    return (int) AppState.Simulation.ActiveEntry.Header == Module1.ws<int>(2756535324U) ? (RampBase) new HoldingRamp() : (RampBase) new ReturningRamp();
+    return (int) AppState.Simulation.Settings.Header == Module1.ws<int>(2756535324U) ? (RampBase) new HoldingRamp() : (RampBase) new ReturningRamp();
   }
 
   public SourceBase CreateSender()
   {
-    return (int) AppState.Simulation.ActiveEntry.Header == Module1.wp<int>(646243923U) ? (SourceBase) new PollingSource() : (SourceBase) new EventSource();
+    return (int) AppState.Simulation.Settings.Header == Module1.wp<int>(646243923U) ? (SourceBase) new PollingSource() : (SourceBase) new EventSource();
   }
 
   protected NLog.Logger Log = NLog.LogManager.GetLogger(Module1.xa<string>(505729615U));
@@ -1572,12 +1572,12 @@ internal abstract class ServiceClient : IDisposable
         // application starts closing.
         int num2 = ServiceClient.AppState.Storage.Startup.InitialDelay * Module1.wr<int>(3569135111U);
         DateTime now = DateTime.Now;
-        while (!ServiceClient.AppState.Simulation.IsClosing && (DateTime.Now - now).TotalMilliseconds < (double) num2)
+        while (!ServiceClient.AppState.Simulation.IsShuttingDown && (DateTime.Now - now).TotalMilliseconds < (double) num2)
           Thread.Sleep(Module1.ws<int>(2248877741U));
         this.Probe();
         int num3 = ServiceClient.AppState.Storage.Startup.SecondDelay * Module1.xf<int>(2861433653U);
         now = DateTime.Now;
-        while (!ServiceClient.AppState.Simulation.IsClosing && (DateTime.Now - now).TotalMilliseconds < (double) num3)
+        while (!ServiceClient.AppState.Simulation.IsShuttingDown && (DateTime.Now - now).TotalMilliseconds < (double) num3)
           Thread.Sleep(Module1.wr<int>(1607055733U));
         this.Probe();
       }
@@ -1649,7 +1649,7 @@ internal abstract class ServiceClient : IDisposable
     double limit = -1.7976931348623157E+308)
   {
     this.StoreSample(position, value1, value2, flag1, value3, value4, value5, flag2, count, limit);
-    if (this.promptDialog != null || !this.IsConnected || !ServiceClient.AppState.Simulation.ActiveEntry.Sensor.ShowPrompt || this is SimVariableBridge && !flag1 && !ServiceClient.AppState.Simulation.ActiveEntry.Sensor.ShowPromptAlways)
+    if (this.promptDialog != null || !this.IsConnected || !ServiceClient.AppState.Simulation.Settings.Sensor.ShowPrompt || this is SimVariableBridge && !flag1 && !ServiceClient.AppState.Simulation.Settings.Sensor.ShowPromptAlways)
       return;
     this.OpenPromptDialog(owner);
   }
@@ -1697,10 +1697,10 @@ internal abstract class ServiceClient : IDisposable
   public void OpenFile(Control owner, string fileName)
   {
     this.Track(fileName);
-    ExtendedEntry entry = AppState.Simulation.ActiveEntry as ExtendedEntry;
+    ExtendedEntry entry = AppState.Simulation.Settings as ExtendedEntry;
     if (entry != null && !AppState.Storage.Options.SkipFileRegistration && !string.IsNullOrEmpty(entry.Caption))
       this.RegisterFile(Path.GetFileNameWithoutExtension(fileName));
-    if (this.promptDialog != null || !this.IsConnected || !AppState.Simulation.ActiveEntry.Sensor.ShowPrompt)
+    if (this.promptDialog != null || !this.IsConnected || !AppState.Simulation.Settings.Sensor.ShowPrompt)
       return;
     this.OpenPromptDialog(owner);
   }

@@ -383,7 +383,7 @@ partial class SimConnectClient : IDisposable
         {
             // Without an ExtendedEntry there is nothing to connect to, and
             // VersionUnsupported(false) is raised.
-            if (!(_context.Simulation.mMd is ExtendedEntry))
+            if (!(_context.Simulation.Settings is ExtendedEntry))
             {
                 Log.Info("Simulator not connected");
                 if (VersionUnsupported != null) VersionUnsupported(false);
@@ -392,7 +392,7 @@ partial class SimConnectClient : IDisposable
             var mConfig = new ClientConfig { MaxReceiveSize = MaxReceiveSize };
             var simType = SimulatorType.RemoteHost;
 
-            var xdata = (ExtendedEntry)_context.Simulation.mMd;
+            var xdata = (ExtendedEntry)_context.Simulation.Settings;
             switch (xdata.Header)
             {
                 case InstallPathFinder.SearchCategory.Category1:
@@ -826,7 +826,7 @@ partial class SimConnectClient : IDisposable
         }
         catch (Exception e)
         {
-            if (!_context.Simulation.htD)
+            if (!_context.Simulation.IsShuttingDown)
                 Log.Error(e, "SimConnect_OnRecvAssignedObjectId exception: ");
         }
     }
@@ -841,7 +841,7 @@ partial class SimConnectClient : IDisposable
         }
         catch (Exception e)
         {
-            if (!_context.Simulation.htD)
+            if (!_context.Simulation.IsShuttingDown)
                 Log.Error(e, "SimConnect_OnRecvWeatherObservation exception: ");
         }
     }
@@ -856,7 +856,7 @@ partial class SimConnectClient : IDisposable
         }
         catch (Exception e)
         {
-            if (!_context.Simulation.htD)
+            if (!_context.Simulation.IsShuttingDown)
                 Log.Error(e, "SimConnect_OnRecvEvent exception: ");
         }
     }
@@ -871,7 +871,7 @@ partial class SimConnectClient : IDisposable
         }
         catch (Exception e)
         {
-            if (!_context.Simulation.htD)
+            if (!_context.Simulation.IsShuttingDown)
                 Log.Error(e, "SimConnect_OnRecvEventObjectAddRemove exception: ");
         }
     }
@@ -889,7 +889,7 @@ partial class SimConnectClient : IDisposable
         }
         catch (Exception e)
         {
-            if (!_context.Simulation.htD)
+            if (!_context.Simulation.IsShuttingDown)
                 Log.Error(e, "SimConnect_OnRecvClientData exception: ");
         }
     }
@@ -904,7 +904,7 @@ partial class SimConnectClient : IDisposable
         }
         catch (Exception e)
         {
-            if (!_context.Simulation.htD)
+            if (!_context.Simulation.IsShuttingDown)
                 Log.Error(e, "SimConnect_OnRecvEventFilename exception: ");
         }
     }

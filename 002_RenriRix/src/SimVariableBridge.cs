@@ -68,7 +68,7 @@ class SimVariableBridge : ServiceClient
 
             // Fills Headers, which Report uses to look up station text.
             ParseHeaders(LocalizedResources.Text113);
-            AppState.bhe.CID += OnQueueTick;
+            AppState.Simulation.CID += OnQueueTick;
 
             Client.Connected += OnConnected;
             Client.VersionUnsupported += OnVersionUnsupported;
@@ -917,7 +917,7 @@ class SimVariableBridge : ServiceClient
     /// </summary>
     void OnTimerElapsed(object sender, ElapsedEventArgs e)
     {
-        if ((int)AppState.bhe.mMd.Control.XeA == 1)
+        if ((int)AppState.Simulation.Settings.Control.XeA == 1)
         {
             weatherLocked = true;
             if (Defaults.emw) return;
@@ -973,7 +973,7 @@ class SimVariableBridge : ServiceClient
             lastAltitude = report.Base.ZU;
 
             Log.Debug(Module1.xf<string>(1512156332u), observation);
-            AppState.bhe.PJA = report;
+            AppState.Simulation.PJA = report;
         }
 
         // Raised on every non-empty observation, with a flag telling whether PJA was replaced.
@@ -1087,7 +1087,7 @@ class SimVariableBridge : ServiceClient
 
         bool moved = false;
 
-        if (AppState.bhe.mMd.Sensor.jRB | onGround)
+        if (AppState.Simulation.Settings.Sensor.jRB | onGround)
         {
             SIMCONNECT_DATA_INITPOSITION initPosition = new SIMCONNECT_DATA_INITPOSITION
             {
@@ -1181,7 +1181,7 @@ class SimVariableBridge : ServiceClient
     {
         try
         {
-            var settings = (ExtendedEntry)(object)AppState.bhe.mMd;
+            var settings = (ExtendedEntry)(object)AppState.Simulation.Settings;
             if (!string.IsNullOrEmpty(settings.Caption))
             {
                 PathHelper.DeleteFiles(settings.Caption, Path.GetFileNameWithoutExtension(fileName) + Module1.xf<string>(4028438874u));

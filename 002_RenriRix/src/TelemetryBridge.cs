@@ -869,7 +869,7 @@ class TelemetryBridge: ServiceClient {
         try {
             // && binds tighter than ||, so this reads: not synced, or (setting equal to 1 and the
             // default flag set).
-            if(!IsSynced || (int)AppState.bhe.mMd.PB.XeA==1 && Defaults.emw) {
+            if(!IsSynced || (int)AppState.Simulation.Settings.PB.XeA==1 && Defaults.emw) {
                 return;
             }
             ParseResult report = new ParseResult( );
@@ -1091,7 +1091,7 @@ class TelemetryBridge: ServiceClient {
                     Log.Debug("", text);
                     lastReport = text;
                     lastBaseValue = report.Base.oQ;
-                    AppState.bhe.PJA = report;
+                    AppState.Simulation.PJA = report;
                 }
             }
             // Raised on every sample, with the change flag as its argument.
@@ -1333,7 +1333,7 @@ class TelemetryBridge: ServiceClient {
         // Sends a plain position instead of a motion vector when the setting forces it, when on
         // the ground more than 1 km from the current simulator position, or when the plugin is
         // older than 24010100.
-        if(AppState.bhe.mMd.P4.jRB || (onGround && distance>1.0 || client.ReplyLevel<24010100)) {
+        if(AppState.Simulation.Settings.P4.jRB || (onGround && distance>1.0 || client.ReplyLevel<24010100)) {
             speed /= Formatter.ScaleLkc;
             client.SendPosition(UdpSyncClient.ProtocolVersion, position.Latitude, position.Longitude, height, heading, speed);
         } else {
@@ -1416,7 +1416,7 @@ class TelemetryBridge: ServiceClient {
         client.SendStatus(string.Format(StatusFileFormat, station), UdpSyncClient.MessageKind.Metar);
         // && short-circuits, so the license check and its violation report run only when the
         // selected mode matches.
-        if(AppState.bhe.DRD.X5B.Iub==HY.P5B && IsLicensed(AppState.bhe.CTA)) {
+        if(AppState.Simulation.DRD.X5B.Iub==HY.P5B && IsLicensed(AppState.Simulation.CTA)) {
             // At most 288 characters are sent here, against 60 in Track and Load.
             var truncated = StringExtensions.Truncate(station, 288, false);
             Send(Wh.eyB, truncated, false);
@@ -1428,7 +1428,7 @@ class TelemetryBridge: ServiceClient {
             return;
         }
         client.SendStatus(string.Format(StatusFileFormat, station), UdpSyncClient.MessageKind.Taf);
-        if(AppState.bhe.DRD.X5B.Iub==HY.T5d && IsLicensed(AppState.bhe.CTA)) {
+        if(AppState.Simulation.DRD.X5B.Iub==HY.T5d && IsLicensed(AppState.Simulation.CTA)) {
             var truncated = StringExtensions.Truncate(station, 60, false);
             Send(Wh.xyB, truncated, false);
             TryInvokeEvent(Wh.Aib, null);
@@ -1442,7 +1442,7 @@ class TelemetryBridge: ServiceClient {
             if(File.Exists(path)) {
                 File.Delete(path);
             }
-            if(AppState.bhe.DRD.X5B.Iub==HY.T5d && IsLicensed(AppState.bhe.CTA)) {
+            if(AppState.Simulation.DRD.X5B.Iub==HY.T5d && IsLicensed(AppState.Simulation.CTA)) {
                 string truncated = StringExtensions.Truncate(station, 60, false);
                 Send(Wh.QdA, truncated, false);
                 TryInvokeEvent(Wh.nib, null);

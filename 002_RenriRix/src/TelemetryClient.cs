@@ -47,7 +47,7 @@ internal class TelemetryClient
 		this.RefreshServiceClient();
 		// After each sEB notification serviceClient is re-read, so later Add/Remove calls go to
 		// whatever GetInstance returns at that time.
-		this.appContext.Simulation.sEB += this.OnSimulationReset;
+		this.appContext.Simulation.Reset += this.OnSimulationReset;
 		// A Windows Forms timer ticks on the UI thread. Heartbeats, and any reconnect they trigger
 		// in Send, therefore run there.
 		this.heartbeatTimer = new Timer();
@@ -707,12 +707,12 @@ internal class TelemetryClient
 			}
 		}
 		string text = GeoMath2.HemisphereLetter(axis, value);
-		text += degrees.ToString(format, this.appContext.Simulation.qtb);
-		text += minutes.ToString(Module1.xf<string>(2401485672U), this.appContext.Simulation.qtb);
-		// The decimal separator of appContext.Simulation.qtb is removed, leaving the fractional
+		text += degrees.ToString(format, this.appContext.Simulation.NumberFormat);
+		text += minutes.ToString(Module1.xf<string>(2401485672U), this.appContext.Simulation.NumberFormat);
+		// The decimal separator of appContext.Simulation.NumberFormat is removed, leaving the fractional
 		// digits of the seconds with an implied decimal point. The provider used for formatting
 		// and the separator removed must stay the same object.
-		return text + seconds.ToString(Module1.xa<string>(3555572336U), this.appContext.Simulation.qtb).Replace(this.appContext.Simulation.qtb.NumberDecimalSeparator, string.Empty);
+		return text + seconds.ToString(Module1.xa<string>(3555572336U), this.appContext.Simulation.NumberFormat).Replace(this.appContext.Simulation.NumberFormat.NumberDecimalSeparator, string.Empty);
 	}
 
 	private void ProcessFlightSimControlsEnabled(string message)
@@ -755,13 +755,13 @@ internal class TelemetryClient
 			NetworkStream stream = this.tcpClient.GetStream();
 			int bytesRead = Module1.wr<int>(82619536U);
 			byte[] chunk = new byte[this.tcpClient.ReceiveBufferSize];
-			while (!this.appContext.Simulation.htD && this.tcpClient.Connected)
+			while (!this.appContext.Simulation.IsShuttingDown && this.tcpClient.Connected)
 			{
 				try
 				{
 					// A failed read is treated as zero bytes instead of ending the thread. The
 					// loop exits only through its condition: tcpClient no longer Connected or
-					// appContext.Simulation.htD set.
+					// appContext.Simulation.IsShuttingDown set.
 					bytesRead = stream.Read(chunk, Module1.ws<int>(458507554U), chunk.Length);
 				}
 				catch (Exception)
@@ -908,7 +908,7 @@ internal class TelemetryClient
 					SendTimeout = Module1.ws<int>(3727489415U),
 					ReceiveTimeout = Module1.wr<int>(3569135111U)
 				};
-				IAsyncResult asyncResult = this.tcpClient.BeginConnect(this.appContext.Simulation.mMd.Gbe.JQb, this.appContext.Simulation.mMd.Gbe.euz, null, null);
+				IAsyncResult asyncResult = this.tcpClient.BeginConnect(this.appContext.Simulation.Settings.Gbe.JQb, this.appContext.Simulation.Settings.Gbe.euz, null, null);
 				// Wait for the connect in short slices, pumping messages between them, so the UI
 				// thread stays responsive for the whole wait.
 				for (int i = Module1.ws<int>(458507554U); i < Module1.wp<int>(3809245400U); i += Module1.wr<int>(3293658459U))

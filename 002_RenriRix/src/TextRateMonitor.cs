@@ -113,14 +113,14 @@ internal class TextRateMonitor
         FileInfo? planFile;
         // The fixed name wins. Otherwise the newest file matching the pattern is used, and when
         // there is none the poll only logs.
-        var defaultPath = Path.Combine(context.Simulation.mMd.Gbe.evB , Module1.xa<string>(4045198340u) );
+        var defaultPath = Path.Combine(context.Simulation.Settings.Gbe.evB , Module1.xa<string>(4045198340u) );
         if (File.Exists(defaultPath))
         {
           planFile = new FileInfo(defaultPath);
         }
         else
         {
-          planFile = PathHelper.GetNewestFile(context.Simulation.mMd.Gbe.evB , Module1.wp<string>(817798224u) );
+          planFile = PathHelper.GetNewestFile(context.Simulation.Settings.Gbe.evB , Module1.wp<string>(817798224u) );
         }
         if (planFile != null)
         {
@@ -210,8 +210,8 @@ internal class TextRateMonitor
                     }
                     // A malformed coordinate throws FormatException, which ends the whole poll in
                     // the general catch, so Updated is not raised.
-                    place.Ev = double.Parse(fields[Module1.wp<int>(1931967580u) ], context.Simulation.qtb);
-                    place.bD = double.Parse(fields[Module1.ws<int>(1607521439u) ], context.Simulation.qtb);
+                    place.Ev = double.Parse(fields[Module1.wp<int>(1931967580u) ], context.Simulation.NumberFormat);
+                    place.bD = double.Parse(fields[Module1.ws<int>(1607521439u) ], context.Simulation.NumberFormat);
                     CustomPoint segmentPoint = new CustomPoint()
                     {
                       Point = place
@@ -227,8 +227,8 @@ internal class TextRateMonitor
                     }
 
                     var ident = fields[Module1.ws<int>(420699992u) ];
-                    var latitude = double.Parse(fields[Module1.xf<int>(3096000459u) ], context.Simulation.qtb);
-                    var longitude = double.Parse(fields[Module1.wr<int>(2373059199u) ], context.Simulation.qtb);
+                    var latitude = double.Parse(fields[Module1.xf<int>(3096000459u) ], context.Simulation.NumberFormat);
+                    var longitude = double.Parse(fields[Module1.wr<int>(2373059199u) ], context.Simulation.NumberFormat);
 
                     var waypoint = new CustomPoint();
                     // Unmatched idents keep their raw coordinates, so in this format every

@@ -235,7 +235,7 @@ internal partial class UdpSyncClient : IDisposable
             // discovery loop exits as soon as it sees true.
             stopped = false;
 
-            ExtendedOptions options = (ExtendedOptions)appContext.Simulation.mMd;
+            ExtendedOptions options = (ExtendedOptions)appContext.Simulation.Settings;
 
             if (options.IsLocked)
             {

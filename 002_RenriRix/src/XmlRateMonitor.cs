@@ -108,13 +108,13 @@ internal class XmlRateMonitor
           resetRequested = Module1.xa<int>(3702629010u)  != 0;
         }
 
-        if (!string.IsNullOrEmpty(context.Simulation.mMd.Gbe.H6D))
+        if (!string.IsNullOrEmpty(context.Simulation.Settings.Gbe.H6D))
         {
           // The first name is preferred. The second is tried only when the first file is missing.
-          var planPath = context.Simulation.mMd.Gbe.H6D + Module1.xa<string>(931686494u) ;
+          var planPath = context.Simulation.Settings.Gbe.H6D + Module1.xa<string>(931686494u) ;
           if (!System.IO.File.Exists(planPath))
           {
-            planPath = context.Simulation.mMd.Gbe.H6D + Module1.ws<string>(3173614178u) ;
+            planPath = context.Simulation.Settings.Gbe.H6D + Module1.ws<string>(3173614178u) ;
           }
           if (System.IO.File.Exists(planPath))
           {
@@ -238,7 +238,7 @@ internal class XmlRateMonitor
         }
         else
         {
-          logger.Info(Module1.xf<string>(1838436041u) , context.Simulation.mMd.Gbe.H6D);
+          logger.Info(Module1.xf<string>(1838436041u) , context.Simulation.Settings.Gbe.H6D);
         }
       }
       catch (XmlException ex)
