@@ -420,10 +420,10 @@ internal enum BoundaryType
 
 internal enum ValidationResult
 {
-    Result0,
-    Result1,
-    Result2,
-    Result3
+    Valid,
+    Unsigned,
+    Tampered,
+    Malformed
 }
 
 internal enum Category2

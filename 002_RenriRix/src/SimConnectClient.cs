@@ -390,7 +390,7 @@ partial class SimConnectClient : IDisposable
                 return;
             }
             var mConfig = new ClientConfig { MaxReceiveSize = MaxReceiveSize };
-            var simType = SimulatorType.RemoteHost;
+            var simType = SimulatorType.FSX_SP2;
 
             var xdata = (ExtendedEntry)_context.Simulation.Settings;
             switch (xdata.Header)
@@ -399,13 +399,13 @@ partial class SimConnectClient : IDisposable
                 case InstallPathFinder.SearchCategory.Category2:
                 case InstallPathFinder.SearchCategory.Category6:
                 case InstallPathFinder.SearchCategory.Category7:
-                    simType = SimulatorType.P3dV4;
+                    simType = SimulatorType.Prepar3Dv4_1;
                     break;
                 case InstallPathFinder.SearchCategory.Category3:
-                    simType = SimulatorType.P3dV3;
+                    simType = SimulatorType.Prepar3Dv3_4;
                     break;
                 case InstallPathFinder.SearchCategory.Category4:
-                    simType = SimulatorType.P3dV2;
+                    simType = SimulatorType.Prepar3Dv2_5;
                     break;
                 case default(InstallPathFinder.SearchCategory):
                 case InstallPathFinder.SearchCategory.Category5:
@@ -424,12 +424,12 @@ partial class SimConnectClient : IDisposable
                 Log.Debug("remote host: {0}, port: {1}", xdata.Description, xdata.Priority);
                 mConfig.Address = xdata.Description;
                 mConfig.Port = xdata.Priority.ToString();
-                mConfig.Protocol = Protocol.Tcp;
+                mConfig.Protocol = Protocol.IPv4;
             }
             else
             {
                 Log.Debug("Using default mConfig");
-                mConfig.Protocol = Protocol.Local;
+                mConfig.Protocol = Protocol.Pipe;
             }
 
             // Auto-reset: each signal releases one WaitOne in ReceiveLoop.
@@ -458,7 +458,7 @@ partial class SimConnectClient : IDisposable
                 _simConnect.OnRecvException += OnRecvException;
 
                 _simConnect.OnRecvEvent += OnRecvEvent;
-                _simConnect.OnRecvEventFrame += IIA;
+                _simConnect.OnRecvEventFrame += OnRecvEventFrame;
 
                 _simConnect.OnRecvSimobjectData += OnRecvSimobjectData;
                 _simConnect.OnRecvSimobjectDataBytype += OnRecvSimobjectDataBytype;
@@ -468,7 +468,7 @@ partial class SimConnectClient : IDisposable
                 _simConnect.OnRecvEventFilename += OnRecvEventFilename;
                 _simConnect.OnRecvEventObjectAddremove += OnRecvEventObjectAddremove;
                 _simConnect.OnRecvClientData += OnRecvClientData;
-                _simConnect.OnDisposed += y2;
+                _simConnect.OnDisposed += OnDisposed;
                 _simConnect.OnInternalError += OnInternalError;
 
                 // One group id per connection is shared by AddEventToGroup, ClearGroup,
@@ -674,6 +674,36 @@ partial class SimConnectClient : IDisposable
         catch (Exception e)
         {
             Log.Error(e, "Error: ");
+        }
+    }
+
+    // Frame event: passes on the frame rate and the simulation rate
+    private void OnRecvEventFrame(SimConnect sender, SIMCONNECT_RECV_EVENT_FRAME data)
+    {
+        if (FrameRateReceived == null) return;
+        try
+        {
+            FrameRateReceived?.Invoke(data.fFrameRate, data.fSimSpeed);
+        }
+        catch (Exception e)
+        {
+            if (!_context.Simulation.IsShuttingDown)
+                Log.Error(e, "SimConnect_OnRecvEventFrame exception: ");
+        }
+    }
+
+    // The library disposed its handle: the connection is gone
+    private void OnDisposed(object sender, EventArgs e)
+    {
+        Log.Debug("SimConnect disposed");
+        try
+        {
+            IsConnected = false;
+            Disconnected?.Invoke();
+        }
+        catch (Exception ex)
+        {
+            Log.Error(ex, "SimConnect_OnDisposed exception: ");
         }
     }
 

@@ -917,7 +917,7 @@ class SimVariableBridge : ServiceClient
     /// </summary>
     void OnTimerElapsed(object sender, ElapsedEventArgs e)
     {
-        if ((int)AppState.Simulation.Settings.Control.XeA == 1)
+        if ((int)AppState.Simulation.Settings.Control.Mode == 1)
         {
             weatherLocked = true;
             if (Defaults.emw) return;
@@ -956,21 +956,21 @@ class SimVariableBridge : ServiceClient
             if (station != null && station.Zoom != 0)
             {
                 report.Subtitle = station.Code;
-                report.Base.ZU = station.Zoom;
+                report.Base.Primary = station.Zoom;
             }
             else
             {
-                report.Base.ZU = GetDouble(Module1.wp<string>(3912904678u));
+                report.Base.Primary = GetDouble(Module1.wp<string>(3912904678u));
             }
         }
 
         // Only the integer parts of the altitudes are compared. 120.4 and 120.9 both truncate to
         // 120 and do not count as a change.
-        bool changed = observation != lastObservation || (int)report.Base.ZU != (int)lastAltitude;
+        bool changed = observation != lastObservation || (int)report.Base.Primary != (int)lastAltitude;
         if (changed)
         {
             lastObservation = observation;
-            lastAltitude = report.Base.ZU;
+            lastAltitude = report.Base.Primary;
 
             Log.Debug(Module1.xf<string>(1512156332u), observation);
             AppState.Simulation.PJA = report;
@@ -990,12 +990,12 @@ class SimVariableBridge : ServiceClient
         {
             foreach (var sample in report.Brackets)
             {
-                sample.Value.ZU += report.Base.scA;
+                sample.Value.Primary += report.Base.Primary;
             }
 
-            foreach (var reading in report.Grid.DrD)
+            foreach (var reading in report.Grid.Readings)
             {
-                reading.Rank.ZU += report.Base.scA;
+                reading.Rank.Primary += report.Base.Primary;
             }
         }
         catch (Exception ex)

@@ -23,7 +23,7 @@ class TelemetryBridge: ServiceClient {
     private static readonly string ProtocolText = "23.1.17";
     private static readonly int ProtocolRevision = 1;
     /// <summary>
-    /// Largest change in the report base value, in the units of report.Base.oQ, that is ignored
+    /// Largest change in the report base value, in the units of report.Base.Primary, that is ignored
     /// when deciding whether a report has changed.
     /// </summary>
     private static readonly int BaseTolerance = 50;
@@ -869,7 +869,7 @@ class TelemetryBridge: ServiceClient {
         try {
             // && binds tighter than ||, so this reads: not synced, or (setting equal to 1 and the
             // default flag set).
-            if(!IsSynced || (int)AppState.Simulation.Settings.PB.XeA==1 && Defaults.emw) {
+            if(!IsSynced || (int)AppState.Simulation.Settings.Control.Mode==1 && Defaults.emw) {
                 return;
             }
             ParseResult report = new ParseResult( );
@@ -877,9 +877,9 @@ class TelemetryBridge: ServiceClient {
             Glyph station = MetarUpdater.SearchNearbyStation(GetDouble(Wh.PEB), GetDouble(""), null);
             if(station!=null && station.Zoom!=0f) {
                 report.Subtitle = station.Code;
-                report.Base.ZU = GetDouble("");
+                report.Base.Primary = GetDouble("");
             } else {
-                report.Base.ZU = GetDouble("");
+                report.Base.Primary = GetDouble("");
             }
 
             // Up to three cloud layers. A layer is added only when both its kind and its cover are
@@ -958,13 +958,13 @@ class TelemetryBridge: ServiceClient {
                             segment.Precision = 8;
                         }
                     }
-                    segment.Total.ZU = GetDouble(""+suffix);
-                    segment.Tax.ZU = GetDouble(""+suffix);
+                    segment.Total.Primary = GetDouble(""+suffix);
+                    segment.Tax.Primary = GetDouble(""+suffix);
                     report.Segments.Add(segment);
                 }
             }
 
-            Sample bracket = new Sample( ) { Position = { ZU = GetDouble("") } };
+            Sample bracket = new Sample( ) { Position = { AsBase = GetDouble("") } };
             report.Brackets.Add(bracket);
             if(report.Spread==null) {
                 report.Spread = new Measurement( );
@@ -975,15 +975,15 @@ class TelemetryBridge: ServiceClient {
                 string suffix = (index+1).ToString( );
                 ForecastPeriod period = new ForecastPeriod( );
                 ParameterHelpers.CopyScenarioState(period, null);
-                period.Pressure.ZU = GetDouble(""+suffix);
-                period.LowRange.DfA = GeoMath2.NormalizeDegrees(GetDouble(""+suffix));
-                period.StartTime.MOb = GetDouble(""+suffix);
+                period.Pressure.Primary = GetDouble(""+suffix);
+                period.LowRange.Step = GeoMath2.NormalizeDegrees(GetDouble(""+suffix));
+                period.StartTime.AsMiles = GetDouble(""+suffix);
                 // The end value read here is a duration. It becomes an absolute time below: start
                 // 1000 and duration 500 give 1500. Apply subtracts the start again.
-                period.HighRange.DfA = GetDouble(""+suffix);
-                period.EndTime.MOb = GetDouble(""+suffix);
-                if(period.EndTime.MOb>0.0) {
-                    period.EndTime.MOb += period.StartTime.MOb;
+                period.HighRange.Step = GetDouble(""+suffix);
+                period.EndTime.AsMiles = GetDouble(""+suffix);
+                if(period.EndTime.AsMiles>0.0) {
+                    period.EndTime.AsMiles += period.StartTime.AsMiles;
                 }
                 double range = GetDouble(""+suffix);
                 if(range>0.0) {
@@ -1015,7 +1015,7 @@ class TelemetryBridge: ServiceClient {
                 }
                 // A period is kept only if one of these rounds to a non-zero value. Only the first
                 // kept period at index 0 is flagged IsEmpty.
-                if(Math.Round(period.StartTime.MOb)!=0.0 || Math.Round(period.HighRange.DfA)!=0.0 || Math.Round(period.EndTime.MOb)!=0.0 || Math.Round(range)!=0.0) {
+                if(Math.Round(period.StartTime.AsMiles)!=0.0 || Math.Round(period.HighRange.Step)!=0.0 || Math.Round(period.EndTime.AsMiles)!=0.0 || Math.Round(range)!=0.0) {
                     period.IsEmpty = index==0;
                     report.Legs.Add(period);
                 }
@@ -1027,17 +1027,17 @@ class TelemetryBridge: ServiceClient {
             if(client.ReplyLevel>=24110100) {
                 for(int step = 0; step<updater.DistanceSteps.Count; step++) {
                     SortableReading reading = new SortableReading( ) {
-                        MinTemperature = { DK = GetInt(""+step.ToString( )+"") },
-                        MaxTemperature = { DK = GetInt(""+step.ToString( )+"") }
+                        MinTemperature = { Celsius = GetInt(""+step.ToString( )+"") },
+                        MaxTemperature = { Celsius = GetInt(""+step.ToString( )+"") }
                     };
-                    report.Grid.DrD.Add(reading);
+                    report.Grid.Readings.Add(reading);
                 }
             } else {
                 SortableReading reading = new SortableReading( ) {
-                    MinTemperature = { DK = GetDouble("") },
-                    MaxTemperature = { DK = GetDouble("") }
+                    MinTemperature = { Celsius = GetDouble("") },
+                    MaxTemperature = { Celsius = GetDouble("") }
                 };
-                report.Grid.DrD.Add(reading);
+                report.Grid.Readings.Add(reading);
             }
 
             // Bid, Ask and Margin are scaled here: ×3600, degrees to radians, ×100. Apply reverses
@@ -1045,12 +1045,12 @@ class TelemetryBridge: ServiceClient {
             BudgetPlan plan = new BudgetPlan( ) {
                 Bid = GetDouble("")*3600.0,
                 Ask = GetDouble(Wh.gPB)*0.017453292519943295,
-                Notional = { ZU = GetDouble("") },
+                Notional = { Primary = GetDouble("") },
                 Margin = GetDouble("")*100.0,
                 Fee = GetDouble(""),
                 Side = (Kind)GetInt(""),
                 IsSettled = GetBool(""),
-                Premium = { ZU = GetDouble("") },
+                Premium = { Primary = GetDouble("") },
                 Weight = GetInt("")
             };
             report.Forecast = plan;
@@ -1079,18 +1079,18 @@ class TelemetryBridge: ServiceClient {
             // reported once it reaches 50.
             bool changed = text!=lastReport;
             if(changed) {
-                double delta = Math.Abs(lastBaseValue-report.Base.oQ);
+                double delta = Math.Abs(lastBaseValue-report.Base.Primary);
                 if(delta<BaseTolerance) {
-                    double saved = report.Base.oQ;
-                    report.Base.oQ = lastBaseValue;
+                    double saved = report.Base.Primary;
+                    report.Base.Primary = lastBaseValue;
                     string compare = report.FormatReport(ParseResult.ReportMode.Text);
                     changed = compare!=lastReport;
-                    report.Base.oQ = saved;
+                    report.Base.Primary = saved;
                 }
                 if(changed) {
                     Log.Debug("", text);
                     lastReport = text;
-                    lastBaseValue = report.Base.oQ;
+                    lastBaseValue = report.Base.Primary;
                     AppState.Simulation.PJA = report;
                 }
             }
@@ -1177,8 +1177,8 @@ class TelemetryBridge: ServiceClient {
                             Send(""+suffix, 1, false);
                         }
                     }
-                    Send(""+suffix, segment.Total.ZU, false);
-                    Send(""+suffix, segment.Tax.ZU, false);
+                    Send(""+suffix, segment.Total.Primary, false);
+                    Send(""+suffix, segment.Tax.Primary, false);
                 } else {
                     Send(""+suffix, 0, false);
                     Send(""+suffix, 0, false);
@@ -1188,7 +1188,7 @@ class TelemetryBridge: ServiceClient {
             }
             if(report.Brackets.Count>0) {
                 Sample bracket = report.Brackets[0];
-                Send(Wh.alB, bracket.Position.ZU, false);
+                Send(Wh.alB, bracket.Position.AsBase, false);
             }
             // 29.92 is the standard pressure in inHg, used when the report has no pressure value.
             Send("", report.Spread?.BaseAmount ?? 29.92, false);
@@ -1201,16 +1201,16 @@ class TelemetryBridge: ServiceClient {
                     if(report.Legs.Count!=updater.DistanceSteps.Count || index==0) {
                         leg = report.Legs[index];
                     } else {
-                        int step = updater.FindStepIndex((int)report.Brackets[index].Value.scA);
+                        int step = updater.FindStepIndex((int)report.Brackets[index].Value.Primary);
                         leg = report.Legs[step];
                     }
-                    Send(""+suffix, leg.Pressure.ZU, false);
-                    Send(""+suffix, leg.LowRange.DfA, false);
-                    Send(""+suffix, leg.StartTime.MOb, false);
-                    Send(""+suffix, leg.HighRange.DfA, false);
-                    if(leg.EndTime.MOb>0.0) {
+                    Send(""+suffix, leg.Pressure.Primary, false);
+                    Send(""+suffix, leg.LowRange.Step, false);
+                    Send(""+suffix, leg.StartTime.AsMiles, false);
+                    Send(""+suffix, leg.HighRange.Step, false);
+                    if(leg.EndTime.AsMiles>0.0) {
                         // Sent as a duration again, the reverse of the addition in UpdateReport.
-                        Send(""+suffix, leg.EndTime.MOb-leg.StartTime.MOb, false);
+                        Send(""+suffix, leg.EndTime.AsMiles-leg.StartTime.AsMiles, false);
                     }
                     if(leg.Summary!="") {
                         double value = 0.0;
@@ -1258,16 +1258,16 @@ class TelemetryBridge: ServiceClient {
             }
             if(client.ReplyLevel>=24120902) {
                 for(int step = 0; step<updater.DistanceSteps.Count; step++) {
-                    // report.Grid.DrD must hold at least as many readings as there are distance
+                    // report.Grid.Readings must hold at least as many readings as there are distance
                     // steps.
-                    SortableReading reading = report.Grid.DrD[step];
-                    Send(Wh.eIB+step.ToString( )+"", reading.MinTemperature.DK, false);
-                    Send(Wh.eIB+step.ToString( )+"", reading.MaxTemperature.DK, false);
+                    SortableReading reading = report.Grid.Readings[step];
+                    Send(Wh.eIB+step.ToString( )+"", reading.MinTemperature.Celsius, false);
+                    Send(Wh.eIB+step.ToString( )+"", reading.MaxTemperature.Celsius, false);
                 }
-            } else if(report.Grid.DrD.Count>0) {
-                SortableReading reading = report.Grid.DrD[0];
-                Send("", reading.MinTemperature.DK, false);
-                Send("", reading.MaxTemperature.DK, false);
+            } else if(report.Grid.Readings.Count>0) {
+                SortableReading reading = report.Grid.Readings[0];
+                Send("", reading.MinTemperature.Celsius, false);
+                Send("", reading.MaxTemperature.Celsius, false);
             } else {
                 Send("", 0, false);
                 Send("", 0, false);
@@ -1280,12 +1280,12 @@ class TelemetryBridge: ServiceClient {
             BudgetPlan plan = report.Forecast;
             Send("", plan.Bid/3600.0, false);
             Send("", plan.Ask/0.017453292519943295, false);
-            Send("", plan.Notional.ZU, false);
+            Send("", plan.Notional.Primary, false);
             Send("", plan.Margin/100.0, false);
             Send("", plan.Fee, false);
             Send("", (int)plan.Side, false);
             Send("", plan.IsSettled?1:0, false);
-            Send("", plan.Premium.ZU, false);
+            Send("", plan.Premium.Primary, false);
             Send(Wh.JeB, plan.Weight, false);
             // Only plugins at or above this level receive the trigger event.
             if(client.ReplyLevel>=25010100) {
