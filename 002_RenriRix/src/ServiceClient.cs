@@ -316,6 +316,31 @@ internal abstract class ServiceClient : IDisposable
 
   public event Action Reconnecting;
 
+  /// <summary>
+  /// Marks the link as synced (the simulator side answers) and tells the Reconnecting listeners.
+  /// </summary>
+  protected void Ece()
+  {
+    this.IsSynced = true;
+    Action reconnecting = this.Reconnecting;
+    if (reconnecting == null)
+      return;
+    reconnecting();
+  }
+
+  /// <summary>
+  /// Marks the link as no longer synced (disconnected or its status changed) and tells the
+  /// Reconnecting listeners.
+  /// </summary>
+  protected void qpB()
+  {
+    this.IsSynced = false;
+    Action reconnecting = this.Reconnecting;
+    if (reconnecting == null)
+      return;
+    reconnecting();
+  }
+
   public event ServiceClient.VersionHandler VersionChecked;
 
   /// <summary>
@@ -1734,6 +1759,10 @@ internal abstract class ServiceClient : IDisposable
     public double Ev { get; set; }
 
     public double bD { get; set; }
+
+    public double Latitude { get => Ev; set => Ev = value; }
+
+    public double Longitude { get => bD; set => bD = value; }
 
     private ServiceClient.SessionKind kind;
     private string name;

@@ -920,7 +920,7 @@ class SimVariableBridge : ServiceClient
         if ((int)AppState.Simulation.Settings.Control.Mode == 1)
         {
             weatherLocked = true;
-            if (Defaults.emw) return;
+            if (Defaults.IsActive) return;
         }
 
         // While locked, weather is requested from a fixed station. Otherwise it is requested from
@@ -1014,7 +1014,7 @@ class SimVariableBridge : ServiceClient
     /// </summary>
     public override void Apply(ParseResult report)
     {
-        string observation = report.FormatReport(ParseResult.ReportMode.SimConnect);
+        string observation = report.FormatReport(ParseResult.ReportMode.Brief);
         Log.Debug(Module1.wr<string>(503654078u), observation);
         Client.SetWeatherObservation(observation);
 

@@ -92,9 +92,9 @@ class TelemetryBridge: ServiceClient {
     public override InstallPathFinder.SearchCategory Mode {
         get {
             if(!client.IsActive) {
-                return InstallPathFinder.SearchCategory.NotRunning;
+                return InstallPathFinder.SearchCategory.Any;
             } else {
-                return InstallPathFinder.SearchCategory.Running;
+                return InstallPathFinder.SearchCategory.Category5;
             }
         }
     }
@@ -869,7 +869,7 @@ class TelemetryBridge: ServiceClient {
         try {
             // && binds tighter than ||, so this reads: not synced, or (setting equal to 1 and the
             // default flag set).
-            if(!IsSynced || (int)AppState.Simulation.Settings.Control.Mode==1 && Defaults.emw) {
+            if(!IsSynced || (int)AppState.Simulation.Settings.Control.Mode==1 && Defaults.IsActive) {
                 return;
             }
             ParseResult report = new ParseResult( );
@@ -1072,7 +1072,7 @@ class TelemetryBridge: ServiceClient {
                 }
             }
 
-            string text = report.FormatReport(ParseResult.ReportMode.Text);
+            string text = report.FormatReport(ParseResult.ReportMode.Full);
             // A report counts as changed only if its text differs after ignoring a base value
             // shift under BaseTolerance. Example: stored base 1000, new base 1030, otherwise
             // identical text: unchanged, and the stored base stays 1000, so a slow drift is
@@ -1083,7 +1083,7 @@ class TelemetryBridge: ServiceClient {
                 if(delta<BaseTolerance) {
                     double saved = report.Base.Primary;
                     report.Base.Primary = lastBaseValue;
-                    string compare = report.FormatReport(ParseResult.ReportMode.Text);
+                    string compare = report.FormatReport(ParseResult.ReportMode.Full);
                     changed = compare!=lastReport;
                     report.Base.Primary = saved;
                 }
@@ -1107,7 +1107,7 @@ class TelemetryBridge: ServiceClient {
     /// </summary>
     public override void Apply(ParseResult report) {
         try {
-            string text = report.FormatReport(ParseResult.ReportMode.Text);
+            string text = report.FormatReport(ParseResult.ReportMode.Full);
             Log.Debug("", text);
             Send("", 3, false);
             Send("", true, false);
@@ -1360,7 +1360,7 @@ class TelemetryBridge: ServiceClient {
     /// reported as a violation.
     /// </summary>
     private static bool IsLicensed(LicenseManager2.LicenseInfo license) {
-        if(license==null || (license.Tier!=InstallPathFinder.SearchCategory.Premium && license.LicenseKind!=LicenseManager2.LicenseType.Standard && license.LicenseKind!=LicenseManager2.LicenseType.Professional)) {
+        if(license==null || (license.Tier!=LicenseManager2.PlanTier.Team && license.LicenseKind!=LicenseManager2.LicenseEdition.Standard && license.LicenseKind!=LicenseManager2.LicenseEdition.Professional)) {
             return false;
         }
 
@@ -1413,7 +1413,7 @@ class TelemetryBridge: ServiceClient {
         if(!IsInitialized) {
             return;
         }
-        client.SendStatus(string.Format(StatusFileFormat, station), UdpSyncClient.MessageKind.Metar);
+        client.SendStatus(string.Format(StatusFileFormat, station), UdpSyncClient.MessageKind.Primary);
         // && short-circuits, so the license check and its violation report run only when the
         // selected mode matches.
         if(AppState.Simulation.DRD.X5B.Iub==HY.P5B && IsLicensed(AppState.Simulation.CTA)) {
@@ -1427,7 +1427,7 @@ class TelemetryBridge: ServiceClient {
         if(!IsInitialized) {
             return;
         }
-        client.SendStatus(string.Format(StatusFileFormat, station), UdpSyncClient.MessageKind.Taf);
+        client.SendStatus(string.Format(StatusFileFormat, station), UdpSyncClient.MessageKind.Secondary);
         if(AppState.Simulation.DRD.X5B.Iub==HY.T5d && IsLicensed(AppState.Simulation.CTA)) {
             var truncated = StringExtensions.Truncate(station, 60, false);
             Send(Wh.xyB, truncated, false);

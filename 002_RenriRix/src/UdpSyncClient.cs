@@ -473,6 +473,142 @@ internal partial class UdpSyncClient : IDisposable
 
     }
 
+    /// <summary>
+    /// Receive loop of the plug-in link, started by ConnectTo. A reply is a null-terminated ASCII
+    /// header followed by records of an int32 request id and a float32 value. Each value is stored
+    /// under the channel of its pending request in that request's group; a STRING sub-request puts
+    /// its value as one byte at its position in the channel's byte array. The first reply marks the
+    /// link active, loads the channel table for the module's ReplyLevel and raises Connected; a
+    /// later change of AircraftLoaded raises StatusChanged. GroupDataReceived is raised once per
+    /// updated group and reply. Receive timeouts only repeat the wait; the loop ends once stopped is
+    /// set or the socket is closed.
+    /// </summary>
+    private void xFA()
+    {
+        List<string> updatedGroups = new List<string>();
+
+        while (!stopped)
+        {
+            try
+            {
+                IPEndPoint remoteEndPoint = null;
+                byte[] message = null;
+
+                try
+                {
+                    message = receiveClient.Receive(ref remoteEndPoint);
+                }
+                catch (SocketException)
+                {
+                    // receive timeout
+                }
+
+                if (message == null || message.Length == 0)
+                {
+                    continue;
+                }
+
+                updatedGroups.Clear();
+                bool statusChanged = false;
+
+                using (MemoryStream input = new MemoryStream(message))
+                {
+                    using (BinaryReader binaryReader = new BinaryReader(input))
+                    {
+                        BinaryReaderExtensions.ReadNullTerminated(binaryReader, Encoding.ASCII);
+
+                        while (binaryReader.BaseStream.Length - binaryReader.BaseStream.Position >= 8)
+                        {
+                            int id = binaryReader.ReadInt32();
+                            float value = binaryReader.ReadSingle();
+
+                            lock (pendingRequests)
+                            {
+                                if (!acknowledged.Contains(id))
+                                {
+                                    acknowledged.Add(id);
+                                }
+
+                                foreach (KeyValuePair<string, Dictionary<int, PendingRequest>> item in pendingRequests)
+                                {
+                                    PendingRequest request;
+
+                                    if (!item.Value.TryGetValue(id, out request))
+                                    {
+                                        continue;
+                                    }
+
+                                    object received = value;
+
+                                    if (request.Index > 0)
+                                    {
+                                        if (!buffers.ContainsKey(request.ChannelId) || buffers[request.ChannelId].Length != request.Index)
+                                        {
+                                            buffers[request.ChannelId] = new byte[request.Index];
+                                        }
+
+                                        buffers[request.ChannelId][request.Total] = (byte)value;
+                                        received = buffers[request.ChannelId];
+                                    }
+
+                                    if (!groupData.ContainsKey(item.Key))
+                                    {
+                                        groupData.Add(item.Key, new Dictionary<string, object>());
+                                    }
+
+                                    object previous;
+
+                                    if (request.ChannelId == "AircraftLoaded" && groupData[item.Key].TryGetValue(request.ChannelId, out previous) && !previous.Equals(received))
+                                    {
+                                        statusChanged = true;
+                                    }
+
+                                    groupData[item.Key][request.ChannelId] = received;
+
+                                    if (!updatedGroups.Contains(item.Key))
+                                    {
+                                        updatedGroups.Add(item.Key);
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+
+                if (!IsActive)
+                {
+                    IsActive = true;
+                    LoadChannels();
+                    Connected?.Invoke();
+                }
+                else if (statusChanged)
+                {
+                    StatusChanged?.Invoke();
+                }
+
+                foreach (string group in updatedGroups)
+                {
+                    GroupDataReceived?.Invoke(group, groupData[group]);
+                }
+            }
+            catch (ThreadAbortException ex)
+            {
+                logger.Debug(ex, "UdpSyncClient receive loop aborted");
+            }
+            catch (ObjectDisposedException ex)
+            {
+                logger.Debug(ex, "UdpSyncClient receive socket closed");
+                break;
+            }
+            catch (Exception ex2)
+            {
+                logger.Error(ex2, "UdpSyncClient receive loop");
+            }
+        }
+
+        IsActive = false;
+    }
+
     public void ResetState()
     {
         logger.Debug("「WasMの天宙DIP迹」");

@@ -180,9 +180,9 @@ internal class XmlRateMonitor
                     var previous = points.Last();
                     // Uses exact double equality and checks only the last point added, so repeats
                     // that are not adjacent are kept.
-                    if (previous.Point.vH.Y == latitude)
+                    if (previous.Point.GetBounds().Y == latitude)
                     {
-                      if (previous.Point.vH.X == longitude)
+                      if (previous.Point.GetBounds().X == longitude)
                       {
                         continue;
                       }
