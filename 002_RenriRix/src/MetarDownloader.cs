@@ -30,7 +30,7 @@ internal class MetarDownloader {
   private MetarDownloader() {
     // Every time M1A fires, all lists are emptied, so the next request reseeds them or downloads
     // them again.
-    context.Simulation.M1A += ClearSources;
+    context.Simulation.Saved += ClearSources;
   }
 
 
@@ -224,9 +224,9 @@ internal class MetarDownloader {
   /// in both events.
   /// </summary>
   public enum RequestType {
-    Primary = 0,
-    Secondary = 1,
-    Tertiary = 2
+    Prefetch = 0,
+    Periodic = 1,
+    Nearest = 2
   }
 
   #endregion

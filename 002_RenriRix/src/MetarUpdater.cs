@@ -20,7 +20,7 @@ internal partial class MetarUpdater
     private static MetarUpdater instance;
 
     private readonly Logger logger = LogManager.GetLogger("WeatherStationHelper");
-    private readonly ActionScheduler scheduler = ActionScheduler.zd;
+    private readonly ActionScheduler scheduler = ActionScheduler.Instance;
     private readonly MetarDownloader downloader = MetarDownloader.Instance;
 
     private readonly List<string> ignoredStations;
@@ -84,8 +84,8 @@ internal partial class MetarUpdater
         };
 
         AttachClient();
-        context.Simulation.sEB += OnSimulationChanged;
-        context.Simulation.eki += OnSimulationReset;
+        context.Simulation.Reset += OnSimulationChanged;
+        context.Simulation.Opened += OnSimulationReset;
         downloader.MetarReceived += OnMetarReceived;
         downloader.RequestFailed += OnRequestFailed;
     }
@@ -193,7 +193,7 @@ internal partial class MetarUpdater
                 Height = range * 2f
             };
 
-            List<MapItem> items = context.Session.ezl.OS(area);
+            List<MapItem> items = context.Session.Metadata.Query(area);
             foreach (MapItem item in items)
             {
                 if (item is Glyph station)
@@ -220,17 +220,17 @@ internal partial class MetarUpdater
             // set value counts as a change.
             foreach (ForecastPeriod period in box.Legs)
             {
-                if (period.HighRange.DfA != 0.0)
+                if (period.HighRange.Step != 0.0)
                 {
-                    period.HighRange.DfA = 0.0;
+                    period.HighRange.Step = 0.0;
                     result = true;
                 }
 
-                if (period.LowRange.rKb || period.LowRange.IMC != 0.0 || period.LowRange.dDd != 0.0)
+                if (period.LowRange.Enabled || period.LowRange.Min != 0.0 || period.LowRange.Max != 0.0)
                 {
-                    period.LowRange.rKb = false;
-                    period.LowRange.IMC = 0.0;
-                    period.LowRange.dDd = 0.0;
+                    period.LowRange.Enabled = false;
+                    period.LowRange.Min = 0.0;
+                    period.LowRange.Max = 0.0;
                     result = true;
                 }
             }
@@ -256,9 +256,9 @@ internal partial class MetarUpdater
                 // The first bracket may not lie above the aircraft or below zero. If it does, it
                 // goes 1000 below the nearest step, ground included. Example: at 3200 the nearest
                 // step is 3000, so it moves to 2000.
-                if (i == 0 && layer.Value.scA > worldAltitude || layer.Value.scA < 0.0)
+                if (i == 0 && layer.Value.Primary > worldAltitude || layer.Value.Primary < 0.0)
                 {
-                    layer.Value.scA = FindNearestStep(worldAltitude, true) - 1000;
+                    layer.Value.Primary = FindNearestStep(worldAltitude, true) - 1000;
                     result = true;
                 }
                 else if (i > 0)
@@ -271,11 +271,11 @@ internal partial class MetarUpdater
                     else if (i == 3 && box.Stage != -1)
                         level = levels[box.Stage];
                     else
-                        level = FindNearestStep(layer.Value.scA);
+                        level = FindNearestStep(layer.Value.Primary);
 
-                    if (Math.Abs(layer.Value.scA - level) > 1.0)
+                    if (Math.Abs(layer.Value.Primary - level) > 1.0)
                     {
-                        layer.Value.scA = level;
+                        layer.Value.Primary = level;
                         result = true;
                     }
 
@@ -284,14 +284,14 @@ internal partial class MetarUpdater
                     // A bracket landing on the same step as the one before is marked. Only the
                     // last such index is removed, and only after the loop, so indices do not shift
                     // mid-iteration.
-                    if (level == FindNearestStep(box.Brackets[i - 1].Value.scA, i == 1))
+                    if (level == FindNearestStep(box.Brackets[i - 1].Value.Primary, i == 1))
                         duplicate = i;
                 }
 
                 // Outside Scheduled mode, every bracket's Total is forced to StepMargin.
-                if (context.Simulation.mMd.PB.Mode != ModeOptions.ModeKind.Scheduled && Math.Abs(layer.Total.scA - StepMargin) > 1.0)
+                if (context.Simulation.Settings.Control.Mode != ModeOptions.ModeKind.Enabled && Math.Abs(layer.Total.Primary - StepMargin) > 1.0)
                 {
-                    layer.Total.scA = StepMargin;
+                    layer.Total.Primary = StepMargin;
                     result = true;
                 }
 
@@ -354,11 +354,11 @@ internal partial class MetarUpdater
                         Label = "index",
                         Value =
                         {
-                            scA = layerAltitude
+                            Primary = layerAltitude
                         },
                         Total =
                         {
-                            scA = StepMargin
+                            Primary = StepMargin
                         }
                     };
 
@@ -366,7 +366,7 @@ internal partial class MetarUpdater
                     box.Brackets.Add(newLayer);
                 }
 
-                if (context.Simulation.mMd.PB.Mode != ModeOptions.ModeKind.Scheduled)
+                if (context.Simulation.Settings.Control.Mode != ModeOptions.ModeKind.Enabled)
                     result = true;
             }
 
@@ -387,7 +387,7 @@ internal partial class MetarUpdater
 
                 // After sorting, a layer whose base is less than 2 above the previous one is a
                 // duplicate. Only the last one found is removed, after the loop.
-                if (i > 0 && cloud.Total.scA - box.Segments[i - 1].Total.scA < 2.0)
+                if (i > 0 && cloud.Total.Primary - box.Segments[i - 1].Total.Primary < 2.0)
                     duplicate = i;
 
                 if (string.IsNullOrEmpty(cloud.Memo))
@@ -500,11 +500,11 @@ internal partial class MetarUpdater
                     {
                         Total =
                         {
-                            scA = box.Brackets[1].Value.scA
+                            Primary = box.Brackets[1].Value.Primary
                         },
                         Tax =
                         {
-                            scA = box.Brackets[1].Value.scA + StepMargin
+                            Primary = box.Brackets[1].Value.Primary + StepMargin
                         }
                     };
 
@@ -514,11 +514,11 @@ internal partial class MetarUpdater
                     {
                         Total =
                         {
-                            scA = box.Brackets[3].Value.scA
+                            Primary = box.Brackets[3].Value.Primary
                         },
                         Tax =
                         {
-                            scA = box.Brackets[3].Value.scA + StepMargin
+                            Primary = box.Brackets[3].Value.Primary + StepMargin
                         }
                     };
 
@@ -529,18 +529,18 @@ internal partial class MetarUpdater
                 {
                     // With one or two cloud layers present, exactly one more is added. It goes at
                     // whichever of brackets 1 and 3 lies farther from the first layer's base.
-                    double lowDistance = Math.Abs(box.Segments[0].Total.scA - box.Brackets[1].Value.scA);
-                    double highDistance = Math.Abs(box.Segments[0].Total.scA - box.Brackets[3].Value.scA);
-                    double baseAltitude = lowDistance < highDistance ? box.Brackets[3].Value.scA : box.Brackets[1].Value.scA;
+                    double lowDistance = Math.Abs(box.Segments[0].Total.Primary - box.Brackets[1].Value.Primary);
+                    double highDistance = Math.Abs(box.Segments[0].Total.Primary - box.Brackets[3].Value.Primary);
+                    double baseAltitude = lowDistance < highDistance ? box.Brackets[3].Value.Primary : box.Brackets[1].Value.Primary;
                     Annotation2 item = new Annotation2
                     {
                         Total =
                         {
-                            scA = baseAltitude
+                            Primary = baseAltitude
                         },
                         Tax =
                         {
-                            scA = baseAltitude + StepMargin
+                            Primary = baseAltitude + StepMargin
                         }
                     };
 
@@ -550,7 +550,7 @@ internal partial class MetarUpdater
                 }
             }
 
-            if (client is TelemetryBridge && context.Simulation.mMd.PB.Mode != ModeOptions.ModeKind.Scheduled)
+            if (client is TelemetryBridge && context.Simulation.Settings.Control.Mode != ModeOptions.ModeKind.Enabled)
             {
                 if (box.Forecast == null)
                     box.Forecast = new BudgetPlan();
@@ -558,7 +558,7 @@ internal partial class MetarUpdater
                 if (box.Segments[0].Description == "NO")
                 {
                     box.Forecast.Bid = 0.0;
-                    box.Forecast.Side = Kind.None;
+                    box.Forecast.Side = Kind.Kind0;
                 }
                 else
                 {
@@ -566,19 +566,19 @@ internal partial class MetarUpdater
                     {
                         case "Close":
                             box.Forecast.Bid = 1.0;
-                            box.Forecast.Side = Kind.None;
+                            box.Forecast.Side = Kind.Kind0;
                             break;
                         case "Sharp":
                             box.Forecast.Bid = -0.5;
-                            box.Forecast.Side = Kind.Variable;
+                            box.Forecast.Side = Kind.Kind1;
                             break;
                         case "Close1":
                             box.Forecast.Bid = 0.5;
-                            box.Forecast.Side = Kind.Variable;
+                            box.Forecast.Side = Kind.Kind1;
                             break;
                         case "Close2":
                             box.Forecast.Bid = 2.0;
-                            box.Forecast.Side = Kind.Variable;
+                            box.Forecast.Side = Kind.Kind1;
                             break;
                     }
                 }
@@ -606,9 +606,9 @@ internal partial class MetarUpdater
             // Brackets 1 and 3 give the low and high anchors. The grid is filled ground to low,
             // low to high, then high to top.
             int groundIndex = FindStepIndex((int)Math.Round(worldAltitude));
-            int lowAltitude = (int)box.Brackets[1].Value.scA;
+            int lowAltitude = (int)box.Brackets[1].Value.Primary;
             int lowIndex = FindStepIndex(lowAltitude);
-            int highAltitude = (int)box.Brackets[3].Value.scA;
+            int highAltitude = (int)box.Brackets[3].Value.Primary;
             int highIndex = FindStepIndex(highAltitude);
             InterpolateEnds(box, lowIndex, highIndex, true);
             AlignSecondary(box, groundIndex, lowIndex, highIndex);
@@ -622,6 +622,19 @@ internal partial class MetarUpdater
         }
 
         return result;
+    }
+
+    /// <summary>
+    /// Hands a finished profile to the simulator link (its Apply). A downloaded profile is left out
+    /// while the scheduler holds the weather, unless applyAll asks for it (a requested station);
+    /// edits and refreshes always go through.
+    /// </summary>
+    public void ApplyProfile(ParseResult box, bool applyAll, bool downloaded)
+    {
+        if (downloaded && !applyAll && scheduler.IsActive)
+            return;
+
+        client.Apply(box);
     }
 
     public bool SyncSteps(ParseResult box, double groundAltitude)
@@ -645,10 +658,10 @@ internal partial class MetarUpdater
             {
                 if (!period.IsEmpty)
                 {
-                    int level = FindNearestStep(period.Pressure.scA, true);
-                    if (Math.Abs(period.Pressure.scA - level) >= 1.0)
+                    int level = FindNearestStep(period.Pressure.Primary, true);
+                    if (Math.Abs(period.Pressure.Primary - level) >= 1.0)
                     {
-                        period.Pressure.scA = level;
+                        period.Pressure.Primary = level;
                         result = true;
                     }
                 }
@@ -676,7 +689,7 @@ internal partial class MetarUpdater
                         // The ground level is matched by the IsEmpty period rather than by
                         // altitude. Only the first IsEmpty period counts, so a second one cannot
                         // stand in for any level.
-                        if (level == 0 && period.IsEmpty || Math.Abs(period.Pressure.scA - level) <= 1.0)
+                        if (level == 0 && period.IsEmpty || Math.Abs(period.Pressure.Primary - level) <= 1.0)
                         {
                             if (!(period.IsEmpty && groundFound))
                             {
@@ -695,7 +708,7 @@ internal partial class MetarUpdater
                         {
                             Pressure =
                             {
-                                scA = level
+                                Primary = level
                             },
                             IsEmpty = level == 0
                         };
@@ -716,32 +729,32 @@ internal partial class MetarUpdater
                 result = true;
             }
 
-            if (box.Grid.DrD.Count > levels.Count)
+            if (box.Grid.Readings.Count > levels.Count)
             {
-                while (box.Grid.DrD.Count > levels.Count)
-                    box.Grid.DrD.RemoveAt(box.Grid.DrD.Count - 1);
+                while (box.Grid.Readings.Count > levels.Count)
+                    box.Grid.Readings.RemoveAt(box.Grid.Readings.Count - 1);
 
                 result = true;
             }
 
-            foreach (SortableReading reading in box.Grid.DrD)
+            foreach (SortableReading reading in box.Grid.Readings)
             {
-                int level = FindNearestStep(reading.Rank.scA, true);
-                if (Math.Abs(reading.Rank.scA - level) >= 1.0)
+                int level = FindNearestStep(reading.Rank.Primary, true);
+                if (Math.Abs(reading.Rank.Primary - level) >= 1.0)
                 {
-                    reading.Rank.scA = level;
+                    reading.Rank.Primary = level;
                     result = true;
                 }
             }
 
-            if (box.Grid.DrD.Count < levels.Count)
+            if (box.Grid.Readings.Count < levels.Count)
             {
                 foreach (int level in levels)
                 {
                     bool found = false;
-                    foreach (SortableReading reading in box.Grid.DrD)
+                    foreach (SortableReading reading in box.Grid.Readings)
                     {
-                        if (Math.Abs(reading.Rank.scA - level) <= 1.0)
+                        if (Math.Abs(reading.Rank.Primary - level) <= 1.0)
                         {
                             found = true;
                             break;
@@ -767,30 +780,30 @@ internal partial class MetarUpdater
                     }
                     else
                     {
-                        minTemperature = box.Grid.DrD[0].MinTemperature.DK;
-                        maxTemperature = box.Grid.DrD[0].MaxTemperature.DK;
+                        minTemperature = box.Grid.Readings[0].MinTemperature.Celsius;
+                        maxTemperature = box.Grid.Readings[0].MaxTemperature.Celsius;
                     }
 
                     var newReading = new SortableReading
                     {
                         MinTemperature =
                         {
-                            DK = minTemperature
+                            Celsius = minTemperature
                         },
                         MaxTemperature =
                         {
-                            DK = maxTemperature
+                            Celsius = maxTemperature
                         },
                         Rank =
                         {
-                            scA = levelAltitude
+                            Primary = levelAltitude
                         }
                     };
 
-                    box.Grid.DrD.Add(newReading);
+                    box.Grid.Readings.Add(newReading);
                 }
 
-                box.Grid.BbD();
+                box.Grid.SortReadings();
                 result = true;
             }
 
@@ -831,11 +844,11 @@ internal partial class MetarUpdater
         // The top level takes the last anchor's start, end and direction when its start is lower
         // than the anchor's, or always when onlyIfLower is false. The top span is filled after
         // that.
-        if (!onlyIfLower || box.Legs[topIndex].StartTime.MOb < box.Legs[lastIndex].StartTime.MOb)
+        if (!onlyIfLower || box.Legs[topIndex].StartTime.AsMiles < box.Legs[lastIndex].StartTime.AsMiles)
         {
-            box.Legs[topIndex].StartTime.MOb = box.Legs[lastIndex].StartTime.MOb;
-            box.Legs[topIndex].EndTime.MOb = box.Legs[lastIndex].EndTime.MOb;
-            box.Legs[topIndex].LowRange.DfA = box.Legs[lastIndex].LowRange.DfA;
+            box.Legs[topIndex].StartTime.AsMiles = box.Legs[lastIndex].StartTime.AsMiles;
+            box.Legs[topIndex].EndTime.AsMiles = box.Legs[lastIndex].EndTime.AsMiles;
+            box.Legs[topIndex].LowRange.Step = box.Legs[lastIndex].LowRange.Step;
         }
 
         InterpolateGrid(box, lastIndex, topIndex);
@@ -850,13 +863,13 @@ internal partial class MetarUpdater
         if (toIndex - fromIndex <= 1)
             return;
 
-        double fromStart = box.Legs[fromIndex].StartTime.MOb;
-        double fromEnd = box.Legs[fromIndex].EndTime.MOb;
-        double fromDirection = box.Legs[fromIndex].LowRange.DfA;
+        double fromStart = box.Legs[fromIndex].StartTime.AsMiles;
+        double fromEnd = box.Legs[fromIndex].EndTime.AsMiles;
+        double fromDirection = box.Legs[fromIndex].LowRange.Step;
         int fromSummary = ParameterHelpers.ParseStatusCode(box.Legs[fromIndex].Summary);
-        double toStart = box.Legs[toIndex].StartTime.MOb;
-        double toEnd = box.Legs[toIndex].EndTime.MOb;
-        double toDirection = box.Legs[toIndex].LowRange.DfA;
+        double toStart = box.Legs[toIndex].StartTime.AsMiles;
+        double toEnd = box.Legs[toIndex].EndTime.AsMiles;
+        double toDirection = box.Legs[toIndex].LowRange.Step;
         int toSummary = ParameterHelpers.ParseStatusCode(box.Legs[toIndex].Summary);
 
         // Steps and offsets count whole thousands of feet, truncated by integer division. Example:
@@ -875,9 +888,9 @@ internal partial class MetarUpdater
             int offset = (levels[fromIndex + i] - levels[fromIndex]) / 1000;
             ForecastPeriod period = box.Legs[fromIndex + i];
 
-            period.StartTime.MOb = fromStart + startStep * offset;
-            period.EndTime.MOb = fromEnd + endStep * offset;
-            period.LowRange.DfA = GeoMath2.NormalizeDegrees(fromDirection + directionStep * offset);
+            period.StartTime.AsMiles = fromStart + startStep * offset;
+            period.EndTime.AsMiles = fromEnd + endStep * offset;
+            period.LowRange.Step = GeoMath2.NormalizeDegrees(fromDirection + directionStep * offset);
             period.Summary = ParameterHelpers.GetOrdinalSuffix(fromSummary + (int)Math.Round(summaryStep * offset));
         }
     }
@@ -887,8 +900,8 @@ internal partial class MetarUpdater
         // Levels below the aircraft's step copy that step's temperatures.
         for (int i = 0; i < groundIndex; i++)
         {
-            box.Grid.DrD[i].MinTemperature.DK = box.Grid.DrD[groundIndex].MinTemperature.DK;
-            box.Grid.DrD[i].MaxTemperature.DK = box.Grid.DrD[groundIndex].MaxTemperature.DK;
+            box.Grid.Readings[i].MinTemperature.Celsius = box.Grid.Readings[groundIndex].MinTemperature.Celsius;
+            box.Grid.Readings[i].MaxTemperature.Celsius = box.Grid.Readings[groundIndex].MaxTemperature.Celsius;
         }
 
         int lastIndex = groundIndex;
@@ -908,7 +921,7 @@ internal partial class MetarUpdater
         if (highIndex >= topIndex)
             return;
 
-        ParameterHelpers.UpdateCalculations(box.Grid.DrD[topIndex]);
+        ParameterHelpers.UpdateCalculations(box.Grid.Readings[topIndex]);
         InterpolateTemperatures(box, lastIndex, topIndex);
     }
 
@@ -923,28 +936,28 @@ internal partial class MetarUpdater
         if (toIndex - fromIndex <= 1)
             return;
 
-        double fromTemperature = box.Grid.DrD[fromIndex].MinTemperature.DK;
-        double toTemperature = box.Grid.DrD[toIndex].MinTemperature.DK;
+        double fromTemperature = box.Grid.Readings[fromIndex].MinTemperature.Celsius;
+        double toTemperature = box.Grid.Readings[toIndex].MinTemperature.Celsius;
         int steps = (levels[toIndex] - levels[fromIndex]) / 1000;
         double temperatureStep = (toTemperature - fromTemperature) / steps;
-        bool standard = Math.Round(box.Grid.DrD[fromIndex].MinTemperature.DK) == Math.Round(ParameterHelpers.CalculateRemainingValue(box.Grid.DrD[fromIndex].Rank.scA, 0.0, 15.0)) &&
-                        Math.Round(box.Grid.DrD[toIndex].MinTemperature.DK) == Math.Round(ParameterHelpers.CalculateRemainingValue(box.Grid.DrD[toIndex].Rank.scA, 0.0, 15.0));
+        bool standard = Math.Round(box.Grid.Readings[fromIndex].MinTemperature.Celsius) == Math.Round(ParameterHelpers.CalculateRemainingValue(box.Grid.Readings[fromIndex].Rank.Primary, 0.0, 15.0)) &&
+                        Math.Round(box.Grid.Readings[toIndex].MinTemperature.Celsius) == Math.Round(ParameterHelpers.CalculateRemainingValue(box.Grid.Readings[toIndex].Rank.Primary, 0.0, 15.0));
 
         int count = toIndex - fromIndex;
         for (int i = 1; i < count; i++)
         {
             int offset = (levels[fromIndex + i] - levels[fromIndex]) / 1000;
-            SortableReading reading = box.Grid.DrD[fromIndex + i];
+            SortableReading reading = box.Grid.Readings[fromIndex + i];
             if (standard)
             {
-                reading.MinTemperature.DK = ParameterHelpers.CalculateRemainingValue(reading.Rank.scA, 0.0, 15.0);
+                reading.MinTemperature.Celsius = ParameterHelpers.CalculateRemainingValue(reading.Rank.Primary, 0.0, 15.0);
             }
             else
             {
-                reading.MinTemperature.DK = fromTemperature + temperatureStep * offset;
+                reading.MinTemperature.Celsius = fromTemperature + temperatureStep * offset;
             }
 
-            reading.MaxTemperature.DK = ParameterHelpers.SolveLogisticRate(reading.MinTemperature.DK, 50.0);
+            reading.MaxTemperature.Celsius = ParameterHelpers.SolveLogisticRate(reading.MinTemperature.Celsius, 50.0);
         }
     }
 
@@ -1005,18 +1018,18 @@ internal partial class MetarUpdater
 
                 // Downloads are considered on the first pass after a reset, or while ground speed
                 // exceeds the TimeOfDay threshold. Otherwise listeners get 0, 0.
-                if (lastDownload == DateTime.MinValue || groundSpeed > context.Storage.PB.TimeOfDay)
+                if (lastDownload == DateTime.MinValue || groundSpeed > context.Storage.ScaleSettings.TimeOfDay)
                 {
                     var elapsed = (DateTime.Now - lastDownload).TotalSeconds;
                     // The download is due once WindSpeed seconds have passed. The distance test,
                     // in nautical miles since the last download, runs only when time is not yet
                     // due and RainAmount is positive.
-                    var due = elapsed >= context.Storage.PB.WindSpeed;
+                    var due = elapsed >= context.Storage.ScaleSettings.WindSpeed;
                     var distance = 0.0;
-                    if (!due && context.Storage.PB.RainAmount > 0.0)
+                    if (!due && context.Storage.ScaleSettings.RainAmount > 0.0)
                     {
                         distance = GeoMath2.HaversineDistance(lastLatitude, lastLongitude, latitude, longitude, GeoMath2.DistanceUnit.NauticalMiles);
-                        due = distance >= context.Storage.PB.RainAmount;
+                        due = distance >= context.Storage.ScaleSettings.RainAmount;
                     }
 
                     if (due)
@@ -1029,12 +1042,12 @@ internal partial class MetarUpdater
                     {
                         // A value of -1 tells listeners that this criterion is switched off.
                         var remainingSeconds = -1.0;
-                        if (context.Storage.PB.WindSpeed > 0)
-                            remainingSeconds = Math.Max(context.Storage.PB.WindSpeed - elapsed, 0.0);
+                        if (context.Storage.ScaleSettings.WindSpeed > 0)
+                            remainingSeconds = Math.Max(context.Storage.ScaleSettings.WindSpeed - elapsed, 0.0);
 
                         var remainingDistance = -1.0;
-                        if (context.Storage.PB.RainAmount > 0.0)
-                            remainingDistance = Math.Max(context.Storage.PB.RainAmount - distance, 0.0);
+                        if (context.Storage.ScaleSettings.RainAmount > 0.0)
+                            remainingDistance = Math.Max(context.Storage.ScaleSettings.RainAmount - distance, 0.0);
 
                         RemainingTimeChanged?.Invoke(remainingSeconds, remainingDistance);
                     }
@@ -1098,8 +1111,8 @@ internal partial class MetarUpdater
         box.ParseBlock(metar, DateTime.Now);
         // An oQ of -1 means the report gave no pressure. The simulator's ambient pressure, scaled,
         // is used instead.
-        if (box.Base.oQ == -1.0)
-            box.Base.scA = client.GetDouble("AMBIENT PRESSURE") * Formatter.ScaleEnc;
+        if (box.Base.Primary == -1.0)
+            box.Base.Primary = client.GetDouble("AMBIENT PRESSURE") * Formatter.ScaleEnc;
 
         bool applyAll = false;
         if (type == MetarDownloader.RequestType.Nearest)
@@ -1108,7 +1121,7 @@ internal partial class MetarUpdater
             box.Title = "AQL received";
         }
 
-        SyncSteps(box, box.Base.scA);
+        SyncSteps(box, box.Base.Primary);
 
         double latitude = client.GetDouble("PLANE LATITUDE");
         int topIndex = levels.Count - 1;
@@ -1117,9 +1130,9 @@ internal partial class MetarUpdater
         // The top level is derived from the ground values and base pressure, with EndTime set to
         // zero. Both calls below pass no anchors in between, so the whole column is filled in one
         // span from ground to top. This needs all legs, which SyncSteps adds.
-        topPeriod.StartTime.MOb = ParameterHelpers.ApplyPowerScale(topPeriod.Pressure.scA, box.Base.scA, groundPeriod.StartTime.MOb);
-        topPeriod.EndTime.MOb = 0.0;
-        topPeriod.LowRange.DfA = ParameterHelpers.ComputeLinearOffset(topPeriod.Pressure.scA, box.Base.scA, groundPeriod.LowRange.DfA, latitude);
+        topPeriod.StartTime.AsMiles = ParameterHelpers.ApplyPowerScale(topPeriod.Pressure.Primary, box.Base.Primary, groundPeriod.StartTime.AsMiles);
+        topPeriod.EndTime.AsMiles = 0.0;
+        topPeriod.LowRange.Step = ParameterHelpers.ComputeLinearOffset(topPeriod.Pressure.Primary, box.Base.Primary, groundPeriod.LowRange.Step, latitude);
 
         InterpolateEnds(box, 0, levels.Count - 1, true);
         AlignSecondary(box, 0, 0, levels.Count - 1);
@@ -1160,9 +1173,9 @@ internal partial class MetarUpdater
         }
 
         // Ignored stations are forgotten whenever the season changes.
-        if (lastSeason != context.Storage.PB.CurrentSeason)
+        if (lastSeason != context.Storage.ScaleSettings.CurrentSeason)
         {
-            lastSeason = context.Storage.PB.CurrentSeason;
+            lastSeason = context.Storage.ScaleSettings.CurrentSeason;
             lock (ignoredStations)
             {
                 ignoredStations.Clear();
@@ -1188,7 +1201,7 @@ internal partial class MetarUpdater
             {
                 if (!ignoredStations.Contains(station.Code))
                 {
-                    downloader.RequestMetar(type, context.Storage.PB.CurrentSeason, station.Code);
+                    downloader.RequestMetar(type, context.Storage.ScaleSettings.CurrentSeason, station.Code);
                     StationsAdded++;
                 }
             }
@@ -1214,9 +1227,9 @@ internal partial class MetarUpdater
             return;
         }
 
-        if (lastSeason != context.Storage.PB.CurrentSeason)
+        if (lastSeason != context.Storage.ScaleSettings.CurrentSeason)
         {
-            lastSeason = context.Storage.PB.CurrentSeason;
+            lastSeason = context.Storage.ScaleSettings.CurrentSeason;
             lock (ignoredStations)
             {
                 ignoredStations.Clear();
@@ -1231,6 +1244,6 @@ internal partial class MetarUpdater
             return;
         }
 
-        downloader.RequestMetar(MetarDownloader.RequestType.Nearest, context.Storage.PB.CurrentSeason, requestedStation);
+        downloader.RequestMetar(MetarDownloader.RequestType.Nearest, context.Storage.ScaleSettings.CurrentSeason, requestedStation);
     }
 }

@@ -302,9 +302,9 @@ internal class SettingsCache
 		{
 			definitions.Add("SimVar:HoveringSeed_Enable", new SettingDefinition("Always enable hovering seed", 1, 0, "Bool", "AB_..._Enabled"));
 		}
-		context.Simulation.CID += new Action(bhe_VersionChanged);
-		context.Simulation.sEB += new Action(bhe_SimModuleChanged);
-		context.Simulation.Pqb += new Action(bhe_ModulesReady);
+		context.Simulation.SlowTick += new Action(bhe_VersionChanged);
+		context.Simulation.Reset += new Action(bhe_SimModuleChanged);
+		context.Simulation.Started += new Action(bhe_ModulesReady);
 		InitializeVariablesManager();
 	}
 

@@ -68,7 +68,7 @@ class SimVariableBridge : ServiceClient
 
             // Fills Headers, which Report uses to look up station text.
             ParseHeaders(LocalizedResources.Text113);
-            AppState.Simulation.CID += OnQueueTick;
+            AppState.Simulation.SlowTick += OnQueueTick;
 
             Client.Connected += OnConnected;
             Client.VersionUnsupported += OnVersionUnsupported;
@@ -973,7 +973,7 @@ class SimVariableBridge : ServiceClient
             lastAltitude = report.Base.Primary;
 
             Log.Debug(Module1.xf<string>(1512156332u), observation);
-            AppState.Simulation.PJA = report;
+            AppState.Simulation.Tracker = report;
         }
 
         // Raised on every non-empty observation, with a flag telling whether PJA was replaced.
@@ -1027,7 +1027,7 @@ class SimVariableBridge : ServiceClient
     /// </summary>
     public override void Report(string station)
     {
-        if (AppState.iyA.Control.gpd)
+        if (AppState.Storage.ScaleSettings.UseRealTime)
         {
             if (!Headers.ContainsKey(station))
             {

@@ -987,7 +987,7 @@ class TelemetryBridge: ServiceClient {
                 }
                 double range = GetDouble(""+suffix);
                 if(range>0.0) {
-                    if(AppState.iyA.PB.gpd) {
+                    if(AppState.Storage.ScaleSettings.UseRealTime) {
                         // Visibility bands differ by plugin level: metre thresholds for older
                         // plugins, 1/3/5 thresholds for newer ones.
                         if(client.ReplyLevel<24050100) {
@@ -1054,7 +1054,7 @@ class TelemetryBridge: ServiceClient {
                 Weight = GetInt("")
             };
             report.Forecast = plan;
-            if(AppState.iyA.PB.gpd && report.Segments.Count>0) {
+            if(AppState.Storage.ScaleSettings.UseRealTime && report.Segments.Count>0) {
                 if(report.Forecast.Bid>100.0) {
                     report.Segments[0].Description = "";
                 }
@@ -1091,7 +1091,7 @@ class TelemetryBridge: ServiceClient {
                     Log.Debug("", text);
                     lastReport = text;
                     lastBaseValue = report.Base.Primary;
-                    AppState.Simulation.PJA = report;
+                    AppState.Simulation.Tracker = report;
                 }
             }
             // Raised on every sample, with the change flag as its argument.
@@ -1523,11 +1523,11 @@ class TelemetryBridge: ServiceClient {
     public override void SetBounds(double first, double second, double third, double fourth, double fifth, double sixth) {
         // With no target configured, values go to fixed keys. The flag selects which of two key
         // sets gets the last three values.
-        if(string.IsNullOrEmpty(AppState.iyA.n0.k6C)) {
+        if(string.IsNullOrEmpty(AppState.Storage.n0.k6C)) {
             Send(Wh.KfA, first, false);
             Send(Wh.CgA, second, false);
             Send(Wh.zgA, third, false);
-            if(AppState.iyA.n0.FZA) {
+            if(AppState.Storage.n0.FZA) {
                 Send(Wh.ugA, fourth, false);
                 Send(Wh.MgA, fifth, false);
                 Send(Wh.PI, sixth, false);
@@ -1537,11 +1537,11 @@ class TelemetryBridge: ServiceClient {
                 Send(Wh.OKA, sixth, false);
             }
         } else {
-            string target = AppState.iyA.n0.k6C;
+            string target = AppState.Storage.n0.k6C;
             client.SendOneShot(target, "", (float)first);
             client.SendOneShot(target, "", (float)second);
             client.SendOneShot(target, "", (float)third);
-            if(AppState.iyA.n0.FZA) {
+            if(AppState.Storage.n0.FZA) {
                 client.SendOneShot(target, "", (float)fourth);
                 client.SendOneShot(target, "", (float)fifth);
                 client.SendOneShot(target, "", (float)sixth);

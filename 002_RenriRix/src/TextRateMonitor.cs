@@ -277,10 +277,10 @@ internal class TextRateMonitor
                   // Substring throws when the first field is shorter than the offset, and that
                   // ends the poll in the general catch.
                   var ident = fields[Module1.xf<int>(887652438u) ].Substring(Module1.wp<int>(2748371782u) );
-                  if (context.Session.ezl.cgc.ContainsKey(ident))
+                  if (context.Session.Metadata.ItemsById.ContainsKey(ident))
                   {
-                    latitude = context.Session.ezl.cgc[ident].Ev;
-                    longitude = context.Session.ezl.cgc[ident].bD;
+                    latitude = context.Session.Metadata.ItemsById[ident].Ev;
+                    longitude = context.Session.Metadata.ItemsById[ident].bD;
                     break;
                   }
                 }
@@ -316,7 +316,7 @@ internal class TextRateMonitor
                     var ident = fields[Module1.wr<int>(4136959822u) ].Substring(Module1.wp<int>(2748371782u) );
                     // Known idents fill the origin first, then the destination, and move the
                     // reference position. They are not added to points.
-                    if (context.Session.ezl.cgc.ContainsKey(ident))
+                    if (context.Session.Metadata.ItemsById.ContainsKey(ident))
                     {
                       if (string.IsNullOrEmpty(origin))
                       {
@@ -328,8 +328,8 @@ internal class TextRateMonitor
                         destination = ident;
                         destinationDetail = string.Empty;
                       }
-                      latitude = context.Session.ezl.cgc[ident].Ev;
-                      longitude = context.Session.ezl.cgc[ident].bD;
+                      latitude = context.Session.Metadata.ItemsById[ident].Ev;
+                      longitude = context.Session.Metadata.ItemsById[ident].bD;
                     }
                     else
                     {
