@@ -320,6 +320,18 @@ internal class ToggleOptions
     [SerializableMember(2)]
     public bool SnapToGrid { get; set; }
 
+    // Read by the simulator links (ServiceClient, TelemetryBridge, SimVariableBridge): whether the
+    // connect prompt is shown, also for the SimConnect link without a pending request, and whether
+    // positions are always set outright instead of sent as motion.
+    [SerializableMember(3)]
+    public bool ShowPrompt { get; set; }
+
+    [SerializableMember(4)]
+    public bool ShowPromptAlways { get; set; }
+
+    [SerializableMember(5)]
+    public bool jRB { get; set; }
+
     public ToggleOptions(bool b = false)
     {
         if (!b)

@@ -362,7 +362,7 @@ internal partial class MetarUpdater
                         }
                     };
 
-                    ParameterHelpers.Cmd(newLayer);
+                    ParameterHelpers.ResetSamplePosition(newLayer);
                     box.Brackets.Add(newLayer);
                 }
 

@@ -1140,9 +1140,9 @@ class SimVariableBridge : ServiceClient
         // without a directory separator, where IndexOf returns -1 and Substring throws.
         try
         {
-            if (AppState.woB.DxB.StartsWith(Module1.ws<string>(1535538744u)))
+            if (AppState.Session.DxB.StartsWith(Module1.ws<string>(1535538744u)))
             {
-                var root = AppState.woB.DxB.Substring(0, AppState.woB.DxB.Substring(Module1.ws<int>(420699992u)).IndexOf(Module1.xf<string>(2650516139u)) + Module1.wp<int>(1931967580u));
+                var root = AppState.Session.DxB.Substring(0, AppState.Session.DxB.Substring(Module1.ws<int>(420699992u)).IndexOf(Module1.xf<string>(2650516139u)) + Module1.wp<int>(1931967580u));
                 // The new path is the root, then the first character of the name, then everything
                 // from its first directory separator on.
                 fileName = root + fileName.Substring(0, 1) + fileName.Substring(fileName.IndexOf(Path.DirectorySeparatorChar));

@@ -340,8 +340,8 @@ class TelemetryBridge: ServiceClient {
         bool intercept = GetBool(Wh.lqv);
         if(intercept) {
             SetData(Wh.RW, "*On Intercept*");
-        } else if(AppState.woB.AsB.ContainsKey(headingMode)) {
-            SetData(Wh.XF, AppState.woB.AsB[headingMode].Title);
+        } else if(AppState.Session.ElementsByKey.ContainsKey(headingMode)) {
+            SetData(Wh.XF, AppState.Session.ElementsByKey[headingMode].Title);
         }
 
         double totalWeight = GetDouble("TOTAL WEIGHT");
@@ -1333,7 +1333,7 @@ class TelemetryBridge: ServiceClient {
         // Sends a plain position instead of a motion vector when the setting forces it, when on
         // the ground more than 1 km from the current simulator position, or when the plugin is
         // older than 24010100.
-        if(AppState.Simulation.Settings.P4.jRB || (onGround && distance>1.0 || client.ReplyLevel<24010100)) {
+        if(AppState.Simulation.Settings.Sensor.jRB || (onGround && distance>1.0 || client.ReplyLevel<24010100)) {
             speed /= Formatter.ScaleLkc;
             client.SendPosition(UdpSyncClient.ProtocolVersion, position.Latitude, position.Longitude, height, heading, speed);
         } else {
@@ -1438,7 +1438,7 @@ class TelemetryBridge: ServiceClient {
         try {
             // Deletes this station's status file before anything is sent. Missing files are
             // skipped, and IO errors are logged.
-            var path = AppState.woB.DxB + string.Format(StatusFileFormat, station);
+            var path = AppState.Session.DxB + string.Format(StatusFileFormat, station);
             if(File.Exists(path)) {
                 File.Delete(path);
             }

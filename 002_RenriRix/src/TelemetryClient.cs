@@ -646,7 +646,7 @@ internal class TelemetryClient
 				// connection before it.
 				if (step.Link != null && !string.IsNullOrEmpty(text))
 				{
-					text = text + Module1.wr<string>(1646279004U) + step.Link.DB;
+					text = text + Module1.wr<string>(1646279004U) + step.Link.Label;
 				}
 				Node node = (Node)step.Place;
 				text = string.Concat(new string[]
