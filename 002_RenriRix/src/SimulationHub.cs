@@ -121,6 +121,8 @@ internal class SimulationHub
 
     public ParseResult Tracker { get; set; }
 
+    public MapSettings Map { get; set; } = new MapSettings();
+
     public Facility Airport { get; set; }
 
     public GeoHelper.LocationInfo Runway { get; set; }
