@@ -5,6 +5,16 @@
 /// </summary>
 internal enum ErrorCode : int
 {
+    // Named by the detections that report them (the simulator links, the integrity check, the
+    // settings cache); numbered on after 109 and after InvalidSignature = 110 and
+    // InvalidLicense = 111, which LicenseValidator names. LicenseInvalid is SettingsCache's name
+    // for InvalidLicense.
+    LicenseInvalid = 111,
+    LicenseViolation = 112,
+    ComponentTampered = 113,
+    ComponentUnreadable = 114,
+    AssemblyTampered = 115,
+    AssemblyUnreadable = 116,
     Code0 = 0,
     Code1 = 1,
     Code2 = 2,
