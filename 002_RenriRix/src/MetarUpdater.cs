@@ -216,7 +216,7 @@ internal partial class MetarUpdater
 
             result = SyncSteps(box, worldAltitude);
 
-            // Every leg's HighRange DfA is zeroed and its LowRange values cleared. Any nonzero or
+            // Every leg's HighRange Step is zeroed and its LowRange values cleared. Any nonzero or
             // set value counts as a change.
             foreach (ForecastPeriod period in box.Legs)
             {
@@ -770,7 +770,7 @@ internal partial class MetarUpdater
                     double minTemperature;
                     double maxTemperature;
 
-                    // The else branch reads DrD[0], so it needs at least one existing reading. An
+                    // The else branch reads Readings[0], so it needs at least one existing reading. An
                     // exception there is caught below and logged, and the result gathered so far
                     // is returned.
                     if (!(client is TelemetryBridge) || client.ProductVersion.Major >= 5)
@@ -1109,9 +1109,9 @@ internal partial class MetarUpdater
 
         ParseResult box = new ParseResult();
         box.ParseBlock(metar, DateTime.Now);
-        // An oQ of -1 means the report gave no pressure. The simulator's ambient pressure, scaled,
+        // An Amount of -1 means the report gave no pressure. The simulator's ambient pressure, scaled,
         // is used instead.
-        if (box.Base.Primary == -1.0)
+        if (box.Base.Amount == -1.0)
             box.Base.Primary = client.GetDouble("AMBIENT PRESSURE") * Formatter.ScaleEnc;
 
         bool applyAll = false;

@@ -981,7 +981,7 @@ class SimVariableBridge : ServiceClient
     }
 
     /// <summary>
-    /// Adds the base scA to every bracket and grid reading. If an exception occurs partway, the
+    /// Adds the base Primary to every bracket and grid reading. If an exception occurs partway, the
     /// earlier additions stay applied.
     /// </summary>
     public void ApplyOffsets(ParseResult report)

@@ -23,7 +23,7 @@ class TelemetryBridge: ServiceClient {
     private static readonly string ProtocolText = "23.1.17";
     private static readonly int ProtocolRevision = 1;
     /// <summary>
-    /// Largest change in the report base value, in the units of report.Base.Primary, that is ignored
+    /// Largest change in the report base value, in the units of report.Base.Amount, that is ignored
     /// when deciding whether a report has changed.
     /// </summary>
     private static readonly int BaseTolerance = 50;
@@ -1079,18 +1079,18 @@ class TelemetryBridge: ServiceClient {
             // reported once it reaches 50.
             bool changed = text!=lastReport;
             if(changed) {
-                double delta = Math.Abs(lastBaseValue-report.Base.Primary);
+                double delta = Math.Abs(lastBaseValue-report.Base.Amount);
                 if(delta<BaseTolerance) {
-                    double saved = report.Base.Primary;
-                    report.Base.Primary = lastBaseValue;
+                    double saved = report.Base.Amount;
+                    report.Base.Amount = lastBaseValue;
                     string compare = report.FormatReport(ParseResult.ReportMode.Full);
                     changed = compare!=lastReport;
-                    report.Base.Primary = saved;
+                    report.Base.Amount = saved;
                 }
                 if(changed) {
                     Log.Debug("", text);
                     lastReport = text;
-                    lastBaseValue = report.Base.Primary;
+                    lastBaseValue = report.Base.Amount;
                     AppState.Simulation.Tracker = report;
                 }
             }
