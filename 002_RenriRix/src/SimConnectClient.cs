@@ -383,29 +383,29 @@ partial class SimConnectClient : IDisposable
         {
             // Without an ExtendedEntry there is nothing to connect to, and
             // VersionUnsupported(false) is raised.
-            if (!(_context.Simulation.mMd is ExtendedEntry))
+            if (!(_context.Simulation.Settings is ExtendedEntry))
             {
                 Log.Info("Simulator not connected");
                 if (VersionUnsupported != null) VersionUnsupported(false);
                 return;
             }
             var mConfig = new ClientConfig { MaxReceiveSize = MaxReceiveSize };
-            var simType = SimulatorType.RemoteHost;
+            var simType = SimulatorType.FSX_SP2;
 
-            var xdata = (ExtendedEntry)_context.Simulation.mMd;
+            var xdata = (ExtendedEntry)_context.Simulation.Settings;
             switch (xdata.Header)
             {
                 case InstallPathFinder.SearchCategory.Category1:
                 case InstallPathFinder.SearchCategory.Category2:
                 case InstallPathFinder.SearchCategory.Category6:
                 case InstallPathFinder.SearchCategory.Category7:
-                    simType = SimulatorType.P3dV4;
+                    simType = SimulatorType.Prepar3Dv4_1;
                     break;
                 case InstallPathFinder.SearchCategory.Category3:
-                    simType = SimulatorType.P3dV3;
+                    simType = SimulatorType.Prepar3Dv3_4;
                     break;
                 case InstallPathFinder.SearchCategory.Category4:
-                    simType = SimulatorType.P3dV2;
+                    simType = SimulatorType.Prepar3Dv2_5;
                     break;
                 case default(InstallPathFinder.SearchCategory):
                 case InstallPathFinder.SearchCategory.Category5:
@@ -424,12 +424,12 @@ partial class SimConnectClient : IDisposable
                 Log.Debug("remote host: {0}, port: {1}", xdata.Description, xdata.Priority);
                 mConfig.Address = xdata.Description;
                 mConfig.Port = xdata.Priority.ToString();
-                mConfig.Protocol = Protocol.Tcp;
+                mConfig.Protocol = Protocol.IPv4;
             }
             else
             {
                 Log.Debug("Using default mConfig");
-                mConfig.Protocol = Protocol.Local;
+                mConfig.Protocol = Protocol.Pipe;
             }
 
             // Auto-reset: each signal releases one WaitOne in ReceiveLoop.
@@ -458,7 +458,7 @@ partial class SimConnectClient : IDisposable
                 _simConnect.OnRecvException += OnRecvException;
 
                 _simConnect.OnRecvEvent += OnRecvEvent;
-                _simConnect.OnRecvEventFrame += IIA;
+                _simConnect.OnRecvEventFrame += OnRecvEventFrame;
 
                 _simConnect.OnRecvSimobjectData += OnRecvSimobjectData;
                 _simConnect.OnRecvSimobjectDataBytype += OnRecvSimobjectDataBytype;
@@ -468,7 +468,7 @@ partial class SimConnectClient : IDisposable
                 _simConnect.OnRecvEventFilename += OnRecvEventFilename;
                 _simConnect.OnRecvEventObjectAddremove += OnRecvEventObjectAddremove;
                 _simConnect.OnRecvClientData += OnRecvClientData;
-                _simConnect.OnDisposed += y2;
+                _simConnect.OnDisposed += OnDisposed;
                 _simConnect.OnInternalError += OnInternalError;
 
                 // One group id per connection is shared by AddEventToGroup, ClearGroup,
@@ -677,6 +677,36 @@ partial class SimConnectClient : IDisposable
         }
     }
 
+    // Frame event: passes on the frame rate and the simulation rate
+    private void OnRecvEventFrame(SimConnect sender, SIMCONNECT_RECV_EVENT_FRAME data)
+    {
+        if (FrameRateReceived == null) return;
+        try
+        {
+            FrameRateReceived?.Invoke(data.fFrameRate, data.fSimSpeed);
+        }
+        catch (Exception e)
+        {
+            if (!_context.Simulation.IsShuttingDown)
+                Log.Error(e, "SimConnect_OnRecvEventFrame exception: ");
+        }
+    }
+
+    // The library disposed its handle: the connection is gone
+    private void OnDisposed(object sender, EventArgs e)
+    {
+        Log.Debug("SimConnect disposed");
+        try
+        {
+            IsConnected = false;
+            Disconnected?.Invoke();
+        }
+        catch (Exception ex)
+        {
+            Log.Error(ex, "SimConnect_OnDisposed exception: ");
+        }
+    }
+
     // Simulator disconnected
     private void OnRecvQuit(SimConnect sender, SIMCONNECT_RECV data)
     {
@@ -826,7 +856,7 @@ partial class SimConnectClient : IDisposable
         }
         catch (Exception e)
         {
-            if (!_context.Simulation.htD)
+            if (!_context.Simulation.IsShuttingDown)
                 Log.Error(e, "SimConnect_OnRecvAssignedObjectId exception: ");
         }
     }
@@ -841,7 +871,7 @@ partial class SimConnectClient : IDisposable
         }
         catch (Exception e)
         {
-            if (!_context.Simulation.htD)
+            if (!_context.Simulation.IsShuttingDown)
                 Log.Error(e, "SimConnect_OnRecvWeatherObservation exception: ");
         }
     }
@@ -856,7 +886,7 @@ partial class SimConnectClient : IDisposable
         }
         catch (Exception e)
         {
-            if (!_context.Simulation.htD)
+            if (!_context.Simulation.IsShuttingDown)
                 Log.Error(e, "SimConnect_OnRecvEvent exception: ");
         }
     }
@@ -871,7 +901,7 @@ partial class SimConnectClient : IDisposable
         }
         catch (Exception e)
         {
-            if (!_context.Simulation.htD)
+            if (!_context.Simulation.IsShuttingDown)
                 Log.Error(e, "SimConnect_OnRecvEventObjectAddRemove exception: ");
         }
     }
@@ -889,7 +919,7 @@ partial class SimConnectClient : IDisposable
         }
         catch (Exception e)
         {
-            if (!_context.Simulation.htD)
+            if (!_context.Simulation.IsShuttingDown)
                 Log.Error(e, "SimConnect_OnRecvClientData exception: ");
         }
     }
@@ -904,7 +934,7 @@ partial class SimConnectClient : IDisposable
         }
         catch (Exception e)
         {
-            if (!_context.Simulation.htD)
+            if (!_context.Simulation.IsShuttingDown)
                 Log.Error(e, "SimConnect_OnRecvEventFilename exception: ");
         }
     }
