@@ -24,4 +24,30 @@ internal class AppContext
     private AppContext()
     {
     }
+
+    // The keys of the unit settings in Storage.ExportSettings.KeyBindings that Formatter reads: hidden
+    // names, held by the stand-in BindingNames.
+    public string HxC() => BindingNames.HxC;
+    public string C7() => BindingNames.C7;
+    public string Tbc() => BindingNames.Tbc;
+    public string K3B() => BindingNames.K3B;
+    public string X4() => BindingNames.X4;
+    public string hCd() => BindingNames.hCd;
+    public string SSB() => BindingNames.SSB;
+    public string Eux() => BindingNames.Eux;
+    public string Euc() => BindingNames.Euc;
+    public string cjh() => BindingNames.cjh;
+    public string iEB() => BindingNames.iEB;
+    public string qjC() => BindingNames.qjC;
+    public string C6() => BindingNames.C6;
+    public string mkD() => BindingNames.mkD;
+    public string wuA() => BindingNames.wuA;
+    public string x6() => BindingNames.x6;
+    public string ExC() => BindingNames.ExC;
+    public string hyA() => BindingNames.hyA;
+    public string cjr() => BindingNames.cjr;
+    public string kid() => BindingNames.kid;
+    public string BQB() => BindingNames.BQB;
+    public string uEC() => BindingNames.uEC;
+    public string dxB() => BindingNames.dxB;
 }

@@ -38,7 +38,32 @@ internal class ProfileSettings
 		Binding19,
 		Binding20,
 		Binding21,
-		Binding22
+		Binding22,
+		// The unit choices Formatter switches on, added at the end so stored numbers keep their meaning.
+		InchesOfMercury,
+		Hectopascals,
+		MillimetersOfMercury,
+		Imperial,
+		Metric,
+		Feet,
+		Meters,
+		Celsius,
+		Kelvin,
+		Fahrenheit,
+		Rankine,
+		MilesPerHour,
+		FeetPerSecond,
+		KilometersPerHour,
+		Knots,
+		Inches,
+		Millimeters,
+		Gallons,
+		Liters,
+		Pounds,
+		Kilograms,
+		Grams,
+		DegreesMinutesSeconds,
+		DecimalDegrees
 	}
 
 	/// <summary>
