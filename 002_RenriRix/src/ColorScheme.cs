@@ -10,10 +10,10 @@ using AqlaSerializer;
 [SerializableType]
 internal class ColorScheme
 {
-	private Dictionary<string, PageState> pages;
+	private Dictionary<string, ItemSetting> pages;
 
 	[SerializableMember(1)]
-	public Dictionary<string, PageState> Pages
+	public Dictionary<string, ItemSetting> Pages
 	{
 		get
 		{
@@ -176,11 +176,11 @@ internal class ColorScheme
 	{
 		if (Pages == null)
 		{
-			Pages = new Dictionary<string, PageState>();
+			Pages = new Dictionary<string, ItemSetting>();
 		}
 		if (!Pages.ContainsKey(name))
 		{
-			Pages.Add(name, new PageState(position, enabled));
+			Pages.Add(name, new ItemSetting(position, enabled));
 		}
 	}
 

@@ -53,7 +53,7 @@ internal class FailureRateSettings
     {
         switch (b)
         {
-            case ProfileSettings.ThemeKind.Electrical:
+            case ProfileSettings.ThemeKind.Standard:
                 
                 AddColor("CAM_PANEL_NO_CHANGES_NONE", Color.DarkGreen);
                 AddColor("CAM_PANEL_INCORRECTLY_PREPARED", Color.Orange);
@@ -61,7 +61,7 @@ internal class FailureRateSettings
                 AddColor("CAM_PANEL_INCORRECT", Color.DarkRed);
 
                 break;
-            case ProfileSettings.ThemeKind.PNF:
+            case ProfileSettings.ThemeKind.HighContrast:
                 
                 AddColor("PNF_CAM_CHECKED", Color.LightGreen);
                 AddColor("PNF_CAM_INCORRECTLY_CHECKED", Color.SandyBrown);

@@ -1,4 +1,4 @@
-internal class ItemRecord {
+internal partial class ItemRecord {
 
  private int number;
 

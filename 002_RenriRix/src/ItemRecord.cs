@@ -2,7 +2,7 @@
 /// The constructor sets nothing, so Parent and Style start null, Priority zero and CreatedAt
 /// DateTime.MinValue until assigned.
 /// </summary>
-internal class ItemRecord
+internal partial class ItemRecord
 {
 	private ItemContainer parent;
 	public ItemContainer Parent

@@ -95,7 +95,7 @@ class JobItem : IComparable {
     public override string ToString() {
         // This compares by reference. Only the instance held as DefaultJob gets the suffix; an
         // equal copy does not.
-        if (this == AppContext.Instance.Simulation.DefaultJob) {
+        if (this == AppContext.Instance.Simulation.Preferences) {
             return Name + "(既定値)";
         } else {
             return Name;

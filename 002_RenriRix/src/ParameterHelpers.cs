@@ -106,7 +106,7 @@ internal static class ParameterHelpers
         {
             target.StartTime.Value = Module1.ws<double>(363988649u);
             target.EndTime.Value = Module1.wr<double>(1299026729u);
-            target.LowRange.Amount = Module1.ws<double>(363988649u);
+            target.LowRange.Step = Module1.ws<double>(363988649u);
             target.Summary = Module1.wr<string>(1071506667u);
             target.Icon = Module1.ws<string>(2026113809u);
         }
@@ -114,7 +114,7 @@ internal static class ParameterHelpers
         {
             target.StartTime.Value = source.StartTime.Value;
             target.EndTime.Value = source.EndTime.Value;
-            target.LowRange.Amount = source.LowRange.Amount;
+            target.LowRange.Step = source.LowRange.Step;
             target.Summary = source.Summary;
             target.Icon = source.Icon;
         }
@@ -128,8 +128,8 @@ internal static class ParameterHelpers
     public static void UpdateCalculations(SortableReading reading)
     {
         // MinTemperature is set first because MaxTemperature is derived from it.
-        reading.MinTemperature.Value = CalculateRemainingValue(reading.Rank.Level, Module1.wr<double>(1299026729u), Module1.ws<double>(2063815423u));
-        reading.MaxTemperature.Value = SolveLogisticRate(reading.MinTemperature.Value, Module1.xa<double>(1305208725u));
+        reading.MinTemperature.RawValue = CalculateRemainingValue(reading.Rank.Amount, Module1.wr<double>(1299026729u), Module1.ws<double>(2063815423u));
+        reading.MaxTemperature.RawValue = SolveLogisticRate(reading.MinTemperature.RawValue, Module1.xa<double>(1305208725u));
     }
 
     public static int ParseStatusCode(string code)

@@ -40,7 +40,7 @@ class PrintSettings
 
         // The scheme colours go in before the fixed ones below. AddColor never replaces an entry,
         // so the first colour added for a column/key pair wins.
-        ApplyColorScheme(ProfileSettings.ThemeKind.White);
+        ApplyColorScheme(ProfileSettings.ThemeKind.HighContrast);
 
         AddColor("column1", "key1", Color.FromArgb(242, 242, 219));
         AddColor("column2", "key2", Color.FromArgb(220, 236, 241));
@@ -63,7 +63,7 @@ class PrintSettings
                AddColor("column6", "key12", Color.FromArgb(242, 220, 219));
                AddColor("column7", "key3", Color.FromArgb(220, 236, 225));
                 break;
-            case ProfileSettings.ThemeKind.White:
+            case ProfileSettings.ThemeKind.HighContrast:
                AddColor("column7", "key13", Color.FromArgb(235, 242, 219));
                AddColor("column8", "key12", Color.FromArgb(230, 230, 225));
                AddColor("column9", "key3", Color.FromArgb(220, 242, 219));

@@ -751,7 +751,12 @@ internal class TradeContract : MapItem {
  Bonds,
  Forex,
  Commodities,
- Crypto
+ Crypto,
+ // The flight rules the network feeds set (JsonWeatherProvider).
+ Ifr,
+ Vfr,
+ SpecialVfr,
+ NoFlightPlan
  }
 
  /// <summary>
@@ -771,7 +776,10 @@ internal class TradeContract : MapItem {
  Standard,
  Premium,
  Economy,
- Basic
+ Basic,
+ // The client kinds the network feeds set (JsonWeatherProvider, XmlWeatherProvider).
+ Pilot,
+ Controller
  }
 
  /// <summary>
@@ -781,6 +789,9 @@ internal class TradeContract : MapItem {
  public enum ExecutionMode {
  Default,
  Manual,
- Automatic
+ Automatic,
+ // The flight rules XmlWeatherProvider sets.
+ Ifr,
+ Vfr
  }
 }

@@ -232,7 +232,7 @@ class XmlWeatherProvider : ConnectionMonitor
                                 {
                                     case "I": ps.Mode = TradeContract.ExecutionMode.Ifr; break; //IFR
                                     case "V": ps.Mode = TradeContract.ExecutionMode.Vfr; break; //VFR
-                                    default: ps.Mode = TradeContract.ExecutionMode.Unknown; break;
+                                    default: ps.Mode = TradeContract.ExecutionMode.Default; break;
                                 }
                             }
                             if (flightPlan.Attributes["alias"] != null)
