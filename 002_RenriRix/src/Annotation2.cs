@@ -200,7 +200,7 @@ internal class Annotation2 : IComparable
 	{
 		// When XeA is 0, the tax is shown after the total. Otherwise only the total and the unit
 		// suffix are shown.
-		if (this.context.Simulation.mMd.PB.XeA == 0)
+		if (this.context.Simulation.Settings.Control.Mode == 0)
 		{
 			string[] array = new string[5];
 			array[0] = Formatter.FormatRatioRounded(this.Total.Primary, 0, true, 1);

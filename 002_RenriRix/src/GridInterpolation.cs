@@ -21,7 +21,7 @@ static class GridInterpolation
             // A table passed in takes precedence; otherwise the session's grid table is used.
             if (table == null)
             {
-                table = AppContext2.Session.GridTable;
+                table = AppContext2.Session.PageOrder;
             }
 
             if (table == null)

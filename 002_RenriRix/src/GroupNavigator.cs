@@ -11,19 +11,19 @@ internal static class GroupNavigator
 
     public static void ActivateGroup(string groupName)
     {
-        if (string.IsNullOrEmpty(groupName) || Context.Session?.ChartSettingsByGroup == null)
+        if (string.IsNullOrEmpty(groupName) || Context.Session?.ElementsByKey == null)
         {
             return;
         }
 
-        if (!Context.Session.ChartSettingsByGroup.ContainsKey(groupName)) 
+        if (!Context.Session.ElementsByKey.ContainsKey(groupName)) 
         {
-            Context.Session.ChartSettingsByGroup.Add(groupName, new ChartSettings());
+            Context.Session.ElementsByKey.Add(groupName, new ChartSettings());
         }
 
-        if (!Context.Storage.AutoSwitchGroups) { return; }
+        if (!Context.Storage.IsEnabled) { return; }
 
-        JobItem previous = Context.Simulation.CurrentJob;
+        JobItem previous = Context.Simulation.Preferences;
         bool found = TrySelectGroup(groupName);
         if (found)
         {
@@ -36,7 +36,7 @@ internal static class GroupNavigator
                 PathText = groupName,
                 Tag = previous
             };
-            DialogRegistry.AttachDialog(Context.Simulation.MainWindow, picker, OnPickerClosed);
+            DialogRegistry.AttachDialog(Context.Simulation.ActiveFilter, picker, OnPickerClosed);
         }
     }
 
@@ -49,7 +49,7 @@ internal static class GroupNavigator
 
     private static void OnGroupSelected(JobItem previous)
     {
-        if (previous != Context.Simulation.CurrentJob)
+        if (previous != Context.Simulation.Preferences)
         {
             Context.Simulation.ReloadCurrentJob();
         }
@@ -62,7 +62,7 @@ internal static class GroupNavigator
             Name = DefaultGroup,
             Tags =  new List<string>()
         };
-        Context.Storage.JobItems.Add(group);
+        Context.Storage.Profiles.Add(group);
     }
 
     public static bool TrySelectGroup(string groupName)
@@ -72,13 +72,13 @@ internal static class GroupNavigator
         {
             return false;
         }
-        Context.Simulation.CurrentJob = group;
+        Context.Simulation.Preferences = group;
         return true;
     }
 
     public static JobItem FindGroupContaining(string groupName)
     {
-        foreach (JobItem group in Context.Storage.JobItems)
+        foreach (JobItem group in Context.Storage.Profiles)
         {
             if ((groupName == DefaultGroup && group.Name == DefaultGroup) || group.Tags.Contains(groupName))
             {

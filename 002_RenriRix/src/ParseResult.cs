@@ -1998,7 +1998,7 @@ internal class ParseResult
 					segmentText = string.Format(segmentText, (object)codeText) + string.Format(Module1.wp<string>(3240230471u), (object)(annotation.Total - this.Base));
 					// Tax is shown only in long form, and only when a forecast exists or the
 					// simulation setting matches.
-					if (!shortForm && (Forecast != null || (int)this.context.Simulation.mMd.PB.XeA == Module1.xf<int>(2291145673u)))
+					if (!shortForm && (Forecast != null || (int)this.context.Simulation.Settings.Control.Mode == Module1.xf<int>(2291145673u)))
 					{
 						segmentText += string.Format(Module1.ws<string>(1772438891u), (object)(annotation.Tax - this.Base));
 					}

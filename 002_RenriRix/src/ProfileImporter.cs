@@ -48,20 +48,20 @@ internal static class ProfileImporter
                 Planner.EndProcedure = null;
             }
             string[] tokens = text.Split((char)Module1.xf<int>(3281091639u));
-            if (Context.Session.Navdata.Facilities.ContainsKey(tokens[Module1.wr<int>(4136959822u)]))
+            if (Context.Session.Metadata.ItemsById.ContainsKey(tokens[Module1.wr<int>(4136959822u)]))
             {
-                Planner.FlightPlan.StartNode = Context.Session.Navdata.Facilities[tokens[Module1.xa<int>(3702629010u)]];
+                Planner.FlightPlan.StartNode = Context.Session.Metadata.ItemsById[tokens[Module1.xa<int>(3702629010u)]];
                 // The start place may belong to the previous start facility, so its owner is
                 // cleared as soon as a new facility is taken from the text.
-                Planner.FlightPlan.StartPlace.Owner = null;
+                Planner.FlightPlan.StartPlace.Feature = null;
                 // The facility ident is removed from the tokens so it is not resolved a second
                 // time as a route point.
                 tokens = tokens.Skip(Module1.wp<int>(2385525470u)).ToArray();
             }
-            if (Context.Session.Navdata.Facilities.ContainsKey(tokens[tokens.Length - Module1.xf<int>(2291145673u)]))
+            if (Context.Session.Metadata.ItemsById.ContainsKey(tokens[tokens.Length - Module1.xf<int>(2291145673u)]))
             {
-                Planner.FlightPlan.EndNode = Context.Session.Navdata.Facilities[tokens[tokens.Length - Module1.wp<int>(2385525470u)]];
-                Planner.FlightPlan.EndPlace.Owner = null;
+                Planner.FlightPlan.EndNode = Context.Session.Metadata.ItemsById[tokens[tokens.Length - Module1.wp<int>(2385525470u)]];
+                Planner.FlightPlan.EndPlace.Feature = null;
                 tokens = tokens.Take(tokens.Length - Module1.wp<int>(2385525470u)).ToArray();
             }
             bool hasStartProcedure = Module1.ws<int>(458507554u) != 0;
@@ -180,8 +180,8 @@ internal static class ProfileImporter
                         WeightedPlace place = new WeightedPlace()
                         {
                             Label = token,
-                            Latitude = positions[positionIndex].Latitude,
-                            Longitude = positions[positionIndex].Longitude
+                            Ev = positions[positionIndex].Latitude,
+                            bD = positions[positionIndex].Longitude
                         };
                         routeStep = new RouteStep()
                         {
@@ -253,7 +253,7 @@ internal static class ProfileImporter
             Title = Module1.xa<string>(3937435671u),
             Filter = Module1.wr<string>(1752018392u)
         };
-        ExtendedEntry entry = Context.Simulation.ActiveEntry as ExtendedEntry;
+        ExtendedEntry entry = Context.Simulation.Settings as ExtendedEntry;
         if (entry != null && !string.IsNullOrEmpty(entry.Caption))
         {
             dialog.InitialDirectory = entry.Caption;
@@ -524,7 +524,7 @@ internal static class ProfileImporter
     {
         Log.Debug(Module1.xa<string>(3366524456u));
         string initialDirectory = string.Empty;
-        if ((int)Context.Simulation.ActiveEntry.Header == Module1.ws<int>(2756535324u))
+        if ((int)Context.Simulation.Settings.Header == Module1.ws<int>(2756535324u))
         {
             initialDirectory = Context.Session.SimulatorPath + Module1.xf<string>(1765579994u);
             // The suggested folder is used only when it exists. Otherwise the dialog opens in its
@@ -747,8 +747,8 @@ internal static class ProfileImporter
                             // labels. They add no airway entry.
                             WeightedPlace place = new WeightedPlace()
                             {
-                                Latitude = double.Parse(fields[Module1.xa<int>(2194525241u)], Context.Simulation.NumberFormat),
-                                Longitude = double.Parse(fields[Module1.wp<int>(1841256002u)], Context.Simulation.NumberFormat),
+                                Ev = double.Parse(fields[Module1.xa<int>(2194525241u)], Context.Simulation.NumberFormat),
+                                bD = double.Parse(fields[Module1.wp<int>(1841256002u)], Context.Simulation.NumberFormat),
                                 Label = Module1.wp<string>(1537426809u) + userPointIndex.ToString(Module1.xf<string>(2401485672u))
                             };
                             RouteStep routeStep = new RouteStep()
@@ -1142,7 +1142,7 @@ internal static class ProfileImporter
     {
         Log.Debug(Module1.xa<string>(2262345713u));
         string initialDirectory = string.Empty;
-        if ((int)Context.Simulation.ActiveEntry.Header != Module1.wr<int>(1836624256u))
+        if ((int)Context.Simulation.Settings.Header != Module1.wr<int>(1836624256u))
         {
             initialDirectory = Context.Session.SimulatorPath + Module1.xf<string>(1926779085u);
             if (!Directory.Exists(initialDirectory))
@@ -1243,8 +1243,8 @@ internal static class ProfileImporter
                             WeightedPlace place = new WeightedPlace()
                             {
                                 Label = name,
-                                Latitude = latitude,
-                                Longitude = longitude
+                                Ev = latitude,
+                                bD = longitude
                             };
                             routeStep = new RouteStep()
                             {
@@ -1397,7 +1397,7 @@ internal static class ProfileImporter
     {
         Log.Debug(Module1.xa<string>(18559883u));
         string initialDirectory = string.Empty;
-        if ((int)Context.Simulation.ActiveEntry.Header != Module1.xa<int>(1313888844u))
+        if ((int)Context.Simulation.Settings.Header != Module1.xa<int>(1313888844u))
         {
             initialDirectory = Context.Session.SimulatorPath + Module1.xf<string>(1064672582u);
             if (!Directory.Exists(initialDirectory))
@@ -1474,8 +1474,8 @@ internal static class ProfileImporter
                         }
                         WeightedPlace place = new WeightedPlace()
                         {
-                            Latitude = pointLatitude,
-                            Longitude = pointLongitude,
+                            Ev = pointLatitude,
+                            bD = pointLongitude,
                             Label = Module1.ws<string>(3011688442u) + userPointIndex.ToString(Module1.xa<string>(1120056344u))
                         };
                         routeStep = new RouteStep()
@@ -1774,7 +1774,7 @@ internal static class ProfileImporter
         List<string> result = new List<string>();
         try
         {
-            DirectoryInfo directory = new DirectoryInfo(Context.Simulation.ActiveEntry.Plan.LocalFolder + Module1.xa<string>(1031447074u));
+            DirectoryInfo directory = new DirectoryInfo(Context.Simulation.Settings.Plan.LocalFolder + Module1.xa<string>(1031447074u));
             if (directory.Exists)
             {
                 FileInfo[] files = directory.GetFiles(Module1.ws<string>(393976394u));
@@ -1795,7 +1795,7 @@ internal static class ProfileImporter
     public static FlaggedLabel LoadNamedProfile(Control owner, string name)
     {
         Log.Debug(Module1.wp<string>(821101394u), name);
-        return LoadIniPoints(owner, Context.Simulation.ActiveEntry.Plan.LocalFolder + Module1.wr<string>(2842327038u) + name + Module1.wp<string>(1187475201u));
+        return LoadIniPoints(owner, Context.Simulation.Settings.Plan.LocalFolder + Module1.wr<string>(2842327038u) + name + Module1.wp<string>(1187475201u));
     }
 
     /// <summary>
@@ -1921,7 +1921,7 @@ internal static class ProfileImporter
         List<string> result = new List<string>();
         try
         {
-            string path = Context.Simulation.ActiveEntry.Plan.StorageFolder + Module1.wp<string>(934959844u);
+            string path = Context.Simulation.Settings.Plan.StorageFolder + Module1.wp<string>(934959844u);
             if (File.Exists(path))
             {
                 XmlDocument document = new XmlDocument();
@@ -1962,7 +1962,7 @@ internal static class ProfileImporter
         string message = string.Empty;
         try
         {
-            string path = Context.Simulation.ActiveEntry.Plan.StorageFolder + Module1.ws<string>(3450592161u);
+            string path = Context.Simulation.Settings.Plan.StorageFolder + Module1.ws<string>(3450592161u);
             if (File.Exists(path))
             {
                 // Resetting before the search means an unmatched name still clears the plan.
@@ -2075,7 +2075,7 @@ internal static class ProfileImporter
         Log.Debug(Module1.xf<string>(500495319u), name);
         try
         {
-            string path = Context.Simulation.ActiveEntry.Plan.StorageFolder + Module1.wp<string>(934959844u);
+            string path = Context.Simulation.Settings.Plan.StorageFolder + Module1.wp<string>(934959844u);
             if (!File.Exists(path))
             {
                 return new FlaggedLabel(Module1.wr<int>(4136959822u) != 0, Module1.xf<string>(1819500963u));
@@ -2128,7 +2128,7 @@ internal static class ProfileImporter
         List<string> result = new List<string>();
         try
         {
-            DirectoryInfo directory = new DirectoryInfo(Context.Simulation.ActiveEntry.Plan.ExportFolder);
+            DirectoryInfo directory = new DirectoryInfo(Context.Simulation.Settings.Plan.ExportFolder);
             if (directory.Exists)
             {
                 FileInfo[] files = directory.GetFiles(Module1.xa<string>(3394146883u));
@@ -2155,7 +2155,7 @@ internal static class ProfileImporter
         string message = string.Empty;
         try
         {
-            IniFile ini = new IniFile(Context.Simulation.ActiveEntry.Plan.ExportFolder + name + Module1.wp<string>(1637175279u));
+            IniFile ini = new IniFile(Context.Simulation.Settings.Plan.ExportFolder + name + Module1.wp<string>(1637175279u));
             Planner.ResetPlan(owner, Module1.ws<int>(458507554u) != 0);
             string origin = ini.ReadValue(Module1.ws<string>(2656941106u), Module1.xa<string>(4281685157u), Module1.wp<int>(2385525470u) != 0);
             SetPrimarySource(origin, null);
@@ -2190,8 +2190,8 @@ internal static class ProfileImporter
                         WeightedPlace place = new WeightedPlace()
                         {
                             Label = pointName,
-                            Latitude = latitude,
-                            Longitude = longitude
+                            Ev = latitude,
+                            bD = longitude
                         };
                         routeStep.Place = place;
                     }
@@ -2363,9 +2363,9 @@ internal static class ProfileImporter
         {
             return Module1.ws<int>(458507554u) != 0;
         }
-        if (Context.Session.Navdata.Facilities.ContainsKey(ident))
+        if (Context.Session.Metadata.ItemsById.ContainsKey(ident))
         {
-            Planner.FlightPlan.StartNode = Context.Session.Navdata.Facilities[ident];
+            Planner.FlightPlan.StartNode = Context.Session.Metadata.ItemsById[ident];
             if (string.IsNullOrEmpty(detail))
             {
                 return Module1.wr<int>(3293658459u) != 0;
@@ -2393,9 +2393,9 @@ internal static class ProfileImporter
         {
             return Module1.xf<int>(887652438u) != 0;
         }
-        if (Context.Session.Navdata.Facilities.ContainsKey(ident))
+        if (Context.Session.Metadata.ItemsById.ContainsKey(ident))
         {
-            Planner.FlightPlan.EndNode = Context.Session.Navdata.Facilities[ident];
+            Planner.FlightPlan.EndNode = Context.Session.Metadata.ItemsById[ident];
             if (string.IsNullOrEmpty(detail))
             {
                 return Module1.wp<int>(2385525470u) != 0;

@@ -352,7 +352,7 @@ class RemoteProfileSource : ConnectionMonitor
                         string key = SeriesLoader.ResolveKey(atc.Name);
                         if (!string.IsNullOrEmpty(key))
                         {
-                            Facility facility = state.Session.Data.Facilities[key];
+                            Facility facility = state.Session.Metadata.ItemsById[key];
 
                             atc.Latitude = facility.Latitude;
                             atc.Longitude = facility.Longitude;
