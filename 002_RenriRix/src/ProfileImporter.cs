@@ -526,7 +526,7 @@ internal static class ProfileImporter
         string initialDirectory = string.Empty;
         if ((int)Context.Simulation.Settings.Header == Module1.ws<int>(2756535324u))
         {
-            initialDirectory = Context.Session.SimulatorPath + Module1.xf<string>(1765579994u);
+            initialDirectory = Context.Storage.SimulatorPath + Module1.xf<string>(1765579994u);
             // The suggested folder is used only when it exists. Otherwise the dialog opens in its
             // default location.
             if (!Directory.Exists(initialDirectory))
@@ -1144,7 +1144,7 @@ internal static class ProfileImporter
         string initialDirectory = string.Empty;
         if ((int)Context.Simulation.Settings.Header != Module1.wr<int>(1836624256u))
         {
-            initialDirectory = Context.Session.SimulatorPath + Module1.xf<string>(1926779085u);
+            initialDirectory = Context.Storage.SimulatorPath + Module1.xf<string>(1926779085u);
             if (!Directory.Exists(initialDirectory))
             {
                 initialDirectory = string.Empty;
@@ -1399,7 +1399,7 @@ internal static class ProfileImporter
         string initialDirectory = string.Empty;
         if ((int)Context.Simulation.Settings.Header != Module1.xa<int>(1313888844u))
         {
-            initialDirectory = Context.Session.SimulatorPath + Module1.xf<string>(1064672582u);
+            initialDirectory = Context.Storage.SimulatorPath + Module1.xf<string>(1064672582u);
             if (!Directory.Exists(initialDirectory))
             {
                 initialDirectory = string.Empty;
