@@ -12,7 +12,7 @@ static partial class GeoHelper
 
     public static float GetCurrentElevation()
     {
-        return GeoHelper.GetElevation(context.Simulation.oub);
+        return GeoHelper.GetElevation(context.Simulation.Airport);
     }
 
     /// <summary>
@@ -37,12 +37,12 @@ static partial class GeoHelper
 
     public static List<Facility> GetAllUnits()
     {
-        return context.Session.Metadata.cgc.Values.Where(b => { return GeoHelper.CanBuildAt(b); }).ToList();
+        return context.Session.Metadata.ItemsById.Values.Where(b => { return GeoHelper.CanBuildAt(b); }).ToList();
     }
 
     public static bool CanBuildHere()
     {
-        return GeoHelper.CanBuildAt(context.Simulation.oub);
+        return GeoHelper.CanBuildAt(context.Simulation.Airport);
     }
 
     /// <summary>
@@ -53,7 +53,7 @@ static partial class GeoHelper
     {
         if (flightPlan.Features == null || !flightPlan.Features.Any(b => { return GeoHelper.IsFeatureRelevant(b); }))
         {
-            if (context.Simulation.DRD.P4.DCA && flightPlan.Helipads != null && flightPlan.Helipads.Count > Module1.xa<int>(3702629010u))
+            if (context.Simulation.Settings.Sensor.DCA && flightPlan.Helipads != null && flightPlan.Helipads.Count > Module1.xa<int>(3702629010u))
             {
                 return true;
             }
@@ -66,7 +66,7 @@ static partial class GeoHelper
 
     public static List<Metrics> GetFeatures()
     {
-        return GeoHelper.GetUnitFeatures(context.Simulation.oub);
+        return GeoHelper.GetUnitFeatures(context.Simulation.Airport);
     }
 
     /// <summary>
@@ -88,39 +88,39 @@ static partial class GeoHelper
     /// </summary>
     public static bool IsFeatureRelevant(Metrics item)
     {
-        if (context.Simulation.DRD.P4.m8C)
+        if (context.Simulation.Settings.Sensor.m8C)
         {
-            if (item.Delta < context.Simulation.DRD.P4.otb || item.Delta > context.Simulation.DRD.P4.zVb)
+            if (item.Delta < context.Simulation.Settings.Sensor.otb || item.Delta > context.Simulation.Settings.Sensor.zVb)
             {
                 return false;
             }
         }
 
-        if (!context.Simulation.DRD.P4.PqB)
+        if (!context.Simulation.Settings.Sensor.PqB)
         {
-            if (item.Style == Metrics.o6B.oYA || item.Style == Metrics.o6B.ojA || item.Style == Metrics.o6B.ujA
-                || item.Style == Metrics.o6B.AJA || item.Style == Metrics.o6B.yqB || item.Style == Metrics.o6B.FjA
-                || item.Style == Metrics.o6B.EJA || item.Style == Metrics.o6B.Y6B)
+            if (item.Style == Appearance.Appearance0 || item.Style == Appearance.Appearance4 || item.Style == Appearance.Appearance15
+                || item.Style == Appearance.Appearance16 || item.Style == Appearance.Appearance17 || item.Style == Appearance.Appearance18
+                || item.Style == Appearance.Appearance19 || item.Style == Appearance.Appearance23)
             {
                 return false;
             }
         }
 
-        if (!context.Simulation.DRD.P4.S0b)
+        if (!context.Simulation.Settings.Sensor.S0b)
         {
-            if (item.Style == Metrics.o6B.oqB || item.Style == Metrics.o6B.yJA || item.Style == Metrics.o6B.HJA
-                || item.Style == Metrics.o6B.ipB || item.Style == Metrics.o6B.q6B || item.Style == Metrics.o6B.xjA
-                || item.Style == Metrics.o6B.UpB || item.Style == Metrics.o6B.HjA || item.Style == Metrics.o6B.oUC
-                || item.Style == Metrics.o6B.AbD || item.Style == Metrics.o6B.pqB || item.Style == Metrics.o6B.xUC
-                || item.Style == Metrics.o6B.rpB)
+            if (item.Style == Appearance.Appearance1 || item.Style == Appearance.Appearance3 || item.Style == Appearance.Appearance7
+                || item.Style == Appearance.Appearance8 || item.Style == Appearance.Appearance9 || item.Style == Appearance.Appearance12
+                || item.Style == Appearance.Appearance13 || item.Style == Appearance.Appearance14 || item.Style == Appearance.Appearance20
+                || item.Style == Appearance.Appearance21 || item.Style == Appearance.Appearance22 || item.Style == Appearance.Appearance254
+                || item.Style == Appearance.Default)
             {
                 return false;
             }
         }
 
-        if (!context.Simulation.DRD.P4.Zj)
+        if (!context.Simulation.Settings.Sensor.Zj)
         {
-            if (item.Style == Metrics.o6B.fjA)
+            if (item.Style == Appearance.Appearance2)
             {
                 return false;
             }
@@ -203,6 +203,27 @@ static partial class GeoHelper
         }
 
         return Module1.wr<double>(1299026729u);
+    }
+
+    /// <summary>
+    /// Declared nowhere in the first commit; written from its callers, which project along it and
+    /// take the opposite end as this plus 180. The feature's bearing (Zeta, the one GetCornerPoints
+    /// projects along) is turned by 180 for the fallback end; then the helipad's heading; 0 without
+    /// either.
+    /// </summary>
+    public static double GetHeading(LocationInfo data, Helipad helipad = null)
+    {
+        if (data.Feature != null)
+        {
+            return data.IsFallback ? GeoMath2.AddNormalizedAngle(data.Feature.Zeta, 180) : data.Feature.Zeta;
+        }
+
+        if (helipad != null)
+        {
+            return helipad.Heading;
+        }
+
+        return 0.0;
     }
     
     public static GeoMath2.GeoPoint GetCurrentPosition()
@@ -376,16 +397,16 @@ static partial class GeoHelper
     {
         GeoMath2.GeoPoint ahead = GeoMath2.DestinationPoint(
             topOfDescent.Alpha, topOfDescent.Beta, topOfDescent.Zeta, topOfDescent.Delta / Module1.wr<float>(191279323u),
-            GeoMath2.DistanceUnit.bCB);
+            GeoMath2.DistanceUnit.Radians);
 
         GeoMath2.GeoPoint testBounds = GeoMath2.DestinationPoint(topOfDescent.Alpha, topOfDescent.Beta, topOfDescent.Zeta,
-                                   -topOfDescent.Delta / Module1.wp<float>(2949083998u), GeoMath2.DistanceUnit.bCB);
+                                   -topOfDescent.Delta / Module1.wp<float>(2949083998u), GeoMath2.DistanceUnit.Radians);
 
-        GeoMath2.GeoPoint aheadMinus = GeoMath2.DestinationPoint(ahead.Latitude, ahead.Longitude, topOfDescent.Zeta - Module1.xf<float>(925444372u), topOfDescent.Epsilon / Module1.wr<float>(191279323u), GeoMath2.DistanceUnit.bCB);
-        GeoMath2.GeoPoint behindMinus = GeoMath2.DestinationPoint(testBounds.Latitude, testBounds.Longitude, topOfDescent.Zeta - Module1.ws<float>(1469705964u), topOfDescent.Epsilon / Module1.xa<float>(1102357091u), GeoMath2.DistanceUnit.bCB);
+        GeoMath2.GeoPoint aheadMinus = GeoMath2.DestinationPoint(ahead.Latitude, ahead.Longitude, topOfDescent.Zeta - Module1.xf<float>(925444372u), topOfDescent.Epsilon / Module1.wr<float>(191279323u), GeoMath2.DistanceUnit.Radians);
+        GeoMath2.GeoPoint behindMinus = GeoMath2.DestinationPoint(testBounds.Latitude, testBounds.Longitude, topOfDescent.Zeta - Module1.ws<float>(1469705964u), topOfDescent.Epsilon / Module1.xa<float>(1102357091u), GeoMath2.DistanceUnit.Radians);
 
-        GeoMath2.GeoPoint aheadPlus = GeoMath2.DestinationPoint(ahead.Latitude, ahead.Longitude, topOfDescent.Zeta + Module1.wr<float>(3884651216u), topOfDescent.Epsilon / Module1.wp<float>(2949083998u), GeoMath2.DistanceUnit.bCB);
-        GeoMath2.GeoPoint behindPlus = GeoMath2.DestinationPoint(testBounds.Latitude, testBounds.Longitude, topOfDescent.Zeta + Module1.xa<float>(784629820u), topOfDescent.Epsilon / Module1.wp<float>(2949083998u), GeoMath2.DistanceUnit.bCB);
+        GeoMath2.GeoPoint aheadPlus = GeoMath2.DestinationPoint(ahead.Latitude, ahead.Longitude, topOfDescent.Zeta + Module1.wr<float>(3884651216u), topOfDescent.Epsilon / Module1.wp<float>(2949083998u), GeoMath2.DistanceUnit.Radians);
+        GeoMath2.GeoPoint behindPlus = GeoMath2.DestinationPoint(testBounds.Latitude, testBounds.Longitude, topOfDescent.Zeta + Module1.xa<float>(784629820u), topOfDescent.Epsilon / Module1.wp<float>(2949083998u), GeoMath2.DistanceUnit.Radians);
 
         return new[]{aheadMinus, behindMinus, behindPlus, aheadPlus};
     }
@@ -452,18 +473,18 @@ static partial class GeoHelper
         {
             count_alt = GeoMath2.AddNormalizedAngle(altitude, Module1.xf<double>(1646375383u));
         }
-        return GeoMath2.DestinationPoint(lat, lon, count_alt, distance, GeoMath2.DistanceUnit.bCB);
+        return GeoMath2.DestinationPoint(lat, lon, count_alt, distance, GeoMath2.DistanceUnit.Radians);
     }
 
     public static GeoMath2.GeoPoint GetPointFromAngle(double lat, double lon, double distance, double altitude)
     {
         var count_alt = GeoMath2.AddNormalizedAngle(altitude, Module1.xf<double>(795493052u));
-        return GeoMath2.DestinationPoint(lat, lon, count_alt, distance, GeoMath2.DistanceUnit.bCB);
+        return GeoMath2.DestinationPoint(lat, lon, count_alt, distance, GeoMath2.DistanceUnit.Radians);
     }
 
     public static GeoMath2.GeoPoint GetPointFromOffset(double lat, double lon, double distance, double altitude)
     {
-        return GeoMath2.DestinationPoint(lat, lon, altitude, distance, GeoMath2.DistanceUnit.bCB);
+        return GeoMath2.DestinationPoint(lat, lon, altitude, distance, GeoMath2.DistanceUnit.Radians);
     }
 
     /// <summary>

@@ -1900,9 +1900,9 @@ internal static class InstallPathFinder {
 				return null;
 			}
 			// The reader opens the install path with ".FPE" appended by plain concatenation.
-			ConfigFileReader reader = new ConfigFileReader(installPath + ".FPE");
-			string folder = reader.b5A(0);
-			reader.Mb();
+			Vrb reader = new Vrb(installPath + ".FPE");
+			string folder = reader.AoC(0);
+			reader.n();
 			if (string.IsNullOrEmpty(folder))
 			{
 				return null;

@@ -90,7 +90,7 @@ class JsonWeatherProvider : ConnectionMonitor
             // completes on its own. Only the client-feed handler re-arms the timer after a
             // successful parse. The station handler sets it only when its list is empty.
             client.DownloadStringCompleted += _client_DownloadStringCompleted;
-            client.DownloadStringAsync(new Uri(AppContext2.GlobalFlags.Urls.WhazzUpTextUrl));
+            client.DownloadStringAsync(new Uri(AppContext.Instance.Storage.ExportSettings.ServerPath));
             client = new WebClient();
             client.DownloadStringCompleted += AirportClient_DownloadStringCompleted;
             client.DownloadStringAsync(new Uri(StationsUrl));
@@ -249,7 +249,7 @@ class JsonWeatherProvider : ConnectionMonitor
                                 var icao = SeriesLoader.ResolveKey(ps.Name);
                                 if (!string.IsNullOrEmpty(icao))
                                 {
-                                    Facility airport = AppContext2.NavData.Instance.Airports[icao];
+                                    Facility airport = AppContext.Instance.Session.Metadata.ItemsById[icao];
                                     ps.Latitude = airport.Latitude;
                                     ps.Longitude = airport.Longitude;
                                     ps.Anchor = airport.Location;

@@ -1507,8 +1507,8 @@ internal static class ProfileImporter
                         Planner.FlightPlan.Legs.Add(routeStep);
                         // Position.Y holds latitude and Position.X longitude. The next search is
                         // centred on this point.
-                        latitude = routeStep.Place.Position.Y;
-                        longitude = routeStep.Place.Position.X;
+                        latitude = routeStep.Place.Ev;
+                        longitude = routeStep.Place.bD;
                     }
                 }
             }
@@ -2373,7 +2373,7 @@ internal static class ProfileImporter
             Planner.FlightPlan.StartPlace = GeoHelper.FindLocationInfo(Planner.FlightPlan.StartNode, detail);
             // A null owner means the detail did not resolve on this facility. It is only logged,
             // and the looked-up place is still stored.
-            if (Planner.FlightPlan.StartPlace.Owner == null)
+            if (Planner.FlightPlan.StartPlace.Feature == null)
             {
                 Log.Info(Module1.xf<string>(284273701u));
             }
@@ -2401,7 +2401,7 @@ internal static class ProfileImporter
                 return Module1.wp<int>(2385525470u) != 0;
             }
             Planner.FlightPlan.EndPlace = GeoHelper.FindLocationInfo(Planner.FlightPlan.EndNode, detail);
-            if (Planner.FlightPlan.EndPlace.Owner == null)
+            if (Planner.FlightPlan.EndPlace.Feature == null)
             {
                 Log.Info(Module1.wp<string>(2505052305u));
             }

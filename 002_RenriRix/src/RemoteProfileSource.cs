@@ -90,7 +90,7 @@ class RemoteProfileSource : ConnectionMonitor
             client.DownloadStringCompleted += new DownloadStringCompletedEventHandler(ServerListDownloaded);
             // Only synchronous failures, such as a malformed or missing DataUrl, reach the catch
             // below. Network errors arrive later in e.Error.
-            client.DownloadStringAsync(new Uri(state.Storage.Settings.DataUrl));
+            client.DownloadStringAsync(new Uri(state.Storage.ExportSettings.ServerHost));
         }
         catch (Exception ex)
         {
@@ -148,10 +148,10 @@ class RemoteProfileSource : ConnectionMonitor
             {
                 // A list that comes back empty is an error only for the default URL. For a
                 // user-set URL it is logged at debug level.
-                if (state.Storage.Settings.DataUrl == DefaultProfileUrl)
+                if (state.Storage.ExportSettings.ServerHost == DefaultProfileUrl)
                     logger.Error(Module1.wp<string>(3791766913u));
                 else
-                    logger.Debug(Module1.xf<string>(2340326354u), state.Storage.Settings.DataUrl);
+                    logger.Debug(Module1.xf<string>(2340326354u), state.Storage.ExportSettings.ServerHost);
 
                 // retry after smaller interval
                 timer.Interval = Module1.wp<double>(1234931225u);

@@ -11,7 +11,7 @@ using NLog;
 static class SettingsStore
 {
     private static readonly Logger Logger2 = LogManager.GetLogger("IOProcesses");
-    private static readonly ControlDialogRegistry Dialogs = ControlDialogRegistry.Instance;
+    private static readonly DialogService Dialogs = DialogService.MI;
 
     public static string GetSettingsPath()
     {
@@ -89,7 +89,7 @@ static class SettingsStore
         }
         catch (Exception)
         {
-            Dialogs.ShowDialog(owner, "Error loading directory due to: " + Environment.NewLine + Environment.NewLine + "Path loaded is: " + Environment.NewLine + fileName, "Error Opening Log", MessageIcon.Error, MessageButtons.OK, null);
+            Dialogs.S0(owner, "Error loading directory due to: " + Environment.NewLine + Environment.NewLine + "Path loaded is: " + Environment.NewLine + fileName, "Error Opening Log", AlertKind.OK, AlertStyle.Error, null);
         }
     }
 }

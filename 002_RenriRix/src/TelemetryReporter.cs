@@ -45,7 +45,7 @@ internal class TelemetryReporter
 
         // The client is fetched again whenever the simulation changes, so later timer ticks use
         // the current instance.
-        context.Simulation.sEB += new System.Action(OnSimulationChanged);
+        context.Simulation.Reset += new System.Action(OnSimulationChanged);
     }
 
     private void OnSimulationChanged()
@@ -131,17 +131,17 @@ internal class TelemetryReporter
 
         if (context.Storage.X5B.JYA)
         {
-            // Every number is formatted with context.Simulation.qtb as the format provider. "0"
+            // Every number is formatted with context.Simulation.NumberFormat as the format provider. "0"
             // rounds to an integer, so 12.6 gives "13".
-            string bz1 = client.GetDouble(ServiceClient.EUC.A0C).ToString("0", context.Simulation.qtb);
-            string perHz = client.GetDouble(ServiceClient.EUC.A3e).ToString("0.00", context.Simulation.qtb);
-            double deltaLatitude = client.GetDouble(ServiceClient.EUC.delta_Latitude);
+            string bz1 = client.GetDouble(EUC.A0C).ToString("0", context.Simulation.NumberFormat);
+            string perHz = client.GetDouble(EUC.A3e).ToString("0.00", context.Simulation.NumberFormat);
+            double deltaLatitude = client.GetDouble(EUC.delta_Latitude);
             // The value is scaled before formatting. "0.######" keeps up to six decimals and drops
             // trailing zeros, so 0.25 gives "0.25".
-            string bz2 = (deltaLatitude / Formatter.ScaleEnc).ToString("0.######", context.Simulation.qtb);
-            string z3 = client.GetDouble(ServiceClient.EUC.delta_Longitude).ToString("0.########", context.Simulation.qtb);
-            double deltaAltitude = client.GetDouble(ServiceClient.EUC.delta_Alt);
-            string z4 = (deltaAltitude / Formatter.ScaleLkc).ToString("0.########", context.Simulation.qtb);
+            string bz2 = (deltaLatitude / Formatter.ScaleEnc).ToString("0.######", context.Simulation.NumberFormat);
+            string z3 = client.GetDouble(EUC.delta_Longitude).ToString("0.########", context.Simulation.NumberFormat);
+            double deltaAltitude = client.GetDouble(EUC.delta_Alt);
+            string z4 = (deltaAltitude / Formatter.ScaleLkc).ToString("0.########", context.Simulation.NumberFormat);
             string message = "PER,DC=" + DataChannel + ",#BUS=0,#PI=0," +
                    "I=30,PER_Hz=" + perHz + ",BZ1=" + bz1 + ",BZ2=" + bz2 + ",BZ3=0," +
                    "Z2=0,ZS1=50,ZS2=0," + "Z3=" + z3 + ",Z4=" + z4;
@@ -156,14 +156,14 @@ internal class TelemetryReporter
                 int bus = pair.Key;
                 // In this two-section format, positives get a leading space so they match
                 // negatives in width: 1.5 gives " 1.500" and -1.5 gives "-1.500".
-                string af = pair.Value.Ev.ToString(" 0.000;-0.000", context.Simulation.qtb);
-                string n1 = pair.Value.bD.ToString("-0.00;-0.00", context.Simulation.qtb);
-                string n2 = pair.Value.Speed.ToString(" #0.00;-#0.00", context.Simulation.qtb);
-                string lp = pair.Value.Progress.ToString("0.000;-0.000", context.Simulation.qtb);
+                string af = pair.Value.Ev.ToString(" 0.000;-0.000", context.Simulation.NumberFormat);
+                string n1 = pair.Value.bD.ToString("-0.00;-0.00", context.Simulation.NumberFormat);
+                string n2 = pair.Value.Speed.ToString(" #0.00;-#0.00", context.Simulation.NumberFormat);
+                string lp = pair.Value.Progress.ToString("0.000;-0.000", context.Simulation.NumberFormat);
                 // The field name depends on IsSkipped, and Angle supplies its value in both cases.
                 string kind = pair.Value.IsSkipped ? "Tank" : "Info";
-                string kindValue = pair.Value.Angle.ToString("0.000;-0.000", context.Simulation.qtb);
-                string h = pair.Value.Offset.ToString(" #0.00;-#0.00", context.Simulation.qtb);
+                string kindValue = pair.Value.Angle.ToString("0.000;-0.000", context.Simulation.NumberFormat);
+                string h = pair.Value.Offset.ToString(" #0.00;-#0.00", context.Simulation.NumberFormat);
                 string hc = pair.Value.Host;
 
                 string str = String.Format("PER,DC={0},#BUS=0,#PI=0,BUS={1},AF={2},N1={3},N2={4},LP={5},{6}={7},H={8},HC={9}",
@@ -189,9 +189,9 @@ internal class TelemetryReporter
         }
         string host = GetTargetHost();
 
-        string altitudeAgl = client.GetDouble(ServiceClient.EUC.Altitude_AGL_Ft).ToString("0.########", context.Simulation.qtb);
-        string altitudeMsl = client.GetDouble(ServiceClient.EUC.Altitude_MSL_Ft).ToString("0.######", context.Simulation.qtb);
-        string acceleration = client.GetDouble(ServiceClient.EUC.XFeetPerSecondPerSecond).ToString(" #0.00;-#0.00", context.Simulation.qtb);
+        string altitudeAgl = client.GetDouble(EUC.Altitude_AGL_Ft).ToString("0.########", context.Simulation.NumberFormat);
+        string altitudeMsl = client.GetDouble(EUC.Altitude_MSL_Ft).ToString("0.######", context.Simulation.NumberFormat);
+        string acceleration = client.GetDouble(EUC.XFeetPerSecondPerSecond).ToString(" #0.00;-#0.00", context.Simulation.NumberFormat);
 
         string message = "KE,DC=" + DataChannel + ",#BUS=0,#PI=0,H=" + altitudeAgl +
         ",H-msl=" + altitudeMsl + ",HA=" + acceleration;

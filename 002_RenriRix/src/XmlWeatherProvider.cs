@@ -125,7 +125,7 @@ class XmlWeatherProvider : ConnectionMonitor
             //request new vatsim data
             WebClient client = new WebClient();
             client.DownloadStringCompleted += client_DownloadStringCompleted;
-            client.DownloadStringAsync(new Uri(AppContext2.GlobalFlags.Urls.VatsimDataUrl));
+            client.DownloadStringAsync(new Uri(AppContext.Instance.Storage.ExportSettings.ServerName));
         }
         catch (Exception ex)
         {
@@ -206,11 +206,11 @@ class XmlWeatherProvider : ConnectionMonitor
                             XmlNode position = client.SelectSingleNode("position");
                             // Numbers use the application's number format, not the machine
                             // culture.
-                            ps.Amount = double.Parse(position.Attributes["amount"].InnerText, AppContext2.AppHub.NumberFormat);
-                            ps.Height = double.Parse(position.Attributes["height"].InnerText, AppContext2.AppHub.NumberFormat);
-                            ps.Width = double.Parse(position.Attributes["width"].InnerText, AppContext2.AppHub.NumberFormat);
-                            ps.Longitude = double.Parse(position.Attributes["lon"].InnerText, AppContext2.AppHub.NumberFormat);
-                            ps.Latitude = double.Parse(position.Attributes["lat"].InnerText, AppContext2.AppHub.NumberFormat);
+                            ps.Amount = double.Parse(position.Attributes["amount"].InnerText, AppContext.Instance.Simulation.NumberFormat);
+                            ps.Height = double.Parse(position.Attributes["height"].InnerText, AppContext.Instance.Simulation.NumberFormat);
+                            ps.Width = double.Parse(position.Attributes["width"].InnerText, AppContext.Instance.Simulation.NumberFormat);
+                            ps.Longitude = double.Parse(position.Attributes["lon"].InnerText, AppContext.Instance.Simulation.NumberFormat);
+                            ps.Latitude = double.Parse(position.Attributes["lat"].InnerText, AppContext.Instance.Simulation.NumberFormat);
                             ps.Anchor = new System.Drawing.PointF((float)ps.Longitude, (float)ps.Latitude);
 
                             XmlNode flightPlan = client.SelectSingleNode("flightplan");
