@@ -329,7 +329,36 @@ internal class ToggleOptions
         // By default the grid is hidden while snapping stays on.
         this.ShowGrid = (0 != 0);
         this.SnapToGrid = (0 == 0);
+        // New settings list every runway: all surfaces and helipads, no length range.
+        this.PqB = true;
+        this.S0b = true;
+        this.Zj = true;
+        this.DCA = true;
     }
+
+    // The runway filter GeoHelper.IsFeatureRelevant/CanBuildAt reads (as Settings.P4, which is
+    // Sensor): m8C limits the length (Delta) to otb..zVb inclusive; PqB, S0b and Zj let hard,
+    // soft and water surfaces through; DCA lets a facility with helipads but no such runway count.
+    [SerializableMember(11)]
+    public bool m8C { get; set; }
+
+    [SerializableMember(12)]
+    public double otb { get; set; }
+
+    [SerializableMember(13)]
+    public double zVb { get; set; }
+
+    [SerializableMember(14)]
+    public bool PqB { get; set; }
+
+    [SerializableMember(15)]
+    public bool S0b { get; set; }
+
+    [SerializableMember(16)]
+    public bool Zj { get; set; }
+
+    [SerializableMember(17)]
+    public bool DCA { get; set; }
 }
 
 [SerializableType(EnumPassthru = true)]

@@ -68,14 +68,14 @@ internal class TelemetryReporter
 
         string text = GetTargetHost();
 
-        log.Debug("Perf IP=" + text + " shortPeriod=" + context.Storage.X5B.A0C + " longPeriod=" + context.Storage.X5B.JYA + " ke=" + context.Storage.X5B.nRb + " full=" + context.Storage.X5B.cCe);
+        log.Debug("Perf IP=" + text + " shortPeriod=" + context.Storage.ExportSettings.RefreshRate + " longPeriod=" + context.Storage.ExportSettings.ShowRadar + " ke=" + context.Storage.ExportSettings.ShowMap + " full=" + context.Storage.ExportSettings.ShowNotes);
 
         // The report timer serves two message kinds, so it runs if either one is enabled.
-        if (context.Storage.X5B.JYA || context.Storage.X5B.cCe)
+        if (context.Storage.ExportSettings.ShowRadar || context.Storage.ExportSettings.ShowNotes)
         {
             ReportTimer.Enabled = true;
         }
-        if (context.Storage.X5B.nRb)
+        if (context.Storage.ExportSettings.ShowMap)
         {
             SummaryTimer.Enabled = true;
         }
@@ -113,11 +113,11 @@ internal class TelemetryReporter
     {
         // A null or empty setting falls back to DefaultHost. Each tick reads the host again, so a
         // changed host takes effect without a restart.
-        if (string.IsNullOrEmpty(context.Storage.X5B.uH))
+        if (string.IsNullOrEmpty(context.Storage.ExportSettings.ProfileName))
         {
             return DefaultHost;
         }
-        return context.Storage.X5B.uH;
+        return context.Storage.ExportSettings.ProfileName;
     }
 
     private void OnReportTimerElapsed(object sender, System.EventArgs e)
@@ -129,7 +129,7 @@ internal class TelemetryReporter
         }
         string host = GetTargetHost();
 
-        if (context.Storage.X5B.JYA)
+        if (context.Storage.ExportSettings.ShowRadar)
         {
             // Every number is formatted with context.Simulation.NumberFormat as the format provider. "0"
             // rounds to an integer, so 12.6 gives "13".
@@ -145,10 +145,10 @@ internal class TelemetryReporter
             string message = "PER,DC=" + DataChannel + ",#BUS=0,#PI=0," +
                    "I=30,PER_Hz=" + perHz + ",BZ1=" + bz1 + ",BZ2=" + bz2 + ",BZ3=0," +
                    "Z2=0,ZS1=50,ZS2=0," + "Z3=" + z3 + ",Z4=" + z4;
-            NetworkHelper.SendUdpText(message, host, context.Storage.X5B.A0C);
+            NetworkHelper.SendUdpText(message, host, context.Storage.ExportSettings.RefreshRate);
         }
 
-        if (context.Storage.X5B.cCe)
+        if (context.Storage.ExportSettings.ShowNotes)
         {
             // One datagram is sent per session, and the dictionary key is sent as BUS.
             foreach (KeyValuePair<int, ServiceClient.Session> pair in client.Sessions)
@@ -176,7 +176,7 @@ internal class TelemetryReporter
                         kind, kindValue, h,
                         hc
                       );
-                NetworkHelper.SendUdpText(str, host, context.Storage.X5B.A0C);
+                NetworkHelper.SendUdpText(str, host, context.Storage.ExportSettings.RefreshRate);
             }
         }
     }
@@ -195,6 +195,6 @@ internal class TelemetryReporter
 
         string message = "KE,DC=" + DataChannel + ",#BUS=0,#PI=0,H=" + altitudeAgl +
         ",H-msl=" + altitudeMsl + ",HA=" + acceleration;
-        NetworkHelper.SendUdpText(message, host, context.Storage.X5B.A0C);
+        NetworkHelper.SendUdpText(message, host, context.Storage.ExportSettings.RefreshRate);
     }
 }
