@@ -51,7 +51,7 @@ internal static class GroupNavigator
     {
         if (previous != Context.Simulation.Preferences)
         {
-            Context.Simulation.ReloadCurrentJob();
+            Context.Simulation.RaiseClosed();
         }
     }
 

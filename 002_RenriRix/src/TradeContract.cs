@@ -8,6 +8,9 @@ internal class TradeContract : MapItem {
 
     public double bD { get; set; }
 
+    // Read by RemoteProfileSource from the feed's pilot records and stored as is; nothing else reads it.
+    public int MOD { get; set; }
+
     private TradeContract.NetworkKind network;
     private string name;
     private int quantity;
