@@ -917,13 +917,13 @@ internal static class ProfileImporter
     /// </summary>
     public static FlaggedLabel FetchRemoteProfile(Control owner)
     {
-        Log.Debug(Module1.ws<string>(898889473u), Context.Storage.Settings.AccountId);
+        Log.Debug(Module1.ws<string>(898889473u), Context.Storage.LayoutSettings.Title);
         string message = string.Empty;
         Planner.StartProcedure = null;
         Planner.EndProcedure = null;
         try
         {
-            string url = string.Format(RemoteUrlFormat, Context.Storage.Settings.AccountId);
+            string url = string.Format(RemoteUrlFormat, Context.Storage.LayoutSettings.Title);
             string response;
             WebClient client = new WebClient();
             try
@@ -954,11 +954,11 @@ internal static class ProfileImporter
                 string error;
                 if (status == Module1.xf<string>(2508186941u))
                 {
-                    error = Module1.xa<string>(222074628u) + Context.Storage.Settings.AccountId + Module1.ws<string>(221097861u);
+                    error = Module1.xa<string>(222074628u) + Context.Storage.LayoutSettings.Title + Module1.ws<string>(221097861u);
                 }
                 else if (status == Module1.xf<string>(861236214u))
                 {
-                    error = Module1.wp<string>(797624205u) + Context.Storage.Settings.AccountId + Module1.wp<string>(3065413655u);
+                    error = Module1.wp<string>(797624205u) + Context.Storage.LayoutSettings.Title + Module1.wp<string>(3065413655u);
                 }
                 else
                 {
@@ -1542,7 +1542,7 @@ internal static class ProfileImporter
         List<string> result = new List<string>();
         try
         {
-            string path = Context.Storage.Settings.DataFolder + Module1.wp<string>(371731633u);
+            string path = Context.Storage.LayoutSettings.Description + Module1.wp<string>(371731633u);
             if (File.Exists(path))
             {
                 XmlDocument document = new XmlDocument();
@@ -1599,7 +1599,7 @@ internal static class ProfileImporter
         string message = string.Empty;
         try
         {
-            string path = Context.Storage.Settings.DataFolder + Module1.xf<string>(2234713606u);
+            string path = Context.Storage.LayoutSettings.Description + Module1.xf<string>(2234713606u);
             if (File.Exists(path))
             {
                 // The reset happens only when the data file exists. It also happens when no entry
