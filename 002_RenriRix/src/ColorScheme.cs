@@ -112,7 +112,7 @@ internal class ColorScheme
 		AddPage(Module.xa<string>(1930427903u), Module.ww<int>(2535617262u), Module.wt<int>(2234291730u) != 0);
 		// The style colors are added before the shared colors below, so on a repeated page and
 		// state pair the style's color takes precedence.
-		ApplyStyle((ThemeStyle)Module.xt<int>(3868118078u));
+		ApplyStyle((ProfileSettings.ThemeKind)Module.xt<int>(3868118078u));
 		AddColor(Module.xa<string>(4249180515u), Module.xt<string>(823418771u), Color.FromArgb(Module.wt<int>(532417177u), Module.xt<int>(4002222267u), Module.xt<int>(4002222267u)));
 		AddColor(Module.xa<string>(4249180515u), Module.xt<string>(3491269065u), Color.FromArgb(Module.xd<int>(770960683u), Module.xa<int>(1078565663u), Module.ww<int>(2713700676u)));
 		AddColor(Module.xt<string>(1431723690u), Module.xt<string>(3796938384u), Color.FromArgb(Module.xt<int>(4002222267u), Module.wt<int>(532417177u), Module.xa<int>(2973623482u)));
@@ -133,7 +133,7 @@ internal class ColorScheme
 	/// <summary>
 	/// Only two style values are accepted; any other value throws before a single color is added.
 	/// </summary>
-	public void ApplyStyle(ThemeStyle style = ThemeStyle.A6A)
+	public void ApplyStyle(ProfileSettings.ThemeKind style = ProfileSettings.ThemeKind.Standard)
 	{
 		if ((int)style == 0)
 		{
