@@ -77,5 +77,10 @@ internal class DocumentProperties {
 
 	[SerializableMember(131, ValueFormat.Auto)]
 	public List<Thumbnail> Layers { get; set; }
+
+	/// <summary>
+	/// The session's custom pages (PageEditorForm); not serialized, no stored key holds them.
+	/// </summary>
+	public PageBook PageBook { get; set; }
 #endregion
 }

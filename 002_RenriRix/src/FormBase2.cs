@@ -6,6 +6,16 @@ using System.Windows.Forms;
 /// </summary>
 internal abstract class FormBase2 : UserControl
 {
+    /// <summary>
+    /// The page's log, named after the page class.
+    /// </summary>
+    protected readonly NLog.Logger Log;
+
+    protected FormBase2()
+    {
+        Log = NLog.LogManager.GetLogger(GetType().Name);
+    }
+
     public abstract bool ShowsToolbar { get; }
 
     public abstract string PanelTitle { get; }

@@ -81,7 +81,7 @@ internal class PageEditorForm : FormBase2
     public PageEditorForm() {
         pageStore = PageStore.Instance;
         statusReporter = StatusReporter.Instance;
-        dialogService = DialogService.Instance;
+        dialogService = DialogService.MI;
         // The splash message is skipped in the designer, where there is no running application to
         // report on.
         if (!DesignMode) {
@@ -118,8 +118,8 @@ internal class PageEditorForm : FormBase2
 
             // The first page is selected only when the book exists and is not empty; otherwise the
             // page group stays hidden and the intro panel shows.
-            if (AppState.Session.Data.PageBook != null && AppState.Session.Data.PageBook.Pages.Count > 0) {
-                selectedPage = AppState.Session.Data.PageBook.Pages[0];
+            if (AppContext.Instance.Session.PageBook != null && AppContext.Instance.Session.PageBook.Pages.Count > 0) {
+                selectedPage = AppContext.Instance.Session.PageBook.Pages[0];
                 DisplaySelectedPage();
                 HighlightSelectedPage();
             }
@@ -128,12 +128,12 @@ internal class PageEditorForm : FormBase2
 
             // This Validating handler guards txtOrder_Validated, which calls int.Parse on the box
             // text without checking it.
-            txtOrder.Validating += new CancelEventHandler(ValidationHandlers.ValidateInteger);
+            txtOrder.Validating += new CancelEventHandler(InputValidators.ValidateInt);
 
             // Handlers are attached after the initial display, so the first fill does not run
             // twice through Session_Changed.
-            AppState.Session.Changed += new AppEvents.ChangeHandler(Session_Changed);
-            AppState.Session.SessionChanged += new AppEvents.SessionChangedHandler(Session_SessionChanged);
+            AppContext.Instance.Simulation.Changed += new Action(Session_Changed);
+            AppContext.Instance.Simulation.SessionChanged += new Action(Session_SessionChanged);
 
             pageStore.PageChanged += new PageStore.PageChangedHandler(PageStore_PageChanged);
             // Publish is called after subscribing to PageChanged, so any state changes it triggers
@@ -190,14 +190,14 @@ internal class PageEditorForm : FormBase2
     }
 
     private void lnkHelp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-        LinkNavigator.OpenHelp(this, Module.ve<string>(2207578589u), null);
+        SupportHelper.OpenLink(this, Module.ve<string>(2207578589u), null);
     }
 
     /// <summary>
     /// Opens the help topic and then the data folder, so the user sees both together.
     /// </summary>
     private void lnkDataFolder_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-        LinkNavigator.OpenHelp(this, Module.uk<string>(2443897040u), null);
+        SupportHelper.OpenLink(this, Module.uk<string>(2443897040u), null);
         AppFolderHelper.OpenDataFolder(this);
     }
 
@@ -253,16 +253,16 @@ internal class PageEditorForm : FormBase2
     private void DisplayPageList() {
         pnlPages.Controls.Clear();
 
-        if (AppState.Session.Data.PageBook != null && AppState.Session.Data.PageBook.Pages.Count > 0) {
+        if (AppContext.Instance.Session.PageBook != null && AppContext.Instance.Session.PageBook.Pages.Count > 0) {
             // The start offset of 4 and the step added per row must match pnlPages_Paint, which
             // draws each page's frame at the same rows.
             int top = 4;
 
-            foreach (Page page in AppState.Session.Data.PageBook.Pages) {
+            foreach (Page page in AppContext.Instance.Session.PageBook.Pages) {
                 ActionButton button = new ActionButton();
                 button.Text = page.Title;
                 button.Tag = page;
-                button.Font = FontFactory.Create(Module.um<float>(951376494u), FontStyle.Regular);
+                button.Font = FontFactory.CreateFont(Module.um<float>(951376494u), FontStyle.Regular);
                 button.Location = new Point(4, top);
                 button.Size = new Size(Module.um<int>(940345837u), Module.uk<int>(3284043752u));
                 button.Click += new EventHandler(pageButton_Click);
@@ -292,17 +292,17 @@ internal class PageEditorForm : FormBase2
     /// either changes, the frames drift away from their buttons.
     /// </summary>
     private void pnlPages_Paint(object sender, PaintEventArgs e) {
-        if (AppState.Session.Data.PageBook == null || AppState.Session.Data.PageBook.Pages.Count == 0) {
+        if (AppContext.Instance.Session.PageBook == null || AppContext.Instance.Session.PageBook.Pages.Count == 0) {
             return;
         }
 
         int top = 4;
-        foreach (Page page in AppState.Session.Data.PageBook.Pages) {
+        foreach (Page page in AppContext.Instance.Session.PageBook.Pages) {
             Color color;
             if (page.State == PageModel.PageChange.None) {
-                color = AppState.Settings.Theme.Colors[Module.ut<string>(933147604u)];
+                color = AppContext.Instance.Storage.ExportSettings.ColorPalette[Module.ut<string>(933147604u)];
             } else {
-                color = AppState.Settings.Theme.Colors[Module.ve<string>(617049680u)];
+                color = AppContext.Instance.Storage.ExportSettings.ColorPalette[Module.ve<string>(617049680u)];
             }
             // The pen is created on every paint and every page.
             e.Graphics.DrawRectangle(new Pen(color, Module.ve<float>(3032240652u)), 2, top - 2, Module.uk<int>(2889705845u), Module.ut<int>(3287612731u));
@@ -326,9 +326,9 @@ internal class PageEditorForm : FormBase2
     private void HighlightSelectedPage() {
         foreach (ActionButton button in pnlPages.Controls) {
             if (button.Tag == (object)selectedPage) {
-                button.Look = ActionButton.ButtonLook.Highlighted;
+                button.State = ActionButton.ButtonVisualState.Selected;
             } else {
-                button.Look = ActionButton.ButtonLook.Normal;
+                button.State = ActionButton.ButtonVisualState.Normal;
             }
         }
     }
@@ -346,7 +346,7 @@ internal class PageEditorForm : FormBase2
             chkHighlight.Checked = selectedPage.Highlight;
             WindowButtonPainter.RevealControl(grpPage);
             WindowButtonPainter.HideControl(grpServer);
-            btnSettings.Look = ActionButton.ButtonLook.Normal;
+            btnSettings.State = ActionButton.ButtonVisualState.Normal;
             DisplayPageState();
             DisplayItems();
             return;
@@ -362,7 +362,7 @@ internal class PageEditorForm : FormBase2
     private void DisplayPageState() {
         if (selectedPage.LastChange == DateTime.MinValue) {
             lblState.Text = Module.um<string>(3936387193u);
-            lblState.Look = TextLabel.LabelLook.Normal;
+            lblState.State = TextLabel.LabelVisualState.Normal;
             return;
         }
 
@@ -380,15 +380,15 @@ internal class PageEditorForm : FormBase2
             }
 
             if (selectedPage.State == PageModel.PageChange.None) {
-                lblState.Look = TextLabel.LabelLook.Inactive;
+                lblState.State = TextLabel.LabelVisualState.Info;
                 return;
             }
-            lblState.Look = TextLabel.LabelLook.Active;
+            lblState.State = TextLabel.LabelVisualState.Active;
             return;
         }
 
         lblState.Text = Module.um<string>(3632942601u);
-        lblState.Look = TextLabel.LabelLook.Normal;
+        lblState.State = TextLabel.LabelVisualState.Normal;
     }
 
     /// <summary>
@@ -407,7 +407,7 @@ internal class PageEditorForm : FormBase2
 
         // Measured from LastChange, which PageStore_PageChanged updates on every change except
         // None.
-        lblElapsed.Text = PathProvider.FormatElapsed(DateTime.Now - selectedPage.LastChange);
+        lblElapsed.Text = Formatter.FormatTimeSpan(DateTime.Now - selectedPage.LastChange);
     }
 
     /// <summary>
@@ -415,10 +415,10 @@ internal class PageEditorForm : FormBase2
     /// page is added straight away. The prompt wording differs for live mode.
     /// </summary>
     private void btnAddPage_Click(object sender, EventArgs e) {
-        if (!AppState.Settings.HideHints) {
-            if (AppState.Session.Data.PageBook == null || AppState.Session.Data.PageBook.Pages.Count == 0) {
+        if (!AppContext.Instance.Storage.HideHints) {
+            if (AppContext.Instance.Session.PageBook == null || AppContext.Instance.Session.PageBook.Pages.Count == 0) {
                 if (dataSource is LiveMode) {
-                    dialogService.Show(this, string.Concat(new string[] {
+                    dialogService.S0(this, string.Concat(new string[] {
                         Module.ut<string>(3218698059u),
                         Environment.NewLine,
                         Environment.NewLine,
@@ -426,11 +426,11 @@ internal class PageEditorForm : FormBase2
                         Environment.NewLine,
                         Environment.NewLine,
                         Module.ut<string>(4215223119u)
-                    }), Module.uk<string>(3580429410u), AlertKind.Question, AlertStyle.YesNo, new DialogService.MessageOptions(LiveModePrompt_Closed));
+                    }), Module.uk<string>(3580429410u), AlertKind.YesNo, AlertStyle.Question, new DialogService.MessageOptions(LiveModePrompt_Closed));
                     return;
                 }
 
-                dialogService.Show(this, string.Concat(new string[] {
+                dialogService.S0(this, string.Concat(new string[] {
                     Module.ut<string>(3683743087u),
                     Environment.NewLine,
                     Environment.NewLine,
@@ -440,7 +440,7 @@ internal class PageEditorForm : FormBase2
                     Environment.NewLine,
                     Environment.NewLine,
                     Module.ve<string>(1045378219u)
-                }), Module.va<string>(3462298890u), AlertKind.Question, AlertStyle.YesNo, new DialogService.MessageOptions(FirstPagePrompt_Closed));
+                }), Module.va<string>(3462298890u), AlertKind.YesNo, AlertStyle.Question, new DialogService.MessageOptions(FirstPagePrompt_Closed));
                 return;
             }
         }
@@ -453,7 +453,7 @@ internal class PageEditorForm : FormBase2
     /// Any result other than the compared value adds the page.
     /// </summary>
     private void LiveModePrompt_Closed(PromptResult result) {
-        if ((int)result.Result == Module.va<int>(193276145u)) {
+        if ((int)result.B0A == Module.va<int>(193276145u)) {
             return;
         }
         AddPage();
@@ -463,8 +463,8 @@ internal class PageEditorForm : FormBase2
     /// Answering No opens the help and the data folder instead of adding a page.
     /// </summary>
     private void FirstPagePrompt_Closed(PromptResult result) {
-        if (result.Result == DialogResult.No) {
-            LinkNavigator.OpenHelp(this, Module.va<string>(3472827215u), null);
+        if (result.B0A == DialogResult.No) {
+            SupportHelper.OpenLink(this, Module.va<string>(3472827215u), null);
             AppFolderHelper.OpenDataFolder(this);
             return;
         }
@@ -480,16 +480,16 @@ internal class PageEditorForm : FormBase2
     private void AddPage() {
         Page page = new Page();
         page.Title = string.Empty;
-        page.Order = AppState.Settings.PageServer.NewPage.Order;
+        page.Order = AppContext.Instance.Storage.Theme.Decoration.Level;
         page.Items = new List<PageItem>();
 
-        if (AppState.Session.Data.PageBook == null) {
-            AppState.Session.Data.PageBook = new PageBook();
-            AppState.Session.Data.PageBook.Pages = new List<Page>();
+        if (AppContext.Instance.Session.PageBook == null) {
+            AppContext.Instance.Session.PageBook = new PageBook();
+            AppContext.Instance.Session.PageBook.Pages = new List<Page>();
         }
 
-        AppState.Session.Data.PageBook.Pages.Add(page);
-        AppState.Session.Data.PageBook.Pages.Sort();
+        AppContext.Instance.Session.PageBook.Pages.Add(page);
+        AppContext.Instance.Session.PageBook.Pages.Sort();
         pageStore.Publish();
         DisplayPageList();
 
@@ -501,7 +501,7 @@ internal class PageEditorForm : FormBase2
 
     private void btnSync_Click(object sender, EventArgs e) {
         colorScheme.SetItemState(btnSync, false);
-        SyncHelper.Sync(this, null, false);
+        ProjectSaver.SaveProjectToFile(this, null, false);
     }
 
     /// <summary>
@@ -515,7 +515,7 @@ internal class PageEditorForm : FormBase2
 
         DisplayPageState();
         selectedPage.Title = txtTitle.Text;
-        AppState.Session.Data.PageBook.Pages.Sort();
+        AppContext.Instance.Session.PageBook.Pages.Sort();
         DisplayPageList();
         HighlightSelectedPage();
     }
@@ -559,7 +559,7 @@ internal class PageEditorForm : FormBase2
     }
 
     private void btnDeletePage_Click(object sender, EventArgs e) {
-        dialogService.Show(this, Module.uk<string>(3221488080u), Module.um<string>(3784818684u), AlertKind.Question, AlertStyle.YesNo, new DialogService.MessageOptions(DeletePrompt_Closed));
+        dialogService.S0(this, Module.uk<string>(3221488080u), Module.um<string>(3784818684u), AlertKind.YesNo, AlertStyle.Question, new DialogService.MessageOptions(DeletePrompt_Closed));
     }
 
     /// <summary>
@@ -568,16 +568,16 @@ internal class PageEditorForm : FormBase2
     /// selected, or nothing if the book is now empty.
     /// </summary>
     private void DeletePrompt_Closed(PromptResult result) {
-        if (result.Result == DialogResult.No) {
+        if (result.B0A == DialogResult.No) {
             return;
         }
 
         pageStore.RemovePage(selectedPage);
-        AppState.Session.Data.PageBook.Pages.Remove(selectedPage);
+        AppContext.Instance.Session.PageBook.Pages.Remove(selectedPage);
         DisplayPageList();
 
-        if (AppState.Session.Data.PageBook.Pages.Count > 0) {
-            selectedPage = AppState.Session.Data.PageBook.Pages[0];
+        if (AppContext.Instance.Session.PageBook.Pages.Count > 0) {
+            selectedPage = AppContext.Instance.Session.PageBook.Pages[0];
         } else {
             selectedPage = null;
         }
@@ -681,8 +681,8 @@ internal class PageEditorForm : FormBase2
         }
 
         // The fonts are created once per rebuild and shared by every control in it.
-        Font titleFont = FontFactory.Create(Module.um<float>(951376494u), FontStyle.Bold);
-        Font font = FontFactory.Create(Module.ut<float>(3741003777u), FontStyle.Regular);
+        Font titleFont = FontFactory.CreateFont(Module.um<float>(951376494u), FontStyle.Bold);
+        Font font = FontFactory.CreateFont(Module.ut<float>(3741003777u), FontStyle.Regular);
         // number is 1-based and drives the group caption, the label offset and the move-button
         // limits. top stacks the groups downwards.
         int number = 1;
@@ -716,7 +716,7 @@ internal class PageEditorForm : FormBase2
             group.Location = new Point(Module.ve<int>(3758316474u), top);
             group.Size = new Size(pnlItems.Width - Module.va<int>(3995399285u), height);
             group.Anchor = AnchorStyles.Top | AnchorStyles.Left;
-            group.HelpText = hint;
+            group.LinkUrl = hint;
             // Every item handler finds its item through Parent.Tag, so each editor control must be
             // added directly to this group and not nested in another container.
             group.Tag = item;
@@ -1009,17 +1009,17 @@ internal class PageEditorForm : FormBase2
             input = new InputBox();
             // Duration is shown through the shared value formatter and parsed back through it in
             // duration_Validated.
-            input.Text = ValueFormatter.Format(item.Duration, 0, false);
+            input.Text = Formatter.FormatForce(item.Duration, 0, false);
             input.Font = font;
             input.Location = new Point(Module.uk<int>(4183332017u), group.Height - Module.ve<int>(3726466242u));
             input.Size = new Size(Module.ve<int>(3571196361u), Module.ut<int>(1554475636u));
-            input.Kind = (InputBox.InputKind)Module.va<int>(1866547233u);
-            input.Validating += new CancelEventHandler(ValidationHandlers.ValidateNumber);
+            input.Filter = (InputBox.InputFilter)Module.va<int>(1866547233u);
+            input.Validating += new CancelEventHandler(InputValidators.ValidateDouble);
             input.Validated += new EventHandler(duration_Validated);
             group.Controls.Add(input);
 
             label = new TextLabel();
-            label.Text = ValueFormatter.UnitLabel();
+            label.Text = Formatter.ForceSuffix();
             label.Font = font;
             label.Location = new Point(Module.ut<int>(802684198u), group.Height - Module.uk<int>(1561235936u));
             label.Size = new Size(Module.ve<int>(3571196361u), Module.ut<int>(1554475636u));
@@ -1216,7 +1216,7 @@ internal class PageEditorForm : FormBase2
         InputBox box = (InputBox)sender;
         PageItem item = (PageItem)box.Parent.Tag;
         // The parsed value is cast to int, so any fractional part is dropped.
-        item.Duration = (int)ValueFormatter.Parse(box.Text);
+        item.Duration = (int)Formatter.ParseForce(box.Text);
     }
 
     /// <summary>
@@ -1268,7 +1268,7 @@ internal class PageEditorForm : FormBase2
     /// Keeps the status reporter running only while page sharing is enabled.
     /// </summary>
     private void UpdateStatusReporter() {
-        if (AppState.Settings.PageServer.Enabled) {
+        if (AppContext.Instance.Storage.Theme.IsLoaded) {
             statusReporter.Start();
             return;
         }
@@ -1280,7 +1280,7 @@ internal class PageEditorForm : FormBase2
     /// sharing is on. The password box is ticked whenever a non-empty password is stored.
     /// </summary>
     private void DisplayServerSettings() {
-        if (AppState.Settings.PageServer.Enabled) {
+        if (AppContext.Instance.Storage.Theme.IsLoaded) {
             chkServerEnabled.Checked = true;
             grpServerOptions.Enabled = true;
         } else {
@@ -1288,10 +1288,10 @@ internal class PageEditorForm : FormBase2
             grpServerOptions.Enabled = false;
         }
 
-        txtServerName.Text = AppState.Settings.PageServer.Title;
-        chkPassword.Checked = !string.IsNullOrEmpty(AppState.Settings.PageServer.Password);
-        txtPassword.Text = AppState.Settings.PageServer.Password;
-        txtTemplate.Text = AppState.Settings.PageServer.Template;
+        txtServerName.Text = AppContext.Instance.Storage.Theme.Heading;
+        chkPassword.Checked = !string.IsNullOrEmpty(AppContext.Instance.Storage.Theme.Summary);
+        txtPassword.Text = AppContext.Instance.Storage.Theme.Summary;
+        txtTemplate.Text = AppContext.Instance.Storage.Theme.Source;
     }
 
     /// <summary>
@@ -1301,7 +1301,7 @@ internal class PageEditorForm : FormBase2
     private void btnSettings_Click(object sender, EventArgs e) {
         WindowButtonPainter.HideControl(grpPage);
         WindowButtonPainter.RevealControl(grpServer);
-        btnSettings.Look = ActionButton.ButtonLook.Highlighted;
+        btnSettings.State = ActionButton.ButtonVisualState.Selected;
         selectedPage = null;
         HighlightSelectedPage();
         WindowButtonPainter.HideControl(pnlIntro);
@@ -1311,13 +1311,13 @@ internal class PageEditorForm : FormBase2
     /// Stores the flag, then refreshes the controls and starts or stops the reporter to match.
     /// </summary>
     private void chkServerEnabled_CheckedChanged(object sender, EventArgs e) {
-        AppState.Settings.PageServer.Enabled = chkServerEnabled.Checked;
+        AppContext.Instance.Storage.Theme.IsLoaded = chkServerEnabled.Checked;
         DisplayServerSettings();
         UpdateStatusReporter();
     }
 
     private void txtServerName_Validated(object sender, EventArgs e) {
-        AppState.Settings.PageServer.Title = txtServerName.Text;
+        AppContext.Instance.Storage.Theme.Heading = txtServerName.Text;
     }
 
     /// <summary>
@@ -1327,12 +1327,12 @@ internal class PageEditorForm : FormBase2
     private void chkPassword_CheckedChanged(object sender, EventArgs e) {
         if (!chkPassword.Checked) {
             txtPassword.Text = string.Empty;
-            AppState.Settings.PageServer.Password = string.Empty;
+            AppContext.Instance.Storage.Theme.Summary = string.Empty;
         }
     }
 
     private void txtPassword_Validated(object sender, EventArgs e) {
-        AppState.Settings.PageServer.Password = txtPassword.Text;
+        AppContext.Instance.Storage.Theme.Summary = txtPassword.Text;
     }
 
     /// <summary>
@@ -1340,15 +1340,15 @@ internal class PageEditorForm : FormBase2
     /// TextCommitted.
     /// </summary>
     private void txtTemplate_TextCommitted(object sender, EventArgs e) {
-        AppState.Settings.PageServer.Template = txtTemplate.Text;
+        AppContext.Instance.Storage.Theme.Source = txtTemplate.Text;
     }
 
     private void btnSaveReport_Click(object sender, EventArgs e) {
         // The file name is appended directly to the folder path, so that path must end with a
         // separator or the name must start with one.
-        string path = AppData2.GetFolder() + Module.uk<string>(2850563611u);
+        string path = AppFolderHelper.GetDataFolder() + Module.uk<string>(2850563611u);
         statusReporter.SaveToFile(path);
-        LinkNavigator.OpenFile(this, path);
+        SupportHelper.OpenLinkOrCopy(this, path);
     }
 
     /// <summary>
@@ -1586,10 +1586,10 @@ internal class PageEditorForm : FormBase2
         this.btnSync.Font = new System.Drawing.Font(Module.ut<string>(4043555215u), Module.uk<float>(4242211137u));
         this.btnSync.Location = new System.Drawing.Point(Module.ve<int>(1245479126u), Module.ut<int>(191964395u));
         this.btnSync.Margin = new System.Windows.Forms.Padding(Module.uk<int>(2649973960u));
-        this.btnSync.CornerRadius = 6;
+        this.btnSync.MaxFontSize = 6;
         this.btnSync.Name = Module.ve<string>(1459431235u);
         this.btnSync.Size = new System.Drawing.Size(Module.ve<int>(3941954955u), Module.ve<int>(2166137972u));
-        this.btnSync.BorderThickness = Module.va<float>(4187393462u);
+        this.btnSync.FontScaleFactor = Module.va<float>(4187393462u);
         this.btnSync.TabIndex = 1;
         this.btnSync.Text = Module.um<string>(3967744246u);
         this.btnSync.UseVisualStyleBackColor = false;
@@ -1602,10 +1602,10 @@ internal class PageEditorForm : FormBase2
         this.btnSettings.Font = new System.Drawing.Font(Module.uk<string>(95754636u), Module.um<float>(566681581u));
         this.btnSettings.Location = new System.Drawing.Point(Module.ve<int>(1245479126u), Module.ut<int>(3243261840u));
         this.btnSettings.Margin = new System.Windows.Forms.Padding(Module.uk<int>(2649973960u));
-        this.btnSettings.CornerRadius = Module.va<int>(120855426u);
+        this.btnSettings.MaxFontSize = Module.va<int>(120855426u);
         this.btnSettings.Name = Module.um<string>(4016616268u);
         this.btnSettings.Size = new System.Drawing.Size(Module.uk<int>(2889705845u), Module.ut<int>(468591203u));
-        this.btnSettings.BorderThickness = Module.uk<float>(963461086u);
+        this.btnSettings.FontScaleFactor = Module.uk<float>(963461086u);
         this.btnSettings.TabIndex = Module.va<int>(120855426u);
         this.btnSettings.Text = Module.ve<string>(1447487398u);
         this.btnSettings.UseVisualStyleBackColor = false;
@@ -1618,10 +1618,10 @@ internal class PageEditorForm : FormBase2
         this.btnGlobalAction4.Font = new System.Drawing.Font(Module.uk<string>(95754636u), Module.va<float>(1229500417u));
         this.btnGlobalAction4.Location = new System.Drawing.Point(Module.ve<int>(1245479126u), Module.um<int>(205733638u));
         this.btnGlobalAction4.Margin = new System.Windows.Forms.Padding(Module.ve<int>(3758316474u));
-        this.btnGlobalAction4.CornerRadius = Module.ve<int>(3670728336u);
+        this.btnGlobalAction4.MaxFontSize = Module.ve<int>(3670728336u);
         this.btnGlobalAction4.Name = Module.um<string>(1681789869u);
         this.btnGlobalAction4.Size = new System.Drawing.Size(Module.ut<int>(2941445626u), Module.uk<int>(3284043752u));
-        this.btnGlobalAction4.BorderThickness = Module.uk<float>(963461086u);
+        this.btnGlobalAction4.FontScaleFactor = Module.uk<float>(963461086u);
         this.btnGlobalAction4.TabIndex = Module.ut<int>(269286191u);
         this.btnGlobalAction4.Text = Module.um<string>(1649208521u);
         this.btnGlobalAction4.UseVisualStyleBackColor = false;
@@ -1634,10 +1634,10 @@ internal class PageEditorForm : FormBase2
         this.btnGlobalAction3.Font = new System.Drawing.Font(Module.va<string>(1452760180u), Module.uk<float>(4242211137u));
         this.btnGlobalAction3.Location = new System.Drawing.Point(Module.uk<int>(4029347940u), Module.va<int>(1995820907u));
         this.btnGlobalAction3.Margin = new System.Windows.Forms.Padding(Module.ve<int>(3758316474u));
-        this.btnGlobalAction3.CornerRadius = 6;
+        this.btnGlobalAction3.MaxFontSize = 6;
         this.btnGlobalAction3.Name = Module.va<string>(2647548105u);
         this.btnGlobalAction3.Size = new System.Drawing.Size(Module.va<int>(3494132469u), Module.ve<int>(1206816282u));
-        this.btnGlobalAction3.BorderThickness = Module.um<float>(2258358562u);
+        this.btnGlobalAction3.FontScaleFactor = Module.um<float>(2258358562u);
         this.btnGlobalAction3.TabIndex = 4;
         this.btnGlobalAction3.Text = Module.um<string>(3870000202u);
         this.btnGlobalAction3.UseVisualStyleBackColor = false;
@@ -1650,10 +1650,10 @@ internal class PageEditorForm : FormBase2
         this.btnGlobalAction2.Font = new System.Drawing.Font(Module.uk<string>(95754636u), Module.ut<float>(1984558718u));
         this.btnGlobalAction2.Location = new System.Drawing.Point(Module.ve<int>(1245479126u), Module.va<int>(2585714984u));
         this.btnGlobalAction2.Margin = new System.Windows.Forms.Padding(Module.um<int>(2819033364u));
-        this.btnGlobalAction2.CornerRadius = 6;
+        this.btnGlobalAction2.MaxFontSize = 6;
         this.btnGlobalAction2.Name = Module.va<string>(1164804307u);
         this.btnGlobalAction2.Size = new System.Drawing.Size(Module.ve<int>(3941954955u), Module.ut<int>(468591203u));
-        this.btnGlobalAction2.BorderThickness = Module.um<float>(2258358562u);
+        this.btnGlobalAction2.FontScaleFactor = Module.um<float>(2258358562u);
         this.btnGlobalAction2.TabIndex = Module.ve<int>(343045288u);
         this.btnGlobalAction2.Text = Module.ut<string>(640154075u);
         this.btnGlobalAction2.UseVisualStyleBackColor = false;
@@ -1665,10 +1665,10 @@ internal class PageEditorForm : FormBase2
         this.btnAddPage.Font = new System.Drawing.Font(Module.ve<string>(3347540878u), Module.uk<float>(4242211137u));
         this.btnAddPage.Location = new System.Drawing.Point(Module.um<int>(3040618488u), Module.uk<int>(3499394729u));
         this.btnAddPage.Margin = new System.Windows.Forms.Padding(8);
-        this.btnAddPage.CornerRadius = Module.va<int>(120855426u);
+        this.btnAddPage.MaxFontSize = Module.va<int>(120855426u);
         this.btnAddPage.Name = Module.va<string>(2229230333u);
         this.btnAddPage.Size = new System.Drawing.Size(Module.um<int>(3882165945u), Module.uk<int>(3284043752u));
-        this.btnAddPage.BorderThickness = Module.ve<float>(3567548180u);
+        this.btnAddPage.FontScaleFactor = Module.ve<float>(3567548180u);
         this.btnAddPage.TabIndex = 0;
         this.btnAddPage.Text = Module.ut<string>(680559417u);
         this.btnAddPage.UseVisualStyleBackColor = false;
@@ -1681,10 +1681,10 @@ internal class PageEditorForm : FormBase2
         this.btnGlobalAction1.Font = new System.Drawing.Font(Module.va<string>(1452760180u), Module.uk<float>(4242211137u));
         this.btnGlobalAction1.Location = new System.Drawing.Point(Module.um<int>(3040618488u), Module.um<int>(450093748u));
         this.btnGlobalAction1.Margin = new System.Windows.Forms.Padding(Module.uk<int>(2649973960u));
-        this.btnGlobalAction1.CornerRadius = Module.ve<int>(3670728336u);
+        this.btnGlobalAction1.MaxFontSize = Module.ve<int>(3670728336u);
         this.btnGlobalAction1.Name = Module.ve<string>(655379426u);
         this.btnGlobalAction1.Size = new System.Drawing.Size(Module.va<int>(3494132469u), Module.va<int>(2589287536u));
-        this.btnGlobalAction1.BorderThickness = Module.ut<float>(2999331941u);
+        this.btnGlobalAction1.FontScaleFactor = Module.ut<float>(2999331941u);
         this.btnGlobalAction1.TabIndex = 2;
         this.btnGlobalAction1.Text = Module.va<string>(479327196u);
         this.btnGlobalAction1.UseVisualStyleBackColor = false;
@@ -1717,7 +1717,7 @@ internal class PageEditorForm : FormBase2
         this.grpPage.Controls.Add(this.pnlItems);
         this.grpPage.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
         this.grpPage.Location = new System.Drawing.Point(Module.ut<int>(3669125377u), Module.uk<int>(2649973960u));
-        this.grpPage.HelpText = Module.um<string>(177787844u);
+        this.grpPage.LinkUrl = Module.um<string>(177787844u);
         this.grpPage.Name = Module.va<string>(3823763707u);
         this.grpPage.Size = new System.Drawing.Size(Module.um<int>(1308547027u), Module.uk<int>(915459425u));
         this.grpPage.TabIndex = Module.um<int>(1401744726u);
@@ -1741,10 +1741,10 @@ internal class PageEditorForm : FormBase2
         this.btnPageAction3.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
         this.btnPageAction3.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
         this.btnPageAction3.Location = new System.Drawing.Point(Module.ut<int>(232369737u), Module.ve<int>(3245231130u));
-        this.btnPageAction3.CornerRadius = Module.ve<int>(3670728336u);
+        this.btnPageAction3.MaxFontSize = Module.ve<int>(3670728336u);
         this.btnPageAction3.Name = Module.ut<string>(4184133656u);
         this.btnPageAction3.Size = new System.Drawing.Size(Module.um<int>(3506969820u), Module.ut<int>(1459289272u));
-        this.btnPageAction3.BorderThickness = Module.uk<float>(1417714688u);
+        this.btnPageAction3.FontScaleFactor = Module.uk<float>(1417714688u);
         this.btnPageAction3.TabIndex = Module.um<int>(2563642597u);
         this.btnPageAction3.Text = Module.um<string>(999113430u);
         this.btnPageAction3.UseVisualStyleBackColor = true;
@@ -1755,10 +1755,10 @@ internal class PageEditorForm : FormBase2
         this.btnPageAction1.Anchor = (System.Windows.Forms.AnchorStyles)Module.um<int>(3806993838u);
         this.btnPageAction1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
         this.btnPageAction1.Location = new System.Drawing.Point(Module.va<int>(3156019298u), Module.um<int>(2672927921u));
-        this.btnPageAction1.CornerRadius = Module.um<int>(1401744726u);
+        this.btnPageAction1.MaxFontSize = Module.um<int>(1401744726u);
         this.btnPageAction1.Name = Module.uk<string>(972596933u);
         this.btnPageAction1.Size = new System.Drawing.Size(Module.uk<int>(1047135744u), Module.um<int>(598241683u));
-        this.btnPageAction1.BorderThickness = Module.va<float>(1752651992u);
+        this.btnPageAction1.FontScaleFactor = Module.va<float>(1752651992u);
         this.btnPageAction1.TabIndex = Module.ut<int>(3287612731u);
         this.btnPageAction1.Text = Module.ut<string>(989042878u);
         this.btnPageAction1.UseVisualStyleBackColor = true;
@@ -1769,10 +1769,10 @@ internal class PageEditorForm : FormBase2
         this.btnPageAction4.Anchor = (System.Windows.Forms.AnchorStyles)Module.ve<int>(896276520u);
         this.btnPageAction4.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
         this.btnPageAction4.Location = new System.Drawing.Point(Module.um<int>(1350165802u), Module.va<int>(584220272u));
-        this.btnPageAction4.CornerRadius = 6;
+        this.btnPageAction4.MaxFontSize = 6;
         this.btnPageAction4.Name = Module.uk<string>(506014667u);
         this.btnPageAction4.Size = new System.Drawing.Size(Module.va<int>(4042552024u), Module.uk<int>(1202363711u));
-        this.btnPageAction4.BorderThickness = Module.um<float>(2884196060u);
+        this.btnPageAction4.FontScaleFactor = Module.um<float>(2884196060u);
         this.btnPageAction4.TabIndex = Module.va<int>(2150551892u);
         this.btnPageAction4.Text = Module.va<string>(3317457452u);
         this.btnPageAction4.UseVisualStyleBackColor = true;
@@ -1783,10 +1783,10 @@ internal class PageEditorForm : FormBase2
         this.btnPageAction2.Anchor = (System.Windows.Forms.AnchorStyles)Module.um<int>(3806993838u);
         this.btnPageAction2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
         this.btnPageAction2.Location = new System.Drawing.Point(Module.ut<int>(1602662477u), Module.ve<int>(64522307u));
-        this.btnPageAction2.CornerRadius = Module.um<int>(1401744726u);
+        this.btnPageAction2.MaxFontSize = Module.um<int>(1401744726u);
         this.btnPageAction2.Name = Module.uk<string>(1056340696u);
         this.btnPageAction2.Size = new System.Drawing.Size(Module.va<int>(4042552024u), Module.um<int>(598241683u));
-        this.btnPageAction2.BorderThickness = Module.va<float>(1752651992u);
+        this.btnPageAction2.FontScaleFactor = Module.va<float>(1752651992u);
         this.btnPageAction2.TabIndex = Module.va<int>(517288439u);
         this.btnPageAction2.Text = Module.ut<string>(2464988646u);
         this.btnPageAction2.UseVisualStyleBackColor = true;
@@ -1806,10 +1806,10 @@ internal class PageEditorForm : FormBase2
         this.btnDeletePage.Anchor = (System.Windows.Forms.AnchorStyles)Module.um<int>(3806993838u);
         this.btnDeletePage.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
         this.btnDeletePage.Location = new System.Drawing.Point(Module.va<int>(3097510125u), Module.uk<int>(2913464808u));
-        this.btnDeletePage.CornerRadius = 6;
+        this.btnDeletePage.MaxFontSize = 6;
         this.btnDeletePage.Name = Module.va<string>(3714079796u);
         this.btnDeletePage.Size = new System.Drawing.Size(Module.ve<int>(3213380898u), Module.um<int>(598241683u));
-        this.btnDeletePage.BorderThickness = Module.uk<float>(1417714688u);
+        this.btnDeletePage.FontScaleFactor = Module.uk<float>(1417714688u);
         this.btnDeletePage.TabIndex = Module.ut<int>(269286191u);
         this.btnDeletePage.Text = Module.um<string>(1659420981u);
         this.btnDeletePage.UseVisualStyleBackColor = true;
@@ -1835,10 +1835,10 @@ internal class PageEditorForm : FormBase2
         this.btnSendPage.Anchor = (System.Windows.Forms.AnchorStyles)Module.va<int>(2054968858u);
         this.btnSendPage.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
         this.btnSendPage.Location = new System.Drawing.Point(Module.uk<int>(2518366746u), Module.ve<int>(3213380898u));
-        this.btnSendPage.CornerRadius = Module.um<int>(1401744726u);
+        this.btnSendPage.MaxFontSize = Module.um<int>(1401744726u);
         this.btnSendPage.Name = Module.ve<string>(2239595370u);
         this.btnSendPage.Size = new System.Drawing.Size(Module.ut<int>(191964395u), Module.uk<int>(6330276u));
-        this.btnSendPage.BorderThickness = Module.ut<float>(335721195u);
+        this.btnSendPage.FontScaleFactor = Module.ut<float>(335721195u);
         this.btnSendPage.TabIndex = 4;
         this.btnSendPage.Text = Module.ve<string>(3951212242u);
         this.btnSendPage.UseVisualStyleBackColor = true;
@@ -1885,10 +1885,10 @@ internal class PageEditorForm : FormBase2
         this.btnAddItem.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
         this.btnAddItem.Image = AppResources.AddIcon;
         this.btnAddItem.Location = new System.Drawing.Point(Module.ve<int>(3722984610u), Module.um<int>(3506969820u));
-        this.btnAddItem.CornerRadius = Module.va<int>(120855426u);
+        this.btnAddItem.MaxFontSize = Module.va<int>(120855426u);
         this.btnAddItem.Name = Module.va<string>(1090277923u);
         this.btnAddItem.Size = new System.Drawing.Size(Module.uk<int>(1082877846u), Module.ve<int>(323138893u));
-        this.btnAddItem.BorderThickness = Module.ve<float>(1174966050u);
+        this.btnAddItem.FontScaleFactor = Module.ve<float>(1174966050u);
         this.btnAddItem.TabIndex = Module.uk<int>(2338896081u);
         this.btnAddItem.UseVisualStyleBackColor = true;
         this.btnAddItem.Click += new System.EventHandler(this.btnAddItem_Click);
@@ -1906,7 +1906,7 @@ internal class PageEditorForm : FormBase2
         // 
         // txtOrder
         // 
-        this.txtOrder.Kind = InputBox.InputKind.Integer;
+        this.txtOrder.Filter = InputBox.InputFilter.Integer;
         this.txtOrder.Location = new System.Drawing.Point(Module.ve<int>(3440147252u), Module.va<int>(1220438979u));
         this.txtOrder.MaxChars = Module.uk<int>(1118619948u);
         this.txtOrder.Name = Module.ut<string>(3372537928u);
@@ -1980,7 +1980,7 @@ internal class PageEditorForm : FormBase2
         this.grpServer.Controls.Add(this.grpServerOptions);
         this.grpServer.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
         this.grpServer.Location = new System.Drawing.Point(Module.um<int>(3410247022u), Module.um<int>(2819033364u));
-        this.grpServer.HelpText = Module.um<string>(3891550893u);
+        this.grpServer.LinkUrl = Module.um<string>(3891550893u);
         this.grpServer.Name = Module.uk<string>(2910686621u);
         this.grpServer.Size = new System.Drawing.Size(Module.ve<int>(425502201u), Module.ve<int>(1195205543u));
         this.grpServer.TabIndex = Module.uk<int>(2338896081u);
@@ -2012,7 +2012,7 @@ internal class PageEditorForm : FormBase2
         this.grpServerOptions.Controls.Add(this.lblServerName);
         this.grpServerOptions.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
         this.grpServerOptions.Location = new System.Drawing.Point(Module.ve<int>(3738410079u), Module.va<int>(1564230367u));
-        this.grpServerOptions.HelpText = Module.uk<string>(398304626u);
+        this.grpServerOptions.LinkUrl = Module.uk<string>(398304626u);
         this.grpServerOptions.Name = Module.uk<string>(3712243939u);
         this.grpServerOptions.Size = new System.Drawing.Size(Module.um<int>(3534598725u), Module.ve<int>(3661615832u));
         this.grpServerOptions.TabIndex = 1;
@@ -2024,10 +2024,10 @@ internal class PageEditorForm : FormBase2
         this.btnResetTemplate.Anchor = (System.Windows.Forms.AnchorStyles)Module.va<int>(2054968858u);
         this.btnResetTemplate.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
         this.btnResetTemplate.Location = new System.Drawing.Point(Module.ut<int>(1602662477u), Module.uk<int>(1345884959u));
-        this.btnResetTemplate.CornerRadius = 6;
+        this.btnResetTemplate.MaxFontSize = 6;
         this.btnResetTemplate.Name = Module.um<string>(2322386172u);
         this.btnResetTemplate.Size = new System.Drawing.Size(Module.ut<int>(1990769304u), Module.va<int>(2512655487u));
-        this.btnResetTemplate.BorderThickness = Module.uk<float>(1417714688u);
+        this.btnResetTemplate.FontScaleFactor = Module.uk<float>(1417714688u);
         this.btnResetTemplate.TabIndex = Module.va<int>(2150551892u);
         this.btnResetTemplate.Text = Module.ut<string>(4119306098u);
         this.btnResetTemplate.UseVisualStyleBackColor = true;
@@ -2038,10 +2038,10 @@ internal class PageEditorForm : FormBase2
         this.btnSaveReport.Anchor = (System.Windows.Forms.AnchorStyles)Module.ve<int>(896276520u);
         this.btnSaveReport.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
         this.btnSaveReport.Location = new System.Drawing.Point(Module.uk<int>(2135528243u), Module.ve<int>(275363545u));
-        this.btnSaveReport.CornerRadius = Module.um<int>(1401744726u);
+        this.btnSaveReport.MaxFontSize = Module.um<int>(1401744726u);
         this.btnSaveReport.Name = Module.um<string>(2143188758u);
         this.btnSaveReport.Size = new System.Drawing.Size(Module.ve<int>(3941954955u), Module.va<int>(2512655487u));
-        this.btnSaveReport.BorderThickness = Module.ve<float>(1174966050u);
+        this.btnSaveReport.FontScaleFactor = Module.ve<float>(1174966050u);
         this.btnSaveReport.TabIndex = Module.ve<int>(343045288u);
         this.btnSaveReport.Text = Module.va<string>(56798094u);
         this.btnSaveReport.UseVisualStyleBackColor = true;
@@ -2051,14 +2051,14 @@ internal class PageEditorForm : FormBase2
         // 
         this.txtTemplate.Anchor = (System.Windows.Forms.AnchorStyles)Module.ut<int>(1725029288u);
         this.txtTemplate.Location = new System.Drawing.Point(Module.um<int>(614532357u), Module.ut<int>(191964395u));
-        this.txtTemplate.AllowMultiline = true;
+        this.txtTemplate.Multiline = true;
         this.txtTemplate.Name = Module.va<string>(2910496114u);
         this.txtTemplate.Padding = new System.Windows.Forms.Padding(1);
         this.txtTemplate.MaskChar = '\0';
         this.txtTemplate.Size = new System.Drawing.Size(Module.um<int>(2305391141u), Module.um<int>(3649193328u));
         this.txtTemplate.TabIndex = 4;
-        this.txtTemplate.AutoCommit = false;
-        this.txtTemplate.TextCommitted += new System.EventHandler(this.txtTemplate_TextCommitted);
+        this.txtTemplate.ValidationEnabled = false;
+        this.txtTemplate.InputTextChanged += new System.EventHandler(this.txtTemplate_TextCommitted);
         // 
         // lblTemplate
         // 

@@ -454,6 +454,9 @@ internal class SimulationHub
 
     public event Action Changed;
 
+    // PageEditorForm's name for the session's replacement; what raises it is not in the tree.
+    public event Action SessionChanged;
+
     public event Action ahC;
 
     public event Action ydA;

@@ -22,7 +22,7 @@ internal class StatusReporter
     private Thread _ioThread;
     private volatile bool _shouldStopIOThread = false;
     private ConcurrentDictionary<string, string> _jsonData;
-    AppContext _settings = AppContext.MI;
+    AppContext _settings = AppContext.Instance;
     FlightPlanController _dataStore = FlightPlanController.Instance;
     Logger _log = LogManager.GetLogger(nameof(StatusReporter));
     #endregion
@@ -34,8 +34,8 @@ internal class StatusReporter
     private StatusReporter()
     {
         _jsonData = new ConcurrentDictionary<string, string>();
-        _settings.IEA.QBA += DataUpdated;
-        _settings.IEA.om += SettingsChanged;
+        _settings.Simulation.QBA += DataUpdated;
+        _settings.Simulation.om += SettingsChanged;
     }
 
     /// <summary>
@@ -78,16 +78,16 @@ internal class StatusReporter
         Stop(true);
         _log.Debug("Started");
         RefreshDataSource();
-        switch (_settings.RLA.bYA.Lsb)
+        switch (_settings.Storage.Theme.Mode)
         {
-            case Modes.OutputMode.Address:
+            case SessionConfig.DisplayMode.Off:
                 StartHttpServer();
                 break;
-            case Modes.OutputMode.File:
+            case SessionConfig.DisplayMode.On:
                 _ioThread = new Thread(IOThreadExecuteFile);
                 _ioThread.Start();
                 break;
-            case Modes.OutputMode.FTP:
+            case SessionConfig.DisplayMode.Auto:
                 _ioThread = new Thread(IOThreadExecuteFTP);
                 _ioThread.Start();
                 break;
@@ -142,21 +142,21 @@ internal class StatusReporter
                 return;
             }
 
-            value = altitude.ToString(_settings.IEA.mEb);
+            value = altitude.ToString(_settings.Simulation.NumberFormat);
             _jsonData.AddOrUpdate(CDB.Sjb, value, (k, v) => value);
 
-            value = pressure.ToString(_settings.IEA.mEb);
+            value = pressure.ToString(_settings.Simulation.NumberFormat);
             _jsonData.AddOrUpdate(CDB.Wgb, value, (k, v) => value);
 
             // A configured name takes precedence over the one reported by the data source.
-            if (String.IsNullOrEmpty(_settings.RLA.bYA.edB))
+            if (String.IsNullOrEmpty(_settings.Storage.Theme.Summary))
             {
                 value = _dataManager.brk(NAB.unitName);
 
             }
             else
             {
-                value = _settings.RLA.bYA.edB;
+                value = _settings.Storage.Theme.Summary;
             }
             _jsonData.AddOrUpdate(CDB.ASB, value, (k, v) => value);
 
@@ -198,7 +198,7 @@ internal class StatusReporter
                 }
                 else
                 {
-                    value = ValueFormatter.qbc(_dataStore.TotalRemaining, 1, true);
+                    value = Formatter.FormatOffsetUnit(_dataStore.TotalRemaining, 1, true);
                 }
                 _jsonData.AddOrUpdate(CDB.zYB, value, (k, v) => value);
 
@@ -223,27 +223,27 @@ internal class StatusReporter
                     _jsonData.AddOrUpdate(CDB.VST, CDB.YOB, (k, v) => CDB.YOB);
                 }
             }
-            value = ValueFormatter.yfA(_dataManager.H4A(CDB.BSB), 0, true);
+            value = Formatter.FormatRatioRounded(_dataManager.H4A(CDB.BSB), 0, true);
             _jsonData.AddOrUpdate(CDB.kUB, value, (k, v) => value);
-            value = ValueFormatter.yfA(_dataManager.H4A(CDB.cUB), 0, true);
+            value = Formatter.FormatRatioRounded(_dataManager.H4A(CDB.cUB), 0, true);
             _jsonData.AddOrUpdate(CDB.FUB, value, (k, v) => value);
-            value = ValueFormatter.yfA(_dataManager.H4A(CDB.idg), 0, true);
+            value = Formatter.FormatRatioRounded(_dataManager.H4A(CDB.idg), 0, true);
             _jsonData.AddOrUpdate(CDB.hCB, value, (k, v) => value);
-            value = ValueFormatter.o7B(_dataManager.H4A(CDB.eSB), 0, true);
+            value = Formatter.FormatPrimaryUnit(_dataManager.H4A(CDB.eSB), 0, true);
             _jsonData.AddOrUpdate(CDB.OTB, value, (k, v) => value);
-            value = ValueFormatter.o7B(_dataManager.H4A(CDB.fSB), 0, true);
+            value = Formatter.FormatPrimaryUnit(_dataManager.H4A(CDB.fSB), 0, true);
             _jsonData.AddOrUpdate(CDB.LCB, value, (k, v) => value);
-            value = ValueFormatter.o7B(_dataManager.H4A(CDB.VRB), 0, true);
+            value = Formatter.FormatPrimaryUnit(_dataManager.H4A(CDB.VRB), 0, true);
             _jsonData.AddOrUpdate(CDB.fUB, value, (k, v) => value);
-            value = ValueFormatter.A7B(_dataManager.H4A(CDB.dVB), 0, true).Replace(EAB.elb, EAB.zlb);
+            value = Formatter.FormatArea(_dataManager.H4A(CDB.dVB), 0, true).Replace(EAB.elb, EAB.zlb);
             _jsonData.AddOrUpdate(CDB.dCB, value, (k, v) => value);
-            value = ValueFormatter.A7B(_dataManager.H4A(CDB.eVB), 0, true).Replace(EAB.plb, EAB.ylb);
+            value = Formatter.FormatArea(_dataManager.H4A(CDB.eVB), 0, true).Replace(EAB.plb, EAB.ylb);
             _jsonData.AddOrUpdate(CDB.kCB, value, (k, v) => value);
-            value = ValueFormatter.JJA(_dataManager.H4A(CDB.fVB), 1, true).Replace(EAB.elb, EAB.zlb);
+            value = Formatter.FormatOffsetScaled(_dataManager.H4A(CDB.fVB), 1, true).Replace(EAB.elb, EAB.zlb);
             _jsonData.AddOrUpdate(CDB.GTB, value, (k, v) => value);
             // The add and update paths both store the configured value, so it always reflects the
             // current settings.
-            _jsonData.AddOrUpdate(CDB.IUB, _settings.RLA.bYA.TUA, GetConfiguredValue);
+            _jsonData.AddOrUpdate(CDB.IUB, _settings.Storage.Theme.Heading, GetConfiguredValue);
         }
         catch (Exception ex)
         {
@@ -263,10 +263,10 @@ internal class StatusReporter
         }
         // Colour placeholders are filled before the data keys; each key is wrapped in the prefix
         // and suffix markers before the replace.
-        string template = _settings.RLA.bYA.KuA;
-        var color = ColorScheme.BDA(false);
+        string template = _settings.Storage.Theme.Source;
+        var color = WindowButtonPainter.GetBorderColor(false);
         template = template.Replace(TDB.ISB, ColorTranslator.ToHtml(color));
-        color = ColorScheme.lw(false, true);
+        color = WindowButtonPainter.GetButtonColor(false, true);
         template = template.Replace(TDB.QSB, ColorTranslator.ToHtml(color));
         foreach (var item in _jsonData)
         {
@@ -282,7 +282,7 @@ internal class StatusReporter
 
     private void StartHttpServer()
     {
-        _httpServer = TcpServer.fvb(_settings.RLA.bYA.Amb,
+        _httpServer = NetworkHelper.StartListener(_settings.Storage.Theme.Duration,
             (client, data) =>
             {
                 // Requests that deliver no data get no reply.
@@ -307,12 +307,12 @@ internal class StatusReporter
                         TDB.YUB + HttpDateString + TDB.KUB +
                         TDB.cVB + dataToWrite.Length + TDB.oVB;
                     byte[] _responseAsByteArray = Encoding.UTF8.GetBytes(_response + dataToWrite);
-                    TcpServer.Q8A(client, _responseAsByteArray, TcpServer.ListenerMode.Default);
+                    NetworkHelper.WriteWithFraming(client, _responseAsByteArray, NetworkHelper.FrameMode.None);
                 }
                 catch (Exception)
                 {
                 }
-            }, TcpServer.ListenerMode.Default);
+            }, NetworkHelper.FrameMode.None);
     }
 
     private void StopHTTPServer()
@@ -331,8 +331,8 @@ internal class StatusReporter
     {
         while (!_shouldStopIOThread)
         {
-            SaveToFile(_settings.RLA.bYA.fNc);
-            var nextUpdateInMilliseconds = (_settings.RLA.bYA.fdh * 1000);
+            SaveToFile(_settings.Storage.Theme.Caption);
+            var nextUpdateInMilliseconds = (_settings.Storage.Theme.Interval * 1000);
             var timeOfNextUpdate = DateTime.Now;
             while (!_shouldStopIOThread && (DateTime.Now - timeOfNextUpdate).TotalMilliseconds < nextUpdateInMilliseconds)
             {
@@ -380,7 +380,7 @@ internal class StatusReporter
     {
         // Without a host or a positive port the thread exits at once, and no FTP upload takes
         // place until Start is called again.
-        if (String.IsNullOrEmpty(_settings.RLA.bYA.Idc) || _settings.RLA.bYA.Htb <= 0)
+        if (String.IsNullOrEmpty(_settings.Storage.Theme.Location) || _settings.Storage.Theme.Offset <= 0)
         {
             return;
         }
@@ -391,10 +391,10 @@ internal class StatusReporter
                 string outputJSON = GenerateOutput();
                 if (!String.IsNullOrEmpty(outputJSON))
                 {
-                    FtpWebRequest request = (FtpWebRequest)WebRequest.Create("ftp://" + _settings.RLA.bYA.Idc + ":" + _settings.RLA.bYA.Htb + "/" + _settings.RLA.bYA.h2B);
+                    FtpWebRequest request = (FtpWebRequest)WebRequest.Create("ftp://" + _settings.Storage.Theme.Location + ":" + _settings.Storage.Theme.Offset + "/" + _settings.Storage.Theme.Notes);
                     request.Method = CDB.CXB;
-                    request.UsePassive = _settings.RLA.bYA.Ddd;
-                    request.Credentials = new NetworkCredential(_settings.RLA.bYA.ClC, _settings.RLA.bYA.djc);
+                    request.UsePassive = _settings.Storage.Theme.IsExpanded;
+                    request.Credentials = new NetworkCredential(_settings.Storage.Theme.Reference, _settings.Storage.Theme.Comment);
 
                     byte[] fileBytes = Encoding.UTF8.GetBytes(outputJSON);
 
@@ -420,7 +420,7 @@ internal class StatusReporter
                     _log.Error(Ex, "FTP Issue");
                 }
             }
-            var nextUpdateInMilliseconds = _settings.RLA.bYA.sPb * BAB.HHb;
+            var nextUpdateInMilliseconds = _settings.Storage.Theme.Limit * BAB.HHb;
             var timeOfNextUpdate = DateTime.Now;
             while (!_shouldStopIOThread && (DateTime.Now - timeOfNextUpdate).TotalMilliseconds < nextUpdateInMilliseconds)
             {
@@ -436,7 +436,7 @@ internal class StatusReporter
     /// </summary>
     private string GetConfiguredValue(string key, string existing)
     {
-        return _settings.RLA.bYA.TUA;
+        return _settings.Storage.Theme.Heading;
     }
     #endregion
 }

@@ -121,6 +121,11 @@ internal class UserStorage
     [SerializableMember(1004, ValueFormat.NotSpecified)]
     public bool IsPinned { get; set; }
 
+    /// <summary>
+    /// PageEditorForm skips its first-page prompts when set; not serialized, no stored key holds it.
+    /// </summary>
+    public bool HideHints { get; set; }
+
     [SerializableMember(1005, ValueFormat.NotSpecified)]
     public LicenseSettings LicenseSettings { get; set; }
 
