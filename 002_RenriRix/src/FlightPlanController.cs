@@ -317,7 +317,7 @@ internal class FlightPlanController
 		ResetPlan(null, false);
 		// Every plan change clears tracking, so waypoint progress restarts from the new route.
 		Changed += OnRouteChanged;
-		appContext.Simulation.Reconnected += OnServiceReconnected;
+		appContext.Simulation.Connected += OnServiceReconnected;
 		appContext.Simulation.Reset += OnSimulationReset;
 		telemetryClient.RouteChanged += OnRouteLoaded;
 		xmlMonitor.Updated += OnRouteLoaded;
@@ -329,7 +329,7 @@ internal class FlightPlanController
 
 	private void InitOwnerControl()
 	{
-		ownerControl = appContext.Simulation.MainForm;
+		ownerControl = appContext.Simulation.ActiveFilter;
 	}
 
 	private void OnServiceReconnected()
@@ -355,7 +355,7 @@ internal class FlightPlanController
 		case ProfileSettings2.DetailLevelKind.Custom:
 			acceptFileRoutes = true;
 			break;
-		case ProfileSettings2.DetailLevelKind.Extended:
+		case ProfileSettings2.DetailLevelKind.Full:
 			telemetryClient.Start();
 			telemetryClient.RequestReset();
 			acceptFileRoutes = false;
@@ -443,7 +443,7 @@ internal class FlightPlanController
 	/// </summary>
 	private void OnFileReceived(string filePath)
 	{
-		if (!(appContext.Simulation.ActiveEntry is ExtendedEntry entry) || !acceptFileRoutes || ViewControl == null)
+		if (!(appContext.Simulation.Settings is ExtendedEntry entry) || !acceptFileRoutes || ViewControl == null)
 		{
 			return;
 		}
@@ -463,7 +463,7 @@ internal class FlightPlanController
 				return;
 			}
 			string fileName;
-			if (appContext.Simulation.ActiveEntry.Header == ConnectionKind.Local || appContext.Simulation.ActiveEntry.Header == ConnectionKind.Embedded)
+			if (appContext.Simulation.Settings.Header == ConnectionKind.Local || appContext.Simulation.Settings.Header == ConnectionKind.Embedded)
 			{
 				fileName = filePath;
 			}
@@ -512,9 +512,9 @@ internal class FlightPlanController
 			ResetPlan(null, false);
 			if (!string.IsNullOrEmpty(startAirportIcao))
 			{
-				if (appContext.Session.Database.Facilities.ContainsKey(startAirportIcao))
+				if (appContext.Session.Metadata.ItemsById.ContainsKey(startAirportIcao))
 				{
-					Facility facility = appContext.Session.Database.Facilities[startAirportIcao];
+					Facility facility = appContext.Session.Metadata.ItemsById[startAirportIcao];
 					GeoHelper.LocationInfo location = GeoHelper.FindLocationInfo(facility, startAirportRunwayIdent);
 					SetOrigin(facility, location.Feature, location.IsFallback);
 				}
@@ -525,9 +525,9 @@ internal class FlightPlanController
 			}
 			if (!string.IsNullOrEmpty(endAirportIcao))
 			{
-				if (appContext.Session.Database.Facilities.ContainsKey(endAirportIcao))
+				if (appContext.Session.Metadata.ItemsById.ContainsKey(endAirportIcao))
 				{
-					Facility facility2 = appContext.Session.Database.Facilities[endAirportIcao];
+					Facility facility2 = appContext.Session.Metadata.ItemsById[endAirportIcao];
 					GeoHelper.LocationInfo location2 = GeoHelper.FindLocationInfo(facility2, endAirportRunwayIdent);
 					SetDestination(facility2, location2.Feature, location2.IsFallback);
 				}
@@ -609,8 +609,8 @@ internal class FlightPlanController
 				{
 					Name = MapObjectRegistry.GetObjectName(step.Place),
 					Kind = MapObjectRegistry.GetObjectKind(step.Place),
-					Weight = step.Place.Location.Y,
-					Scale = step.Place.Location.X
+					Weight = step.Place.Ev,
+					Scale = step.Place.bD
 				};
 				if (step.Link != null)
 				{
@@ -662,7 +662,7 @@ internal class FlightPlanController
 				Type type = RouteHelpers.GetTypeForKind(item.Kind);
 				// Stored places are matched by type and name at the saved coordinates. Unmatched
 				// ones become free places at those coordinates.
-				List<MapItem> list = appContext.Session.Database.FindItemsAt(item.Weight, item.Scale);
+				List<MapItem> list = appContext.Session.Metadata.QueryAt(item.Weight, item.Scale);
 				foreach (MapItem candidate in list)
 				{
 					if (candidate.GetType() == type && MapObjectRegistry.IsObjectNamed(candidate, item.Name))
@@ -677,8 +677,8 @@ internal class FlightPlanController
 					WeightedPlace place = new WeightedPlace
 					{
 						Label = item.Name,
-						Latitude = item.Weight,
-						Longitude = item.Scale
+						Ev = item.Weight,
+						bD = item.Scale
 					};
 					step.Place = place;
 				}
@@ -1560,7 +1560,7 @@ internal class FlightPlanController
 		{
 			// A leg inside the destination airport's bounds already ends the route, so the airport
 			// is not appended as an extra target.
-			if (FlightPlan.EndNode.Bounds.Contains(leg2.Place.Location.X, leg2.Place.Location.Y))
+			if (FlightPlan.EndNode.Bounds.Contains(leg2.Place.bD, leg2.Place.Ev))
 			{
 				needsDestination = false;
 				break;
@@ -1580,7 +1580,7 @@ internal class FlightPlanController
 			{
 				continue;
 			}
-			double value = GeoMath2.HaversineDistance(Latitude, Longitude, place.Location.Y, place.Location.X, GeoMath2.DistanceUnit.NauticalMiles);
+			double value = GeoMath2.HaversineDistance(Latitude, Longitude, place.Ev, place.bD, GeoMath2.DistanceUnit.NauticalMiles);
 			dictionary.Add(place, value);
 			// Getting closer to the first point by more than 0.1% since the last tick means the
 			// aircraft is still approaching the start, so tracking restarts. For example, 100 nm
@@ -1606,7 +1606,7 @@ internal class FlightPlanController
 			// leg is used instead, but only if the plan has more than one leg.
 			closestIndex = ((FlightPlan.Legs.Count > 1 && appContext.Storage.Settings.DetailLevel == RouteSharingMode.FromSecondPoint) ? 1 : 0);
 			closest = FlightPlan.Legs[closestIndex].Place;
-			closestDistance = GeoMath2.HaversineDistance(Latitude, Longitude, closest.Location.Y, closest.Location.X, GeoMath2.DistanceUnit.NauticalMiles);
+			closestDistance = GeoMath2.HaversineDistance(Latitude, Longitude, closest.Ev, closest.bD, GeoMath2.DistanceUnit.NauticalMiles);
 		}
 		// Once the last leg has been reached, a closest point earlier in the list is not shown as
 		// the next waypoint. Only the remaining route distance is reported.
@@ -1663,7 +1663,7 @@ internal class FlightPlanController
 					if (needsDestination)
 					{
 						GeoMath2.GeoPoint destination2 = GetDestinationLocation(null);
-						remaining += GeoMath2.HaversineDistance(step.Place.Location.Y, step.Place.Location.X, destination2.Latitude, destination2.Longitude, GeoMath2.DistanceUnit.NauticalMiles);
+						remaining += GeoMath2.HaversineDistance(step.Place.Ev, step.Place.bD, destination2.Latitude, destination2.Longitude, GeoMath2.DistanceUnit.NauticalMiles);
 					}
 				}
 			}
@@ -1727,7 +1727,7 @@ internal class FlightPlanController
 			{
 				distance += leg.Cost;
 				last = leg.Place;
-				if (needsDestination && FlightPlan.EndNode.Bounds.Contains(last.Location.X, last.Location.Y))
+				if (needsDestination && FlightPlan.EndNode.Bounds.Contains(last.bD, last.Ev))
 				{
 					needsDestination = false;
 				}
@@ -1747,7 +1747,7 @@ internal class FlightPlanController
 		if (needsDestination)
 		{
 			GeoMath2.GeoPoint destination = GetDestinationLocation(null);
-			distance += GeoMath2.HaversineDistance(last.Location.Y, last.Location.X, destination.Latitude, destination.Longitude, GeoMath2.DistanceUnit.NauticalMiles);
+			distance += GeoMath2.HaversineDistance(last.Ev, last.bD, destination.Latitude, destination.Longitude, GeoMath2.DistanceUnit.NauticalMiles);
 		}
 		return distance;
 	}
@@ -1813,7 +1813,7 @@ internal class FlightPlanController
 	/// </summary>
 	private bool MatchesProcedureKind(Edge.EdgeKind kind)
 	{
-		if (ProcedureKind == Edge.EdgeKind.Any || kind == Edge.EdgeKind.Any)
+		if (ProcedureKind == Edge.EdgeKind.Unset || kind == Edge.EdgeKind.Unset)
 		{
 			return true;
 		}
@@ -1889,7 +1889,7 @@ internal class FlightPlanController
 		{
 			ownerControl = owner;
 		}
-		return UpdateLegTiming(previous.Place.Location.Y, previous.Place.Location.X, step);
+		return UpdateLegTiming(previous.Place.Ev, previous.Place.bD, step);
 	}
 
 	/// <summary>
@@ -1899,7 +1899,7 @@ internal class FlightPlanController
 	/// </summary>
 	private RouteStep UpdateLegTiming(double fromLatitude, double fromLongitude, RouteStep step)
 	{
-		step.Distance = GeoMath2.InitialBearing(fromLatitude, fromLongitude, step.Place.Location.Y, step.Place.Location.X);
+		step.Distance = GeoMath2.InitialBearing(fromLatitude, fromLongitude, step.Place.Ev, step.Place.bD);
 		step.Time = GeoMath2.AddNormalizedAngle(step.Distance, -GridInterpolation.Interpolate(fromLatitude, fromLongitude, null));
 		if (step.Distance < 0.0)
 		{
@@ -1909,7 +1909,7 @@ internal class FlightPlanController
 		{
 			step.Time += 360.0;
 		}
-		step.Cost = GeoMath2.HaversineDistance(fromLatitude, fromLongitude, step.Place.Location.Y, step.Place.Location.X, GeoMath2.DistanceUnit.NauticalMiles);
+		step.Cost = GeoMath2.HaversineDistance(fromLatitude, fromLongitude, step.Place.Ev, step.Place.bD, GeoMath2.DistanceUnit.NauticalMiles);
 		return step;
 	}
 

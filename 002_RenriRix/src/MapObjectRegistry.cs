@@ -523,9 +523,9 @@ static class MapObjectRegistry
     {
         if (lhs.GetType() == rhs.GetType())
         {
-            if (lhs.vH.X == rhs.vH.X)
+            if (lhs.bD == rhs.bD)
             {
-                if (lhs.vH.Y == rhs.vH.Y)
+                if (lhs.Ev == rhs.Ev)
                 {
                     return MapObjectRegistry.GetObjectName(lhs).Equals(MapObjectRegistry.GetObjectName(rhs));
                 }
@@ -547,7 +547,7 @@ static class MapObjectRegistry
         }
         else
         {
-            result = new GeoMath2.GeoPoint(target.vH.Y, target.vH.X);
+            result = new GeoMath2.GeoPoint(target.Ev, target.bD);
         }
 
         return result;
@@ -559,8 +559,8 @@ static class MapObjectRegistry
     /// </summary>
     public static int CompareObjectDistance(MapItem left, MapItem right, double lat, double lon)
     {
-        var leftDistance = GeoMath2.HaversineDistance(left.vH.Y, left.vH.X, lat, lon, (GeoMath2.DistanceUnit)Module1.xa<int>(2194525241u));
-        var rightDistance = GeoMath2.HaversineDistance(right.vH.Y, right.vH.X, lat, lon, (GeoMath2.DistanceUnit)Module1.wp<int>(1931967580u));
+        var leftDistance = GeoMath2.HaversineDistance(left.Ev, left.bD, lat, lon, (GeoMath2.DistanceUnit)Module1.xa<int>(2194525241u));
+        var rightDistance = GeoMath2.HaversineDistance(right.Ev, right.bD, lat, lon, (GeoMath2.DistanceUnit)Module1.wp<int>(1931967580u));
         return leftDistance.CompareTo(rightDistance);
     }
 }

@@ -33,7 +33,7 @@ internal class ProjectSaver
 
         try
         {
-            Decoration decoration = ObjectCloner.DeepClone<Decoration>(Context.Storage.Project.Decoration);
+            Decoration decoration = ObjectCloner.DeepClone<Decoration>(Context.Storage.Theme.Decoration);
             byte[] data;
             if (decoration.Appearance == null)
             {

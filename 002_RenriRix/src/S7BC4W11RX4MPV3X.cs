@@ -867,7 +867,7 @@ internal class PathFinder
         double length = 0;
         for (int index = 0; index < path.Count - 1; index++)
         {
-            length += GeoMath2.HaversineDistance(path[index].Location.Y, path[index].Location.X, path[index + 1].Location.Y, path[index + 1].Location.X, GeoMath2.DistanceUnit.Kilometers);
+            length += GeoMath2.HaversineDistance(path[index].Ev, path[index].bD, path[index + 1].Ev, path[index + 1].bD, GeoMath2.DistanceUnit.Kilometers);
         }
         return length;
     }
@@ -1037,7 +1037,7 @@ internal class PathFinder
         {
             MapItem other = items[index];
             Type otherType = other.GetType();
-            double distance = GeoMath2.HaversineDistance(item.Location.Y, item.Location.X, other.Location.Y, other.Location.X, GeoMath2.DistanceUnit.Meters);
+            double distance = GeoMath2.HaversineDistance(item.Ev, item.bD, other.Ev, other.bD, GeoMath2.DistanceUnit.Meters);
             if (distance < 60000)
             {
                 if (CurrentScenario.ProcedureKind == ProjectType.WPoint)

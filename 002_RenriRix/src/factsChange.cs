@@ -148,6 +148,15 @@ class TaggedEntry : System.IComparable
 		Primary = 1,
 		Secondary = 2,
 		Tertiary = 3,
+		// The names the route code reads: departure, arrival and approach procedures are the three stored kinds;
+		// the other segment kinds follow them (no stored entry carries them).
+		Departure = Primary,
+		Arrival = Secondary,
+		Approach = Tertiary,
+		Transition = 4,
+		Enroute = 5,
+		Holding = 6,
+		MissedApproach = 7,
 	}
 
 
