@@ -153,7 +153,7 @@ static class MapObjectRegistry
 
                 CurrentDocument = state;
 
-                CurrentDocument.Metadata.dwi(IndexNode);
+                CurrentDocument.Metadata.RemoveShape(IndexNode);
 
                 CurrentDocument = null;
             }
@@ -188,17 +188,17 @@ static class MapObjectRegistry
             var facility = item as Facility;
             if (facility != null)
             {
-                CurrentDocument.Metadata.cgc.Add(facility.Key, facility);
+                CurrentDocument.Metadata.ItemsById.Add(facility.Key, facility);
                 if (!string.IsNullOrEmpty(facility.Category))
                 {
-                    if (!CurrentDocument.Metadata.Idc.ContainsKey(facility.Category))
+                    if (!CurrentDocument.Metadata.ItemsByCategory.ContainsKey(facility.Category))
                     {
-                        CurrentDocument.Metadata.Idc.Add(facility.Category, new Dictionary<string, List<Facility>>());
+                        CurrentDocument.Metadata.ItemsByCategory.Add(facility.Category, new Dictionary<string, List<Facility>>());
                     }
 
                     if (!string.IsNullOrEmpty(facility.Subcategory))
                     {
-                        var subcategories = CurrentDocument.Metadata.Idc[facility.Category];
+                        var subcategories = CurrentDocument.Metadata.ItemsByCategory[facility.Category];
                         if (!subcategories.ContainsKey(facility.Subcategory))
                         {
                             subcategories.Add(facility.Subcategory, new List<Facility>());
@@ -222,7 +222,7 @@ static class MapObjectRegistry
             var glyph = item as Glyph;
             if (glyph != null)
             {
-                CurrentDocument.Metadata.sub.Add(glyph.Code, glyph);
+                CurrentDocument.Metadata.Groups.Add(glyph.Code, glyph);
                 continue;
             }
         }
@@ -236,7 +236,7 @@ static class MapObjectRegistry
             panel = Module1.wr<string>(2993212056u);
         }
 
-        if (entry.Header == EntryBase.OgB.cb1)
+        if (entry.Header == InstallPathFinder.SearchCategory.Any)
         {
             return GetBaseDirectory() + Module1.wr<string>(2839778846u) + panel;
         }
@@ -249,7 +249,7 @@ static class MapObjectRegistry
     {
         var results = new List<MapItem>();
 
-        context.Session.Metadata.dwi(b => CollectMatching(b, ref results, type));
+        context.Session.Metadata.RemoveShape(b => CollectMatching(b, ref results, type));
         
         return results;
     }
@@ -291,7 +291,7 @@ static class MapObjectRegistry
             Height = (float)Math.Abs(topLeft.Latitude - bottomRight.Latitude),
         };
 
-        var results = context.Session.Metadata.FindIntersecting(bounds);
+        var results = context.Session.Metadata.Query(bounds);
 
         if (type != null)
         {
@@ -478,37 +478,37 @@ static class MapObjectRegistry
     {
         if (item is Node)
         {
-            return Waypoint.WaypointKind.sfD;
+            return Waypoint.WaypointKind.Default;
         }
 
         if (item is Facility)
         {
-            return Waypoint.WaypointKind.tfD;
+            return Waypoint.WaypointKind.Alpha;
         }
 
         if (item is ChartArea2)
         {
-            return Waypoint.WaypointKind.ifD;
+            return Waypoint.WaypointKind.Beta;
         }
 
         if (item is LabeledShape)
         {
-            return Waypoint.WaypointKind.xfD;
+            return Waypoint.WaypointKind.Gamma;
         }
 
         if (item is PlacedShape)
         {
-            return Waypoint.WaypointKind.ofD;
+            return Waypoint.WaypointKind.Delta;
         }
 
         if (item is NamedLocation)
         {
-            return Waypoint.WaypointKind.kfD;
+            return Waypoint.WaypointKind.Epsilon;
         }
 
         if (item is WeightedPlace)
         {
-            return Waypoint.WaypointKind.lfD;
+            return Waypoint.WaypointKind.Zeta;
         }
 
         // Glyph is not in this list, so it throws here like any other unlisted type.

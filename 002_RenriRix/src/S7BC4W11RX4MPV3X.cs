@@ -503,25 +503,25 @@ internal class PathFinder
         try
         {
             GeoMath2.GeoPoint start;
-            if (CurrentScenario.FlightPlan.DepartureLocation.Feature != null)
+            if (CurrentScenario.FlightPlan.StartPlace.Feature != null)
             {
-                start = GeoHelper.ComputeOrbitPosition(CurrentScenario.FlightPlan.DepartureLocation);
+                start = GeoHelper.ComputeOrbitPosition(CurrentScenario.FlightPlan.StartPlace);
             }
             else
             {
-                start = new GeoMath2.GeoPoint(CurrentScenario.FlightPlan.DeparturePoint.Latitude, CurrentScenario.FlightPlan.DeparturePoint.Longitude);
+                start = new GeoMath2.GeoPoint(CurrentScenario.FlightPlan.StartNode.Latitude, CurrentScenario.FlightPlan.StartNode.Longitude);
             }
             GeoMath2.GeoPoint finish;
-            if (CurrentScenario.FlightPlan.ArrivalLocation.Feature != null)
+            if (CurrentScenario.FlightPlan.EndPlace.Feature != null)
             {
-                finish = GeoHelper.ComputeShiftedPosition(CurrentScenario.FlightPlan.ArrivalLocation);
+                finish = GeoHelper.ComputeShiftedPosition(CurrentScenario.FlightPlan.EndPlace);
             }
             else
             {
-                finish = new GeoMath2.GeoPoint(CurrentScenario.FlightPlan.ArrivalPoint.Latitude, CurrentScenario.FlightPlan.ArrivalPoint.Longitude);
+                finish = new GeoMath2.GeoPoint(CurrentScenario.FlightPlan.EndNode.Latitude, CurrentScenario.FlightPlan.EndNode.Longitude);
             }
             directDistance = GeoMath2.HaversineDistance(start.Latitude, start.Longitude, finish.Latitude, finish.Longitude, GeoMath2.DistanceUnit.Kilometers);
-            if (CurrentScenario.FlightPlan.DeparturePoint == CurrentScenario.FlightPlan.ArrivalPoint)
+            if (CurrentScenario.FlightPlan.StartNode == CurrentScenario.FlightPlan.EndNode)
             {
                 isRoundTrip = true;
             }
@@ -882,16 +882,16 @@ internal class PathFinder
 
         if (isStart)
         {
-            if (CurrentScenario.FlightPlan.DepartureLocation.Feature != null)
+            if (CurrentScenario.FlightPlan.StartPlace.Feature != null)
             {
-                location = CurrentScenario.FlightPlan.DepartureLocation;
+                location = CurrentScenario.FlightPlan.StartPlace;
             }
         }
         else
         {
-            if (CurrentScenario.FlightPlan.ArrivalLocation.Feature != null)
+            if (CurrentScenario.FlightPlan.EndPlace.Feature != null)
             {
-                location = CurrentScenario.FlightPlan.ArrivalLocation;
+                location = CurrentScenario.FlightPlan.EndPlace;
             }
         }
 
