@@ -1560,7 +1560,7 @@ internal class FlightPlanController
 		{
 			// A leg inside the destination airport's bounds already ends the route, so the airport
 			// is not appended as an extra target.
-			if (FlightPlan.EndNode.Bounds.Contains(leg2.Place.bD, leg2.Place.Ev))
+			if (FlightPlan.EndNode.Bounds.Contains((float)leg2.Place.bD, (float)leg2.Place.Ev))
 			{
 				needsDestination = false;
 				break;
@@ -1727,7 +1727,7 @@ internal class FlightPlanController
 			{
 				distance += leg.Cost;
 				last = leg.Place;
-				if (needsDestination && FlightPlan.EndNode.Bounds.Contains(last.bD, last.Ev))
+				if (needsDestination && FlightPlan.EndNode.Bounds.Contains((float)last.bD, (float)last.Ev))
 				{
 					needsDestination = false;
 				}
