@@ -357,7 +357,7 @@ internal class FlightPlanController
 			break;
 		case ProfileSettings2.DetailLevelKind.Full:
 			telemetryClient.Start();
-			telemetryClient.RequestReset();
+			telemetryClient.SendRefresh();
 			acceptFileRoutes = false;
 			break;
 		case ProfileSettings2.DetailLevelKind.Basic:
