@@ -558,4 +558,36 @@ internal static class EnumLabels
                 return Module1.vc<string>(1681224135u);
         }
     }
+    /// <summary>
+    /// The page kind's name: the control name part when display is false, the button caption
+    /// when true. The member names are the page names (A319, B747, ...), written as they are.
+    /// </summary>
+    public static string ElC(ColorEntry page, bool display)
+    {
+        return page.ToString();
+    }
+
+    /// <summary>
+    /// A pressure setting for the log: the number with two decimals.
+    /// </summary>
+    public static string yE(double pressure)
+    {
+        return pressure.FormatIdentityValue(2);
+    }
+
+    /// <summary>
+    /// A pressure setting for a message: the number with two decimals and its unit.
+    /// </summary>
+    public static string CeA(double pressure)
+    {
+        return pressure.FormatIdentityValue(2, true);
+    }
+
+    /// <summary>
+    /// The caption of a widget window: the name of the widget kind it shows.
+    /// </summary>
+    public static string CycleLabel(AnchorPosition kind)
+    {
+        return kind.ToString();
+    }
 }

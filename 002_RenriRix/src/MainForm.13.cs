@@ -120,17 +120,17 @@ internal class MainForm : Form
             this.Icon = AppResources.esu;
 
             this.context.Simulation.ActiveFilter = this;
-            this.context.Simulation.QBA += this.OnAircraftUpdated;
-            this.context.Simulation.om += this.OnConnectionChanged;
+            this.context.Simulation.DataUpdated += this.OnAircraftUpdated;
+            this.context.Simulation.ClientChanged += this.OnConnectionChanged;
             this.context.Simulation.mbb += this.OnBlockedChanged;
-            this.context.Simulation.wJA += this.OnFormatRequested;
+            this.context.Simulation.ModuleAdded += this.OnFormatRequested;
             this.context.Simulation.nDB += this.OnLicenseChanged;
             this.context.Simulation.wNB += this.ApplyTopMost;
             this.context.Simulation.eNb += this.OnInfoVisibilityChanged;
             this.context.Simulation.esg += this.OnScreenChanged;
-            this.context.Simulation.BvD += this.OnColorsChanged;
-            this.context.Simulation.esh += this.MoveToOrigin;
-            this.context.Simulation.L9b += this.ResetSize;
+            this.context.Simulation.ColorsChanged += this.OnColorsChanged;
+            this.context.Simulation.PositionReset += this.MoveToOrigin;
+            this.context.Simulation.SizeReset += this.ResetSize;
             this.context.Simulation.sAB += this.OnButtonsChanged;
 
             this.AttachDataSource();
@@ -268,7 +268,7 @@ internal class MainForm : Form
             helpButton.MouseLeave += this.buttonHints.OnGrayLeave;
             helpButton.MouseHover += this.buttonHints.OnGrayEnter;
 
-            this.context.Simulation.mSb();
+            this.context.Simulation.RaiseStarted();
             this.StartTrialTimer();
             this.AttachRemoteDisplay();
 
@@ -323,7 +323,7 @@ internal class MainForm : Form
         this.context.Simulation.StartTimers();
 
         // Check for new version after UI is loaded
-        if (!string.IsNullOrEmpty(this.context.Simulation.CTA.AS))
+        if (!string.IsNullOrEmpty(this.context.Simulation.CTA.ServerNote))
         {
             this.updateTimer.Enabled = true;
         }
@@ -512,7 +512,7 @@ internal class MainForm : Form
         // When OFA is set and either ARD is 3 or UlB is 3 or 4, closing does not save state.
         if (this.context.Simulation.OFA)
         {
-            if ((int)this.context.Simulation.CTA.ARD == 3 || (int)this.context.Simulation.CTA.UlB == 3 || (int)this.context.Simulation.CTA.UlB == 4)
+            if ((int)this.context.Simulation.CTA.Tier == 3 || (int)this.context.Simulation.CTA.LicenseKind == 3 || (int)this.context.Simulation.CTA.LicenseKind == 4)
             {
                 return;
             }
@@ -554,7 +554,7 @@ internal class MainForm : Form
                 this.log.Debug("Aircraft initial loaded type is {0}", acType);
                 this.aircraftType = acType;
                 ht.clC(this.aircraftType);
-                this.context.Simulation.qhb(this.aircraftType);
+                this.context.Simulation.RaiseTitleChanged(this.aircraftType);
             }
 
             var b = this.dataSource.dRC(Module.ve<string>(3761260796u));
@@ -598,7 +598,7 @@ internal class MainForm : Form
         // whether the new value matches one of the CwA presets.
         if (this.dataSource.WN != this.context.Simulation.EtA.B6C)
         {
-            this.log.Debug("Pressure change: {0} to {1} initial {2}", KindFormatter.yE(this.dataSource.WN), KindFormatter.yE(this.dataSource.WN), this.context.Simulation.EtA.B6C);
+            this.log.Debug("Pressure change: {0} to {1} initial {2}", EnumLabels.yE(this.dataSource.WN), EnumLabels.yE(this.dataSource.WN), this.context.Simulation.EtA.B6C);
 
             var find = false;
             foreach (LabelSource fact1 in this.context.Storage.CwA)
@@ -620,7 +620,7 @@ internal class MainForm : Form
                 msg = "Beware to use different QNH settings than the standard.";
             }
 
-            this.dialogs.S0(this, string.Format("New QNH is {0} vs {1}, the initial value" + Environment.NewLine + "If it is an update send from simconnect aircraft variable" + Environment.NewLine + Module.um<string>(618349714u) + Environment.NewLine + "Click cancel to reject update." + Environment.NewLine + Environment.NewLine + msg, KindFormatter.CeA(this.dataSource.WN), KindFormatter.CeA(this.context.Simulation.EtA.B6C)), "QNH change detected", AlertKind.Notice, AlertStyle.Warning, null);
+            this.dialogs.S0(this, string.Format("New QNH is {0} vs {1}, the initial value" + Environment.NewLine + "If it is an update send from simconnect aircraft variable" + Environment.NewLine + Module.um<string>(618349714u) + Environment.NewLine + "Click cancel to reject update." + Environment.NewLine + Environment.NewLine + msg, EnumLabels.CeA(this.dataSource.WN), EnumLabels.CeA(this.context.Simulation.EtA.B6C)), "QNH change detected", AlertKind.Notice, AlertStyle.Warning, null);
         }
     }
 
@@ -732,7 +732,7 @@ internal class MainForm : Form
             return;
         }
 
-        this.context.Simulation.gaB(ColorEntry.H145);
+        this.context.Simulation.ShowPanel(ColorEntry.H145);
     }
 
     private void OnFolderPromptClosed(PromptResult strm)
@@ -957,8 +957,8 @@ internal class MainForm : Form
             aircraftWidth1 = true;
         }
         ActionButton customButton = this.CreateButton(aircraftWidth, aircraftHeight, aircraftWidth1, ref tabIndex);
-        customButton.Name = "N_" + KindFormatter.ElC(Format, false);
-        customButton.Text = KindFormatter.ElC(Format, true).ToUpper();
+        customButton.Name = "N_" + EnumLabels.ElC(Format, false);
+        customButton.Text = EnumLabels.ElC(Format, true).ToUpper();
         customButton.Tag = Format;
         customButton.Click += this.OnPageButtonClick;
         return customButton;
@@ -984,8 +984,8 @@ internal class MainForm : Form
         {
             customButton.Margin = new Padding(4, 4, 4, 0);
         }
-        customButton.Z1 = -1;
-        customButton.zj = 6;
+        customButton.MinFontSize = -1;
+        customButton.MaxFontSize = 6;
         if (aircraftHeight1)
         {
             customButton.D6D = 0.7F;
@@ -1009,7 +1009,7 @@ internal class MainForm : Form
 
     private void ShowPage(ColorEntry frm, bool reset = false)
     {
-        this.log.Debug("Showform: {0}", KindFormatter.ElC(frm, false));
+        this.log.Debug("Showform: {0}", EnumLabels.ElC(frm, false));
 
         // Without reset, the Custom page first asks for an image; OnCustomImageSelected calls back
         // with reset true once the image matches Cnd.
@@ -1141,7 +1141,7 @@ internal class MainForm : Form
 
     private ActionButton FindPageButton(ColorEntry Format)
     {
-        string name = KindFormatter.ElC(Format, false);
+        string name = EnumLabels.ElC(Format, false);
         TableLayoutPanel topPanel = (TableLayoutPanel)this.layoutTable.GetControlFromPosition(0, 1);
         foreach (Control c in topPanel.Controls)
         {
@@ -1311,7 +1311,7 @@ internal class MainForm : Form
     {
         this.colorScheme.PaintBorder(this, e);
 
-        string headwind = "HW " + PathProvider.Gxb();
+        string headwind = "HW " + AppInfo.GetVersionString();
         var HW = this.status.IsLicenseInactive();
         var secondheadwind = this.status.GetStatusMessage();
         // When hTb.LdA is "None" the header reads GPS Alt, and the second value is blanked unless
@@ -1391,7 +1391,7 @@ internal class MainForm : Form
 
     private void OnHelpClick(object sender, EventArgs e)
     {
-        LinkNavigator.oWB(this, "Sounds controller", this.currentPage.PanelTitle);
+        SupportHelper.OpenLink(this, "Sounds controller", this.currentPage.PanelTitle);
     }
 
     private void OnCloseClick(object sender, EventArgs e)
@@ -1490,7 +1490,7 @@ internal class MainForm : Form
         {
             Process proc = Process.GetCurrentProcess();
 
-            ComputerInfo pc = new ComputerInfo();
+            Microsoft.VisualBasic.Devices.ComputerInfo pc = new Microsoft.VisualBasic.Devices.ComputerInfo();
 
             var totalMemory = GC.GetTotalMemory(false);
             var CPU = 0.0f;
@@ -1544,9 +1544,9 @@ internal class MainForm : Form
             var acopa = this.dialogs.csB(this);
             // A dialog flagged with BdC is cleared and then ignored for this tick, so the whole
             // form is captured instead of the dialog.
-            if (acopa != null && acopa.BdC)
+            if (acopa != null && acopa.IsLocked)
             {
-                acopa.BdC = false;
+                acopa.IsLocked = false;
                 acopa = null;
             }
 
@@ -1580,9 +1580,9 @@ internal class MainForm : Form
             {
                 // Create screenshot directly from the open dialog
                 screenshot = new Bitmap(acopa.Width, acopa.Height, PixelFormat.Format24bppRgb);
-                acopa.LT();
+                acopa.OnActivated();
                 acopa.DrawToBitmap(screenshot, new Rectangle(Point.Empty, screenshot.Size));
-                acopa.Hf();
+                acopa.OnDeactivated();
 
                 // The dialog's offset is shifted by the same border width, so it lines up with the
                 // cropped form image.
@@ -1993,12 +1993,12 @@ internal class MainForm : Form
         this.jogLabel.Location = new Point(0, 0);
         this.jogLabel.Margin = new Padding(0);
         this.jogLabel.Name = "jogLabel";
-        this.jogLabel.Dqd = Color.White;
+        this.jogLabel.CustomForeColor = Color.White;
         this.jogLabel.Size = new Size(36, 47);
         this.jogLabel.TabIndex = 5;
         this.jogLabel.Text = "JOG";
         this.jogLabel.TextAlign = ContentAlignment.TopRight;
-        this.jogLabel.Bdc = true;
+        this.jogLabel.UseTransparentBackColor = true;
 
         // State indicator
         this.stateLabel.AutoSize = true;
@@ -2008,7 +2008,7 @@ internal class MainForm : Form
         this.stateLabel.Size = new Size(0, 25);
         this.stateLabel.TabIndex = 4;
         this.stateLabel.TextAlign = ContentAlignment.TopRight;
-        this.stateLabel.Bdc = true;
+        this.stateLabel.UseTransparentBackColor = true;
 
         // Coordinates indicator
         this.coordinatesLabel.AutoSize = true;
@@ -2016,11 +2016,11 @@ internal class MainForm : Form
         this.coordinatesLabel.Location = new Point(71, 0);
         this.coordinatesLabel.Margin = new Padding(0, 0, 3, 0);
         this.coordinatesLabel.Name = "COORD_LL";
-        this.coordinatesLabel.Dqd = Color.White;
+        this.coordinatesLabel.CustomForeColor = Color.White;
         this.coordinatesLabel.Size = new Size(12, 17);
         this.coordinatesLabel.TabIndex = 7;
         this.coordinatesLabel.Text = "\r\n";
-        this.coordinatesLabel.Bdc = true;
+        this.coordinatesLabel.UseTransparentBackColor = true;
 
         // Trial countdown
         this.trialTimer.Interval = 3600;
@@ -2187,7 +2187,7 @@ internal class MainForm : Form
 
         internal void InvokeRefresh()
         {
-            this.label.htB();
+            this.label.PerformClick();
         }
     }
 
@@ -2221,7 +2221,7 @@ internal class MainForm : Form
             if (this.textBox.Parent != null && this.textBox.Parent.Parent as InputBox != null)
             {
                 var x = (InputBox) this.textBox.Parent.Parent;
-                x.aEe();
+                x.RequestInput();
             }
         }
     }

@@ -1144,13 +1144,13 @@ internal enum FlagMode
 
 internal enum AnchorPosition
 {
-    Position0,
-    Position1,
-    Position2,
-    Position3,
-    Position4,
-    Position5,
-    Position6
+    ScaleBar,
+    Dial,
+    DualScale,
+    DialPanel,
+    TickScale,
+    Label,
+    Gauge
 }
 
 internal enum SceneryKind
@@ -1279,7 +1279,11 @@ internal enum GaugeMode
 {
     Mode0,
     Mode1,
-    Mode2
+    Mode2,
+    // WidgetForm's names for the same three values.
+    ModeA = Mode0,
+    ModeB = Mode1,
+    ModeC = Mode2
 }
 
 internal enum FormatCode

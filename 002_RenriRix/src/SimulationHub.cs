@@ -184,6 +184,14 @@ internal class SimulationHub
 
     public event TitleChangedHandler TitleChanged;
 
+    /// <summary>
+    /// The main window reports the loaded aircraft's title here when it changes.
+    /// </summary>
+    public void RaiseTitleChanged(string title)
+    {
+        TitleChanged?.Invoke(title);
+    }
+
     public event Action Closed;
 
     public void RaiseClosed()
@@ -210,6 +218,14 @@ internal class SimulationHub
     public event AirportRunwayHandler ModelLoaded;
 
     public event ModuleAddedHandler ModuleAdded;
+
+    /// <summary>
+    /// Asks the main window to show the page of this kind (it listens on ModuleAdded).
+    /// </summary>
+    public void ShowPanel(ColorEntry module)
+    {
+        ModuleAdded?.Invoke(module);
+    }
 
     public event DatabaseObjectHandler DatabaseObjectSelected;
 
@@ -459,6 +475,82 @@ internal class SimulationHub
     public event Action ydA;
 
     public bool nM { get; set; }
+
+    // Read by the main window and its widget windows; what raises most of them (the options
+    // screens) is not in the build.
+    public event Action DataUpdated;
+
+    public void RaiseDataUpdated()
+    {
+        DataUpdated?.Invoke();
+    }
+
+    /// <summary>
+    /// The simulator link changed; the windows attach to the new data source.
+    /// </summary>
+    public event Action ClientChanged;
+
+    public void RaiseClientChanged()
+    {
+        ClientChanged?.Invoke();
+    }
+
+    public event Action ProfileChanged;
+
+    public event Action UnitsChanged;
+
+    public event Action PositionReset;
+
+    public event Action SizeReset;
+
+    public event Action ColorsChanged;
+
+    /// <summary>
+    /// True blocks the main window's button bar and the data source's events; false unblocks them.
+    /// </summary>
+    public event Action<bool> mbb;
+
+    /// <summary>
+    /// The licence in CTA changed (afp raises it); the main window restarts its trial timer.
+    /// </summary>
+    public event Action nDB;
+
+    public void afp()
+    {
+        nDB?.Invoke();
+    }
+
+    /// <summary>
+    /// The TopMost setting changed.
+    /// </summary>
+    public event Action wNB;
+
+    /// <summary>
+    /// The setting that shows the main window's info labels changed.
+    /// </summary>
+    public event Action eNb;
+
+    /// <summary>
+    /// The screen setup changed; windows recompute their maximized bounds.
+    /// </summary>
+    public event Action esg;
+
+    /// <summary>
+    /// The page buttons setting changed; the main window rebuilds its button bar.
+    /// </summary>
+    public event Action sAB;
+
+    /// <summary>
+    /// The pressure setting the session started with; the main window warns when the simulator's
+    /// setting moves away from it and saves it on closing.
+    /// </summary>
+    public LabelSource EtA { get; set; }
+
+    /// <summary>
+    /// With a Team plan or an Enterprise/Perpetual licence, this keeps the main window from saving
+    /// the settings on closing.
+    /// </summary>
+    public bool OFA { get; set; }
 
     public static readonly string Title = "RenriRix";
 
