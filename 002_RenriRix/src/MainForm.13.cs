@@ -969,7 +969,7 @@ internal class MainForm : Form
         ActionButton customButton = new ActionButton();
         customButton.Dock = DockStyle.Fill;
         customButton.FlatStyle = FlatStyle.Flat;
-        customButton.Font = FontFactory.ccf(9.75F, FontStyle.Bold);
+        customButton.Font = FontFactory.GetFont(9.75F, FontStyle.Bold);
         // The margin depends on the row count and width argument: a single row gets no vertical
         // margin, otherwise the margin sits at the bottom or the top.
         if (aircraftHeight == 1)
@@ -1330,7 +1330,7 @@ internal class MainForm : Form
         // Bubble badges
         if (!this.captureTimer.Enabled)
         {
-            this.colorScheme.dmC(this, e);
+            this.colorScheme.PaintResizeGrip(this, e);
         }
     }
 
@@ -1594,7 +1594,7 @@ internal class MainForm : Form
             {
                 // JPEG is used on the tab page when the ery.oh.feo setting is non-zero; every
                 // other case uses PNG.
-                if (this.currentPage is tab && (int)this.context.Simulation.ery.oh.feo != 0)
+                if (this.currentPage is tab && (int)this.context.Simulation.Settings.oh.feo != 0)
                 {
                     this.remoteDisplay.ImageFormat = ImageFormat.Jpeg;
                 }

@@ -657,6 +657,64 @@ internal class ProfileSettings
 		}
 	}
 
+	// The main window's options, under the names it reads them by. The options screen that sets
+	// them is not in the build; tags 201 and up are new, so older stores read them as false/null.
+
+	/// <summary>
+	/// The image file of the Custom page; set, it makes the Custom page ask for its image first.
+	/// </summary>
+	[SerializableMember(201, ValueFormat.NotSpecified)]
+	public string Cnd { get; set; }
+
+	/// <summary>
+	/// Keeps the main window on top of other windows.
+	/// </summary>
+	[SerializableMember(202, ValueFormat.NotSpecified)]
+	public bool dVb { get; set; }
+
+	/// <summary>
+	/// Shows the main window's info labels (JOG and the coordinates).
+	/// </summary>
+	[SerializableMember(203, ValueFormat.NotSpecified)]
+	public bool sJ { get; set; }
+
+	/// <summary>
+	/// Adds the CHECK button to the button bar.
+	/// </summary>
+	[SerializableMember(204, ValueFormat.NotSpecified)]
+	public bool boB { get; set; }
+
+	/// <summary>
+	/// Adds the APPLY button to the button bar.
+	/// </summary>
+	[SerializableMember(205, ValueFormat.NotSpecified)]
+	public bool zBb { get; set; }
+
+	/// <summary>
+	/// Asks for confirmation before the program closes.
+	/// </summary>
+	[SerializableMember(206, ValueFormat.NotSpecified)]
+	public bool NbA { get; set; }
+
+	/// <summary>
+	/// Turned on while a remote display streams the window, and restored afterwards.
+	/// </summary>
+	[SerializableMember(207, ValueFormat.NotSpecified)]
+	public bool gTb { get; set; }
+
+	/// <summary>
+	/// Turned on while a remote display streams the window, and restored afterwards.
+	/// </summary>
+	[SerializableMember(208, ValueFormat.NotSpecified)]
+	public bool PW { get; set; }
+
+	/// <summary>
+	/// A maximized window covers the whole screen; off, it keeps to the working area (the taskbar
+	/// stays visible).
+	/// </summary>
+	[SerializableMember(209, ValueFormat.NotSpecified)]
+	public bool goB { get; set; }
+
 	/// <summary>
 	/// The dictionary is created on first use. The first binding stored for a key wins, and later
 	/// calls with that key are ignored. A null key throws from Dictionary.

@@ -166,9 +166,9 @@ internal class WindowButtonPainter {
     public static Rectangle GetFormBounds(Form form) {
         try {
             // The origin is always (0,0); only the size comes from the screen. When
-            // context.Storage.X5B.goB is false, the working area is used, which excludes the
+            // context.Storage.ExportSettings.goB is false, the working area is used, which excludes the
             // taskbar.
-            Rectangle area = context.Storage.X5B.goB ? Screen.FromHandle(form.Handle).Bounds : Screen.FromHandle(form.Handle).WorkingArea;
+            Rectangle area = context.Storage.ExportSettings.goB ? Screen.FromHandle(form.Handle).Bounds : Screen.FromHandle(form.Handle).WorkingArea;
             return new Rectangle(new Point(), area.Size);
         } catch (ObjectDisposedException) {
             // Reading Handle on a disposed form throws, and the caller then gets Rectangle.Empty.
@@ -184,7 +184,7 @@ internal class WindowButtonPainter {
     {
         try
         {
-            return context.Storage.X5B.eJ["backgroundColor"];
+            return context.Storage.ExportSettings.ColorPalette["backgroundColor"];
         }
         catch (Exception)
         {
@@ -198,7 +198,7 @@ internal class WindowButtonPainter {
         {
             // highlighted selects the "highlightColorDark" entry, and otherwise the
             // "highlightColor" entry.
-            return highlighted ? context.Storage.X5B.eJ["highlightColorDark"] : context.Storage.X5B.eJ["highlightColor"];
+            return highlighted ? context.Storage.ExportSettings.ColorPalette["highlightColorDark"] : context.Storage.ExportSettings.ColorPalette["highlightColor"];
         }
         catch (Exception)
         {
@@ -210,7 +210,7 @@ internal class WindowButtonPainter {
     {
         try
         {
-            return context.Storage.X5B.eJ["BUTTON_HILIGHT_GREENColor"];
+            return context.Storage.ExportSettings.ColorPalette["BUTTON_HILIGHT_GREENColor"];
         }
         catch (Exception)
         {
@@ -222,7 +222,7 @@ internal class WindowButtonPainter {
     {
         try
         {
-            return context.Storage.X5B.eJ["highlightColor"];
+            return context.Storage.ExportSettings.ColorPalette["highlightColor"];
         }
         catch (Exception)
         {
@@ -234,7 +234,7 @@ internal class WindowButtonPainter {
     {
         try
         {
-            return context.Storage.X5B.eJ["BUTTON_HILIGHT_BLUEColor"];
+            return context.Storage.ExportSettings.ColorPalette["BUTTON_HILIGHT_BLUEColor"];
         }
         catch (Exception)
         {
@@ -246,7 +246,7 @@ internal class WindowButtonPainter {
     {
         try
         {
-            return context.Storage.X5B.eJ["HIGHLIGHT_BLUEColor"];
+            return context.Storage.ExportSettings.ColorPalette["HIGHLIGHT_BLUEColor"];
         }
         catch (Exception)
         {
