@@ -14,7 +14,12 @@ internal class PolarPlotControl : Control
     {
         Standard,
         Split,
-        Wide
+        Wide,
+        // DualScaleGauge's names, by shape: the two-line needle, the narrow pointer, the wide
+        // triangle.
+        Needle = Wide,
+        Pointer = Standard,
+        Triangle = Split
     }
     /// <summary>
     /// The disc is filled first and outlined second, so the outline stays visible on top of the

@@ -590,4 +590,21 @@ internal static class EnumLabels
     {
         return kind.ToString();
     }
+    /// <summary>
+    /// The short name of a speed kind, as gauges print it beside its value.
+    /// </summary>
+    public static string GradeLabel(GaugeMode speed)
+    {
+        switch (speed)
+        {
+            case GaugeMode.IndicatedAirspeed:
+                return "IAS";
+            case GaugeMode.TrueAirspeed:
+                return "TAS";
+            case GaugeMode.GroundSpeed:
+                return "GS";
+            default:
+                return speed.ToString();
+        }
+    }
 }

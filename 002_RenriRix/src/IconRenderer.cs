@@ -266,13 +266,13 @@ internal static class IconRenderer
                 Alignment = (System.Drawing.StringAlignment)Module1.wp<int>(2385525470u),
             };
 
-            System.Drawing.Font font = yhA.ctD(fontSize + Module1.ws<float>(466292055u), (System.Drawing.FontStyle)Module1.xa<int>(2025745891u));
+            System.Drawing.Font font = FontFactory.ctD(fontSize + Module1.ws<float>(466292055u), (System.Drawing.FontStyle)Module1.xa<int>(2025745891u));
             // The text offset is scaled by the ratio of the new height to the resource's own
             // height. This keeps the text at the same relative position on the resized background.
             // For example, halving the height halves the offset.
             int top = (int)(Module1.xf<double>(3237306321u) * ((double)height / (double)LocalizedResources.Image135.Height));
             System.Drawing.Rectangle textBounds = new System.Drawing.Rectangle(Module1.ws<int>(458507554u), top, image.Width, image.Height - top);
-            graphics.DrawString(name, font, yhA.ziB(System.Drawing.Color.Black), textBounds, format);
+            graphics.DrawString(name, font, FontFactory.ziB(System.Drawing.Color.Black), textBounds, format);
             if (showIcon)
             {
                 System.Drawing.Bitmap icon = IconRenderer.SelectIcon((IconRenderer.IconStyle)Module1.wp<int>(3761960705u), status, kind, level, overrideKey);

@@ -1277,13 +1277,18 @@ internal enum ColorEntry
 
 internal enum GaugeMode
 {
-    Mode0,
-    Mode1,
-    Mode2,
-    // WidgetForm's names for the same three values.
-    ModeA = Mode0,
-    ModeB = Mode1,
-    ModeC = Mode2
+    // The speed a gauge shows on its tape (GaugePanel's names, the readable copy of GaugeControl);
+    // the other two are listed beside it.
+    IndicatedAirspeed,
+    TrueAirspeed,
+    GroundSpeed,
+    // GaugeControl's and WidgetForm's names for the same three values.
+    AN = IndicatedAirspeed,
+    NA = TrueAirspeed,
+    GEA = GroundSpeed,
+    ModeA = IndicatedAirspeed,
+    ModeB = TrueAirspeed,
+    ModeC = GroundSpeed
 }
 
 internal enum FormatCode

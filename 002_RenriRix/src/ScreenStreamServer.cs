@@ -112,7 +112,7 @@ partial class ScreenStreamServer {
 
 		try {
 			// Returning here starts no new accept, so no further clients are taken.
-			if (context.Simulation.htD) { return; }
+			if (context.Simulation.IsShuttingDown) { return; }
 			var acceptingListener = (TcpListener)result.AsyncState;
 
 			try {
