@@ -716,6 +716,13 @@ internal class ProfileSettings
 	public bool goB { get; set; }
 
 	/// <summary>
+	/// Lets a click on the main window's connection status switch the simulator link (on/off, or
+	/// another entry when several are stored).
+	/// </summary>
+	[SerializableMember(210, ValueFormat.NotSpecified)]
+	public bool CMC { get; set; }
+
+	/// <summary>
 	/// The dictionary is created on first use. The first binding stored for a key wins, and later
 	/// calls with that key are ignored. A null key throws from Dictionary.
 	/// </summary>

@@ -12,7 +12,7 @@ internal class StatusPresenter
 	private readonly AppContext _context;
 	private readonly DialogService _windowManager;
 
-	private ConnectionMonitor _monitor;
+	private ServiceClient _monitor;
 	private readonly Form _owner;
 	private readonly ThemedLabel _status;
 	private readonly ThemedLabel _info;
@@ -26,15 +26,15 @@ internal class StatusPresenter
 	public StatusPresenter(Form owner, ThemedLabel status, ThemedLabel info)
 	{
 		_logger = LogManager.GetLogger(Module1.rx<string>(3114745657u));
-		_context = AppContext.AcA;
+		_context = AppContext.Instance;
 		_windowManager = DialogService.MI;
 		_owner = owner;
 		_status = status;
 		_info = info;
 
 		// Both handlers stay attached for the presenter's lifetime; nothing here detaches them.
-		_context.x3B.km += ShowCurrentValue;
-		_context.x3B.hhB += Refresh;
+		_context.Simulation.DataUpdated += ShowCurrentValue;
+		_context.Simulation.ClientChanged += Refresh;
 
 		InitMonitor();
 		RefreshStatus(Module1.sa<int>(3613609955u) != 0);
@@ -54,51 +54,51 @@ internal class StatusPresenter
 	/// </summary>
 	private void RefreshStatus(bool flightPlanAcuired)
 	{
-		if (_monitor != null && _monitor.bob)
+		if (_monitor != null && _monitor.Active)
 		{
 			if (flightPlanAcuired)
 			{
-				_status.Text = @"Connected on " + _context.x3B.ejt.ab + Module1.ru<string>(64946782u);
-				_status.FZA = Color.Orange;
+				_status.Text = @"Connected on " + _context.Simulation.Settings.Name + Module1.ru<string>(64946782u);
+				_status.CustomForeColor = Color.Orange;
 			}
 			else
 			{
-				if (_monitor != null && _monitor.E6)
+				if (_monitor != null && _monitor.IsConnected)
 				{
-					_status.Text = @"Online with " + _context.x3B.ejt.ab;
-					_status.FZA = Color.LightGreen;
+					_status.Text = @"Online with " + _context.Simulation.Settings.Name;
+					_status.CustomForeColor = Color.LightGreen;
 				}
 				else
 				{
 					_status.Text = @"Connection failed";
-					_status.FZA = Color.Red;
+					_status.CustomForeColor = Color.Red;
 				}
 			}
 		}
 		else
 		{
 			_status.Text = @"No Connection";
-			_status.FZA = Color.LightBlue;
+			_status.CustomForeColor = Color.LightBlue;
 		}
 	}
 
 	public void OnToggleClicked(object sender, EventArgs e)
 	{
 		// Does nothing until the context reports that toggling is allowed.
-		if (!_context.bS.iDB.CMC)
+		if (!_context.Storage.ExportSettings.CMC)
 		{
 			return;
 		}
 
 		// With exactly one target the toggle flips the monitor directly; otherwise a scan dialog
 		// lets the user pick, and its result arrives in AcquireFlightPlan.
-		if (_context.bS.JLB.Count == 1)
+		if (_context.Storage.Items.Count == 1)
 		{
-			_monitor.bob = !_monitor.bob;
+			_monitor.Active = !_monitor.Active;
 			// Turning off also calls MgA so the monitor is told to stop, not just flagged.
-			if (!_monitor.bob)
+			if (!_monitor.Active)
 			{
-				_monitor.MgA();
+				_monitor.Stop();
 			}
 		}
 		else
@@ -123,30 +123,30 @@ internal class StatusPresenter
 
 		var scanJob = (ScanJob)args;
 
-		if (scanJob.LqA == _context.x3B.ejt)
+		if (scanJob.LqA == _context.Simulation.Settings)
 		{
 			// Already on, so the same target is a no-op and nothing is logged.
-			if (_monitor.bob)
+			if (_monitor.Active)
 			{
 				return;
 			}
 
 			_logger.Debug(Module1.rx<string>(2010269365u));
-			_monitor.bob = true;
+			_monitor.Active = true;
 		}
 		else
 		{
 			if (scanJob.LqA == null)
 			{
 				// Already off, so clearing again does not call MgA a second time.
-				if (!_monitor.bob)
+				if (!_monitor.Active)
 				{
 					return;
 				}
 
 				_logger.Debug(Module1.ru<string>(471903491u));
-				_monitor.bob = false;
-				_monitor.MgA();
+				_monitor.Active = false;
+				_monitor.Stop();
 			}
 			else
 			{
@@ -205,7 +205,7 @@ internal class StatusPresenter
 	{
 		if (_owner.InvokeRequired)
 		{
-			_owner.BeginInvoke(new ConnectionMonitor.WoA(OnManagingChanged), managingDispatcherStatus);
+			_owner.BeginInvoke(new ServiceClient.VersionHandler(OnManagingChanged), managingDispatcherStatus);
 			return;
 		}
 
@@ -228,7 +228,7 @@ internal class StatusPresenter
 
 		try
 		{
-			var roundedNextWaypoint = _monitor.cMD("ROUNDED_NEXT_WP");
+			var roundedNextWaypoint = _monitor.GetString("ROUNDED_NEXT_WP");
 
 			if (string.IsNullOrEmpty(roundedNextWaypoint) || _lastValue == roundedNextWaypoint)
 			{
@@ -250,12 +250,12 @@ internal class StatusPresenter
 
 	private void InitMonitor()
 	{
-		_monitor = ConnectionMonitor.Gzb();
+		_monitor = ServiceClient.GetInstance();
 		_monitor.rQ += OnMonitorStateChanged;
-		_monitor.eml += OnConnected;
+		_monitor.Refreshed += OnConnected;
 		_monitor.Uk += OnDisconnected;
 		_monitor.ttA += FlightPlanDeleted;
-		_monitor.jBb += OnManagingChanged;
+		_monitor.VersionChecked += OnManagingChanged;
 		_monitor.Opb += OnPollTimerStopped;
 	}
 
