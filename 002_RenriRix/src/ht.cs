@@ -1,0 +1,27 @@
+using NLog;
+
+/// <summary>
+/// Written from its callers (declared nowhere in the first commit).
+/// The main window's session notes: the last start-up step and the aircraft the simulator has
+/// loaded, kept and written to the log.
+/// </summary>
+internal static class ht
+{
+    private static readonly Logger log = LogManager.GetCurrentClassLogger();
+
+    public static string Step { get; private set; }
+
+    public static string Aircraft { get; private set; }
+
+    public static void RIA(string step)
+    {
+        Step = step;
+        log.Info("Step: {0}", step);
+    }
+
+    public static void clC(string aircraft)
+    {
+        Aircraft = aircraft;
+        log.Info("Aircraft: {0}", aircraft);
+    }
+}
