@@ -25,6 +25,8 @@ internal class SimulationHub
         // Culture-independent formatting with '.' decimals and no grouping, so 1234.5 formatted
         // with N1 gives "1234.5" in any locale.
         NumberFormat = new NumberFormatInfo { NumberDecimalSeparator = ".", NumberGroupSeparator = string.Empty };
+        // Never null: the main window compares every new pressure setting with it.
+        EtA = new LabelSource();
     }
 
     public void StartTimers()
