@@ -607,4 +607,41 @@ internal static class EnumLabels
                 return speed.ToString();
         }
     }
+    // The labels below name the value by its member name: their display texts are not in the tree.
+
+    /// <summary>
+    /// The name of a simulator kind (an entry's Header).
+    /// </summary>
+    public static string TierLabel(InstallPathFinder.SearchCategory category)
+    {
+        return category.ToString();
+    }
+
+    /// <summary>
+    /// The text a list row shows for a simulator kind.
+    /// </summary>
+    public static string TierHint(InstallPathFinder.SearchCategory category)
+    {
+        return category.ToString();
+    }
+
+    public static string QualityLabel(PlacedShape.ShapeKind kind)
+    {
+        return kind.ToString();
+    }
+
+    public static string ShapeLabel(ProfileSettings2.DetailLevelKind source)
+    {
+        return source.ToString();
+    }
+
+    public static string ConfigKeyLabel(ChartItem.ElementType category)
+    {
+        return category.ToString();
+    }
+
+    public static string OrientationLabel(TaggedEntry.PriorityLevel level)
+    {
+        return level.ToString();
+    }
 }
