@@ -210,7 +210,7 @@ internal static class IconRenderer
     /// </summary>
     public static bool HasIconOverride(string key)
     {
-        return (key != null) && (appContext.Session.AsB != null) && appContext.Session.AsB.ContainsKey(key) && (appContext.Session.AsB[key].AWB > Module1.ws<int>(458507554u));
+        return (key != null) && (appContext.Session.ElementsByKey != null) && appContext.Session.ElementsByKey.ContainsKey(key) && (appContext.Session.ElementsByKey[key].AWB > Module1.ws<int>(458507554u));
     }
 
     /// <summary>

@@ -325,9 +325,9 @@ internal class WidgetForm : BaseForm
                     // its MaxValue is above the threshold.
                     double limitValue = Module1.wr<double>(2463089764u);
                     textValue = this.serviceClient.GetString(Module1.xf<string>(1124717305u));
-                    if ((this.appContext.Session.Limits != null && this.appContext.Session.Limits.ContainsKey(textValue) && this.appContext.Session.Limits[textValue].MaxValue > Module1.wp<float>(3761960705u)))
+                    if ((this.appContext.Session.ElementsByKey != null && this.appContext.Session.ElementsByKey.ContainsKey(textValue) && this.appContext.Session.ElementsByKey[textValue].MaxValue > Module1.wp<float>(3761960705u)))
                     {
-                        limitValue = this.appContext.Session.Limits[textValue].MaxValue;
+                        limitValue = this.appContext.Session.ElementsByKey[textValue].MaxValue;
                     }
 
                     var scaleBar = ((ScaleBarControl)(this.gaugeControl));
