@@ -543,6 +543,11 @@ internal class SimulationHub
     public event Action sAB;
 
     /// <summary>
+    /// The state the tool windows' buttons depend on changed; they refresh them.
+    /// </summary>
+    public event Action eQA;
+
+    /// <summary>
     /// The pressure setting the session started with; the main window warns when the simulator's
     /// setting moves away from it and saves it on closing.
     /// </summary>

@@ -411,3 +411,11 @@ namespace jfdkBuiTRhbZa.mEFvtClVElNzNhaDlHcOmMRqvXOt
 {
 	public class Module1 : global::Module1 { }
 }
+
+// ToolWindow's hider: an extension on int arrays and ints with a numeric key. Same neutral answer:
+// the key's digits.
+public static class HiddenCodes
+{
+	public static string DK(this int[] codes, int key) => key.ToString();
+	public static string DK(this int code, int key) => key.ToString();
+}

@@ -7,8 +7,8 @@ namespace FlightControl;
 
 internal class ToolWindow : Form
 {
-    private readonly hec chromeHelper;
-    private ufb titleBarHandler;
+    private readonly WindowButtonPainter chromeHelper;
+    private StatusPresenter titleBarHandler;
     private bool isLoaded;
     private readonly bool restoreBounds;
     private UserControl content;
@@ -18,23 +18,23 @@ internal class ToolWindow : Form
     private PictureBox topRightButton;
     private PictureBox closeButton;
     private TableLayoutPanel titlePanel;
-    private FJA captionLabel;
-    private FJA actionLabel;
-    private FJA infoLabel;
+    private TextLabel captionLabel;
+    private TextLabel actionLabel;
+    private TextLabel infoLabel;
     private PictureBox menuButton;
-    private readonly au app;
+    private readonly AppContext app;
     private readonly Logger logger;
     
     public ToolWindow()
     {
-        this.app = au.EA;
+        this.app = AppContext.Instance;
         this.logger = LogManager.GetLogger((new[] { 58, 28, 7, 21, 32, 4, 29, 17, 62, 34, 21, 3, 29, 62, 42, 4, 19, 0, 54, 29, 21, 54, 3, 32, 5, 10, 31, 29, 7, 116, 62, 30, 15, 7, 10 }.DK(112)));
         this.InitializeComponent();
     }
 
     public ToolWindow(WindowPlacement b, bool c = false) : this()
     {
-        this.chromeHelper = new hec(this.DesignMode);
+        this.chromeHelper = new WindowButtonPainter(this.DesignMode);
         this.restoreBounds = c;
         this.windowSettings = b;
     }
@@ -45,18 +45,18 @@ internal class ToolWindow : Form
         // show without content or handlers, and isLoaded stays false.
         try
         {
-            this.Icon = SHb.qkB;
-            this.Text = (128.DK(203) + gl.Yac(this.windowSettings.Display, false) + 54.DK(6));
+            this.Icon = LocalizedResources.qkB;
+            this.Text = (128.DK(203) + EnumLabels.ElC(this.windowSettings.Display, false) + 54.DK(6));
         
             // The panel is chosen by the settings kind minus 1002, so only kinds 1002 to 1015 are
             // valid; any other value throws, and the catch below logs it.
             switch ((int)this.windowSettings.Display - 1002)
             {
                 case 0:
-                    this.content = new GcB();
+                    this.content = new bm();
                     break;
                 case 1:
-                    var fofo = new cdB();
+                    var fofo = new tab();
                     fofo.uYb();
                     this.content = fofo;
                     // This panel raises the form's minimum size to 344x439, below the 700x600 set
@@ -64,40 +64,40 @@ internal class ToolWindow : Form
                     this.MinimumSize = new global::System.Drawing.Size(344, 439);
                     break;
                 case 2:
-                    this.content = new MEA();
+                    this.content = new Wdb();
                     break;
                 case 3:
-                    this.content = new fh();
+                    this.content = new yAB();
                     break;
                 case 4:
-                    this.content = new ff();
+                    this.content = new zu();
                     break;
                 case 5:
-                    this.content = new uNb();
+                    this.content = new global::SHb();
                     break;
                 case 6:
-                    this.content = new Hh();
+                    this.content = new ca();
                     break;
                 case 7:
-                    this.content = new PDB();
+                    this.content = new Models();
                     break;
                 case 8:
-                    this.content = new VC();
+                    this.content = new bk();
                     break;
                 case 9:
-                    this.content = new emD();
+                    this.content = new tPB();
                     break;
                 case 10:
-                    this.content = new W5b();
+                    this.content = new PageEditorForm();
                     break;
                 case 13:
-                    this.content = new A8A();
+                    this.content = new esb();
                     break;
                 case 11:
-                    this.content = new VKb();
+                    this.content = new fZc();
                     break;
                 case 12:
-                    this.content = new UoB();
+                    this.content = new ZmB();
                     break;
                 default:
                     throw new NotSupportedException();
@@ -110,7 +110,7 @@ internal class ToolWindow : Form
             this.content.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.content.TabIndex = 0;
             this.Controls.Add(this.content);
-            this.MaximizedBounds = hec.bxA(this);
+            this.MaximizedBounds = WindowButtonPainter.GetFormBounds(this);
             // With restoreBounds, saved location, size and state are applied; otherwise the
             // current values seed the settings so later Move and SizeChanged handlers have a
             // baseline.
@@ -127,32 +127,32 @@ internal class ToolWindow : Form
                 this.windowSettings.WindowState = this.WindowState;
             }
         
-            this.titleBarHandler = new ufb(this, this.actionLabel, this.infoLabel);
-            this.actionLabel.Click += this.titleBarHandler.Q4b;
-            this.topLeftButton.Click += this.titleBarHandler.fAb;
-            this.topLeftButton.MouseLeave += this.titleBarHandler.XjA;
-            this.topLeftButton.MouseHover += this.titleBarHandler.CqA;
-            this.topRightButton.Click += this.titleBarHandler.bzw;
-            this.topRightButton.MouseLeave += this.titleBarHandler.XjA;
-            this.topRightButton.MouseHover += this.titleBarHandler.CqA;
-            this.closeButton.MouseLeave += this.titleBarHandler.XjA;
-            this.closeButton.MouseHover += this.titleBarHandler.CqA;
-            this.menuButton.MouseLeave += this.titleBarHandler.XjA;
-            this.menuButton.MouseHover += this.titleBarHandler.CqA;
+            this.titleBarHandler = new StatusPresenter(this, this.actionLabel, this.infoLabel);
+            this.actionLabel.Click += this.titleBarHandler.OnToggleClicked;
+            this.topLeftButton.Click += this.titleBarHandler.MinimizeWindow;
+            this.topLeftButton.MouseLeave += this.titleBarHandler.OnGrayLeave;
+            this.topLeftButton.MouseHover += this.titleBarHandler.OnGrayEnter;
+            this.topRightButton.Click += this.titleBarHandler.ToggleMaximize;
+            this.topRightButton.MouseLeave += this.titleBarHandler.OnGrayLeave;
+            this.topRightButton.MouseHover += this.titleBarHandler.OnGrayEnter;
+            this.closeButton.MouseLeave += this.titleBarHandler.OnGrayLeave;
+            this.closeButton.MouseHover += this.titleBarHandler.OnGrayEnter;
+            this.menuButton.MouseLeave += this.titleBarHandler.OnGrayLeave;
+            this.menuButton.MouseHover += this.titleBarHandler.OnGrayEnter;
             this.UpdateButtons();
             this.UpdateTopMost();
             // These subscriptions are never removed in this class, so the shared source keeps a
             // reference to the window after it closes.
-            this.app.vs.eQA += this.HandleStateChanged;
-            this.app.vs.ehz += this.HandleStateChangedWithValue;
-            this.app.vs.MHA += this.HandleContentLocked;
-            this.app.vs.EwD += this.UpdateTopMost;
-            this.app.vs.DHB += this.HandleTitleVisibilityChanged;
-            this.app.vs.rIA += this.UpdateMaximizedBounds;
-            this.app.vs.m0b += this.ApplyColors;
-            this.app.vs.eih += this.MoveToOrigin;
-            this.app.vs.PD += this.ResetSize;
-            this.app.vs.aeq();
+            this.app.Simulation.eQA += this.HandleStateChanged;
+            this.app.Simulation.LockChanged += this.HandleStateChangedWithValue;
+            this.app.Simulation.mbb += this.HandleContentLocked;
+            this.app.Simulation.wNB += this.UpdateTopMost;
+            this.app.Simulation.eNb += this.HandleTitleVisibilityChanged;
+            this.app.Simulation.esg += this.UpdateMaximizedBounds;
+            this.app.Simulation.ColorsChanged += this.ApplyColors;
+            this.app.Simulation.PositionReset += this.MoveToOrigin;
+            this.app.Simulation.SizeReset += this.ResetSize;
+            this.app.Simulation.RaiseStarted();
             this.UpdateTitleVisibility();
             // Set last, so Move and SizeChanged events raised while bounds are restored above do
             // not overwrite the saved settings.
@@ -188,7 +188,7 @@ internal class ToolWindow : Form
 
     private void UpdateTopMost()
     {
-        this.TopMost = this.app.RhA.hPA.hgC;
+        this.TopMost = this.app.Storage.ExportSettings.dVb;
     }
 
     private void HandleTitleVisibilityChanged()
@@ -198,13 +198,13 @@ internal class ToolWindow : Form
 
     private void UpdateMaximizedBounds()
     {
-        this.MaximizedBounds = hec.bxA(this);
+        this.MaximizedBounds = WindowButtonPainter.GetFormBounds(this);
     }
 
     private void ApplyColors()
     {
-        this.BackColor = this.app.RhA.hPA.hd[70.DK(65)];
-        this.ForeColor = this.app.RhA.hPA.hd[(new[] { 12, 47, 42, 29, 48, 5, 54 }.DK(101))];
+        this.BackColor = this.app.Storage.ExportSettings.ColorPalette[70.DK(65)];
+        this.ForeColor = this.app.Storage.ExportSettings.ColorPalette[(new[] { 12, 47, 42, 29, 48, 5, 54 }.DK(101))];
         this.Refresh();
     }
 
@@ -223,8 +223,8 @@ internal class ToolWindow : Form
     {
         // Every hosted panel must implement VbA, or this cast throws on the first key press;
         // KeyPreview routes keys here before child controls see them.
-        VbA d = (VbA)this.content;
-        d.__n8954741873f7ee581568657a(c);
+        FormBase2 d = (FormBase2)this.content;
+        d.OnKeyDown(c);
     }
 
     private void ToolWindow_FormClosed(object b, FormClosedEventArgs c)
@@ -233,13 +233,13 @@ internal class ToolWindow : Form
         // the window can be restored later.
         if (c.CloseReason == CloseReason.UserClosing)
         {
-            this.app.RhA.exq.Remove(this.windowSettings);
+            this.app.Storage.Presets.Remove(this.windowSettings);
         }
     }
 
     private void UpdateTitleVisibility()
     {
-        if (this.app.RhA.hPA.mKb)
+        if (this.app.Storage.ExportSettings.sJ)
         {
             this.captionLabel.Visible = 30 != 0;
             this.infoLabel.Visible = 30 != 0;
@@ -256,7 +256,7 @@ internal class ToolWindow : Form
     {
         // When KC is false, chromeHelper may consume the message itself; a true return skips the
         // default handling.
-        if (!this.app.RhA.uz.KC && this.chromeHelper.FGe(this, ref b, true))
+        if (!this.app.Storage.uz.KC && this.chromeHelper.HandleHitTest(this, ref b, true))
         {
             return;
         }
@@ -268,17 +268,17 @@ internal class ToolWindow : Form
     {
         get
         {
-            return hec.dGc(base.CreateParams);
+            return WindowButtonPainter.AddFormStyles(base.CreateParams);
         }
     }
 
     private void ToolWindow_Paint(object b, PaintEventArgs c)
     {
-        this.chromeHelper.bnD(this, c);
+        this.chromeHelper.PaintBorder(this, c);
         this.chromeHelper.BXc(this, c, this.Text, string.Empty, (0 != 0));
-        if (!this.app.RhA.uz.KC)
+        if (!this.app.Storage.uz.KC)
         {
-            this.chromeHelper.FeC(this, c);
+            this.chromeHelper.PaintResizeGrip(this, c);
         }
     }
 
@@ -286,21 +286,21 @@ internal class ToolWindow : Form
     {
         // The top-left and close buttons are disabled while KC is set, and a disabled button's
         // icon is drawn gray instead of white.
-        this.topLeftButton.Enabled = (0 == (this.app.RhA.uz.KC ? 1 : 0));
-        this.topLeftButton.Image = PhA.v6A(SHb.poB, this.topLeftButton.Enabled ? global::System.Drawing.Color.White : global::System.Drawing.Color.Gray);
+        this.topLeftButton.Enabled = (0 == (this.app.Storage.uz.KC ? 1 : 0));
+        this.topLeftButton.Image = ImageTools.TintImage(LocalizedResources.poB, this.topLeftButton.Enabled ? global::System.Drawing.Color.White : global::System.Drawing.Color.Gray);
         // The top-right button stays enabled in the Normal state even when KC is set.
-        this.topRightButton.Enabled = (this.WindowState == FormWindowState.Normal) || !this.app.RhA.uz.KC;
-        this.topRightButton.Image = PhA.v6A(SHb.ejo, this.topRightButton.Enabled ? global::System.Drawing.Color.White : global::System.Drawing.Color.Gray);
-        this.menuButton.Image = PhA.v6A(SHb.YJb, global::System.Drawing.Color.White);
-        this.closeButton.Enabled = (0 == (this.app.RhA.uz.KC ? 1 : 0));
-        this.closeButton.Image = PhA.v6A(SHb.eCB, this.closeButton.Enabled ? global::System.Drawing.Color.White : global::System.Drawing.Color.Gray);
+        this.topRightButton.Enabled = (this.WindowState == FormWindowState.Normal) || !this.app.Storage.uz.KC;
+        this.topRightButton.Image = ImageTools.TintImage(LocalizedResources.ejo, this.topRightButton.Enabled ? global::System.Drawing.Color.White : global::System.Drawing.Color.Gray);
+        this.menuButton.Image = ImageTools.TintImage(LocalizedResources.YJb, global::System.Drawing.Color.White);
+        this.closeButton.Enabled = (0 == (this.app.Storage.uz.KC ? 1 : 0));
+        this.closeButton.Image = ImageTools.TintImage(LocalizedResources.eCB, this.closeButton.Enabled ? global::System.Drawing.Color.White : global::System.Drawing.Color.Gray);
     }
 
     private void MenuButton_Click(object b, EventArgs c)
     {
         // Like KeyDown, this assumes the hosted panel implements VbA.
-        VbA d = (VbA)this.content;
-        jLB.NHA(this, (new[] { 48, 59, 45, 29, 38, 50, 40, 38, 33, 25, 63, 78, 47, 54, 45 }.DK(89)), d.nO);
+        FormBase2 d = (FormBase2)this.content;
+        SupportHelper.OpenLink(this, (new[] { 48, 59, 45, 29, 38, 50, 40, 38, 33, 25, 63, 78, 47, 54, 45 }.DK(89)), d.PanelTitle);
     }
 
     private void CloseButton_Click(object b, EventArgs c)
@@ -322,7 +322,7 @@ internal class ToolWindow : Form
                 }
 
                 // The maximized bounds are recomputed after each move.
-                this.MaximizedBounds = hec.bxA(this);
+                this.MaximizedBounds = WindowButtonPainter.GetFormBounds(this);
             }
             catch (ObjectDisposedException)
             {
@@ -353,11 +353,11 @@ internal class ToolWindow : Form
             // another.
             if (this.Width >= 660)
             {
-                hec.BVD(this.titlePanel);
+                WindowButtonPainter.RevealControl(this.titlePanel);
             }
             else
             {
-                hec.wSB(this.titlePanel);
+                WindowButtonPainter.HideControl(this.titlePanel);
             }
         }
 
@@ -380,9 +380,9 @@ internal class ToolWindow : Form
         this.topRightButton = new global::System.Windows.Forms.PictureBox();
         this.closeButton = new global::System.Windows.Forms.PictureBox();
         this.titlePanel = new global::System.Windows.Forms.TableLayoutPanel();
-        this.captionLabel = new FJA();
-        this.actionLabel = new FJA();
-        this.infoLabel = new FJA();
+        this.captionLabel = new TextLabel();
+        this.actionLabel = new TextLabel();
+        this.infoLabel = new TextLabel();
         this.menuButton = new global::System.Windows.Forms.PictureBox();
         ((global::System.ComponentModel.ISupportInitialize)(this.topLeftButton)).BeginInit();
         ((global::System.ComponentModel.ISupportInitialize)(this.topRightButton)).BeginInit();
@@ -456,12 +456,12 @@ internal class ToolWindow : Form
         this.captionLabel.Location = new global::System.Drawing.Point(0, 0);
         this.captionLabel.Margin = new System.Windows.Forms.Padding(0);
         this.captionLabel.Name = (new[] { 34, 63, 55, 11, 55, 60, 37, 53, 52, 25, 49, 51, 42, 50, 54, 24, 37 }.DK(67));
-        this.captionLabel.KAb = global::System.Drawing.Color.White;
+        this.captionLabel.CustomForeColor = global::System.Drawing.Color.White;
         this.captionLabel.Size = new System.Drawing.Size(344, 42);
         this.captionLabel.TabIndex = 0;
         this.captionLabel.Text = (3070.DK(210));
         this.captionLabel.TextAlign = global::System.Drawing.ContentAlignment.MiddleCenter;
-        this.captionLabel.fbf = true;
+        this.captionLabel.UseTransparentBackColor = true;
         // 
         // actionLabel
         // 
@@ -472,7 +472,7 @@ internal class ToolWindow : Form
         this.actionLabel.Size = new System.Drawing.Size(0, 42);
         this.actionLabel.TabIndex = 2;
         this.actionLabel.TextAlign = global::System.Drawing.ContentAlignment.TopCenter;
-        this.actionLabel.fbf = (10 != 0);
+        this.actionLabel.UseTransparentBackColor = (10 != 0);
         // 
         // infoLabel
         // 
@@ -481,11 +481,11 @@ internal class ToolWindow : Form
         this.infoLabel.Location = new global::System.Drawing.Point(400, 0);
         this.infoLabel.Margin = new System.Windows.Forms.Padding(0, 0, 3, 0);
         this.infoLabel.Name = (new[] { 51, 39, 15, 43, 60, 62, 61, 19, 2, 42, 13, 40, 9, 61, 22, 2, 11 }.DK(66));
-        this.infoLabel.KAb = global::System.Drawing.Color.White;
+        this.infoLabel.CustomForeColor = global::System.Drawing.Color.White;
         this.infoLabel.Size = new System.Drawing.Size(1, 46);
         this.infoLabel.TabIndex = 1;
         this.infoLabel.Text = (new[] { 51, 41, 35, 37, 55, 41 }.DK(73));
-        this.infoLabel.fbf = (45 != 0);
+        this.infoLabel.UseTransparentBackColor = (45 != 0);
         // 
         // menuButton
         // 
