@@ -237,7 +237,7 @@ internal class StatusPresenter
 
 			_lastValue = roundedNextWaypoint;
 
-			_info.Text = bUB.c0C(
+			_info.Text = StringExtensions.Truncate(
 				roundedNextWaypoint,
 				Module1.ru<int>(553892523u),
 				true);
