@@ -1144,13 +1144,13 @@ internal enum FlagMode
 
 internal enum AnchorPosition
 {
-    Position0,
-    Position1,
-    Position2,
-    Position3,
-    Position4,
-    Position5,
-    Position6
+    ScaleBar,
+    Dial,
+    DualScale,
+    DialPanel,
+    TickScale,
+    Label,
+    Gauge
 }
 
 internal enum SceneryKind
@@ -1277,9 +1277,18 @@ internal enum ColorEntry
 
 internal enum GaugeMode
 {
-    Mode0,
-    Mode1,
-    Mode2
+    // The speed a gauge shows on its tape (GaugePanel's names, the readable copy of GaugeControl);
+    // the other two are listed beside it.
+    IndicatedAirspeed,
+    TrueAirspeed,
+    GroundSpeed,
+    // GaugeControl's and WidgetForm's names for the same three values.
+    AN = IndicatedAirspeed,
+    NA = TrueAirspeed,
+    GEA = GroundSpeed,
+    ModeA = IndicatedAirspeed,
+    ModeB = TrueAirspeed,
+    ModeC = GroundSpeed
 }
 
 internal enum FormatCode
