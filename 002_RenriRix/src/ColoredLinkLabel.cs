@@ -90,23 +90,23 @@ public class ColoredLinkLabel : LinkLabel
     {
         if (!isDesignMode)
         {
-            System.Drawing.Color backColor = ColorScheme.BDA(isDesignMode);
+            System.Drawing.Color backColor = WindowButtonPainter.GetBorderColor(isDesignMode);
             if (!base.BackColor.Equals(backColor))
             {
                 base.BackColor = backColor;
             }
-            System.Drawing.Color foreColor = ColorScheme.lw(isDesignMode, Enabled);
+            System.Drawing.Color foreColor = WindowButtonPainter.GetButtonColor(isDesignMode, Enabled);
             if (!base.ForeColor.Equals(foreColor))
             {
                 base.ForeColor = foreColor;
             }
-            System.Drawing.Color linkColor = ColorScheme.vcc(isDesignMode);
+            System.Drawing.Color linkColor = WindowButtonPainter.GetInfoColor(isDesignMode);
             // Only assigned when different, because setting a colour starts another repaint.
             if (!LinkColor.Equals(linkColor))
             {
                 LinkColor = linkColor;
             }
-            System.Drawing.Color activeLinkColor = ColorScheme.pFB(isDesignMode);
+            System.Drawing.Color activeLinkColor = WindowButtonPainter.GetLinkColor(isDesignMode);
             if (!ActiveLinkColor.Equals(activeLinkColor))
             {
                 ActiveLinkColor = activeLinkColor;
@@ -125,7 +125,7 @@ public class ColoredLinkLabel : LinkLabel
         // When disabled the text is drawn plainly in the theme fore colour, without the base
         // control's disabled look.
         e.Graphics.Clear(base.BackColor);
-        TextFormatFlags flags = ColorScheme.S6A(TextAlign, ShowKeyboardCues, RightToLeft);
+        TextFormatFlags flags = WindowButtonPainter.GetTextFormatFlags(TextAlign, ShowKeyboardCues, RightToLeft);
         TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, base.ForeColor, flags);
     }
     protected override void Dispose(bool disposing)

@@ -60,7 +60,7 @@ internal class ComboBoxControl : ComboBox
     /// </summary>
     public ComboBoxControl()
     {
-        appContext = AppContext.Sd;
+        appContext = AppContext.Instance;
         messageDialog = DialogService.MI;
         logger = LogManager.GetLogger("UI.ForeColorComboBox");
         raiseSelectionChanged = true;
@@ -89,8 +89,8 @@ internal class ComboBoxControl : ComboBox
                     {
                         ApplyThemeColors();
                         Graphics graphics = CreateGraphics();
-                        Color color = ColorPalette.jq(designMode);
-                        Color color2 = ((!hasFocus) ? ColorPalette.Eg(designMode, Enabled) : color);
+                        Color color = WindowButtonPainter.GetSuccessColor(designMode);
+                        Color color2 = ((!hasFocus) ? WindowButtonPainter.GetButtonColor(designMode, Enabled) : color);
                         graphics.FillRectangle(new SolidBrush(base.BackColor), base.ClientRectangle);
                         graphics.DrawRectangle(new Pen(color2), new Rectangle(base.ClientRectangle.Left, base.ClientRectangle.Top, base.ClientRectangle.Width - 17, base.ClientRectangle.Height - 1));
                         if (base.SelectedItem != null)
@@ -99,12 +99,12 @@ internal class ComboBoxControl : ComboBox
                             {
                                 LineAlignment = StringAlignment.Center
                             };
-                            Color brush = ColorPalette.Eg(designMode, Enabled);
+                            Color brush = WindowButtonPainter.GetButtonColor(designMode, Enabled);
                             graphics.DrawString(base.SelectedItem.ToString(), Font, new SolidBrush(brush), base.ClientRectangle, format);
                         }
                         // Arrow block is the rightmost 33 pixels of the control.
                         Rectangle rect = new Rectangle(Width - 33, 0, 33, Height);
-                        Color color3 = ColorPalette.Eg(designMode, Enabled);
+                        Color color3 = WindowButtonPainter.GetButtonColor(designMode, Enabled);
                         graphics.FillRectangle(new SolidBrush(color3), rect);
                         GraphicsPath graphicsPath = new GraphicsPath();
                         PointF point = new PointF(Width - 20, (Height - 7) / 2);
@@ -125,8 +125,8 @@ internal class ComboBoxControl : ComboBox
                 case 0x133:
                     {
                         ApplyThemeColors();
-                        NativeHelper.Bfc(m.WParam, ColorTranslator.ToWin32(base.BackColor));
-                        IntPtr brush = NativeHelper.gT(ColorTranslator.ToWin32(base.BackColor));
+                        Win32Methods.SetBkColor(m.WParam, ColorTranslator.ToWin32(base.BackColor));
+                        IntPtr brush = Win32Methods.CreateSolidBrush(ColorTranslator.ToWin32(base.BackColor));
                         m.Result = brush;
                         break;
                     }
@@ -144,12 +144,12 @@ internal class ComboBoxControl : ComboBox
     /// </summary>
     private void ApplyThemeColors()
     {
-        Color color = ColorPalette.CFB(designMode);
+        Color color = WindowButtonPainter.GetBorderColor(designMode);
         if (!base.BackColor.Equals(color))
         {
             base.BackColor = color;
         }
-        Color color2 = ColorPalette.Eg(designMode, Enabled);
+        Color color2 = WindowButtonPainter.GetButtonColor(designMode, Enabled);
         if (!base.ForeColor.Equals(color2))
         {
             base.ForeColor = color2;
@@ -174,7 +174,7 @@ internal class ComboBoxControl : ComboBox
     /// </summary>
     private void HandleClick(object sender, EventArgs e)
     {
-        if (!appContext.eni.fbh.kxB || base.Items.Count == 0)
+        if (!appContext.Storage.Settings.ShowListPicker || base.Items.Count == 0)
         {
             return;
         }

@@ -330,6 +330,14 @@ internal class DialogBase : UserControl
         this.CloseDialog();
     }
 
+    /// <summary>
+    /// The name the dialogs' cancel buttons and Escape handlers call.
+    /// </summary>
+    public void BOB()
+    {
+        this.Cancel();
+    }
+
     public virtual void OnActivated()
     {
     }

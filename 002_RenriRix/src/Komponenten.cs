@@ -43,12 +43,12 @@ internal class PathPickerForm : DialogBase {
             return;
         // Clearing first keeps a reloaded form from listing jobs twice.
         jobList.ClearItems();
-        foreach (JobItem item in context.Storage.sNb)
+        foreach (JobItem item in context.Storage.Profiles)
         {
             jobList.AddItem(item);
         }
         // Set after the items are added so the current job can be preselected among them.
-        jobList.DataSource = context.Simulation.DRD;
+        jobList.DataSource = context.Simulation.Preferences;
     }
 
     private void BtnAccept_Click(object sender, System.EventArgs e)

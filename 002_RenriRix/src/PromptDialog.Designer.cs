@@ -90,7 +90,7 @@ partial class PromptDialog {
             this.loadingCircle.RotationInterval = 100;
             this.loadingCircle.Size = new System.Drawing.Size(26, 26);
             this.loadingCircle.SpokeWidth = 2;
-            this.loadingCircle.Style = LoadingCircleControl.LoadingCircleStyle.MacOSX;
+            this.loadingCircle.Style = LoadingCircleControl.LoadingCircleStyle.Compact;
             this.loadingCircle.TabIndex = 4;
             // 
             // progressBar

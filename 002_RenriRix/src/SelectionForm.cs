@@ -146,7 +146,7 @@ internal partial class SelectionForm : DialogBase
 
     private void btOk_Click(object sender, EventArgs e)
     {
-        this.BOB();
+        this.CloseWithResult();
     }
 
     private void btCancel_Click(object sender, EventArgs e)
@@ -170,7 +170,7 @@ internal partial class SelectionForm : DialogBase
             return;
         }
 
-        this.BOB();
+        this.CloseWithResult();
 
         e.Handled = true;
     }
