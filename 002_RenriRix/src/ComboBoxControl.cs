@@ -174,7 +174,7 @@ internal class ComboBoxControl : ComboBox
     /// </summary>
     private void HandleClick(object sender, EventArgs e)
     {
-        if (!appContext.Storage.Settings.ShowListPicker || base.Items.Count == 0)
+        if (!appContext.Storage.ExportSettings.ShowListPicker || base.Items.Count == 0)
         {
             return;
         }

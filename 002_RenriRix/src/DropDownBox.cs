@@ -137,7 +137,7 @@ public class DropDownBox : UserControl
                 this.closedUnderCursor = Module1.wr<int>(4136959822u) != 0;
                 return Module1.xf<int>(887652438u) != 0;
             }
-            if (this.appContext.Storage.Settings.IsLocked)
+            if (this.appContext.Storage.ExportSettings.ShowListPicker)
             {
                 return Module1.xa<int>(3702629010u) != 0;
             }

@@ -266,7 +266,7 @@ internal partial class FilteredTextBox : System.Windows.Forms.UserControl
     {
         ValidationEnabled = false;
         Text = text;
-        ValidationEnabled = appContext.Storage.Settings.TouchInputEnabled;
+        ValidationEnabled = appContext.Storage.ExportSettings.TouchInputEnabled;
     }
     /// <summary>
     /// Opens the numeric pad widget when the textbox is clicked.
@@ -281,7 +281,7 @@ internal partial class FilteredTextBox : System.Windows.Forms.UserControl
     /// </summary>
     private void ShowNumericPad()
     {
-        if (!appContext.Storage.Settings.TouchInputEnabled || !ValidationEnabled) return;
+        if (!appContext.Storage.ExportSettings.TouchInputEnabled || !ValidationEnabled) return;
         validationSuppressed = true;
 
         var inputParms = new NumericEntryDialog

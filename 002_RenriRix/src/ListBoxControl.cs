@@ -249,7 +249,7 @@ public class ListBoxControl : DropDownBox
 	void control_Click(object sender, EventArgs e)
 	{
 		// Clicks do nothing until a flight is started, or while the list is empty.
-		if (!appContext.Storage.Bus_Info.IsFlightStarted || ItemCount == 0)
+		if (!appContext.Storage.ExportSettings.ShowListPicker || ItemCount == 0)
 		{
 			return;
 		}

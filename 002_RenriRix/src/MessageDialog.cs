@@ -74,7 +74,7 @@ internal class MessageDialog : BaseForm, IDialogResultSource {
             case MessageButtons.Caution:
                 bitmap = LocalizedResources.Image071;
                 try {
-                    color = appContext.Storage.X5B.eJ["CautionColor"];
+                    color = appContext.Storage.ExportSettings.ColorPalette["CautionColor"];
                 } catch (Exception) {
                     color = System.Drawing.Color.LightGreen;
                 }
@@ -82,7 +82,7 @@ internal class MessageDialog : BaseForm, IDialogResultSource {
             case MessageButtons.Warning:
                 bitmap = LocalizedResources.Image070;
                 try {
-                    color = appContext.Storage.X5B.eJ["WarningColor"];
+                    color = appContext.Storage.ExportSettings.ColorPalette["WarningColor"];
                 } catch (Exception) {
                     color = System.Drawing.Color.Red;
                 }
@@ -90,7 +90,7 @@ internal class MessageDialog : BaseForm, IDialogResultSource {
             case MessageButtons.Information:
                 bitmap = LocalizedResources.Image073;
                 try {
-                    color = appContext.Storage.X5B.eJ["InfoColor"];
+                    color = appContext.Storage.ExportSettings.ColorPalette["InfoColor"];
                 } catch (Exception) {
                     color = System.Drawing.Color.Orange;
                 }
@@ -98,7 +98,7 @@ internal class MessageDialog : BaseForm, IDialogResultSource {
             case MessageButtons.Input:
                 bitmap = LocalizedResources.Image072;
                 try {
-                    color = appContext.Storage.X5B.eJ["InputColor"];
+                    color = appContext.Storage.ExportSettings.ColorPalette["InputColor"];
                 } catch (Exception) {
                     color = System.Drawing.Color.White;
                 }

@@ -556,7 +556,7 @@ internal class NumericEntryDialog : DialogBase
         if (!cbOption.Checked)
             return;
 
-        _appContext.Storage.X5B.XCb = false;
+        _appContext.Storage.ExportSettings.TouchInputEnabled = false;
         _appContext.Simulation.MQ();
     }
 

@@ -262,7 +262,7 @@ public class SelectionListBox : ListBox
 
 	private void UI_MetroListBox_MouseDown(object sender, MouseEventArgs e)
 	{
-		if (!appContext.Storage.Settings.ShowListPicker || Items.Count == 0)
+		if (!appContext.Storage.ExportSettings.ShowListPicker || Items.Count == 0)
 		{
 			return;
 		}

@@ -219,7 +219,7 @@ class ThemedGroupBox : GroupBox
         // enabled in the settings and str is non-empty.
         if (inDesigner) return true;
 
-        if (fs.Storage.Settings.ShowHelpLinks) return !string.IsNullOrEmpty(str);
+        if (fs.Storage.ExportSettings.ShowHelpLinks) return !string.IsNullOrEmpty(str);
         return false;
     }
 

@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+/// <summary>
+/// Written from its callers (declared nowhere in the first commit).
+/// The pick list ComboBoxControl opens through DialogService.Ipb in place of the native drop-down:
+/// mKb takes the entry texts, ZG lays them out as buttons once the form is shown, and eyx holds the
+/// index picked. The buttons are those of ItemPickerDialog2, hosted in this form.
+/// </summary>
+internal class ItemListModel : BaseForm
+{
+    private readonly ItemPickerDialog2 picker;
+
+    public List<string> mKb { get; private set; }
+
+    public List<int> eyx { get; private set; }
+
+    public ItemListModel()
+    {
+        mKb = new List<string>();
+        eyx = new List<int>();
+        FormBorderStyle = FormBorderStyle.None;
+        StartPosition = FormStartPosition.Manual;
+        ShowInTaskbar = false;
+        // ComboBoxControl reads result 6 as "nothing picked"; it stays so unless an entry is picked.
+        DialogResult = (DialogResult)6;
+        picker = new ItemPickerDialog2();
+        picker.Items = mKb;
+        picker.SizeChanged += delegate
+        {
+            ClientSize = picker.Size;
+            picker.Location = Point.Empty;
+        };
+        picker.Closed += OnPickerClosed;
+        ClientSize = picker.Size;
+        picker.ShowIn(this);
+    }
+
+    /// <summary>
+    /// Builds the buttons from mKb; called after the form is shown.
+    /// </summary>
+    public void ZG()
+    {
+        picker.ReloadItems();
+        ClientSize = picker.Size;
+        picker.Location = Point.Empty;
+    }
+
+    protected override void OnLoad(System.EventArgs e)
+    {
+        base.OnLoad(e);
+        if (Owner != null)
+        {
+            Location = new Point(Owner.Left + (Owner.Width - Width) / 2, Owner.Top + (Owner.Height - Height) / 2);
+        }
+    }
+
+    private void OnPickerClosed(DialogBase sender)
+    {
+        if (picker.DialogResult == DialogResult.OK && picker.SelectedIds.Count > 0)
+        {
+            eyx.AddRange(picker.SelectedIds);
+            DialogResult = DialogResult.OK;
+        }
+        Close();
+    }
+}
