@@ -445,6 +445,24 @@ internal class SimulationHub
         Blurred?.Invoke();
     }
 
+    /// <summary>
+    /// DialogBase calls Iyd when a dialog loads outside the designer.
+    /// </summary>
+    public event Action DialogLoaded;
+
+    public void Iyd()
+    {
+        DialogLoaded?.Invoke();
+    }
+
+    /// <summary>
+    /// NumericEntryDialog calls MQ after it has changed a setting (the numeric pad turned off).
+    /// </summary>
+    public void MQ()
+    {
+        Changed?.Invoke();
+    }
+
     // Read by the themed controls; what raises them is not in the tree.
     public event Action ThemeChanged;
 
