@@ -248,7 +248,7 @@ public class ListBoxControl : DropDownBox
 
 	void control_Click(object sender, EventArgs e)
 	{
-		// Clicks do nothing until a flight is started, or while the list is empty.
+		// Clicks do nothing unless the pick-list setting is on, or while the list is empty.
 		if (!appContext.Storage.ExportSettings.ShowListPicker || ItemCount == 0)
 		{
 			return;
