@@ -419,6 +419,26 @@ internal class ProfileSettings
 		}
 	}
 
+	/// <summary>
+	/// Written from their callers: the touch-screen flags the themed controls read. Which stored
+	/// member they were is not known; tags 301 and up are new, so older stores read them as false.
+	/// ShowListPicker: lists and combo boxes open the big-button pick list instead of dropping down.
+	/// </summary>
+	[SerializableMember(301, ValueFormat.NotSpecified)]
+	public bool ShowListPicker { get; set; }
+
+	/// <summary>
+	/// FilteredTextBox opens the numeric pad on click; the pad's own check box turns it off.
+	/// </summary>
+	[SerializableMember(302, ValueFormat.NotSpecified)]
+	public bool TouchInputEnabled { get; set; }
+
+	/// <summary>
+	/// ThemedGroupBox shows its help icon where a help topic is set.
+	/// </summary>
+	[SerializableMember(303, ValueFormat.NotSpecified)]
+	public bool ShowHelpLinks { get; set; }
+
 	[SerializableMember(41, ValueFormat.NotSpecified)]
 	public int WindowWidth
 	{
@@ -656,23 +676,6 @@ internal class ProfileSettings
 			showNotes = value;
 		}
 	}
-
-	/// <summary>
-	/// Written from their callers: the touch-screen flags the themed controls read. Which stored
-	/// member above they were is not known, so they are kept apart and not saved.
-	/// ShowListPicker: lists and combo boxes open the big-button pick list instead of dropping down.
-	/// </summary>
-	public bool ShowListPicker { get; set; }
-
-	/// <summary>
-	/// FilteredTextBox opens the numeric pad on click; the pad's own check box turns it off.
-	/// </summary>
-	public bool TouchInputEnabled { get; set; }
-
-	/// <summary>
-	/// ThemedGroupBox shows its help icon where a help topic is set.
-	/// </summary>
-	public bool ShowHelpLinks { get; set; }
 
 	/// <summary>
 	/// The dictionary is created on first use. The first binding stored for a key wins, and later
