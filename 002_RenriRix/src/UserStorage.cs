@@ -146,6 +146,13 @@ internal class UserStorage
     public ItemContainer PendingItems { get; set; }
 
     /// <summary>
+    /// Set the first time the numeric pad (NumericEntryDialog) opens; after that the pad hides its
+    /// option check box and note. Tag 1301 is new, so older stores read it as false.
+    /// </summary>
+    [SerializableMember(1301, ValueFormat.NotSpecified)]
+    public bool vAb { get; set; }
+
+    /// <summary>
     /// Brings a loaded or new store up to CurrentVersion. Members missing from older data come back
     /// null, so they are created first. The version-gated steps then run in order, so a store
     /// several versions behind passes through every later step in one call. Several steps are not
