@@ -444,6 +444,26 @@ internal class ProfileSettings
 		}
 	}
 
+	/// <summary>
+	/// Written from their callers: the touch-screen flags the themed controls read. Which stored
+	/// member they were is not known; tags 301 and up are new, so older stores read them as false.
+	/// ShowListPicker: lists and combo boxes open the big-button pick list instead of dropping down.
+	/// </summary>
+	[SerializableMember(301, ValueFormat.NotSpecified)]
+	public bool ShowListPicker { get; set; }
+
+	/// <summary>
+	/// FilteredTextBox opens the numeric pad on click; the pad's own check box turns it off.
+	/// </summary>
+	[SerializableMember(302, ValueFormat.NotSpecified)]
+	public bool TouchInputEnabled { get; set; }
+
+	/// <summary>
+	/// ThemedGroupBox shows its help icon where a help topic is set.
+	/// </summary>
+	[SerializableMember(303, ValueFormat.NotSpecified)]
+	public bool ShowHelpLinks { get; set; }
+
 	[SerializableMember(41, ValueFormat.NotSpecified)]
 	public int WindowWidth
 	{
