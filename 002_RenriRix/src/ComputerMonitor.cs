@@ -39,7 +39,7 @@ internal class ComputerMonitor
 		// without losing the state of running workers.
 		if (this._threads == null)
 		{
-			this._threads = new ConcurrentDictionary<ComputerInfo, ComputerMonitor.WorkerState>();
+			this._threads = new ConcurrentDictionary<GraphicsComputer, ComputerMonitor.WorkerState>();
 		}
 		if (this._monitorVersion == null)
 		{
@@ -57,7 +57,7 @@ internal class ComputerMonitor
 		{
 			return;
 		}
-		foreach (ComputerInfo computer in this.network.Layout.Settings.Message.Computers)
+		foreach (GraphicsComputer computer in this.network.Layout.Settings.Message.Computers)
 		{
 			ComputerMonitor.WorkerStarter starter = new ComputerMonitor.WorkerStarter();
 			starter.owner = this;
@@ -90,7 +90,7 @@ internal class ComputerMonitor
 		{
 			return;
 		}
-		ConcurrentDictionary<ComputerInfo, ComputerMonitor.WorkerState> threads = this._threads;
+		ConcurrentDictionary<GraphicsComputer, ComputerMonitor.WorkerState> threads = this._threads;
 		bool flag = Module.yx<int>(2623004958u) != 0;
 		try
 		{
@@ -114,13 +114,13 @@ internal class ComputerMonitor
 	/// Records are queued only for computers whose Mode is nonzero. An unknown computer throws
 	/// KeyNotFoundException, which is swallowed, so the record is dropped.
 	/// </summary>
-	public void QueueResult(ComputerInfo computer, RecordItem record)
+	public void QueueResult(GraphicsComputer computer, RecordItem record)
 	{
 		try
 		{
 			if ((int)computer.Mode != 0)
 			{
-				ConcurrentDictionary<ComputerInfo, ComputerMonitor.WorkerState> threads = this._threads;
+				ConcurrentDictionary<GraphicsComputer, ComputerMonitor.WorkerState> threads = this._threads;
 				bool flag = Module.ys<int>(2023876700u) != 0;
 				try
 				{
@@ -149,13 +149,13 @@ internal class ComputerMonitor
 			{
 				return;
 			}
-			using (List<ComputerInfo>.Enumerator enumerator = this.network.Layout.Settings.Message.Computers.GetEnumerator())
+			using (List<GraphicsComputer>.Enumerator enumerator = this.network.Layout.Settings.Message.Computers.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
 					// Each computer gets its own clone, so one worker's send cannot affect the
 					// copy queued for another.
-					this.QueueResult(enumerator.Current, ObjectCopier.Clone<RecordItem>(record));
+					this.QueueResult(enumerator.Current, ObjectCloner.DeepClone<RecordItem>(record));
 				}
 			}
 		}
@@ -164,11 +164,11 @@ internal class ComputerMonitor
 		}
 	}
 
-	public void RequestFullUpdate(ComputerInfo computer)
+	public void RequestFullUpdate(GraphicsComputer computer)
 	{
 		try
 		{
-			ConcurrentDictionary<ComputerInfo, ComputerMonitor.WorkerState> threads = this._threads;
+			ConcurrentDictionary<GraphicsComputer, ComputerMonitor.WorkerState> threads = this._threads;
 			bool flag = Module.yx<int>(2623004958u) != 0;
 			try
 			{
@@ -193,7 +193,7 @@ internal class ComputerMonitor
 	/// Worker loop for one computer. Each pass sends at most one message: a setup file, the full
 	/// event list, the queued records, or a keep-alive.
 	/// </summary>
-	private void SendThread(ComputerInfo computer)
+	private void SendThread(GraphicsComputer computer)
 	{
 		ComputerMonitor.ResponseHandler handler = new ComputerMonitor.ResponseHandler();
 		handler.owner = this;
@@ -216,7 +216,7 @@ internal class ComputerMonitor
 				if (!threadData.Connected && handler.Computer.Enabled && handler.Computer.Port > Module.ys<int>(2023876700u) && IPAddress.TryParse(handler.Computer.IP, out x))
 				{
 					SocketMessage socketMessage = new SocketMessage();
-					socketMessage.SerialNumber = TempPaths.GetMachineId();
+					socketMessage.SerialNumber = LicenseManager2.Instance.GetMachineKey();
 					if (threadData.NeedsUpdate)
 					{
 						// A client that has reported no version is compared using a fallback
@@ -253,7 +253,7 @@ internal class ComputerMonitor
 							{
 								if (eventMessage2.Enabled)
 								{
-									eventMessage.Events.Add(ObjectCopier.Clone<RecordItem>(eventMessage2));
+									eventMessage.Events.Add(ObjectCloner.DeepClone<RecordItem>(eventMessage2));
 								}
 							}
 							if ((int)this.network.Layout.Variables.GetPRFMode == Module.za<int>(1257801853u) || (int)this.network.Layout.Variables.GetPRFMode == Module.yx<int>(2924111976u) || (int)this.network.Layout.Variables.GetPRFMode == Module.za<int>(1830582890u))
@@ -277,14 +277,14 @@ internal class ComputerMonitor
 					else if (threadData.PendingResults.Count > Module.ys<int>(2023876700u))
 					{
 						EventRequest eventRequest = new EventRequest();
-						ConcurrentDictionary<ComputerInfo, ComputerMonitor.WorkerState> threads = this._threads;
+						ConcurrentDictionary<GraphicsComputer, ComputerMonitor.WorkerState> threads = this._threads;
 						bool flag = Module.zd<int>(3709861856u) != 0;
 						try
 						{
 							// The snapshot and clear happen under the same lock QueueResult uses,
 							// so no record added in between is lost.
 							Monitor.Enter(threads, ref flag);
-							eventRequest.Events = ObjectCopier.Clone<List<RecordItem>>(threadData.PendingResults);
+							eventRequest.Events = ObjectCloner.DeepClone<List<RecordItem>>(threadData.PendingResults);
 							threadData.PendingResults.Clear();
 						}
 						finally
@@ -339,7 +339,7 @@ internal class ComputerMonitor
 	/// StatusChanged is raised even when the buffer is null or fails to parse. In that case the
 	/// response, the empty Guid and the flag keep their initial values.
 	/// </summary>
-	private void HandleResponseMessage(ComputerInfo computer, byte[] responseBuffer)
+	private void HandleResponseMessage(GraphicsComputer computer, byte[] responseBuffer)
 	{
 		SocketResponse.ClientResponses responses = (SocketResponse.ClientResponses)Module.zd<int>(3709861856u);
 		Guid empty = Guid.Empty;
@@ -408,7 +408,7 @@ internal class ComputerMonitor
 
 	private volatile bool _hasClientCancelled = false;
 
-	private ConcurrentDictionary<ComputerInfo, ComputerMonitor.WorkerState> _threads;
+	private ConcurrentDictionary<GraphicsComputer, ComputerMonitor.WorkerState> _threads;
 
 	private Version _monitorVersion;
 
@@ -422,7 +422,7 @@ internal class ComputerMonitor
 
 	private readonly string _monitorVersionText = Module.zg<string>(2184873580u);
 
-	public delegate void StatusChangedHandler(ComputerInfo computer, SocketResponse.ClientResponses status, Guid currentAction, bool currentActionWaiting);
+	public delegate void StatusChangedHandler(GraphicsComputer computer, SocketResponse.ClientResponses status, Guid currentAction, bool currentActionWaiting);
 
 	/// <summary>
 	/// Shared between a worker thread and its response callback. PendingResults and NeedsUpdate are
@@ -507,7 +507,7 @@ internal class ComputerMonitor
 
 	private sealed class WorkerStarter
 	{
-		public ComputerInfo Computer;
+		public GraphicsComputer Computer;
 
 		public ComputerMonitor owner;
 
@@ -526,7 +526,7 @@ internal class ComputerMonitor
 	/// </summary>
 	private sealed class ResponseHandler
 	{
-		public ComputerInfo Computer;
+		public GraphicsComputer Computer;
 
 		public ComputerMonitor owner;
 

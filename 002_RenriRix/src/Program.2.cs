@@ -158,18 +158,18 @@ internal static class Program
     if (appState.Storage.PowerSettings.Action != PowerSettings.PowerAction.None) {
       logger.Debug("Perform shutdown action");
 
-      var action = new v6B();
+      var action = new PowerActionRecord();
       switch (appState.Storage.PowerSettings.Action) {
         case PowerSettings.PowerAction.Shutdown:
-          action.nT = v6B.pt.mHb;
+          action.Action = PowerActionRecord.Actions.Shutdown;
           break;
 
         case PowerSettings.PowerAction.Hibernate:
-          action.nT = v6B.pt.atE;
+          action.Action = PowerActionRecord.Actions.Hibernate;
           break;
 
         case PowerSettings.PowerAction.Suspend:
-          action.nT = v6B.pt.CsF;
+          action.Action = PowerActionRecord.Actions.Suspend;
           break;
       }
       shutdownManager.Broadcast(action);

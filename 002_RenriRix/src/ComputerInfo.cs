@@ -1,6 +1,0 @@
-/// <summary>
-/// Written from its callers (declared nowhere in the first commit).
-/// </summary>
-internal class ComputerInfo
-{
-}
