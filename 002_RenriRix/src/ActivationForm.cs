@@ -187,7 +187,7 @@ internal class ActivationForm : BaseForm {
                 if (licenseInfo.IsActivatable && licenseInfo.IsTrialAccess) {
                     resultLabel.Text = "Tom medlemslista finns i profilen - När du kör klubbvarvsplanet så tar Planet automatiskt bort sig själv ur varvet";
 
-                    MessageDialog messageDialog = new MessageDialog("Samtliga alternativ i profilen:" + Environment.NewLine + "Medlemslistan:" + Environment.NewLine + Environment.NewLine + "Kontakta supporten.", "", MessageIcon.Information, MessageButtons.Cancel);
+                    MessageDialog messageDialog = new MessageDialog("Samtliga alternativ i profilen:" + Environment.NewLine + "Medlemslistan:" + Environment.NewLine + Environment.NewLine + "Kontakta supporten.", "", MessageIcon.AbortOnly, MessageButtons.Information);
                     messageDialog.ShowDialog();
                 } else {
                     resultLabel.Text = "Ogiltiga uppgifter. Kontrollera medlemsnummer och efternamn";

@@ -123,7 +123,7 @@ internal static class CrashReporter
                 if (!CrashReporter.Config.Features.MultiCloudEnabled)
                 {
                     str = string.Concat(new string[] { "Please find all information about ", Environment.NewLine, Environment.NewLine, "this exception in the log file and submit it to Fennovio:", Environment.NewLine, Environment.NewLine, "FlightControl is CLOSING NOW..." });
-                    MessageDialog dialog = new MessageDialog(str, "FlightControl CRASHED", DialogIcon.Error, DialogButtons.OK);
+                    MessageDialog dialog = new MessageDialog(str, "FlightControl CRASHED", MessageIcon.AbortOnly, MessageButtons.Warning);
                     dialog.TopMost = true;
                     dialog.ShowDialog();
                 }

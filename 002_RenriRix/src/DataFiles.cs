@@ -9,7 +9,7 @@ using System.Windows.Forms;
 /// </summary>
 internal static class DataFiles
 {
-    private static readonly ControlDialogRegistry dialogs = ControlDialogRegistry.Instance;
+    private static readonly DialogService dialogs = DialogService.MI;
     private static readonly Logger logger = LogManager.GetLogger("FlightPlan");
     private static readonly AppContext appContext = AppContext.Instance;
 
@@ -31,7 +31,7 @@ internal static class DataFiles
         catch (Exception ex)
         {
             var dialog = new MessageDialog("Loading error! " + Environment.NewLine +
-                            "Delete TelmerexCommClient.FlightControl.Json file in flight plan folder", "Error", MessageIcon.Error, MessageButtons.Ok);
+                            "Delete TelmerexCommClient.FlightControl.Json file in flight plan folder", "Error", MessageIcon.AbortOnly, MessageButtons.Warning);
             dialog.ShowDialog();
             logger.Error(ex, "Loading FlightPlanFile error");
             return false;
@@ -59,7 +59,7 @@ internal static class DataFiles
         catch (Exception ex)
         {
             var dialog = new MessageDialog("Loading error! " + Environment.NewLine + ex, "Error",
-                MessageIcon.Error, MessageButtons.Ok);
+                MessageIcon.AbortOnly, MessageButtons.Warning);
             dialog.ShowDialog();
             logger.Info(ex, "Load Settings error");
             return false;
@@ -84,8 +84,8 @@ internal static class DataFiles
         }
         catch (Exception ex)
         {
-            dialogs.ShowDialog(owner, "Loading error! " + Environment.NewLine + Environment.NewLine +
-                      "Delete TelmerexCommClient.FlightControl.Settings2 file in flight plan folder", "Error", MessageIcon.Error, MessageButtons.Ok, null);
+            dialogs.S0(owner, "Loading error! " + Environment.NewLine + Environment.NewLine +
+                      "Delete TelmerexCommClient.FlightControl.Settings2 file in flight plan folder", "Error", AlertKind.OK, AlertStyle.Error, null);
             logger.Error(ex, "Loading Settings2 error");
             return false;
         }

@@ -175,26 +175,26 @@ internal static class Program
       shutdownManager.Broadcast(action);
     }
 
-    var formMessage = FkD.edC();
+    var formMessage = DataSource.qRB();
     if (formMessage != null) {
-      formMessage?.p4A();
+      formMessage?.brh();
     }
 
     // Each subsystem is closed in turn; one exception stops the rest of this list but never blocks
     // the mutex release or the log flush.
     try {
       shutdownManager.Stop(true);
-      P1A.pG.md();
+      TelemetryClient.Instance.Stop();
       ke.pG.wKA(false);
-      cj.pG.md();
-      eBC.pG.md(false);
-      eKD.pG.md();
-      fw.pG.md();
-      e3b.pG.md();
-      skB.pG.md();
-      ktb.pG.md();
-      RcA.pG.md();
-      kXb.pG.md();
+      XmlRateMonitor.Instance.Stop();
+      StatusReporter.Instance.Stop(false);
+      TextRateMonitor.Instance.Stop();
+      OdbcRateMonitor.Instance.Stop();
+      TelemetryReporter.Instance.Stop();
+      DeviceConnector.Instance.Stop();
+      JsonWeatherProvider.Instance.Stop();
+      RemoteProfileSource.Instance.Stop();
+      XmlWeatherProvider.Instance.Stop();
       KWD.pG.md();
     }
     catch (Exception) {

@@ -41,7 +41,7 @@ internal static class SupportHelper
             {
                 SupportHelper.log.Info(clipboardEx, Module1.xf<string>(4240883261u));
             }
-            SupportHelper.dialogs.ShowDialog(owner, Module1.xf<string>(3043606363u) + Environment.NewLine + Environment.NewLine + Module1.wp<string>(419770613u) + Environment.NewLine + url + Environment.NewLine + Module1.wr<string>(1325210674u), Module1.wp<string>(4063995298u), MessageIcon.Error, (MessageButtons)Module1.wr<int>(916024996u), (ControlDialogRegistry.DialogClosedHandler)null);
+            SupportHelper.dialogs.S0(owner, Module1.xf<string>(3043606363u) + Environment.NewLine + Environment.NewLine + Module1.wp<string>(419770613u) + Environment.NewLine + url + Environment.NewLine + Module1.wr<string>(1325210674u), Module1.wp<string>(4063995298u), (AlertKind)Module1.wr<int>(916024996u), AlertStyle.Error, (DialogService.MessageOptions)null);
         }
     }
     public static void SubmitFeedbackReport(string name, string email, string category, string subject, string message, string details, bool attachLogs, Callbacks.FeedbackCallback callback)
@@ -175,7 +175,7 @@ internal static class SupportHelper
         // A null result shows an error dialog and opens nothing.
         if (text == null)
         {
-            SupportHelper.dialogs.ShowDialog(owner, Module1.xf<string>(1985288804u) + Environment.NewLine + Environment.NewLine + Module1.ws<string>(438453514u), Module1.xa<string>(302711647u), MessageIcon.Error, (MessageButtons)Module1.xf<int>(3096000459u), (ControlDialogRegistry.DialogClosedHandler)null);
+            SupportHelper.dialogs.S0(owner, Module1.xf<string>(1985288804u) + Environment.NewLine + Environment.NewLine + Module1.ws<string>(438453514u), Module1.xa<string>(302711647u), (AlertKind)Module1.xf<int>(3096000459u), AlertStyle.Error, (DialogService.MessageOptions)null);
         }
         else if (SupportHelper.screenStream.StreamingEnabled && SupportHelper.screenStream.TextPending)
         {
@@ -191,7 +191,7 @@ internal static class SupportHelper
     private static readonly AppContext appContext = AppContext.Instance;
     private static readonly LicenseManager2 licenseManager = LicenseManager2.Instance;
     private static readonly ScreenStreamServer screenStream = ScreenStreamServer.Instance;
-    private static readonly ControlDialogRegistry dialogs = ControlDialogRegistry.Instance;
+    private static readonly DialogService dialogs = DialogService.MI;
     private static readonly Logger log = LogManager.GetLogger(Module1.xf<string>(1753371597u));
     private static readonly string feedbackEndpoint = Module1.wr<string>(3392489965u);
     private static readonly string productId = Module1.xf<string>(3861246399u);
