@@ -115,4 +115,7 @@ internal enum ErrorCode : int
     Code107 = 107,
     Code108 = 108,
     Code109 = 109,
+    // Named by the detections that report them (ErrorReporter.Report); numbered after 109 as above.
+    InvalidSignature = 110,
+    InvalidLicense = 111,
 }

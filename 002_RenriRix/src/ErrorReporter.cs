@@ -88,10 +88,10 @@ internal static class ErrorReporter
                 if (stored == null)
                     stored = fromStorage;
                 else
-                    stored.mmc(fromStorage);
+                    stored.Merge(fromStorage);
 
                 snapshot = stored ?? new UsageSnapshot();
-                snapshot.bbl();
+                snapshot.Tick();
                 loaded = Module1.wp<int>(2385525470u) != 0;
 
                 foreach (var kvp in PendingReports)
@@ -133,7 +133,7 @@ internal static class ErrorReporter
 
             lock (SyncRoot)
             {
-                if (!loaded || !snapshot.E7D(DateTime.UtcNow.Ticks, GetReferenceTicks()))
+                if (!loaded || !snapshot.IsDue(DateTime.UtcNow.Ticks, GetReferenceTicks()))
                     return;
             }
 
@@ -158,7 +158,7 @@ internal static class ErrorReporter
 
     private static void Record(int code, string detail)
     {
-        snapshot.bbm(code, code < Module1.wr<int>(1607055733u), DateTime.UtcNow.Ticks);
+        snapshot.Record(code, code < Module1.wr<int>(1607055733u), DateTime.UtcNow.Ticks);
         SaveState();
         LogCorruption(code, detail);
     }
@@ -201,7 +201,7 @@ internal static class ErrorReporter
 
     private static void SaveState()
     {
-        string text = Sign(snapshot.cE());
+        string text = Sign(snapshot.Serialize());
         try { if (Context.Storage?.G2B != null) Context.Storage.G2B.Hvb = text; } catch (Exception) { }
         try
         {
@@ -251,7 +251,7 @@ internal static class ErrorReporter
                 if (!string.Equals(signature, text.Substring(num + 1).Trim(), StringComparison.OrdinalIgnoreCase))
                     return null;
             }
-            return UsageSnapshot.G2c(Encoding.UTF8.GetString(array));
+            return UsageSnapshot.Parse(Encoding.UTF8.GetString(array));
         }
         catch (Exception) { return null; }
     }

@@ -868,7 +868,7 @@ internal class LicenseManager2
 	{
 		if (!this.IsHostSignatureTrusted())
 		{
-			ErrorReporter.Report(ErrorCode.g8b, "Signature verification failed");
+			ErrorReporter.Report(ErrorCode.InvalidSignature, "Signature verification failed");
 		}
 		if (this.context.Simulation.CTA.Tier == LicenseManager2.PlanTier.Pro)
 		{

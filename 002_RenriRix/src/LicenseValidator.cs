@@ -65,7 +65,7 @@ internal static class LicenseValidator
 
 	public static Boolean IsFeatureEnabled(LicenseManager2.PlanTier tier, LicenseManager2.PlanTier otherTier)
 	{
-		LicenseManager2.LicenseInfo record = Context.Simulation?.License;
+		LicenseManager2.LicenseInfo record = Context.Simulation?.CTA;
 		if(record == null)
 			return (false);
 
@@ -86,7 +86,7 @@ internal static class LicenseValidator
 
 	private static LicenseState GetState()
 	{
-		LicenseManager2.LicenseInfo record = Context.Simulation?.License;
+		LicenseManager2.LicenseInfo record = Context.Simulation?.CTA;
 		if(record == null)
 			return (null);
 
@@ -94,8 +94,8 @@ internal static class LicenseValidator
 		if(cached != null && ReferenceEquals(cached.Source, record))
 			return (cached);
 
-		Boolean checkLicensed = record.LicenseKind == LicenseManager2.LicenseType.Subscription || record.LicenseKind == LicenseManager2.LicenseType.Lifetime;
-		Boolean checkExpiry = record.Tier == LicenseManager2.PlanTier.Trial;
+		Boolean checkLicensed = record.LicenseKind == LicenseManager2.LicenseEdition.Subscription || record.LicenseKind == LicenseManager2.LicenseEdition.Perpetual;
+		Boolean checkExpiry = record.Tier == LicenseManager2.PlanTier.Basic;
 		LicenseState state = new LicenseState { Source = record };
 		if(checkLicensed | checkExpiry)
 		{

@@ -263,7 +263,7 @@ internal class LoginForm : ThemedControl
             return;
         }
         // The reply comes back through FeedbackSent, possibly on another thread.
-        SupportHelper.SubmitFeedbackReport((string)categoryListBox.DataSource, nameTextBox.Text, referenceTextBox.Text, emailTextBox.Text, subjectTextBox.Text, messageTextBox.Text, includeLogsCheckBox.Checked, new Callbacks.FeedbackCallback(FeedbackSent));
+        SupportHelper.SubmitFeedbackReport((string)categoryListBox.DataSource, nameTextBox.Text, referenceTextBox.Text, emailTextBox.Text, subjectTextBox.Text, messageTextBox.Text, includeLogsCheckBox.Checked, new FileUploader.UploadCallback(FeedbackSent));
         statusLabel.Text = Module1.xa<string>(1438928584u);
         statusLabel.State = (ThemedLabel.LabelVisualState)Module1.ws<int>(458507554u);
         WindowButtonPainter.RevealControl(statusLabel);
@@ -278,7 +278,7 @@ internal class LoginForm : ThemedControl
         // the reply.
         if (this.InvokeRequired)
         {
-            Callbacks.FeedbackCallback callback = new Callbacks.FeedbackCallback(FeedbackSent);
+            FileUploader.UploadCallback callback = new FileUploader.UploadCallback(FeedbackSent);
             object[] args = new object[Module1.wp<int>(2385525470u)];
             args[Module1.ws<int>(458507554u)] = response;
             this.BeginInvoke((System.Delegate)callback, args);

@@ -44,7 +44,7 @@ internal static class SupportHelper
             SupportHelper.dialogs.S0(owner, Module1.xf<string>(3043606363u) + Environment.NewLine + Environment.NewLine + Module1.wp<string>(419770613u) + Environment.NewLine + url + Environment.NewLine + Module1.wr<string>(1325210674u), Module1.wp<string>(4063995298u), (AlertKind)Module1.wr<int>(916024996u), AlertStyle.Error, (DialogService.MessageOptions)null);
         }
     }
-    public static void SubmitFeedbackReport(string name, string email, string category, string subject, string message, string details, bool attachLogs, Callbacks.FeedbackCallback callback)
+    public static void SubmitFeedbackReport(string name, string email, string category, string subject, string message, string details, bool attachLogs, FileUploader.UploadCallback callback)
     {
         // Besides the user's own fields, the report carries the product id, the version and the
         // license manager's machine hash and key.
@@ -93,7 +93,7 @@ internal static class SupportHelper
                 details
             }
         };
-        List<Callbacks.FeedbackAttachment> list = new List<Callbacks.FeedbackAttachment>();
+        List<FileUploader.UploadFile> list = new List<FileUploader.UploadFile>();
         // Attaching logs is best effort. If zipping fails the report is still sent, just without
         // the attachment.
         if (attachLogs)
@@ -108,10 +108,10 @@ internal static class SupportHelper
                     zipFile.AddFile(MapObjectRegistry.GetBaseDirectory() + LoggingSetup2.HaA, string.Empty);
                     zipFile.Save(text);
                 }
-                Callbacks.FeedbackAttachment item = new Callbacks.FeedbackAttachment
+                FileUploader.UploadFile item = new FileUploader.UploadFile
                 {
-                    DB = Module1.xa<string>(2414457774u),
-                    Iu = text
+                    FieldName = Module1.xa<string>(2414457774u),
+                    FilePath = text
                 };
                 list.Add(item);
             }
@@ -120,7 +120,7 @@ internal static class SupportHelper
                 SupportHelper.log.Debug(ex, Module1.wp<string>(3898333707u));
             }
         }
-        Callbacks.Vvb(SupportHelper.feedbackEndpoint, list, parameters, callback);
+        FileUploader.Upload(SupportHelper.feedbackEndpoint, list, parameters, callback);
     }
     /// <summary>
     /// Sends the data UTF-8 encoded and returns the response body. It returns null on any failure
