@@ -31,9 +31,9 @@ sealed class AppFolderHelper
             string iniPath = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + Module.va<string>(393373593u);
             if (File.Exists(iniPath))
             {
-                IniReader reader = new IniReader(iniPath);
-                string textValue = reader.Xmb(Module.ve<string>(1989940636u), Module.ve<string>(1913947340u), true);
-                string numberText = reader.Xmb(Module.ve<string>(1989940636u), Module.va<string>(356110401u), true);
+                IniFile reader = new IniFile(iniPath);
+                string textValue = reader.ReadValue(Module.ve<string>(1989940636u), Module.ve<string>(1913947340u), true);
+                string numberText = reader.ReadValue(Module.ve<string>(1989940636u), Module.va<string>(356110401u), true);
                 if (textValue != null && numberText != null)
                 {
                     // Set before the other fields, so a parse failure at Cg leaves Kp and QsB
@@ -61,9 +61,9 @@ sealed class AppFolderHelper
             string iniPath = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + Module.ve<string>(2773737055u);
             if (File.Exists(iniPath))
             {
-                IniReader reader = new IniReader(iniPath);
-                string textValue = reader.Xmb(Module.ve<string>(1989940636u), Module.ve<string>(1913947340u), true);
-                string numberText = reader.Xmb(Module.ut<string>(2732646637u), Module.ve<string>(3677320839u), Module.uk<int>(3116556226u) != 0);
+                IniFile reader = new IniFile(iniPath);
+                string textValue = reader.ReadValue(Module.ve<string>(1989940636u), Module.ve<string>(1913947340u), true);
+                string numberText = reader.ReadValue(Module.ut<string>(2732646637u), Module.ve<string>(3677320839u), Module.uk<int>(3116556226u) != 0);
                 if (textValue != null && numberText != null)
                 {
                     folder.QYb = Module.va<int>(1980442474u) != 0;

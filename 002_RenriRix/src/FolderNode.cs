@@ -1,6 +1,12 @@
 /// <summary>
-/// Written from its callers (declared nowhere in the first commit).
+/// Written from its callers (declared nowhere in the first commit). A folder's connection that
+/// AppFolderHelper reads from the legacy ini file: whether it is set, its host and its port.
 /// </summary>
 internal class FolderNode
 {
+    public bool QYb { get; set; }
+
+    public string fct { get; set; }
+
+    public int cEc { get; set; }
 }
