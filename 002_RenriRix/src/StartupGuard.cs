@@ -574,7 +574,7 @@ internal sealed class StartupGuard
         {
             try
             {
-                context.Simulation.Settings.Header = InstallPathFinder.ClassifyProduct(context.Session.SimulatorPath, context.Session.SimulatorVersion);
+                context.Simulation.Settings.Header = InstallPathFinder.ClassifyProduct(context.Session.Subject, context.Session.Title);
                 if (context.Simulation.Settings.Header == 0)
                 {
                     context.Simulation.Settings.Header = InstallPathFinder.ClassifyProduct(context.Storage.SimulatorPath, context.Storage.SimulatorVersion);
