@@ -246,11 +246,11 @@ internal class SplashForm : Form
 
     private void CreateProgressPointList()
     {
-        _forwardProgressStep = _appContext.Storage.ViewOptions.SplashProgressStep;
+        _forwardProgressStep = _appContext.Storage.ViewOptions.Threshold;
 
-        if (_appContext.Storage.ViewOptions.SplashProgressPoints != null)
+        if (_appContext.Storage.ViewOptions.Values != null)
         {
-            _progressPointsList = _appContext.Storage.ViewOptions.SplashProgressPoints;
+            _progressPointsList = _appContext.Storage.ViewOptions.Values;
             return;
         }
         // On a run with no stored points, no bar or countdown is drawn, but timings are still
@@ -271,13 +271,13 @@ internal class SplashForm : Form
 
         // Each refresh time becomes a fraction of the whole load. For example, refreshes at 500,
         // 1500 and 4000 ms over 5000 ms store 0.1, 0.3 and 0.8.
-        _appContext.Storage.ViewOptions.SplashProgressPoints = new List<double>();
+        _appContext.Storage.ViewOptions.Values = new List<double>();
         foreach (double point in _recordedPoints)
         {
-            _appContext.Storage.ViewOptions.SplashProgressPoints.Add(point / totalMsec);
+            _appContext.Storage.ViewOptions.Values.Add(point / totalMsec);
         }
         // Example: a 4 s load is 80 ticks of 50 ms, which gives a step of 0.0125.
-        _appContext.Storage.ViewOptions.SplashProgressStep = 1d / _tickCount;
+        _appContext.Storage.ViewOptions.Threshold = 1d / _tickCount;
     }
 
     private void OnFadeOutTick(object sender, ElapsedEventArgs e)
@@ -334,7 +334,7 @@ internal class SplashForm : Form
         // Paint errors are logged so they do not escape into the splash thread's message loop.
         try
         {
-            mBackgroundPainter.DrawMapInBackground(sender, e, Color.White, false);
+            mBackgroundPainter.PaintBorder(sender, e, Color.White, false);
             e.Graphics.DrawImage(mSplashImage, 2, 2, 255, 255);
 
             using (var textFont = new Font(FontFactory.DefaultFamily, 13.5f))
