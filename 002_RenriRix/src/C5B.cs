@@ -346,7 +346,7 @@ internal abstract class CacheResolverBase
         if (!created)
             return node;
 
-        Context.Metadata.NT(node);
+        Context.Metadata.Insert(node);
         Cache.NodesCreated += 1;
         return node;
     }
