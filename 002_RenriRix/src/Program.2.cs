@@ -185,7 +185,7 @@ internal static class Program
     try {
       shutdownManager.Stop(true);
       TelemetryClient.Instance.Stop();
-      ke.pG.wKA(false);
+      SimConnectClient.Instance.Close(false);
       XmlRateMonitor.Instance.Stop();
       StatusReporter.Instance.Stop(false);
       TextRateMonitor.Instance.Stop();
@@ -195,7 +195,7 @@ internal static class Program
       JsonWeatherProvider.Instance.Stop();
       RemoteProfileSource.Instance.Stop();
       XmlWeatherProvider.Instance.Stop();
-      KWD.pG.md();
+      ScreenStreamServer.Instance.Stop2();
     }
     catch (Exception) {
     }
