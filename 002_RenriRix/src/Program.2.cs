@@ -158,44 +158,44 @@ internal static class Program
     if (appState.Storage.PowerSettings.Action != PowerSettings.PowerAction.None) {
       logger.Debug("Perform shutdown action");
 
-      var action = new v6B();
+      var action = new PowerActionRecord();
       switch (appState.Storage.PowerSettings.Action) {
         case PowerSettings.PowerAction.Shutdown:
-          action.nT = v6B.pt.mHb;
+          action.Action = PowerActionRecord.Actions.Shutdown;
           break;
 
         case PowerSettings.PowerAction.Hibernate:
-          action.nT = v6B.pt.atE;
+          action.Action = PowerActionRecord.Actions.Hibernate;
           break;
 
         case PowerSettings.PowerAction.Suspend:
-          action.nT = v6B.pt.CsF;
+          action.Action = PowerActionRecord.Actions.Suspend;
           break;
       }
       shutdownManager.Broadcast(action);
     }
 
-    var formMessage = FkD.edC();
+    var formMessage = DataSource.qRB();
     if (formMessage != null) {
-      formMessage?.p4A();
+      formMessage?.brh();
     }
 
     // Each subsystem is closed in turn; one exception stops the rest of this list but never blocks
     // the mutex release or the log flush.
     try {
       shutdownManager.Stop(true);
-      P1A.pG.md();
-      ke.pG.wKA(false);
-      cj.pG.md();
-      eBC.pG.md(false);
-      eKD.pG.md();
-      fw.pG.md();
-      e3b.pG.md();
-      skB.pG.md();
-      ktb.pG.md();
-      RcA.pG.md();
-      kXb.pG.md();
-      KWD.pG.md();
+      TelemetryClient.Instance.Stop();
+      SimConnectClient.Instance.Close(false);
+      XmlRateMonitor.Instance.Stop();
+      StatusReporter.Instance.Stop(false);
+      TextRateMonitor.Instance.Stop();
+      OdbcRateMonitor.Instance.Stop();
+      TelemetryReporter.Instance.Stop();
+      DeviceConnector.Instance.Stop();
+      JsonWeatherProvider.Instance.Stop();
+      RemoteProfileSource.Instance.Stop();
+      XmlWeatherProvider.Instance.Stop();
+      ScreenStreamServer.Instance.Stop2();
     }
     catch (Exception) {
     }
