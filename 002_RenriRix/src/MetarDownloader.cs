@@ -86,10 +86,10 @@ internal class MetarDownloader {
       // below only logs it, so neither event is raised for that request.
       switch (source) {
         case EnvironmentSettings.SeasonKind.Summer:
-          url = context.Storage.X5B.GvD;
+          url = context.Storage.ExportSettings.ServerPath;
           break;
         case EnvironmentSettings.SeasonKind.Autumn:
-          url = context.Storage.X5B.iSd;
+          url = context.Storage.ExportSettings.ServerName;
           break;
         default:
           throw new ArgumentOutOfRangeException("source");
