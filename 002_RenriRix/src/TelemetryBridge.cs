@@ -1416,7 +1416,7 @@ class TelemetryBridge: ServiceClient {
         client.SendStatus(string.Format(StatusFileFormat, station), UdpSyncClient.MessageKind.Primary);
         // && short-circuits, so the license check and its violation report run only when the
         // selected mode matches.
-        if(AppState.Simulation.DRD.X5B.Iub==HY.P5B && IsLicensed(AppState.Simulation.CTA)) {
+        if(AppState.Simulation.Settings.X5B.Iub==HY.P5B && IsLicensed(AppState.Simulation.CTA)) {
             // At most 288 characters are sent here, against 60 in Track and Load.
             var truncated = StringExtensions.Truncate(station, 288, false);
             Send(Wh.eyB, truncated, false);
@@ -1428,7 +1428,7 @@ class TelemetryBridge: ServiceClient {
             return;
         }
         client.SendStatus(string.Format(StatusFileFormat, station), UdpSyncClient.MessageKind.Secondary);
-        if(AppState.Simulation.DRD.X5B.Iub==HY.T5d && IsLicensed(AppState.Simulation.CTA)) {
+        if(AppState.Simulation.Settings.X5B.Iub==HY.T5d && IsLicensed(AppState.Simulation.CTA)) {
             var truncated = StringExtensions.Truncate(station, 60, false);
             Send(Wh.xyB, truncated, false);
             TryInvokeEvent(Wh.Aib, null);
@@ -1442,7 +1442,7 @@ class TelemetryBridge: ServiceClient {
             if(File.Exists(path)) {
                 File.Delete(path);
             }
-            if(AppState.Simulation.DRD.X5B.Iub==HY.T5d && IsLicensed(AppState.Simulation.CTA)) {
+            if(AppState.Simulation.Settings.X5B.Iub==HY.T5d && IsLicensed(AppState.Simulation.CTA)) {
                 string truncated = StringExtensions.Truncate(station, 60, false);
                 Send(Wh.QdA, truncated, false);
                 TryInvokeEvent(Wh.nib, null);
