@@ -1774,7 +1774,7 @@ internal static class ProfileImporter
         List<string> result = new List<string>();
         try
         {
-            DirectoryInfo directory = new DirectoryInfo(Context.Simulation.Settings.Plan.LocalFolder + Module1.xa<string>(1031447074u));
+            DirectoryInfo directory = new DirectoryInfo(Context.Simulation.Settings.Plan.PlanPath + Module1.xa<string>(1031447074u));
             if (directory.Exists)
             {
                 FileInfo[] files = directory.GetFiles(Module1.ws<string>(393976394u));
@@ -1795,7 +1795,7 @@ internal static class ProfileImporter
     public static FlaggedLabel LoadNamedProfile(Control owner, string name)
     {
         Log.Debug(Module1.wp<string>(821101394u), name);
-        return LoadIniPoints(owner, Context.Simulation.Settings.Plan.LocalFolder + Module1.wr<string>(2842327038u) + name + Module1.wp<string>(1187475201u));
+        return LoadIniPoints(owner, Context.Simulation.Settings.Plan.PlanPath + Module1.wr<string>(2842327038u) + name + Module1.wp<string>(1187475201u));
     }
 
     /// <summary>
