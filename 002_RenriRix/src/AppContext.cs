@@ -21,6 +21,12 @@ internal class AppContext
 
     public SimulationHub Simulation { get; set; }
 
+    /// <summary>
+    /// The name TcpRemoteServer reads the stored settings under (its copy ScreenStreamServer reads
+    /// the same port and timeout from Storage.g4D): the same object as Storage.
+    /// </summary>
+    public UserStorage SettingsFile => Storage;
+
     private AppContext()
     {
     }

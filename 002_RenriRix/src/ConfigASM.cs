@@ -208,6 +208,15 @@ internal class NamedThreshold
         return !string.IsNullOrEmpty(this.Description) || this.Rank > -1;
     }
 
+    /// <summary>
+    /// The options page's and the licence check's name for HasDescriptionAboveRank: whether the
+    /// second host/port pair (Description, Rank; the Brunner link Upgrade moves here) is set.
+    /// </summary>
+    public bool SQB()
+    {
+        return this.HasDescriptionAboveRank();
+    }
+
     public NamedThreshold(bool b = false)
     {
         if (!b)
@@ -267,6 +276,16 @@ internal class PanelConfig
 
     [SerializableMember(13)]
     public string Title { get; set; }
+
+    /// <summary>
+    /// The tool windows' name for IsLocked (Storage.uz.KC): while set they cannot be resized, and
+    /// their minimize and close buttons are disabled.
+    /// </summary>
+    public bool KC
+    {
+        get { return this.IsLocked; }
+        set { this.IsLocked = value; }
+    }
 
     public PanelConfig(bool b = false)
     {

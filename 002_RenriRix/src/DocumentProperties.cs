@@ -82,5 +82,17 @@ internal class DocumentProperties {
 	/// The session's custom pages (PageEditorForm); not serialized, no stored key holds them.
 	/// </summary>
 	public PageBook PageBook { get; set; }
+
+	/// <summary>
+	/// The simulator folder the database was built from, under the name the simulator links and
+	/// the export screen use: it is Subject (StartupGuard classifies the product from Subject and
+	/// Title, the path panels show Subject, and ExportForm appends to DxB the same sub-paths that
+	/// ProfileImporter appends to Storage.SimulatorPath). Not stored twice.
+	/// </summary>
+	public String DxB
+	{
+		get { return Subject; }
+		set { Subject = value; }
+	}
 #endregion
 }

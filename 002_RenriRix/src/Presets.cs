@@ -95,6 +95,10 @@ internal class EntryBase : IComparable
     {
         return string.Compare(ToString(), obj.ToString(), StringComparison.CurrentCulture);
     }
+
+    // hub: the name the simulator links, monitors and settings screens use for Plan (the same
+    // callers read Simulation.mMd.Plan.kAA() in one screen and mMd.Gbe.kAA() in another).
+    public FlightPlanSettings Gbe => Plan;
 }
 
 [SerializableType(ImplicitFields = ImplicitFieldsMode.None, EnumPassthru = true)]
@@ -241,6 +245,42 @@ internal class FlightPlanSettings
 
         return false;
     }
+
+    // hub: the names the options page (OptionsForm2.3 fills its boxes in this order: CnC, JQb:euz,
+    // H6D, U1b, evB, eva, eve:evf, LKb:n3b, BFB:h7C, EtA:azB), the simulator links and the licence
+    // check use for the members above. Five folders and five text/number pairs on each side; each
+    // obfuscated name forwards to the member of the same shape, in declaration order, except evB,
+    // which is PlanPath (the settings screen gates ListLocalFileNames, which reads PlanPath, on
+    // dmv, the check of evB). CnC is also StorageFolder (ListStoredNames looks for the same file in
+    // it as the options page's CnC browser) and eva is ExportFolder (the exports list is gated on
+    // kkB). Nothing is stored twice.
+    public string CnC { get => ReportPath; set => ReportPath = value; }
+    public string StorageFolder { get => ReportPath; set => ReportPath = value; }
+    public string JQb { get => SourceFile; set => SourceFile = value; }
+    public int euz { get => SourceLength; set => SourceLength = value; }
+    public string H6D { get => ProfileName; set => ProfileName = value; }
+    public string U1b { get => ProfileFile; set => ProfileFile = value; }
+    public string evB { get => PlanPath; set => PlanPath = value; }
+    public string eva { get => Remarks; set => Remarks = value; }
+    public string ExportFolder { get => Remarks; set => Remarks = value; }
+    public string eve { get => RouteName; set => RouteName = value; }
+    public int evf { get => RouteCount; set => RouteCount = value; }
+    public string LKb { get => Notes; set => Notes = value; }
+    public int n3b { get => NoteCount; set => NoteCount = value; }
+    public string BFB { get => Comment; set => Comment = value; }
+    public int h7C { get => CommentLength; set => CommentLength = value; }
+    public string EtA { get => Tags; set => Tags = value; }
+    public int azB { get => TagCount; set => TagCount = value; }
+
+    public bool faC() => IsReportPathEmpty();
+    public bool kAA() => HasSourceLength();
+    public bool eed() => IsProfileNameEmpty();
+    public bool gde() => IsProfileFileEmpty();
+    public bool dmv() => IsPlanPathEmpty();
+    public bool kkB() => IsRemarksEmpty();
+    public bool Nn() => HasRouteCount();
+    public bool mad() => IsNotesEmpty();
+    public bool JLC() => HasCommentLength();
 }
 
 [SerializableType(ImplicitFields = ImplicitFieldsMode.None, EnumPassthru = true)]

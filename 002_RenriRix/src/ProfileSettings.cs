@@ -464,6 +464,14 @@ internal class ProfileSettings
 	[SerializableMember(303, ValueFormat.NotSpecified)]
 	public bool ShowHelpLinks { get; set; }
 
+	/// <summary>
+	/// How FlightPlanController follows a route (Storage.Settings.DetailLevel): Automatic, Manual
+	/// (the user picks between candidate links) or from the second point. A new store starts at
+	/// Automatic.
+	/// </summary>
+	[SerializableMember(401, ValueFormat.NotSpecified)]
+	public RouteSharingMode DetailLevel { get; set; }
+
 	[SerializableMember(41, ValueFormat.NotSpecified)]
 	public int WindowWidth
 	{

@@ -57,6 +57,15 @@ internal class ProfileSettings2
   public bool IsDescriptionMissing() => (string.IsNullOrEmpty(this.Description) ? 1 : 0) == Module1.ws<int>(458507554u);
 
   /// <summary>
+  /// The names the settings screen and the licence check use (Storage.dQc): Nr gates the remote
+  /// fetch, which needs the account id in Title; ZLA gates the saved list, read from the data
+  /// folder in Description.
+  /// </summary>
+  public bool Nr() => this.IsTitleMissing();
+
+  public bool ZLA() => this.IsDescriptionMissing();
+
+  /// <summary>
   /// Without initialize, every member keeps its type default and Entries stays null, so callers
   /// must check Entries before use.
   /// </summary>

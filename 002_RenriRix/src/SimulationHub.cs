@@ -546,6 +546,31 @@ internal class SimulationHub
     }
 
     /// <summary>
+    /// The name LoginForm and ErrorReporter use for afp: called right after CTA was replaced or
+    /// deferred, so the licence state the windows show follows it.
+    /// </summary>
+    public void jgD()
+    {
+        afp();
+    }
+
+    /// <summary>
+    /// The names StatusReporter and the widget windows subscribe under: QBA is DataUpdated (new
+    /// simulator data to show), om is ClientChanged (the link changed, re-resolve the data source).
+    /// </summary>
+    public event Action QBA
+    {
+        add { DataUpdated += value; }
+        remove { DataUpdated -= value; }
+    }
+
+    public event Action om
+    {
+        add { ClientChanged += value; }
+        remove { ClientChanged -= value; }
+    }
+
+    /// <summary>
     /// The TopMost setting changed.
     /// </summary>
     public event Action wNB;

@@ -1311,4 +1311,92 @@ internal class UserStorage
     /// Version is reset to it at the end of each one.
     /// </summary>
     private static readonly int CurrentVersion = Module1.xa<int>(1774581118u);
+
+    // hub: the members the screens read under their own names. Forwarding members store nothing;
+    // new groups take tags from 1310 on and are created with the store, so older stores read them
+    // as new groups.
+
+    /// <summary>
+    /// The licence group (the key, the holder, and ErrorReporter's seed date and usage record).
+    /// </summary>
+    public LicenseSettings G2B => LicenseSettings;
+
+    /// <summary>
+    /// The general program settings (ExportSettings): the touch input switch, and how
+    /// FlightPlanController follows a route.
+    /// </summary>
+    public ProfileSettings Settings => ExportSettings;
+
+    /// <summary>
+    /// The panel state whose lock (KC, IsLocked) keeps the tool windows from being resized or closed.
+    /// </summary>
+    public PanelConfig uz => ToggleState;
+
+    /// <summary>
+    /// The flight-plan settings (LayoutSettings) whose two checks gate the remote fetch and the
+    /// saved list.
+    /// </summary>
+    public ProfileSettings2 dQc => LayoutSettings;
+
+    [SerializableMember(1310, ValueFormat.NotSpecified)]
+    public StartupSettings Startup { get; set; } = new StartupSettings();
+
+    [SerializableMember(1311, ValueFormat.NotSpecified)]
+    public GeneralSettings General { get; set; } = new GeneralSettings();
+
+    [SerializableMember(1312, ValueFormat.NotSpecified)]
+    public OptionSettings Options { get; set; } = new OptionSettings();
+
+    [SerializableMember(1313, ValueFormat.NotSpecified)]
+    public CameraSettings n0 { get; set; } = new CameraSettings();
+
+    /// <summary>
+    /// The remote-display server; TcpRemoteServer reads it as SettingsData.
+    /// </summary>
+    [SerializableMember(1314, ValueFormat.NotSpecified)]
+    public WebServerSettings g4D { get; set; } = new WebServerSettings();
+
+    public WebServerSettings SettingsData => g4D;
+
+    [SerializableMember(1315, ValueFormat.NotSpecified)]
+    public CaptureSettings fdx { get; set; } = new CaptureSettings();
+
+    [SerializableMember(1316, ValueFormat.NotSpecified)]
+    public TitleSourceSettings hTb { get; set; } = new TitleSourceSettings();
+
+    /// <summary>
+    /// The pressure setting the last session started with (SimulationHub.EtA, saved on closing).
+    /// </summary>
+    [SerializableMember(1317, ValueFormat.NotSpecified)]
+    public LabelSource dnd { get; set; }
+
+    /// <summary>
+    /// The standard pressure settings a new simulator setting is compared with.
+    /// </summary>
+    [SerializableMember(1318, ValueFormat.NotSpecified)]
+    public List<LabelSource> CwA { get; set; } = new List<LabelSource>();
+
+    /// <summary>
+    /// The application name and version the simulator last reported on connecting.
+    /// </summary>
+    [SerializableMember(1319, ValueFormat.NotSpecified)]
+    public string fdt { get; set; }
+
+    [SerializableMember(1320, ValueFormat.NotSpecified)]
+    public string qiB { get; set; }
+
+    /// <summary>
+    /// Set once the A350 warning has been shown; it is not shown again.
+    /// </summary>
+    [SerializableMember(1321, ValueFormat.NotSpecified)]
+    public bool fee { get; set; }
+
+    /// <summary>
+    /// Session state, not serialized: dVA is set when the simulator has reported its version (the
+    /// connection warning is shown only without it), uzA once the companion version warning has
+    /// been shown in this session.
+    /// </summary>
+    public bool dVA { get; set; }
+
+    public bool uzA { get; set; }
 }
