@@ -115,5 +115,12 @@ class JobItem : IComparable {
 
     #endregion
 
+    /// <summary>
+    /// The name the simulator links and the entry screens read the stage selector under
+    /// (X5B.Stage): the same object as Policy.
+    /// </summary>
+    public StageSelector X5B {
+        get { return this.Policy; }
+    }
 
 }

@@ -501,6 +501,15 @@ class StageSelector {
         Cancelled,
         Completed,
         Unknown,
+        /// <summary>
+        /// The three stages TelemetryBridge names (it reads the stage as X5B.Iub and the enum as HY):
+        /// P5B sends the station message to the simulator, T5d the tracked and loaded station, Nr is
+        /// the value its subscriptions carry. Which of the placeholder names above they stand for is
+        /// not known, so they are added at the end, where no stored number moves.
+        /// </summary>
+        P5B,
+        T5d,
+        Nr,
     }
 
     public StageSelector(bool b = false) {
@@ -512,6 +521,14 @@ class StageSelector {
 
     [SerializableMember(1, ValueFormat.NotSpecified)]
     public StageKind Stage { get; set; }
+
+    /// <summary>
+    /// TelemetryBridge's name for Stage.
+    /// </summary>
+    public StageKind Iub {
+        get { return Stage; }
+        set { Stage = value; }
+    }
 }
 
 [SerializableType(ImplicitFields = ImplicitFieldsMode.None)]

@@ -5,6 +5,7 @@ using System.IO;
 using System.Threading;
 using System.Drawing;
 using System.Numerics;
+using HY = StageSelector.StageKind;
 
 /// <summary>
 /// Singleton bridge between the application and the simulator plugin. All traffic goes through the
@@ -1416,7 +1417,7 @@ class TelemetryBridge: ServiceClient {
         client.SendStatus(string.Format(StatusFileFormat, station), UdpSyncClient.MessageKind.Primary);
         // && short-circuits, so the license check and its violation report run only when the
         // selected mode matches.
-        if(AppState.Simulation.Settings.X5B.Iub==HY.P5B && IsLicensed(AppState.Simulation.CTA)) {
+        if(AppState.Simulation.Preferences.X5B.Iub==HY.P5B && IsLicensed(AppState.Simulation.CTA)) {
             // At most 288 characters are sent here, against 60 in Track and Load.
             var truncated = StringExtensions.Truncate(station, 288, false);
             Send(Wh.eyB, truncated, false);
@@ -1428,7 +1429,7 @@ class TelemetryBridge: ServiceClient {
             return;
         }
         client.SendStatus(string.Format(StatusFileFormat, station), UdpSyncClient.MessageKind.Secondary);
-        if(AppState.Simulation.Settings.X5B.Iub==HY.T5d && IsLicensed(AppState.Simulation.CTA)) {
+        if(AppState.Simulation.Preferences.X5B.Iub==HY.T5d && IsLicensed(AppState.Simulation.CTA)) {
             var truncated = StringExtensions.Truncate(station, 60, false);
             Send(Wh.xyB, truncated, false);
             TryInvokeEvent(Wh.Aib, null);
@@ -1442,7 +1443,7 @@ class TelemetryBridge: ServiceClient {
             if(File.Exists(path)) {
                 File.Delete(path);
             }
-            if(AppState.Simulation.Settings.X5B.Iub==HY.T5d && IsLicensed(AppState.Simulation.CTA)) {
+            if(AppState.Simulation.Preferences.X5B.Iub==HY.T5d && IsLicensed(AppState.Simulation.CTA)) {
                 string truncated = StringExtensions.Truncate(station, 60, false);
                 Send(Wh.QdA, truncated, false);
                 TryInvokeEvent(Wh.nib, null);

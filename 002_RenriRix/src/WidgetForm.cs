@@ -94,7 +94,7 @@ internal class WidgetForm : BaseForm
 
     private void LoadLayoutProfile()
     {
-        this.layoutProfile = this.appContext.Simulation.Settings.Layout;
+        this.layoutProfile = this.appContext.Simulation.Preferences.Target;
     }
 
     /// <summary>

@@ -423,6 +423,24 @@ class ChartSettings
 		get { return this.labels; }
 		set { this.labels = value; }
 	}
+
+	/// <summary>
+	/// The names IconRenderer and WidgetForm read the two values of the package's settings section
+	/// under (PackageScanner.LoadSettings): AWB is the whole number (Revision; above the threshold
+	/// the package's own icon is used), MaxValue the decimal one (Scale; above the threshold it
+	/// replaces the gauge's fixed limit).
+	/// </summary>
+	public int AWB
+	{
+		get { return this.revision; }
+		set { this.revision = value; }
+	}
+
+	public float MaxValue
+	{
+		get { return this.scale; }
+		set { this.scale = value; }
+	}
 }
 
 /// <summary>
