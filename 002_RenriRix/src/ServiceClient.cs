@@ -410,6 +410,36 @@ internal abstract class ServiceClient : IDisposable
   }
 
   /// <summary>
+  /// The names the status presenter subscribes under (it refreshes its label on each): rQ is
+  /// Reconnecting (the link's sync state changed either way), Uk is Stopped (the link was switched
+  /// off), ttA is Flushed (a batch of simulator values has been handled), Opb is Failed (the
+  /// simulator reported a failure).
+  /// </summary>
+  public event Action rQ
+  {
+    add => this.Reconnecting += value;
+    remove => this.Reconnecting -= value;
+  }
+
+  public event Action Uk
+  {
+    add => this.Stopped += value;
+    remove => this.Stopped -= value;
+  }
+
+  public event Action ttA
+  {
+    add => this.Flushed += value;
+    remove => this.Flushed -= value;
+  }
+
+  public event Action Opb
+  {
+    add => this.Failed += value;
+    remove => this.Failed -= value;
+  }
+
+  /// <summary>
   /// Returns null when no entry is active; otherwise it returns one of two shared instances, chosen
   /// by the entry's Header.
   /// </summary>
