@@ -1302,11 +1302,11 @@ internal class FlightPlanController
 		}
 		if (FlightPlan.StartNode == null || FlightPlan.EndNode == null)
 		{
-			dialogRegistry.ShowDialog(owner, "La oeu u/Ć°ome rod/uu ukg Cpn/", "Cignu/u K6a4 u/Ć°ome", MessageIcon.Error, MessageButtons.Ok, null);
+			DialogService.MI.S0(owner, "La oeu u/Ć°ome rod/uu ukg Cpn/", "Cignu/u K6a4 u/Ć°ome", AlertKind.OK, AlertStyle.Error, null);
 		}
 		else if (FlightPlan.Legs.Count > 0)
 		{
-			dialogRegistry.ShowDialog(ownerControl, "Eyn Uz0/eq n0yc?" + Environment.NewLine + Environment.NewLine + "Cembx ageghfem MDm looam uĆ°c rod/u gm Npn aom zuNn", "Nd eyn?", MessageIcon.Question, MessageButtons.OkCancel, OnConfirmClosed);
+			DialogService.MI.S0(ownerControl, "Eyn Uz0/eq n0yc?" + Environment.NewLine + Environment.NewLine + "Cembx ageghfem MDm looam uĆ°c rod/u gm Npn aom zuNn", "Nd eyn?", AlertKind.Confirm, AlertStyle.Question, OnConfirmClosed);
 		}
 		else
 		{
@@ -1314,9 +1314,9 @@ internal class FlightPlanController
 		}
 	}
 
-	private void OnConfirmClosed(IDialogResultSource source)
+	private void OnConfirmClosed(PromptResult source)
 	{
-		if (source.DialogResult != DialogResult.OK)
+		if (source.B0A != DialogResult.Yes)
 		{
 			return;
 		}
@@ -1446,7 +1446,7 @@ internal class FlightPlanController
 				else
 				{
 					progressDialog.CloseWithResult(DialogResult.OK);
-					dialogRegistry.ShowDialog(ownerControl, "Aok\"80\"Ž'p 0e.emn Evp6uh v6xNe Dnx. Egq '6p yene nĆ”-Ći p26fc xdSPamem.", "0e.emn pn n6f", MessageIcon.Error, MessageButtons.Ok, null);
+					DialogService.MI.S0(ownerControl, "Aok\"80\"Ž'p 0e.emn Evp6uh v6xNe Dnx. Egq '6p yene nĆ”-Ći p26fc xdSPamem.", "0e.emn pn n6f", AlertKind.OK, AlertStyle.Error, null);
 				}
 			}
 			else

@@ -11,7 +11,7 @@ internal class ProjectSaver
 {
     private static readonly NLog.Logger Log = NLog.LogManager.GetLogger(Translation.FullNameOf.xly);
     private static readonly AppContext Context = AppContext.Instance;
-    private static readonly ControlDialogRegistry DialogRegistry = ControlDialogRegistry.Instance;
+    private static readonly DialogService DialogRegistry = DialogService.MI;
     private static readonly string FileHeader = Translation.FullNameOf.jYd;
 
     private ProjectSaver() { }
@@ -74,7 +74,7 @@ internal class ProjectSaver
                 {
                     if (!silent)
                     {
-                        DialogRegistry.ShowDialog(owner, Translation.FullNameOf.vza + missing + Environment.NewLine + Environment.NewLine + Translation.FullNameOf.CMc, Translation.FullNameOf.jQ, MessageIcon.None, MessageButtons.OkWarning, null);
+                        DialogRegistry.S0(owner, Translation.FullNameOf.vza + missing + Environment.NewLine + Environment.NewLine + Translation.FullNameOf.CMc, Translation.FullNameOf.jQ, AlertKind.OK, AlertStyle.Warning, null);
                     }
                     return;
                 }
@@ -92,7 +92,7 @@ internal class ProjectSaver
 
             if (!silent)
             {
-                DialogRegistry.ShowDialog(owner, Translation.FullNameOf.ozDA + Environment.NewLine + fileName + Environment.NewLine + Translation.FullNameOf.bbc, Translation.FullNameOf.cep, MessageIcon.None, MessageButtons.Ok, null);
+                DialogRegistry.S0(owner, Translation.FullNameOf.ozDA + Environment.NewLine + fileName + Environment.NewLine + Translation.FullNameOf.bbc, Translation.FullNameOf.cep, AlertKind.OK, AlertStyle.Information, null);
             }
         }
         catch (Exception ex)
@@ -108,7 +108,7 @@ internal class ProjectSaver
 
             if (!silent)
             {
-                DialogRegistry.ShowDialog(owner, Translation.FullNameOf.MIh + Environment.NewLine + Translation.FullNameOf.Ocb, Translation.FullNameOf.ePc, MessageIcon.None, MessageButtons.OkError, null);
+                DialogRegistry.S0(owner, Translation.FullNameOf.MIh + Environment.NewLine + Translation.FullNameOf.Ocb, Translation.FullNameOf.ePc, AlertKind.OK, AlertStyle.Error, null);
             }
         }
     }
