@@ -153,7 +153,10 @@ internal static class GeoMath2 {
         Kilometers,
         Miles,
         NauticalMiles,
-        Radians
+        Radians,
+        // The path finder's units, derived from the kilometre and mile ones.
+        Meters,
+        Feet
     }
 
     public enum CoordinateAxis {
@@ -166,8 +169,11 @@ internal static class GeoMath2 {
     public static readonly double RadiusNauticalMiles = Module1.ws<double>(2561201310u);
     public static readonly double RadiusRadians = Module1.xa<double>(3479794532u);
 
+    private const double MetersPerKilometer = 1000.0;
+    private const double FeetPerMile = 5280.0;
+
     /// <summary>
-    /// Throws ArgumentOutOfRangeException for any value outside the four defined units.
+    /// Throws ArgumentOutOfRangeException for any value outside the six defined units.
     /// </summary>
     private static double GetRadius(DistanceUnit unit) {
         switch (unit) {
@@ -179,6 +185,10 @@ internal static class GeoMath2 {
                 return RadiusNauticalMiles;
             case DistanceUnit.Radians:
                 return RadiusRadians;
+            case DistanceUnit.Meters:
+                return RadiusKilometers * MetersPerKilometer;
+            case DistanceUnit.Feet:
+                return RadiusMiles * FeetPerMile;
             default:
                 throw new ArgumentOutOfRangeException("unit");
         }
@@ -221,6 +231,10 @@ internal static class GeoMath2 {
                 return distance * Formatter.ScaleLGd;
             case DistanceUnit.Radians:
                 return distance;
+            case DistanceUnit.Meters:
+                return distance * Formatter.ScaleFUc * MetersPerKilometer;
+            case DistanceUnit.Feet:
+                return distance * Formatter.ScaleKod * FeetPerMile;
             default:
                 throw new ArgumentOutOfRangeException("unit");
         }

@@ -34,8 +34,8 @@ internal class StatusReporter
     private StatusReporter()
     {
         _jsonData = new ConcurrentDictionary<string, string>();
-        _settings.Simulation.QBA += DataUpdated;
-        _settings.Simulation.om += SettingsChanged;
+        _settings.Simulation.DataUpdated += DataUpdated;
+        _settings.Simulation.ClientChanged += SettingsChanged;
     }
 
     /// <summary>
