@@ -511,6 +511,15 @@ internal class WindowButtonPainter {
         }
     }
 
+    /// <summary>
+    /// The caption of a tool window: the title with a subtitle, painted as the main window paints
+    /// its own (no primary or secondary text, close enabled, notice hidden).
+    /// </summary>
+    public void BXc(object sender, PaintEventArgs e, string title, string subtitle, bool subtitleWarning)
+    {
+        PaintCaption(sender, e, title, false, true, false, false, false, false, true, false, subtitle, subtitleWarning);
+    }
+
     public void HandleButtonClick(object sender, MouseEventArgs e, EventHandler closeHandler, bool closeEnabled = true, bool allowDrag = true, EventHandler pinHandler = null)
     {
         // Only left presses inside the title strip are handled. Because the test is e.Y >
