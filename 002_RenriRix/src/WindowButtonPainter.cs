@@ -342,6 +342,8 @@ internal class WindowButtonPainter {
 
     public void K4c(object sender, PaintEventArgs e) => PaintBorder(sender, e);
 
+    public void PaintWindow(object sender, PaintEventArgs e) => PaintBorder(sender, e);
+
     public void HandleMouseMove(object sender, MouseEventArgs e) => UpdateTitleHover(sender, e);
 
     public void ASA(object sender, MouseEventArgs e) => UpdateTitleHover(sender, e);
