@@ -116,7 +116,7 @@ internal class StatusPresenter
 	/// </summary>
 	private void AcquireFlightPlan(BaseForm args)
 	{
-		if ((int)args.esf == Module1.sa<int>(2733085166u))
+		if ((int)args.DialogResult == Module1.sa<int>(2733085166u))
 		{
 			return;
 		}
