@@ -342,6 +342,8 @@ internal class WindowButtonPainter {
 
     public void K4c(object sender, PaintEventArgs e) => PaintBorder(sender, e);
 
+    public void PaintWindow(object sender, PaintEventArgs e) => PaintBorder(sender, e);
+
     public void HandleMouseMove(object sender, MouseEventArgs e) => UpdateTitleHover(sender, e);
 
     public void ASA(object sender, MouseEventArgs e) => UpdateTitleHover(sender, e);
@@ -509,6 +511,15 @@ internal class WindowButtonPainter {
         {
             logger.Error(ex, "WindowButtonPainter.DrawWindowTitleOnTop");
         }
+    }
+
+    /// <summary>
+    /// The caption of a tool window: the title with a subtitle, painted as the main window paints
+    /// its own (no primary or secondary text, close enabled, notice hidden).
+    /// </summary>
+    public void BXc(object sender, PaintEventArgs e, string title, string subtitle, bool subtitleWarning)
+    {
+        PaintCaption(sender, e, title, false, true, false, false, false, false, true, false, subtitle, subtitleWarning);
     }
 
     public void HandleButtonClick(object sender, MouseEventArgs e, EventHandler closeHandler, bool closeEnabled = true, bool allowDrag = true, EventHandler pinHandler = null)
