@@ -79,7 +79,7 @@ internal class ActivationForm : BaseForm {
         ForeColor = WindowButtonPainter.GetButtonColor(DesignMode, true);
         BackColor = WindowButtonPainter.GetBorderColor(DesignMode);
         chromeRenderer = new WindowButtonPainter(DesignMode, ThemeName, true);
-        Paint += chromeRenderer.PaintWindow;
+        Paint += chromeRenderer.PaintBorder;
         Paint += OnPaintTitle;
         MouseDown += OnMouseDownTitle;
         MouseMove += chromeRenderer.HandleMouseMove;
