@@ -84,7 +84,7 @@ internal static class ErrorReporter
                 if (loaded) return;
 
                 UsageSnapshot stored = ParseSigned(ReadStateFile());
-                UsageSnapshot fromStorage = ParseSigned(Context.Storage?.G2B?.Hvb);
+                UsageSnapshot fromStorage = ParseSigned(Context.Storage?.LicenseSettings?.IntegrityState);
                 if (stored == null)
                     stored = fromStorage;
                 else
@@ -146,7 +146,7 @@ internal static class ErrorReporter
             info.SetDeferred();
 
             Interlocked.Exchange(ref flushPending, Module1.xf<int>(2291145673u));
-            Context.Simulation.jgD();
+            Context.Simulation.afp();
         }
         catch (Exception) { }
     }
@@ -191,7 +191,7 @@ internal static class ErrorReporter
 
     private static ulong GetReferenceTicks()
     {
-        return (ulong)(Context.Storage?.G2B?.Uyb ?? DateTime.MinValue).Ticks;
+        return (ulong)(Context.Storage?.LicenseSettings?.ReferenceDate ?? DateTime.MinValue).Ticks;
     }
 
     private static string GetStatePath()
@@ -202,7 +202,7 @@ internal static class ErrorReporter
     private static void SaveState()
     {
         string text = Sign(snapshot.Serialize());
-        try { if (Context.Storage?.G2B != null) Context.Storage.G2B.Hvb = text; } catch (Exception) { }
+        try { if (Context.Storage?.LicenseSettings != null) Context.Storage.LicenseSettings.IntegrityState = text; } catch (Exception) { }
         try
         {
             string path = GetStatePath();

@@ -1,8 +1,10 @@
+using System;
 using AqlaSerializer;
 
 /// <summary>
 /// The stored licence: the key and holder name the server confirmed, its session token, the
-/// activation (e-mail) key and the account sent along with each licence request.
+/// activation (e-mail) key and the account sent along with each licence request, and the detection
+/// record ErrorReporter keeps with it.
 /// </summary>
 [SerializableType(ImplicitFields = ImplicitFieldsMode.None)]
 internal class LicenseSettings
@@ -24,4 +26,16 @@ internal class LicenseSettings
 
     [SerializableMember(6)]
     public string AccountKey { get; set; }
+
+    /// <summary>
+    /// ErrorReporter's signed detection record, kept here as well as in its own file.
+    /// </summary>
+    [SerializableMember(7)]
+    public string IntegrityState { get; set; }
+
+    /// <summary>
+    /// The date ErrorReporter takes as the seed that spreads its reporting thresholds.
+    /// </summary>
+    [SerializableMember(8)]
+    public DateTime ReferenceDate { get; set; }
 }

@@ -66,7 +66,7 @@ internal static class SupportHelper
             },
             {
                 Module1.xa<string>(4067515879u),
-                SupportHelper.appContext.Storage.G2B.cmA
+                SupportHelper.appContext.Storage.LicenseSettings.LicenseKey
             },
             {
                 Module1.xf<string>(2144258705u),
