@@ -92,7 +92,7 @@ partial class InputDialog
 
         painted = Module1.ri<int>(2054293602) != 0;
 
-        if (options.Storage.Settings.TouchInputEnabled)
+        if (options.Storage.ExportSettings.TouchInputEnabled)
         {
             knobInput.RequestInput();
         }

@@ -24,7 +24,8 @@ class ThemedButton : Button
         Clear = Normal,
         Cl = Normal,
         Gn = Hover,
-        Busy = Focused
+        Busy = Focused,
+        Abort = Focused
     }
 
     private readonly AppContext fs;
