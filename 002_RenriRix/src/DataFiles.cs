@@ -166,7 +166,7 @@ internal static class DataFiles
     /// </summary>
     public static void FillMissingNames(ProjectData project, Facility facility)
     {
-        if (string.IsNullOrEmpty(facility.Category) && project.Layers.ContainsKey(facility.Key)) facility.Category = project.Layers[facility.Key].Category;
-        if (string.IsNullOrEmpty(facility.Subcategory) && project.Layers.ContainsKey(facility.Key)) facility.Subcategory = project.Layers[facility.Key].Subcategory;
+        if (string.IsNullOrEmpty(facility.Category) && project.Layers.ContainsKey(facility.Key)) facility.Category = project.Layers[facility.Key].Name;
+        if (string.IsNullOrEmpty(facility.Subcategory) && project.Layers.ContainsKey(facility.Key)) facility.Subcategory = project.Layers[facility.Key].Label;
     }
 }
