@@ -38,4 +38,20 @@ internal class LicenseSettings
     /// </summary>
     [SerializableMember(8)]
     public DateTime ReferenceDate { get; set; }
+
+    /// <summary>
+    /// The names the support form, the key check and the licence label read: cmA is LicenseKey,
+    /// FCB is HolderName (the label shows it; a partner licence holder turns on the notice).
+    /// </summary>
+    public string cmA
+    {
+        get { return LicenseKey; }
+        set { LicenseKey = value; }
+    }
+
+    public string FCB
+    {
+        get { return HolderName; }
+        set { HolderName = value; }
+    }
 }
