@@ -1,8 +1,10 @@
+using System;
 using AqlaSerializer;
 
 /// <summary>
 /// The stored licence: the key and holder name the server confirmed, its session token, the
-/// activation (e-mail) key and the account sent along with each licence request.
+/// activation (e-mail) key and the account sent along with each licence request, and the detection
+/// record ErrorReporter keeps with it.
 /// </summary>
 [SerializableType(ImplicitFields = ImplicitFieldsMode.None)]
 internal class LicenseSettings
@@ -26,18 +28,16 @@ internal class LicenseSettings
     public string AccountKey { get; set; }
 
     /// <summary>
-    /// The date ErrorReporter seeds its report schedule with (Storage.G2B.Uyb); nothing in the tree
-    /// sets it, so it stays DateTime.MinValue until a stored value is read.
+    /// ErrorReporter's signed detection record, kept here as well as in its own file.
     /// </summary>
     [SerializableMember(7)]
-    public System.DateTime Uyb { get; set; }
+    public string IntegrityState { get; set; }
 
     /// <summary>
-    /// ErrorReporter's signed usage record, kept here as well as in its state file, so either copy
-    /// can restore the other.
+    /// The date ErrorReporter takes as the seed that spreads its reporting thresholds.
     /// </summary>
     [SerializableMember(8)]
-    public string Hvb { get; set; }
+    public DateTime ReferenceDate { get; set; }
 
     /// <summary>
     /// The names the support form, the key check and the licence label read: cmA is LicenseKey,
