@@ -107,6 +107,7 @@ class Edge : MapItem
         Horizontal = 1,
         Vertical = 2,
         Diagonal = 3,
+        WPoint = 4,
     }
 }
 

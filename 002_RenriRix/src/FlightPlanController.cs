@@ -463,7 +463,7 @@ internal class FlightPlanController
 				return;
 			}
 			string fileName;
-			if (appContext.Simulation.Settings.Header == ConnectionKind.Local || appContext.Simulation.Settings.Header == ConnectionKind.Embedded)
+			if (appContext.Simulation.Settings.Header == InstallPathFinder.SearchCategory.Local || appContext.Simulation.Settings.Header == InstallPathFinder.SearchCategory.Embedded)
 			{
 				fileName = filePath;
 			}

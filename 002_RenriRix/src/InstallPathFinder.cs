@@ -20,7 +20,9 @@ internal static class InstallPathFinder {
 		Category4,
 		Category5,
 		Category6,
-		Category7
+		Category7,
+		Local,
+		Embedded
 	}
 
 	/// <summary>

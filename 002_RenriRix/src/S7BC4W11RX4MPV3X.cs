@@ -1040,7 +1040,7 @@ internal class PathFinder
             double distance = GeoMath2.HaversineDistance(item.Ev, item.bD, other.Ev, other.bD, GeoMath2.DistanceUnit.Meters);
             if (distance < 60000)
             {
-                if (CurrentScenario.ProcedureKind == ProjectType.WPoint)
+                if (CurrentScenario.ProcedureKind == Edge.EdgeKind.WPoint)
                 {
                     if (!otherType.Equals(typeof(Node)))
                     {

@@ -34,6 +34,7 @@ class TimingConfig
 		Beta = 1,
 		Gamma = 2,
 		Delta = 3,
+		Blocking = 4,
 	}
 
 	internal enum RunState : int
