@@ -128,7 +128,7 @@ class MotionControlService
                 // connect
                 if (!client.IsConnected)
                 {
-                    MotionControlClient.Enums.ConnectionResult cr1 = client.Connect(context.Simulation.Config.Motion.Host, context.Simulation.Config.Motion.Port, Module1.wr<int>(3270323145u));
+                    MotionControlClient.Enums.ConnectionResult cr1 = client.Connect(context.Simulation.Settings.Link.Description, context.Simulation.Settings.Link.Rank, Module1.wr<int>(3270323145u));
                     SetConnected((int)cr1 == Module1.xf<int>(887652438u));
                     logger.Debug(Module1.xf<string>(541631038u), cr1);
                 }
