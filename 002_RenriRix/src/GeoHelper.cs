@@ -207,15 +207,16 @@ static partial class GeoHelper
 
     /// <summary>
     /// Declared nowhere in the first commit; written from its callers, which project along it and
-    /// take the opposite end as this plus 180. The feature's bearing (Zeta, the one GetCornerPoints
-    /// projects along) is turned by 180 for the fallback end; then the helipad's heading; 0 without
-    /// either.
+    /// take the opposite end as this plus 180. The flagged end is the Title end (GetLocationName,
+    /// FindLocationInfo), whose own bearing FeatureLoader sets to Zeta, the one GetCornerPoints
+    /// projects along; the Label end gets Zeta turned by 180 (FeatureLoader's Right). Then the
+    /// helipad's heading; 0 without either.
     /// </summary>
     public static double GetHeading(LocationInfo data, Helipad helipad = null)
     {
         if (data.Feature != null)
         {
-            return data.IsFallback ? GeoMath2.AddNormalizedAngle(data.Feature.Zeta, 180) : data.Feature.Zeta;
+            return data.IsFallback ? data.Feature.Zeta : GeoMath2.AddNormalizedAngle(data.Feature.Zeta, 180);
         }
 
         if (helipad != null)
@@ -444,6 +445,34 @@ static partial class GeoHelper
     public static GeoMath2.GeoPoint GetAdjustedPosition()
     {
         return GeoHelper.GetAdjustedPosition(context.Simulation.Runway, false);
+    }
+
+    /// <summary>
+    /// Declared nowhere in the first commit; written from its callers, which take it as the point
+    /// where the target's end begins (a flight plan's origin, both ends of a fix for the bounds).
+    /// With use_start_point and a start point stored for that end (Sweep/Lead for the Title end,
+    /// Gap/Reach for the Label end, filled from the named points by FeatureLoader), that point.
+    /// Otherwise the end itself: the centre moved half the length against the end's heading, the
+    /// way ComputeOrbitPosition moves it along the heading to the far end. Without a feature, the
+    /// same empty point as GetPosition.
+    /// </summary>
+    public static GeoMath2.GeoPoint GetAdjustedPosition(LocationInfo target, bool use_start_point)
+    {
+        if (target.Feature == null)
+        {
+            return GeoHelper.GetPosition(target);
+        }
+
+        double startLatitude = target.IsFallback ? target.Feature.Sweep : target.Feature.Gap;
+        double startLongitude = target.IsFallback ? target.Feature.Lead : target.Feature.Reach;
+        if (use_start_point && (startLatitude != Module1.xf<double>(3292211515u) || startLongitude != Module1.xf<double>(3292211515u)))
+        {
+            return new GeoMath2.GeoPoint(startLatitude, startLongitude);
+        }
+
+        var position = GeoHelper.GetPosition(target);
+        double distance = GeoHelper.GetX(target) / Module1.xf<double>(1952080714u);
+        return ComputePosition(position.Latitude, position.Longitude, distance, GeoHelper.GetHeading(target, null), true);
     }
 
     public static GeoMath2.GeoPoint GetOrbitPosition()
