@@ -44,10 +44,10 @@ internal static partial class SeriesLoader
 		}
 
 		Clusterer clipper = new Clusterer(Clusterer.hfc);
-		clipper.ZEb(polygons, ClusterMode.GFA, Clusterer.nlA);
+		clipper.ZEb(polygons, ClusterMode.Mode0, Clusterer.nlA);
 
 		List<List<LongPoint>> result = new List<List<LongPoint>>();
-		clipper.wJ(ClusterSink.La, result, ClusterOptions.BGB);
+		clipper.wJ(ClusterSink.Sink1, result, ClusterOptions.Option1);
 
 		if (result.Count == 0)
 		{
@@ -70,7 +70,7 @@ internal static partial class SeriesLoader
 
 		for (int i = 0; i < max.Count; i += 1)
 		{
-			waypoint[i] = new GeoMath2.GeoPoint(((double)max[i].Ws) / 10000.0, ((double)max[i].VC) / 10000000.0);
+			waypoint[i] = new GeoMath2.GeoPoint(((double)max[i].X) / 10000.0, ((double)max[i].Y) / 10000000.0);
 		}
 
 		return waypoint;
@@ -79,12 +79,12 @@ internal static partial class SeriesLoader
 	public static int GetFormatKind(TradeContract.NetworkKind kind, Facility facility, string suffix = null)
 	{
 		// A missing key gives 0; a ValueKind not listed below throws.
-		if (kind == TradeContract.NetworkKind.eoC)
+		if (kind == TradeContract.NetworkKind.Primary)
 		{
-			if (!Context.Simulation.XCc.Kinds.ContainsKey(facility.Key))
+			if (!Context.Simulation.Layout.Kinds.ContainsKey(facility.Key))
 				return 0;
 
-			var wakeTurbulence = Context.Simulation.XCc.Kinds[facility.Key];
+			var wakeTurbulence = Context.Simulation.Layout.Kinds[facility.Key];
 
 			switch (wakeTurbulence)
 			{
@@ -143,10 +143,10 @@ internal static partial class SeriesLoader
 			depsid = key.Substring(0, key.LastIndexOf(KeySeparator, StringComparison.Ordinal));
 		}
 
-		if (!Context.Simulation.XCc.Handlers.ContainsKey(depsid))
+		if (!Context.Simulation.Layout.Handlers.ContainsKey(depsid))
 			return null;
 
-		return new LookupResult(depsid, Context.Simulation.XCc.Handlers[depsid]);
+		return new LookupResult(depsid, Context.Simulation.Layout.Handlers[depsid]);
 	}
 
 	private static LookupResult FindItem(string key)
@@ -159,10 +159,10 @@ internal static partial class SeriesLoader
 		}
 
 		// ItemsByName takes precedence over Lookup for the same name.
-		if (Context.Simulation.XCc.ItemsByName.ContainsKey(depsid))
-			return new LookupResult(depsid, Context.Simulation.XCc.ItemsByName[depsid]);
-		else if (Context.Simulation.XCc.Lookup.ContainsKey(depsid))
-			return new LookupResult(depsid, Context.Simulation.XCc.Lookup[depsid]);
+		if (Context.Simulation.Layout.ItemsByName.ContainsKey(depsid))
+			return new LookupResult(depsid, Context.Simulation.Layout.ItemsByName[depsid]);
+		else if (Context.Simulation.Layout.Lookup.ContainsKey(depsid))
+			return new LookupResult(depsid, Context.Simulation.Layout.Lookup[depsid]);
 
 		if (!depsid.Contains(Marker))
 			return null;
@@ -178,7 +178,7 @@ internal static partial class SeriesLoader
 		var x = ResolveKey(key);
 
 		if (!string.IsNullOrEmpty(x))
-			return new LookupResult(x, Context.Session.ezl.cgc[x]);
+			return new LookupResult(x, Context.Session.Metadata.ItemsById[x]);
 
 		return null;
 	}
@@ -189,15 +189,15 @@ internal static partial class SeriesLoader
 		// one Labels alias.
 		string str = key.Substring(0, key.IndexOf(KeySeparator, StringComparison.Ordinal));
 
-		if (Context.Session.ezl.cgc.ContainsKey(str))
+		if (Context.Session.Metadata.ItemsById.ContainsKey(str))
 			return str;
 
-		if (!Context.Simulation.XCc.Labels.ContainsKey(str))
+		if (!Context.Simulation.Layout.Labels.ContainsKey(str))
 			return null;
 
-		str = Context.Simulation.XCc.Labels[str];
+		str = Context.Simulation.Layout.Labels[str];
 
-		if (Context.Session.ezl.cgc.ContainsKey(str))
+		if (Context.Session.Metadata.ItemsById.ContainsKey(str))
 			return str;
 
 		return null;
