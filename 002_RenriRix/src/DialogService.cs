@@ -42,6 +42,15 @@ internal class DialogService
     }
 
     /// <summary>
+    /// Shows a DialogBase panel over the form of owner; callback, when given, gets it once it has
+    /// closed (ControlDialogRegistry keeps the stack of open panels).
+    /// </summary>
+    public void Ipb(Control owner, DialogBase dialog, DialogBase.ClosedHandler callback)
+    {
+        ControlDialogRegistry.Instance.AttachDialog(owner, dialog, callback);
+    }
+
+    /// <summary>
     /// The DialogBase panel on top over the form of owner, or null.
     /// </summary>
     public DialogBase csB(Control owner)

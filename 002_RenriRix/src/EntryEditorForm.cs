@@ -80,7 +80,7 @@ internal class EntryEditorForm : DialogBase
         // it is never added twice.
         if (isNew)
         {
-            appContext.Storage.p.ewi.Add(Entry);
+            appContext.Storage.DisplaySettings.Entries.Add(Entry);
         }
         CloseWithResult((DialogResult)Module1.ws<int>(3943356771u));
     }
@@ -255,7 +255,7 @@ internal class ItemPickerForm : DialogBase
         itemsPanel.RowStyles.Clear();
         // The column count grows with the item count, is capped at a maximum, and is raised to a
         // minimum so the grid never has zero columns.
-        int columnCount = (int)Math.Ceiling(appContext.Storage.YAA.Count / Module1.xf<double>(3002058366u));
+        int columnCount = (int)Math.Ceiling(appContext.Storage.Items.Count / Module1.xf<double>(3002058366u));
         columnCount = Math.Min(columnCount, Module1.wr<int>(1836624256u));
         if (columnCount < Module1.xf<int>(3254970360u))
         {
@@ -265,7 +265,7 @@ internal class ItemPickerForm : DialogBase
         // Items beyond this cap get no button. For example, with 7 items under the cap and 3
         // columns, rowCount is ceil(7/3) = 3 and the last row holds one button.
         int maxItems = columnCount * Module1.wp<int>(1841256002u);
-        int rowCount = (int)Math.Ceiling((double)Math.Min(appContext.Storage.YAA.Count, maxItems) / (double)columnCount);
+        int rowCount = (int)Math.Ceiling((double)Math.Min(appContext.Storage.Items.Count, maxItems) / (double)columnCount);
         itemsPanel.RowCount = rowCount;
         ThemedButton firstButton = null;
         int index = Module1.wr<int>(4136959822u);
@@ -276,11 +276,11 @@ internal class ItemPickerForm : DialogBase
             {
                 // Ends a partly filled last row. Rows are computed by rounding up, so no row after
                 // this one is ever empty.
-                if (index == appContext.Storage.YAA.Count)
+                if (index == appContext.Storage.Items.Count)
                 {
                     break;
                 }
-                EntryBase item = appContext.Storage.YAA[index];
+                EntryBase item = appContext.Storage.Items[index];
                 ThemedButton button = new ThemedButton()
                 {
                     Name = index.ToString(),

@@ -1594,7 +1594,7 @@ internal class MainForm : Form
             {
                 // JPEG is used on the tab page when the ery.oh.feo setting is non-zero; every
                 // other case uses PNG.
-                if (this.currentPage is tab && (int)this.context.Simulation.Settings.oh.feo != 0)
+                if (this.currentPage is tab && (int)this.context.Simulation.Settings.Control.Mode != 0)
                 {
                     this.remoteDisplay.ImageFormat = ImageFormat.Jpeg;
                 }

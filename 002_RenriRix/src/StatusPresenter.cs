@@ -103,10 +103,10 @@ internal class StatusPresenter
 		}
 		else
 		{
-			var scanJob = new ScanJob();
+			var scanJob = new ItemPickerForm();
 
 			_windowManager.Ipb(_owner, scanJob, AcquireFlightPlan);
-			scanJob.Mw();
+			scanJob.ShowItems();
 		}
 	}
 
@@ -114,16 +114,16 @@ internal class StatusPresenter
 	/// Three outcomes: the current target re-enables the monitor, a null choice disables it, any
 	/// other target opens a result viewer instead of switching.
 	/// </summary>
-	private void AcquireFlightPlan(BaseForm args)
+	private void AcquireFlightPlan(DialogBase args)
 	{
 		if ((int)args.DialogResult == Module1.sa<int>(2733085166u))
 		{
 			return;
 		}
 
-		var scanJob = (ScanJob)args;
+		var scanJob = (ItemPickerForm)args;
 
-		if (scanJob.LqA == _context.Simulation.Settings)
+		if (scanJob.SelectedItem == _context.Simulation.Settings)
 		{
 			// Already on, so the same target is a no-op and nothing is logged.
 			if (_monitor.Active)
@@ -136,7 +136,7 @@ internal class StatusPresenter
 		}
 		else
 		{
-			if (scanJob.LqA == null)
+			if (scanJob.SelectedItem == null)
 			{
 				// Already off, so clearing again does not call MgA a second time.
 				if (!_monitor.Active)
@@ -151,7 +151,7 @@ internal class StatusPresenter
 			else
 			{
 				var viewer = new ResultViewer();
-				viewer.psA(_owner, scanJob.LqA);
+				viewer.psA(_owner, scanJob.SelectedItem);
 			}
 		}
 	}

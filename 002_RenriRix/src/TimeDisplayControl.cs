@@ -151,7 +151,7 @@ internal class TimeDisplayControl : UserControl
 			longitudeHemisphereList.SelectedIndex = Module1.xa<int>(3702629010u);
 			// Subscribed last. If any earlier step throws, the error is logged and the control is
 			// left without live format updates.
-			appContext.Simulation.SettingsChanged += OnSettingsChanged;
+			appContext.Simulation.UnitsChanged += OnSettingsChanged;
 		}
 		catch (Exception ex)
 		{
@@ -168,7 +168,7 @@ internal class TimeDisplayControl : UserControl
 	{
 		// If the format is unchanged, the fields are not rewritten, so text the user has typed is
 		// kept.
-		if (coordinateFormat == appContext.Storage.Profile.KeyBindings[Module1.xf<string>(2735502361u)])
+		if (coordinateFormat == appContext.Storage.ExportSettings.KeyBindings[Module1.xf<string>(2735502361u)])
 		{
 			return;
 		}
@@ -176,7 +176,7 @@ internal class TimeDisplayControl : UserControl
 		// changes, then written with the new one. Reading after the switch would parse the hidden,
 		// stale boxes.
 		GeoMath2.GeoPoint point = ReadCoordinates();
-		coordinateFormat = appContext.Storage.Profile.KeyBindings[Module1.ws<string>(1037819891u)];
+		coordinateFormat = appContext.Storage.ExportSettings.KeyBindings[Module1.ws<string>(1037819891u)];
 		WriteCoordinates(point);
 		if (coordinateFormat == (ProfileSettings.BindingKey)Module1.wr<int>(3964925268u))
 		{

@@ -19,4 +19,10 @@ internal class tab : FormBase2
     public override void OnDeactivated() { }
 
     public override void OnKeyDown(KeyEventArgs e) { }
+
+    /// <summary>
+    /// A tool window (FlightControl.ToolWindow) calls this before it hosts the page; what it set up
+    /// is not in the tree either.
+    /// </summary>
+    public void uYb() { }
 }
