@@ -458,7 +458,7 @@ internal class WidgetForm : BaseForm
         {
             if (this.selectionList != null)
             {
-                this.selectionList.Dismiss();
+                this.selectionList.Cancel();
             }
 
             return;
@@ -561,7 +561,7 @@ internal class WidgetForm : BaseForm
         // Dismisses any earlier menu so only one is open at a time.
         if (this.selectionList != null)
         {
-            this.selectionList.Dismiss();
+            this.selectionList.Cancel();
         }
 
         this.selectionList = new SelectionListControl()
@@ -572,7 +572,7 @@ internal class WidgetForm : BaseForm
         this.selectionList.Closed += new DialogBase.ClosedHandler(this.SelectionList_Closed);
         // e.Location is relative to the gauge. It is mapped to the screen and then into form
         // coordinates, because ShowAt is given the form.
-        this.selectionList.ShowAt(this, this.PointToClient(this.gaugeControl.PointToScreen(e.Location)));
+        this.selectionList.ShowIn(this, this.PointToClient(this.gaugeControl.PointToScreen(e.Location)));
     }
 
     /// <summary>
