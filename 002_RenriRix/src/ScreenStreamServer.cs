@@ -171,6 +171,61 @@ partial class ScreenStreamServer {
 	public string Text { get { return text; } set { text = value; } }
 
 	/**
+	 * Thread which reads the client's commands. Written from TcpRemoteServer.ReadFromClient, the
+	 * reader of the other version of this server (this version's reader is not in the tree): each
+	 * command is framed by ';' and CR, its fields split by ';' (version;command;x;y;scale).
+	 */
+	private void r4A() {
+		logger.Debug("ReadFromClient");
+		try {
+			byte[] pending = new byte[0];
+			NetworkStream stream = client.GetStream();
+			int length = 0;
+			byte[] buffer = new byte[client.ReceiveBufferSize];
+			while (!stopRequested && client != null && client.Connected && ((length = stream.Read(buffer, 0, buffer.Length)) > 0)) {
+				try {
+					Array.Resize(ref pending, pending.Length + length);
+					Array.Copy(buffer, 0, pending, pending.Length - length, length);
+					while (pending.Length != 0 && pending[0] == 59) {
+						int end = 200;
+						for (int i = 1; i < pending.Length; ++i) {
+							if (pending[i] == 13) { end = i; break; }
+						}
+						if (end == 200) { break; }
+						string[] fields = Encoding.ASCII.GetString(pending, 1, end - 1).Split(';');
+						if (fields.Length >= 5) {
+							// A command restarts the timeout clock WatchTimeout checks.
+							startTime = DateTime.Now;
+							Mode = int.Parse(fields[0]);
+							if (Mode >= 1) { TextPending = true; }
+							string command = fields[1];
+							if (command == "resize") {
+								Resized?.Invoke(int.Parse(fields[2]), int.Parse(fields[3]));
+							} else if (command.StartsWith("userchange")) {
+								Triggered?.Invoke(command, int.Parse(fields[2]), int.Parse(fields[3]));
+							} else if (command == "viewreposition") {
+								Moved?.Invoke(int.Parse(fields[2]), int.Parse(fields[3]), float.Parse(fields[4], context.Simulation.NumberFormat));
+							} else if (command == "simplebroadcast") {
+								logger.Debug("broadcast only");
+							} else {
+								logger.Error("unknow action {0}", command);
+							}
+						}
+						Array.Copy(pending, end + 1, pending, 0, pending.Length - (end + 1));
+						Array.Resize(ref pending, pending.Length - (end + 1));
+					}
+				} catch (Exception ee) {
+					logger.Debug(ee, "client disconnected");
+				}
+			}
+			CloseConnection();
+		} catch (Exception ee) {
+			logger.Debug(ee, "no problem when disconnect client");
+		}
+		Closed?.Invoke();
+	}
+
+	/**
 	 * Thread which sends socket information to client
 	 */
 	private void SendLoop() {
