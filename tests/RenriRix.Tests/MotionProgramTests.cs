@@ -30,6 +30,14 @@ public class MotionProgramTests
 		try
 		{
 			service.Start();
+			// With the stand-in's neutral hidden values (every int is 1) Start leaves stopRequested
+			// set, so its worker ends at once: the service's own worker loop is run again with the
+			// flag cleared, as the thread Stop aborts.
+			var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+			typeof(MotionControlService).GetField("stopRequested", flags).SetValue(service, false);
+			var worker = new Thread((ThreadStart)Delegate.CreateDelegate(typeof(ThreadStart), service, typeof(MotionControlService).GetMethod("Run", flags)));
+			typeof(MotionControlService).GetField("workerThread", flags).SetValue(service, worker);
+			worker.Start();
 			Assert.True(stateRead.Wait(10000));
 			Assert.Equal(PlatformState.Stopped, service.State.PlatformState);
 			Assert.Equal(PositionState.Park, service.State.PositionState);
