@@ -141,17 +141,17 @@ class FlagSyncClient {
             // 解析IP地址, 优先通过字符串解析, 失败时则DNS
             IPAddress receiverAddress;
             // A literal address is tried first; only otherwise is the host resolved by DNS.
-            if (!IPAddress.TryParse(appContext.Simulation.Settings.FlagSync.Host, out receiverAddress)) {
-                receiverAddress = NetworkHelper.ResolveIPv4Address(appContext.Simulation.Settings.FlagSync.Host);
+            if (!IPAddress.TryParse(appContext.Simulation.Settings.Plan.EtA, out receiverAddress)) {
+                receiverAddress = NetworkHelper.ResolveIPv4Address(appContext.Simulation.Settings.Plan.EtA);
             }
 
             if (receiverAddress == null) {
-                log.Info("SimConnect 接收线程启动失败, 无效IP地址: {ip}", appContext.Simulation.Settings.FlagSync.Host);
+                log.Info("SimConnect 接收线程启动失败, 无效IP地址: {ip}", appContext.Simulation.Settings.Plan.EtA);
                 receiverThreadRunning = false;
                 return;
             }
 
-            IPEndPoint receiverEndpoint = new IPEndPoint(receiverAddress, appContext.Simulation.Settings.FlagSync.Port);
+            IPEndPoint receiverEndpoint = new IPEndPoint(receiverAddress, appContext.Simulation.Settings.Plan.azB);
 
             udp_receiver = new UdpClient() {
                 ExclusiveAddressUse = false,

@@ -53,7 +53,7 @@ internal class MulticastSyncClient : IDisposable
     private readonly Dictionary<string, VariableDefinition> _DataRefInfoMap;
     private bool _StopRequested;
     private DateTime _RefreshTime;
-    private readonly ConfigContext _ConfigContext = ConfigContext.Instance;
+    private readonly AppContext _ConfigContext = AppContext.Instance;
     private readonly Logger _Logger = LogManager.GetCurrentClassLogger();
 
     public event Action Ready;
@@ -192,12 +192,12 @@ internal class MulticastSyncClient : IDisposable
             _DataConnected = false;
             _StopRequested = false;
 
-            AutoConnect autoConnect = (AutoConnect) _ConfigContext.AutoConnect.Configuration;
-            if (autoConnect.UseCustomLocalhost)
+            ExtendedOptions autoConnect = (ExtendedOptions) _ConfigContext.Simulation.Settings;
+            if (autoConnect.IsLocked)
             {
-                _Logger.Debug<string, int>("Using custom host connection: {0} {1}", autoConnect.CustomLocalhost, autoConnect.CustomPort);
+                _Logger.Debug<string, int>("Using custom host connection: {0} {1}", autoConnect.Name2, autoConnect.Level);
 
-                var ipEndPoint = new IPEndPoint(IPAddress.Parse(autoConnect.CustomLocalhost), autoConnect.CustomPort);
+                var ipEndPoint = new IPEndPoint(IPAddress.Parse(autoConnect.Name2), autoConnect.Level);
                 ConnectToPluginV4(ipEndPoint);
             }
             else
@@ -367,7 +367,7 @@ internal class MulticastSyncClient : IDisposable
             // never after a multicast or custom-host connect.
             _DataConnected = true;
 
-            var autoConnectUnicast = new IPEndPoint(IPAddress.Parse(ConnBcb.UnicastAddress), ServerPort);
+            var autoConnectUnicast = new IPEndPoint(IPAddress.Parse(NetworkHelper.ProtocolName), ServerPort);
 
             ConnectToPluginV4(autoConnectUnicast);
         }

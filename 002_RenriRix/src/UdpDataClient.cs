@@ -26,7 +26,7 @@ class UdpDataClient : IDisposable {
         }
     }
 
-    private readonly AssetStore assetStore;
+    private readonly AppContext assetStore;
 
     private readonly NLog.Logger logger;
 
@@ -136,7 +136,7 @@ class UdpDataClient : IDisposable {
     #region Constructors
 
     private UdpDataClient() {
-        assetStore = AssetStore.uK;
+        assetStore = AppContext.Instance;
         logger = NLog.LogManager.GetLogger("");
         subscriptions = new Dictionary<string, Dictionary<int, Subscription>>();
         values = new Dictionary<string, Dictionary<string, object>>();
@@ -207,10 +207,10 @@ class UdpDataClient : IDisposable {
             registrationComplete = false;
             directConnect = false;
             stopping = false;
-            GXd server = (GXd)assetStore.fZD.enm;
-            if (server.WCA) {
-                logger.Debug("Using manual server, try to connect directly to {0}:{1}", server.llC, server.jxA);
-                IPEndPoint endPoint = new IPEndPoint(IPAddress.Parse(server.llC), server.jxA);
+            ExtendedOptions server = (ExtendedOptions)assetStore.Simulation.Settings;
+            if (server.IsLocked) {
+                logger.Debug("Using manual server, try to connect directly to {0}:{1}", server.Name2, server.Level);
+                IPEndPoint endPoint = new IPEndPoint(IPAddress.Parse(server.Name2), server.Level);
                 Connect(endPoint);
             }
             else {
