@@ -294,7 +294,7 @@ internal class MulticastSyncClient : IDisposable
                     using (var memoryStream = new MemoryStream(packet))
                     using (var reader = new BinaryReader(memoryStream))
                     {
-                        BinaryReaderExtensions.ReadStringNullTerminated(reader, Encoding.ASCII);
+                        BinaryReaderExtensions.ReadNullTerminated(reader, Encoding.ASCII);
                         reader.ReadChar();
                         reader.ReadChar();
 
@@ -865,10 +865,10 @@ internal class MulticastSyncClient : IDisposable
             using (var memoryStream = new MemoryStream(packet))
             using (var bw = new BinaryWriter(memoryStream))
             {
-                BinaryWriterExtensions.WriteStringNullTerminated(bw, "SSubscribe", Encoding.ASCII);
+                BinaryWriterExtensions.WriteNullTerminated(bw, "SSubscribe", Encoding.ASCII);
                 bw.Write(objectId);
                 bw.Write(slot);
-                BinaryWriterExtensions.WriteStringNullTerminated(bw, dataRefKey, Encoding.ASCII);
+                BinaryWriterExtensions.WriteNullTerminated(bw, dataRefKey, Encoding.ASCII);
             }
 
             _DataClient.Send(packet, packet.Length);
@@ -931,13 +931,13 @@ internal class MulticastSyncClient : IDisposable
             using (var memoryStream = new MemoryStream(packet))
             using (var binaryWriter = new BinaryWriter(memoryStream))
             {
-                BinaryWriterExtensions.WriteStringNullTerminated(binaryWriter, "SExecAct", Encoding.ASCII);
+                BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "SExecAct", Encoding.ASCII);
 
                 binaryWriter.Write(value);
 
-                BinaryWriterExtensions.WriteStringNullTerminated(binaryWriter, definition.Key, Encoding.ASCII);
+                BinaryWriterExtensions.WriteNullTerminated(binaryWriter, definition.Key, Encoding.ASCII);
 
-                BinaryWriterExtensions.WriteStringFixedLength(binaryWriter,
+                BinaryWriterExtensions.WriteString(binaryWriter,
                     new string((char) 255, (int) (binaryWriter.BaseStream.Length - binaryWriter.BaseStream.Position)),
                     Encoding.ASCII);
             }
@@ -974,9 +974,9 @@ internal class MulticastSyncClient : IDisposable
             using (var memoryStream = new MemoryStream(packet))
             using (var bw = new BinaryWriter(memoryStream))
             {
-                BinaryWriterExtensions.WriteStringNullTerminated(bw, "SCommand", Encoding.ASCII);
+                BinaryWriterExtensions.WriteNullTerminated(bw, "SCommand", Encoding.ASCII);
 
-                BinaryWriterExtensions.WriteStringFixedLength(bw, command.Name, Encoding.ASCII);
+                BinaryWriterExtensions.WriteString(bw, command.Name, Encoding.ASCII);
             }
 
             _DataClient.Send(packet, packet.Length);
@@ -1013,7 +1013,7 @@ internal class MulticastSyncClient : IDisposable
             using (var memoryStream = new MemoryStream(packet))
             using (var bw = new BinaryWriter(memoryStream))
             {
-                BinaryWriterExtensions.WriteStringNullTerminated(bw, "SSet", Encoding.ASCII);
+                BinaryWriterExtensions.WriteNullTerminated(bw, "SSet", Encoding.ASCII);
 
                 bw.Write(dataRefGroup);
                 bw.Write(lat);
@@ -1052,7 +1052,7 @@ internal class MulticastSyncClient : IDisposable
             using (var memoryStream = new MemoryStream(packet))
             using (var bw = new BinaryWriter(memoryStream))
             {
-                BinaryWriterExtensions.WriteStringNullTerminated(bw, "SSet", Encoding.ASCII);
+                BinaryWriterExtensions.WriteNullTerminated(bw, "SSet", Encoding.ASCII);
 
                 bw.Write(2);
                 bw.Write(0);
@@ -1098,11 +1098,11 @@ internal class MulticastSyncClient : IDisposable
             using (var memoryStream = new MemoryStream(packet))
             using (var bw = new BinaryWriter(memoryStream))
             {
-                BinaryWriterExtensions.WriteStringNullTerminated(bw, "SMessage", Encoding.ASCII);
+                BinaryWriterExtensions.WriteNullTerminated(bw, "SMessage", Encoding.ASCII);
 
                 bw.Write((int) kind);
 
-                BinaryWriterExtensions.WriteStringFixedLength(bw, text, Encoding.ASCII);
+                BinaryWriterExtensions.WriteString(bw, text, Encoding.ASCII);
             }
 
             _DataClient.Send(packet, packet.Length);

@@ -276,7 +276,7 @@ class UdpDataClient : IDisposable {
                     using (MemoryStream stream = new MemoryStream(message)) {
                         using (BinaryReader reader = new BinaryReader(stream)) {
                             //Read header
-                            lj.ofb(reader, Encoding.ASCII);
+                            BinaryReaderExtensions.ReadNullTerminated(reader, Encoding.ASCII);
                             reader.ReadChar();
                             reader.ReadChar();
                             reader.ReadInt32(); //Content-Length
@@ -327,7 +327,7 @@ class UdpDataClient : IDisposable {
         //If discovery failed, try direct connect
         try {
             directConnect = true;
-            IPEndPoint endPoint = new IPEndPoint(IPAddress.Parse(U2A.GQb), ServerPort);
+            IPEndPoint endPoint = new IPEndPoint(IPAddress.Parse(NetworkHelper.ProtocolName), ServerPort);
             Connect(endPoint);
         }
         catch (ThreadAbortException ex) {
@@ -419,7 +419,7 @@ class UdpDataClient : IDisposable {
                 updatedGroups.Clear();
                 using (MemoryStream stream = new MemoryStream(message)) {
                     using (BinaryReader reader = new BinaryReader(stream)) {
-                        string header = lj.pBA(reader, Encoding.ASCII, 5);
+                        string header = BinaryReaderExtensions.ReadString(reader, Encoding.ASCII, 5);
                         if (header != "LOCL" && header != "APOH") {
                             logger.Debug("Connection Thread: Unknown message header: {0}", Encoding.ASCII.GetString(message));
                             continue;
@@ -650,10 +650,10 @@ class UdpDataClient : IDisposable {
             using (MemoryStream stream = new MemoryStream(data)) {
                 using (BinaryWriter writer = new BinaryWriter(stream)) {
 
-                    eHc.czu(writer, "RGRG", Encoding.ASCII);//header
+                    BinaryWriterExtensions.WriteNullTerminated(writer, "RGRG", Encoding.ASCII);//header
                     writer.Write(handle);
                     writer.Write(id);
-                    eHc.czu(writer, path, Encoding.ASCII);//dataref path
+                    BinaryWriterExtensions.WriteNullTerminated(writer, path, Encoding.ASCII);//dataref path
                 }
             }
             if (sendClient is null || !sendClient.Client.Connected)
@@ -720,10 +720,10 @@ class UdpDataClient : IDisposable {
 
             using (MemoryStream stream = new MemoryStream(data)) {
                 using (BinaryWriter writer = new BinaryWriter(stream)) {
-                    eHc.czu(writer, "EG1", Encoding.ASCII);
+                    BinaryWriterExtensions.WriteNullTerminated(writer, "EG1", Encoding.ASCII);
                     writer.Write(value);
-                    eHc.czu(writer, command, Encoding.ASCII);
-                    eHc.j6C(writer, new string((char)30, (int)(writer.BaseStream.Length - writer.BaseStream.Position)), Encoding.ASCII);
+                    BinaryWriterExtensions.WriteNullTerminated(writer, command, Encoding.ASCII);
+                    BinaryWriterExtensions.WriteString(writer, new string((char)30, (int)(writer.BaseStream.Length - writer.BaseStream.Position)), Encoding.ASCII);
                 }
             }
             if (sendClient is null || !sendClient.Client.Connected)
@@ -761,10 +761,10 @@ class UdpDataClient : IDisposable {
 
             using (MemoryStream stream = new MemoryStream(data)) {
                 using (BinaryWriter writer = new BinaryWriter(stream)) {
-                    eHc.czu(writer, "ASimFirst", Encoding.ASCII);
+                    BinaryWriterExtensions.WriteNullTerminated(writer, "ASimFirst", Encoding.ASCII);
                     writer.Write(value);
-                    eHc.czu(writer, name, Encoding.ASCII);
-                    eHc.j6C(writer, new string((char)15, (int)(writer.BaseStream.Length - writer.BaseStream.Position)), Encoding.ASCII);
+                    BinaryWriterExtensions.WriteNullTerminated(writer, name, Encoding.ASCII);
+                    BinaryWriterExtensions.WriteString(writer, new string((char)15, (int)(writer.BaseStream.Length - writer.BaseStream.Position)), Encoding.ASCII);
                 }
             }
             if (client is null || !client.Client.Connected)
@@ -811,8 +811,8 @@ class UdpDataClient : IDisposable {
 
             using (MemoryStream stream = new MemoryStream(data)) {
                 using (BinaryWriter writer = new BinaryWriter(stream)) {
-                    eHc.czu(writer, "EC2", Encoding.ASCII);
-                    eHc.j6C(writer, command, Encoding.ASCII);
+                    BinaryWriterExtensions.WriteNullTerminated(writer, "EC2", Encoding.ASCII);
+                    BinaryWriterExtensions.WriteString(writer, command, Encoding.ASCII);
                 }
             }
             if (sendClient is null || !sendClient.Client.Connected)
@@ -840,7 +840,7 @@ class UdpDataClient : IDisposable {
 
             using (MemoryStream stream = new MemoryStream(data)) {
                 using (BinaryWriter writer = new BinaryWriter(stream)) {
-                    eHc.czu(writer, "SPO", Encoding.ASCII);
+                    BinaryWriterExtensions.WriteNullTerminated(writer, "SPO", Encoding.ASCII);
                     writer.Write(win);
                     writer.Write(latitude);
                     writer.Write(longitude);
@@ -873,7 +873,7 @@ class UdpDataClient : IDisposable {
 
             using (MemoryStream stream = new MemoryStream(data)) {
                 using (BinaryWriter writer = new BinaryWriter(stream)) {
-                    eHc.czu(writer, "SP1", Encoding.ASCII);
+                    BinaryWriterExtensions.WriteNullTerminated(writer, "SP1", Encoding.ASCII);
                     writer.Write(707406378);//size,magic
                     writer.Write(win);
                     writer.Write(Encoding.ASCII.GetBytes("SimPositionDriverPlugin"));
@@ -910,7 +910,7 @@ class UdpDataClient : IDisposable {
 
             using (MemoryStream stream = new MemoryStream(data)) {
                 using (BinaryWriter writer = new BinaryWriter(stream)) {
-                    eHc.czu(writer, "SP2", Encoding.ASCII);
+                    BinaryWriterExtensions.WriteNullTerminated(writer, "SP2", Encoding.ASCII);
                     writer.Write(win);
                     writer.Write(latitude);
                     writer.Write(longitude);
@@ -954,9 +954,9 @@ class UdpDataClient : IDisposable {
 
             using (MemoryStream stream = new MemoryStream(data)) {
                 using (BinaryWriter writer = new BinaryWriter(stream)) {
-                    eHc.czu(writer, "StSet", Encoding.ASCII);
+                    BinaryWriterExtensions.WriteNullTerminated(writer, "StSet", Encoding.ASCII);
                     writer.Write((int)type);
-                    eHc.j6C(writer, command, Encoding.ASCII);
+                    BinaryWriterExtensions.WriteString(writer, command, Encoding.ASCII);
                 }
             }
             if (sendClient is null || !sendClient.Client.Connected)
@@ -987,9 +987,9 @@ class UdpDataClient : IDisposable {
 
             using (MemoryStream stream = new MemoryStream(data)) {
                 using (BinaryWriter writer = new BinaryWriter(stream)) {
-                    eHc.czu(writer, "B8E", Encoding.ASCII);
+                    BinaryWriterExtensions.WriteNullTerminated(writer, "B8E", Encoding.ASCII);
                     writer.Write(type);
-                    eHc.j6C(writer, speed, Encoding.ASCII);
+                    BinaryWriterExtensions.WriteString(writer, speed, Encoding.ASCII);
                 }
             }
             if (sendClient is null || !sendClient.Client.Connected)
@@ -1015,9 +1015,9 @@ class UdpDataClient : IDisposable {
 
             using (MemoryStream stream = new MemoryStream(data)) {
                 using (BinaryWriter writer = new BinaryWriter(stream)) {
-                    eHc.czu(writer, "B8B", Encoding.ASCII);
+                    BinaryWriterExtensions.WriteNullTerminated(writer, "B8B", Encoding.ASCII);
                     writer.Write(action);
-                    eHc.j6C(writer, button, Encoding.ASCII);
+                    BinaryWriterExtensions.WriteString(writer, button, Encoding.ASCII);
                     writer.BaseStream.Position = 13;
                     writer.Write(707406378); //size,magic
                     writer.Write(action);
