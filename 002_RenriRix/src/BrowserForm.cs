@@ -50,9 +50,9 @@ internal class BrowserForm : DialogBase
         foreach (HtmlElement elementsByTagName1 in browser.Document.GetElementsByTagName("input"))
         {
           if (flightPlanController.FlightPlan.fVd != null && elementsByTagName1.GetAttribute("type") == "number")
-            elementsByTagName1.SetAttribute("value", flightPlanController.FlightPlan.fVd.mW);
+            elementsByTagName1.SetAttribute("value", flightPlanController.FlightPlan.fVd.Key);
           if (flightPlanController.FlightPlan.fGB != null && elementsByTagName1.GetAttribute("id") == "ftedit")
-            elementsByTagName1.SetAttribute("value", flightPlanController.FlightPlan.fGB.mW);
+            elementsByTagName1.SetAttribute("value", flightPlanController.FlightPlan.fGB.Key);
           if (elementsByTagName1.GetAttribute("type") == "checkbox" || elementsByTagName1.GetAttribute("id") == "btnedit")
             elementsByTagName1.SetAttribute("checked", flightPlanController.IsProcedureMode ? "checked" : string.Empty);
         }
@@ -119,8 +119,8 @@ internal class BrowserForm : DialogBase
           var num = 0;
           if (strArray2.Length >= 1)
             num += 1;
-          var latitude = GeoMath2.ParseCoordinate(strArray2[num], appContext.Simulation.qtb);
-          var longitude = GeoMath2.ParseCoordinate(strArray2[num + 1], appContext.Simulation.qtb);
+          var latitude = GeoMath2.ParseCoordinate(strArray2[num], appContext.Simulation.NumberFormat);
+          var longitude = GeoMath2.ParseCoordinate(strArray2[num + 1], appContext.Simulation.NumberFormat);
           DataPoints.Add(new GeoMath2.GeoPoint(latitude, longitude));
         }
         // The store button is enabled only when some text was scraped, even if DataPoints was

@@ -81,6 +81,32 @@ class ControlDialogRegistry
         dialog.ShowIn(host);
     }
 
+    public delegate void DialogClosedHandler(IDialogResultSource result);
+
+    /// <summary>
+    /// Shows text in a message box titled title over the form of owner; closedHandler, when
+    /// given, gets the box (its DialogResult is the button pressed) once it has closed.
+    /// </summary>
+    public void ShowDialog(Control owner, string text, string title, MessageIcon icon, MessageButtons buttons, DialogClosedHandler closedHandler)
+    {
+        ShowDialog(owner, text, title, icon, buttons, null, closedHandler);
+    }
+
+    /// <summary>
+    /// As above; payload comes back to closedHandler as the box's Payload.
+    /// </summary>
+    public void ShowDialog(Control owner, string text, string title, MessageIcon icon, MessageButtons buttons, object payload, DialogClosedHandler closedHandler)
+    {
+        MessageDialog dialog = new MessageDialog(text, title, icon, buttons);
+        ((IDialogResultSource)dialog).Payload = payload;
+        dialog.FormClosed += delegate
+        {
+            if (closedHandler != null)
+                closedHandler(dialog);
+        };
+        dialog.Show(owner == null ? null : owner.FindForm());
+    }
+
     private static Control FindHost(Control owner)
     {
         Control host = owner.FindForm() ?? owner;

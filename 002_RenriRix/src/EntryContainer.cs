@@ -22,7 +22,7 @@ internal partial class EntryContainer : ThemedControl
 
 	private readonly TelemetryClient boolStore;
 
-	private readonly DeviceValues registerAccess;
+	private readonly DeviceConnector registerAccess;
 
 	private readonly WindowButtonPainter controlHelper;
 
@@ -1569,7 +1569,7 @@ internal partial class EntryContainer : ThemedControl
 	{
 		messageDisplay = ControlDialogRegistry.Instance;
 		boolStore = TelemetryClient.Instance;
-		registerAccess = DeviceValues.Instance;
+		registerAccess = DeviceConnector.Instance;
 		// The splash message is skipped while the control is in the designer.
 		if (!base.DesignMode)
 		{

@@ -2,5 +2,7 @@
 /// Numbered 0 to 3 in declaration order; AbortOnly is the default value.
 /// </summary>
 internal enum MessageIcon {
-    AbortOnly, RetryCancel, YesNo, NoOk
+    AbortOnly, RetryCancel, YesNo, NoOk,
+    // The names the settings screens give the layouts: one button, and the Yes/No question.
+    Default = AbortOnly, Confirmation = YesNo
 }

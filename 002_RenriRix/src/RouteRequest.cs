@@ -101,6 +101,14 @@ internal class RouteRequest
 		}
 	}
 
+	/// <summary>
+	/// The departure and arrival under the names the report writers and the browser import read
+	/// them by (StartNode, EndNode).
+	/// </summary>
+	public Facility fVd => StartNode;
+
+	public Facility fGB => EndNode;
+
 	public Facility StartNode
 	{
 		get

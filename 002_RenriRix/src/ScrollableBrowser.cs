@@ -63,16 +63,16 @@ internal class ScrollableBrowser : UserControl
 		// step, and any remainder stays in Count for the next event.
 		Count += eea.Delta;
 
-		while (Math.Abs(Count) >= Win32Methods.WheelDelta)
+		while (Math.Abs(Count) >= Win32Methods.WHEEL_DELTA)
 		{
 			if (Count > 0)
 			{
-				Count -= Win32Methods.WheelDelta;
+				Count -= Win32Methods.WHEEL_DELTA;
 				ScrollUp(scrollV.WheelSmallChange);
 			}
 			else
 			{
-				Count += Win32Methods.WheelDelta;
+				Count += Win32Methods.WHEEL_DELTA;
 				ScrollDown(scrollV.WheelSmallChange);
 			}
 		}

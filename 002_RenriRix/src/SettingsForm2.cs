@@ -74,7 +74,7 @@ internal class SettingsForm2 : DialogBase
 			this.buttonRemote.Text = Module1.wp<string>(3464170869u);
 		}
 		// The hint label is shown only while the stored group is disabled.
-		if (!this.context.Simulation.mMd.Gbe.faC())
+		if (!this.context.Simulation.Settings.Gbe.faC())
 		{
 			this.groupBoxStored.Enabled = false;
 			WindowButtonPainter.RevealControl(this.labelStoredHint);
@@ -85,7 +85,7 @@ internal class SettingsForm2 : DialogBase
 			this.groupBoxStored.Enabled = true;
 			WindowButtonPainter.HideControl(this.labelStoredHint);
 		}
-		if (!this.context.Simulation.mMd.Gbe.dmv())
+		if (!this.context.Simulation.Settings.Gbe.dmv())
 		{
 			this.groupBoxLocalFiles.Enabled = false;
 		}
@@ -111,7 +111,7 @@ internal class SettingsForm2 : DialogBase
 			}
 			this.groupBoxLocalFiles.Enabled = true;
 		}
-		if (!this.context.Simulation.mMd.Gbe.kkB())
+		if (!this.context.Simulation.Settings.Gbe.kkB())
 		{
 			this.groupBoxExports.Enabled = false;
 		}

@@ -105,6 +105,36 @@ internal class SimulationHub
 
     public EntryBase Settings { get; set; }
 
+    /// <summary>
+    /// The settings panels' name for the active entry (Settings).
+    /// </summary>
+    public EntryBase CurrentOptions
+    {
+        get { return Settings; }
+        set { Settings = value; }
+    }
+
+    /// <summary>
+    /// Reads the active entry's database file again into the session (after a settings panel
+    /// has rebuilt it) and tells the listeners that the data changed. A file that does not load
+    /// leaves the session as it was.
+    /// </summary>
+    public void Reload()
+    {
+        if (Settings == null)
+        {
+            return;
+        }
+        string message;
+        bool firstStart;
+        DocumentProperties state = MapObjectRegistry.LoadState(MapObjectRegistry.BuildFilePath(Settings, Module1.wp<int>(3761960705u) != 0), out message, out firstStart);
+        if (state != null)
+        {
+            AppContext.Instance.Session = state;
+        }
+        RaiseDataUpdated();
+    }
+
     public NumberFormatInfo NumberFormat { get; set; }
 
     public bool IsLocked { get; set; }
