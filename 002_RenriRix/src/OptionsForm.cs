@@ -68,7 +68,7 @@ internal partial class OptionsForm : DialogBase {
     /// </summary>
     public bool RangeEnabled {
         set {
-            if ((int)appContext.Simulation.mMd.PB.XeA == Module1.wp<int>(2385525470u) || !(client is TelemetryBridge)) {
+            if ((int)appContext.Simulation.Settings.Control.Mode == Module1.wp<int>(2385525470u) || !(client is TelemetryBridge)) {
                 return;
             }
             descriptionGroup.Enabled = (value ? 1 : 0) == Module1.wr<int>(4136959822u);
@@ -98,7 +98,7 @@ internal partial class OptionsForm : DialogBase {
         upperUnitLabel.Text = Formatter.RatioUnitSuffix();
         // Under this simulation type none of the layout changes below apply, and the upper-limit
         // row stays visible.
-        if ((int)appContext.Simulation.mMd.PB.XeA == Module1.ws<int>(3943356771u)) {
+        if ((int)appContext.Simulation.Settings.Control.Mode == Module1.ws<int>(3943356771u)) {
             return;
         }
         if (client is TelemetryBridge) {
@@ -245,8 +245,8 @@ internal partial class OptionsForm : DialogBase {
     }
 
     private void UpdateRangeTexts() {
-        lowerTextBox.Text = Formatter.FormatRatioRounded(settings.Total.scA - Offset, Module1.wr<int>(4136959822u), Module1.ws<int>(458507554u) != 0, Module1.ws<int>(2248877741u));
-        upperTextBox.Text = Formatter.FormatRatioRounded(settings.Tax.scA - Offset, Module1.xf<int>(887652438u), Module1.ws<int>(458507554u) != 0, Module1.ws<int>(2248877741u));
+        lowerTextBox.Text = Formatter.FormatRatioRounded(settings.Total.Primary - Offset, Module1.wr<int>(4136959822u), Module1.ws<int>(458507554u) != 0, Module1.ws<int>(2248877741u));
+        upperTextBox.Text = Formatter.FormatRatioRounded(settings.Tax.Primary - Offset, Module1.xf<int>(887652438u), Module1.ws<int>(458507554u) != 0, Module1.ws<int>(2248877741u));
     }
 
     private void MemoButton1_Click(object sender, EventArgs e) {
@@ -319,14 +319,14 @@ internal partial class OptionsForm : DialogBase {
     /// and Discount directly into settings.
     /// </summary>
     private void ApplyVersionRestrictions() {
-        if (!(client is TelemetryBridge) || client.ProductVersion.Major < Module1.wp<int>(3052029646u) || (int)appContext.Simulation.mMd.PB.XeA == Module1.xf<int>(2291145673u)) {
+        if (!(client is TelemetryBridge) || client.ProductVersion.Major < Module1.wp<int>(3052029646u) || (int)appContext.Simulation.Settings.Control.Mode == Module1.xf<int>(2291145673u)) {
             return;
         }
         if (settings.Code == Module1.wr<string>(2753459057u)) {
             descriptionButton2.Enabled = Module1.xf<int>(887652438u) != 0;
             settings.Description = Module1.ws<string>(3194031475u);
             settings.Reference = Module1.xf<string>(3362530390u);
-            settings.Discount.scA = Module1.wr<double>(1299026729u);
+            settings.Discount.Primary = Module1.wr<double>(1299026729u);
             return;
         }
         descriptionButton2.Enabled = Module1.wr<int>(3293658459u) != 0;
@@ -338,7 +338,7 @@ internal partial class OptionsForm : DialogBase {
     /// upper-limit row. Other memo values change nothing.
     /// </summary>
     private void ApplyModeRestrictions() {
-        if (!(client is TelemetryBridge) || client.ProductVersion.Major >= Module1.xf<int>(532471481u) || (int)appContext.Simulation.mMd.PB.XeA == Module1.wr<int>(3293658459u)) {
+        if (!(client is TelemetryBridge) || client.ProductVersion.Major >= Module1.xf<int>(532471481u) || (int)appContext.Simulation.Settings.Control.Mode == Module1.wr<int>(3293658459u)) {
             return;
         }
         string memo = settings.Memo;
@@ -421,7 +421,7 @@ internal partial class OptionsForm : DialogBase {
         // Choosing this description also resets Reference and Discount, not only Description.
         settings.Description = Module1.wp<string>(783632558u);
         settings.Reference = Module1.ws<string>(3107746082u);
-        settings.Discount.scA = Module1.ws<double>(363988649u);
+        settings.Discount.Primary = Module1.ws<double>(363988649u);
         RefreshView();
         Modified = Module1.ws<int>(3943356771u) != 0;
     }
@@ -521,13 +521,13 @@ internal partial class OptionsForm : DialogBase {
     /// kept when the memo changes.
     /// </summary>
     private void ApplyDefaultRange() {
-        if (settings.Total.scA > Module1.wp<double>(4109045452u)) {
+        if (settings.Total.Primary > Module1.wp<double>(4109045452u)) {
             return;
         }
-        settings.Total.scA = BaseValue;
+        settings.Total.Primary = BaseValue;
         // The upper limit starts DefaultSpacing above the lower one, so it already meets the
         // MinimumSpacing rule.
-        settings.Tax.scA = BaseValue + DefaultSpacing;
+        settings.Tax.Primary = BaseValue + DefaultSpacing;
     }
 
     private void LowerTextBox_Validated(object sender, EventArgs e) {
@@ -537,15 +537,15 @@ internal partial class OptionsForm : DialogBase {
         double value = Math.Round((Formatter.ParseRatioBase(lowerTextBox.Text) + Offset) / Module1.xf<double>(280123303u)) * Module1.xf<double>(280123303u);
         // Validated fires on every focus loss. If the typed text rounds back to the stored value,
         // Modified is left untouched.
-        if (settings.Total.scA == value) {
+        if (settings.Total.Primary == value) {
             return;
         }
-        settings.Total.scA = value;
+        settings.Total.Primary = value;
         // The upper limit must stay at least MinimumSpacing above the lower one. When the new
         // lower limit crowds it, the upper limit is pushed up to the lower limit plus
         // DefaultSpacing.
-        if (settings.Tax.scA < settings.Total.scA + MinimumSpacing) {
-            settings.Tax.scA = settings.Total.scA + DefaultSpacing;
+        if (settings.Tax.Primary < settings.Total.Primary + MinimumSpacing) {
+            settings.Tax.Primary = settings.Total.Primary + DefaultSpacing;
         }
         // Rewrites both boxes so they show the rounded value and any limit that was pushed.
         UpdateRangeTexts();
@@ -556,18 +556,18 @@ internal partial class OptionsForm : DialogBase {
         // Same display-to-stored round trip as the lower box, using the upper box's own rounding
         // constants.
         double value = Math.Round((Formatter.ParseRatioBase(upperTextBox.Text) + Offset) / Module1.ws<double>(978515405u)) * Module1.wr<double>(419117909u);
-        if (settings.Tax.scA == value) {
+        if (settings.Tax.Primary == value) {
             return;
         }
-        settings.Tax.scA = value;
+        settings.Tax.Primary = value;
         // Mirror of the lower-limit rule. A crowded lower limit is pulled down to the upper limit
         // minus DefaultSpacing.
-        if (settings.Total.scA > settings.Tax.scA - MinimumSpacing) {
-            settings.Total.scA = settings.Tax.scA - DefaultSpacing;
+        if (settings.Total.Primary > settings.Tax.Primary - MinimumSpacing) {
+            settings.Total.Primary = settings.Tax.Primary - DefaultSpacing;
             // If the larger gap would drop the lower limit below the floor, the smaller
             // MinimumSpacing gap is used instead, which still satisfies the spacing rule.
-            if (settings.Total.scA < Module1.ws<double>(363988649u)) {
-                settings.Total.scA = settings.Tax.scA - MinimumSpacing;
+            if (settings.Total.Primary < Module1.ws<double>(363988649u)) {
+                settings.Total.Primary = settings.Tax.Primary - MinimumSpacing;
             }
         }
         UpdateRangeTexts();
