@@ -88,4 +88,35 @@ class ControlDialogRegistry
             host = host.Parent;
         return host;
     }
+
+    public delegate void DialogClosedHandler(IDialogResultSource result);
+
+    public void ShowDialog(Control owner, string text, string title, MessageIcon buttons, MessageButtons picture, DialogClosedHandler closedHandler)
+    {
+        ShowDialog(owner, text, title, buttons, picture, null, null, closedHandler);
+    }
+
+    public void ShowDialog(Control owner, string text, string title, MessageIcon buttons, MessageButtons picture, object payload, DialogClosedHandler closedHandler)
+    {
+        ShowDialog(owner, text, title, buttons, picture, payload, null, closedHandler);
+    }
+
+    /// <summary>
+    /// Shows text in a MessageDialog titled title over the form of owner. closedHandler, when given,
+    /// gets the dialog once it has closed: its answer, owner as Host, payload and secondPayload.
+    /// </summary>
+    public void ShowDialog(Control owner, string text, string title, MessageIcon buttons, MessageButtons picture, object payload, object secondPayload, DialogClosedHandler closedHandler)
+    {
+        MessageDialog dialog = new MessageDialog(text, title, buttons, picture);
+        IDialogResultSource result = dialog;
+        result.Host = owner;
+        result.Payload = payload;
+        result.SecondPayload = secondPayload;
+        dialog.FormClosed += delegate
+        {
+            if (closedHandler != null)
+                closedHandler(dialog);
+        };
+        dialog.Show(owner == null ? null : owner.FindForm());
+    }
 }

@@ -94,5 +94,15 @@ internal class DocumentProperties {
 		get { return Subject; }
 		set { Subject = value; }
 	}
+
+	/// <summary>
+	/// The database version under the name the exporter and the browser screen use (an integer they
+	/// print, the browser as six hex digits). Not stored twice.
+	/// </summary>
+	public Int32 AwD
+	{
+		get { return Version; }
+		set { Version = value; }
+	}
 #endregion
 }

@@ -3,5 +3,9 @@ internal enum MessageButtons
     Caution,
     Warning,
     Information,
-    Input
+    Input,
+    // The names the exporter's callers use; as in AlertStyle, Error shares the Warning picture and
+    // Question is the Input one.
+    Error = Warning,
+    Question = Input
 }

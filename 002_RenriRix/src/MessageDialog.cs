@@ -294,4 +294,14 @@ internal class MessageDialog : BaseForm, IDialogResultSource {
         // otherwise Cancel.
         chromeRenderer.HandleButtonClick(b, i, new EventHandler(RightButton_Click), true, true, null);
     }
+
+    Control IDialogResultSource.Host {
+        get { return hostControl; }
+        set { hostControl = value; }
+    }
+
+    object IDialogResultSource.SecondPayload {
+        get { return tagValue; }
+        set { tagValue = value; }
+    }
 }

@@ -2,5 +2,7 @@
 /// Numbered 0 to 3 in declaration order; AbortOnly is the default value.
 /// </summary>
 internal enum MessageIcon {
-    AbortOnly, RetryCancel, YesNo, NoOk
+    AbortOnly, RetryCancel, YesNo, NoOk,
+    // The single-button layout under the name the exporter's callers use (as AlertKind.OK).
+    OK = AbortOnly
 }

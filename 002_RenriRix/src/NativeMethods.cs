@@ -386,4 +386,23 @@ internal static class Win32Methods
 		int lParam = (int)message.LParam.ToInt64();
 		return control.PointToClient(new Point((short)(lParam & 0xFFFF), (short)((lParam >> 16) & 0xFFFF)));
 	}
+
+	[DllImport("user32.dll", EntryPoint = "FindWindowA", CharSet = CharSet.Ansi)]
+	private static extern IntPtr FindWindowNative(string className, string windowName);
+
+	/// <summary>
+	/// The window with this class and name, or IntPtr.Zero. Off Windows (Mono) there is no user32 and
+	/// no other program's window to find, so the answer there is IntPtr.Zero.
+	/// </summary>
+	public static IntPtr FindWindowA(string className, string windowName)
+	{
+		if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+		{
+			return IntPtr.Zero;
+		}
+		return FindWindowNative(className, windowName);
+	}
+
+	[DllImport("user32.dll", EntryPoint = "PostMessageA")]
+	public static extern bool PostMessageA(IntPtr hWnd, int msg, int wParam, int lParam);
 }

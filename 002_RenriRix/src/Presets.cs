@@ -99,6 +99,10 @@ internal class EntryBase : IComparable
     // hub: the name the simulator links, monitors and settings screens use for Plan (the same
     // callers read Simulation.mMd.Plan.kAA() in one screen and mMd.Gbe.kAA() in another).
     public FlightPlanSettings Gbe => Plan;
+
+    // The exporter's dialog texts and plan-window names (a hidden-text holder; not stored with the
+    // entry).
+    public EntryTexts Tag { get; } = new EntryTexts();
 }
 
 [SerializableType(ImplicitFields = ImplicitFieldsMode.None, EnumPassthru = true)]

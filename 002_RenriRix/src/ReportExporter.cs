@@ -30,7 +30,7 @@ internal static class ReportExporter
     public static string BuildLabelList(bool withAirways)
     {
         // A null or empty step list yields an empty string.
-        if (planController.FlightPlan.KFb == null || planController.FlightPlan.KFb.Count == 0)
+        if (planController.FlightPlan.Legs == null || planController.FlightPlan.Legs.Count == 0)
         {
             return "";
         }
@@ -39,16 +39,16 @@ internal static class ReportExporter
         // trimmed.
         try
         {
-            for (var index = 0; index < planController.FlightPlan.KFb.Count; index++)
+            for (var index = 0; index < planController.FlightPlan.Legs.Count; index++)
             {
-                var step = planController.FlightPlan.KFb[index];
+                var step = planController.FlightPlan.Legs[index];
                 if (step.Place is Node)
                 {
                     // Operator precedence makes this read "no segment, or (not the last step and
                     // the next step has no segment)". A run of procedure steps is therefore shown
                     // only by its last node before free route starts. Example: [A dep, B dep, C,
                     // D] gives "B C D". A procedure step that is the very last step is never kept.
-                    if (step.Segment == null || index != planController.FlightPlan.KFb.Count - 1 && planController.FlightPlan.KFb[index + 1].Segment == null)
+                    if (step.Segment == null || index != planController.FlightPlan.Legs.Count - 1 && planController.FlightPlan.Legs[index + 1].Segment == null)
                     {
                         // The airway prefix is added only once a name is already in the route, so
                         // the first name never gets one. With airways on, A (no link) then B (link
@@ -93,21 +93,21 @@ internal static class ReportExporter
             var departureRunway = string.Empty;
             var departurePosition = string.Empty;
             // Infos Départ
-            if (planController.FlightPlan.fVd != null)
+            if (planController.FlightPlan.StartNode != null)
             {
-                departureKey = planController.FlightPlan.fVd.Key;
-                departureLabel = planController.FlightPlan.fVd.Label;
+                departureKey = planController.FlightPlan.StartNode.Key;
+                departureLabel = planController.FlightPlan.StartNode.Label;
                 // The position is "lat;lon;" followed by the altitude. The arrival and waypoint
                 // positions put a comma before the altitude instead.
-                departurePosition = GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, planController.FlightPlan.fVd.Ev, app.Simulation.NumberFormat, 2, true) + ";" + GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, planController.FlightPlan.fVd.bD, app.Simulation.NumberFormat, 2, true) + ";";
+                departurePosition = GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, planController.FlightPlan.StartNode.Ev, app.Simulation.NumberFormat, 2, true) + ";" + GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, planController.FlightPlan.StartNode.bD, app.Simulation.NumberFormat, 2, true) + ";";
                 // The runway name is filled only when u9B.bDA is present. Otherwise the altitude
                 // is "0" and the runway field stays empty.
-                if (planController.FlightPlan.u9B.bDA != null)
+                if (planController.FlightPlan.StartPlace.Feature != null)
                 {
                     // Altitude
-                    var altitude = (planController.FlightPlan.u9B.bDA.EvA * Formatter.ScaleEnc);
+                    var altitude = (planController.FlightPlan.StartPlace.Feature.Gamma * Formatter.ScaleEnc);
                     departurePosition += altitude.ToString("0");
-                    departureRunway = GeoHelper.GetLocationName(planController.FlightPlan.u9B);
+                    departureRunway = GeoHelper.GetLocationName(planController.FlightPlan.StartPlace);
                 }
                 else
                 {
@@ -119,15 +119,15 @@ internal static class ReportExporter
             var arrivalKey = string.Empty;
             var arrivalLabel = string.Empty;
             var arrivalPosition = string.Empty;
-            if (planController.FlightPlan.fGB != null)
+            if (planController.FlightPlan.EndNode != null)
             {
-                arrivalKey = planController.FlightPlan.fGB.Key;
-                arrivalLabel = planController.FlightPlan.fGB.Label;
-                arrivalPosition = GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, planController.FlightPlan.fGB.Ev, app.Simulation.NumberFormat, 2, true) + ";" + GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, planController.FlightPlan.fGB.bD, app.Simulation.NumberFormat, 2, true) + ",";
-                if (planController.FlightPlan.VqA.bDA != null)
+                arrivalKey = planController.FlightPlan.EndNode.Key;
+                arrivalLabel = planController.FlightPlan.EndNode.Label;
+                arrivalPosition = GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, planController.FlightPlan.EndNode.Ev, app.Simulation.NumberFormat, 2, true) + ";" + GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, planController.FlightPlan.EndNode.bD, app.Simulation.NumberFormat, 2, true) + ",";
+                if (planController.FlightPlan.EndPlace.Feature != null)
                 {
                     // Altitude
-                    var altitude = (planController.FlightPlan.VqA.bDA.EvA * Formatter.ScaleEnc);
+                    var altitude = (planController.FlightPlan.EndPlace.Feature.Gamma * Formatter.ScaleEnc);
                     arrivalPosition += altitude.ToString("0");
                 }
                 else
@@ -140,23 +140,23 @@ internal static class ReportExporter
             var waypoints = string.Empty;
             // Departure and arrival lines are appended without a newline of their own. Only
             // waypoint lines get Environment.NewLine, and only when text already precedes them.
-            if (planController.FlightPlan.fVd != null)
+            if (planController.FlightPlan.StartNode != null)
             {
                 var description = string.Format(LocalizedResources.Text029, departureKey);
                 var format = LocalizedResources.Text028;
-                var values = new object[] { departureKey, RouteHelpers.GetKindName(planController.FlightPlan.fVd), departurePosition, description };
+                var values = new object[] { departureKey, RouteHelpers.GetKindName(planController.FlightPlan.StartNode), departurePosition, description };
                 var line = string.Format(format, values);
                 waypoints += line;
             }//--if départ
             var unnamedCounter = 0;
             var hasNodes = false;
-            foreach (var step in planController.FlightPlan.KFb)
+            foreach (var step in planController.FlightPlan.Legs)
             {
                 if ((object)step.Place is Node)
                 {
                     hasNodes = true;
                 }
-                var position = GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, step.Place.vH.Y, app.Simulation.NumberFormat, 2, true) + ";" + GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, step.Place.vH.X, app.Simulation.NumberFormat, 2, true) + ",";
+                var position = GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, step.Place.Ev, app.Simulation.NumberFormat, 2, true) + ";" + GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, step.Place.bD, app.Simulation.NumberFormat, 2, true) + ",";
                 var label = RouteHelpers.GetLabel(step.Place, unnamedCounter);
                 var description = string.Empty;
                 // Labels starting with "///" count as unnamed. They advance the counter, so the
@@ -181,11 +181,11 @@ internal static class ReportExporter
             }//--foreach waypoint
 
             // Infos Destinaion
-            if (planController.FlightPlan.fGB != null)
+            if (planController.FlightPlan.EndNode != null)
             {
                 var description = string.Format(LocalizedResources.Text029, arrivalKey);
                 var format = LocalizedResources.Text028;
-                var values = new object[] { arrivalKey, RouteHelpers.GetKindName(planController.FlightPlan.fGB), arrivalPosition, description };
+                var values = new object[] { arrivalKey, RouteHelpers.GetKindName(planController.FlightPlan.EndNode), arrivalPosition, description };
                 var line = string.Format(format, values);
                 waypoints += line;
             }
@@ -194,7 +194,7 @@ internal static class ReportExporter
             var strCR = hasNodes ? "1" : "0";
             var s1 = LocalizedResources.Text027;
             // These fill placeholders {0} to {10} of Text027 by position.
-            var s2 = new object[] { planController.FlightPlan.nX, strCR, planController.FlightPlan.i7A, departureKey, departurePosition, arrivalKey, arrivalPosition, departureRunway, departureLabel, arrivalLabel, waypoints };
+            var s2 = new object[] { planController.FlightPlan.Name, strCR, planController.FlightPlan.Rank, departureKey, departurePosition, arrivalKey, arrivalPosition, departureRunway, departureLabel, arrivalLabel, waypoints };
             var t1 = string.Format(s1, s2);
             // WriteAllText replaces an existing file without asking here.
             File.WriteAllText(fileName, t1);
@@ -247,7 +247,7 @@ internal static class ReportExporter
             {
                 // fileName travels as the payload so OnGpxOverwriteAnswered knows which file to
                 // replace.
-                dialogs.ShowDialog(control, app.Simulation.mMd.Tag.vTC + Environment.NewLine + Environment.NewLine + app.Simulation.mMd.Tag.HuB, LocalizedResources.zdc,
+                dialogs.ShowDialog(control, app.Simulation.Settings.Tag.vTC + Environment.NewLine + Environment.NewLine + app.Simulation.Settings.Tag.HuB, LocalizedResources.zdc,
                     MessageIcon.YesNo, MessageButtons.Question, fileName, OnGpxOverwriteAnswered);
             }
             else
@@ -287,7 +287,7 @@ internal static class ReportExporter
         {
             logger.Error(exc, "file locked");
         }
-        WriteGpx(result.yu, fileName);
+        WriteGpx(result.Host, fileName);
     }//--OnGpxOverwriteAnswered()
 
     private static void WriteGpx(Control control, string fileName)
@@ -299,19 +299,19 @@ internal static class ReportExporter
                 writer.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
                 writer.WriteLine("<gpx version=\"1.1\" creator=\"EFB With Alexis\" xmlns=\"http://www.topografix.com/GPX/1/1\">");
                 writer.WriteLine("<time>{0}</time>", app.Session.AwD);
-                if (planController.FlightPlan.fVd != null)
+                if (planController.FlightPlan.StartNode != null)
                 {
-                    writer.WriteLine("<wpt><name>{0}</name></wpt>", planController.FlightPlan.fVd.Key);
+                    writer.WriteLine("<wpt><name>{0}</name></wpt>", planController.FlightPlan.StartNode.Key);
                 }
-                else if (planController.FlightPlan.KFb.Count > 0)
+                else if (planController.FlightPlan.Legs.Count > 0)
                 {
                     // With no departure, the first step stands in. The cast throws if that place
                     // is not a Node, and the generic catch shows the error dialog.
-                    writer.WriteLine("<wpt><name>{0}</name></wpt>", ((Node)planController.FlightPlan.KFb[0].Place).Name);
+                    writer.WriteLine("<wpt><name>{0}</name></wpt>", ((Node)planController.FlightPlan.Legs[0].Place).Name);
                 }
-                if (planController.FlightPlan.u9B.bDA != null)
+                if (planController.FlightPlan.StartPlace.Feature != null)
                 {
-                    writer.WriteLine("<desc>{0}</desc>", GeoHelper.GetLocationName(planController.FlightPlan.u9B));
+                    writer.WriteLine("<desc>{0}</desc>", GeoHelper.GetLocationName(planController.FlightPlan.StartPlace));
                 }
                 // An empty segment name means no <type> line is written.
                 var segmentName = GetSegmentName(TaggedEntry.PriorityLevel.Departure);
@@ -319,17 +319,17 @@ internal static class ReportExporter
                 {
                     writer.WriteLine("<type>{0}</type>", segmentName);
                 }
-                if (planController.FlightPlan.fGB != null)
+                if (planController.FlightPlan.EndNode != null)
                 {
-                    writer.WriteLine("<wpt><name>{0}</name></wpt>", planController.FlightPlan.fGB.Key);
+                    writer.WriteLine("<wpt><name>{0}</name></wpt>", planController.FlightPlan.EndNode.Key);
                 }
-                else if (planController.FlightPlan.KFb.Count > 0)
+                else if (planController.FlightPlan.Legs.Count > 0)
                 {
-                    writer.WriteLine("<wpt><name>{0}</name></wpt>", ((Node)planController.FlightPlan.KFb.Last().Place).Name);
+                    writer.WriteLine("<wpt><name>{0}</name></wpt>", ((Node)planController.FlightPlan.Legs.Last().Place).Name);
                 }
-                if (planController.FlightPlan.VqA.bDA != null)
+                if (planController.FlightPlan.EndPlace.Feature != null)
                 {
-                    writer.WriteLine("<desc>{0}</desc>", GeoHelper.GetLocationName(planController.FlightPlan.VqA));
+                    writer.WriteLine("<desc>{0}</desc>", GeoHelper.GetLocationName(planController.FlightPlan.EndPlace));
                 }
                 segmentName = GetSegmentName(TaggedEntry.PriorityLevel.Arrival);
                 if (!string.IsNullOrEmpty(segmentName))
@@ -342,14 +342,14 @@ internal static class ReportExporter
                     writer.WriteLine("<type>{0}</type>", GetSegmentName(TaggedEntry.PriorityLevel.Approach));
                 }
                 var routeSteps = new List<RouteStep>();
-                for (var index = 0; index < planController.FlightPlan.KFb.Count; index++)
+                for (var index = 0; index < planController.FlightPlan.Legs.Count; index++)
                 {
-                    var step = planController.FlightPlan.KFb[index];
+                    var step = planController.FlightPlan.Legs[index];
                     if ((object)step.Place is Node)
                     {
                         // This uses the same rule as BuildLabelList: free-route nodes plus the
                         // last node of each procedure run.
-                        if (step.Segment == null || index != planController.FlightPlan.KFb.Count - 1 && planController.FlightPlan.KFb[index + 1].Segment == null)
+                        if (step.Segment == null || index != planController.FlightPlan.Legs.Count - 1 && planController.FlightPlan.Legs[index + 1].Segment == null)
                         {
                             routeSteps.Add(step);
                         }
@@ -358,10 +358,10 @@ internal static class ReportExporter
                 // Departure and arrival always count as two points, set or not. Example: three
                 // kept nodes give 5.
                 writer.WriteLine("<rte><number>{0}</number>", routeSteps.Count + 2);
-                if (planController.FlightPlan.fVd != null)
+                if (planController.FlightPlan.StartNode != null)
                 {
-                    writer.WriteLine("<rtept lat=\"{2}\" lon=\"{3}\"><ele>{1}</ele><name>{0}</name><desc>DEP</desc></rtept>", planController.FlightPlan.fVd.Key,
-                        GeoHelper.GetElevation(planController.FlightPlan.fVd) * Formatter.ScaleEnc, planController.FlightPlan.fVd.Ev.ToString("0.0000000", app.Simulation.NumberFormat), planController.FlightPlan.fVd.bD.ToString("0.0000000", app.Simulation.NumberFormat));
+                    writer.WriteLine("<rtept lat=\"{2}\" lon=\"{3}\"><ele>{1}</ele><name>{0}</name><desc>DEP</desc></rtept>", planController.FlightPlan.StartNode.Key,
+                        GeoHelper.GetElevation(planController.FlightPlan.StartNode) * Formatter.ScaleEnc, planController.FlightPlan.StartNode.Ev.ToString("0.0000000", app.Simulation.NumberFormat), planController.FlightPlan.StartNode.bD.ToString("0.0000000", app.Simulation.NumberFormat));
                 }
                 foreach (var step in routeSteps)
                 {
@@ -384,34 +384,34 @@ internal static class ReportExporter
                     }
                     else
                     {
-                        var latitude = step.Place.vH.Y;
-                        var longitude = step.Place.vH.X;
+                        var latitude = step.Place.Ev;
+                        var longitude = step.Place.bD;
                         var position = latitude.ToString("0.0000000", app.Simulation.NumberFormat) + ";" + longitude.ToString("0.0000000", app.Simulation.NumberFormat);
 
                         writer.WriteLine("<rtept lat=\"{1}\" lon=\"{2}\"><ele>NA</ele><name>{0}</name><desc>GEO</desc></rtept>",
                             position, latitude.ToString("0.0000000", app.Simulation.NumberFormat), longitude.ToString("0.0000000", app.Simulation.NumberFormat));
                     }
                 }
-                if (planController.FlightPlan.fGB != null)
+                if (planController.FlightPlan.EndNode != null)
                 {
                     writer.WriteLine("<rtept lat=\"{2}\" lon=\"{3}\"><ele>{1}</ele><name>{0}</name><desc>ARR</desc></rtept>",
-                        planController.FlightPlan.fGB.Key, GeoHelper.GetElevation(planController.FlightPlan.fGB) * Formatter.ScaleEnc, planController.FlightPlan.fGB.Ev.ToString("0.0000000", app.Simulation.NumberFormat), planController.FlightPlan.fGB.bD.ToString("0.0000000", app.Simulation.NumberFormat));
+                        planController.FlightPlan.EndNode.Key, GeoHelper.GetElevation(planController.FlightPlan.EndNode) * Formatter.ScaleEnc, planController.FlightPlan.EndNode.Ev.ToString("0.0000000", app.Simulation.NumberFormat), planController.FlightPlan.EndNode.bD.ToString("0.0000000", app.Simulation.NumberFormat));
                 }
             }//-using(var writer = File.CreateText(fileName))
             // The success dialog comes after the using block, so the file is closed and complete
             // before the user is told.
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.yeB + Environment.NewLine + Environment.NewLine + app.Simulation.mMd.Tag.txx, LocalizedResources.zdc,
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.yeB + Environment.NewLine + Environment.NewLine + app.Simulation.Settings.Tag.txx, LocalizedResources.zdc,
                         MessageIcon.OK, MessageButtons.Information, null);
         }
         catch (IOException exc)
         {
             logger.Info(exc, "ReportSaveError");
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.oie, app.Simulation.mMd.Tag.MpD, MessageIcon.OK, MessageButtons.Error, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.oie, app.Simulation.Settings.Tag.MpD, MessageIcon.OK, MessageButtons.Error, null);
         }
         catch (Exception exc)
         {
             logger.Error(exc, "ReportSaveError");
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.oie, app.Simulation.mMd.Tag.MpD, MessageIcon.OK, MessageButtons.Error, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.oie, app.Simulation.Settings.Tag.MpD, MessageIcon.OK, MessageButtons.Error, null);
         }
     }//--WriteGpx()
 
@@ -444,12 +444,12 @@ internal static class ReportExporter
         }
         if (saved)
         {
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.igb + Environment.NewLine + Environment.NewLine + app.Simulation.mMd.Tag.chD,
-                app.Simulation.mMd.Tag.swc, MessageIcon.OK, MessageButtons.Information, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.igb + Environment.NewLine + Environment.NewLine + app.Simulation.Settings.Tag.chD,
+                app.Simulation.Settings.Tag.swc, MessageIcon.OK, MessageButtons.Information, null);
         }
         else
         {
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.Cwa, app.Simulation.mMd.Tag.MpD, MessageIcon.OK, MessageButtons.Error, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.Cwa, app.Simulation.Settings.Tag.MpD, MessageIcon.OK, MessageButtons.Error, null);
         }
     }//--ExportByExtension()
 
@@ -473,14 +473,14 @@ internal static class ReportExporter
                 writer.WriteLine(string.Empty);
                 // Math.Round uses banker's rounding by default: 152.5 becomes 152, and 153.5
                 // becomes 154.
-                var departureElevation = (int)Math.Round(GeoHelper.GetElevation(planController.FlightPlan.fVd) * Formatter.ScaleEnc);
+                var departureElevation = (int)Math.Round(GeoHelper.GetElevation(planController.FlightPlan.StartNode) * Formatter.ScaleEnc);
                 //--Infos du départ
-                writer.WriteLine(planController.FlightPlan.fVd.Key);
+                writer.WriteLine(planController.FlightPlan.StartNode.Key);
                 writer.WriteLine("[waypoint]");
                 var segmentName = GetSegmentName(TaggedEntry.PriorityLevel.Departure);
                 writer.WriteLine(string.IsNullOrEmpty(segmentName) ? "Aucune voie d'arrivée" : segmentName);
                 writer.WriteLine("{0};{1};0;0",
-                    FormatFlpCoordinates(planController.FlightPlan.fVd.Ev, planController.FlightPlan.fVd.bD), departureElevation);
+                    FormatFlpCoordinates(planController.FlightPlan.StartNode.Ev, planController.FlightPlan.StartNode.bD), departureElevation);
                 writer.WriteLine("SUPER_WPT=0");
                 writer.WriteLine("START_SPEED=0");
                 writer.WriteLine("START_CRUISE=0");
@@ -515,18 +515,18 @@ internal static class ReportExporter
                     }
                     // The middle field is 0 for the departure, 2 for route points and 3 for the
                     // destination.
-                    writer.WriteLine("{0};2;0", FormatFlpCoordinates(step.Place.vH.Y, step.Place.vH.X));
+                    writer.WriteLine("{0};2;0", FormatFlpCoordinates(step.Place.Ev, step.Place.bD));
                     writer.WriteLine("SUPER_WPT=0");
                     writer.WriteLine("START_SPEED=0");
                     writer.WriteLine("START_CRUISE=0");
                     writer.WriteLine(string.Empty);
                 }
                 //--Infos de la destination
-                var arrivalElevation = (int)Math.Round(GeoHelper.GetElevation(planController.FlightPlan.fGB) * Formatter.ScaleEnc);
-                writer.WriteLine(planController.FlightPlan.fGB.Key);
+                var arrivalElevation = (int)Math.Round(GeoHelper.GetElevation(planController.FlightPlan.EndNode) * Formatter.ScaleEnc);
+                writer.WriteLine(planController.FlightPlan.EndNode.Key);
                 writer.WriteLine("[waypoint]");
                 writer.WriteLine("Aucune voie de départ");
-                writer.WriteLine("{0};{1};3;0", FormatFlpCoordinates(planController.FlightPlan.fGB.Ev, planController.FlightPlan.fGB.bD), arrivalElevation);
+                writer.WriteLine("{0};{1};3;0", FormatFlpCoordinates(planController.FlightPlan.EndNode.Ev, planController.FlightPlan.EndNode.bD), arrivalElevation);
                 writer.WriteLine("SUPER_WPT=0");
                 writer.WriteLine("START_SPEED=0");
                 writer.WriteLine("START_CRUISE=0");
@@ -565,12 +565,12 @@ internal static class ReportExporter
                 writer.WriteLine("# Plan de vol généré avec EFB With Alexis le " + Formatter.FormatDateTime(DateTime.UtcNow, false));
                 // Example: four export steps give NUMENR=5.
                 writer.WriteLine("NUMENR=" + (steps.Count + 1).ToString());
-                writer.WriteLine(planController.FlightPlan.fVd.Key);
-                writer.WriteLine(GeoHelper.GetLocationName(planController.FlightPlan.u9B));
-                writer.WriteLine(planController.FlightPlan.fGB.Key);
-                writer.WriteLine(GeoHelper.GetLocationName(planController.FlightPlan.VqA));
+                writer.WriteLine(planController.FlightPlan.StartNode.Key);
+                writer.WriteLine(GeoHelper.GetLocationName(planController.FlightPlan.StartPlace));
+                writer.WriteLine(planController.FlightPlan.EndNode.Key);
+                writer.WriteLine(GeoHelper.GetLocationName(planController.FlightPlan.EndPlace));
                 writer.WriteLine("#-----------------lignes des waypoints-----------------");
-                writer.WriteLine(planController.FlightPlan.fVd.Key);
+                writer.WriteLine(planController.FlightPlan.StartNode.Key);
                 var departureName = GetSegmentName(TaggedEntry.PriorityLevel.Departure);
                 writer.WriteLine(string.IsNullOrEmpty(departureName) ? "DRP" : departureName);
                 foreach (var step in steps)
@@ -587,7 +587,7 @@ internal static class ReportExporter
                 var arrivalName = GetSegmentName(TaggedEntry.PriorityLevel.Arrival);
                 writer.WriteLine(string.IsNullOrEmpty(arrivalName) ? "ILS" : arrivalName);
                 // Write rather than WriteLine, so the file ends without a trailing newline.
-                writer.Write(planController.FlightPlan.fGB.Key);
+                writer.Write(planController.FlightPlan.EndNode.Key);
             }
             return true;
         }//--try
@@ -609,13 +609,13 @@ internal static class ReportExporter
     {
         // Balises
         var steps = new List<RouteStep>();
-        for (var index = 0; index < planController.FlightPlan.KFb.Count; index++)
+        for (var index = 0; index < planController.FlightPlan.Legs.Count; index++)
         {
-            var step = planController.FlightPlan.KFb[index];
+            var step = planController.FlightPlan.Legs[index];
             RouteStep next = null;
-            if (index < planController.FlightPlan.KFb.Count - 1)
+            if (index < planController.FlightPlan.Legs.Count - 1)
             {
-                next = planController.FlightPlan.KFb[index + 1];
+                next = planController.FlightPlan.Legs[index + 1];
             }
             // Steps inside a segment are filtered. Of a departure run only the last step survives,
             // and arrival, approach and transition steps are all dropped. Example: [D1 dep, D2
@@ -695,8 +695,8 @@ internal static class ReportExporter
                 // Breaks are literal "\r\n" written before each entry, so the file has no trailing
                 // newline and does not depend on Environment.NewLine.
                 writer.Write("I\r\n3 Version");
-                writer.Write("\r\nDIRECT\r\n" + planController.FlightPlan.fVd.Key);
-                foreach (var step in planController.FlightPlan.KFb)
+                writer.Write("\r\nDIRECT\r\n" + planController.FlightPlan.StartNode.Key);
+                foreach (var step in planController.FlightPlan.Legs)
                 {
                     Edge airway = null;
                     string name;
@@ -709,7 +709,7 @@ internal static class ReportExporter
                     }
                     else
                     {
-                        name = FormatCompactPosition(step.Place.vH.Y, step.Place.vH.X);
+                        name = FormatCompactPosition(step.Place.Ev, step.Place.bD);
                     }
                     if (airway != null)
                     {
@@ -721,20 +721,20 @@ internal static class ReportExporter
                         writer.Write("\r\nDIRECT\r\n" + name);
                     }
                 }
-                writer.Write("\r\nDESTINATION\r\n" + planController.FlightPlan.fGB.Key);
+                writer.Write("\r\nDESTINATION\r\n" + planController.FlightPlan.EndNode.Key);
             }
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.nBB + Environment.NewLine + Environment.NewLine + app.Simulation.mMd.Tag.VcC, app.Simulation.mMd.Tag.zpb,
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.nBB + Environment.NewLine + Environment.NewLine + app.Simulation.Settings.Tag.VcC, app.Simulation.Settings.Tag.zpb,
                 MessageIcon.OK, MessageButtons.Information, null);
         }//--try
         catch (IOException exc)
         {
             logger.Info(exc, "FileIOExceptionMessage");
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.oie, app.Simulation.mMd.Tag.LvA, MessageIcon.OK, MessageButtons.Error, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.oie, app.Simulation.Settings.Tag.LvA, MessageIcon.OK, MessageButtons.Error, null);
         }
         catch (Exception exc)
         {
             logger.Error(exc, "ReportSaveError");
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.oie, app.Simulation.mMd.Tag.LvA, MessageIcon.OK, MessageButtons.Error, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.oie, app.Simulation.Settings.Tag.LvA, MessageIcon.OK, MessageButtons.Error, null);
         }
     }//--ExportSimpleList
 
@@ -796,29 +796,29 @@ internal static class ReportExporter
         try
         {
             // Ji starts the file name; without it the user is warned and nothing is written.
-            if (string.IsNullOrEmpty(planController.FlightPlan.Ji))
+            if (string.IsNullOrEmpty(planController.FlightPlan.Mode))
             {
-                dialogs.ShowDialog(control, app.Simulation.mMd.Tag.Sdc + Environment.NewLine + Environment.NewLine +
-                    app.Simulation.mMd.Tag.uyC, app.Simulation.mMd.Tag.Tdd, MessageIcon.OK,
+                dialogs.ShowDialog(control, app.Simulation.Settings.Tag.Sdc + Environment.NewLine + Environment.NewLine +
+                    app.Simulation.Settings.Tag.uyC, app.Simulation.Settings.Tag.Tdd, MessageIcon.OK,
                     MessageButtons.Warning, null);
                 return;
             }
-            var folder = app.Simulation.mMd.Gbe.U1b + @"\";
+            var folder = app.Simulation.Settings.Gbe.U1b + @"\";
             // A missing folder is not created here; the user is warned instead.
             if (!Directory.Exists(folder))
             {
-                dialogs.ShowDialog(control, app.Simulation.mMd.Tag.yqa + Environment.NewLine + Environment.NewLine + app.Simulation.mMd.Tag.LBd,
-                    app.Simulation.mMd.Tag.mYb, MessageIcon.OK, MessageButtons.Warning, null);
+                dialogs.ShowDialog(control, app.Simulation.Settings.Tag.yqa + Environment.NewLine + Environment.NewLine + app.Simulation.Settings.Tag.LBd,
+                    app.Simulation.Settings.Tag.mYb, MessageIcon.OK, MessageButtons.Warning, null);
                 return;
             }
             // Example: Ji "ABC", departure "DEP" and arrival "ARR" give "ABC_DEP_ARR.fpl".
-            var fileName = folder + planController.FlightPlan.Ji + "_" + planController.FlightPlan.fVd.Key + "_" + planController.FlightPlan.fGB.Key + ".fpl";
+            var fileName = folder + planController.FlightPlan.Mode + "_" + planController.FlightPlan.StartNode.Key + "_" + planController.FlightPlan.EndNode.Key + ".fpl";
             if (File.Exists(fileName))
             {
                 // The file name travels as the payload; OnFplOverwriteAnswered reads it back as a
                 // string.
-                dialogs.ShowDialog(control, app.Simulation.mMd.Tag.Ifa + Environment.NewLine + Environment.NewLine + app.Simulation.mMd.Tag.PoD,
-                    app.Simulation.mMd.Tag.WRC, MessageIcon.YesNo, MessageButtons.Question,
+                dialogs.ShowDialog(control, app.Simulation.Settings.Tag.Ifa + Environment.NewLine + Environment.NewLine + app.Simulation.Settings.Tag.PoD,
+                    app.Simulation.Settings.Tag.WRC, MessageIcon.YesNo, MessageButtons.Question,
                     fileName, false, OnFplOverwriteAnswered);
             }
             else
@@ -829,12 +829,12 @@ internal static class ReportExporter
         catch (IOException exc)
         {
             logger.Info(exc, "cannot process file");
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.nnc, app.Simulation.mMd.Tag.vxA, MessageIcon.OK, MessageButtons.Error, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.nnc, app.Simulation.Settings.Tag.vxA, MessageIcon.OK, MessageButtons.Error, null);
         }
         catch (Exception exc)
         {
             logger.Error(exc, "ReportSaveError");
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.nnc, app.Simulation.mMd.Tag.vxA, MessageIcon.OK, MessageButtons.Error, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.nnc, app.Simulation.Settings.Tag.vxA, MessageIcon.OK, MessageButtons.Error, null);
         }
     }//--SaveProjectReport()
 
@@ -845,7 +845,7 @@ internal static class ReportExporter
             return;
         }
         var fileName = (string)result.Payload;
-        WriteFpl(result.yu, fileName);
+        WriteFpl(result.Host, fileName);
     }//--OnFplOverwriteAnswered()
 
     /// <summary>
@@ -858,32 +858,32 @@ internal static class ReportExporter
             var route = BuildLabelList(true);
             // First() throws on an empty plan. SaveProjectReport checks only HasBothMarkers, so an
             // empty step list ends in the generic catch and the error dialog.
-            if (planController.FlightPlan.KFb.First().Segment != null && planController.FlightPlan.KFb.First().Segment.Kind == TaggedEntry.PriorityLevel.Departure)
+            if (planController.FlightPlan.Legs.First().Segment != null && planController.FlightPlan.Legs.First().Segment.Kind == TaggedEntry.PriorityLevel.Departure)
             {
                 // Example: departure segment "D1" and labels "A UL1..B" give "D1..A UL1..B".
                 // Without a departure segment the result is "DIRECT A UL1..B", and with no arrival
                 // found it becomes "DIRECT A UL1..B..ILS".
-                route = planController.FlightPlan.KFb.First().Segment.Name + ".." + route;
+                route = planController.FlightPlan.Legs.First().Segment.Name + ".." + route;
             }
             else {
                 route = "DIRECT " + route;
             }
             var noArrival = true;
-            if (planController.FlightPlan.KFb[planController.FlightPlan.KFb.Count - 1].Segment != null)
+            if (planController.FlightPlan.Legs[planController.FlightPlan.Legs.Count - 1].Segment != null)
             {
                 // The scan walks back from the last step while steps still belong to a segment and
                 // stops at the first free-route step. The first arrival segment it meets is
                 // appended. index > 0 keeps the first step out of the scan. When the last step has
                 // no segment, no arrival is looked for and "..ILS" is appended.
-                for (var index = planController.FlightPlan.KFb.Count - 1; index > 0; index--)
+                for (var index = planController.FlightPlan.Legs.Count - 1; index > 0; index--)
                 {
-                    if (planController.FlightPlan.KFb[index].Segment == null)
+                    if (planController.FlightPlan.Legs[index].Segment == null)
                     {
                         break;
                     }
-                    else if (planController.FlightPlan.KFb[index].Segment.Kind == TaggedEntry.PriorityLevel.Arrival)
+                    else if (planController.FlightPlan.Legs[index].Segment.Kind == TaggedEntry.PriorityLevel.Arrival)
                     {
-                        route = route + ".." + planController.FlightPlan.KFb[index].Segment.Name;
+                        route = route + ".." + planController.FlightPlan.Legs[index].Segment.Name;
                         noArrival = false;
                         break;
                     }
@@ -897,24 +897,24 @@ internal static class ReportExporter
             // and separators fixed whatever the user's locale.
             var fD = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssK", CultureInfo.InvariantCulture).ToUpper();
             // Example: i7A = 35000 gives 35000 / 3.28084 ≈ 10667.99, rounded to 10668.
-            var altitudeMeters = (int)Math.Round(planController.FlightPlan.i7A / 3.28084); //--feet to meters
+            var altitudeMeters = (int)Math.Round(planController.FlightPlan.Rank / 3.28084); //--feet to meters
             // The shape is "<departure key>/<location> <route> <arrival key>/<location>".
-            var routeText = planController.FlightPlan.fVd.Key + "/" + GeoHelper.GetLocationName(planController.FlightPlan.u9B) + " " + route + " " + planController.FlightPlan.fGB.Key + "/" + GeoHelper.GetLocationName(planController.FlightPlan.VqA);
+            var routeText = planController.FlightPlan.StartNode.Key + "/" + GeoHelper.GetLocationName(planController.FlightPlan.StartPlace) + " " + route + " " + planController.FlightPlan.EndNode.Key + "/" + GeoHelper.GetLocationName(planController.FlightPlan.EndPlace);
             // The arguments fill Text022 by position: Ji, timestamp, departure key, arrival key,
             // U5b, altitude in meters, route text. The template and this list must stay in step.
-            var content = string.Format(LocalizedResources.Text022, planController.FlightPlan.Ji, fD, planController.FlightPlan.fVd.Key, planController.FlightPlan.fGB.Key, planController.FlightPlan.U5b, altitudeMeters.ToString("0"), StringExtensions.WrapText(routeText, 35));
+            var content = string.Format(LocalizedResources.Text022, planController.FlightPlan.Mode, fD, planController.FlightPlan.StartNode.Key, planController.FlightPlan.EndNode.Key, planController.FlightPlan.Limit, altitudeMeters.ToString("0"), StringExtensions.WrapText(routeText, 35));
             File.WriteAllText(fileName, content);
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.uid, app.Simulation.mMd.Tag.kgB, MessageIcon.OK, MessageButtons.Information, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.uid, app.Simulation.Settings.Tag.kgB, MessageIcon.OK, MessageButtons.Information, null);
         }//--try
         catch (IOException exc)
         {
             logger.Info(exc, "FileIOExceptionMessage");
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.Nwb, app.Simulation.mMd.Tag.vxA, MessageIcon.OK, MessageButtons.Error, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.Nwb, app.Simulation.Settings.Tag.vxA, MessageIcon.OK, MessageButtons.Error, null);
         }
         catch (Exception exc)
         {
             logger.Error(exc, "ReportSaveError");
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.Nwb, app.Simulation.mMd.Tag.vxA, MessageIcon.OK, MessageButtons.Error, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.Nwb, app.Simulation.Settings.Tag.vxA, MessageIcon.OK, MessageButtons.Error, null);
         }
     }//--WriteFpl()
 
@@ -924,7 +924,7 @@ internal static class ReportExporter
         try
         {
             // The folder is created when missing, so only the overwrite prompt can stop the save.
-            var folder = app.Simulation.mMd.Gbe.evB + @"\";
+            var folder = app.Simulation.Settings.Gbe.evB + @"\";
             if (!Directory.Exists(folder))
             {
                 Directory.CreateDirectory(folder);
@@ -936,12 +936,12 @@ internal static class ReportExporter
         catch (IOException exc)
         {
             logger.Info(exc, "IOExceptionMessage");
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.BiD, app.Simulation.mMd.Tag.Hve, MessageIcon.OK, MessageButtons.Error, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.BiD, app.Simulation.Settings.Tag.Hve, MessageIcon.OK, MessageButtons.Error, null);
         }
         catch (Exception exc)
         {
             logger.Error(exc, "IOExceptionMessage");
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.BiD, app.Simulation.mMd.Tag.Hve, MessageIcon.OK, MessageButtons.Error, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.BiD, app.Simulation.Settings.Tag.Hve, MessageIcon.OK, MessageButtons.Error, null);
         }
     }//--SaveNamedReport()
 
@@ -957,7 +957,7 @@ internal static class ReportExporter
                 // The payload order is openedByUser, then fileName. OnPlnOverwriteAnswered reads
                 // them back as Payload (bool) and XbB (string), so both places must change
                 // together.
-                dialogs.ShowDialog(control, app.Simulation.mMd.Tag.iuc + Environment.NewLine + Environment.NewLine + app.Simulation.mMd.Tag.HuB, app.Simulation.mMd.Tag.PGD,
+                dialogs.ShowDialog(control, app.Simulation.Settings.Tag.iuc + Environment.NewLine + Environment.NewLine + app.Simulation.Settings.Tag.HuB, app.Simulation.Settings.Tag.PGD,
                     MessageIcon.YesNo, MessageButtons.Question, openedByUser, fileName, OnPlnOverwriteAnswered);
             }
             else
@@ -984,7 +984,7 @@ internal static class ReportExporter
         // These casts follow the argument order given in ConfirmPlnOverwrite. A mismatch throws
         // InvalidCastException here, before the try block.
         var openedByUser = (bool)result.Payload;
-        var fileName = (string)result.XbB;
+        var fileName = (string)result.SecondPayload;
         try
         {
             File.Delete(fileName);
@@ -997,7 +997,7 @@ internal static class ReportExporter
         {
             logger.Error(exc, "IOExceptionMessage");
         }
-        WritePln(result.yu, openedByUser, fileName);
+        WritePln(result.Host, openedByUser, fileName);
     }//--OnPlnOverwriteAnswered
 
     private static void WritePln(Control control, bool openedByUser, string fileName)
@@ -1010,24 +1010,24 @@ internal static class ReportExporter
             {
                 writer.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
                 writer.Write("<SimBase.Document Type=\"AceXML\" version=\"1,0\">");
-                writer.WriteLine(planController.FlightPlan.fVd != null ? planController.FlightPlan.fVd.Key : string.Empty);
+                writer.WriteLine(planController.FlightPlan.StartNode != null ? planController.FlightPlan.StartNode.Key : string.Empty);
                 writer.Write("<Descr>Flight Plan from EFB With Alexis</Descr>");
-                writer.WriteLine(planController.FlightPlan.fGB != null ? planController.FlightPlan.fGB.Key : string.Empty);
+                writer.WriteLine(planController.FlightPlan.EndNode != null ? planController.FlightPlan.EndNode.Key : string.Empty);
                 writer.Write("<FlightPlan.FlightPlan><DepartureID>");
                 // The runway part is added only when the departure exists and u9B.bDA is set;
                 // otherwise an empty line is written.
-                if (planController.FlightPlan.fVd != null && planController.FlightPlan.u9B.bDA != null)
+                if (planController.FlightPlan.StartNode != null && planController.FlightPlan.StartPlace.Feature != null)
                 {
-                    writer.WriteLine(planController.FlightPlan.fVd.Key + GeoHelper.GetLocationName(planController.FlightPlan.u9B));
+                    writer.WriteLine(planController.FlightPlan.StartNode.Key + GeoHelper.GetLocationName(planController.FlightPlan.StartPlace));
                 }
                 else
                 {
                     writer.WriteLine(string.Empty);
                 }
                 writer.Write("</DepartureID><DestinationID>");
-                if (planController.FlightPlan.fGB != null && planController.FlightPlan.VqA.bDA != null)
+                if (planController.FlightPlan.EndNode != null && planController.FlightPlan.EndPlace.Feature != null)
                 {
-                    writer.WriteLine(planController.FlightPlan.fGB.Key + GeoHelper.GetLocationName(planController.FlightPlan.VqA));
+                    writer.WriteLine(planController.FlightPlan.EndNode.Key + GeoHelper.GetLocationName(planController.FlightPlan.EndPlace));
                 }
                 else
                 {
@@ -1040,10 +1040,10 @@ internal static class ReportExporter
                 var number = 1;
                 // Each step is compared with its predecessor, so a plan with fewer than two steps
                 // writes no airway lines.
-                for (var index = 1; index < planController.FlightPlan.KFb.Count; index++)
+                for (var index = 1; index < planController.FlightPlan.Legs.Count; index++)
                 {
-                    var step = planController.FlightPlan.KFb[index];
-                    var previous = planController.FlightPlan.KFb[index - 1];
+                    var step = planController.FlightPlan.Legs[index];
+                    var previous = planController.FlightPlan.Legs[index - 1];
                     // Any pair that involves a non-Node place sets flag1. Pairs where either step
                     // is in a segment are skipped without setting a flag.
                     if (!((object)step.Place is Node) || !((object)previous.Place is Node))
@@ -1075,32 +1075,32 @@ internal static class ReportExporter
             // either way.
             if (flag1)
             {
-                dialogs.ShowDialog(control, app.Simulation.mMd.Tag.ULD, app.Simulation.mMd.Tag.ipb, MessageIcon.OK, MessageButtons.Warning, null);
+                dialogs.ShowDialog(control, app.Simulation.Settings.Tag.ULD, app.Simulation.Settings.Tag.ipb, MessageIcon.OK, MessageButtons.Warning, null);
             }
             else if (flag2)
             {
-                dialogs.ShowDialog(control, app.Simulation.mMd.Tag.goD, app.Simulation.mMd.Tag.WXB, MessageIcon.OK, MessageButtons.Warning, null);
+                dialogs.ShowDialog(control, app.Simulation.Settings.Tag.goD, app.Simulation.Settings.Tag.WXB, MessageIcon.OK, MessageButtons.Warning, null);
             }
             if (openedByUser)
             {
-                dialogs.ShowDialog(control, app.Simulation.mMd.Tag.TId + Environment.NewLine + Environment.NewLine + app.Simulation.mMd.Tag.Ajb, app.Simulation.mMd.Tag.zpb,
+                dialogs.ShowDialog(control, app.Simulation.Settings.Tag.TId + Environment.NewLine + Environment.NewLine + app.Simulation.Settings.Tag.Ajb, app.Simulation.Settings.Tag.zpb,
                     MessageIcon.OK, MessageButtons.Information, null);
             }
             else
             {
-                dialogs.ShowDialog(control, app.Simulation.mMd.Tag.Sdc + Environment.NewLine + Environment.NewLine + app.Simulation.mMd.Tag.bIB, app.Simulation.mMd.Tag.zpb,
+                dialogs.ShowDialog(control, app.Simulation.Settings.Tag.Sdc + Environment.NewLine + Environment.NewLine + app.Simulation.Settings.Tag.bIB, app.Simulation.Settings.Tag.zpb,
                     MessageIcon.OK, MessageButtons.Information, null);
             }
         }//--try
         catch (IOException exc)
         {
             logger.Info(exc, "FileIOExceptionMessage");
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.nnc, app.Simulation.mMd.Tag.fXD, MessageIcon.OK, MessageButtons.Error, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.nnc, app.Simulation.Settings.Tag.fXD, MessageIcon.OK, MessageButtons.Error, null);
         }
         catch (Exception exc)
         {
             logger.Error(exc, "ReportSaveError");
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.nnc, app.Simulation.mMd.Tag.fXD, MessageIcon.OK, MessageButtons.Error, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.nnc, app.Simulation.Settings.Tag.fXD, MessageIcon.OK, MessageButtons.Error, null);
         }
     }//--WritePln()
 
@@ -1110,7 +1110,7 @@ internal static class ReportExporter
     /// </summary>
     private static string GetSegmentName(TaggedEntry.PriorityLevel kind)
     {
-        foreach (var step in planController.FlightPlan.KFb)
+        foreach (var step in planController.FlightPlan.Legs)
         {
             if (step.Segment != null && step.Segment.Kind == kind)
             {
@@ -1133,7 +1133,7 @@ internal static class ReportExporter
         }
         try
         {
-            var fileName = app.Simulation.mMd.Gbe.CnC + @"\" + Fe.wfq;
+            var fileName = app.Simulation.Settings.Gbe.CnC + @"\" + Fe.wfq;
             var content = string.Empty;
             if (File.Exists(fileName))
             {
@@ -1145,7 +1145,7 @@ internal static class ReportExporter
             {
                 // name travels as the payload; OnRegisterAnswered reads it back as a string and
                 // registers with replace set.
-                dialogs.ShowDialog(control, app.Simulation.mMd.Tag.Hjb + Environment.NewLine + Environment.NewLine + app.Simulation.mMd.Tag.nzC, app.Simulation.mMd.Tag.MwB,
+                dialogs.ShowDialog(control, app.Simulation.Settings.Tag.Hjb + Environment.NewLine + Environment.NewLine + app.Simulation.Settings.Tag.nzC, app.Simulation.Settings.Tag.MwB,
                     MessageIcon.YesNo, MessageButtons.Question, name, false, OnRegisterAnswered);
                 return;
             }
@@ -1158,7 +1158,7 @@ internal static class ReportExporter
         catch (Exception exc)
         {
             logger.Error(exc, "RegisterIfMissing fail");
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.nnc, app.Simulation.mMd.Tag.kWb, MessageIcon.OK, MessageButtons.Error, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.nnc, app.Simulation.Settings.Tag.kWb, MessageIcon.OK, MessageButtons.Error, null);
         }
     }//--RegisterIfMissing()
 
@@ -1169,7 +1169,7 @@ internal static class ReportExporter
             return;
         }
         var name = (string)result.Payload;
-        RegisterFlightPlan(result.yu, true, name);
+        RegisterFlightPlan(result.Host, true, name);
     }//--OnRegisterAnswered()
 
     /// <summary>
@@ -1179,7 +1179,7 @@ internal static class ReportExporter
     {
         try
         {
-            var fileName = app.Simulation.mMd.Gbe.CnC + @"\" + Fe.wfq;
+            var fileName = app.Simulation.Settings.Gbe.CnC + @"\" + Fe.wfq;
             // When there is no plans file yet, the Text023 template is the starting content.
             var content = File.Exists(fileName) ? File.ReadAllText(fileName) : LocalizedResources.Text023;
             //--Si ce nom est déjà présent, il n'est remplacé que sur demande
@@ -1200,7 +1200,7 @@ internal static class ReportExporter
             content = content.Replace(LocalizedResources.YVD, "<FPFile>");
             var index = 0;
             var waypoints = string.Empty;
-            foreach (var step in planController.FlightPlan.KFb)
+            foreach (var step in planController.FlightPlan.Legs)
             {
                 // Only these four place types, and only when outside any segment, become entries.
                 if ((object)step.Place is Node || (object)step.Place is ChartArea2 || (object)step.Place is LabeledShape || (object)step.Place is Facility)
@@ -1230,15 +1230,15 @@ internal static class ReportExporter
                 }
             }
             // A speed of zero or less is written as an empty field.
-            var speed = planController.FlightPlan.U5b > 0 ? planController.FlightPlan.U5b.ToString() : "";
+            var speed = planController.FlightPlan.Limit > 0 ? planController.FlightPlan.Limit.ToString() : "";
             //--Départ préféré
             var departure = GetSegmentName(TaggedEntry.PriorityLevel.Departure);
             //--Procedure et transition d'arrivée
-            var arrival = GetSegmentName(TaggedEntry.PriorityLevel.Arrival) + "%" + GeoHelper.GetLocationName(planController.FlightPlan.VqA);
+            var arrival = GetSegmentName(TaggedEntry.PriorityLevel.Arrival) + "%" + GeoHelper.GetLocationName(planController.FlightPlan.EndPlace);
             // Text024 is filled by position; "DCT", "<From>" and "</FPFile>" are passed as literal
             // values.
-            var entry = string.Format(LocalizedResources.Text024, name, planController.FlightPlan.fVd.Key, planController.FlightPlan.fGB.Key, planController.FlightPlan.Ji, speed,
-                planController.FlightPlan.i7A / 3500, GeoHelper.GetLocationName(planController.FlightPlan.u9B), departure, "DCT",
+            var entry = string.Format(LocalizedResources.Text024, name, planController.FlightPlan.StartNode.Key, planController.FlightPlan.EndNode.Key, planController.FlightPlan.Mode, speed,
+                planController.FlightPlan.Rank / 3500, GeoHelper.GetLocationName(planController.FlightPlan.StartPlace), departure, "DCT",
                 waypoints, "<From>", arrival, "</FPFile>");
             // The file text itself is the format string. It must hold a {0} slot for the new
             // entry, and any other brace must be doubled, or Format throws and the generic catch
@@ -1248,7 +1248,7 @@ internal static class ReportExporter
             // The companion window is told to reload only after the file is written, so it reads
             // the new entry.
             ActivateExistingWindow();
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.ALB, app.Simulation.mMd.Tag.zpb, MessageIcon.OK, MessageButtons.Information, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.ALB, app.Simulation.Settings.Tag.zpb, MessageIcon.OK, MessageButtons.Information, null);
         }//--try
         catch (IOException exc)
         {
@@ -1257,7 +1257,7 @@ internal static class ReportExporter
         catch (Exception exc)
         {
             logger.Error(exc, "IOExceptionMessage");
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.piC, app.Simulation.mMd.Tag.kWb, MessageIcon.OK, MessageButtons.Error, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.piC, app.Simulation.Settings.Tag.kWb, MessageIcon.OK, MessageButtons.Error, null);
         }
     }//--RegisterFlightPlan()
 
@@ -1277,8 +1277,8 @@ internal static class ReportExporter
     /// <param name="alternate">Utilise la seconde fenêtre</param>
     private static bool NotifyWindow(bool alternate = false)
     {
-        var className = alternate ? app.Simulation.mMd.Tag.gWB : app.Simulation.mMd.Tag.FpU;
-        var windowName = alternate ? app.Simulation.mMd.Tag.RlB : app.Simulation.mMd.Tag.aEA;
+        var className = alternate ? app.Simulation.Settings.Tag.gWB : app.Simulation.Settings.Tag.FpU;
+        var windowName = alternate ? app.Simulation.Settings.Tag.RlB : app.Simulation.Settings.Tag.aEA;
         // FindWindowA must match both the class and the window name; IntPtr.Zero means no such
         // window exists.
         var handle = Win32Methods.FindWindowA(className, windowName);
@@ -1308,13 +1308,13 @@ internal static class ReportExporter
         // Only a general catch is present, so any failure from zAB ends in the error dialog.
         try
         {
-            telemetry.zAB(planController.FlightPlan);
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.Uoc, app.Simulation.mMd.Tag.UhD, MessageIcon.OK, MessageButtons.Information, null);
+            telemetry.RequestNavigationFlightPlan(planController.FlightPlan);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.Uoc, app.Simulation.Settings.Tag.UhD, MessageIcon.OK, MessageButtons.Information, null);
         }
         catch (Exception exc)
         {
             logger.Error(exc, "RunExport: erreur routeur VNAV");
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.TvC, app.Simulation.mMd.Tag.vxA, MessageIcon.OK, MessageButtons.Error, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.TvC, app.Simulation.Settings.Tag.vxA, MessageIcon.OK, MessageButtons.Error, null);
         }
     }//--RunExport
 
@@ -1327,10 +1327,10 @@ internal static class ReportExporter
         try
         {
             // No separator is inserted between eva and the name, so eva must already end with one.
-            var fileName = app.Simulation.mMd.Gbe.eva + name + ".efbwa";
+            var fileName = app.Simulation.Settings.Gbe.eva + name + ".efbwa";
             if (File.Exists(fileName))
             {
-                dialogs.ShowDialog(control, app.Simulation.mMd.Tag.hvc + Environment.NewLine + Environment.NewLine + app.Simulation.mMd.Tag.frA, app.Simulation.mMd.Tag.YsC,
+                dialogs.ShowDialog(control, app.Simulation.Settings.Tag.hvc + Environment.NewLine + Environment.NewLine + app.Simulation.Settings.Tag.frA, app.Simulation.Settings.Tag.YsC,
                     MessageIcon.YesNo, MessageButtons.Question, fileName, OnReportOverwriteAnswered);
                 return;
             }
@@ -1343,7 +1343,7 @@ internal static class ReportExporter
         catch (Exception exc)
         {
             logger.Error(exc, "ReportSaveError");
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.nnc, app.Simulation.mMd.Tag.hNC, MessageIcon.OK, MessageButtons.Error, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.nnc, app.Simulation.Settings.Tag.hNC, MessageIcon.OK, MessageButtons.Error, null);
         }
     }//--OpenExistingReport()
 
@@ -1366,7 +1366,7 @@ internal static class ReportExporter
         {
             logger.Error(exc, "existing file locked");
         }
-        WriteDetailedText(result.yu, fileName);
+        WriteDetailedText(result.Host, fileName);
     }//--OnReportOverwriteAnswered()
 
     public static void WriteDetailedText(Control control, string fileName)
@@ -1382,22 +1382,22 @@ internal static class ReportExporter
             {
                 writer.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
                 writer.Write("<SimBase.Document Type=\"AceXML\" version=\"1,0\">");
-                writer.WriteLine(planController.FlightPlan.fVd != null ? planController.FlightPlan.fVd.Key : string.Empty);
+                writer.WriteLine(planController.FlightPlan.StartNode != null ? planController.FlightPlan.StartNode.Key : string.Empty);
                 writer.Write("<Descr>EFB With Alexis</Descr>");
-                writer.WriteLine(planController.FlightPlan.fGB != null ? planController.FlightPlan.fGB.Key : string.Empty);
+                writer.WriteLine(planController.FlightPlan.EndNode != null ? planController.FlightPlan.EndNode.Key : string.Empty);
                 writer.WriteLine("<Company>" + app.Session.AwD.ToString());
-                if (planController.FlightPlan.fVd != null)
+                if (planController.FlightPlan.StartNode != null)
                 {
                     // PadLeft gives "000" for 0 and "042" for 42. Ids of 1000 and above come out
                     // with four digits.
                     var prefix = "\t<ICAO id=\"" + id.ToString().PadLeft(3, '0') + "\">";
-                    writer.WriteLine(prefix + "\t<ICAOIdent>" + planController.FlightPlan.fVd.Key);
-                    writer.WriteLine(prefix + "\t<Lat>" + planController.FlightPlan.fVd.Ev.ToString("0.000000", app.Simulation.NumberFormat));
-                    writer.WriteLine(prefix + "\t<Lon>" + planController.FlightPlan.fVd.bD.ToString("0.000000", app.Simulation.NumberFormat));
-                    writer.WriteLine(prefix + "\t<Alt>" + GeoHelper.GetElevation(planController.FlightPlan.fVd).ToString("0.0", app.Simulation.NumberFormat));
+                    writer.WriteLine(prefix + "\t<ICAOIdent>" + planController.FlightPlan.StartNode.Key);
+                    writer.WriteLine(prefix + "\t<Lat>" + planController.FlightPlan.StartNode.Ev.ToString("0.000000", app.Simulation.NumberFormat));
+                    writer.WriteLine(prefix + "\t<Lon>" + planController.FlightPlan.StartNode.bD.ToString("0.000000", app.Simulation.NumberFormat));
+                    writer.WriteLine(prefix + "\t<Alt>" + GeoHelper.GetElevation(planController.FlightPlan.StartNode).ToString("0.0", app.Simulation.NumberFormat));
                     id++;
                 }
-                foreach (var step in planController.FlightPlan.KFb)
+                foreach (var step in planController.FlightPlan.Legs)
                 {
                     // Non-Node steps are left out, and the warning dialog then replaces the
                     // success one.
@@ -1414,24 +1414,24 @@ internal static class ReportExporter
                     writer.WriteLine(prefix + "\t</Wpt>");
                     id += 1;
                 }
-                if (planController.FlightPlan.fGB != null)
+                if (planController.FlightPlan.EndNode != null)
                 {
                     var prefix = "\t<ICAO id=\"" + id.ToString().PadLeft(3, '0') + "\">";
-                    writer.WriteLine(prefix + "\t<ICAOIdent>" + planController.FlightPlan.fGB.Key);
-                    writer.WriteLine(prefix + "\t<Lat>" + planController.FlightPlan.fGB.Ev.ToString("0.0000000", app.Simulation.NumberFormat));
-                    writer.WriteLine(prefix + "\t<Lon>" + planController.FlightPlan.fGB.bD.ToString("0.0000000", app.Simulation.NumberFormat));
-                    writer.WriteLine(prefix + "\t<Alt>" + GeoHelper.GetElevation(planController.FlightPlan.fGB).ToString("0.0", app.Simulation.NumberFormat));
+                    writer.WriteLine(prefix + "\t<ICAOIdent>" + planController.FlightPlan.EndNode.Key);
+                    writer.WriteLine(prefix + "\t<Lat>" + planController.FlightPlan.EndNode.Ev.ToString("0.0000000", app.Simulation.NumberFormat));
+                    writer.WriteLine(prefix + "\t<Lon>" + planController.FlightPlan.EndNode.bD.ToString("0.0000000", app.Simulation.NumberFormat));
+                    writer.WriteLine(prefix + "\t<Alt>" + GeoHelper.GetElevation(planController.FlightPlan.EndNode).ToString("0.0", app.Simulation.NumberFormat));
                     id += 1;
                 }
                 writer.WriteLine("<ListSize>" + id.ToString());
             }
             if (skipped)
             {
-                dialogs.ShowDialog(control, app.Simulation.mMd.Tag.fSc, app.Simulation.mMd.Tag.vcA, MessageIcon.OK, MessageButtons.Warning, null);
+                dialogs.ShowDialog(control, app.Simulation.Settings.Tag.fSc, app.Simulation.Settings.Tag.vcA, MessageIcon.OK, MessageButtons.Warning, null);
             }
             else
             {
-                dialogs.ShowDialog(control, app.Simulation.mMd.Tag.Sdc + Environment.NewLine + Environment.NewLine + app.Simulation.mMd.Tag.xFB, app.Simulation.mMd.Tag.WXB, MessageIcon.OK, MessageButtons.Information, null);
+                dialogs.ShowDialog(control, app.Simulation.Settings.Tag.Sdc + Environment.NewLine + Environment.NewLine + app.Simulation.Settings.Tag.xFB, app.Simulation.Settings.Tag.WXB, MessageIcon.OK, MessageButtons.Information, null);
             }
         }//--try
         catch (IOException exc)
@@ -1441,7 +1441,7 @@ internal static class ReportExporter
         catch (Exception exc)
         {
             logger.Error(exc, "ReportSaveError");
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.nnc, app.Simulation.mMd.Tag.kWb, MessageIcon.OK, MessageButtons.Error, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.nnc, app.Simulation.Settings.Tag.kWb, MessageIcon.OK, MessageButtons.Error, null);
         }
     }//--WriteDetailedText
 
@@ -1452,11 +1452,11 @@ internal static class ReportExporter
     public static bool HasBothMarkers(Control control)
     {
         // Returning false also shows the warning, so callers only log and return.
-        if (planController.FlightPlan.fVd != null && planController.FlightPlan.fGB != null)
+        if (planController.FlightPlan.StartNode != null && planController.FlightPlan.EndNode != null)
         {
             return true;
         }
-        dialogs.ShowDialog(control, app.Simulation.mMd.Tag.Nbb, app.Simulation.mMd.Tag.pFD, MessageIcon.OK, MessageButtons.Warning, null);
+        dialogs.ShowDialog(control, app.Simulation.Settings.Tag.Nbb, app.Simulation.Settings.Tag.pFD, MessageIcon.OK, MessageButtons.Warning, null);
         return false;
     }//--HasBothMarkers()
 
@@ -1467,9 +1467,9 @@ internal static class ReportExporter
     public static bool HasEntries(Control control)
     {
         // An empty plan shows the warning here, so callers only log and return.
-        if (planController.FlightPlan.KFb.Count == 0)
+        if (planController.FlightPlan.Legs.Count == 0)
         {
-            dialogs.ShowDialog(control, app.Simulation.mMd.Tag.eib, app.Simulation.mMd.Tag.bTA, MessageIcon.OK, MessageButtons.Warning, null);
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.eib, app.Simulation.Settings.Tag.bTA, MessageIcon.OK, MessageButtons.Warning, null);
             return false;
         }
         return true;
