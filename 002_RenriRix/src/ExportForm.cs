@@ -32,13 +32,13 @@ internal partial class ExportForm : DialogBase
         // An empty string means the folder export is allowed. Any other value is both the tooltip
         // text and the reason the button is disabled.
         string show = string.Empty;
-        if (appContext.Simulation.mMd is ExtendedOptions)
+        if (appContext.Simulation.Settings is ExtendedOptions)
             show = Module1.xf<string>(3488244959u);
         else
         {
             // Assumes every value that is not ExtendedOptions is an ExtendedEntry, because the
             // cast throws for any other type.
-            ExtendedEntry entry = (ExtendedEntry)appContext.Simulation.mMd;
+            ExtendedEntry entry = (ExtendedEntry)appContext.Simulation.Settings;
             if ((int)entry.Header == Module1.xa<int>(288298111u))
                 show = Module1.xa<string>(1243038503u);
             else if (string.IsNullOrEmpty(entry.Caption))
@@ -52,7 +52,7 @@ internal partial class ExportForm : DialogBase
 
         // Each capability check on the plan either shows the group's unavailable label or hides
         // it. The group's Enabled state comes from a looked-up flag, not from the check itself.
-        if (!appContext.Simulation.mMd.Plan.kAA())
+        if (!appContext.Simulation.Settings.Plan.kAA())
         {
             groupRunExport.Enabled = Module1.ws<int>(458507554u) != 0;
             WindowButtonPainter.RevealControl(lblRunExportUnavailable);
@@ -60,7 +60,7 @@ internal partial class ExportForm : DialogBase
         else
             WindowButtonPainter.HideControl(lblRunExportUnavailable);
 
-        if (!appContext.Simulation.mMd.Plan.faC())
+        if (!appContext.Simulation.Settings.Plan.faC())
         {
             groupRegister.Enabled = Module1.wp<int>(3761960705u) != 0;
             WindowButtonPainter.RevealControl(lblRegisterUnavailable);
@@ -71,7 +71,7 @@ internal partial class ExportForm : DialogBase
             WindowButtonPainter.HideControl(lblRegisterUnavailable);
         }
 
-        if (!appContext.Simulation.mMd.Plan.dmv())
+        if (!appContext.Simulation.Settings.Plan.dmv())
         {
             groupNamedReport.Enabled = Module1.wr<int>(4136959822u) != 0;
             WindowButtonPainter.RevealControl(lblNamedReportUnavailable);
@@ -84,9 +84,9 @@ internal partial class ExportForm : DialogBase
 
         // For this group the label follows the configuration check, not the plan check. When only
         // the plan check fails, the group state changes but the label stays hidden.
-        if (ConfigHelper.gsb())
+        if (LicenseValidator3.IsLicensed())
         {
-            if (!appContext.Simulation.mMd.Plan.kkB())
+            if (!appContext.Simulation.Settings.Plan.kkB())
                 groupExistingReport.Enabled = Module1.ws<int>(458507554u) != 0;
             else
                 txtExistingReport.Text = routeLabel;
@@ -98,7 +98,7 @@ internal partial class ExportForm : DialogBase
             WindowButtonPainter.RevealControl(lblExistingReportUnavailable);
         }
 
-        if (!appContext.Simulation.mMd.Plan.gde())
+        if (!appContext.Simulation.Settings.Plan.gde())
         {
             groupProjectReport.Enabled = Module1.wr<int>(4136959822u) != 0;
             WindowButtonPainter.RevealControl(lblProjectReportUnavailable);
@@ -140,7 +140,7 @@ internal partial class ExportForm : DialogBase
         };
         // The as-cast yields null for other entry types, which leaves the dialog's default folder
         // in place.
-        ExtendedEntry entry = appContext.Simulation.mMd as ExtendedEntry;
+        ExtendedEntry entry = appContext.Simulation.Settings as ExtendedEntry;
         if (entry != null)
             dialog.InitialDirectory = entry.Caption;
 
@@ -157,7 +157,7 @@ internal partial class ExportForm : DialogBase
             if (!serviceClient.IsConnected)
                 return;
 
-            ExtendedEntry current = appContext.Simulation.mMd as ExtendedEntry;
+            ExtendedEntry current = appContext.Simulation.Settings as ExtendedEntry;
             if (current != null && (int)current.Header != Module1.wr<int>(2373059199u) && !string.IsNullOrEmpty(current.Caption))
                 dialogs.ShowDialog(this, Module1.wr<string>(2230045355u), Module1.ws<string>(2118735794u), (MessageIcon)Module1.wp<int>(101974455u), (MessageButtons)Module1.ws<int>(3943356771u), dialog.FileName, new ControlDialogRegistry.DialogClosedHandler(OnRegisterDialogClosed));
         }
@@ -186,15 +186,15 @@ internal partial class ExportForm : DialogBase
     /// </summary>
     private void btnExportToFolder_Click(object sender, EventArgs e)
     {
-        if (!(appContext.Simulation.mMd is ExtendedEntry))
+        if (!(appContext.Simulation.Settings is ExtendedEntry))
             return;
 
         renderer.SetItemState(btnExportToFolder, Module1.wr<int>(4136959822u) != 0);
-        ExtendedEntry entry = (ExtendedEntry)appContext.Simulation.mMd;
+        ExtendedEntry entry = (ExtendedEntry)appContext.Simulation.Settings;
         // A new GUID per click gives each folder export a distinct file name.
         string fileName = string.Concat(entry.Caption, Module1.xa<string>(1303603164u), Guid.NewGuid().ToString(), Module1.wr<string>(4205870802u));
         // The simulation receives the name before the file is written.
-        appContext.Simulation.fvC(fileName);
+        appContext.Simulation.AddItem(fileName);
 
         bool exported = ReportExporter.ExportToFile(fileName);
         if (exported)
@@ -216,7 +216,7 @@ internal partial class ExportForm : DialogBase
         string folder = string.Empty;
         // The open dialog uses the session folder only when the header matches. The export buttons
         // use it only when it does not.
-        if ((int)appContext.Simulation.mMd.Header == Module1.ws<int>(2756535324u))
+        if ((int)appContext.Simulation.Settings.Header == Module1.ws<int>(2756535324u))
         {
             folder = string.Concat(appContext.Session.DxB, Module1.wr<string>(58440162u));
             // Falls back to empty so a missing folder does not become the dialog's start location.
@@ -243,7 +243,7 @@ internal partial class ExportForm : DialogBase
         renderer.SetItemState(btnExportByExtension, Module1.xa<int>(3702629010u) != 0);
 
         string folder = string.Empty;
-        if ((int)appContext.Simulation.mMd.Header != Module1.wp<int>(646243923u))
+        if ((int)appContext.Simulation.Settings.Header != Module1.wp<int>(646243923u))
         {
             folder = string.Concat(appContext.Session.DxB, Module1.xf<string>(1926779085u));
             if (!Directory.Exists(folder))
@@ -269,7 +269,7 @@ internal partial class ExportForm : DialogBase
         renderer.SetItemState(btnExportSimpleList, Module1.wp<int>(3761960705u) != 0);
 
         string folder = string.Empty;
-        if ((int)appContext.Simulation.mMd.Header != Module1.xa<int>(1313888844u))
+        if ((int)appContext.Simulation.Settings.Header != Module1.xa<int>(1313888844u))
         {
             folder = string.Concat(appContext.Session.DxB, Module1.xf<string>(1064672582u));
             if (!Directory.Exists(folder))
