@@ -53,7 +53,7 @@ internal class MulticastSyncClient : IDisposable
     private readonly Dictionary<string, VariableDefinition> _DataRefInfoMap;
     private bool _StopRequested;
     private DateTime _RefreshTime;
-    private readonly ConfigContext _ConfigContext = ConfigContext.Instance;
+    private readonly AppContext _ConfigContext = AppContext.Instance;
     private readonly Logger _Logger = LogManager.GetCurrentClassLogger();
 
     public event Action Ready;
@@ -192,12 +192,12 @@ internal class MulticastSyncClient : IDisposable
             _DataConnected = false;
             _StopRequested = false;
 
-            AutoConnect autoConnect = (AutoConnect) _ConfigContext.AutoConnect.Configuration;
-            if (autoConnect.UseCustomLocalhost)
+            ExtendedOptions autoConnect = (ExtendedOptions) _ConfigContext.Simulation.Settings;
+            if (autoConnect.IsLocked)
             {
-                _Logger.Debug<string, int>("Using custom host connection: {0} {1}", autoConnect.CustomLocalhost, autoConnect.CustomPort);
+                _Logger.Debug<string, int>("Using custom host connection: {0} {1}", autoConnect.Name2, autoConnect.Level);
 
-                var ipEndPoint = new IPEndPoint(IPAddress.Parse(autoConnect.CustomLocalhost), autoConnect.CustomPort);
+                var ipEndPoint = new IPEndPoint(IPAddress.Parse(autoConnect.Name2), autoConnect.Level);
                 ConnectToPluginV4(ipEndPoint);
             }
             else
@@ -294,7 +294,7 @@ internal class MulticastSyncClient : IDisposable
                     using (var memoryStream = new MemoryStream(packet))
                     using (var reader = new BinaryReader(memoryStream))
                     {
-                        BinaryReaderExtensions.ReadStringNullTerminated(reader, Encoding.ASCII);
+                        BinaryReaderExtensions.ReadNullTerminated(reader, Encoding.ASCII);
                         reader.ReadChar();
                         reader.ReadChar();
 
@@ -367,7 +367,7 @@ internal class MulticastSyncClient : IDisposable
             // never after a multicast or custom-host connect.
             _DataConnected = true;
 
-            var autoConnectUnicast = new IPEndPoint(IPAddress.Parse(ConnBcb.UnicastAddress), ServerPort);
+            var autoConnectUnicast = new IPEndPoint(IPAddress.Parse(NetworkHelper.ProtocolName), ServerPort);
 
             ConnectToPluginV4(autoConnectUnicast);
         }
@@ -865,10 +865,10 @@ internal class MulticastSyncClient : IDisposable
             using (var memoryStream = new MemoryStream(packet))
             using (var bw = new BinaryWriter(memoryStream))
             {
-                BinaryWriterExtensions.WriteStringNullTerminated(bw, "SSubscribe", Encoding.ASCII);
+                BinaryWriterExtensions.WriteNullTerminated(bw, "SSubscribe", Encoding.ASCII);
                 bw.Write(objectId);
                 bw.Write(slot);
-                BinaryWriterExtensions.WriteStringNullTerminated(bw, dataRefKey, Encoding.ASCII);
+                BinaryWriterExtensions.WriteNullTerminated(bw, dataRefKey, Encoding.ASCII);
             }
 
             _DataClient.Send(packet, packet.Length);
@@ -931,13 +931,13 @@ internal class MulticastSyncClient : IDisposable
             using (var memoryStream = new MemoryStream(packet))
             using (var binaryWriter = new BinaryWriter(memoryStream))
             {
-                BinaryWriterExtensions.WriteStringNullTerminated(binaryWriter, "SExecAct", Encoding.ASCII);
+                BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "SExecAct", Encoding.ASCII);
 
                 binaryWriter.Write(value);
 
-                BinaryWriterExtensions.WriteStringNullTerminated(binaryWriter, definition.Key, Encoding.ASCII);
+                BinaryWriterExtensions.WriteNullTerminated(binaryWriter, definition.Key, Encoding.ASCII);
 
-                BinaryWriterExtensions.WriteStringFixedLength(binaryWriter,
+                BinaryWriterExtensions.WriteString(binaryWriter,
                     new string((char) 255, (int) (binaryWriter.BaseStream.Length - binaryWriter.BaseStream.Position)),
                     Encoding.ASCII);
             }
@@ -974,9 +974,9 @@ internal class MulticastSyncClient : IDisposable
             using (var memoryStream = new MemoryStream(packet))
             using (var bw = new BinaryWriter(memoryStream))
             {
-                BinaryWriterExtensions.WriteStringNullTerminated(bw, "SCommand", Encoding.ASCII);
+                BinaryWriterExtensions.WriteNullTerminated(bw, "SCommand", Encoding.ASCII);
 
-                BinaryWriterExtensions.WriteStringFixedLength(bw, command.Name, Encoding.ASCII);
+                BinaryWriterExtensions.WriteString(bw, command.Name, Encoding.ASCII);
             }
 
             _DataClient.Send(packet, packet.Length);
@@ -1013,7 +1013,7 @@ internal class MulticastSyncClient : IDisposable
             using (var memoryStream = new MemoryStream(packet))
             using (var bw = new BinaryWriter(memoryStream))
             {
-                BinaryWriterExtensions.WriteStringNullTerminated(bw, "SSet", Encoding.ASCII);
+                BinaryWriterExtensions.WriteNullTerminated(bw, "SSet", Encoding.ASCII);
 
                 bw.Write(dataRefGroup);
                 bw.Write(lat);
@@ -1052,7 +1052,7 @@ internal class MulticastSyncClient : IDisposable
             using (var memoryStream = new MemoryStream(packet))
             using (var bw = new BinaryWriter(memoryStream))
             {
-                BinaryWriterExtensions.WriteStringNullTerminated(bw, "SSet", Encoding.ASCII);
+                BinaryWriterExtensions.WriteNullTerminated(bw, "SSet", Encoding.ASCII);
 
                 bw.Write(2);
                 bw.Write(0);
@@ -1098,11 +1098,11 @@ internal class MulticastSyncClient : IDisposable
             using (var memoryStream = new MemoryStream(packet))
             using (var bw = new BinaryWriter(memoryStream))
             {
-                BinaryWriterExtensions.WriteStringNullTerminated(bw, "SMessage", Encoding.ASCII);
+                BinaryWriterExtensions.WriteNullTerminated(bw, "SMessage", Encoding.ASCII);
 
                 bw.Write((int) kind);
 
-                BinaryWriterExtensions.WriteStringFixedLength(bw, text, Encoding.ASCII);
+                BinaryWriterExtensions.WriteString(bw, text, Encoding.ASCII);
             }
 
             _DataClient.Send(packet, packet.Length);
