@@ -100,7 +100,7 @@ internal static class ReportExporter
                 // The position is "lat;lon;" followed by the altitude. The arrival and waypoint
                 // positions put a comma before the altitude instead.
                 departurePosition = GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, planController.FlightPlan.StartNode.Ev, app.Simulation.NumberFormat, 2, true) + ";" + GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, planController.FlightPlan.StartNode.bD, app.Simulation.NumberFormat, 2, true) + ";";
-                // The runway name is filled only when u9B.bDA is present. Otherwise the altitude
+                // The runway name is filled only when StartPlace.Feature is present. Otherwise the altitude
                 // is "0" and the runway field stays empty.
                 if (planController.FlightPlan.StartPlace.Feature != null)
                 {
@@ -795,7 +795,7 @@ internal static class ReportExporter
         }
         try
         {
-            // Ji starts the file name; without it the user is warned and nothing is written.
+            // Mode starts the file name; without it the user is warned and nothing is written.
             if (string.IsNullOrEmpty(planController.FlightPlan.Mode))
             {
                 dialogs.ShowDialog(control, app.Simulation.Settings.Tag.Sdc + Environment.NewLine + Environment.NewLine +
@@ -811,7 +811,7 @@ internal static class ReportExporter
                     app.Simulation.Settings.Tag.mYb, MessageIcon.OK, MessageButtons.Warning, null);
                 return;
             }
-            // Example: Ji "ABC", departure "DEP" and arrival "ARR" give "ABC_DEP_ARR.fpl".
+            // Example: Mode "ABC", departure "DEP" and arrival "ARR" give "ABC_DEP_ARR.fpl".
             var fileName = folder + planController.FlightPlan.Mode + "_" + planController.FlightPlan.StartNode.Key + "_" + planController.FlightPlan.EndNode.Key + ".fpl";
             if (File.Exists(fileName))
             {
@@ -896,12 +896,12 @@ internal static class ReportExporter
             // For a UTC DateTime the "K" specifier writes "Z". The invariant culture keeps digits
             // and separators fixed whatever the user's locale.
             var fD = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssK", CultureInfo.InvariantCulture).ToUpper();
-            // Example: i7A = 35000 gives 35000 / 3.28084 ≈ 10667.99, rounded to 10668.
+            // Example: Rank = 35000 gives 35000 / 3.28084 ≈ 10667.99, rounded to 10668.
             var altitudeMeters = (int)Math.Round(planController.FlightPlan.Rank / 3.28084); //--feet to meters
             // The shape is "<departure key>/<location> <route> <arrival key>/<location>".
             var routeText = planController.FlightPlan.StartNode.Key + "/" + GeoHelper.GetLocationName(planController.FlightPlan.StartPlace) + " " + route + " " + planController.FlightPlan.EndNode.Key + "/" + GeoHelper.GetLocationName(planController.FlightPlan.EndPlace);
-            // The arguments fill Text022 by position: Ji, timestamp, departure key, arrival key,
-            // U5b, altitude in meters, route text. The template and this list must stay in step.
+            // The arguments fill Text022 by position: Mode, timestamp, departure key, arrival key,
+            // Limit, altitude in meters, route text. The template and this list must stay in step.
             var content = string.Format(LocalizedResources.Text022, planController.FlightPlan.Mode, fD, planController.FlightPlan.StartNode.Key, planController.FlightPlan.EndNode.Key, planController.FlightPlan.Limit, altitudeMeters.ToString("0"), StringExtensions.WrapText(routeText, 35));
             File.WriteAllText(fileName, content);
             dialogs.ShowDialog(control, app.Simulation.Settings.Tag.uid, app.Simulation.Settings.Tag.kgB, MessageIcon.OK, MessageButtons.Information, null);
@@ -955,7 +955,7 @@ internal static class ReportExporter
             if (File.Exists(fileName))
             {
                 // The payload order is openedByUser, then fileName. OnPlnOverwriteAnswered reads
-                // them back as Payload (bool) and XbB (string), so both places must change
+                // them back as Payload (bool) and SecondPayload (string), so both places must change
                 // together.
                 dialogs.ShowDialog(control, app.Simulation.Settings.Tag.iuc + Environment.NewLine + Environment.NewLine + app.Simulation.Settings.Tag.HuB, app.Simulation.Settings.Tag.PGD,
                     MessageIcon.YesNo, MessageButtons.Question, openedByUser, fileName, OnPlnOverwriteAnswered);
@@ -1014,7 +1014,7 @@ internal static class ReportExporter
                 writer.Write("<Descr>Flight Plan from EFB With Alexis</Descr>");
                 writer.WriteLine(planController.FlightPlan.EndNode != null ? planController.FlightPlan.EndNode.Key : string.Empty);
                 writer.Write("<FlightPlan.FlightPlan><DepartureID>");
-                // The runway part is added only when the departure exists and u9B.bDA is set;
+                // The runway part is added only when the departure exists and StartPlace.Feature is set;
                 // otherwise an empty line is written.
                 if (planController.FlightPlan.StartNode != null && planController.FlightPlan.StartPlace.Feature != null)
                 {
@@ -1305,7 +1305,7 @@ internal static class ReportExporter
             logger.Debug("RunExport échec test validité");
             return;
         }
-        // Only a general catch is present, so any failure from zAB ends in the error dialog.
+        // Only a general catch is present, so any failure from RequestNavigationFlightPlan ends in the error dialog.
         try
         {
             telemetry.RequestNavigationFlightPlan(planController.FlightPlan);
