@@ -195,7 +195,7 @@ namespace RenriRix
 
         public delegate void WeatherModeHandler(WeatherMode weatherMode);
 
-        public delegate void MetarHandler(BBB metarDecoder);
+        public delegate void MetarHandler(ParseResult metarDecoder);
 
         /// <summary>
         /// Задержка между обновлениями метара
@@ -262,7 +262,7 @@ namespace RenriRix
         /// </summary>
         private static readonly string FinishUrlFormat = @"http://{0}:{1}/GetFinish?t={2}";
 
-        private readonly Ozb core;
+        private readonly AppContext core;
 
         /// <summary>
         /// Логгер для класса
@@ -272,7 +272,7 @@ namespace RenriRix
         /// <summary>
         /// Контроллер взаимодействия с симулятором
         /// </summary>
-        private IQA simulator;
+        private MetarUpdater simulator;
 
         /// <summary>
         /// Единственный экземпляр
@@ -345,7 +345,7 @@ namespace RenriRix
         /// <summary>
         /// Обновлены метеоданные
         /// </summary>
-        public event DVc.gZD MetarUpdated;
+        public event ServiceClient.SettingsChangedHandler MetarUpdated;
 
         /// <summary>
         /// Получили новый метар
@@ -373,7 +373,7 @@ namespace RenriRix
         /// </summary>
         private MetarController()
         {
-            core = Ozb.zd;
+            core = AppContext.Instance;
             logger = LogManager.GetLogger(typeof (MetarController).FullName);
             available = true;
             timer = new System.Timers.Timer();
@@ -387,7 +387,7 @@ namespace RenriRix
         public void Start()
         {
             logger.Debug(@"MetarController started");
-            simulator = IQA.zd;
+            simulator = MetarUpdater.Instance;
 
             // The interval is 1000 × 60 × 5 = 300000 ms, which is five minutes between polls.
             timer.Interval = RefreshInterval;
@@ -400,7 +400,7 @@ namespace RenriRix
             // Both requests are started together, and their replies may arrive in either order.
             // Until the status reply arrives, a failed time request does not clear IsAvailable.
             RequestStatus();
-            RequestTime(simulator.h4C(null));
+            RequestTime(simulator.FindMetarId(null));
         }
 
         /// <summary>
@@ -438,7 +438,7 @@ namespace RenriRix
         {
             timer.Enabled = false;
             RequestStatus();
-            RequestTime(simulator.h4C(null));
+            RequestTime(simulator.FindMetarId(null));
         }
 
 
@@ -449,7 +449,7 @@ namespace RenriRix
         {
             try
             {
-                string url = String.Format(StatusUrlFormat, core.bhe.mMd.Gbe.eve, core.bhe.mMd.Gbe.evf);
+                string url = String.Format(StatusUrlFormat, core.Simulation.Settings.Gbe.eve, core.Simulation.Settings.Gbe.evf);
                 var client = new WebClient();
                 client.DownloadStringCompleted += OnStatusReceived;
                 client.DownloadStringAsync(new Uri(url));
@@ -474,11 +474,11 @@ namespace RenriRix
                 {
                     if (e.Error is WebException)
                     {
-                        logger.Debug(@"Нет связи с симулятором {0}:{1}. {2}", core.bhe.mMd.Gbe.eve, core.bhe.mMd.Gbe.evf, e.Error.Message);
+                        logger.Debug(@"Нет связи с симулятором {0}:{1}. {2}", core.Simulation.Settings.Gbe.eve, core.Simulation.Settings.Gbe.evf, e.Error.Message);
                     }
                     else
                     {
-                        logger.Debug(e.Error, @"Ошибка выполнения запроса Интернет симулятора {0}:{1}", core.bhe.mMd.Gbe.eve, core.bhe.mMd.Gbe.evf);
+                        logger.Debug(e.Error, @"Ошибка выполнения запроса Интернет симулятора {0}:{1}", core.Simulation.Settings.Gbe.eve, core.Simulation.Settings.Gbe.evf);
                     }
                 }
                 else
@@ -555,11 +555,11 @@ namespace RenriRix
                 string url;
                 if (mode == WeatherMode.Dated)
                 {
-                    url = String.Format(DatedAirportWeatherUrlFormat, core.bhe.mMd.Gbe.eve, core.bhe.mMd.Gbe.evf, ToRequestMode(mode), date.Value.Year, date.Value.Month, date.Value.Day, date.Value.Hour, date.Value.Minute);
+                    url = String.Format(DatedAirportWeatherUrlFormat, core.Simulation.Settings.Gbe.eve, core.Simulation.Settings.Gbe.evf, ToRequestMode(mode), date.Value.Year, date.Value.Month, date.Value.Day, date.Value.Hour, date.Value.Minute);
                 }
                 else
                 {
-                    url = String.Format(AirportWeatherUrlFormat, core.bhe.mMd.Gbe.eve, core.bhe.mMd.Gbe.evf, ToRequestMode(mode));
+                    url = String.Format(AirportWeatherUrlFormat, core.Simulation.Settings.Gbe.eve, core.Simulation.Settings.Gbe.evf, ToRequestMode(mode));
                 }
                 var client = new WebClient();
                 // The request is sent without a completion handler, so its reply and any failure
@@ -695,7 +695,7 @@ namespace RenriRix
             {
                 // Only the host and port fill the URL template here. The code, mode, duration,
                 // offset and minutes are converted, but the template has no slots for them.
-                string url = string.Format(ActivateUrlFormat, core.bhe.mMd.Gbe.eve, core.bhe.mMd.Gbe.evf, request.Code, ToModeName(request.Mode), request.Duration, request.Offset, request.Minutes);
+                string url = string.Format(ActivateUrlFormat, core.Simulation.Settings.Gbe.eve, core.Simulation.Settings.Gbe.evf, request.Code, ToModeName(request.Mode), request.Duration, request.Offset, request.Minutes);
                 // Height is appended only when positive. A zero or negative height is left to the
                 // server default.
                 if (request.Height > 0)
@@ -748,7 +748,7 @@ namespace RenriRix
                 // from memory.
                 if (request.IsActive)
                 {
-                    url = String.Format(FinishUrlFormat, core.bhe.mMd.Gbe.eve, core.bhe.mMd.Gbe.evf, request.Code);
+                    url = String.Format(FinishUrlFormat, core.Simulation.Settings.Gbe.eve, core.Simulation.Settings.Gbe.evf, request.Code);
                     var client = new WebClient();
                     client.DownloadStringAsync(new Uri(url));
                 }
@@ -800,7 +800,7 @@ namespace RenriRix
         {
             try
             {
-                string url = string.Format(RealTimeUrlFormat, core.bhe.mMd.Gbe.eve, core.bhe.mMd.Gbe.evf, code);
+                string url = string.Format(RealTimeUrlFormat, core.Simulation.Settings.Gbe.eve, core.Simulation.Settings.Gbe.evf, code);
 
                 // готовим подключение
                 var client = new WebClient();
@@ -856,13 +856,13 @@ namespace RenriRix
                 logger.Debug(@"Получена метео {0}", lastResponse);
                 // данные не меняем, если неудачно распознали
                 var metar = Parse(lastResponse, (string)e.UserState);
-                // On a failed parse the previously stored metar in core.bhe.PJA is kept.
+                // On a failed parse the previously stored metar in core.Simulation.Tracker is kept.
                 if (metar == null)
                 {
                     processing = false;
                     return;
                 }
-                core.bhe.PJA = metar;
+                core.Simulation.Tracker = metar;
                 MetarUpdated?.Invoke(true);
                 // processing is cleared on every exit path, including the catch below. Otherwise
                 // all later replies would be dropped.
@@ -885,8 +885,8 @@ namespace RenriRix
             try
             {
                 // This uses the same URL as the polled time request, but the reply goes to
-                // OnMetarReceived and does not touch lastResponse or core.bhe.PJA.
-                string url = string.Format(RealTimeUrlFormat, core.bhe.mMd.Gbe.eve, core.bhe.mMd.Gbe.evf, code);
+                // OnMetarReceived and does not touch lastResponse or core.Simulation.Tracker.
+                string url = string.Format(RealTimeUrlFormat, core.Simulation.Settings.Gbe.eve, core.Simulation.Settings.Gbe.evf, code);
 
                 // готовим подключение
                 var client = new WebClient();
@@ -928,7 +928,7 @@ namespace RenriRix
             }
         }
 
-        private BBB Parse(string xml, string code)
+        private ParseResult Parse(string xml, string code)
         {
             var document = new XmlDocument();
             // With no resolver, external DTDs and entities in the reply are not fetched while
@@ -945,12 +945,12 @@ namespace RenriRix
             int offset;
             // YOffset is required. Without a parsable integer the whole reply is rejected, because
             // Y and Z of the scenery objects below are shifted by it.
-            if (!int.TryParse(offsetText, NumberStyles.Integer, core.bhe.qtb, out offset))
+            if (!int.TryParse(offsetText, NumberStyles.Integer, core.Simulation.NumberFormat, out offset))
             {
                 logger.Info(@"Сдвиг по времени не определён");
                 return null;
             }
-            var metar = new BBB();
+            var metar = new ParseResult();
             metar.ahv = DateTime.UtcNow;
             metar.ahs = code;
             metar.XKb.ZU = offset;
@@ -970,7 +970,7 @@ namespace RenriRix
                     {
                         string rateText = aircraftNode.Attributes?.GetNamedItem(@"Rate")?.InnerText;
                         int rate;
-                        if (int.TryParse(rateText, NumberStyles.Integer, core.bhe.qtb, out rate))
+                        if (int.TryParse(rateText, NumberStyles.Integer, core.Simulation.NumberFormat, out rate))
                         {
                             aircraft.BMD.scA = rate;
                             position.emg.scA = rate;
@@ -978,19 +978,19 @@ namespace RenriRix
                     }
                     string headingText = aircraftNode.Attributes?.GetNamedItem(@"Hdg")?.InnerText;
                     int heading;
-                    if (int.TryParse(headingText, NumberStyles.Integer, core.bhe.qtb, out heading))
+                    if (int.TryParse(headingText, NumberStyles.Integer, core.Simulation.NumberFormat, out heading))
                     {
                         aircraft.QN.DfA = heading;
                     }
                     string speedText = aircraftNode.Attributes?.GetNamedItem(@"Speed")?.InnerText;
                     int speed;
-                    if (int.TryParse(speedText, NumberStyles.Number, core.bhe.qtb, out speed))
+                    if (int.TryParse(speedText, NumberStyles.Number, core.Simulation.NumberFormat, out speed))
                     {
                         aircraft.g1A.MOb = speed;
                     }
                     string burnText = aircraftNode.Attributes?.GetNamedItem(@"Burn")?.InnerText;
                     int burn;
-                    if (int.TryParse(burnText, NumberStyles.Integer, core.bhe.qtb, out burn))
+                    if (int.TryParse(burnText, NumberStyles.Integer, core.Simulation.NumberFormat, out burn))
                     {
                         aircraft.e7B.MOb = burn;
                     }
@@ -999,7 +999,7 @@ namespace RenriRix
                     // The correction is set only for a positive Alt. The bounds are heading −
                     // Alt/180 and heading + Alt/400, each passed through id.OyB. For example, Hdg
                     // 90 and Alt 3600 give 70 and 99 before OyB.
-                    if (double.TryParse(altitudeText, NumberStyles.Float, core.bhe.qtb, out altitude) && altitude > 0)
+                    if (double.TryParse(altitudeText, NumberStyles.Float, core.Simulation.NumberFormat, out altitude) && altitude > 0)
                     {
                         // целевой курс с учётом поправки
                         aircraft.QN.rKb = true;
@@ -1010,19 +1010,19 @@ namespace RenriRix
                     }
                     string colorText = aircraftNode.Attributes?.GetNamedItem(@"Color")?.InnerText;
                     int color;
-                    if (int.TryParse(colorText, NumberStyles.Integer, core.bhe.qtb, out color))
+                    if (int.TryParse(colorText, NumberStyles.Integer, core.Simulation.NumberFormat, out color))
                     {
                         aircraft.H5A = GetMarkName(color);
                     }
                     string sizeText = aircraftNode.Attributes?.GetNamedItem(@"Size")?.InnerText;
                     double size;
-                    if (double.TryParse(sizeText, NumberStyles.Float, core.bhe.qtb, out size))
+                    if (double.TryParse(sizeText, NumberStyles.Float, core.Simulation.NumberFormat, out size))
                     {
                         position.ZIB.DK = size;
                     }
                     string offsetValueText = aircraftNode.Attributes?.GetNamedItem(@"Offset")?.InnerText;
                     double offsetValue;
-                    if (double.TryParse(offsetValueText, NumberStyles.Float, core.bhe.qtb, out offsetValue))
+                    if (double.TryParse(offsetValueText, NumberStyles.Float, core.Simulation.NumberFormat, out offsetValue))
                     {
                         position.HxD.DK = offsetValue;
                     }
@@ -1042,19 +1042,19 @@ namespace RenriRix
                 var cloud = new CYA();
                 string coverageText = cloudNode.Attributes?.GetNamedItem(@"Coverage")?.InnerText;
                 int coverage;
-                if (int.TryParse(coverageText, NumberStyles.Integer, core.bhe.qtb, out coverage))
+                if (int.TryParse(coverageText, NumberStyles.Integer, core.Simulation.NumberFormat, out coverage))
                 {
                     cloud.jhB.ZU = coverage;
                 }
                 string thicknessText = cloudNode.Attributes?.GetNamedItem(@"Thickness")?.InnerText;
                 int thickness;
-                if (int.TryParse(thicknessText, NumberStyles.Integer, core.bhe.qtb, out thickness))
+                if (int.TryParse(thicknessText, NumberStyles.Integer, core.Simulation.NumberFormat, out thickness))
                 {
                     cloud.IN.ZU = thickness;
                 }
                 string topsText = cloudNode.Attributes?.GetNamedItem(@"Tops")?.InnerText;
                 int tops;
-                if (int.TryParse(topsText, NumberStyles.Number, core.bhe.qtb, out tops))
+                if (int.TryParse(topsText, NumberStyles.Number, core.Simulation.NumberFormat, out tops))
                 {
                     // The value stored is Tops minus Thickness. For example, Tops 5000 and
                     // Thickness 1200 give 3800. SendCorrection adds the thickness back to send the
@@ -1076,13 +1076,13 @@ namespace RenriRix
                     var viewObject = new arD();
                     string typeText = objectNode.Attributes?.GetNamedItem(@"Type")?.InnerText;
                     int type;
-                    if (int.TryParse(typeText, NumberStyles.Integer, core.bhe.qtb, out type))
+                    if (int.TryParse(typeText, NumberStyles.Integer, core.Simulation.NumberFormat, out type))
                     {
                         viewObject.zbc = GetCloudTypeName(type);
                     }
                     string yText = objectNode.Attributes?.GetNamedItem(@"Y")?.InnerText;
                     int y;
-                    if (int.TryParse(yText, NumberStyles.Integer, core.bhe.qtb, out y))
+                    if (int.TryParse(yText, NumberStyles.Integer, core.Simulation.NumberFormat, out y))
                     {
                         // Y and Z are shifted by the YOffset of the root node. For example, Y 100
                         // with YOffset −20 is stored as 80.
@@ -1090,31 +1090,31 @@ namespace RenriRix
                     }
                     string zText = objectNode.Attributes?.GetNamedItem(@"Z")?.InnerText;
                     int z;
-                    if (int.TryParse(zText, NumberStyles.Number, core.bhe.qtb, out z))
+                    if (int.TryParse(zText, NumberStyles.Number, core.Simulation.NumberFormat, out z))
                     {
                         viewObject.elu.ZU = z + offset;
                     }
                     string altitudeText = objectNode.Attributes?.GetNamedItem(@"Alt")?.InnerText;
                     int altitude;
-                    if (int.TryParse(altitudeText, NumberStyles.Number, core.bhe.qtb, out altitude))
+                    if (int.TryParse(altitudeText, NumberStyles.Number, core.Simulation.NumberFormat, out altitude))
                     {
                         viewObject.YUb = altitude;
                     }
                     string viewText = objectNode.Attributes?.GetNamedItem(@"View")?.InnerText;
                     int view;
-                    if (int.TryParse(viewText, NumberStyles.Integer, core.bhe.qtb, out view))
+                    if (int.TryParse(viewText, NumberStyles.Integer, core.Simulation.NumberFormat, out view))
                     {
                         viewObject.H5A = GetMarkName(view);
                     }
                     string visibilityText = objectNode.Attributes?.GetNamedItem(@"Visibility")?.InnerText;
                     int visibility;
-                    if (int.TryParse(visibilityText, NumberStyles.Integer, core.bhe.qtb, out visibility))
+                    if (int.TryParse(visibilityText, NumberStyles.Integer, core.Simulation.NumberFormat, out visibility))
                     {
                         viewObject.KxD = GetSurfaceName(visibility);
                     }
                     string qualityText = objectNode.Attributes?.GetNamedItem(@"Quality")?.InnerText;
                     int quality;
-                    if (int.TryParse(qualityText, NumberStyles.Integer, core.bhe.qtb, out quality))
+                    if (int.TryParse(qualityText, NumberStyles.Integer, core.Simulation.NumberFormat, out quality))
                     {
                         viewObject.QDA = GetEffectName(quality);
                     }
@@ -1122,7 +1122,7 @@ namespace RenriRix
                     // cloud type above.
                     string damageText = objectNode.Attributes?.GetNamedItem(@"Type")?.InnerText;
                     int damage;
-                    if (int.TryParse(damageText, NumberStyles.Integer, core.bhe.qtb, out damage))
+                    if (int.TryParse(damageText, NumberStyles.Integer, core.Simulation.NumberFormat, out damage))
                     {
                         viewObject.Yeb = GetDamageName(damage);
                     }
@@ -1143,7 +1143,7 @@ namespace RenriRix
                 metar.Gr = new gBB();
                 string windSpeedText = windNode.Attributes?.GetNamedItem(@"Speed")?.InnerText;
                 double windSpeed;
-                if (double.TryParse(windSpeedText, NumberStyles.Float, core.bhe.qtb, out windSpeed))
+                if (double.TryParse(windSpeedText, NumberStyles.Float, core.Simulation.NumberFormat, out windSpeed))
                 {
                     metar.Gr.BF = windSpeed;
                 }
@@ -1276,7 +1276,7 @@ namespace RenriRix
         /// <summary>
         /// Отправить корректировку
         /// </summary>
-        public void SendCorrection(BBB metar, double age)
+        public void SendCorrection(ParseResult metar, double age)
         {
             try
             {
@@ -1293,14 +1293,14 @@ namespace RenriRix
                 }
                 string aircrafts = string.Empty;
                 // The loop starts at 1, so entry 0 of the simulator list gets no line here. The
-                // bound comes from simulator.uWB.Count, not from the metar lists. If those lists
+                // bound comes from simulator.DistanceSteps.Count, not from the metar lists. If those lists
                 // are shorter, indexing throws, the catch below logs it, and no correction is
                 // sent.
-                for (int index = 1; index < simulator.uWB.Count; index++)
+                for (int index = 1; index < simulator.DistanceSteps.Count; index++)
                 {
                     gA aircraft = metar.UT[index];
                     kTd position = metar.khA.DrD[index];
-                    string line = string.Format(oDA.MFC, simulator.uWB[index], Math.Round(aircraft.QN.DfA), Math.Round(aircraft.g1A.MOb), GetMarkCode(aircraft.H5A), Math.Round(position.ZIB.DK));
+                    string line = string.Format(oDA.MFC, simulator.DistanceSteps[index], Math.Round(aircraft.QN.DfA), Math.Round(aircraft.g1A.MOb), GetMarkCode(aircraft.H5A), Math.Round(position.ZIB.DK));
                     aircrafts = aircrafts + line + Environment.NewLine;
                 }
                 string smokes = string.Empty;
@@ -1322,7 +1322,7 @@ namespace RenriRix
                 // The order of the arguments must match the placeholders in oDA.jYd. Cloud tops
                 // are sent as IN + emh, which restores the Tops value read during parsing.
                 string query = string.Format(oDA.jYd, metar.ahs, TimeShift, Math.Round(ownAircraft.QN.DfA), Math.Round(ownAircraft.g1A.MOb), GetMarkCode(ownAircraft.H5A), Math.Round(ownPosition.ZIB.DK), Math.Round(ownAircraft.e7B.MOb), headingShift, Math.Round(ownPosition.HxD.DK), aircrafts, Math.Round(cloud.jhB.ZU), Math.Round(cloud.IN.ZU), Math.Round(cloud.IN.ZU + cloud.emh.ZU), smokes, Math.Round(windSpeed));
-                string description = metar.X9b(BBB.GvC.sPC);
+                string description = metar.X9b(ParseResult.GvC.sPC);
                 logger.Debug(@"Метео {0} обновления {1} сек назад", description, age);
                 // The command is sent only after every part has been built. Any exception above
                 // leaves the simulator untouched for this call.
@@ -1506,7 +1506,7 @@ namespace RenriRix
                 document.LoadXml(command);
                 // The re-serialised OuterXml goes into the query string as is.
                 string xml = document.OuterXml;
-                string url = string.Format(QueryUrlFormat, core.bhe.mMd.Gbe.eve, core.bhe.mMd.Gbe.evf, xml);
+                string url = string.Format(QueryUrlFormat, core.Simulation.Settings.Gbe.eve, core.Simulation.Settings.Gbe.evf, xml);
                 logger.Debug(@"Отправляем команду MSFS {0}", xml);
 
                 // готовим подключение
