@@ -951,20 +951,20 @@ namespace RenriRix
                 return null;
             }
             var metar = new ParseResult();
-            metar.ahv = DateTime.UtcNow;
-            metar.ahs = code;
-            metar.XKb.ZU = offset;
+            metar.Date = DateTime.UtcNow;
+            metar.Code = code;
+            metar.Base.Primary = offset;
             XmlNode aircraftsNode = root.SelectSingleNode("AIRCRAFTS");
             if (aircraftsNode != null)
             {
                 foreach (XmlNode aircraftNode in aircraftsNode.ChildNodes)
                 {
-                    var aircraft = new gA();
-                    plb.e8d(aircraft, null);
-                    var position = new kTd();
+                    var aircraft = new ForecastPeriod();
+                    ParameterHelpers.CopyScenarioState(aircraft, null);
+                    var position = new SortableReading();
                     if (aircraftNode.Name == @"BASELOADED")
                     {
-                        aircraft.phB = true;
+                        aircraft.IsEmpty = true;
                     }
                     else
                     {
@@ -972,27 +972,27 @@ namespace RenriRix
                         int rate;
                         if (int.TryParse(rateText, NumberStyles.Integer, core.Simulation.NumberFormat, out rate))
                         {
-                            aircraft.BMD.scA = rate;
-                            position.emg.scA = rate;
+                            aircraft.Pressure.Primary = rate;
+                            position.Rank.Primary = rate;
                         }
                     }
                     string headingText = aircraftNode.Attributes?.GetNamedItem(@"Hdg")?.InnerText;
                     int heading;
                     if (int.TryParse(headingText, NumberStyles.Integer, core.Simulation.NumberFormat, out heading))
                     {
-                        aircraft.QN.DfA = heading;
+                        aircraft.LowRange.Step = heading;
                     }
                     string speedText = aircraftNode.Attributes?.GetNamedItem(@"Speed")?.InnerText;
                     int speed;
                     if (int.TryParse(speedText, NumberStyles.Number, core.Simulation.NumberFormat, out speed))
                     {
-                        aircraft.g1A.MOb = speed;
+                        aircraft.StartTime.AsMiles = speed;
                     }
                     string burnText = aircraftNode.Attributes?.GetNamedItem(@"Burn")?.InnerText;
                     int burn;
                     if (int.TryParse(burnText, NumberStyles.Integer, core.Simulation.NumberFormat, out burn))
                     {
-                        aircraft.e7B.MOb = burn;
+                        aircraft.EndTime.AsMiles = burn;
                     }
                     string altitudeText = aircraftNode.Attributes?.GetNamedItem(@"Alt")?.InnerText;
                     double altitude;
@@ -1002,34 +1002,34 @@ namespace RenriRix
                     if (double.TryParse(altitudeText, NumberStyles.Float, core.Simulation.NumberFormat, out altitude) && altitude > 0)
                     {
                         // целевой курс с учётом поправки
-                        aircraft.QN.rKb = true;
+                        aircraft.LowRange.Enabled = true;
                         // DfA must already be set from Hdg. If Hdg is missing or unparsable, the
                         // bounds are built from the default heading.
-                        aircraft.QN.IMC = id.OyB(aircraft.QN.DfA - altitude / 180);
-                        aircraft.QN.dDd = id.OyB(aircraft.QN.DfA + altitude / 400);
+                        aircraft.LowRange.Min = GeoMath2.NormalizeDegrees(aircraft.LowRange.Step - altitude / 180);
+                        aircraft.LowRange.Max = GeoMath2.NormalizeDegrees(aircraft.LowRange.Step + altitude / 400);
                     }
                     string colorText = aircraftNode.Attributes?.GetNamedItem(@"Color")?.InnerText;
                     int color;
                     if (int.TryParse(colorText, NumberStyles.Integer, core.Simulation.NumberFormat, out color))
                     {
-                        aircraft.H5A = GetMarkName(color);
+                        aircraft.Summary = GetMarkName(color);
                     }
                     string sizeText = aircraftNode.Attributes?.GetNamedItem(@"Size")?.InnerText;
                     double size;
                     if (double.TryParse(sizeText, NumberStyles.Float, core.Simulation.NumberFormat, out size))
                     {
-                        position.ZIB.DK = size;
+                        position.MinTemperature.Celsius = size;
                     }
                     string offsetValueText = aircraftNode.Attributes?.GetNamedItem(@"Offset")?.InnerText;
                     double offsetValue;
                     if (double.TryParse(offsetValueText, NumberStyles.Float, core.Simulation.NumberFormat, out offsetValue))
                     {
-                        position.HxD.DK = offsetValue;
+                        position.MaxTemperature.Celsius = offsetValue;
                     }
                     // An aircraft and its position are always added together, so entries in UT and
                     // khA.DrD share the same index. SendCorrection reads both lists by one index.
-                    metar.UT.Add(aircraft);
-                    metar.khA.DrD.Add(position);
+                    metar.Legs.Add(aircraft);
+                    metar.Grid.Readings.Add(position);
                 }
             }
             else
@@ -1039,18 +1039,18 @@ namespace RenriRix
             XmlNode cloudNode = root.SelectSingleNode("CUMULUS");
             if (cloudNode != null)
             {
-                var cloud = new CYA();
+                var cloud = new Sample();
                 string coverageText = cloudNode.Attributes?.GetNamedItem(@"Coverage")?.InnerText;
                 int coverage;
                 if (int.TryParse(coverageText, NumberStyles.Integer, core.Simulation.NumberFormat, out coverage))
                 {
-                    cloud.jhB.ZU = coverage;
+                    cloud.Position.AsBase = coverage;
                 }
                 string thicknessText = cloudNode.Attributes?.GetNamedItem(@"Thickness")?.InnerText;
                 int thickness;
                 if (int.TryParse(thicknessText, NumberStyles.Integer, core.Simulation.NumberFormat, out thickness))
                 {
-                    cloud.IN.ZU = thickness;
+                    cloud.Total.Primary = thickness;
                 }
                 string topsText = cloudNode.Attributes?.GetNamedItem(@"Tops")?.InnerText;
                 int tops;
@@ -1060,9 +1060,9 @@ namespace RenriRix
                     // Thickness 1200 give 3800. SendCorrection adds the thickness back to send the
                     // tops. Thickness must be parsed first, or the default thickness is
                     // subtracted.
-                    cloud.emh.ZU = tops - cloud.IN.ZU;
+                    cloud.Value.Primary = tops - cloud.Total.Primary;
                 }
-                metar.HTB.Add(cloud);
+                metar.Brackets.Add(cloud);
             }
             else
             {
@@ -1073,12 +1073,12 @@ namespace RenriRix
             {
                 foreach (XmlNode objectNode in viewNode.ChildNodes)
                 {
-                    var viewObject = new arD();
+                    var viewObject = new Annotation2();
                     string typeText = objectNode.Attributes?.GetNamedItem(@"Type")?.InnerText;
                     int type;
                     if (int.TryParse(typeText, NumberStyles.Integer, core.Simulation.NumberFormat, out type))
                     {
-                        viewObject.zbc = GetCloudTypeName(type);
+                        viewObject.Code = GetCloudTypeName(type);
                     }
                     string yText = objectNode.Attributes?.GetNamedItem(@"Y")?.InnerText;
                     int y;
@@ -1086,37 +1086,37 @@ namespace RenriRix
                     {
                         // Y and Z are shifted by the YOffset of the root node. For example, Y 100
                         // with YOffset −20 is stored as 80.
-                        viewObject.crb.ZU = y + offset;
+                        viewObject.Total.Primary = y + offset;
                     }
                     string zText = objectNode.Attributes?.GetNamedItem(@"Z")?.InnerText;
                     int z;
                     if (int.TryParse(zText, NumberStyles.Number, core.Simulation.NumberFormat, out z))
                     {
-                        viewObject.elu.ZU = z + offset;
+                        viewObject.Tax.Primary = z + offset;
                     }
                     string altitudeText = objectNode.Attributes?.GetNamedItem(@"Alt")?.InnerText;
                     int altitude;
                     if (int.TryParse(altitudeText, NumberStyles.Number, core.Simulation.NumberFormat, out altitude))
                     {
-                        viewObject.YUb = altitude;
+                        viewObject.Precision = altitude;
                     }
                     string viewText = objectNode.Attributes?.GetNamedItem(@"View")?.InnerText;
                     int view;
                     if (int.TryParse(viewText, NumberStyles.Integer, core.Simulation.NumberFormat, out view))
                     {
-                        viewObject.H5A = GetMarkName(view);
+                        viewObject.Label = GetMarkName(view);
                     }
                     string visibilityText = objectNode.Attributes?.GetNamedItem(@"Visibility")?.InnerText;
                     int visibility;
                     if (int.TryParse(visibilityText, NumberStyles.Integer, core.Simulation.NumberFormat, out visibility))
                     {
-                        viewObject.KxD = GetSurfaceName(visibility);
+                        viewObject.Note = GetSurfaceName(visibility);
                     }
                     string qualityText = objectNode.Attributes?.GetNamedItem(@"Quality")?.InnerText;
                     int quality;
                     if (int.TryParse(qualityText, NumberStyles.Integer, core.Simulation.NumberFormat, out quality))
                     {
-                        viewObject.QDA = GetEffectName(quality);
+                        viewObject.Reference = GetEffectName(quality);
                     }
                     // This value is read from the Type attribute, the same attribute used for the
                     // cloud type above.
@@ -1124,11 +1124,11 @@ namespace RenriRix
                     int damage;
                     if (int.TryParse(damageText, NumberStyles.Integer, core.Simulation.NumberFormat, out damage))
                     {
-                        viewObject.Yeb = GetDamageName(damage);
+                        viewObject.Description = GetDamageName(damage);
                     }
                     // Each object is passed to plb.Ufb before it is added to the list.
-                    plb.Ufb(viewObject);
-                    metar.thA.Add(viewObject);
+                    ParameterHelpers.FillMissingDefaults(viewObject);
+                    metar.Segments.Add(viewObject);
                 }
             }
             else
@@ -1140,12 +1140,12 @@ namespace RenriRix
             {
                 // gBB is created only when a WIND node exists. Otherwise Gr keeps its default, and
                 // SendCorrection sends wind speed 0 when Gr is null.
-                metar.Gr = new gBB();
+                metar.Spread = new Measurement();
                 string windSpeedText = windNode.Attributes?.GetNamedItem(@"Speed")?.InnerText;
                 double windSpeed;
                 if (double.TryParse(windSpeedText, NumberStyles.Float, core.Simulation.NumberFormat, out windSpeed))
                 {
-                    metar.Gr.BF = windSpeed;
+                    metar.Spread.BaseAmount = windSpeed;
                 }
             }
             else
@@ -1280,16 +1280,16 @@ namespace RenriRix
         {
             try
             {
-                gA ownAircraft = metar.Eub();
-                kTd ownPosition = metar.fZd(age);
-                CYA cloud = metar.P3B();
+                ForecastPeriod ownAircraft = metar.GetPrimaryLeg();
+                SortableReading ownPosition = metar.GetDefaultTick(age);
+                Sample cloud = metar.GetPrimaryBracket();
                 int headingShift = 0;
-                if (ownAircraft.QN.rKb)
+                if (ownAircraft.LowRange.Enabled)
                 {
                     // The shift is the rounded span between the two bounds stored during parsing.
                     // With the bounds 70 and 99 it is 29 before OyB. It stays 0 when the aircraft
                     // had no positive Alt.
-                    headingShift = (int)id.OyB(Math.Round(ownAircraft.QN.dDd - ownAircraft.QN.IMC));
+                    headingShift = (int)GeoMath2.NormalizeDegrees(Math.Round(ownAircraft.LowRange.Max - ownAircraft.LowRange.Min));
                 }
                 string aircrafts = string.Empty;
                 // The loop starts at 1, so entry 0 of the simulator list gets no line here. The
@@ -1298,31 +1298,31 @@ namespace RenriRix
                 // sent.
                 for (int index = 1; index < simulator.DistanceSteps.Count; index++)
                 {
-                    gA aircraft = metar.UT[index];
-                    kTd position = metar.khA.DrD[index];
-                    string line = string.Format(oDA.MFC, simulator.DistanceSteps[index], Math.Round(aircraft.QN.DfA), Math.Round(aircraft.g1A.MOb), GetMarkCode(aircraft.H5A), Math.Round(position.ZIB.DK));
+                    ForecastPeriod aircraft = metar.Legs[index];
+                    SortableReading position = metar.Grid.Readings[index];
+                    string line = string.Format(oDA.MFC, simulator.DistanceSteps[index], Math.Round(aircraft.LowRange.Step), Math.Round(aircraft.StartTime.AsMiles), GetMarkCode(aircraft.Summary), Math.Round(position.MinTemperature.Celsius));
                     aircrafts = aircrafts + line + Environment.NewLine;
                 }
                 string smokes = string.Empty;
-                if (metar.thA != null)
+                if (metar.Segments != null)
                 {
-                    foreach (arD viewObject in metar.thA)
+                    foreach (Annotation2 viewObject in metar.Segments)
                     {
                         // Objects are skipped when FH is one of the listed names, or when the two
                         // scA values differ by less than 0.01.
-                        if (!(viewObject.FH == @"COA" || viewObject.FH == "Invis" || viewObject.FH == @"HAVOK_ShowDamage_DontViewer" || Math.Abs(viewObject.crb.scA - viewObject.elu.scA) < 0.01))
+                        if (!(viewObject.Memo == @"COA" || viewObject.Memo == "Invis" || viewObject.Memo == @"HAVOK_ShowDamage_DontViewer" || Math.Abs(viewObject.Total.Primary - viewObject.Tax.Primary) < 0.01))
                         {
-                            string line = string.Format(oDA.jBd, GetCloudTypeCode(viewObject.zbc), Math.Round(viewObject.crb.ZU), Math.Round(viewObject.elu.ZU), GetLightCode(viewObject.YUb, viewObject.FH), GetMarkCode(viewObject.H5A), GetSurfaceCode(viewObject.KxD), GetEffectCode(viewObject.QDA), GetDamageCode(viewObject.Yeb));
+                            string line = string.Format(oDA.jBd, GetCloudTypeCode(viewObject.Code), Math.Round(viewObject.Total.Primary), Math.Round(viewObject.Tax.Primary), GetLightCode(viewObject.Precision, viewObject.Memo), GetMarkCode(viewObject.Label), GetSurfaceCode(viewObject.Note), GetEffectCode(viewObject.Reference), GetDamageCode(viewObject.Description));
                             smokes = smokes + line + Environment.NewLine;
                         }
                     }
                 }
                 // ветер
-                double windSpeed = metar.Gr != null ? metar.Gr.BF : 0;
+                double windSpeed = metar.Spread != null ? metar.Spread.BaseAmount : 0;
                 // The order of the arguments must match the placeholders in oDA.jYd. Cloud tops
                 // are sent as IN + emh, which restores the Tops value read during parsing.
-                string query = string.Format(oDA.jYd, metar.ahs, TimeShift, Math.Round(ownAircraft.QN.DfA), Math.Round(ownAircraft.g1A.MOb), GetMarkCode(ownAircraft.H5A), Math.Round(ownPosition.ZIB.DK), Math.Round(ownAircraft.e7B.MOb), headingShift, Math.Round(ownPosition.HxD.DK), aircrafts, Math.Round(cloud.jhB.ZU), Math.Round(cloud.IN.ZU), Math.Round(cloud.IN.ZU + cloud.emh.ZU), smokes, Math.Round(windSpeed));
-                string description = metar.X9b(ParseResult.GvC.sPC);
+                string query = string.Format(oDA.jYd, metar.Code, TimeShift, Math.Round(ownAircraft.LowRange.Step), Math.Round(ownAircraft.StartTime.AsMiles), GetMarkCode(ownAircraft.Summary), Math.Round(ownPosition.MinTemperature.Celsius), Math.Round(ownAircraft.EndTime.AsMiles), headingShift, Math.Round(ownPosition.MaxTemperature.Celsius), aircrafts, Math.Round(cloud.Position.AsBase), Math.Round(cloud.Total.Primary), Math.Round(cloud.Total.Primary + cloud.Value.Primary), smokes, Math.Round(windSpeed));
+                string description = metar.FormatReport(ParseResult.ReportMode.Full);
                 logger.Debug(@"Метео {0} обновления {1} сек назад", description, age);
                 // The command is sent only after every part has been built. Any exception above
                 // leaves the simulator untouched for this call.

@@ -1,0 +1,32 @@
+using System.Globalization;
+using System.Resources;
+
+/// <summary>
+/// Written from its callers (MetarController.SendCorrection): the resource holder of the remote
+/// weather query templates, composite format strings filled with string.Format. jYd is the whole
+/// correction query (station, time shift, surface wind and temperature, the wind-layer lines, the
+/// cloud, the cloud-layer lines, the wind speed), MFC one wind-layer line, jBd one cloud-layer
+/// line. The texts are not in the tree: a template the assembly does not hold reads as empty.
+/// </summary>
+internal static class oDA
+{
+	static ResourceManager resourceMan;
+
+	internal static ResourceManager Manager
+	{
+		get
+		{
+			if (resourceMan == null)
+				resourceMan = new PlaceholderResourceManager("oDA", typeof(oDA));
+			return resourceMan;
+		}
+	}
+
+	internal static CultureInfo Culture { get; set; }
+
+	internal static string jYd => Manager.GetString("jYd", Culture);
+
+	internal static string MFC => Manager.GetString("MFC", Culture);
+
+	internal static string jBd => Manager.GetString("jBd", Culture);
+}
