@@ -81,37 +81,42 @@ class ControlDialogRegistry
         dialog.ShowIn(host);
     }
 
-    public delegate void DialogClosedHandler(IDialogResultSource result);
-
-    /// <summary>
-    /// Shows text in a message box titled title over the form of owner; closedHandler, when
-    /// given, gets the box (its DialogResult is the button pressed) once it has closed.
-    /// </summary>
-    public void ShowDialog(Control owner, string text, string title, MessageIcon icon, MessageButtons buttons, DialogClosedHandler closedHandler)
-    {
-        ShowDialog(owner, text, title, icon, buttons, null, closedHandler);
-    }
-
-    /// <summary>
-    /// As above; payload comes back to closedHandler as the box's Payload.
-    /// </summary>
-    public void ShowDialog(Control owner, string text, string title, MessageIcon icon, MessageButtons buttons, object payload, DialogClosedHandler closedHandler)
-    {
-        MessageDialog dialog = new MessageDialog(text, title, icon, buttons);
-        ((IDialogResultSource)dialog).Payload = payload;
-        dialog.FormClosed += delegate
-        {
-            if (closedHandler != null)
-                closedHandler(dialog);
-        };
-        dialog.Show(owner == null ? null : owner.FindForm());
-    }
-
     private static Control FindHost(Control owner)
     {
         Control host = owner.FindForm() ?? owner;
         while (host.Parent != null)
             host = host.Parent;
         return host;
+    }
+
+    public delegate void DialogClosedHandler(IDialogResultSource result);
+
+    public void ShowDialog(Control owner, string text, string title, MessageIcon buttons, MessageButtons picture, DialogClosedHandler closedHandler)
+    {
+        ShowDialog(owner, text, title, buttons, picture, null, null, closedHandler);
+    }
+
+    public void ShowDialog(Control owner, string text, string title, MessageIcon buttons, MessageButtons picture, object payload, DialogClosedHandler closedHandler)
+    {
+        ShowDialog(owner, text, title, buttons, picture, payload, null, closedHandler);
+    }
+
+    /// <summary>
+    /// Shows text in a MessageDialog titled title over the form of owner. closedHandler, when given,
+    /// gets the dialog once it has closed: its answer, owner as Host, payload and secondPayload.
+    /// </summary>
+    public void ShowDialog(Control owner, string text, string title, MessageIcon buttons, MessageButtons picture, object payload, object secondPayload, DialogClosedHandler closedHandler)
+    {
+        MessageDialog dialog = new MessageDialog(text, title, buttons, picture);
+        IDialogResultSource result = dialog;
+        result.Host = owner;
+        result.Payload = payload;
+        result.SecondPayload = secondPayload;
+        dialog.FormClosed += delegate
+        {
+            if (closedHandler != null)
+                closedHandler(dialog);
+        };
+        dialog.Show(owner == null ? null : owner.FindForm());
     }
 }

@@ -4,8 +4,8 @@ internal enum MessageButtons
     Warning,
     Information,
     Input,
-    // The names the settings screens give the pictures (errors share the warning picture, as in
-    // AlertStyle).
+    // The names the exporter's callers use; as in AlertStyle, Error shares the Warning picture and
+    // Question is the Input one.
     Info = Information,
     Error = Warning,
     Question = Input
