@@ -104,23 +104,23 @@ internal class OptionsPage : ThemedControl
 		}
 		try
 		{
-			if (AppContext2.AppHub.Settings.CheckMachineKey && string.IsNullOrEmpty(LicenseManager2.Instance.GetMachineKey()))
+			if (AppContext.Instance.Simulation.Settings.CheckMachineKey && string.IsNullOrEmpty(LicenseManager2.Instance.GetMachineKey()))
 			{
 				ErrorReporter.Report((ErrorCode)Module1.xf<int>(1449049732u), Module1.xf<string>(553301693u));
 			}
 			rankTextBox.Validating += InputValidators.ValidateIntBelowLimit;
 			versionTextBox.Validating += InputValidators.ValidateIntBelowLimit;
-			AppContext2.AppHub.EntryChanged += OnEntryChanged;
-			AppContext2.AppHub.DataSourceChanged += OnDataSourceChanged;
-			AppContext2.AppHub.AircraftChanged += OnAircraftChanged;
-			AppContext2.AppHub.ConnectionChanged += OnConnectionChanged;
-			AppContext2.AppHub.UnitsChanged += OnUnitsChanged;
+			AppContext.Instance.Simulation.EntryChanged += OnEntryChanged;
+			AppContext.Instance.Simulation.DataSourceChanged += OnDataSourceChanged;
+			AppContext.Instance.Simulation.AircraftChanged += OnAircraftChanged;
+			AppContext.Instance.Simulation.ClientChanged += OnConnectionChanged;
+			AppContext.Instance.Simulation.UnitsChanged += OnUnitsChanged;
 			controller.Changed += OnPlanChanged;
 			RefreshEntry();
 			LoadDataSource();
 			// Checking one scope radio runs ScopeCheckedChanged, which writes Scope back and sets
 			// controller.ProcedureKind.
-			switch (AppContext2.GlobalFlags.Profile.Scope)
+			switch (AppContext.Instance.Storage.LayoutSettings.Scope)
 			{
 			case Edge.EdgeKind.Unset:
 				unsetScopeRadio.Checked = (Module1.xa<int>(2025745891u) != 0);
@@ -137,7 +137,7 @@ internal class OptionsPage : ThemedControl
 			}
 			// Runs after the scope radios, whose handler can change this checkbox. Setting it runs
 			// UseCacheCheckedChanged, which passes the value to the controller.
-			useCacheCheckBox.Checked = AppContext2.GlobalFlags.Profile.UseCache;
+			useCacheCheckBox.Checked = AppContext.Instance.Storage.LayoutSettings.UseCache;
 			UpdateRankUnit();
 			FillRouteList();
 		}
@@ -185,7 +185,7 @@ internal class OptionsPage : ThemedControl
 	{
 		// Reset is worth offering only when the plan has an origin, a destination or enough
 		// segments.
-		if (controller.FlightPlan.OriginAirport != null || controller.FlightPlan.DestinationAirport != null || controller.FlightPlan.Segments.Count > Module1.wr<int>(4136959822u))
+		if (controller.FlightPlan.StartNode != null || controller.FlightPlan.EndNode != null || controller.FlightPlan.Legs.Count > Module1.wr<int>(4136959822u))
 		{
 			resetButton.Enabled = (Module1.wp<int>(2385525470u) != 0);
 		}
@@ -205,7 +205,7 @@ internal class OptionsPage : ThemedControl
 		// The flag is set here and again below, around the radio updates, so that checking a radio
 		// from code does not re-enter NoSourceCheckedChanged as if the user had chosen it.
 		sourceChangesEnabled = (Module1.wp<int>(3761960705u) != 0);
-		switch (AppContext2.GlobalFlags.Profile.DetailLevel)
+		switch (AppContext.Instance.Storage.LayoutSettings.DetailLevel)
 		{
 		case ProfileSettings2.DetailLevelKind.None:
 			noSourceRadio.Checked = (Module1.xa<int>(2025745891u) != 0);
@@ -228,7 +228,7 @@ internal class OptionsPage : ThemedControl
 		}
 		// The selected route is dropped when a source is in use. Sources are reloaded before the
 		// plan is reset and the list refilled, so both use the new source.
-		if (AppContext2.GlobalFlags.Profile.DetailLevel != ProfileSettings2.DetailLevelKind.None)
+		if (AppContext.Instance.Storage.LayoutSettings.DetailLevel != ProfileSettings2.DetailLevelKind.None)
 		{
 			routeList.DataSource = null;
 		}
@@ -236,7 +236,7 @@ internal class OptionsPage : ThemedControl
 		controller.ReloadSources();
 		controller.ResetPlan(this, Module1.xf<int>(2291145673u) != 0);
 		FillRouteList();
-		if (AppContext2.GlobalFlags.Profile.DetailLevel == ProfileSettings2.DetailLevelKind.None)
+		if (AppContext.Instance.Storage.LayoutSettings.DetailLevel == ProfileSettings2.DetailLevelKind.None)
 		{
 			procedureGroup.Enabled = (Module1.wp<int>(2385525470u) != 0);
 			routeGroup.Enabled = (Module1.xa<int>(3702629010u) != 0);
@@ -246,7 +246,7 @@ internal class OptionsPage : ThemedControl
 			procedureGroup.Enabled = (Module1.xa<int>(3702629010u) != 0);
 			routeList.SelectedIndex = Module1.xf<int>(3905864404u);
 			verticalScopeRadio.Checked = (Module1.wp<int>(2385525470u) != 0);
-			controller.SelectDataSource(AppContext2.GlobalFlags.Profile.DetailLevel);
+			controller.SelectDataSource(AppContext.Instance.Storage.LayoutSettings.DetailLevel);
 		}
 	}
 
@@ -259,10 +259,10 @@ internal class OptionsPage : ThemedControl
 	{
 		// Custom is offered only for an ExtendedEntry whose Header matches one of two values or
 		// whose Caption is non-empty. The tooltip below says which of the two cases blocked it.
-		if (!(AppContext2.AppHub.CurrentEntry is ExtendedEntry) || ((int)AppContext2.AppHub.CurrentEntry.Header != Module1.wp<int>(3793483835u) && (int)AppContext2.AppHub.CurrentEntry.Header != Module1.ws<int>(119611748u) && string.IsNullOrEmpty(((ExtendedEntry)AppContext2.AppHub.CurrentEntry).Caption)))
+		if (!(AppContext.Instance.Simulation.Settings is ExtendedEntry) || ((int)AppContext.Instance.Simulation.Settings.Header != Module1.wp<int>(3793483835u) && (int)AppContext.Instance.Simulation.Settings.Header != Module1.ws<int>(119611748u) && string.IsNullOrEmpty(((ExtendedEntry)AppContext.Instance.Simulation.Settings).Caption)))
 		{
 			customSourceRadio.Enabled = (Module1.wp<int>(3761960705u) != 0);
-			if (!(AppContext2.AppHub.CurrentEntry is ExtendedEntry))
+			if (!(AppContext.Instance.Simulation.Settings is ExtendedEntry))
 			{
 				toolTip.SetToolTip(customSourceRadio, Module1.ws<string>(166066517u));
 			}
@@ -280,7 +280,7 @@ internal class OptionsPage : ThemedControl
 			customSourceRadio.Enabled = (Module1.xf<int>(2291145673u) != 0);
 			toolTip.SetToolTip(customSourceRadio, string.Empty);
 		}
-		if (!AppContext2.AppHub.CurrentEntry.Plan.HasExtendedData())
+		if (!AppContext.Instance.Simulation.Settings.Plan.dmv())
 		{
 			extendedSourceRadio.Enabled = (Module1.xa<int>(3702629010u) != 0);
 			toolTip.SetToolTip(extendedSourceRadio, Module1.wp<string>(2572617011u));
@@ -294,7 +294,7 @@ internal class OptionsPage : ThemedControl
 			extendedSourceRadio.Enabled = (Module1.xf<int>(2291145673u) != 0);
 			toolTip.SetToolTip(extendedSourceRadio, string.Empty);
 		}
-		if (!AppContext2.AppHub.CurrentEntry.Plan.HasBasicData())
+		if (!AppContext.Instance.Simulation.Settings.Plan.HasBasicData())
 		{
 			basicSourceRadio.Enabled = (Module1.wr<int>(4136959822u) != 0);
 			toolTip.SetToolTip(basicSourceRadio, Module1.xa<string>(1965309154u));
@@ -308,7 +308,7 @@ internal class OptionsPage : ThemedControl
 			basicSourceRadio.Enabled = (Module1.xf<int>(2291145673u) != 0);
 			toolTip.SetToolTip(basicSourceRadio, string.Empty);
 		}
-		if (!AppContext2.AppHub.CurrentEntry.Plan.HasStandardData())
+		if (!AppContext.Instance.Simulation.Settings.Plan.HasStandardData())
 		{
 			standardSourceRadio.Enabled = (Module1.wp<int>(3761960705u) != 0);
 			toolTip.SetToolTip(standardSourceRadio, Module1.xf<string>(3005107206u));
@@ -322,7 +322,7 @@ internal class OptionsPage : ThemedControl
 			standardSourceRadio.Enabled = (Module1.ws<int>(3943356771u) != 0);
 			toolTip.SetToolTip(standardSourceRadio, string.Empty);
 		}
-		if (!AppContext2.AppHub.CurrentEntry.Plan.HasAdvancedData())
+		if (!AppContext.Instance.Simulation.Settings.Plan.HasAdvancedData())
 		{
 			advancedSourceRadio.Enabled = (Module1.wp<int>(3761960705u) != 0);
 			toolTip.SetToolTip(advancedSourceRadio, Module1.ws<string>(2596420754u));
@@ -347,8 +347,8 @@ internal class OptionsPage : ThemedControl
 	{
 		if (sourceChangesEnabled && noSourceRadio.Checked)
 		{
-			AppContext2.GlobalFlags.Profile.DetailLevel = (ProfileSettings2.DetailLevelKind)Module1.ws<int>(458507554u);
-			AppContext2.AppHub.ApplyDataSource();
+			AppContext.Instance.Storage.LayoutSettings.DetailLevel = (ProfileSettings2.DetailLevelKind)Module1.ws<int>(458507554u);
+			AppContext.Instance.Simulation.ApplyDataSource();
 			basicSourceRadio.Checked = (Module1.wr<int>(4136959822u) != 0);
 			standardSourceRadio.Checked = (Module1.ws<int>(458507554u) != 0);
 			advancedSourceRadio.Checked = (Module1.xf<int>(887652438u) != 0);
@@ -364,29 +364,29 @@ internal class OptionsPage : ThemedControl
 	{
 		if (customSourceRadio.Checked)
 		{
-			AppContext2.GlobalFlags.Profile.DetailLevel = (ProfileSettings2.DetailLevelKind)Module1.ws<int>(2756535324u);
+			AppContext.Instance.Storage.LayoutSettings.DetailLevel = (ProfileSettings2.DetailLevelKind)Module1.ws<int>(2756535324u);
 		}
 		else if (extendedSourceRadio.Checked)
 		{
-			AppContext2.GlobalFlags.Profile.DetailLevel = (ProfileSettings2.DetailLevelKind)Module1.xa<int>(638771444u);
+			AppContext.Instance.Storage.LayoutSettings.DetailLevel = (ProfileSettings2.DetailLevelKind)Module1.xa<int>(638771444u);
 		}
 		else if (basicSourceRadio.Checked)
 		{
-			AppContext2.GlobalFlags.Profile.DetailLevel = (ProfileSettings2.DetailLevelKind)Module1.wp<int>(2385525470u);
+			AppContext.Instance.Storage.LayoutSettings.DetailLevel = (ProfileSettings2.DetailLevelKind)Module1.wp<int>(2385525470u);
 		}
 		else if (standardSourceRadio.Checked)
 		{
-			AppContext2.GlobalFlags.Profile.DetailLevel = (ProfileSettings2.DetailLevelKind)Module1.wr<int>(916024996u);
+			AppContext.Instance.Storage.LayoutSettings.DetailLevel = (ProfileSettings2.DetailLevelKind)Module1.wr<int>(916024996u);
 		}
 		else if (advancedSourceRadio.Checked)
 		{
-			AppContext2.GlobalFlags.Profile.DetailLevel = (ProfileSettings2.DetailLevelKind)Module1.wp<int>(1841256002u);
+			AppContext.Instance.Storage.LayoutSettings.DetailLevel = (ProfileSettings2.DetailLevelKind)Module1.wp<int>(1841256002u);
 		}
 		else
 		{
-			AppContext2.GlobalFlags.Profile.DetailLevel = (ProfileSettings2.DetailLevelKind)Module1.wr<int>(4136959822u);
+			AppContext.Instance.Storage.LayoutSettings.DetailLevel = (ProfileSettings2.DetailLevelKind)Module1.wr<int>(4136959822u);
 		}
-		AppContext2.AppHub.ApplyDataSource();
+		AppContext.Instance.Simulation.ApplyDataSource();
 	}
 
 	/// <summary>
@@ -396,12 +396,12 @@ internal class OptionsPage : ThemedControl
 	private void FillRouteList()
 	{
 		routeList.ClearItems();
-		if (AppContext2.GlobalFlags.Profile.Entries == null)
+		if (AppContext.Instance.Storage.LayoutSettings.Entries == null)
 		{
 			return;
 		}
-		AppContext2.GlobalFlags.Profile.Entries.Sort();
-		foreach (RouteInfo item in AppContext2.GlobalFlags.Profile.Entries)
+		AppContext.Instance.Storage.LayoutSettings.Entries.Sort();
+		foreach (RouteInfo item in AppContext.Instance.Storage.LayoutSettings.Entries)
 		{
 			routeList.AddItem(item);
 		}
@@ -451,9 +451,9 @@ internal class OptionsPage : ThemedControl
 	private void OriginClick(object sender, EventArgs e)
 	{
 		PageSearchForm searchForm = new PageSearchForm();
-		if (controller.FlightPlan.OriginAirport != null)
+		if (controller.FlightPlan.StartNode != null)
 		{
-			searchForm.SetSearchText(controller.FlightPlan.OriginAirport.Ident);
+			searchForm.SetSearchText(controller.FlightPlan.StartNode.Key);
 		}
 		else
 		{
@@ -472,7 +472,7 @@ internal class OptionsPage : ThemedControl
 		PageSearchForm searchForm = (PageSearchForm)dialog;
 		if ((int)searchForm.DialogResult == Module1.wp<int>(2385525470u) && searchForm.SelectedPage != null)
 		{
-			controller.FlightPlan.OriginAirport = searchForm.SelectedPage;
+			controller.FlightPlan.StartNode = searchForm.SelectedPage;
 			controller.ShowOriginProcedures(this);
 		}
 		originButton.State = (ThemedButton.ButtonVisualState)Module1.wr<int>(4136959822u);
@@ -481,9 +481,9 @@ internal class OptionsPage : ThemedControl
 	private void DestinationClick(object sender, EventArgs e)
 	{
 		PageSearchForm searchForm = new PageSearchForm();
-		if (controller.FlightPlan.DestinationAirport != null)
+		if (controller.FlightPlan.EndNode != null)
 		{
-			searchForm.SetSearchText(controller.FlightPlan.DestinationAirport.Ident);
+			searchForm.SetSearchText(controller.FlightPlan.EndNode.Key);
 		}
 		else
 		{
@@ -502,7 +502,7 @@ internal class OptionsPage : ThemedControl
 		PageSearchForm searchForm = (PageSearchForm)dialog;
 		if ((int)searchForm.DialogResult == Module1.wr<int>(3293658459u) && searchForm.SelectedPage != null)
 		{
-			controller.FlightPlan.DestinationAirport = searchForm.SelectedPage;
+			controller.FlightPlan.EndNode = searchForm.SelectedPage;
 			controller.ShowDestinationProcedures(this);
 		}
 		destinationButton.State = (ThemedButton.ButtonVisualState)Module1.wp<int>(3761960705u);
@@ -516,21 +516,21 @@ internal class OptionsPage : ThemedControl
 	{
 		if (unsetScopeRadio.Checked)
 		{
-			AppContext2.GlobalFlags.Profile.Scope = (Edge.EdgeKind)Module1.wp<int>(3761960705u);
+			AppContext.Instance.Storage.LayoutSettings.Scope = (Edge.EdgeKind)Module1.wp<int>(3761960705u);
 		}
 		else if (verticalScopeRadio.Checked)
 		{
-			AppContext2.GlobalFlags.Profile.Scope = (Edge.EdgeKind)Module1.wp<int>(101974455u);
+			AppContext.Instance.Storage.LayoutSettings.Scope = (Edge.EdgeKind)Module1.wp<int>(101974455u);
 		}
 		else if (horizontalScopeRadio.Checked)
 		{
-			AppContext2.GlobalFlags.Profile.Scope = (Edge.EdgeKind)Module1.xa<int>(2025745891u);
+			AppContext.Instance.Storage.LayoutSettings.Scope = (Edge.EdgeKind)Module1.xa<int>(2025745891u);
 		}
 		else if (diagonalScopeRadio.Checked)
 		{
-			AppContext2.GlobalFlags.Profile.Scope = (Edge.EdgeKind)Module1.ws<int>(2398735737u);
+			AppContext.Instance.Storage.LayoutSettings.Scope = (Edge.EdgeKind)Module1.ws<int>(2398735737u);
 		}
-		if (AppContext2.GlobalFlags.Profile.Scope == Edge.EdgeKind.Unset)
+		if (AppContext.Instance.Storage.LayoutSettings.Scope == Edge.EdgeKind.Unset)
 		{
 			useCacheCheckBox.Checked = (Module1.wp<int>(3761960705u) != 0);
 			useCacheCheckBox.Enabled = (Module1.xa<int>(3702629010u) != 0);
@@ -541,13 +541,13 @@ internal class OptionsPage : ThemedControl
 			useCacheCheckBox.Enabled = (Module1.wr<int>(3293658459u) != 0);
 			applyProceduresButton.Enabled = (Module1.wp<int>(2385525470u) != 0);
 		}
-		controller.ProcedureKind = AppContext2.GlobalFlags.Profile.Scope;
+		controller.ProcedureKind = AppContext.Instance.Storage.LayoutSettings.Scope;
 	}
 
 	private void UseCacheCheckedChanged(object sender, EventArgs e)
 	{
-		AppContext2.GlobalFlags.Profile.UseCache = useCacheCheckBox.Checked;
-		controller.SetProcedureMode(this, AppContext2.GlobalFlags.Profile.UseCache);
+		AppContext.Instance.Storage.LayoutSettings.UseCache = useCacheCheckBox.Checked;
+		controller.SetProcedureMode(this, AppContext.Instance.Storage.LayoutSettings.UseCache);
 	}
 
 	/// <summary>
@@ -594,9 +594,9 @@ internal class OptionsPage : ThemedControl
 		{
 			originValueLabel.Text = Module1.wr<string>(3289894000u);
 		}
-		else if (AppContext2.NavData.Database.Airports.ContainsKey(route.Origin))
+		else if (AppContext.Instance.Session.Metadata.ItemsById.ContainsKey(route.Origin))
 		{
-			originValueLabel.Text = AppContext2.NavData.Database.Airports[route.Origin].ToDisplayString(Module1.ws<int>(426189000u));
+			originValueLabel.Text = AppContext.Instance.Session.Metadata.ItemsById[route.Origin].DescribeTruncated(Module1.ws<int>(426189000u));
 		}
 		else
 		{
@@ -612,7 +612,7 @@ internal class OptionsPage : ThemedControl
 		}
 		else
 		{
-			viaValueLabel.Text = (AppContext2.NavData.Database.Airports.ContainsKey(route.Via) ? AppContext2.NavData.Database.Airports[route.Via].ToDisplayString(Module1.wp<int>(1687167847u)) : route.Via);
+			viaValueLabel.Text = (AppContext.Instance.Session.Metadata.ItemsById.ContainsKey(route.Via) ? AppContext.Instance.Session.Metadata.ItemsById[route.Via].DescribeTruncated(Module1.wp<int>(1687167847u)) : route.Via);
 		}
 		if (!string.IsNullOrEmpty(route.Reference))
 		{
@@ -620,7 +620,7 @@ internal class OptionsPage : ThemedControl
 		}
 		// The object casts force a reference comparison. An equal but separate RouteInfo counts as
 		// not loaded and gets the other button texts.
-		if ((object)controller.FlightPlan.LoadedRoute == (object)route)
+		if ((object)controller.FlightPlan.Origin == (object)route)
 		{
 			importButton.Text = Module1.wp<string>(3676917512u);
 			saveButton.Text = Module1.wr<string>(3939555432u);
@@ -641,7 +641,7 @@ internal class OptionsPage : ThemedControl
 		// name is not checked again. Entries must be non-null here, unlike in FillRouteList.
 		if (!string.IsNullOrEmpty(route.Name))
 		{
-			foreach (RouteInfo item in AppContext2.GlobalFlags.Profile.Entries)
+			foreach (RouteInfo item in AppContext.Instance.Storage.LayoutSettings.Entries)
 			{
 				if (item.Name == route.Name)
 				{
@@ -650,7 +650,7 @@ internal class OptionsPage : ThemedControl
 				}
 			}
 		}
-		AppContext2.GlobalFlags.Profile.Entries.Add(route);
+		AppContext.Instance.Storage.LayoutSettings.Entries.Add(route);
 		FillRouteList();
 		// FillRouteList cleared the items and the selection, so the new route is reselected here.
 		routeList.DataSource = route;
@@ -678,8 +678,8 @@ internal class OptionsPage : ThemedControl
 		// the edited values. The int cast drops any fraction that ParseRatioBase returns.
 		controller.FlightPlan.Name = nameTextBox.Text.Trim();
 		controller.FlightPlan.Rank = (int)Formatter.ParseRatioBase(rankTextBox.Text);
-		controller.FlightPlan.Owner = ownerTextBox.Text;
-		controller.FlightPlan.Version = Formatter.ParseIntegerStyled(versionTextBox.Text, Module1.xf<int>(887652438u) != 0);
+		controller.FlightPlan.Mode = ownerTextBox.Text;
+		controller.FlightPlan.Limit = Formatter.ParseIntegerStyled(versionTextBox.Text, Module1.xf<int>(887652438u) != 0);
 		RouteInfo route = (RouteInfo)routeList.DataSource;
 		controller.ExportPlan(this, route);
 		FillRouteList();
@@ -694,7 +694,7 @@ internal class OptionsPage : ThemedControl
 	private void DeleteClick(object sender, EventArgs e)
 	{
 		RouteInfo item = (RouteInfo)routeList.DataSource;
-		AppContext2.GlobalFlags.Profile.Entries.Remove(item);
+		AppContext.Instance.Storage.LayoutSettings.Entries.Remove(item);
 		routeList.Caption = string.Empty;
 		FillRouteList();
 		ShowSelectedRoute();

@@ -98,5 +98,8 @@ internal class ProfileSettings2
     Advanced,
     Custom,
     Full,
+    // The options page's name for Full: its sixth source radio, beside None, Basic, Standard,
+    // Advanced and Custom.
+    Extended = Full,
   }
 }

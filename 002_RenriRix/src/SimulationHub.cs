@@ -552,6 +552,23 @@ internal class SimulationHub
 
     public event Action ProfileChanged;
 
+    // The options page's notices: another entry became the active one, and the simulator reported
+    // another aircraft; what raises them is not in the tree.
+    public event Action EntryChanged;
+
+    public event Action AircraftChanged;
+
+    /// <summary>
+    /// The flight-plan data source chosen in the profile (LayoutSettings.DetailLevel) changed:
+    /// the pages showing it read it again.
+    /// </summary>
+    public event Action DataSourceChanged;
+
+    public void ApplyDataSource()
+    {
+        DataSourceChanged?.Invoke();
+    }
+
     public event Action UnitsChanged;
 
     public event Action PositionReset;
