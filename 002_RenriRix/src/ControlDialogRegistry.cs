@@ -81,6 +81,20 @@ class ControlDialogRegistry
         dialog.ShowIn(host);
     }
 
+    /// <summary>
+    /// Shows entries as a pop-up menu (SelectionListControl) at a screen point over the form of
+    /// owner; closedHandler gets the menu when it closes (SelectedEntry is null when nothing was
+    /// chosen).
+    /// </summary>
+    public void ShowContextMenu(Control owner, System.Drawing.Point screenLocation, List<SelectionListControl.Entry> entries, DialogBase.ClosedHandler closedHandler)
+    {
+        SelectionListControl menu = new SelectionListControl { Entries = entries };
+        if (closedHandler != null)
+            menu.Closed += closedHandler;
+        Control host = FindHost(owner);
+        menu.ShowIn(host, host.PointToClient(screenLocation));
+    }
+
     private static Control FindHost(Control owner)
     {
         Control host = owner.FindForm() ?? owner;

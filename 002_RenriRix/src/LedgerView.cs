@@ -86,7 +86,7 @@ internal class LedgerView : UserControl
             }
             ApplyColors();
             context.Simulation.ClientChanged += OnClientChanged;
-            context.Simulation.ModeChanged += OnModeChanged;
+            context.Simulation.DataSourceChanged += OnModeChanged;
             context.Simulation.RouteChanged += OnRouteChanged;
             context.Simulation.ThemeChanged += OnThemeChanged;
             context.Simulation.ColorsChanged += OnColorsChanged;
@@ -109,7 +109,7 @@ internal class LedgerView : UserControl
     {
         // The hand cursor is shown only in mode 0, the only mode in which the endpoint label
         // handlers act on a left click.
-        if ((int)context.Storage.Display.Mode == 0)
+        if ((int)context.Storage.LayoutSettings.Mode == 0)
         {
             fromLabel.Cursor = Cursors.Hand;
             fromPositionLabel.Cursor = Cursors.Hand;
@@ -157,7 +157,7 @@ internal class LedgerView : UserControl
 
     public void SetFromItem(Facility item)
     {
-        controller.FlightPlan.Origin = item;
+        controller.FlightPlan.StartNode = item;
         OpenFromPicker();
     }
 
@@ -168,7 +168,7 @@ internal class LedgerView : UserControl
 
     public void SetToItem(Facility item)
     {
-        controller.FlightPlan.Destination = item;
+        controller.FlightPlan.EndNode = item;
         OpenToPicker();
     }
 
@@ -259,10 +259,10 @@ internal class LedgerView : UserControl
                 selected = legGrid.SelectedGridRows[0].Index;
             }
             int firstVisible = legGrid.FirstVisibleRowIndex;
-            fromLabel.Text = controller.FlightPlan.Origin != null ? controller.FlightPlan.Origin.DescribeTruncated(Module1.wr<int>(3891115123u)) : Module1.wr<string>(3289894000u);
-            fromPositionLabel.Text = controller.FlightPlan.OriginPosition.Coordinates != null ? GeoHelper.GetLocationName(controller.FlightPlan.OriginPosition) : Module1.xa<string>(2132732444u);
-            toLabel.Text = controller.FlightPlan.Destination != null ? controller.FlightPlan.Destination.DescribeTruncated(Module1.wp<int>(3296499062u)) : Module1.wp<string>(2806622275u);
-            toPositionLabel.Text = controller.FlightPlan.DestinationPosition.Coordinates != null ? GeoHelper.GetLocationName(controller.FlightPlan.DestinationPosition) : Module1.ws<string>(4272919244u);
+            fromLabel.Text = controller.FlightPlan.StartNode != null ? controller.FlightPlan.StartNode.DescribeTruncated(Module1.wr<int>(3891115123u)) : Module1.wr<string>(3289894000u);
+            fromPositionLabel.Text = controller.FlightPlan.StartPlace.Feature != null ? GeoHelper.GetLocationName(controller.FlightPlan.StartPlace) : Module1.xa<string>(2132732444u);
+            toLabel.Text = controller.FlightPlan.EndNode != null ? controller.FlightPlan.EndNode.DescribeTruncated(Module1.wp<int>(3296499062u)) : Module1.wp<string>(2806622275u);
+            toPositionLabel.Text = controller.FlightPlan.EndPlace.Feature != null ? GeoHelper.GetLocationName(controller.FlightPlan.EndPlace) : Module1.ws<string>(4272919244u);
             legGrid.GridRows.Clear();
             if (controller.FlightPlan.Legs.Count > 0)
             {
@@ -278,7 +278,7 @@ internal class LedgerView : UserControl
                         // The leg label is the orientation label, a separator and the segment
                         // name. A link label is used when there is no segment, and a fixed text
                         // when there is neither.
-                        leg = string.Concat(leg, EnumLabels.OrientationLabel(step.Segment.Orientation), Module1.wp<string>(4179860332u), step.Segment.Name);
+                        leg = string.Concat(leg, EnumLabels.OrientationLabel(step.Segment.Kind), Module1.wp<string>(4179860332u), step.Segment.Name);
                     }
                     else if (step.Link != null)
                     {
@@ -349,9 +349,9 @@ internal class LedgerView : UserControl
             // MinValue is only a placeholder. It is read only when ShowClockTimes is set, and that
             // branch always assigns a real time first.
             DateTimeOffset now = DateTimeOffset.MinValue;
-            if (context.Storage.Display.ShowClockTimes)
+            if (context.Storage.LayoutSettings.ShowClockTimes)
             {
-                if (context.Storage.Display.UseSimulatorTime)
+                if (context.Storage.LayoutSettings.UseSimulatorTime)
                 {
                     now = client.GetServerTime();
                 }
@@ -359,7 +359,7 @@ internal class LedgerView : UserControl
                 {
                     now = DateTime.Now;
                 }
-                if (context.Storage.Display.UseUtc)
+                if (context.Storage.LayoutSettings.UseUtc)
                 {
                     now = now.ToUniversalTime();
                 }
@@ -406,7 +406,7 @@ internal class LedgerView : UserControl
                     // shown either as now plus 30 minutes or as a 30-minute span. It is only
                     // computed when not paused and the speed passes the threshold check.
                     double hours = controller.DistanceToNext / speed;
-                    if (context.Storage.Display.ShowClockTimes)
+                    if (context.Storage.LayoutSettings.ShowClockTimes)
                     {
                         nextEtaLabel.Text = Formatter.FormatDateTime(now.DateTime.AddHours(hours), true);
                     }
@@ -427,7 +427,7 @@ internal class LedgerView : UserControl
             {
                 // Same calculation as the next-waypoint ETA, using the whole remaining distance.
                 double hours = controller.TotalRemaining / speed;
-                if (context.Storage.Display.ShowClockTimes)
+                if (context.Storage.LayoutSettings.ShowClockTimes)
                 {
                     totalEtaLabel.Text = Formatter.FormatDateTime(now.DateTime.AddHours(hours), true);
                 }
@@ -510,7 +510,7 @@ internal class LedgerView : UserControl
         {
             // The row menu opens only on a right-click over a cell, with a row selected and the
             // display in mode 0.
-            if (e.Button != MouseButtons.Right || legGrid.SelectedGridRows.Count == 0 || (int)context.Storage.Display.Mode != 0)
+            if (e.Button != MouseButtons.Right || legGrid.SelectedGridRows.Count == 0 || (int)context.Storage.LayoutSettings.Mode != 0)
             {
                 return;
             }
@@ -528,9 +528,9 @@ internal class LedgerView : UserControl
             // or orientation 1. Any other orientation disables Remove.
             if (controller.FlightPlan.Legs[index].Segment != null)
             {
-                if ((int)controller.FlightPlan.Legs[index].Segment.Orientation == 0)
+                if ((int)controller.FlightPlan.Legs[index].Segment.Kind == 0)
                 {
-                    if (index == legGrid.GridRows.Count - 1 || index < legGrid.GridRows.Count - 1 && (controller.FlightPlan.Legs[index + 1].Segment == null || (int)controller.FlightPlan.Legs[index + 1].Segment.Orientation == 1))
+                    if (index == legGrid.GridRows.Count - 1 || index < legGrid.GridRows.Count - 1 && (controller.FlightPlan.Legs[index + 1].Segment == null || (int)controller.FlightPlan.Legs[index + 1].Segment.Kind == 1))
                     {
                         entry.IsSelectable = true;
                     }
@@ -551,7 +551,7 @@ internal class LedgerView : UserControl
             entry = new SelectionListControl.Entry { Category = (SelectionListControl.EntryKind)Module1.xa<int>(3787018685u), Text = Module1.ws<string>(2717204149u) };
             // Move up needs a previous row. The leg must either have no segment, or have
             // orientation 0 while the previous leg has no segment.
-            if (index > 0 && (controller.FlightPlan.Legs[index].Segment == null || (int)controller.FlightPlan.Legs[index].Segment.Orientation == 0 && controller.FlightPlan.Legs[index - 1].Segment == null))
+            if (index > 0 && (controller.FlightPlan.Legs[index].Segment == null || (int)controller.FlightPlan.Legs[index].Segment.Kind == 0 && controller.FlightPlan.Legs[index - 1].Segment == null))
             {
                 entry.IsSelectable = true;
             }
@@ -592,7 +592,7 @@ internal class LedgerView : UserControl
     {
         // Tooltips are suppressed while a menu is open and outside mode 0. They are also limited
         // to one per ReshowDelay milliseconds since the last one shown.
-        if (menuOpen || (int)context.Storage.Display.Mode != 0 || (DateTime.Now - lastToolTip).TotalMilliseconds < toolTip.ReshowDelay)
+        if (menuOpen || (int)context.Storage.LayoutSettings.Mode != 0 || (DateTime.Now - lastToolTip).TotalMilliseconds < toolTip.ReshowDelay)
         {
             return;
         }
@@ -670,7 +670,7 @@ internal class LedgerView : UserControl
         RouteStep step = controller.FlightPlan.Legs[index];
         // The map is centred on the selected leg's place.
         GeoMath2.GeoPoint position = MapObjectRegistry.GetObjectPosition(step.Place);
-        context.Simulation.CenterMapOn(position, Module1.ws<int>(119611748u));
+        context.Simulation.RaisePositionChanged(position, Module1.ws<int>(119611748u));
     }
 
     private void ShowSelectedSettings()
@@ -697,13 +697,13 @@ internal class LedgerView : UserControl
             RouteStep nextStep = controller.FlightPlan.Legs[index + 1];
             next = MapObjectRegistry.GetObjectPosition(nextStep.Place);
         }
-        else if (controller.FlightPlan.DestinationPosition.Coordinates != null)
+        else if (controller.FlightPlan.EndPlace.Feature != null)
         {
-            next = GeoHelper.ComputeShiftedPosition(controller.FlightPlan.DestinationPosition);
+            next = GeoHelper.ComputeShiftedPosition(controller.FlightPlan.EndPlace);
         }
-        else if (controller.FlightPlan.Destination != null)
+        else if (controller.FlightPlan.EndNode != null)
         {
-            next = MapObjectRegistry.GetObjectPosition(controller.FlightPlan.Destination);
+            next = MapObjectRegistry.GetObjectPosition(controller.FlightPlan.EndNode);
         }
         if (next != null)
         {
@@ -739,11 +739,11 @@ internal class LedgerView : UserControl
     {
         if (origin)
         {
-            context.Simulation.ShowFacility(controller.FlightPlan.Origin, controller.FlightPlan.OriginPosition);
+            context.Simulation.RaiseAirportChanged(controller.FlightPlan.StartNode, controller.FlightPlan.StartPlace);
         }
         else
         {
-            context.Simulation.ShowFacility(controller.FlightPlan.Destination, controller.FlightPlan.DestinationPosition);
+            context.Simulation.RaiseAirportChanged(controller.FlightPlan.EndNode, controller.FlightPlan.EndPlace);
         }
         // The facility is shown first, then the panel is switched.
         context.Simulation.ShowPanel((ColorEntry)1);
@@ -753,11 +753,11 @@ internal class LedgerView : UserControl
     {
         if (origin)
         {
-            context.Simulation.ShowFacilityDetails(controller.FlightPlan.Origin, Module1.xf<int>(4019804022u));
+            context.Simulation.RaiseDatabaseObjectSelected(controller.FlightPlan.StartNode, Module1.xf<int>(4019804022u));
         }
         else
         {
-            context.Simulation.ShowFacilityDetails(controller.FlightPlan.Destination, Module1.wr<int>(452237614u));
+            context.Simulation.RaiseDatabaseObjectSelected(controller.FlightPlan.EndNode, Module1.wr<int>(452237614u));
         }
         context.Simulation.ShowPanel((ColorEntry)2);
     }
@@ -768,14 +768,14 @@ internal class LedgerView : UserControl
         // mode 0. Any other button opens the endpoint menu, provided an origin is set.
         if (e.Button == MouseButtons.Left)
         {
-            if ((int)context.Storage.Display.Mode != 0)
+            if ((int)context.Storage.LayoutSettings.Mode != 0)
             {
                 return;
             }
             PageSearchForm picker = new PageSearchForm();
-            if (controller.FlightPlan.Origin != null)
+            if (controller.FlightPlan.StartNode != null)
             {
-                picker.SetSearchText(controller.FlightPlan.Origin.Key);
+                picker.SetSearchText(controller.FlightPlan.StartNode.Key);
             }
             else
             {
@@ -784,7 +784,7 @@ internal class LedgerView : UserControl
             dialogs.AttachDialog(this, picker, new DialogBase.ClosedHandler(OnFromPickerClosed));
             return;
         }
-        if (controller.FlightPlan.Origin == null)
+        if (controller.FlightPlan.StartNode == null)
         {
             return;
         }
@@ -804,7 +804,7 @@ internal class LedgerView : UserControl
 
     private void OnFromPositionClick(object sender, EventArgs e)
     {
-        if ((int)context.Storage.Display.Mode != 0)
+        if ((int)context.Storage.LayoutSettings.Mode != 0)
         {
             return;
         }
@@ -815,14 +815,14 @@ internal class LedgerView : UserControl
     {
         if (e.Button == MouseButtons.Left)
         {
-            if ((int)context.Storage.Display.Mode != 0)
+            if ((int)context.Storage.LayoutSettings.Mode != 0)
             {
                 return;
             }
             PageSearchForm picker = new PageSearchForm();
-            if (controller.FlightPlan.Destination != null)
+            if (controller.FlightPlan.EndNode != null)
             {
-                picker.SetSearchText(controller.FlightPlan.Destination.Key);
+                picker.SetSearchText(controller.FlightPlan.EndNode.Key);
             }
             else
             {
@@ -831,7 +831,7 @@ internal class LedgerView : UserControl
             dialogs.AttachDialog(this, picker, new DialogBase.ClosedHandler(OnToPickerClosed));
             return;
         }
-        if (controller.FlightPlan.Destination == null)
+        if (controller.FlightPlan.EndNode == null)
         {
             return;
         }
@@ -850,7 +850,7 @@ internal class LedgerView : UserControl
 
     private void OnToPositionClick(object sender, EventArgs e)
     {
-        if ((int)context.Storage.Display.Mode != 0)
+        if ((int)context.Storage.LayoutSettings.Mode != 0)
         {
             return;
         }
@@ -875,7 +875,7 @@ internal class LedgerView : UserControl
     /// </summary>
     private void OnUserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
     {
-        if ((int)context.Storage.Display.Mode == 0)
+        if ((int)context.Storage.LayoutSettings.Mode == 0)
         {
             int previous = e.Row.Index - 1;
             controller.RemoveLegAt(this, e.Row.Index);
@@ -893,11 +893,11 @@ internal class LedgerView : UserControl
     public void PrintLedger()
     {
         PrintDocument document = new PrintDocument();
-        if (!string.IsNullOrEmpty(context.Storage.Print.PrinterName))
+        if (!string.IsNullOrEmpty(context.Storage.DisplaySettings.PrinterName))
         {
             // The stored printer is used only when a name is set. Otherwise PrintDocument keeps
             // the system default printer.
-            document.PrinterSettings.PrinterName = context.Storage.Print.PrinterName;
+            document.PrinterSettings.PrinterName = context.Storage.DisplaySettings.PrinterName;
         }
         document.BeginPrint += OnBeginPrint;
         document.PrintPage += OnPrintPage;
@@ -1039,7 +1039,7 @@ internal class LedgerView : UserControl
             // The footer is drawn on every page, centred at the bottom of the visible area. Its
             // placeholders are filled with today's date and the current time.
             RectangleF bounds = e.Graphics.VisibleClipBounds;
-            string footer = context.Storage.Print.FooterTemplate;
+            string footer = context.Storage.DisplaySettings.FooterLabel;
             footer = footer.Replace(Module1.xf<string>(2530557063u), Formatter.FormatDate(DateTime.Today, false));
             footer = footer.Replace(Module1.xa<string>(3340076836u), Formatter.FormatDateTime(DateTime.Now, true));
             Font footerFont = FontFactory.GetFont(Module1.xa<float>(957402755u), FontStyle.Regular);

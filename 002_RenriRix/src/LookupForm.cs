@@ -76,7 +76,7 @@ internal class LookupForm : DialogBase
     {
         SearchState state = new SearchState();
         state.owner = this;
-        ControlHelper.ZFA(searchButton, false);
+        WindowButtonPainter.ZFA(searchButton, false);
         // Pumps the message loop so the disabled search button repaints before the search, which
         // may take a while.
         Application.DoEvents();
@@ -150,7 +150,7 @@ internal class LookupForm : DialogBase
         }
         else if (locationRadio.Checked)
         {
-            foreach (NamedLocation location in context.Storage.p.ewi)
+            foreach (NamedLocation location in context.Storage.DisplaySettings.Entries)
             {
                 if (location.Name.ToLower().StartsWith(state.query))
                 {
@@ -213,7 +213,7 @@ internal class LookupForm : DialogBase
             // The wait cursor covers only the map traversal. Contract and location searches do not
             // set it.
             Cursor.Current = Cursors.WaitCursor;
-            context.Session.Metadata.dwi(new DocumentProperties.ItemVisitor(state.RunCollect));
+            context.Session.Metadata.RemoveShape(new DocumentProperties.ItemVisitor(state.RunCollect));
             Cursor.Current = Cursors.Default;
         }
 
@@ -354,7 +354,7 @@ internal class LookupForm : DialogBase
         MapItem mapItem = value as MapItem;
         if (edge != null)
         {
-            description = Describer.j7C(edge);
+            description = Describer.DescribeEdge(edge);
             chooseButton.Enabled = false;
         }
         else if (contract != null)
@@ -364,7 +364,7 @@ internal class LookupForm : DialogBase
         }
         else if (mapItem != null)
         {
-            description = Describer.Idb(mapItem);
+            description = Describer.Describe(mapItem);
             // Only map items can be chosen, and only when ReadOnly is set. Glyphs are excluded.
             // Edges and contracts never enable Choose.
             chooseButton.Enabled = ReadOnly && !(mapItem is Glyph);
@@ -385,9 +385,9 @@ internal class LookupForm : DialogBase
         {
             // The map is centered only for map items. Edges and contracts still close the dialog
             // with OK.
-            context.Simulation.bEB(mapItem, Module1.wr<int>(1220566248u));
+            context.Simulation.RaiseDatabaseObjectSelected(mapItem, Module1.wr<int>(1220566248u));
         }
-        context.Simulation.lZC((ColorEntry)Module1.wr<int>(916024996u));
+        context.Simulation.ShowPanel((ColorEntry)Module1.wr<int>(916024996u));
         CloseWithResult(DialogResult.OK);
     }
 
@@ -401,7 +401,7 @@ internal class LookupForm : DialogBase
         // This cast relies on Choose being enabled only for MapItem results.
         MapItem point = (MapItem)selected.Value;
         PointChosen?.Invoke(point);
-        ControlHelper.ZFA(chooseButton, false);
+        WindowButtonPainter.ZFA(chooseButton, false);
     }
 
     /// <summary>

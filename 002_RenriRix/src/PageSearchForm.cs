@@ -122,7 +122,7 @@ internal partial class PageSearchForm : DialogBase
             // list through ApplyGroupSelection.
             if (ctlComboGroup.SelectedIndex != 0) ctlComboGroup.SelectedIndex = Module1.xf<int>(887652438u);
             else if (ctlComboEvent.SelectedIndex != 0) ctlComboEvent.SelectedIndex = Module1.xf<int>(887652438u);
-            ControlHelper.ZFA(btnReset, Module1.ws<int>(458507554u) != 0);
+            WindowButtonPainter.ZFA(btnReset, Module1.ws<int>(458507554u) != 0);
         }
 
         /// <summary>
@@ -349,7 +349,7 @@ internal partial class PageSearchForm : DialogBase
                 // inserted. Setting its index raises SelectedIndexChanged, but EnableTimer ignores
                 // it while searchingEvents is held.
                 if (ctlComboGroup.ItemCount == 0) {
-                    List<string> ozList = appContext.Session.ezl.Idc.Keys.ToList();
+                    List<string> ozList = appContext.Session.Metadata.ItemsByCategory.Keys.ToList();
                     ozList.Sort();
                     ozList.Insert(Module1.ws<int>(458507554u), Module1.ws<string>(3551306394u));
                     ctlComboGroup.AddItems(ozList.ToArray());
@@ -357,7 +357,7 @@ internal partial class PageSearchForm : DialogBase
                 }
                 if (ctlComboEvent.ItemCount == 0) {
                     if (!string.IsNullOrEmpty(group)) {
-                        List<string> ozList = appContext.Session.ezl.Idc[group].Keys.ToList();
+                        List<string> ozList = appContext.Session.Metadata.ItemsByCategory[group].Keys.ToList();
                         ozList.Sort();
                         ozList.Insert(Module1.xf<int>(887652438u), Module1.xa<string>(1132819562u));
                         ctlComboEvent.AddItems(ozList.ToArray());
@@ -372,29 +372,29 @@ internal partial class PageSearchForm : DialogBase
                         // buckets. Subcategory only gives that bucket from every category that has
                         // it, and ContainsKey avoids KeyNotFoundException. Neither gives every
                         // entry in cgc.
-                        if (!string.IsNullOrEmpty(events)) v = appContext.Session.ezl.Idc[group][events].ToList();
+                        if (!string.IsNullOrEmpty(events)) v = appContext.Session.Metadata.ItemsByCategory[group][events].ToList();
                         else {
                             v = new List<Facility>();
-                            foreach (string b in appContext.Session.ezl.Idc[group].Keys) {
-                                v.AddRange(appContext.Session.ezl.Idc[group][b]);
+                            foreach (string b in appContext.Session.Metadata.ItemsByCategory[group].Keys) {
+                                v.AddRange(appContext.Session.Metadata.ItemsByCategory[group][b]);
                             }
                         }
                     }
                     else {
                         if (!string.IsNullOrEmpty(events)) {
                             v = new List<Facility>();
-                            foreach (string w in appContext.Session.ezl.Idc.Keys) {
-                                if (appContext.Session.ezl.Idc[w].ContainsKey(events)) v.AddRange(appContext.Session.ezl.Idc[w][events]);
+                            foreach (string w in appContext.Session.Metadata.ItemsByCategory.Keys) {
+                                if (appContext.Session.Metadata.ItemsByCategory[w].ContainsKey(events)) v.AddRange(appContext.Session.Metadata.ItemsByCategory[w][events]);
                             }
                         }
-                        else v = appContext.Session.ezl.cgc.Values.ToList();
+                        else v = appContext.Session.Metadata.ItemsById.Values.ToList();
                     }
                     // Only entries that GeoHelper.CanBuildAt accepts are listed and counted.
                     v = v.Where(c => GeoHelper.CanBuildAt(c)).ToList();
                     lblCount.Text = v.Count.ToString(Module1.xf<string>(3587078878u));
                     // A suffix marks the count when the filters left fewer entries than cgc holds,
                     // e.g. 40 listed of 250.
-                    if (v.Count < appContext.Session.ezl.cgc.Count) lblCount.Text += Module1.ws<string>(3174603026u);
+                    if (v.Count < appContext.Session.Metadata.ItemsById.Count) lblCount.Text += Module1.ws<string>(3174603026u);
                     eventBrowser.GridRows.Clear();
                     // Rows are collected first and added with one AddRange call, not one Add per
                     // entry.

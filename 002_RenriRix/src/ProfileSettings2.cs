@@ -66,6 +66,26 @@ internal class ProfileSettings2
   public bool ZLA() => this.IsDescriptionMissing();
 
   /// <summary>
+  /// The names the route ledger and the status reporter read these settings by: Mode is the
+  /// flight-plan data source (the ledger and the map offer plan editing only with none chosen),
+  /// and the three flags, in declaration order, show the ETAs as clock times, take the clock from
+  /// the simulator (mMD) and show it in UTC (ESb).
+  /// </summary>
+  public ProfileSettings2.DetailLevelKind Mode { get => DetailLevel; set => DetailLevel = value; }
+
+  public ProfileSettings2.DetailLevelKind CYb { get => DetailLevel; set => DetailLevel = value; }
+
+  public bool ShowClockTimes { get => IsEnabled; set => IsEnabled = value; }
+
+  public bool UseSimulatorTime { get => IsVisible; set => IsVisible = value; }
+
+  public bool mMD { get => IsVisible; set => IsVisible = value; }
+
+  public bool UseUtc { get => IsLocked; set => IsLocked = value; }
+
+  public bool ESb { get => IsLocked; set => IsLocked = value; }
+
+  /// <summary>
   /// Without initialize, every member keeps its type default and Entries stays null, so callers
   /// must check Entries before use.
   /// </summary>

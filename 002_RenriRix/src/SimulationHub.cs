@@ -558,6 +558,9 @@ internal class SimulationHub
 
     public event Action AircraftChanged;
 
+    // The route ledger's notice that the planned route changed; what raises it is not in the tree.
+    public event Action RouteChanged;
+
     /// <summary>
     /// The flight-plan data source chosen in the profile (LayoutSettings.DetailLevel) changed:
     /// the pages showing it read it again.

@@ -933,6 +933,21 @@ internal class WindowButtonPainter {
         return flags;
     }
 
+    private static WindowButtonPainter sharedPainter;
+
+    /// <summary>
+    /// SetItemState for the dialogs that keep no painter of their own (LookupForm, PageSearchForm
+    /// call it as ControlHelper.ZFA): one shared painter holds their buttons' timers.
+    /// </summary>
+    public static void ZFA(ThemedButton button, bool alternate)
+    {
+        if (sharedPainter == null)
+        {
+            sharedPainter = new WindowButtonPainter(false);
+        }
+        sharedPainter.SetItemState(button, alternate);
+    }
+
     public void SetItemState(ThemedButton button, bool alternate = false)
     {
         // Any caller within the 1000 ms interval restarts the same timer. Turning a WinForms Timer
