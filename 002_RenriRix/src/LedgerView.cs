@@ -893,11 +893,11 @@ internal class LedgerView : UserControl
     public void PrintLedger()
     {
         PrintDocument document = new PrintDocument();
-        if (!string.IsNullOrEmpty(context.Storage.DisplaySettings.PrinterName))
+        if (!string.IsNullOrEmpty(context.Storage.ExportSettings.Language))
         {
             // The stored printer is used only when a name is set. Otherwise PrintDocument keeps
             // the system default printer.
-            document.PrinterSettings.PrinterName = context.Storage.DisplaySettings.PrinterName;
+            document.PrinterSettings.PrinterName = context.Storage.ExportSettings.Language;
         }
         document.BeginPrint += OnBeginPrint;
         document.PrintPage += OnPrintPage;
@@ -1039,7 +1039,7 @@ internal class LedgerView : UserControl
             // The footer is drawn on every page, centred at the bottom of the visible area. Its
             // placeholders are filled with today's date and the current time.
             RectangleF bounds = e.Graphics.VisibleClipBounds;
-            string footer = context.Storage.DisplaySettings.FooterLabel;
+            string footer = context.Storage.ExportSettings.CultureCode;
             footer = footer.Replace(Module1.xf<string>(2530557063u), Formatter.FormatDate(DateTime.Today, false));
             footer = footer.Replace(Module1.xa<string>(3340076836u), Formatter.FormatDateTime(DateTime.Now, true));
             Font footerFont = FontFactory.GetFont(Module1.xa<float>(957402755u), FontStyle.Regular);

@@ -24,17 +24,17 @@ internal static class PrintHelper
     {
         var bounds = graphics.VisibleClipBounds;
         // Replace is called on this template directly, so it must not be null.
-        string text = PrintHelper.appContext.Storage.X5B.i3B;
+        string text = PrintHelper.appContext.Storage.ExportSettings.CultureCode;
         text = text.Replace(Module1.xa<string>(2628219789u), Formatter.FormatDate(System.DateTime.Today, Module1.wp<int>(3761960705u) != 0));
         text = text.Replace(Module1.xa<string>(3340076836u), Formatter.FormatDateTime(System.DateTime.Now, Module1.ws<int>(3943356771u) != 0));
-        text = text.Replace(Module1.xa<string>(239479623u), PrintHelper.appContext.Simulation.mMd.DB);
+        text = text.Replace(Module1.xa<string>(239479623u), PrintHelper.appContext.Simulation.Settings.Name);
         var notice = licenses.GetLicenseNotice();
         if (!string.IsNullOrEmpty(notice))
         {
             text = text + Module1.xf<string>(953525970u) + notice;
         }
 
-        System.Drawing.Font font = yhA.ctD(Module1.xa<float>(957402755u), (System.Drawing.FontStyle)Module1.wp<int>(3761960705u));
+        System.Drawing.Font font = FontFactory.ctD(Module1.xa<float>(957402755u), (System.Drawing.FontStyle)Module1.wp<int>(3761960705u));
         System.Drawing.StringFormat format = new System.Drawing.StringFormat
         {
             Alignment = (System.Drawing.StringAlignment)Module1.wp<int>(2385525470u),
