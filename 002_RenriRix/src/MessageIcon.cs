@@ -3,6 +3,8 @@
 /// </summary>
 internal enum MessageIcon {
     AbortOnly, RetryCancel, YesNo, NoOk,
+    // The names the settings screens give the layouts: one button, and the Yes/No question.
+    Default = AbortOnly, Confirmation = YesNo,
     // The single-button layout under the name the exporter's callers use (as AlertKind.OK).
     OK = AbortOnly
 }
