@@ -176,11 +176,11 @@ static class Describer
         float heading = placedShape.Scale;
         // Scale is corrected by the grid value at the shape's position, the same way as feature
         // headings.
-        heading = (float)GeoMath2.AddNormalizedAngle(heading, -GridInterpolation.Interpolate(placedShape.Latitude, placedShape.Longitude, null));
+        heading = (float)GeoMath2.AddNormalizedAngle(heading, -GridInterpolation.Interpolate(placedShape.Ev, placedShape.bD, null));
 
         string sources = DescribeSources(placedShape);
 
-        return string.Format(LocalizedResources.Text054, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, placedShape.Latitude, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, placedShape.Longitude, 20), Formatter.FormatRatioBase(placedShape.StrokeWidth, 0, true, 1), Formatter.FormatArea(heading, 1, true), EnumLabels.QualityLabel(placedShape.Kind), sources);
+        return string.Format(LocalizedResources.Text054, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, placedShape.Ev, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, placedShape.bD, 20), Formatter.FormatRatioBase(placedShape.StrokeWidth, 0, true, 1), Formatter.FormatArea(heading, 1, true), EnumLabels.QualityLabel(placedShape.Kind), sources);
     }
 
     public static string DescribeChartArea(ChartArea2 chartArea)
@@ -196,10 +196,10 @@ static class Describer
         {
             string directionType = chartArea.Locked ? "상하행" : "단방향";
 
-            double offset = GridInterpolation.Interpolate(chartArea.Latitude, chartArea.Longitude, null);
+            double offset = GridInterpolation.Interpolate(chartArea.Ev, chartArea.bD, null);
 
             // Corner is multiplied by 1000 before FormatOffsetUnit, so 0.25 is passed as 250.
-            areaText = string.Format(LocalizedResources.Text066, chartArea, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, chartArea.Latitude, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, chartArea.Longitude, 20), Formatter.FormatRatioBase(chartArea.Thickness, 0, true, 1), EnumLabels.SeverityLabel(chartArea.Placement), directionType, Formatter.FormatOffsetUnit(chartArea.Corner * 1000, 1, true), Formatter.FormatLength(chartArea.Stroke, 3, true), phoneticName, Formatter.FormatArea(offset, 2, true), sources);
+            areaText = string.Format(LocalizedResources.Text066, chartArea, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, chartArea.Ev, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, chartArea.bD, 20), Formatter.FormatRatioBase(chartArea.Thickness, 0, true, 1), EnumLabels.SeverityLabel(chartArea.Placement), directionType, Formatter.FormatOffsetUnit(chartArea.Corner * 1000, 1, true), Formatter.FormatLength(chartArea.Stroke, 3, true), phoneticName, Formatter.FormatArea(offset, 2, true), sources);
 
         }
         else if (chartArea.Locked)
@@ -210,7 +210,7 @@ static class Describer
                 suffix += string.Empty;
             }
 
-            areaText = string.Format(LocalizedResources.Text067, chartArea, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, chartArea.Latitude, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, chartArea.Longitude, 20), Formatter.FormatRatioBase(chartArea.Thickness, 0, true, 1), EnumLabels.SeverityLabel(chartArea.Placement) + suffix, Formatter.FormatOffsetUnit(chartArea.Corner * 1000, 1, true), Formatter.FormatLength(chartArea.Stroke, 3, true), phoneticName, sources);
+            areaText = string.Format(LocalizedResources.Text067, chartArea, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, chartArea.Ev, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, chartArea.bD, 20), Formatter.FormatRatioBase(chartArea.Thickness, 0, true, 1), EnumLabels.SeverityLabel(chartArea.Placement) + suffix, Formatter.FormatOffsetUnit(chartArea.Corner * 1000, 1, true), Formatter.FormatLength(chartArea.Stroke, 3, true), phoneticName, sources);
         }
         return areaText;
     }
@@ -219,7 +219,7 @@ static class Describer
     public static string DescribeLabeledShape(LabeledShape labeledShape)
     {
         string sources = DescribeSources(labeledShape);
-        return string.Format(LocalizedResources.Text055, labeledShape, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, labeledShape.Latitude, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, labeledShape.Longitude, 20), Formatter.FormatRatioBase(labeledShape.StrokeWidth, 0, true, 1), EnumLabels.RotationLabel(labeledShape.Alignment), Formatter.FormatOffsetUnit(labeledShape.Margin * 1000, 1, true), Formatter.FormatForce(labeledShape.Opacity, 3, true), PhoneticEncoder.ToPhonetic(labeledShape.Name).Replace("KR", "IC"), sources);
+        return string.Format(LocalizedResources.Text055, labeledShape, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, labeledShape.Ev, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, labeledShape.bD, 20), Formatter.FormatRatioBase(labeledShape.StrokeWidth, 0, true, 1), EnumLabels.RotationLabel(labeledShape.Alignment), Formatter.FormatOffsetUnit(labeledShape.Margin * 1000, 1, true), Formatter.FormatForce(labeledShape.Opacity, 3, true), PhoneticEncoder.ToPhonetic(labeledShape.Name).Replace("KR", "IC"), sources);
     }
 
     /// <summary>
@@ -255,7 +255,7 @@ static class Describer
 
     public static string DescribeGlyph(Glyph glyph)
     {
-        return string.Format(LocalizedResources.Text069, glyph, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, glyph.Latitude, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, glyph.Longitude, 20), Formatter.FormatRatioBase(glyph.Zoom, 0, true, 1));
+        return string.Format(LocalizedResources.Text069, glyph, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, glyph.Ev, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, glyph.bD, 20), Formatter.FormatRatioBase(glyph.Zoom, 0, true, 1));
     }
 
     public static string DescribeNode(Node node)
@@ -269,7 +269,7 @@ static class Describer
         }
         else
         {
-            keyText = context.Session.Catalog.DisplayNames.ContainsKey(node.Key) ? context.Session.Catalog.DisplayNames[node.Key].ToString() : node.Key;
+            keyText = context.Session.Metadata.ItemsById.ContainsKey(node.Key) ? context.Session.Metadata.ItemsById[node.Key].ToString() : node.Key;
         }
 
         string edgeText = string.Empty;
@@ -328,7 +328,7 @@ static class Describer
 
     public static string DescribeNamedLocation(NamedLocation location)
     {
-        return string.Format(LocalizedResources.Text061, location.Name, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, location.Latitude, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, location.Longitude, 20));
+        return string.Format(LocalizedResources.Text061, location.Name, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, location.Ev, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, location.bD, 20));
     }
 
     public static string DescribeSchedule(double latitude, double longitude, bool open_start, double each_flight_duration, double start_wait_time, double ground_wait_time, double ark_from_ltstart, double ark_from_ltend, double dep_from_egend, double turnaround, double takeoffalt)
@@ -366,15 +366,15 @@ static class Describer
         string errorText = "-";
         // Only codes found in the catalog are shown. An unknown code shows "-" rather than the raw
         // code.
-        if (!string.IsNullOrEmpty(session.Error) && context.Session.Catalog.DisplayNames.ContainsKey(session.Error))
+        if (!string.IsNullOrEmpty(session.Error) && context.Session.Metadata.ItemsById.ContainsKey(session.Error))
         {
-            errorText = context.Session.Catalog.DisplayNames[session.Error].ToString();
+            errorText = context.Session.Metadata.ItemsById[session.Error].ToString();
         }
 
         string statusText = "-";
-        if (!string.IsNullOrEmpty(session.Status) && context.Session.Catalog.DisplayNames.ContainsKey(session.Status))
+        if (!string.IsNullOrEmpty(session.Status) && context.Session.Metadata.ItemsById.ContainsKey(session.Status))
         {
-            statusText = context.Session.Catalog.DisplayNames[session.Status].ToString();
+            statusText = context.Session.Metadata.ItemsById[session.Status].ToString();
         }
 
         // A skipped session shows "-" instead of its speed.
@@ -405,15 +405,15 @@ static class Describer
         // Protocol and secret codes appear only when the catalog knows them. Otherwise "#" is
         // shown.
         string protocolText = "#";
-        if (!string.IsNullOrEmpty(contract.Protocol) && context.Session.Catalog.DisplayNames.ContainsKey(contract.Protocol))
+        if (!string.IsNullOrEmpty(contract.Protocol) && context.Session.Metadata.ItemsById.ContainsKey(contract.Protocol))
         {
-            protocolText = context.Session.Catalog.DisplayNames[contract.Protocol].ToString();
+            protocolText = context.Session.Metadata.ItemsById[contract.Protocol].ToString();
         }
 
         string secretText = "#";
-        if (!string.IsNullOrEmpty(contract.Secret) && context.Session.Catalog.DisplayNames.ContainsKey(contract.Secret))
+        if (!string.IsNullOrEmpty(contract.Secret) && context.Session.Metadata.ItemsById.ContainsKey(contract.Secret))
         {
-            secretText = context.Session.Catalog.DisplayNames[contract.Secret].ToString();
+            secretText = context.Session.Metadata.ItemsById[contract.Secret].ToString();
         }
 
         string noteText = "N/A";
@@ -457,9 +457,9 @@ static class Describer
 
         string aliasText = "-";
         // As with the other codes, an alias appears only through its catalog display name.
-        if (!string.IsNullOrEmpty(contract.Alias) && context.Session.Catalog.DisplayNames.ContainsKey(contract.Alias))
+        if (!string.IsNullOrEmpty(contract.Alias) && context.Session.Metadata.ItemsById.ContainsKey(contract.Alias))
         {
-            aliasText = context.Session.Catalog.DisplayNames[contract.Alias].ToString();
+            aliasText = context.Session.Metadata.ItemsById[contract.Alias].ToString();
         }
 
         string durationText = "#";

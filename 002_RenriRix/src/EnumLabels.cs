@@ -644,4 +644,24 @@ internal static class EnumLabels
     {
         return level.ToString();
     }
+
+    // The object describer's labels (runway surface, appearance, helipad style, area anchor, text
+    // alignment, shape kind, edge kind, feed network and rules), named by member name too.
+    public static string StatusLabel(System.Enum value) => value.ToString();
+
+    public static string ChannelLabel(System.Enum value) => value.ToString();
+
+    public static string HelipadLabel(System.Enum value) => value.ToString();
+
+    public static string SeverityLabel(System.Enum value) => value.ToString();
+
+    public static string RotationLabel(System.Enum value) => value.ToString();
+
+    public static string PhaseLabel(System.Enum value) => value.ToString();
+
+    public static string DirectionLabel(System.Enum value) => value.ToString();
+
+    public static string ToneLabel(System.Enum value, bool brief = false) => value.ToString();
+
+    public static string PolarityLabel(System.Enum value) => value.ToString();
 }

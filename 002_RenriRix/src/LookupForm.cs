@@ -359,7 +359,7 @@ internal class LookupForm : DialogBase
         }
         else if (contract != null)
         {
-            description = Describer.J9D(contract);
+            description = Describer.DescribeContract(contract);
             chooseButton.Enabled = false;
         }
         else if (mapItem != null)
