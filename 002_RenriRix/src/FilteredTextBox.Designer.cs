@@ -498,6 +498,7 @@ internal partial class FilteredTextBox : System.Windows.Forms.UserControl
         DownUp = Decimal,
         Normal = None,
         Plain = None,
-        Simple = None
+        Simple = None,
+        Image = None
     }
 }

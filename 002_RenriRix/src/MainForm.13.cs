@@ -1091,9 +1091,9 @@ internal class MainForm : Form
         ird.Text = "Custom shell";
         ird.eoA = "@If";
         ird.bHb = string.Empty;
-        ird.SU = "Image Custom";
+        ird.ThemeName = "Image Custom";
         ird.tUA = '<';
-        ird.fbu = InputBox.InputKind.Image;
+        ird.fbu = InputBox.InputFilter.Image;
         ird.zGb = jeb.wJ.Load;
 
         this.dialogs.Ipb(this, ird, new BaseForm.MenuCallback(this.OnCustomImageSelected));
@@ -1103,7 +1103,7 @@ internal class MainForm : Form
     {
         jeb parameters = (jeb) asX;
 
-        if (parameters.B0A == DialogResult.Cancel)
+        if (parameters.DialogResult == DialogResult.Cancel)
         {
             this.log.Debug("Abort");
             return;
@@ -1846,7 +1846,7 @@ internal class MainForm : Form
                 this.log.Error(ex, "InvokeClickOnPointInMSFS: text box");
             }
         }
-        else if (QAA as dId == null)
+        else if (QAA as ZoomImageView == null)
         {
             eXC.U3(hGl, eXC.qo, 1, eXC.MT(this.lastDoubleClickPoint));
             Thread.Sleep(55);
@@ -1869,29 +1869,29 @@ internal class MainForm : Form
         this.log.Debug("Pilot {0}x{1}. Control {3}", cursorX, cursorY, zoomScreenshot, ctrlrUnderIteration?.Name);
         // Zooming applies only to a RenderOptions control under the pointer; anything else is
         // ignored.
-        if (!(ctrlrUnderIteration is RenderOptions))
+        if (!(ctrlrUnderIteration is ZoomImageView))
         {
             return;
         }
-        RenderOptions pit = (RenderOptions) ctrlrUnderIteration;
+        ZoomImageView pit = (ZoomImageView) ctrlrUnderIteration;
 
         // Each wheel step rescales DWc by a factor of 25 or 1.25 depending on the threshold band;
         // a value of exactly 0.8 matches none of the branches and leaves DWc unchanged.
         if (zoomScreenshot < 0.0254)
         {
-            pit.DWc /= 25;
+            pit.Zoom /= 25;
         }
         else if (zoomScreenshot < 0.8)
         {
-            pit.DWc /= 1.25;
+            pit.Zoom /= 1.25;
         }
         else if (zoomScreenshot > 48)
         {
-            pit.DWc *= 25;
+            pit.Zoom *= 25;
         }
         else if (zoomScreenshot > 0.8)
         {
-            pit.DWc *= 1.25;
+            pit.Zoom *= 1.25;
         }
     }
 
