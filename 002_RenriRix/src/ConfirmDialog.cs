@@ -59,7 +59,7 @@ internal class ConfirmDialog : BaseForm {
         // pinning it there.
         TopMost = true;
         TopMost = false;
-        if (isLocked || appContext.Storage.X5B.G8C) {
+        if (isLocked || appContext.Storage.UpdateSettings.AutoDownload) {
             pageCache.RunUpdate();
         }
     }
@@ -85,7 +85,7 @@ internal class ConfirmDialog : BaseForm {
         if (!b) return;
         okButton.Enabled = true;
         cancelButton.Enabled = false;
-        if (!appContext.Storage.X5B.G8C) return;
+        if (!appContext.Storage.UpdateSettings.AutoDownload) return;
         this.DialogResult = System.Windows.Forms.DialogResult.OK;
         this.Close();
     }

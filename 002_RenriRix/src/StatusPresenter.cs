@@ -150,8 +150,8 @@ internal class StatusPresenter
 			}
 			else
 			{
-				var viewer = new ResultViewer();
-				viewer.psA(_owner, scanJob.SelectedItem);
+				var viewer = new ViewerDialog();
+				viewer.ShowFor(_owner, scanJob.SelectedItem);
 			}
 		}
 	}
