@@ -4,15 +4,15 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Written from its callers (MainForm.13 AskCustomImage / OnCustomImageSelected): the one-line input
-/// dialog the Custom page asks its image file with. eoA is the prompt, bHb the text the box starts
-/// with, tUA its password character and fbu its key filter; with zGb Load a browse button picks an
-/// existing file. fbt is the text entered; DialogResult tells OK from Cancel.
+/// dialog the Custom page asks for its image with before it opens. eoA is the prompt, bHb the text
+/// the box starts with, tUA its password character and fbu its key filter; zGb is the phase, which
+/// names the confirm button (as DialogForm's Phase does). fbt is the text entered; DialogResult
+/// tells OK from Cancel.
 /// </summary>
 internal class jeb : BaseForm
 {
     public enum wJ
     {
-        None,
         Load
     }
 
@@ -20,7 +20,6 @@ internal class jeb : BaseForm
     private ContentPanel contentPanel;
     private ThemedLabel promptLabel;
     private FilteredTextBox inputBox;
-    private ThemedButton browseButton;
     private ThemedButton okButton;
     private ThemedButton cancelButton;
 
@@ -65,7 +64,12 @@ internal class jeb : BaseForm
         }
         this.inputBox.PasswordChar = this.tUA;
         this.inputBox.Filter = this.fbu;
-        this.browseButton.Visible = this.zGb == wJ.Load;
+        switch (this.zGb)
+        {
+            case wJ.Load:
+                this.okButton.Text = "Load";
+                break;
+        }
         this.inputBox.Select();
     }
 
@@ -77,19 +81,6 @@ internal class jeb : BaseForm
     private void jeb_MouseDown(object sender, MouseEventArgs e)
     {
         this.chromeRenderer.HandleButtonClick(sender, e, new EventHandler(this.CancelButton_Click), true, true, null);
-    }
-
-    private void BrowseButton_Click(object sender, EventArgs e)
-    {
-        using (OpenFileDialog dialog = new OpenFileDialog())
-        {
-            dialog.CheckFileExists = true;
-            dialog.FileName = this.inputBox.Text;
-            if (dialog.ShowDialog(this) == DialogResult.OK)
-            {
-                this.inputBox.Text = dialog.FileName;
-            }
-        }
     }
 
     private void OkButton_Click(object sender, EventArgs e)
@@ -118,7 +109,6 @@ internal class jeb : BaseForm
         this.contentPanel = new ContentPanel();
         this.promptLabel = new ThemedLabel();
         this.inputBox = new FilteredTextBox();
-        this.browseButton = new ThemedButton();
         this.okButton = new ThemedButton();
         this.cancelButton = new ThemedButton();
         this.contentPanel.SuspendLayout();
@@ -129,32 +119,24 @@ internal class jeb : BaseForm
         this.promptLabel.TabIndex = 0;
         this.inputBox.Location = new Point(0, 48);
         this.inputBox.Name = "inputBox";
-        this.inputBox.Size = new Size(340, 24);
+        this.inputBox.Size = new Size(400, 24);
         this.inputBox.TabIndex = 1;
-        this.browseButton.FlatStyle = FlatStyle.Flat;
-        this.browseButton.Location = new Point(348, 46);
-        this.browseButton.Name = "browseButton";
-        this.browseButton.Size = new Size(52, 28);
-        this.browseButton.TabIndex = 2;
-        this.browseButton.Text = "...";
-        this.browseButton.Click += new EventHandler(this.BrowseButton_Click);
         this.okButton.FlatStyle = FlatStyle.Flat;
         this.okButton.Location = new Point(0, 90);
         this.okButton.Name = "okButton";
         this.okButton.Size = new Size(195, 40);
-        this.okButton.TabIndex = 3;
+        this.okButton.TabIndex = 2;
         this.okButton.Text = "OK";
         this.okButton.Click += new EventHandler(this.OkButton_Click);
         this.cancelButton.FlatStyle = FlatStyle.Flat;
         this.cancelButton.Location = new Point(205, 90);
         this.cancelButton.Name = "cancelButton";
         this.cancelButton.Size = new Size(195, 40);
-        this.cancelButton.TabIndex = 4;
+        this.cancelButton.TabIndex = 3;
         this.cancelButton.Text = "Cancel";
         this.cancelButton.Click += new EventHandler(this.CancelButton_Click);
         this.contentPanel.Controls.Add(this.promptLabel);
         this.contentPanel.Controls.Add(this.inputBox);
-        this.contentPanel.Controls.Add(this.browseButton);
         this.contentPanel.Controls.Add(this.okButton);
         this.contentPanel.Controls.Add(this.cancelButton);
         this.contentPanel.Location = new Point(20, 30);
