@@ -280,7 +280,7 @@ internal class OptionsPage : ThemedControl
 			customSourceRadio.Enabled = (Module1.xf<int>(2291145673u) != 0);
 			toolTip.SetToolTip(customSourceRadio, string.Empty);
 		}
-		if (!AppContext.Instance.Simulation.Settings.Plan.dmv())
+		if (!AppContext.Instance.Simulation.Settings.Plan.kAA())
 		{
 			extendedSourceRadio.Enabled = (Module1.xa<int>(3702629010u) != 0);
 			toolTip.SetToolTip(extendedSourceRadio, Module1.wp<string>(2572617011u));
@@ -294,7 +294,7 @@ internal class OptionsPage : ThemedControl
 			extendedSourceRadio.Enabled = (Module1.xf<int>(2291145673u) != 0);
 			toolTip.SetToolTip(extendedSourceRadio, string.Empty);
 		}
-		if (!AppContext.Instance.Simulation.Settings.Plan.HasBasicData())
+		if (!AppContext.Instance.Simulation.Settings.Plan.eed())
 		{
 			basicSourceRadio.Enabled = (Module1.wr<int>(4136959822u) != 0);
 			toolTip.SetToolTip(basicSourceRadio, Module1.xa<string>(1965309154u));
@@ -308,7 +308,7 @@ internal class OptionsPage : ThemedControl
 			basicSourceRadio.Enabled = (Module1.xf<int>(2291145673u) != 0);
 			toolTip.SetToolTip(basicSourceRadio, string.Empty);
 		}
-		if (!AppContext.Instance.Simulation.Settings.Plan.HasStandardData())
+		if (!AppContext.Instance.Simulation.Settings.Plan.dmv())
 		{
 			standardSourceRadio.Enabled = (Module1.wp<int>(3761960705u) != 0);
 			toolTip.SetToolTip(standardSourceRadio, Module1.xf<string>(3005107206u));
@@ -322,7 +322,7 @@ internal class OptionsPage : ThemedControl
 			standardSourceRadio.Enabled = (Module1.ws<int>(3943356771u) != 0);
 			toolTip.SetToolTip(standardSourceRadio, string.Empty);
 		}
-		if (!AppContext.Instance.Simulation.Settings.Plan.HasAdvancedData())
+		if (!AppContext.Instance.Simulation.Settings.Plan.kkB())
 		{
 			advancedSourceRadio.Enabled = (Module1.wp<int>(3761960705u) != 0);
 			toolTip.SetToolTip(advancedSourceRadio, Module1.ws<string>(2596420754u));
