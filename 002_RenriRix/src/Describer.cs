@@ -232,12 +232,12 @@ static class Describer
         {
             case Shape.CapStyle.Round:
                 return Formatter.FormatRatioRounded(scale, 0, true, 1) + "°";
-            case Shape.CapStyle.Angled:
+            case Shape.CapStyle.Diamond:
                 return Formatter.FormatRatioRounded(scale, 0, true, 1) + "°";
             case Shape.CapStyle.Arrow:
                 return "⇔";
             case Shape.CapStyle.None:
-            case Shape.CapStyle.Hidden:
+            case Shape.CapStyle.Square:
                 return "-";
             default:
                 throw new ArgumentOutOfRangeException("capStyle");
@@ -386,7 +386,7 @@ static class Describer
     public static string DescribeContract(TradeContract contract)
     {
         // Every tier except Detailed uses the compact text.
-        if (contract.Tier != ContractTier.Detailed)
+        if (contract.Tier != TradeContract.ServiceTier.Pilot)
         {
             return DescribeCompactContract(contract);
         }
@@ -437,7 +437,7 @@ static class Describer
 
         // Direct contracts use their own template and return here, so the alias, duration, times,
         // timeout, mode and priority are never formatted for them.
-        if (contract.Network == NetworkKind.Direct)
+        if (contract.Network == TradeContract.NetworkKind.Secondary)
         {
             string priceText = "-";
             // A price of zero or less shows "-". A venue, if present, is still appended in
