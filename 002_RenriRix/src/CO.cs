@@ -1,0 +1,14 @@
+using NLog;
+
+/// <summary>
+/// Written from its one caller: the main window calls cbv last, once it has closed and its data
+/// source is disposed. Nothing else shows what it ends; it writes out what the log still holds, so
+/// that the last lines of the session reach the log file before the process goes.
+/// </summary>
+internal static class CO
+{
+    public static void cbv()
+    {
+        LogManager.Flush();
+    }
+}
