@@ -1093,7 +1093,7 @@ internal partial class MapDataLoader
 			document.Application = string.Empty;
 			document.PageCount = 0;
 			document.WordCount = 0;
-			dialogs.ShowDialog(control, "Error loading model." + Environment.NewLine + Environment.NewLine + "Model file is not readable. See log for details.", "Load model", MessageIcon.Error, MessageButtons.OK, null);
+			dialogs.ShowDialog(control, "Error loading model." + Environment.NewLine + Environment.NewLine + "Model file is not readable. See log for details.", "Load model", MessageIcon.OK, MessageButtons.Error, null);
 		}
 		else
 		{
@@ -1137,8 +1137,8 @@ internal partial class MapDataLoader
 		{
 			Name = name,
 			Note = note,
-			Alpha = alpha,
-			Beta = beta,
+			Latitude = alpha,
+			Longitude = beta,
 		};
 		nodeCache.Add(key, node);
 		outgoingData.Insert(node);

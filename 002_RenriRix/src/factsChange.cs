@@ -158,6 +158,12 @@ class TaggedEntry : System.IComparable
 		Enroute = 5,
 		Holding = 6,
 		MissedApproach = 7,
+		// The names MapDataLoader gives the kinds it reads: its two chained kinds and the referenced one are the
+		// three stored kinds; its fourth (a "Secondary" line, attached without suffix) has no counterpart here.
+		Low = Primary,
+		Medium = Secondary,
+		High = Tertiary,
+		Critical = 8,
 	}
 
 
