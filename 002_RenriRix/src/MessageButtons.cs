@@ -8,5 +8,15 @@ internal enum MessageButtons
     // Question is the Input one.
     Info = Information,
     Error = Warning,
-    Question = Input
+    Question = Input,
+    // The migration panel passes the pictures under the names of the boxes it shows: questions
+    // (YesNo, YesNoCancel) get the question picture, the finished notice (OK) the information
+    // picture, and its error boxes (RetryCancel, Close, OKCancel, OKDetails) the warning picture.
+    YesNo = Input,
+    YesNoCancel = Input,
+    OK = Information,
+    RetryCancel = Warning,
+    Close = Warning,
+    OKCancel = Warning,
+    OKDetails = Warning
 }

@@ -6,5 +6,8 @@ internal enum MessageIcon {
     // The names the settings screens give the layouts: one button, and the Yes/No question.
     Default = AbortOnly, Confirmation = YesNo,
     // The single-button layout under the name the exporter's callers use (as AlertKind.OK).
-    OK = AbortOnly
+    OK = AbortOnly,
+    // The migration panel's names for the same two layouts: a plain box, and a question answered
+    // Yes or No (its handlers wait for Yes).
+    None = AbortOnly, Question = YesNo
 }

@@ -150,7 +150,7 @@ internal class MigrationSettingsControl : UserControl
             // Session paths are used only when this entry is the current one and the session value
             // is non-empty. Otherwise a saved path is used if its folder still exists, and
             // detection is the last fallback. The same order applies to all three fields.
-            if (ctx.Simulation.CurrentEntry != p || ctx.Session == null || string.IsNullOrEmpty(ctx.Session.Subject))
+            if (ctx.Simulation.Settings != p || ctx.Session == null || string.IsNullOrEmpty(ctx.Session.Subject))
             {
                 if (string.IsNullOrEmpty(settings.NetworkPathFsInstallation) ||
                     !Directory.Exists(settings.NetworkPathFsInstallation))
@@ -167,7 +167,7 @@ internal class MigrationSettingsControl : UserControl
                 textBoxPathFs9OrFsxRoot.Text = ctx.Session.Subject;
             }
 
-            if (ctx.Simulation.CurrentEntry != p || ctx.Session == null || string.IsNullOrEmpty(ctx.Session.Keywords))
+            if (ctx.Simulation.Settings != p || ctx.Session == null || string.IsNullOrEmpty(ctx.Session.Keywords))
             {
                 if (string.IsNullOrEmpty(settings.NetworkPathFsProgramData) ||
                     !Directory.Exists(settings.NetworkPathFsProgramData))
@@ -186,7 +186,7 @@ internal class MigrationSettingsControl : UserControl
                 textBoxFSXprogramData.Text = ctx.Session.Keywords;
             }
 
-            if (ctx.Simulation.CurrentEntry != p || ctx.Session == null || string.IsNullOrEmpty(ctx.Session.Producer))
+            if (ctx.Simulation.Settings != p || ctx.Session == null || string.IsNullOrEmpty(ctx.Session.Producer))
             {
                 if (string.IsNullOrEmpty(settings.NetworkPathFsAppData) ||
                     !Directory.Exists(settings.NetworkPathFsAppData))
@@ -489,7 +489,7 @@ internal class MigrationSettingsControl : UserControl
                             MessageIcon.None, MessageButtons.OK, null);
                     }
 
-                    ctx.Simulation.ReloadEntries();
+                    ctx.Simulation.Reload();
                 }
                 else
                 {
