@@ -77,8 +77,8 @@ internal class MainWindow : BaseForm
       this.Paint += new PaintEventHandler(this.chromeRenderer.PaintBorder);
       this.Paint += new PaintEventHandler(this.MainWindow_Paint);
       this.MouseDown += new MouseEventHandler(this.MainWindow_MouseDown);
-      this.MouseMove += new MouseEventHandler(this.chromeRenderer.TrackMouse);
-      this.MouseLeave += new EventHandler(this.chromeRenderer.ResetHover);
+      this.MouseMove += new MouseEventHandler(this.chromeRenderer.HandleMouseMove);
+      this.MouseLeave += new EventHandler(this.chromeRenderer.HandleMouseLeave);
     }
 
     private void MainWindow_Load(object sender, EventArgs e)
@@ -96,7 +96,7 @@ internal class MainWindow : BaseForm
       this.TopMost = false;
       // With no category chosen, only the welcome choices are shown. The OK button sits 20 px
       // below them, the panel ends at the button, and the form ends 10 px below the panel.
-      if (this.CurrentDocument == null || this.CurrentDocument.Header == InstallPathFinder.SearchCategory.None)
+      if (this.CurrentDocument == null || this.CurrentDocument.Header == InstallPathFinder.SearchCategory.Any)
       {
         this.okButton.Top = this.welcomeGroupBox.Top + this.welcomeGroupBox.Height + 20;
         this.mainPanel.Height = this.okButton.Top + this.okButton.Height;
@@ -137,7 +137,7 @@ internal class MainWindow : BaseForm
       // true only for the Other and Alternate buttons.
       if (!(this.CurrentDocument is ExtendedEntry))
         this.CurrentDocument = (EntryBase) new ExtendedEntry(false);
-      this.SelectCategory(InstallPathFinder.SearchCategory.Simulator);
+      this.SelectCategory(InstallPathFinder.SearchCategory.Category1);
       this.PrepareNoSimInfo();
     }
 
@@ -145,7 +145,7 @@ internal class MainWindow : BaseForm
     {
       if (!(this.CurrentDocument is ExtendedEntry))
         this.CurrentDocument = (EntryBase) new ExtendedEntry(true);
-      this.SelectCategory(InstallPathFinder.SearchCategory.Other);
+      this.SelectCategory(InstallPathFinder.SearchCategory.Category2);
       this.PrepareNoSimInfo();
     }
 
@@ -153,7 +153,7 @@ internal class MainWindow : BaseForm
     {
       if (!(this.CurrentDocument is ExtendedEntry))
         this.CurrentDocument = (EntryBase) new ExtendedEntry(true);
-      this.SelectCategory(InstallPathFinder.SearchCategory.Alternate);
+      this.SelectCategory(InstallPathFinder.SearchCategory.Category3);
       this.PrepareNoSimInfo();
     }
 
@@ -161,7 +161,7 @@ internal class MainWindow : BaseForm
     {
       if (!(this.CurrentDocument is ExtendedEntry))
         this.CurrentDocument = (EntryBase) new ExtendedEntry(false);
-      this.SelectCategory(InstallPathFinder.SearchCategory.Simulator64);
+      this.SelectCategory(InstallPathFinder.SearchCategory.Category4);
       this.PrepareNoSimInfo();
     }
 
@@ -169,7 +169,7 @@ internal class MainWindow : BaseForm
     {
       if (!(this.CurrentDocument is ExtendedEntry))
         this.CurrentDocument = (EntryBase) new ExtendedEntry(false);
-      this.SelectCategory(InstallPathFinder.SearchCategory.NoSimulator);
+      this.SelectCategory(InstallPathFinder.SearchCategory.Category6);
       this.PrepareNoSimInfo();
     }
 
@@ -177,16 +177,16 @@ internal class MainWindow : BaseForm
     {
       if (!(this.CurrentDocument is ExtendedOptions))
         this.CurrentDocument = (EntryBase) new ExtendedOptions(true);
-      this.SelectCategory(InstallPathFinder.SearchCategory.Directory);
+      this.SelectCategory(InstallPathFinder.SearchCategory.Category5);
       this.PrepareDirectoryForm();
     }
 
     private void SelectCategory(InstallPathFinder.SearchCategory category)
     {
-      // Header is set before GetUniqueName, which receives the updated document. Code is derived
+      // Header is set before MakeUniqueName, which receives the updated document. Code is derived
       // from Name, so it must be set after Name.
       this.CurrentDocument.Header = category;
-      this.CurrentDocument.Name = this.appContext.Storage.GetUniqueName(this.CurrentDocument);
+      this.CurrentDocument.Name = this.appContext.Storage.MakeUniqueName(this.CurrentDocument);
       this.CurrentDocument.Code = PathHelper.SanitizeFileName(this.CurrentDocument.Name);
       this.TryLoadSimulator();
     }
@@ -251,7 +251,7 @@ internal class MainWindow : BaseForm
       // warning.
       foreach (InstallPathFinder.LauncherKind key in launchers.Keys)
       {
-        if (InstallPathFinder.GetCategoryOf(key) != InstallPathFinder.SearchCategory.Directory)
+        if (InstallPathFinder.GetCategoryOf(key) != InstallPathFinder.SearchCategory.Category5)
         {
           flag = true;
           break;
@@ -275,12 +275,12 @@ internal class MainWindow : BaseForm
           Environment.NewLine,
           "Create the folder there if it does not already exist."
         });
-        MessageDialog dialog = new MessageDialog(str2, str1, MessageIcon.Warning, MessageButtons.OkCancel);
+        MessageDialog dialog = new MessageDialog(str2, str1, MessageIcon.NoOk, MessageButtons.Warning);
         // Cancel only closes the warning.
         if (dialog.ShowDialog() == DialogResult.OK)
           SettingsStore.OpenFolder(this);
       }
-      else if (launchers.Count == 1 && launchers.ContainsKey(InstallPathFinder.LauncherKind.Simulator64))
+      else if (launchers.Count == 1 && launchers.ContainsKey(InstallPathFinder.LauncherKind.Launcher9))
       {
         string str1 = "Simulator search";
         string str2 = string.Concat(new string[]
@@ -293,7 +293,7 @@ internal class MainWindow : BaseForm
           Environment.NewLine,
           "If it is missing, search its directory instead."
         });
-        MessageDialog dialog = new MessageDialog(str2, str1, MessageIcon.Information, MessageButtons.Ok);
+        MessageDialog dialog = new MessageDialog(str2, str1, MessageIcon.OK, MessageButtons.Information);
         dialog.ShowDialog();
       }
     }
