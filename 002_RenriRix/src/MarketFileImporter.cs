@@ -130,8 +130,8 @@ class MarketFileImporter : CacheResolverBase {
 								// this file to its sources. The shape is logged rather than added
 								// again, so Metadata receives each shape only once.
 								LabeledShape shape = Cache.LayoutEntries.ContainsKey(fullKey) ? Cache.LayoutEntries[fullKey] : new LabeledShape();
-								shape.Alpha = coordX;
-								shape.Beta = coordY;
+								shape.Ev = coordX;
+								shape.bD = coordY;
 								shape.StrokeWidth = level;
 								shape.Opacity = channel;
 								shape.Margin = extent * Module1.ws<int>(3761412311u);
@@ -141,15 +141,15 @@ class MarketFileImporter : CacheResolverBase {
 								// The thresholds are tested from the largest down, and the first
 								// one exceeded decides the size.
 								if (extent > Module1.xf<int>(3536783602u))
-									shape.Alignment = LabeledShape.TextAlignment.VeryLarge;
+									shape.Alignment = LabeledShape.TextAlignment.First;
 								else if (extent > Module1.xf<int>(1017721091u))
-									shape.Alignment = LabeledShape.TextAlignment.Large;
+									shape.Alignment = LabeledShape.TextAlignment.Second;
 								else if (extent > Module1.xa<int>(1498476200u))
-									shape.Alignment = LabeledShape.TextAlignment.Medium;
+									shape.Alignment = LabeledShape.TextAlignment.Third;
 								else if (extent > Module1.xa<int>(2568823588u))
-									shape.Alignment = LabeledShape.TextAlignment.Small;
+									shape.Alignment = LabeledShape.TextAlignment.Fourth;
 								else
-									shape.Alignment = LabeledShape.TextAlignment.Minimal;
+									shape.Alignment = LabeledShape.TextAlignment.Fifth;
 								if (shape.SourceFiles == null)
 									shape.SourceFiles = new List<LabelItem>();
 								if (!shape.SourceFiles.Contains(source))
@@ -171,13 +171,13 @@ class MarketFileImporter : CacheResolverBase {
 								// Areas are keyed only by ident and region, so lines for the same
 								// ident and region at different sites update one shared area.
 								ChartArea2 area = Cache.Entries.ContainsKey(key) ? Cache.Entries[key] : new ChartArea2();
-								area.Alpha = coordX;
-								area.Beta = coordY;
+								area.Ev = coordX;
+								area.bD = coordY;
 								area.Thickness = level;
 								area.Stroke = channel / Module1.ws<float>(2629697865u);
 								area.Corner = extent * Module1.ws<int>(3761412311u);
 								area.Name = ident;
-								area.Placement = ChartArea2.AnchorPoint.Default;
+								area.Placement = ChartArea2.AnchorPoint.Unset;
 								area.Tag = region;
 								// Flags are read from the description before the marker text is
 								// removed. Reversing these two steps would lose the flags.
@@ -221,18 +221,18 @@ class MarketFileImporter : CacheResolverBase {
 								// differ only beyond that produce the same key.
 								string key = coordX.ToString(CultureInfo.CurrentCulture) + coordY.ToString() + angle.ToString() + level.ToString();
 								PlacedShape placed = Cache.NodeGroups.ContainsKey(key) ? Cache.NodeGroups[key] : new PlacedShape();
-								placed.Alpha = coordX;
-								placed.Beta = coordY;
+								placed.Ev = coordX;
+								placed.bD = coordY;
 								placed.StrokeWidth = level;
 								placed.Scale = angle;
 								// If none of these types matches, Kind keeps its previous value,
 								// or the default for a new point.
 								if (type == Module1.ws<string>(1567857298u)) {
-									placed.Kind = PlacedShape.ShapeKind.Primary;
+									placed.Kind = PlacedShape.ShapeKind.First;
 								} else if (type == Module1.xf<string>(1984620692u)) {
-									placed.Kind = PlacedShape.ShapeKind.Secondary;
+									placed.Kind = PlacedShape.ShapeKind.Second;
 								} else if (type == Module1.xa<string>(1001383294u)) {
-									placed.Kind = PlacedShape.ShapeKind.Tertiary;
+									placed.Kind = PlacedShape.ShapeKind.Third;
 								}
 								if (placed.SourceFiles == null)
 									placed.SourceFiles = new List<LabelItem>();
@@ -436,7 +436,7 @@ class MarketFileImporter : CacheResolverBase {
 							// Width and height are scaled by a fixed factor when they are read.
 							edge.Width = int.Parse(fields[Module1.wr<int>(455725366u)], (NumberStyles)Module1.ws<int>(119611748u), AppConfig.Simulation.NumberFormat) * Module1.xa<int>(2436783885u);
 							edge.Height = int.Parse(fields[Module1.wp<int>(2748371782u)], (NumberStyles)Module1.xa<int>(348862772u), AppConfig.Simulation.NumberFormat) * Module1.xa<int>(2436783885u);
-							edge.Kind = fields[Module1.xa<int>(348862772u)] == Module1.xa<string>(2591420466u) ? Edge.EdgeKind.Primary : Edge.EdgeKind.Secondary;
+							edge.Kind = fields[Module1.xa<int>(348862772u)] == Module1.xa<string>(2591420466u) ? Edge.EdgeKind.Horizontal : Edge.EdgeKind.Vertical;
 							string direction = fields[Module1.xa<int>(638771444u)];
 							// One direction value keeps the file's order (first endpoint to
 							// second). Any other value swaps the endpoints. One specific value
@@ -468,9 +468,9 @@ class MarketFileImporter : CacheResolverBase {
 							// replaced when a reverse edge is added, so it can belong to an older
 							// line; only its Label is checked before it is marked MergedReverse.
 							if (edge.Label == previous.Label && edge.Start == previous.Start && edge.End == previous.End && edge.Kind != previous.Kind) {
-								previous.Kind = Edge.EdgeKind.Merged;
+								previous.Kind = Edge.EdgeKind.Diagonal;
 								if (previousReverse.Label == edge.Label)
-									previousReverse.Kind = Edge.EdgeKind.MergedReverse;
+									previousReverse.Kind = Edge.EdgeKind.Diagonal;
 								continue;
 							}
 							// The edge is added to both endpoints, so each node lists its incoming
@@ -605,7 +605,7 @@ class MarketFileImporter : CacheResolverBase {
 								current.Kind = TaggedEntry.PriorityLevel.Special;
 								current.Label = (fields[1]);
 							} else {
-								current.Kind = TaggedEntry.PriorityLevel.Standard;
+								current.Kind = TaggedEntry.PriorityLevel.Tertiary;
 								current.Fallback = (fields[Module1.xa<int>(2194525241u)]);
 							}
 							current.Scope = (fields[Module1.xf<int>(3254970360u)].Trim());
@@ -1320,8 +1320,8 @@ class MarketFileImporter : CacheResolverBase {
 							// default X and Y.
 							Node reference = ResolveReference(facility, fields[Module1.xf<int>(2534603165u)], fields[Module1.ws<int>(2756535324u)], fields[Module1.wp<int>(3793483835u)], fields[Module1.wp<int>(2401287035u)], fields[Module1.xf<int>(1570778478u)], null);
 							if (reference != null) {
-								coordinate.X = reference.Alpha;
-								coordinate.Y = reference.Beta;
+								coordinate.X = reference.Latitude;
+								coordinate.Y = reference.Longitude;
 							}
 							if (!string.IsNullOrWhiteSpace(fields[Module1.wp<int>(377636684u)])) {
 								double.TryParse(fields[Module1.wr<int>(2491614889u)], out double dbl);

@@ -1154,6 +1154,8 @@ internal class ChartArea2 : MapItem
         Bottom = 3,
         Left = 4,
         Right = 5,
+        // MarketFileImporter's placement for an area whose description carries its marker (Unset otherwise).
+        Alternate = 6,
     }
 }
 

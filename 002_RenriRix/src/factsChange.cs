@@ -35,6 +35,13 @@ class TimingConfig
 		Gamma = 2,
 		Delta = 3,
 		Blocking = 4,
+		// The roles MarketFileImporter gives a step whose flag column marks it hidden (one name a record type;
+		// no evidence which of the members above each stands for).
+		Backup = 5,
+		Reserve = 6,
+		Support = 7,
+		Standby = 8,
+		Assist = 9,
 	}
 
 	internal enum RunState : int
@@ -164,6 +171,8 @@ class TaggedEntry : System.IComparable
 		Medium = Secondary,
 		High = Tertiary,
 		Critical = 8,
+		// MarketFileImporter's third header kind with its flag set (label from the line, no fallback); unflagged it is Tertiary.
+		Special = 9,
 	}
 
 
