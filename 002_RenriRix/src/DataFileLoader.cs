@@ -157,8 +157,8 @@ internal class DataFileLoader : CacheResolverBase
 									{
 										ssToEdit = new LabeledShape();
 									}
-									ssToEdit.Latitude = num;
-									ssToEdit.Longitude = num2;
+									ssToEdit.Ev = num;
+									ssToEdit.bD = num2;
 									ssToEdit.StrokeWidth = num3;
 									ssToEdit.Opacity = num4;
 									int num5 = int.Parse(array[10], NumberStyles.Integer, AppConfig.Simulation.NumberFormat);
@@ -167,26 +167,26 @@ internal class DataFileLoader : CacheResolverBase
 									ssToEdit.Name = text2;
 									ssToEdit.Title = this.JoinLines(array, 12);
 									// Thresholds apply to the raw field, not to Margin. For
-									// example, 40000 gives Center, and 10700 or less gives None.
+									// example, 40000 gives Third, and 10700 or less gives Fifth.
 									if (num5 > 60000)
 									{
-										ssToEdit.Alignment = LabeledShape.TextAlignment.Justify;
+										ssToEdit.Alignment = LabeledShape.TextAlignment.First;
 									}
 									else if (num5 > 45000)
 									{
-										ssToEdit.Alignment = LabeledShape.TextAlignment.Right;
+										ssToEdit.Alignment = LabeledShape.TextAlignment.Second;
 									}
 									else if (num5 > 32100)
 									{
-										ssToEdit.Alignment = LabeledShape.TextAlignment.Center;
+										ssToEdit.Alignment = LabeledShape.TextAlignment.Third;
 									}
 									else if (num5 > 10700)
 									{
-										ssToEdit.Alignment = LabeledShape.TextAlignment.Left;
+										ssToEdit.Alignment = LabeledShape.TextAlignment.Fourth;
 									}
 									else
 									{
-										ssToEdit.Alignment = LabeledShape.TextAlignment.None;
+										ssToEdit.Alignment = LabeledShape.TextAlignment.Fifth;
 									}
 									if (ssToEdit.SourceFiles == null)
 									{
@@ -221,15 +221,15 @@ internal class DataFileLoader : CacheResolverBase
 									{
 										ssToEdit2 = new ChartArea2();
 									}
-									ssToEdit2.Latitude = num;
-									ssToEdit2.Longitude = num2;
+									ssToEdit2.Ev = num;
+									ssToEdit2.bD = num2;
 									ssToEdit2.Thickness = num3;
 									// This is float division, so 12 gives 2.4.
 									ssToEdit2.Stroke = num4 / 5f;
 									// For example, a field value of 3 gives a Corner of 165000.
 									ssToEdit2.Corner = int.Parse(array[10], NumberStyles.Integer, AppConfig.Simulation.NumberFormat) * 55000;
 									ssToEdit2.Name = text2;
-									ssToEdit2.Placement = ChartArea2.AnchorPoint.Default;
+									ssToEdit2.Placement = ChartArea2.AnchorPoint.Unset;
 									ssToEdit2.Description = this.JoinLines(array, 11);
 									// Flags are read before the tokens are stripped below, and
 									// stripping first would lose them. Flags are only ever set to
@@ -290,21 +290,21 @@ internal class DataFileLoader : CacheResolverBase
 									{
 										ssToEdit3 = new PlacedShape();
 									}
-									ssToEdit3.Latitude = num;
-									ssToEdit3.Longitude = num2;
+									ssToEdit3.Ev = num;
+									ssToEdit3.bD = num2;
 									ssToEdit3.StrokeWidth = num3;
 									ssToEdit3.Scale = num6;
 									if (text == "CorrodedHingeMomentModifier")
 									{
-										ssToEdit3.Kind = PlacedShape.ShapeKind.Corroded;
+										ssToEdit3.Kind = PlacedShape.ShapeKind.First;
 									}
 									else if (text == "HINGEಗMಯINCREASEಗFACTOR")
 									{
-										ssToEdit3.Kind = PlacedShape.ShapeKind.Hinge;
+										ssToEdit3.Kind = PlacedShape.ShapeKind.Second;
 									}
 									else if (text == "HINGEINCREASEFACTOR")
 									{
-										ssToEdit3.Kind = PlacedShape.ShapeKind.Increase;
+										ssToEdit3.Kind = PlacedShape.ShapeKind.Third;
 									}
 									if (ssToEdit3.SourceFiles == null)
 									{
@@ -581,7 +581,7 @@ internal class DataFileLoader : CacheResolverBase
 								double lat2 = double.Parse(array[4], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
 								double lon2 = double.Parse(array[5], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
 								Node endNode = this.ResolveNode(array[3], lat2, lon2);
-								Edge.EdgeKind kind = array[6] == "ON-GROUND" ? Edge.EdgeKind.Ground : Edge.EdgeKind.Airborne;
+								Edge.EdgeKind kind = array[6] == "ON-GROUND" ? Edge.EdgeKind.Horizontal : Edge.EdgeKind.Vertical;
 								// For example, width 3 gives 30000 and height 5 gives 5000.
 								int width = int.Parse(array[7], NumberStyles.Integer, AppConfig.Simulation.NumberFormat) * 10000;
 								int height = int.Parse(array[8], NumberStyles.Integer, AppConfig.Simulation.NumberFormat) * 1000;
@@ -608,7 +608,7 @@ internal class DataFileLoader : CacheResolverBase
 									};
 									if (list.Count == array2.Length && item.Label == list[i].Label && (object)item.Start == (object)list[i].Start && (object)item.End == (object)list[i].End && item.Kind != list[i].Kind)
 									{
-										list[i].Kind = Edge.EdgeKind.Both;
+										list[i].Kind = Edge.EdgeKind.Diagonal;
 									}
 									else
 									{

@@ -1154,6 +1154,8 @@ internal class ChartArea2 : MapItem
         Bottom = 3,
         Left = 4,
         Right = 5,
+        // Set by DataFileLoader for failure entries whose description carries MILE.
+        Extended = 6,
     }
 }
 
