@@ -1156,6 +1156,8 @@ internal class ChartArea2 : MapItem
         Right = 5,
         // MarketFileImporter's placement for an area whose description carries its marker (Unset otherwise).
         Alternate = 6,
+        // Set by DataFileLoader for failure entries whose description carries MILE: the same marked placement.
+        Extended = Alternate,
     }
 }
 
