@@ -22,7 +22,16 @@ internal static class InstallPathFinder {
 		Category6,
 		Category7,
 		Local,
-		Embedded
+		Embedded,
+		// The migration wizard's source simulators, by the probes each category runs: FSX is the
+		// registry install that rejects Steam paths, FSXSteam the one whose game folder is the
+		// "Steam Edition Files", FS9 the "Flight Simulator" registry key; the rest in order.
+		FSX = Category1,
+		FSXSteam = Category2,
+		FS9 = Category3,
+		FS2004 = Category4,
+		FS2002 = Category6,
+		FS2000 = Category7
 	}
 
 	/// <summary>
