@@ -108,6 +108,10 @@ class Edge : MapItem
         Vertical = 2,
         Diagonal = 3,
         WPoint = 4,
+        // TextRecordImporter's kinds (columns 85–86: FG, ME, anything else), by the numbers their names give.
+        ONE = Horizontal,
+        TWO = Vertical,
+        THREE = Diagonal,
     }
 }
 

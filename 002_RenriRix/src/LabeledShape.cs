@@ -19,7 +19,13 @@ internal class LabeledShape : MapItem {
         Second,
         Third,
         Fourth,
-        Fifth
+        Fifth,
+        // The codes TextRecordImporter reads from columns 38–39 (WK, blank, KK, KZ, anything else).
+        YA,
+        NA,
+        DA,
+        KA,
+        ND
     }
 
     /// <summary>

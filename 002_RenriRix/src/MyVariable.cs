@@ -1154,6 +1154,12 @@ internal class ChartArea2 : MapItem
         Bottom = 3,
         Left = 4,
         Right = 5,
+        // The codes TextRecordImporter reads from columns 13–14 (FA, HA, HF, PI, anything else NA).
+        FA = 6,
+        HA = 7,
+        HF = 8,
+        PI = 9,
+        NA = 10,
     }
 }
 

@@ -19,7 +19,11 @@ internal class PlacedShape : MapItem {
 		Second,
 		Third,
 		Fourth,
-		Fifth
+		Fifth,
+		// The kind codes TextRecordImporter reads from columns 142–146 (START, ENROU, CLIMB).
+		Start,
+		Enroute,
+		Climb
 	}
 
 	/// <summary>

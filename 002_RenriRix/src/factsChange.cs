@@ -35,6 +35,8 @@ class TimingConfig
 		Gamma = 2,
 		Delta = 3,
 		Blocking = 4,
+		// The role TextRecordImporter gives a step flagged "V " (hidden); no other reader names it.
+		HS = 5,
 	}
 
 	internal enum RunState : int
@@ -164,6 +166,12 @@ class TaggedEntry : System.IComparable
 		Medium = Secondary,
 		High = Tertiary,
 		Critical = 8,
+		// The names TextRecordImporter gives its item kinds, by what CacheResolverBase (C5B) does with the numbers:
+		// kinds 0 and 1 are the chained ones (EA, TA), kind 2 takes Fallback as its suffix (NA), SID carries a Label.
+		EA = Unset,
+		TA = Primary,
+		NA = Secondary,
+		SID = Tertiary,
 	}
 
 
