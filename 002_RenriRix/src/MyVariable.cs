@@ -1158,6 +1158,12 @@ internal class ChartArea2 : MapItem
         Alternate = 6,
         // Set by DataFileLoader for failure entries whose description carries MILE: the same marked placement.
         Extended = Alternate,
+        // The codes TextRecordImporter reads from columns 13–14 (FA, HA, HF, PI, anything else NA).
+        FA = 7,
+        HA = 8,
+        HF = 9,
+        PI = 10,
+        NA = 11,
     }
 }
 

@@ -42,6 +42,8 @@ class TimingConfig
 		Support = 7,
 		Standby = 8,
 		Assist = 9,
+		// The role TextRecordImporter gives a step flagged "V " (hidden); no other reader names it.
+		HS = 10,
 	}
 
 	internal enum RunState : int
@@ -173,6 +175,12 @@ class TaggedEntry : System.IComparable
 		Critical = 8,
 		// MarketFileImporter's third header kind with its flag set (label from the line, no fallback); unflagged it is Tertiary.
 		Special = 9,
+		// The names TextRecordImporter gives its item kinds, by what CacheResolverBase (C5B) does with the numbers:
+		// kinds 0 and 1 are the chained ones (EA, TA), kind 2 takes Fallback as its suffix (NA), SID carries a Label.
+		EA = Unset,
+		TA = Primary,
+		NA = Secondary,
+		SID = Tertiary,
 	}
 
 
