@@ -382,6 +382,20 @@ class Runway
         Variant13 = 13,
         Variant14 = 14,
         Variant15 = 15,
+        // The flight plan waypoint types ChartFileImporter reads from <Type> lines.
+        Unknown = 16,
+        Airport = 17,
+        Airstrip = 18,
+        Ndb = 19,
+        Vor = 20,
+        Intersection = 21,
+        Supplementary = 22,
+        User = 23,
+        Undefined = 24,
+        SimAddress = 25,
+        Visual = 26,
+        Ifr = 27,
+        Vrp = 28,
     }
 }
 

@@ -328,7 +328,7 @@ class ChartFileImporter
 
     /// <summary>
     /// Matching is done on the uppercased code, so "b" and "B" are the same. An unrecognised code
-    /// is logged and gives Unknown.
+    /// is logged and gives None.
     /// </summary>
     private Shape.ShapeKind ParseKind(string type)
     {
@@ -361,7 +361,7 @@ class ChartFileImporter
                 return Shape.ShapeKind.VisualPoint;
         }
         logger.Info("PLNFile.LoadPLN: Unknown ATC Type", type);
-        return Shape.ShapeKind.Unknown;
+        return Shape.ShapeKind.None;
     }
 
     /// <summary>
@@ -522,7 +522,7 @@ class ChartFileImporter
                     scale = int.Parse(value, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, locale.Simulation.NumberFormat);
                     if (convert)
                     {
-                        scale *= Formatter.ScaleEnc;
+                        scale *= (float)Formatter.ScaleEnc;
                     }
                 }
             }
@@ -547,16 +547,16 @@ class ChartFileImporter
     {
         // The first 8 characters hold the latitude and the rest the longitude, with quotes
         // removed. Each drops its last character, splits the remainder on '^' into three fields,
-        // and passes that last character separately to GeoMath2.gKC. Shorter text or fewer fields
+        // and passes that last character separately to GeoCalculator.ParseDegreesMinutesSeconds. Shorter text or fewer fields
         // throws, and the caller logs and skips the line.
         string latitude = text.Substring(0, 8);
         latitude = latitude.Replace("\"", string.Empty);
         string longitude = text.Substring(8).Trim();
         longitude = longitude.Replace("\"", string.Empty);
         string[] parts = latitude.Substring(0, latitude.Length - 1).Split(new char[1] { '^' });
-        point.X = GeoMath2.gKC(parts[0], parts[1], parts[2], latitude.Last().ToString(), locale.Simulation.NumberFormat);
+        point.X = GeoCalculator.ParseDegreesMinutesSeconds(parts[0], parts[1], parts[2], latitude.Last().ToString(), locale.Simulation.NumberFormat);
         parts = longitude.Substring(0, longitude.Length - 1).Split(new char[1] { '^' });
-        point.Y = GeoMath2.gKC(parts[0], parts[1], parts[2], longitude.Last().ToString(), locale.Simulation.NumberFormat);
+        point.Y = GeoCalculator.ParseDegreesMinutesSeconds(parts[0], parts[1], parts[2], longitude.Last().ToString(), locale.Simulation.NumberFormat);
     }
 
 }

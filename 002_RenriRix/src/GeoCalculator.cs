@@ -168,10 +168,10 @@ internal sealed class GeoCalculator {
     public static double HaversineDistance(double lat1, double lon1, double lat2, double lon2, DistanceUnit earthType) {
         // Convert to Radians
         double r = GetRadius(earthType);
-        lat1 = WJB.ajb(lat1);
-        lon1 = WJB.ajb(lon1);
-        lat2 = WJB.ajb(lat2);
-        lon2 = WJB.ajb(lon2);
+        lat1 = GeoMath.ToRadians(lat1);
+        lon1 = GeoMath.ToRadians(lon1);
+        lat2 = GeoMath.ToRadians(lat2);
+        lon2 = GeoMath.ToRadians(lon2);
 
         // Compute distance between point
         double dLat = lat2 - lat1;
@@ -192,10 +192,10 @@ internal sealed class GeoCalculator {
     }
 
     public static GeoPoint Midpoint(double la, double lo, double f, double g) {
-        la = WJB.ajb(la);
-        lo = WJB.ajb(lo);
-        f = WJB.ajb(f);
-        g = WJB.ajb(g);
+        la = GeoMath.ToRadians(la);
+        lo = GeoMath.ToRadians(lo);
+        f = GeoMath.ToRadians(f);
+        g = GeoMath.ToRadians(g);
 
         double a = Math.Cos(f) * Math.Cos(g - lo);
         double b = Math.Cos(f) * Math.Sin(g - lo);
@@ -203,8 +203,8 @@ internal sealed class GeoCalculator {
         double lon = lo + Math.Atan2(b, Math.Cos(la) + a);
 
         GeoPoint result = new GeoPoint();
-        result.Latitude = WJB.Ou(lat);
-        result.Longitude = WJB.Ou(lon);
+        result.Latitude = GeoMath.ToDegrees(lat);
+        result.Longitude = GeoMath.ToDegrees(lon);
 
         return result;
     }
@@ -224,9 +224,9 @@ internal sealed class GeoCalculator {
         double r = GetRadius(earthType);
 
         // Convert to radians.
-        lat = WJB.ajb(lat);
-        lng = WJB.ajb(lng);
-        brg = WJB.ajb(brg);
+        lat = GeoMath.ToRadians(lat);
+        lng = GeoMath.ToRadians(lng);
+        brg = GeoMath.ToRadians(brg);
         // Angular distance in radians, so distance must be in the same unit as the chosen radius.
         double dRatio = distance / r;
 
@@ -238,20 +238,20 @@ internal sealed class GeoCalculator {
         lon2 = (lon2 + Math.PI) % (Math.PI * 2) - Math.PI;
 
         GeoPoint result = new GeoPoint();
-        result.Latitude = WJB.Ou(lat2);
-        result.Longitude = WJB.Ou(lon2);
+        result.Latitude = GeoMath.ToDegrees(lat2);
+        result.Longitude = GeoMath.ToDegrees(lon2);
 
         return result;
     }
 
     public static GeoPoint GreatCircleIntersection(double lat1, double lon1, double brg1, double lat2, double lon2, double brg2) {
         // Convert to radians
-        lat1 = WJB.ajb(lat1);
-        lon1 = WJB.ajb(lon1);
-        lat2 = WJB.ajb(lat2);
-        lon2 = WJB.ajb(lon2);
-        brg1 = WJB.ajb(brg1);
-        brg2 = WJB.ajb(brg2);
+        lat1 = GeoMath.ToRadians(lat1);
+        lon1 = GeoMath.ToRadians(lon1);
+        lat2 = GeoMath.ToRadians(lat2);
+        lon2 = GeoMath.ToRadians(lon2);
+        brg1 = GeoMath.ToRadians(brg1);
+        brg2 = GeoMath.ToRadians(brg2);
 
         // Calculate differences between latitudes and longitudes
         double lo = lon2 - lon1;
@@ -316,8 +316,8 @@ internal sealed class GeoCalculator {
         x = (x + Math.PI) % (2.0 * Math.PI) - Math.PI;
 
         GeoPoint result = new GeoPoint();
-        result.Latitude = WJB.Ou(phi);
-        result.Longitude = WJB.Ou(x);
+        result.Latitude = GeoMath.ToDegrees(phi);
+        result.Longitude = GeoMath.ToDegrees(x);
 
         return result;
     }
@@ -328,23 +328,23 @@ internal sealed class GeoCalculator {
 
     public static double InitialBearing(double lat1, double lon1, double lat2, double lon2) {
         // Convert to radians
-        lat1 = WJB.ajb(lat1);
-        lon1 = WJB.ajb(lon1);
-        lat2 = WJB.ajb(lat2);
-        lon2 = WJB.ajb(lon2);
+        lat1 = GeoMath.ToRadians(lat1);
+        lon1 = GeoMath.ToRadians(lon1);
+        lat2 = GeoMath.ToRadians(lat2);
+        lon2 = GeoMath.ToRadians(lon2);
 
         double y = Math.Sin(lon2 - lon1) * Math.Cos(lat2);
 
         double x = Math.Cos(lat1) * Math.Sin(lat2) - Math.Sin(lat1) * Math.Cos(lat2) * Math.Cos(lon2 - lon1);
 
-        return WJB.Ou(Math.Atan2(y, x));
+        return GeoMath.ToDegrees(Math.Atan2(y, x));
     }
 
     public static double CrossTrackDistance(double distance, double brg, double lat_xt, DistanceUnit earthType) {
         // Convert to radians
         var dist_ratio = distance / GetRadius(earthType);
-        brg = WJB.ajb(brg);
-        lat_xt = WJB.ajb(lat_xt);
+        brg = GeoMath.ToRadians(brg);
+        lat_xt = GeoMath.ToRadians(lat_xt);
 
         // The sign of the result tells which side of the course the point lies on; the magnitude
         // is scaled back to the chosen unit.
@@ -415,7 +415,7 @@ internal sealed class GeoCalculator {
         double vec2l = vec1x * vec2y - vec1y * vec2x;
         // Atan2 of the cross and dot products gives a signed angle from vec1 to vec2 at the middle
         // point.
-        return WJB.Ou(Math.Atan2(vec2l, dot));
+        return GeoMath.ToDegrees(Math.Atan2(vec2l, dot));
     }
 
     public static bool IsPointInPolygon(GeoPoint p, GeoPoint[] area) {
@@ -434,7 +434,7 @@ internal sealed class GeoCalculator {
         double lon_diff = brg - lon1;
         double yPos = Math.Sin(lon_diff) * Math.Cos(dist);
         double xPos = Math.Cos(lat1) * Math.Sin(dist) - Math.Sin(lat1) * Math.Cos(dist) * Math.Cos(lon_diff);
-        return WJB.Ou(Math.Atan2(yPos, xPos));
+        return GeoMath.ToDegrees(Math.Atan2(yPos, xPos));
     }
 
     public static double AddAngleWrapped(double heading1, double heading2) {

@@ -553,6 +553,10 @@ class Shape : System.IComparable, MapItem
 		Square = 2,
 		Arrow = 3,
 		Diamond = 4,
+		// ChartFileImporter's speed and altitude kinds.
+		Default = 5,
+		Triangle = 6,
+		Flat = 7,
 	}
 
 	internal enum ShapeKind : int
@@ -585,6 +589,17 @@ class Shape : System.IComparable, MapItem
 		Imported = 102,
 		Shared = 103,
 		Embedded = 104,
+		// The ATC waypoint types ChartFileImporter reads from flight plan files.
+		Both = 105,
+		Box = 106,
+		Circle = 107,
+		Helipad = 108,
+		Approach = 109,
+		Beacon = 110,
+		Sweep = 111,
+		Tacan = 112,
+		Unspecified = 113,
+		VisualPoint = 114,
 	}
 
 
@@ -794,6 +809,17 @@ class ShapePoint
 		Four = 4,
 		Five = 5,
 		Six = 6,
+		// ChartFileImporter's flight plan point roles.
+		Enroute = 7,
+		Leg = 8,
+		DepartureLeg = 9,
+		ArrivalLeg = 10,
+		Airport = 11,
+		Start = 12,
+		Intermediate = 13,
+		Altitude = 14,
+		Airway = 15,
+		Hidden = 16,
 	}
 
 
