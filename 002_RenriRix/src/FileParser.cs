@@ -23,7 +23,7 @@ internal class FileParser : SceneryObject
 
 	public List<ModelRecord> Models = new List<ModelRecord>();
 
-	public List<SceneryObjectRecord> SceneryObjects = new List<SceneryObjectRecord>();
+	public List<SceneryObject3> SceneryObjects = new List<SceneryObject3>();
 
 	public List<BoundsRecord> Bounds = new List<BoundsRecord>();
 
@@ -438,7 +438,7 @@ internal class FileParser : SceneryObject
 	{
 		foreach (ObjectRecord3 trackObject in TrackObjects)
 		{
-			foreach (SceneryObjectRecord sceneryObject in SceneryObjects)
+			foreach (SceneryObject3 sceneryObject in SceneryObjects)
 			{
 				if (trackObject.ExtentY != sceneryObject.ExtentY || trackObject.ExtentZ != sceneryObject.ExtentZ)
 				{
@@ -545,7 +545,7 @@ internal class FileParser : SceneryObject
 							length += Module1.ws<int>(1607521439u) + extraLength + tailLength;
 						}
 					}
-					SceneryObjectRecord record = new SceneryObjectRecord(kind, ByteSlices.Slice(data, offset, length), index + offset, this);
+					SceneryObject3 record = new SceneryObject3(kind, ByteSlices.Slice(data, offset, length), index + offset, this);
 					SceneryObjects.Add(record);
 					return offset + length;
 				}

@@ -334,19 +334,19 @@ internal sealed class SceneryObject2 : SceneryObject
 		}
 	}
 
-	public na FirstSubItem
+	public ModelEntry FirstSubItem
 	{
 		get
 		{
-			return (na)Children[Module1.ws<int>(420699992u)];
+			return (ModelEntry)Children[Module1.ws<int>(420699992u)];
 		}
 	}
 
-	public na SecondSubItem
+	public ModelEntry SecondSubItem
 	{
 		get
 		{
-			return (na)Children[Module1.xf<int>(3096000459u)];
+			return (ModelEntry)Children[Module1.xf<int>(3096000459u)];
 		}
 	}
 
@@ -424,8 +424,8 @@ internal sealed class SceneryObject2 : SceneryObject
 		var newList = new List<SceneryObject>() {
 			new SceneryFlags(this),
 			new SceneryRenderFlags(this),
-			new na((ModelKind)Module1.ws<int>(3943356771u), this),
-			new na((ModelKind)Module1.wr<int>(916024996u), this),
+			new ModelEntry((ModelKind)Module1.ws<int>(3943356771u), this),
+			new ModelEntry((ModelKind)Module1.wr<int>(916024996u), this),
 			new SceneryGate((SceneryObjectType)Module1.xa<int>(1500480452u), (ModelKind)Module1.ws<int>(3943356771u), this),
 			new SceneryGate((SceneryObjectType)Module1.xf<int>(24431340u), (ModelKind)Module1.xa<int>(4016362696u), this),
 			new SceneryGate((SceneryObjectType)Module1.xa<int>(1498476200u), (ModelKind)Module1.wr<int>(3293658459u), this),
@@ -486,8 +486,8 @@ internal sealed class SceneryObject2 : SceneryObject
 					{
 						// Sub-items are placed by aaC. A value matching neither test leaves the
 						// item without a slot.
-						na SubItem = (na)i;
-						ModelKind EditF = SubItem.aaC;
+						ModelEntry SubItem = (ModelEntry)i;
+						ModelKind EditF = SubItem.Kind;
 						if ((int)EditF == Module1.ws<int>(3943356771u)) {
 							newList[Module1.xa<int>(4016362696u)] = i;
 						} else if ((int)EditF == Module1.ws<int>(420699992u)) {

@@ -30,14 +30,6 @@ internal enum Priority
     Tertiary = 3,
 }
 
-internal enum AccessMode
-{
-    ReadOnly = 0,
-    WriteOnly = 1,
-    ReadWrite = 2,
-    Execute = 3,
-}
-
 /// <summary>
 /// Values are consecutive from 0 to 17, so a stage can be advanced by adding one.
 /// </summary>
