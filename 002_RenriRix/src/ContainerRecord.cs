@@ -80,7 +80,7 @@ internal sealed class ContainerRecord : SceneryObject
         int i = BitConverter.ToInt32(data, Module1.ws<int>(420699992u));
         this.Count = (int)BitConverter.ToInt16(data, Module1.wp<int>(3793483835u));
         this.LinkKind = (CategoryKind)BitConverter.ToInt16(data, Module1.xa<int>(2592648602u));
-        SceneryObjectRecord j = new SceneryObjectRecord((SceneryObjectType)Module1.wp<int>(3052029646u), ByteSlices.Slice(data, Module1.ws<int>(1495471005u), i - Module1.xf<int>(1682501943u)), this.index + Module1.wr<int>(379590053u), this);
+        ObjectRecord3 j = new ObjectRecord3((SceneryObjectType)Module1.wp<int>(3052029646u), ByteSlices.Slice(data, Module1.ws<int>(1495471005u), i - Module1.xf<int>(1682501943u)), this.index + Module1.wr<int>(379590053u), this);
         if (this.boundingBox != null)
         {
             // The nested record's Y extent goes to boundingBox, Z to placement and X to extents.
