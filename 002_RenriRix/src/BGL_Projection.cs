@@ -23,6 +23,12 @@ internal struct ScaledValue
     {
         set { this.Value = value / 2295.473389; }
     }
+
+    public double Altitude { get => Value; set => Value = value; }
+    public double zbA { set => Value = value; }
+    public int RawAltitude { set => RawValue = value; }
+    public int Number { set => RawValue = value; }
+    public int oUA { set => RawValue = value; }
 }
 internal class CodeEncoder {
     
@@ -129,6 +135,12 @@ internal class LatitudeCoordinate
                 this.latitude = 90.0 - num;
         }
     }
+
+    public double Value { get => Latitude; set => Latitude = value; }
+    public double zbA { set => Latitude = value; }
+    public int RawValue { set => RawLatitude = value; }
+    public int Number { set => RawLatitude = value; }
+    public int oUA { set => RawLatitude = value; }
 }
 
 internal class LongitudeCoordinate
@@ -162,6 +174,12 @@ internal class LongitudeCoordinate
             longitude = num - 180.0;
         }
     }
+
+    public double Value { get => Longitude; set => Longitude = value; }
+    public double zbA { set => Longitude = value; }
+    public int RawValue { set => RawLongitude = value; }
+    public int Number { set => RawLongitude = value; }
+    public int oUA { set => RawLongitude = value; }
 }
 
 internal class FileRecord
