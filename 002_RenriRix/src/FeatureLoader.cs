@@ -262,9 +262,9 @@ internal abstract class FeatureLoader
                 sourceFiles.Add(currentSource.Label, currentSource);
             }
 
-            if (parser.Facilities != null)
+            if (parser.Sceneries != null)
             {
-                foreach (SceneryRecord s in parser.Facilities)
+                foreach (SceneryRecord s in parser.Sceneries)
                 {
                     ProcessFacility(s, file, parser);
                 }
@@ -277,12 +277,12 @@ internal abstract class FeatureLoader
                 }
             }
             // While locked, models and items are not collected. ApplyObjectRecords still reads
-            // parser.Models to decorate fixes.
+            // parser.TrackObjects to decorate fixes.
             if (!isLocked)
             {
-                if (parser.Models != null)
+                if (parser.TrackObjects != null)
                 {
-                    foreach (ObjectRecord3 g in parser.Models)
+                    foreach (ObjectRecord3 g in parser.TrackObjects)
                     {
                         AddChartArea(g);
                     }
@@ -297,9 +297,9 @@ internal abstract class FeatureLoader
             }
             if (shapes != null)
             {
-                if (parser.Sections != null)
+                if (parser.SectionRecords != null)
                 {
-                    foreach (SectionRecord r in parser.Sections)
+                    foreach (SectionRecord r in parser.SectionRecords)
                     {
                         AddShape(r);
                     }
@@ -770,13 +770,13 @@ internal abstract class FeatureLoader
 
     private void ApplyObjectRecords(Facility facility, FileParser parser)
     {
-        if (facility.Features == null || parser.Models == null || parser.Models.Count == 0)
+        if (facility.Features == null || parser.TrackObjects == null || parser.TrackObjects.Count == 0)
         {
             return;
         }
         foreach (Metrics feature in facility.Features)
         {
-            foreach (ObjectRecord3 model in parser.Models)
+            foreach (ObjectRecord3 model in parser.TrackObjects)
             {
                 // A model matches by ModelName against the caption, or by TrackPath against the
                 // facility key and the title joined with no separator. For example, key "ABCD" and
@@ -1361,8 +1361,8 @@ internal abstract class FeatureLoader
             }
             PlacedShape shape = new PlacedShape
                 {
-                    Latitude = record.ExtentY,
-                    Longitude = record.ExtentZ,
+                    Ev = record.ExtentY,
+                    bD = record.ExtentZ,
                     StrokeWidth = (float)record.ExtentX, 
                     Scale = (float)record.Scale
                 };
@@ -1406,8 +1406,8 @@ internal abstract class FeatureLoader
             {
                 Name = record.ModelName,
                 Description = record.DisplayName,
-                Latitude = record.ExtentY,
-                Longitude = record.ExtentZ,
+                Ev = record.ExtentY,
+                bD = record.ExtentZ,
                 Thickness = (float)record.ExtentX,
                 Stroke = (float)record.Scale8,
                 Corner = (float)record.Heading
@@ -1458,8 +1458,8 @@ internal abstract class FeatureLoader
             {
                 Name = record.Name,
                 Title = record.Tag,
-                Latitude = record.ExtentY,
-                Longitude = record.ExtentZ,
+                Ev = record.ExtentY,
+                bD = record.ExtentZ,
                 StrokeWidth = (float)record.ExtentX,
                 Opacity = (float)record.Ratio,
                 Margin = (float)record.Progress

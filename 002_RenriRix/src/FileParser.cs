@@ -158,7 +158,7 @@ internal class FileParser : SceneryObject
 			{
 				// There is no break, so when several file records match a label, the last one's
 				// fields win.
-				if (scenery.Label == record.Encoder.Count)
+				if (scenery.Label == record.Encoder.Text)
 				{
 					scenery.Description = record.Description;
 					scenery.Subtitle = record.Subtitle;
@@ -893,6 +893,12 @@ internal sealed class MarkerRecord : SceneryObject
 			isMarked = value;
 		}
 	}
+
+	public int Index { get => Number; set => Number = value; }
+
+	public bool IsStart { get => IsMarked; set => IsMarked = value; }
+
+	public bool IsFilled => IsMarked;
 
 	public MarkerRecord(byte[] bytes, int position, SceneryObject parent)
 	{

@@ -18,6 +18,8 @@ internal sealed class ScaledAngleEntry : SceneryObject
 		set{ scale = value;  }
 	}
 
+	public double Span => Angle;
+
 	public ScaledAngleEntry(byte[] data, int position, SceneryObject parent)
 	{
 		Parent = parent;
