@@ -651,6 +651,9 @@ internal static class EnumLabels
 
     public static string ChannelLabel(System.Enum value) => value.ToString();
 
+    // The reverse of ChannelLabel: an appearance from its member name (a project file's type attribute).
+    public static Appearance ParseChannel(string text) => (Appearance)System.Enum.Parse(typeof(Appearance), text, true);
+
     public static string HelipadLabel(System.Enum value) => value.ToString();
 
     public static string SeverityLabel(System.Enum value) => value.ToString();

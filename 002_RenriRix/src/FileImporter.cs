@@ -217,7 +217,7 @@ internal class FileImporter : FeatureLoader
         {
             LabelItem source = new LabelItem { Label = sourceName };
             Facility facility = null;
-            foreach (KeyValuePair<string, ElementRecord> entry in session.Elements)
+            foreach (KeyValuePair<string, ElementRecord> entry in session.Layers)
             {
                 string key = entry.Key;
                 ElementRecord record = entry.Value;

@@ -18,7 +18,7 @@ internal sealed class ScaledAngleEntry : SceneryObject
 		set{ scale = value;  }
 	}
 
-	public double Span => Angle;
+	public float Span => Scale3;
 
 	public ScaledAngleEntry(byte[] data, int position, SceneryObject parent)
 	{

@@ -349,6 +349,8 @@ public class Constants
 	public static T Lookup<T>(uint key) => HiddenValue.Of<T>(key);
 	public static T Read<T>(uint key) => HiddenValue.Of<T>(key);
 	public static T Resolve<T>(uint key) => HiddenValue.Of<T>(key);
+	// A field of the holder (callers name it without a key): the neutral string of key 0.
+	public static string hsb => HiddenValue.Of<string>(0u);
 }
 
 public class CC
