@@ -983,12 +983,12 @@ internal abstract class FeatureLoader
                 // Only Start and End groups become markings: End gives a Secondary source and
                 // Start gives a Primary one. IsEnabled is kept per marking and decides the bearing
                 // direction at the end of the method.
-                if (group.Material == SimpleObject.MaterialType.Start || group.Material == SimpleObject.MaterialType.End)
+                if (group.Material == MaterialKind.Start || group.Material == MaterialKind.End)
                 {
                     WeightedSource marking = new WeightedSource
                     {
                         Source = point,
-                        Category = group.Material == SimpleObject.MaterialType.End ? WeightedSource.SourceCategory.Secondary : WeightedSource.SourceCategory.Primary
+                        Category = group.Material == MaterialKind.End ? WeightedSource.SourceCategory.Secondary : WeightedSource.SourceCategory.Primary
                     };
                     directions.Add(marking, group.IsEnabled);
                     if (facility.Markings == null)
@@ -1471,7 +1471,7 @@ internal abstract class FeatureLoader
             else
             {
                 Log.Debug(record.Tag + ": Hold type not in enum {count}.", (int)record.Category);
-                shape.Alignment = LabeledShape.TextAlignment.Center;
+                shape.Alignment = LabeledShape.TextAlignment.Third;
             }
             if (shape.SourceFiles == null)
             {

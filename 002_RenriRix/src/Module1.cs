@@ -79,6 +79,8 @@ class Helipad
         H = 2,
         Medical = 3,
         Square = 4,
+        // FeatureLoader's fallback for a code not in the enum: the absent style.
+        Unknown = None,
     }
 }
 

@@ -705,6 +705,9 @@ internal class ChartItem : IComparable
         /// </summary>
         Hundredth = 100,
         HundredFirst = 101,
+        // FeatureLoader's light modes, in declaration order after None (its fallback).
+        Mode0 = First, Mode1 = Second, Mode2 = Third, Mode3 = Fourth, Mode4 = Fifth, Mode5 = Sixth, Mode6 = Seventh, Mode7 = Eighth,
+        Mode8 = Ninth, Mode9 = Tenth, Mode10 = Eleventh, Mode11 = Twelfth, Mode12 = Thirteenth, Mode13 = Fourteenth, Mode14 = Fifteenth, Mode15 = Sixteenth,
     }
 
     /// <summary>
@@ -751,6 +754,8 @@ internal class ChartItem : IComparable
         Slot35,
         Slot36,
         Slot37,
+        // The fallback for a category not in the enum (FeatureLoader matches it as 0).
+        None = Slot00,
     }
 }
 
@@ -1164,6 +1169,8 @@ internal class ChartArea2 : MapItem
         HF = 9,
         PI = 10,
         NA = 11,
+        // FeatureLoader's absent placement.
+        None = Unset,
     }
 }
 

@@ -23,7 +23,9 @@ internal class PlacedShape : MapItem {
 		// The kind codes TextRecordImporter reads from columns 142–146 (START, ENROU, CLIMB).
 		Start,
 		Enroute,
-		Climb
+		Climb,
+		// FeatureLoader's fallback for a kind code not in the enum, new.
+		Other
 	}
 
 	/// <summary>

@@ -559,7 +559,12 @@ internal enum Appearance
     /// <summary>
     /// Default follows 254, so its value is 255.
     /// </summary>
-    Default
+    Default,
+    // FeatureLoader's names: None the zero value, Custom the lone high code (looked up by GUID in the
+    // project's categories), Unknown the last value (a code not in the enum).
+    None = Appearance0,
+    Custom = Appearance254,
+    Unknown = Default
 }
 
 internal enum EquipmentKind
@@ -705,7 +710,25 @@ internal enum StateKind
     StateMinus6,
     StateMinus5,
     StateMinus4,
-    StateMinus3
+    StateMinus3,
+    // The link states FeatureLoader maps to light modes, new (no member above is known to match).
+    Variant0 = 8,
+    Variant1,
+    Variant2,
+    Variant3,
+    Variant4,
+    Variant5,
+    Variant6,
+    Variant7,
+    Variant8,
+    Variant9,
+    Variant10,
+    Variant11,
+    Variant12,
+    Variant13,
+    Variant14,
+    Variant15,
+    Ignored
 }
 
 internal enum OrientationKind
@@ -743,7 +766,10 @@ internal enum MaterialKind
     Material2,
     Material4 = 4,
     Material5,
-    Material6
+    Material6,
+    // The marking groups' start and end materials FeatureLoader tests, new.
+    Start,
+    End
 }
 
 /// <summary>
@@ -927,7 +953,15 @@ internal enum SceneryObjectType
     CustomGroundLine,
     Triangle,
     Comment,
-    P3DObject_19
+    P3DObject_19,
+    // The scenery-file records' own types (FileParser chain: ObjectRecord, ItemRecord2, StringTableRecord,
+    // BoundsRecord, SceneryRecord, TrackRecord), new at the end: no member above is known to match.
+    Object,
+    Item,
+    StringTable,
+    Bounds,
+    HelipadFsx,
+    Texture
 }
 
 internal enum PaletteKind
@@ -1139,7 +1173,14 @@ internal enum FlagMode
     Flag1,
     Flag2,
     Flag3,
-    Flag4
+    Flag4,
+    // SceneryRecord's record kinds in the order its version switch sets them (versions 1, 2, 3-4, 7);
+    // SGB, TrackRecord's mode with weight and origin, new.
+    FsxPWA = Flag1,
+    Raw = Flag2,
+    Arrv35 = Flag3,
+    CIN_BINARY = Flag4,
+    SGB
 }
 
 internal enum AnchorPosition

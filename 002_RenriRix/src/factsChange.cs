@@ -296,6 +296,9 @@ class WeightedSource
 	{
 		Standard = 0,
 		Extended = 1,
+		// FeatureLoader's marking ends: Start gives Primary, End Secondary.
+		Primary = Standard,
+		Secondary = Extended,
 	}
 
 
@@ -826,6 +829,14 @@ class ShapePoint
 		Four = 4,
 		Five = 5,
 		Six = 6,
+		// FeatureLoader's shape point kinds: the SectionRecord entry kinds (2 pair, 3 indexed, 4 marker with
+		// IsStart, 5 marker without, 6 timed arc), None the zero value.
+		None = Zero,
+		Pair = Two,
+		Indexed = Three,
+		FilledMarker = Four,
+		Marker = Five,
+		Arc = Six,
 		// ChartFileImporter's flight plan point roles.
 		Enroute = 7,
 		Leg = 8,
