@@ -60,6 +60,49 @@ internal class FileParser : SceneryObject
 	}
 
 	/// <summary>
+	/// Written from its callers (FeatureLoader logs a non-empty result and still reads the lists):
+	/// reads the file, its header's section count and the section headers that follow it, then
+	/// parses and links the sections when CheckSections finds a section of a known group. Returns
+	/// an empty string, or the reason nothing was parsed.
+	/// </summary>
+	public string Parse()
+	{
+		try
+		{
+			data = File.ReadAllBytes(file.FullName);
+			// The file header is 0x38 bytes with the section count at 0x14; each section header
+			// that follows is 20 bytes: type, subsection size flag, subsection count, offset, size.
+			header = new FileHeader();
+			header.SectionCount = BitConverter.ToInt32(data, 0x14);
+			sectionHeaders.Clear();
+			int position = 0x38;
+			for (int i = 0; i < header.SectionCount; i++)
+			{
+				SectionHeader section = new SectionHeader();
+				section.RawType = BitConverter.ToInt32(data, position);
+				section.Type = (SectionType)section.RawType;
+				section.SubsectionCount = BitConverter.ToInt32(data, position + 8);
+				section.Offset = BitConverter.ToInt32(data, position + 12);
+				section.Size = BitConverter.ToInt32(data, position + 16);
+				sectionHeaders.Add(section);
+				position += 20;
+			}
+			hasPrimarySections = CheckSections();
+			if (!hasPrimarySections)
+			{
+				return "no section of a known kind in " + file.Name;
+			}
+			ParseSections();
+			return string.Empty;
+		}
+		catch (Exception e)
+		{
+			logger.Error(e, "Parsing {0} failed", file.FullName);
+			return e.Message;
+		}
+	}
+
+	/// <summary>
 	/// The first section whose type falls in a known group decides the result. A non-primary
 	/// section decides it only while Toggles.Locked is false; otherwise the scan moves on. Sections
 	/// of other types are ignored, and if no section decides, the final return applies.

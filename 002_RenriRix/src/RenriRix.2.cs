@@ -1113,7 +1113,36 @@ public enum FormatVersion
     Version206 = 206,
     Version211 = 211,
     Version212,
-    Version231 = 231
+    Version231 = 231,
+    // The block types SceneryRecord.ReadBlocks names, new (no member above is known to match them).
+    Chunk = 232,
+    POt,
+    pOT5,
+    WER2,
+    Comp,
+    Extension,
+    ImageRGBA,
+    ImageRGB,
+    POt2,
+    pOT6,
+    WER,
+    Header,
+    e2bd,
+    UtilityPolyNet,
+    UtilityNetNode,
+    UtilityNetChain,
+    PolyNet,
+    e2bde,
+    Section,
+    e2mbd,
+    Properties,
+    Fsx2003,
+    Fsx2004,
+    FsxVAS2002,
+    Fsx2006,
+    ExcludeC,
+    Exclude,
+    WER1
 }
 
 public enum ClusterMode
