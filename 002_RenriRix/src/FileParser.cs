@@ -23,7 +23,7 @@ internal class FileParser : SceneryObject
 
 	public List<ModelRecord> Models = new List<ModelRecord>();
 
-	public List<SceneryObjectRecord> SceneryObjects = new List<SceneryObjectRecord>();
+	public List<SceneryObject3> SceneryObjects = new List<SceneryObject3>();
 
 	public List<BoundsRecord> Bounds = new List<BoundsRecord>();
 
@@ -57,6 +57,49 @@ internal class FileParser : SceneryObject
 	{
 		file = fileInfo;
 		objectType = (SceneryObjectType)Module1.wp<int>(2385525470u);
+	}
+
+	/// <summary>
+	/// Written from its callers (FeatureLoader logs a non-empty result and still reads the lists):
+	/// reads the file, its header's section count and the section headers that follow it, then
+	/// parses and links the sections when CheckSections finds a section of a known group. Returns
+	/// an empty string, or the reason nothing was parsed.
+	/// </summary>
+	public string Parse()
+	{
+		try
+		{
+			data = File.ReadAllBytes(file.FullName);
+			// The file header is 0x38 bytes with the section count at 0x14; each section header
+			// that follows is 20 bytes: type, subsection size flag, subsection count, offset, size.
+			header = new FileHeader();
+			header.SectionCount = BitConverter.ToInt32(data, 0x14);
+			sectionHeaders.Clear();
+			int position = 0x38;
+			for (int i = 0; i < header.SectionCount; i++)
+			{
+				SectionHeader section = new SectionHeader();
+				section.RawType = BitConverter.ToInt32(data, position);
+				section.Type = (SectionType)section.RawType;
+				section.SubsectionCount = BitConverter.ToInt32(data, position + 8);
+				section.Offset = BitConverter.ToInt32(data, position + 12);
+				section.Size = BitConverter.ToInt32(data, position + 16);
+				sectionHeaders.Add(section);
+				position += 20;
+			}
+			hasPrimarySections = CheckSections();
+			if (!hasPrimarySections)
+			{
+				return "no section of a known kind in " + file.Name;
+			}
+			ParseSections();
+			return string.Empty;
+		}
+		catch (Exception e)
+		{
+			logger.Error(e, "Parsing {0} failed", file.FullName);
+			return e.Message;
+		}
 	}
 
 	/// <summary>
@@ -158,7 +201,7 @@ internal class FileParser : SceneryObject
 			{
 				// There is no break, so when several file records match a label, the last one's
 				// fields win.
-				if (scenery.Label == record.Encoder.Count)
+				if (scenery.Label == record.Encoder.Text)
 				{
 					scenery.Description = record.Description;
 					scenery.Subtitle = record.Subtitle;
@@ -438,7 +481,7 @@ internal class FileParser : SceneryObject
 	{
 		foreach (ObjectRecord3 trackObject in TrackObjects)
 		{
-			foreach (SceneryObjectRecord sceneryObject in SceneryObjects)
+			foreach (SceneryObject3 sceneryObject in SceneryObjects)
 			{
 				if (trackObject.ExtentY != sceneryObject.ExtentY || trackObject.ExtentZ != sceneryObject.ExtentZ)
 				{
@@ -545,7 +588,7 @@ internal class FileParser : SceneryObject
 							length += Module1.ws<int>(1607521439u) + extraLength + tailLength;
 						}
 					}
-					SceneryObjectRecord record = new SceneryObjectRecord(kind, ByteSlices.Slice(data, offset, length), index + offset, this);
+					SceneryObject3 record = new SceneryObject3(kind, ByteSlices.Slice(data, offset, length), index + offset, this);
 					SceneryObjects.Add(record);
 					return offset + length;
 				}
@@ -893,6 +936,12 @@ internal sealed class MarkerRecord : SceneryObject
 			isMarked = value;
 		}
 	}
+
+	public int Index { get => Number; set => Number = value; }
+
+	public bool IsStart { get => IsMarked; set => IsMarked = value; }
+
+	public bool IsFilled => IsMarked;
 
 	public MarkerRecord(byte[] bytes, int position, SceneryObject parent)
 	{
