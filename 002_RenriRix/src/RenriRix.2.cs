@@ -617,7 +617,52 @@ internal enum EquipmentKind
     /// <summary>
     /// Equipment0 to Equipment44 are 0 to 44, and Other jumps to 99.
     /// </summary>
-    Other = 99
+    Other = 99,
+    // The names LabelText gives its cases; no caller shows which of the members above each one is.
+    adB = 100,
+    kHd = 101,
+    GHC = 102,
+    jkb = 103,
+    a4d = 104,
+    amA = 105,
+    guC = 106,
+    po = 107,
+    LhC = 108,
+    i8 = 109,
+    NRB = 110,
+    IYc = 111,
+    MkB = 112,
+    Ttb = 113,
+    zNA = 114,
+    cMb = 115,
+    UEA = 116,
+    LBd = 117,
+    aSD = 118,
+    ZFb = 119,
+    BQD = 120,
+    J9B = 121,
+    fwB = 122,
+    iCc = 123,
+    ZKB = 124,
+    DMb = 125,
+    FSD = 126,
+    F3 = 127,
+    mXb = 128,
+    Urb = 129,
+    HaC = 130,
+    E8C = 131,
+    BXD = 132,
+    gsD = 133,
+    hTb = 134,
+    Qzb = 135,
+    rZb = 136,
+    e0D = 137,
+    mRD = 138,
+    O0b = 139,
+    Bob = 140,
+    IcB = 141,
+    DvB = 142,
+    M5B = 143,
 }
 
 internal enum ZoneKind
@@ -1277,7 +1322,19 @@ internal enum BehaviorKind
     Behavior8,
     Behavior9,
     Behavior10,
-    Other = 99
+    Other = 99,
+    // The names LabelText gives its cases; no caller shows which of the members above each one is.
+    JZD = 100,
+    RdD = 101,
+    ioD = 102,
+    m1D = 103,
+    JbD = 104,
+    VUD = 105,
+    ZQB = 106,
+    vOD = 107,
+    SPB = 108,
+    Ubd = 109,
+    None = 110,
 }
 
 /// <summary>
