@@ -93,6 +93,64 @@ public class WizardTests
 		});
 	}
 
+	// The form as Program.Main makes it, shown, walked with the pager's own buttons.
+	[Fact]
+	public void PagesWalkWithThePagersNextAndBack()
+	{
+		InMadeFolders((appData, folder) =>
+		{
+			File.WriteAllText(Path.Combine(folder, "Content.xml"), "");
+			var form = new SetupWizardForm();
+			var pager = (WizardPager)Get(form, "wizardPager");
+			var closer = new Timer { Interval = 50 };
+			closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().LastOrDefault(f => f != form)?.Close();
+			closer.Start();
+			try
+			{
+				// Mono hands an exception in Load to ThreadException instead of the caller.
+				Exception loadFault = null;
+				System.Threading.ThreadExceptionEventHandler caught = (sender, e) => loadFault = e.Exception;
+				Application.ThreadException += caught;
+				form.Show();
+				Application.ThreadException -= caught;
+				Assert.Null(loadFault);
+				Assert.Same(Get(form, "productPage"), pager.SelectedPage);
+				// The install probes are blank in this copy: the found product is put in the list here,
+				// in a list grown from the stand-in's 1-pixel size, in which Mono cannot select.
+				var products = (ListBox)Get(form, "productListBox");
+				products.Size = new System.Drawing.Size(100, 100);
+				products.SelectedIndex = products.Items.Add(InstallLocator.GetDisplayName(InstallLocator.InstallKind.Stable));
+				foreach (var (button, page) in new[] { ("nextButton", 1), ("backButton", 0), ("nextButton", 1), ("nextButton", 2), ("backButton", 1) })
+				{
+					Exception thrown = Record.Exception(() => typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get(pager, button), new object[] { EventArgs.Empty }));
+					Assert.Equal(page, pager.SelectedIndex);
+					// With one local address the server page picks it at the stand-in's hidden index 1, past the end.
+					Assert.True(thrown == null || (page == 1 && wizard::NetworkHelper.GetLocalIPv4Addresses().Count == 1 && thrown.InnerException is ArgumentOutOfRangeException), thrown?.ToString());
+				}
+				Assert.Equal((int)InstallLocator.InstallKind.Stable, ((wizard::WizardInfo)Get(form, "wizardInfo")).SimulatorApplicationType);
+				Assert.Same(Get(form, "serverPage"), pager.SelectedPage);
+				Assert.Equal(new[] { false, true, false, false, false }, pager.Pages.Cast<Control>().Select(page => page.Visible));
+				foreach (string port in new[] { "", "port" })
+				{
+					((TextBox)Get(form, "portTextBox")).Text = port;
+					var check = new System.ComponentModel.CancelEventArgs();
+					typeof(SetupWizardForm).GetMethod("PortTextBox_Validating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, check });
+					Assert.True(check.Cancel);
+				}
+			}
+			finally
+			{
+				closer.Dispose();
+				form.Close();
+			}
+		});
+	}
+
+	private static object Get(object owner, string field)
+	{
+		return owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+	}
+
 	private static SetupWizardForm ServerPage(string port)
 	{
 		var form = (SetupWizardForm)FormatterServices.GetUninitializedObject(typeof(SetupWizardForm));
