@@ -371,7 +371,7 @@ public partial class SetupWizardForm : Form
             }
 
             // Selecting an entry here raises SelectedIndexChanged, which sets NextEnabled again.
-            if (productListBox.Items.Count > 0) productListBox.SelectedIndex = Module.bk<int>(1821726082u);
+            productListBox.SelectedIndex = Module.bk<int>(1821726082u);
         }
         else
         {

@@ -99,7 +99,6 @@ public class WizardTests
 	{
 		InMadeFolders((appData, folder) =>
 		{
-			File.WriteAllText(Path.Combine(folder, "Content.xml"), "");
 			var form = new SetupWizardForm();
 			var pager = (WizardPager)Get(form, "wizardPager");
 			var closer = new Timer { Interval = 50 };
