@@ -329,8 +329,10 @@ public class LanreTecTests : IDisposable
 			session.OnRecvOpen += (s, data) => open = true;
 			Assert.True(session.Until(() => open));
 			sim.Dispose();
-			Assert.True(session.Until(() => session.Errors.Count > 0));
-			Assert.IsType<EndOfStreamException>(session.Errors[0]);
+			// The error arrives on the reader thread: the list is read under its lock.
+			Exception first = null;
+			Assert.True(session.Until(() => { lock (session.Errors) return (first = session.Errors.FirstOrDefault()) != null; }));
+			Assert.IsType<EndOfStreamException>(first);
 		}
 	}
 
@@ -399,8 +401,9 @@ public class LanreTecTests : IDisposable
 		{
 			using (var session = new Session(Config(((IPEndPoint)listener.LocalEndpoint).Port)))
 			{
-				Assert.True(session.Until(() => session.Errors.Count > 0));
-				Assert.IsType<InvalidDataException>(session.Errors[0]);
+				Exception first = null;
+				Assert.True(session.Until(() => { lock (session.Errors) return (first = session.Errors.FirstOrDefault()) != null; }));
+				Assert.IsType<InvalidDataException>(first);
 			}
 		}
 		finally
