@@ -3,8 +3,21 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
+/// <summary>
+/// The controls and dialogs read the program's simulation hub, which the start sets up before any
+/// window opens; here the test does.
+/// </summary>
+[Collection("AppContext")]
 public class DialogServiceTests
 {
+	public DialogServiceTests()
+	{
+		if (AppContext.Instance.Simulation == null)
+		{
+			AppContext.Instance.Simulation = new SimulationHub();
+		}
+	}
+
 	static MessageDialog OpenMessageDialog()
 	{
 		return Application.OpenForms.OfType<MessageDialog>().Single();
