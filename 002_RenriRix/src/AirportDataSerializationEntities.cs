@@ -107,6 +107,11 @@ class Edge : MapItem
         Horizontal = 1,
         Vertical = 2,
         Diagonal = 3,
+        WPoint = 4,
+        // TextRecordImporter's kinds (columns 85–86: FG, ME, anything else), by the numbers their names give.
+        ONE = Horizontal,
+        TWO = Vertical,
+        THREE = Diagonal,
     }
 }
 
@@ -381,6 +386,20 @@ class Runway
         Variant13 = 13,
         Variant14 = 14,
         Variant15 = 15,
+        // The flight plan waypoint types ChartFileImporter reads from <Type> lines.
+        Unknown = 16,
+        Airport = 17,
+        Airstrip = 18,
+        Ndb = 19,
+        Vor = 20,
+        Intersection = 21,
+        Supplementary = 22,
+        User = 23,
+        Undefined = 24,
+        SimAddress = 25,
+        Visual = 26,
+        Ifr = 27,
+        Vrp = 28,
     }
 }
 

@@ -208,6 +208,15 @@ internal class NamedThreshold
         return !string.IsNullOrEmpty(this.Description) || this.Rank > -1;
     }
 
+    /// <summary>
+    /// The options page's and the licence check's name for HasDescriptionAboveRank: whether the
+    /// second host/port pair (Description, Rank; the Brunner link Upgrade moves here) is set.
+    /// </summary>
+    public bool SQB()
+    {
+        return this.HasDescriptionAboveRank();
+    }
+
     public NamedThreshold(bool b = false)
     {
         if (!b)
@@ -268,6 +277,16 @@ internal class PanelConfig
     [SerializableMember(13)]
     public string Title { get; set; }
 
+    /// <summary>
+    /// The tool windows' name for IsLocked (Storage.uz.KC): while set they cannot be resized, and
+    /// their minimize and close buttons are disabled.
+    /// </summary>
+    public bool KC
+    {
+        get { return this.IsLocked; }
+        set { this.IsLocked = value; }
+    }
+
     public PanelConfig(bool b = false)
     {
         // With b false, Sections stays null, so indexing it would throw.
@@ -320,6 +339,18 @@ internal class ToggleOptions
     [SerializableMember(2)]
     public bool SnapToGrid { get; set; }
 
+    // Read by the simulator links (ServiceClient, TelemetryBridge, SimVariableBridge): whether the
+    // connect prompt is shown, also for the SimConnect link without a pending request, and whether
+    // positions are always set outright instead of sent as motion.
+    [SerializableMember(3)]
+    public bool ShowPrompt { get; set; }
+
+    [SerializableMember(4)]
+    public bool ShowPromptAlways { get; set; }
+
+    [SerializableMember(5)]
+    public bool jRB { get; set; }
+
     public ToggleOptions(bool b = false)
     {
         if (!b)
@@ -329,7 +360,36 @@ internal class ToggleOptions
         // By default the grid is hidden while snapping stays on.
         this.ShowGrid = (0 != 0);
         this.SnapToGrid = (0 == 0);
+        // New settings list every runway: all surfaces and helipads, no length range.
+        this.PqB = true;
+        this.S0b = true;
+        this.Zj = true;
+        this.DCA = true;
     }
+
+    // The runway filter GeoHelper.IsFeatureRelevant/CanBuildAt reads (as Settings.P4, which is
+    // Sensor): m8C limits the length (Delta) to otb..zVb inclusive; PqB, S0b and Zj let hard,
+    // soft and water surfaces through; DCA lets a facility with helipads but no such runway count.
+    [SerializableMember(11)]
+    public bool m8C { get; set; }
+
+    [SerializableMember(12)]
+    public double otb { get; set; }
+
+    [SerializableMember(13)]
+    public double zVb { get; set; }
+
+    [SerializableMember(14)]
+    public bool PqB { get; set; }
+
+    [SerializableMember(15)]
+    public bool S0b { get; set; }
+
+    [SerializableMember(16)]
+    public bool Zj { get; set; }
+
+    [SerializableMember(17)]
+    public bool DCA { get; set; }
 }
 
 [SerializableType(EnumPassthru = true)]

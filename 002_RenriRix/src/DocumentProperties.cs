@@ -77,5 +77,32 @@ internal class DocumentProperties {
 
 	[SerializableMember(131, ValueFormat.Auto)]
 	public List<Thumbnail> Layers { get; set; }
+
+	/// <summary>
+	/// The session's custom pages (PageEditorForm); not serialized, no stored key holds them.
+	/// </summary>
+	public PageBook PageBook { get; set; }
+
+	/// <summary>
+	/// The simulator folder the database was built from, under the name the simulator links and
+	/// the export screen use: it is Subject (StartupGuard classifies the product from Subject and
+	/// Title, the path panels show Subject, and ExportForm appends to DxB the same sub-paths that
+	/// ProfileImporter appends to Storage.SimulatorPath). Not stored twice.
+	/// </summary>
+	public String DxB
+	{
+		get { return Subject; }
+		set { Subject = value; }
+	}
+
+	/// <summary>
+	/// The database version under the name the exporter and the browser screen use (an integer they
+	/// print, the browser as six hex digits). Not stored twice.
+	/// </summary>
+	public Int32 AwD
+	{
+		get { return Version; }
+		set { Version = value; }
+	}
 #endregion
 }

@@ -558,4 +558,110 @@ internal static class EnumLabels
                 return Module1.vc<string>(1681224135u);
         }
     }
+    /// <summary>
+    /// The page kind's name: the control name part when display is false, the button caption
+    /// when true. The member names are the page names (A319, B747, ...), written as they are.
+    /// </summary>
+    public static string ElC(ColorEntry page, bool display)
+    {
+        return page.ToString();
+    }
+
+    /// <summary>
+    /// A pressure setting for the log: the number with two decimals.
+    /// </summary>
+    public static string yE(double pressure)
+    {
+        return pressure.FormatIdentityValue(2);
+    }
+
+    /// <summary>
+    /// A pressure setting for a message: the number with two decimals and its unit.
+    /// </summary>
+    public static string CeA(double pressure)
+    {
+        return pressure.FormatIdentityValue(2, true);
+    }
+
+    /// <summary>
+    /// The caption of a widget window: the name of the widget kind it shows.
+    /// </summary>
+    public static string CycleLabel(AnchorPosition kind)
+    {
+        return kind.ToString();
+    }
+    /// <summary>
+    /// The short name of a speed kind, as gauges print it beside its value.
+    /// </summary>
+    public static string GradeLabel(GaugeMode speed)
+    {
+        switch (speed)
+        {
+            case GaugeMode.IndicatedAirspeed:
+                return "IAS";
+            case GaugeMode.TrueAirspeed:
+                return "TAS";
+            case GaugeMode.GroundSpeed:
+                return "GS";
+            default:
+                return speed.ToString();
+        }
+    }
+    // The labels below name the value by its member name: their display texts are not in the tree.
+
+    /// <summary>
+    /// The name of a simulator kind (an entry's Header).
+    /// </summary>
+    public static string TierLabel(InstallPathFinder.SearchCategory category)
+    {
+        return category.ToString();
+    }
+
+    /// <summary>
+    /// The text a list row shows for a simulator kind.
+    /// </summary>
+    public static string TierHint(InstallPathFinder.SearchCategory category)
+    {
+        return category.ToString();
+    }
+
+    public static string QualityLabel(PlacedShape.ShapeKind kind)
+    {
+        return kind.ToString();
+    }
+
+    public static string ShapeLabel(ProfileSettings2.DetailLevelKind source)
+    {
+        return source.ToString();
+    }
+
+    public static string ConfigKeyLabel(ChartItem.ElementType category)
+    {
+        return category.ToString();
+    }
+
+    public static string OrientationLabel(TaggedEntry.PriorityLevel level)
+    {
+        return level.ToString();
+    }
+
+    // The object describer's labels (runway surface, appearance, helipad style, area anchor, text
+    // alignment, shape kind, edge kind, feed network and rules), named by member name too.
+    public static string StatusLabel(System.Enum value) => value.ToString();
+
+    public static string ChannelLabel(System.Enum value) => value.ToString();
+
+    public static string HelipadLabel(System.Enum value) => value.ToString();
+
+    public static string SeverityLabel(System.Enum value) => value.ToString();
+
+    public static string RotationLabel(System.Enum value) => value.ToString();
+
+    public static string PhaseLabel(System.Enum value) => value.ToString();
+
+    public static string DirectionLabel(System.Enum value) => value.ToString();
+
+    public static string ToneLabel(System.Enum value, bool brief = false) => value.ToString();
+
+    public static string PolarityLabel(System.Enum value) => value.ToString();
 }

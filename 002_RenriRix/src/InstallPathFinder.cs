@@ -20,7 +20,18 @@ internal static class InstallPathFinder {
 		Category4,
 		Category5,
 		Category6,
-		Category7
+		Category7,
+		Local,
+		Embedded,
+		// The migration wizard's source simulators, by the probes each category runs: FSX is the
+		// registry install that rejects Steam paths, FSXSteam the one whose game folder is the
+		// "Steam Edition Files", FS9 the "Flight Simulator" registry key; the rest in order.
+		FSX = Category1,
+		FSXSteam = Category2,
+		FS9 = Category3,
+		FS2004 = Category4,
+		FS2002 = Category6,
+		FS2000 = Category7
 	}
 
 	/// <summary>
@@ -1900,9 +1911,9 @@ internal static class InstallPathFinder {
 				return null;
 			}
 			// The reader opens the install path with ".FPE" appended by plain concatenation.
-			ConfigFileReader reader = new ConfigFileReader(installPath + ".FPE");
-			string folder = reader.b5A(0);
-			reader.Mb();
+			Vrb reader = new Vrb(installPath + ".FPE");
+			string folder = reader.AoC(0);
+			reader.n();
 			if (string.IsNullOrEmpty(folder))
 			{
 				return null;

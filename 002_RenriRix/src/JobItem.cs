@@ -95,7 +95,7 @@ class JobItem : IComparable {
     public override string ToString() {
         // This compares by reference. Only the instance held as DefaultJob gets the suffix; an
         // equal copy does not.
-        if (this == AppContext.Instance.Simulation.DefaultJob) {
+        if (this == AppContext.Instance.Simulation.Preferences) {
             return Name + "(既定値)";
         } else {
             return Name;
@@ -115,5 +115,12 @@ class JobItem : IComparable {
 
     #endregion
 
+    /// <summary>
+    /// The name the simulator links and the entry screens read the stage selector under
+    /// (X5B.Stage): the same object as Policy.
+    /// </summary>
+    public StageSelector X5B {
+        get { return this.Policy; }
+    }
 
 }

@@ -19,7 +19,13 @@ internal class LabeledShape : MapItem {
         Second,
         Third,
         Fourth,
-        Fifth
+        Fifth,
+        // The codes TextRecordImporter reads from columns 38–39 (WK, blank, KK, KZ, anything else).
+        YA,
+        NA,
+        DA,
+        KA,
+        ND
     }
 
     /// <summary>
@@ -65,7 +71,7 @@ internal class LabeledShape : MapItem {
     public List<LabelItem> SourceFiles { get; set; }
 
 
-    public override String GetLabel() {
+    public String GetLabel() {
         // Title, three spaces, then Name. A null part adds nothing.
         return Title + "   " + Name;
     }

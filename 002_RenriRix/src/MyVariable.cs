@@ -1154,6 +1154,16 @@ internal class ChartArea2 : MapItem
         Bottom = 3,
         Left = 4,
         Right = 5,
+        // MarketFileImporter's placement for an area whose description carries its marker (Unset otherwise).
+        Alternate = 6,
+        // Set by DataFileLoader for failure entries whose description carries MILE: the same marked placement.
+        Extended = Alternate,
+        // The codes TextRecordImporter reads from columns 13–14 (FA, HA, HF, PI, anything else NA).
+        FA = 7,
+        HA = 8,
+        HF = 9,
+        PI = 10,
+        NA = 11,
     }
 }
 

@@ -38,7 +38,32 @@ internal class ProfileSettings
 		Binding19,
 		Binding20,
 		Binding21,
-		Binding22
+		Binding22,
+		// The unit choices Formatter switches on, added at the end so stored numbers keep their meaning.
+		InchesOfMercury,
+		Hectopascals,
+		MillimetersOfMercury,
+		Imperial,
+		Metric,
+		Feet,
+		Meters,
+		Celsius,
+		Kelvin,
+		Fahrenheit,
+		Rankine,
+		MilesPerHour,
+		FeetPerSecond,
+		KilometersPerHour,
+		Knots,
+		Inches,
+		Millimeters,
+		Gallons,
+		Liters,
+		Pounds,
+		Kilograms,
+		Grams,
+		DegreesMinutesSeconds,
+		DecimalDegrees
 	}
 
 	/// <summary>
@@ -419,6 +444,34 @@ internal class ProfileSettings
 		}
 	}
 
+	/// <summary>
+	/// Written from their callers: the touch-screen flags the themed controls read. Which stored
+	/// member they were is not known; tags 301 and up are new, so older stores read them as false.
+	/// ShowListPicker: lists and combo boxes open the big-button pick list instead of dropping down.
+	/// </summary>
+	[SerializableMember(301, ValueFormat.NotSpecified)]
+	public bool ShowListPicker { get; set; }
+
+	/// <summary>
+	/// FilteredTextBox opens the numeric pad on click; the pad's own check box turns it off.
+	/// </summary>
+	[SerializableMember(302, ValueFormat.NotSpecified)]
+	public bool TouchInputEnabled { get; set; }
+
+	/// <summary>
+	/// ThemedGroupBox shows its help icon where a help topic is set.
+	/// </summary>
+	[SerializableMember(303, ValueFormat.NotSpecified)]
+	public bool ShowHelpLinks { get; set; }
+
+	/// <summary>
+	/// How FlightPlanController follows a route (Storage.Settings.DetailLevel): Automatic, Manual
+	/// (the user picks between candidate links) or from the second point. A new store starts at
+	/// Automatic.
+	/// </summary>
+	[SerializableMember(401, ValueFormat.NotSpecified)]
+	public RouteSharingMode DetailLevel { get; set; }
+
 	[SerializableMember(41, ValueFormat.NotSpecified)]
 	public int WindowWidth
 	{
@@ -656,6 +709,71 @@ internal class ProfileSettings
 			showNotes = value;
 		}
 	}
+
+	// The main window's options, under the names it reads them by. The options screen that sets
+	// them is not in the build; tags 201 and up are new, so older stores read them as false/null.
+
+	/// <summary>
+	/// The image file of the Custom page; set, it makes the Custom page ask for its image first.
+	/// </summary>
+	[SerializableMember(201, ValueFormat.NotSpecified)]
+	public string Cnd { get; set; }
+
+	/// <summary>
+	/// Keeps the main window on top of other windows.
+	/// </summary>
+	[SerializableMember(202, ValueFormat.NotSpecified)]
+	public bool dVb { get; set; }
+
+	/// <summary>
+	/// Shows the main window's info labels (JOG and the coordinates).
+	/// </summary>
+	[SerializableMember(203, ValueFormat.NotSpecified)]
+	public bool sJ { get; set; }
+
+	/// <summary>
+	/// Adds the CHECK button to the button bar.
+	/// </summary>
+	[SerializableMember(204, ValueFormat.NotSpecified)]
+	public bool boB { get; set; }
+
+	/// <summary>
+	/// Adds the APPLY button to the button bar.
+	/// </summary>
+	[SerializableMember(205, ValueFormat.NotSpecified)]
+	public bool zBb { get; set; }
+
+	/// <summary>
+	/// Asks for confirmation before the program closes.
+	/// </summary>
+	[SerializableMember(206, ValueFormat.NotSpecified)]
+	public bool NbA { get; set; }
+
+	/// <summary>
+	/// Turned on while a remote display streams the window, and restored afterwards.
+	/// </summary>
+	[SerializableMember(207, ValueFormat.NotSpecified)]
+	public bool gTb { get; set; }
+
+	/// <summary>
+	/// Turned on while a remote display streams the window, and restored afterwards.
+	/// </summary>
+	[SerializableMember(208, ValueFormat.NotSpecified)]
+	public bool PW { get; set; }
+
+	/// <summary>
+	/// A maximized window covers the whole screen; off, it keeps to the working area (the taskbar
+	/// stays visible).
+	/// </summary>
+	[SerializableMember(209, ValueFormat.NotSpecified)]
+	public bool goB { get; set; }
+
+	/// <summary>
+	/// Lets a click on the main window's connection status switch the simulator link (on/off, or
+	/// another entry when several are stored).
+	/// </summary>
+	[SerializableMember(210, ValueFormat.NotSpecified)]
+	public bool CMC { get; set; }
 
 	/// <summary>
 	/// The dictionary is created on first use. The first binding stored for a key wins, and later

@@ -57,6 +57,35 @@ internal class ProfileSettings2
   public bool IsDescriptionMissing() => (string.IsNullOrEmpty(this.Description) ? 1 : 0) == Module1.ws<int>(458507554u);
 
   /// <summary>
+  /// The names the settings screen and the licence check use (Storage.dQc): Nr gates the remote
+  /// fetch, which needs the account id in Title; ZLA gates the saved list, read from the data
+  /// folder in Description.
+  /// </summary>
+  public bool Nr() => this.IsTitleMissing();
+
+  public bool ZLA() => this.IsDescriptionMissing();
+
+  /// <summary>
+  /// The names the route ledger and the status reporter read these settings by: Mode is the
+  /// flight-plan data source (the ledger and the map offer plan editing only with none chosen),
+  /// and the three flags, in declaration order, show the ETAs as clock times, take the clock from
+  /// the simulator (mMD) and show it in UTC (ESb).
+  /// </summary>
+  public ProfileSettings2.DetailLevelKind Mode { get => DetailLevel; set => DetailLevel = value; }
+
+  public ProfileSettings2.DetailLevelKind CYb { get => DetailLevel; set => DetailLevel = value; }
+
+  public bool ShowClockTimes { get => IsEnabled; set => IsEnabled = value; }
+
+  public bool UseSimulatorTime { get => IsVisible; set => IsVisible = value; }
+
+  public bool mMD { get => IsVisible; set => IsVisible = value; }
+
+  public bool UseUtc { get => IsLocked; set => IsLocked = value; }
+
+  public bool ESb { get => IsLocked; set => IsLocked = value; }
+
+  /// <summary>
   /// Without initialize, every member keeps its type default and Entries stays null, so callers
   /// must check Entries before use.
   /// </summary>
@@ -89,5 +118,8 @@ internal class ProfileSettings2
     Advanced,
     Custom,
     Full,
+    // The options page's name for Full: its sixth source radio, beside None, Basic, Standard,
+    // Advanced and Custom.
+    Extended = Full,
   }
 }

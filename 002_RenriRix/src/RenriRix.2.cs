@@ -420,10 +420,10 @@ internal enum BoundaryType
 
 internal enum ValidationResult
 {
-    Result0,
-    Result1,
-    Result2,
-    Result3
+    Valid,
+    Unsigned,
+    Tampered,
+    Malformed
 }
 
 internal enum Category2
@@ -508,16 +508,6 @@ internal enum FactionKind
     Faction4,
     Faction5,
     Faction6
-}
-
-internal enum ResponseKind
-{
-    Response0,
-    Response1,
-    Response2,
-    Response3,
-    Response4,
-    Response5
 }
 
 internal enum AxisKind
@@ -735,12 +725,6 @@ internal enum OrientationKind
     OrientationMinus7,
     OrientationMinus6,
     OrientationMinus5
-}
-
-internal enum SwitchState
-{
-    State0,
-    State1
 }
 
 internal enum BodyKind
@@ -1042,17 +1026,6 @@ internal enum CodeKind
     Code16
 }
 
-internal enum StageKind
-{
-    Stage0,
-    Stage1,
-    Stage2,
-    Stage3,
-    Stage4,
-    Stage5,
-    Stage6
-}
-
 /// <summary>
 /// Structs default to sequential layout, so this field order fixes the 16-byte memory layout.
 /// </summary>
@@ -1171,13 +1144,13 @@ internal enum FlagMode
 
 internal enum AnchorPosition
 {
-    Position0,
-    Position1,
-    Position2,
-    Position3,
-    Position4,
-    Position5,
-    Position6
+    ScaleBar,
+    Dial,
+    DualScale,
+    DialPanel,
+    TickScale,
+    Label,
+    Gauge
 }
 
 internal enum SceneryKind
@@ -1249,14 +1222,6 @@ internal struct NativeEntry
     public int Fourth;
 }
 
-internal enum ItemCategory
-{
-    Category0,
-    Category1,
-    Category2,
-    Category3
-}
-
 internal enum Shape3
 {
     Shape0,
@@ -1312,9 +1277,18 @@ internal enum ColorEntry
 
 internal enum GaugeMode
 {
-    Mode0,
-    Mode1,
-    Mode2
+    // The speed a gauge shows on its tape (GaugePanel's names, the readable copy of GaugeControl);
+    // the other two are listed beside it.
+    IndicatedAirspeed,
+    TrueAirspeed,
+    GroundSpeed,
+    // GaugeControl's and WidgetForm's names for the same three values.
+    AN = IndicatedAirspeed,
+    NA = TrueAirspeed,
+    GEA = GroundSpeed,
+    ModeA = IndicatedAirspeed,
+    ModeB = TrueAirspeed,
+    ModeC = GroundSpeed
 }
 
 internal enum FormatCode

@@ -68,7 +68,7 @@ class SimVariableBridge : ServiceClient
 
             // Fills Headers, which Report uses to look up station text.
             ParseHeaders(LocalizedResources.Text113);
-            AppState.bhe.CID += OnQueueTick;
+            AppState.Simulation.SlowTick += OnQueueTick;
 
             Client.Connected += OnConnected;
             Client.VersionUnsupported += OnVersionUnsupported;
@@ -917,10 +917,10 @@ class SimVariableBridge : ServiceClient
     /// </summary>
     void OnTimerElapsed(object sender, ElapsedEventArgs e)
     {
-        if ((int)AppState.bhe.mMd.Control.XeA == 1)
+        if ((int)AppState.Simulation.Settings.Control.Mode == 1)
         {
             weatherLocked = true;
-            if (Defaults.emw) return;
+            if (Defaults.IsActive) return;
         }
 
         // While locked, weather is requested from a fixed station. Otherwise it is requested from
@@ -956,24 +956,24 @@ class SimVariableBridge : ServiceClient
             if (station != null && station.Zoom != 0)
             {
                 report.Subtitle = station.Code;
-                report.Base.ZU = station.Zoom;
+                report.Base.Primary = station.Zoom;
             }
             else
             {
-                report.Base.ZU = GetDouble(Module1.wp<string>(3912904678u));
+                report.Base.Primary = GetDouble(Module1.wp<string>(3912904678u));
             }
         }
 
         // Only the integer parts of the altitudes are compared. 120.4 and 120.9 both truncate to
         // 120 and do not count as a change.
-        bool changed = observation != lastObservation || (int)report.Base.ZU != (int)lastAltitude;
+        bool changed = observation != lastObservation || (int)report.Base.Primary != (int)lastAltitude;
         if (changed)
         {
             lastObservation = observation;
-            lastAltitude = report.Base.ZU;
+            lastAltitude = report.Base.Primary;
 
             Log.Debug(Module1.xf<string>(1512156332u), observation);
-            AppState.bhe.PJA = report;
+            AppState.Simulation.Tracker = report;
         }
 
         // Raised on every non-empty observation, with a flag telling whether PJA was replaced.
@@ -981,7 +981,7 @@ class SimVariableBridge : ServiceClient
     }
 
     /// <summary>
-    /// Adds the base scA to every bracket and grid reading. If an exception occurs partway, the
+    /// Adds the base Primary to every bracket and grid reading. If an exception occurs partway, the
     /// earlier additions stay applied.
     /// </summary>
     public void ApplyOffsets(ParseResult report)
@@ -990,12 +990,12 @@ class SimVariableBridge : ServiceClient
         {
             foreach (var sample in report.Brackets)
             {
-                sample.Value.ZU += report.Base.scA;
+                sample.Value.Primary += report.Base.Primary;
             }
 
-            foreach (var reading in report.Grid.DrD)
+            foreach (var reading in report.Grid.Readings)
             {
-                reading.Rank.ZU += report.Base.scA;
+                reading.Rank.Primary += report.Base.Primary;
             }
         }
         catch (Exception ex)
@@ -1014,7 +1014,7 @@ class SimVariableBridge : ServiceClient
     /// </summary>
     public override void Apply(ParseResult report)
     {
-        string observation = report.FormatReport(ParseResult.ReportMode.SimConnect);
+        string observation = report.FormatReport(ParseResult.ReportMode.Brief);
         Log.Debug(Module1.wr<string>(503654078u), observation);
         Client.SetWeatherObservation(observation);
 
@@ -1027,7 +1027,7 @@ class SimVariableBridge : ServiceClient
     /// </summary>
     public override void Report(string station)
     {
-        if (AppState.iyA.Control.gpd)
+        if (AppState.Storage.ScaleSettings.UseRealTime)
         {
             if (!Headers.ContainsKey(station))
             {
@@ -1087,7 +1087,7 @@ class SimVariableBridge : ServiceClient
 
         bool moved = false;
 
-        if (AppState.bhe.mMd.Sensor.jRB | onGround)
+        if (AppState.Simulation.Settings.Sensor.jRB | onGround)
         {
             SIMCONNECT_DATA_INITPOSITION initPosition = new SIMCONNECT_DATA_INITPOSITION
             {
@@ -1140,9 +1140,9 @@ class SimVariableBridge : ServiceClient
         // without a directory separator, where IndexOf returns -1 and Substring throws.
         try
         {
-            if (AppState.woB.DxB.StartsWith(Module1.ws<string>(1535538744u)))
+            if (AppState.Session.DxB.StartsWith(Module1.ws<string>(1535538744u)))
             {
-                var root = AppState.woB.DxB.Substring(0, AppState.woB.DxB.Substring(Module1.ws<int>(420699992u)).IndexOf(Module1.xf<string>(2650516139u)) + Module1.wp<int>(1931967580u));
+                var root = AppState.Session.DxB.Substring(0, AppState.Session.DxB.Substring(Module1.ws<int>(420699992u)).IndexOf(Module1.xf<string>(2650516139u)) + Module1.wp<int>(1931967580u));
                 // The new path is the root, then the first character of the name, then everything
                 // from its first directory separator on.
                 fileName = root + fileName.Substring(0, 1) + fileName.Substring(fileName.IndexOf(Path.DirectorySeparatorChar));
@@ -1181,7 +1181,7 @@ class SimVariableBridge : ServiceClient
     {
         try
         {
-            var settings = (ExtendedEntry)(object)AppState.bhe.mMd;
+            var settings = (ExtendedEntry)(object)AppState.Simulation.Settings;
             if (!string.IsNullOrEmpty(settings.Caption))
             {
                 PathHelper.DeleteFiles(settings.Caption, Path.GetFileNameWithoutExtension(fileName) + Module1.xf<string>(4028438874u));

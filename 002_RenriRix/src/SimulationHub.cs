@@ -25,6 +25,8 @@ internal class SimulationHub
         // Culture-independent formatting with '.' decimals and no grouping, so 1234.5 formatted
         // with N1 gives "1234.5" in any locale.
         NumberFormat = new NumberFormatInfo { NumberDecimalSeparator = ".", NumberGroupSeparator = string.Empty };
+        // Never null: the main window compares every new pressure setting with it.
+        EtA = new LabelSource();
     }
 
     public void StartTimers()
@@ -103,6 +105,36 @@ internal class SimulationHub
 
     public EntryBase Settings { get; set; }
 
+    /// <summary>
+    /// The settings panels' name for the active entry (Settings).
+    /// </summary>
+    public EntryBase CurrentOptions
+    {
+        get { return Settings; }
+        set { Settings = value; }
+    }
+
+    /// <summary>
+    /// Reads the active entry's database file again into the session (after a settings panel
+    /// has rebuilt it) and tells the listeners that the data changed. A file that does not load
+    /// leaves the session as it was.
+    /// </summary>
+    public void Reload()
+    {
+        if (Settings == null)
+        {
+            return;
+        }
+        string message;
+        bool firstStart;
+        DocumentProperties state = MapObjectRegistry.LoadState(MapObjectRegistry.BuildFilePath(Settings, Module1.wp<int>(3761960705u) != 0), out message, out firstStart);
+        if (state != null)
+        {
+            AppContext.Instance.Session = state;
+        }
+        RaiseDataUpdated();
+    }
+
     public NumberFormatInfo NumberFormat { get; set; }
 
     public bool IsLocked { get; set; }
@@ -120,6 +152,8 @@ internal class SimulationHub
     public JobItem Preferences { get; set; }
 
     public ParseResult Tracker { get; set; }
+
+    public MapSettings Map { get; set; } = new MapSettings();
 
     public Facility Airport { get; set; }
 
@@ -184,6 +218,14 @@ internal class SimulationHub
 
     public event TitleChangedHandler TitleChanged;
 
+    /// <summary>
+    /// The main window reports the loaded aircraft's title here when it changes.
+    /// </summary>
+    public void RaiseTitleChanged(string title)
+    {
+        TitleChanged?.Invoke(title);
+    }
+
     public event Action Closed;
 
     public void RaiseClosed()
@@ -210,6 +252,14 @@ internal class SimulationHub
     public event AirportRunwayHandler ModelLoaded;
 
     public event ModuleAddedHandler ModuleAdded;
+
+    /// <summary>
+    /// Asks the main window to show the page of this kind (it listens on ModuleAdded).
+    /// </summary>
+    public void ShowPanel(ColorEntry module)
+    {
+        ModuleAdded?.Invoke(module);
+    }
 
     public event DatabaseObjectHandler DatabaseObjectSelected;
 
@@ -445,6 +495,24 @@ internal class SimulationHub
         Blurred?.Invoke();
     }
 
+    /// <summary>
+    /// DialogBase calls Iyd when a dialog loads outside the designer.
+    /// </summary>
+    public event Action DialogLoaded;
+
+    public void Iyd()
+    {
+        DialogLoaded?.Invoke();
+    }
+
+    /// <summary>
+    /// NumericEntryDialog calls MQ after it has changed a setting (the numeric pad turned off).
+    /// </summary>
+    public void MQ()
+    {
+        Changed?.Invoke();
+    }
+
     // Read by the themed controls; what raises them is not in the tree.
     public event Action ThemeChanged;
 
@@ -454,11 +522,140 @@ internal class SimulationHub
 
     public event Action Changed;
 
+    // PageEditorForm's name for the session's replacement; what raises it is not in the tree.
+    public event Action SessionChanged;
+
     public event Action ahC;
 
     public event Action ydA;
 
     public bool nM { get; set; }
+
+    // Read by the main window and its widget windows; what raises most of them (the options
+    // screens) is not in the build.
+    public event Action DataUpdated;
+
+    public void RaiseDataUpdated()
+    {
+        DataUpdated?.Invoke();
+    }
+
+    /// <summary>
+    /// The simulator link changed; the windows attach to the new data source.
+    /// </summary>
+    public event Action ClientChanged;
+
+    public void RaiseClientChanged()
+    {
+        ClientChanged?.Invoke();
+    }
+
+    public event Action ProfileChanged;
+
+    // The options page's notices: another entry became the active one, and the simulator reported
+    // another aircraft; what raises them is not in the tree.
+    public event Action EntryChanged;
+
+    public event Action AircraftChanged;
+
+    // The route ledger's notice that the planned route changed; what raises it is not in the tree.
+    public event Action RouteChanged;
+
+    /// <summary>
+    /// The flight-plan data source chosen in the profile (LayoutSettings.DetailLevel) changed:
+    /// the pages showing it read it again.
+    /// </summary>
+    public event Action DataSourceChanged;
+
+    public void ApplyDataSource()
+    {
+        DataSourceChanged?.Invoke();
+    }
+
+    public event Action UnitsChanged;
+
+    public event Action PositionReset;
+
+    public event Action SizeReset;
+
+    public event Action ColorsChanged;
+
+    /// <summary>
+    /// True blocks the main window's button bar and the data source's events; false unblocks them.
+    /// </summary>
+    public event Action<bool> mbb;
+
+    /// <summary>
+    /// The licence in CTA changed (afp raises it); the main window restarts its trial timer.
+    /// </summary>
+    public event Action nDB;
+
+    public void afp()
+    {
+        nDB?.Invoke();
+    }
+
+    /// <summary>
+    /// The name LoginForm and ErrorReporter use for afp: called right after CTA was replaced or
+    /// deferred, so the licence state the windows show follows it.
+    /// </summary>
+    public void jgD()
+    {
+        afp();
+    }
+
+    /// <summary>
+    /// The names StatusReporter and the widget windows subscribe under: QBA is DataUpdated (new
+    /// simulator data to show), om is ClientChanged (the link changed, re-resolve the data source).
+    /// </summary>
+    public event Action QBA
+    {
+        add { DataUpdated += value; }
+        remove { DataUpdated -= value; }
+    }
+
+    public event Action om
+    {
+        add { ClientChanged += value; }
+        remove { ClientChanged -= value; }
+    }
+
+    /// <summary>
+    /// The TopMost setting changed.
+    /// </summary>
+    public event Action wNB;
+
+    /// <summary>
+    /// The setting that shows the main window's info labels changed.
+    /// </summary>
+    public event Action eNb;
+
+    /// <summary>
+    /// The screen setup changed; windows recompute their maximized bounds.
+    /// </summary>
+    public event Action esg;
+
+    /// <summary>
+    /// The page buttons setting changed; the main window rebuilds its button bar.
+    /// </summary>
+    public event Action sAB;
+
+    /// <summary>
+    /// The state the tool windows' buttons depend on changed; they refresh them.
+    /// </summary>
+    public event Action eQA;
+
+    /// <summary>
+    /// The pressure setting the session started with; the main window warns when the simulator's
+    /// setting moves away from it and saves it on closing.
+    /// </summary>
+    public LabelSource EtA { get; set; }
+
+    /// <summary>
+    /// With a Team plan or an Enterprise/Perpetual licence, this keeps the main window from saving
+    /// the settings on closing.
+    /// </summary>
+    public bool OFA { get; set; }
 
     public static readonly string Title = "RenriRix";
 

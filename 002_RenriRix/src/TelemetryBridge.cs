@@ -5,6 +5,7 @@ using System.IO;
 using System.Threading;
 using System.Drawing;
 using System.Numerics;
+using HY = StageSelector.StageKind;
 
 /// <summary>
 /// Singleton bridge between the application and the simulator plugin. All traffic goes through the
@@ -23,7 +24,7 @@ class TelemetryBridge: ServiceClient {
     private static readonly string ProtocolText = "23.1.17";
     private static readonly int ProtocolRevision = 1;
     /// <summary>
-    /// Largest change in the report base value, in the units of report.Base.oQ, that is ignored
+    /// Largest change in the report base value, in the units of report.Base.Amount, that is ignored
     /// when deciding whether a report has changed.
     /// </summary>
     private static readonly int BaseTolerance = 50;
@@ -92,9 +93,9 @@ class TelemetryBridge: ServiceClient {
     public override InstallPathFinder.SearchCategory Mode {
         get {
             if(!client.IsActive) {
-                return InstallPathFinder.SearchCategory.NotRunning;
+                return InstallPathFinder.SearchCategory.Any;
             } else {
-                return InstallPathFinder.SearchCategory.Running;
+                return InstallPathFinder.SearchCategory.Category5;
             }
         }
     }
@@ -340,8 +341,8 @@ class TelemetryBridge: ServiceClient {
         bool intercept = GetBool(Wh.lqv);
         if(intercept) {
             SetData(Wh.RW, "*On Intercept*");
-        } else if(AppState.woB.AsB.ContainsKey(headingMode)) {
-            SetData(Wh.XF, AppState.woB.AsB[headingMode].Title);
+        } else if(AppState.Session.ElementsByKey.ContainsKey(headingMode)) {
+            SetData(Wh.XF, AppState.Session.ElementsByKey[headingMode].Title);
         }
 
         double totalWeight = GetDouble("TOTAL WEIGHT");
@@ -869,7 +870,7 @@ class TelemetryBridge: ServiceClient {
         try {
             // && binds tighter than ||, so this reads: not synced, or (setting equal to 1 and the
             // default flag set).
-            if(!IsSynced || (int)AppState.bhe.mMd.PB.XeA==1 && Defaults.emw) {
+            if(!IsSynced || (int)AppState.Simulation.Settings.Control.Mode==1 && Defaults.IsActive) {
                 return;
             }
             ParseResult report = new ParseResult( );
@@ -877,9 +878,9 @@ class TelemetryBridge: ServiceClient {
             Glyph station = MetarUpdater.SearchNearbyStation(GetDouble(Wh.PEB), GetDouble(""), null);
             if(station!=null && station.Zoom!=0f) {
                 report.Subtitle = station.Code;
-                report.Base.ZU = GetDouble("");
+                report.Base.Primary = GetDouble("");
             } else {
-                report.Base.ZU = GetDouble("");
+                report.Base.Primary = GetDouble("");
             }
 
             // Up to three cloud layers. A layer is added only when both its kind and its cover are
@@ -958,13 +959,13 @@ class TelemetryBridge: ServiceClient {
                             segment.Precision = 8;
                         }
                     }
-                    segment.Total.ZU = GetDouble(""+suffix);
-                    segment.Tax.ZU = GetDouble(""+suffix);
+                    segment.Total.Primary = GetDouble(""+suffix);
+                    segment.Tax.Primary = GetDouble(""+suffix);
                     report.Segments.Add(segment);
                 }
             }
 
-            Sample bracket = new Sample( ) { Position = { ZU = GetDouble("") } };
+            Sample bracket = new Sample( ) { Position = { AsBase = GetDouble("") } };
             report.Brackets.Add(bracket);
             if(report.Spread==null) {
                 report.Spread = new Measurement( );
@@ -975,19 +976,19 @@ class TelemetryBridge: ServiceClient {
                 string suffix = (index+1).ToString( );
                 ForecastPeriod period = new ForecastPeriod( );
                 ParameterHelpers.CopyScenarioState(period, null);
-                period.Pressure.ZU = GetDouble(""+suffix);
-                period.LowRange.DfA = GeoMath2.NormalizeDegrees(GetDouble(""+suffix));
-                period.StartTime.MOb = GetDouble(""+suffix);
+                period.Pressure.Primary = GetDouble(""+suffix);
+                period.LowRange.Step = GeoMath2.NormalizeDegrees(GetDouble(""+suffix));
+                period.StartTime.AsMiles = GetDouble(""+suffix);
                 // The end value read here is a duration. It becomes an absolute time below: start
                 // 1000 and duration 500 give 1500. Apply subtracts the start again.
-                period.HighRange.DfA = GetDouble(""+suffix);
-                period.EndTime.MOb = GetDouble(""+suffix);
-                if(period.EndTime.MOb>0.0) {
-                    period.EndTime.MOb += period.StartTime.MOb;
+                period.HighRange.Step = GetDouble(""+suffix);
+                period.EndTime.AsMiles = GetDouble(""+suffix);
+                if(period.EndTime.AsMiles>0.0) {
+                    period.EndTime.AsMiles += period.StartTime.AsMiles;
                 }
                 double range = GetDouble(""+suffix);
                 if(range>0.0) {
-                    if(AppState.iyA.PB.gpd) {
+                    if(AppState.Storage.ScaleSettings.UseRealTime) {
                         // Visibility bands differ by plugin level: metre thresholds for older
                         // plugins, 1/3/5 thresholds for newer ones.
                         if(client.ReplyLevel<24050100) {
@@ -1015,7 +1016,7 @@ class TelemetryBridge: ServiceClient {
                 }
                 // A period is kept only if one of these rounds to a non-zero value. Only the first
                 // kept period at index 0 is flagged IsEmpty.
-                if(Math.Round(period.StartTime.MOb)!=0.0 || Math.Round(period.HighRange.DfA)!=0.0 || Math.Round(period.EndTime.MOb)!=0.0 || Math.Round(range)!=0.0) {
+                if(Math.Round(period.StartTime.AsMiles)!=0.0 || Math.Round(period.HighRange.Step)!=0.0 || Math.Round(period.EndTime.AsMiles)!=0.0 || Math.Round(range)!=0.0) {
                     period.IsEmpty = index==0;
                     report.Legs.Add(period);
                 }
@@ -1027,17 +1028,17 @@ class TelemetryBridge: ServiceClient {
             if(client.ReplyLevel>=24110100) {
                 for(int step = 0; step<updater.DistanceSteps.Count; step++) {
                     SortableReading reading = new SortableReading( ) {
-                        MinTemperature = { DK = GetInt(""+step.ToString( )+"") },
-                        MaxTemperature = { DK = GetInt(""+step.ToString( )+"") }
+                        MinTemperature = { Celsius = GetInt(""+step.ToString( )+"") },
+                        MaxTemperature = { Celsius = GetInt(""+step.ToString( )+"") }
                     };
-                    report.Grid.DrD.Add(reading);
+                    report.Grid.Readings.Add(reading);
                 }
             } else {
                 SortableReading reading = new SortableReading( ) {
-                    MinTemperature = { DK = GetDouble("") },
-                    MaxTemperature = { DK = GetDouble("") }
+                    MinTemperature = { Celsius = GetDouble("") },
+                    MaxTemperature = { Celsius = GetDouble("") }
                 };
-                report.Grid.DrD.Add(reading);
+                report.Grid.Readings.Add(reading);
             }
 
             // Bid, Ask and Margin are scaled here: ×3600, degrees to radians, ×100. Apply reverses
@@ -1045,16 +1046,16 @@ class TelemetryBridge: ServiceClient {
             BudgetPlan plan = new BudgetPlan( ) {
                 Bid = GetDouble("")*3600.0,
                 Ask = GetDouble(Wh.gPB)*0.017453292519943295,
-                Notional = { ZU = GetDouble("") },
+                Notional = { Primary = GetDouble("") },
                 Margin = GetDouble("")*100.0,
                 Fee = GetDouble(""),
                 Side = (Kind)GetInt(""),
                 IsSettled = GetBool(""),
-                Premium = { ZU = GetDouble("") },
+                Premium = { Primary = GetDouble("") },
                 Weight = GetInt("")
             };
             report.Forecast = plan;
-            if(AppState.iyA.PB.gpd && report.Segments.Count>0) {
+            if(AppState.Storage.ScaleSettings.UseRealTime && report.Segments.Count>0) {
                 if(report.Forecast.Bid>100.0) {
                     report.Segments[0].Description = "";
                 }
@@ -1072,26 +1073,26 @@ class TelemetryBridge: ServiceClient {
                 }
             }
 
-            string text = report.FormatReport(ParseResult.ReportMode.Text);
+            string text = report.FormatReport(ParseResult.ReportMode.Full);
             // A report counts as changed only if its text differs after ignoring a base value
             // shift under BaseTolerance. Example: stored base 1000, new base 1030, otherwise
             // identical text: unchanged, and the stored base stays 1000, so a slow drift is
             // reported once it reaches 50.
             bool changed = text!=lastReport;
             if(changed) {
-                double delta = Math.Abs(lastBaseValue-report.Base.oQ);
+                double delta = Math.Abs(lastBaseValue-report.Base.Amount);
                 if(delta<BaseTolerance) {
-                    double saved = report.Base.oQ;
-                    report.Base.oQ = lastBaseValue;
-                    string compare = report.FormatReport(ParseResult.ReportMode.Text);
+                    double saved = report.Base.Amount;
+                    report.Base.Amount = lastBaseValue;
+                    string compare = report.FormatReport(ParseResult.ReportMode.Full);
                     changed = compare!=lastReport;
-                    report.Base.oQ = saved;
+                    report.Base.Amount = saved;
                 }
                 if(changed) {
                     Log.Debug("", text);
                     lastReport = text;
-                    lastBaseValue = report.Base.oQ;
-                    AppState.bhe.PJA = report;
+                    lastBaseValue = report.Base.Amount;
+                    AppState.Simulation.Tracker = report;
                 }
             }
             // Raised on every sample, with the change flag as its argument.
@@ -1107,7 +1108,7 @@ class TelemetryBridge: ServiceClient {
     /// </summary>
     public override void Apply(ParseResult report) {
         try {
-            string text = report.FormatReport(ParseResult.ReportMode.Text);
+            string text = report.FormatReport(ParseResult.ReportMode.Full);
             Log.Debug("", text);
             Send("", 3, false);
             Send("", true, false);
@@ -1177,8 +1178,8 @@ class TelemetryBridge: ServiceClient {
                             Send(""+suffix, 1, false);
                         }
                     }
-                    Send(""+suffix, segment.Total.ZU, false);
-                    Send(""+suffix, segment.Tax.ZU, false);
+                    Send(""+suffix, segment.Total.Primary, false);
+                    Send(""+suffix, segment.Tax.Primary, false);
                 } else {
                     Send(""+suffix, 0, false);
                     Send(""+suffix, 0, false);
@@ -1188,7 +1189,7 @@ class TelemetryBridge: ServiceClient {
             }
             if(report.Brackets.Count>0) {
                 Sample bracket = report.Brackets[0];
-                Send(Wh.alB, bracket.Position.ZU, false);
+                Send(Wh.alB, bracket.Position.AsBase, false);
             }
             // 29.92 is the standard pressure in inHg, used when the report has no pressure value.
             Send("", report.Spread?.BaseAmount ?? 29.92, false);
@@ -1201,16 +1202,16 @@ class TelemetryBridge: ServiceClient {
                     if(report.Legs.Count!=updater.DistanceSteps.Count || index==0) {
                         leg = report.Legs[index];
                     } else {
-                        int step = updater.FindStepIndex((int)report.Brackets[index].Value.scA);
+                        int step = updater.FindStepIndex((int)report.Brackets[index].Value.Primary);
                         leg = report.Legs[step];
                     }
-                    Send(""+suffix, leg.Pressure.ZU, false);
-                    Send(""+suffix, leg.LowRange.DfA, false);
-                    Send(""+suffix, leg.StartTime.MOb, false);
-                    Send(""+suffix, leg.HighRange.DfA, false);
-                    if(leg.EndTime.MOb>0.0) {
+                    Send(""+suffix, leg.Pressure.Primary, false);
+                    Send(""+suffix, leg.LowRange.Step, false);
+                    Send(""+suffix, leg.StartTime.AsMiles, false);
+                    Send(""+suffix, leg.HighRange.Step, false);
+                    if(leg.EndTime.AsMiles>0.0) {
                         // Sent as a duration again, the reverse of the addition in UpdateReport.
-                        Send(""+suffix, leg.EndTime.MOb-leg.StartTime.MOb, false);
+                        Send(""+suffix, leg.EndTime.AsMiles-leg.StartTime.AsMiles, false);
                     }
                     if(leg.Summary!="") {
                         double value = 0.0;
@@ -1258,16 +1259,16 @@ class TelemetryBridge: ServiceClient {
             }
             if(client.ReplyLevel>=24120902) {
                 for(int step = 0; step<updater.DistanceSteps.Count; step++) {
-                    // report.Grid.DrD must hold at least as many readings as there are distance
+                    // report.Grid.Readings must hold at least as many readings as there are distance
                     // steps.
-                    SortableReading reading = report.Grid.DrD[step];
-                    Send(Wh.eIB+step.ToString( )+"", reading.MinTemperature.DK, false);
-                    Send(Wh.eIB+step.ToString( )+"", reading.MaxTemperature.DK, false);
+                    SortableReading reading = report.Grid.Readings[step];
+                    Send(Wh.eIB+step.ToString( )+"", reading.MinTemperature.Celsius, false);
+                    Send(Wh.eIB+step.ToString( )+"", reading.MaxTemperature.Celsius, false);
                 }
-            } else if(report.Grid.DrD.Count>0) {
-                SortableReading reading = report.Grid.DrD[0];
-                Send("", reading.MinTemperature.DK, false);
-                Send("", reading.MaxTemperature.DK, false);
+            } else if(report.Grid.Readings.Count>0) {
+                SortableReading reading = report.Grid.Readings[0];
+                Send("", reading.MinTemperature.Celsius, false);
+                Send("", reading.MaxTemperature.Celsius, false);
             } else {
                 Send("", 0, false);
                 Send("", 0, false);
@@ -1280,12 +1281,12 @@ class TelemetryBridge: ServiceClient {
             BudgetPlan plan = report.Forecast;
             Send("", plan.Bid/3600.0, false);
             Send("", plan.Ask/0.017453292519943295, false);
-            Send("", plan.Notional.ZU, false);
+            Send("", plan.Notional.Primary, false);
             Send("", plan.Margin/100.0, false);
             Send("", plan.Fee, false);
             Send("", (int)plan.Side, false);
             Send("", plan.IsSettled?1:0, false);
-            Send("", plan.Premium.ZU, false);
+            Send("", plan.Premium.Primary, false);
             Send(Wh.JeB, plan.Weight, false);
             // Only plugins at or above this level receive the trigger event.
             if(client.ReplyLevel>=25010100) {
@@ -1333,7 +1334,7 @@ class TelemetryBridge: ServiceClient {
         // Sends a plain position instead of a motion vector when the setting forces it, when on
         // the ground more than 1 km from the current simulator position, or when the plugin is
         // older than 24010100.
-        if(AppState.bhe.mMd.P4.jRB || (onGround && distance>1.0 || client.ReplyLevel<24010100)) {
+        if(AppState.Simulation.Settings.Sensor.jRB || (onGround && distance>1.0 || client.ReplyLevel<24010100)) {
             speed /= Formatter.ScaleLkc;
             client.SendPosition(UdpSyncClient.ProtocolVersion, position.Latitude, position.Longitude, height, heading, speed);
         } else {
@@ -1360,7 +1361,7 @@ class TelemetryBridge: ServiceClient {
     /// reported as a violation.
     /// </summary>
     private static bool IsLicensed(LicenseManager2.LicenseInfo license) {
-        if(license==null || (license.Tier!=InstallPathFinder.SearchCategory.Premium && license.LicenseKind!=LicenseManager2.LicenseType.Standard && license.LicenseKind!=LicenseManager2.LicenseType.Professional)) {
+        if(license==null || (license.Tier!=LicenseManager2.PlanTier.Team && license.LicenseKind!=LicenseManager2.LicenseEdition.Standard && license.LicenseKind!=LicenseManager2.LicenseEdition.Professional)) {
             return false;
         }
 
@@ -1413,10 +1414,10 @@ class TelemetryBridge: ServiceClient {
         if(!IsInitialized) {
             return;
         }
-        client.SendStatus(string.Format(StatusFileFormat, station), UdpSyncClient.MessageKind.Metar);
+        client.SendStatus(string.Format(StatusFileFormat, station), UdpSyncClient.MessageKind.Primary);
         // && short-circuits, so the license check and its violation report run only when the
         // selected mode matches.
-        if(AppState.bhe.DRD.X5B.Iub==HY.P5B && IsLicensed(AppState.bhe.CTA)) {
+        if(AppState.Simulation.Preferences.X5B.Iub==HY.P5B && IsLicensed(AppState.Simulation.CTA)) {
             // At most 288 characters are sent here, against 60 in Track and Load.
             var truncated = StringExtensions.Truncate(station, 288, false);
             Send(Wh.eyB, truncated, false);
@@ -1427,8 +1428,8 @@ class TelemetryBridge: ServiceClient {
         if(!IsInitialized) {
             return;
         }
-        client.SendStatus(string.Format(StatusFileFormat, station), UdpSyncClient.MessageKind.Taf);
-        if(AppState.bhe.DRD.X5B.Iub==HY.T5d && IsLicensed(AppState.bhe.CTA)) {
+        client.SendStatus(string.Format(StatusFileFormat, station), UdpSyncClient.MessageKind.Secondary);
+        if(AppState.Simulation.Preferences.X5B.Iub==HY.T5d && IsLicensed(AppState.Simulation.CTA)) {
             var truncated = StringExtensions.Truncate(station, 60, false);
             Send(Wh.xyB, truncated, false);
             TryInvokeEvent(Wh.Aib, null);
@@ -1438,11 +1439,11 @@ class TelemetryBridge: ServiceClient {
         try {
             // Deletes this station's status file before anything is sent. Missing files are
             // skipped, and IO errors are logged.
-            var path = AppState.woB.DxB + string.Format(StatusFileFormat, station);
+            var path = AppState.Session.DxB + string.Format(StatusFileFormat, station);
             if(File.Exists(path)) {
                 File.Delete(path);
             }
-            if(AppState.bhe.DRD.X5B.Iub==HY.T5d && IsLicensed(AppState.bhe.CTA)) {
+            if(AppState.Simulation.Preferences.X5B.Iub==HY.T5d && IsLicensed(AppState.Simulation.CTA)) {
                 string truncated = StringExtensions.Truncate(station, 60, false);
                 Send(Wh.QdA, truncated, false);
                 TryInvokeEvent(Wh.nib, null);
@@ -1523,11 +1524,11 @@ class TelemetryBridge: ServiceClient {
     public override void SetBounds(double first, double second, double third, double fourth, double fifth, double sixth) {
         // With no target configured, values go to fixed keys. The flag selects which of two key
         // sets gets the last three values.
-        if(string.IsNullOrEmpty(AppState.iyA.n0.k6C)) {
+        if(string.IsNullOrEmpty(AppState.Storage.n0.k6C)) {
             Send(Wh.KfA, first, false);
             Send(Wh.CgA, second, false);
             Send(Wh.zgA, third, false);
-            if(AppState.iyA.n0.FZA) {
+            if(AppState.Storage.n0.FZA) {
                 Send(Wh.ugA, fourth, false);
                 Send(Wh.MgA, fifth, false);
                 Send(Wh.PI, sixth, false);
@@ -1537,11 +1538,11 @@ class TelemetryBridge: ServiceClient {
                 Send(Wh.OKA, sixth, false);
             }
         } else {
-            string target = AppState.iyA.n0.k6C;
+            string target = AppState.Storage.n0.k6C;
             client.SendOneShot(target, "", (float)first);
             client.SendOneShot(target, "", (float)second);
             client.SendOneShot(target, "", (float)third);
-            if(AppState.iyA.n0.FZA) {
+            if(AppState.Storage.n0.FZA) {
                 client.SendOneShot(target, "", (float)fourth);
                 client.SendOneShot(target, "", (float)fifth);
                 client.SendOneShot(target, "", (float)sixth);

@@ -8,6 +8,9 @@ internal class TradeContract : MapItem {
 
     public double bD { get; set; }
 
+    // Read by RemoteProfileSource from the feed's pilot records and stored as is; nothing else reads it.
+    public int MOD { get; set; }
+
     private TradeContract.NetworkKind network;
     private string name;
     private int quantity;
@@ -751,7 +754,12 @@ internal class TradeContract : MapItem {
  Bonds,
  Forex,
  Commodities,
- Crypto
+ Crypto,
+ // The flight rules the network feeds set (JsonWeatherProvider).
+ Ifr,
+ Vfr,
+ SpecialVfr,
+ NoFlightPlan
  }
 
  /// <summary>
@@ -771,7 +779,10 @@ internal class TradeContract : MapItem {
  Standard,
  Premium,
  Economy,
- Basic
+ Basic,
+ // The client kinds the network feeds set (JsonWeatherProvider, XmlWeatherProvider).
+ Pilot,
+ Controller
  }
 
  /// <summary>
@@ -781,6 +792,9 @@ internal class TradeContract : MapItem {
  public enum ExecutionMode {
  Default,
  Manual,
- Automatic
+ Automatic,
+ // The flight rules XmlWeatherProvider sets.
+ Ifr,
+ Vfr
  }
 }

@@ -94,7 +94,7 @@ internal class WidgetForm : BaseForm
 
     private void LoadLayoutProfile()
     {
-        this.layoutProfile = this.appContext.Simulation.Settings.Layout;
+        this.layoutProfile = this.appContext.Simulation.Preferences.Target;
     }
 
     /// <summary>
@@ -325,9 +325,9 @@ internal class WidgetForm : BaseForm
                     // its MaxValue is above the threshold.
                     double limitValue = Module1.wr<double>(2463089764u);
                     textValue = this.serviceClient.GetString(Module1.xf<string>(1124717305u));
-                    if ((this.appContext.Session.Limits != null && this.appContext.Session.Limits.ContainsKey(textValue) && this.appContext.Session.Limits[textValue].MaxValue > Module1.wp<float>(3761960705u)))
+                    if ((this.appContext.Session.ElementsByKey != null && this.appContext.Session.ElementsByKey.ContainsKey(textValue) && this.appContext.Session.ElementsByKey[textValue].MaxValue > Module1.wp<float>(3761960705u)))
                     {
-                        limitValue = this.appContext.Session.Limits[textValue].MaxValue;
+                        limitValue = this.appContext.Session.ElementsByKey[textValue].MaxValue;
                     }
 
                     var scaleBar = ((ScaleBarControl)(this.gaugeControl));
@@ -458,7 +458,7 @@ internal class WidgetForm : BaseForm
         {
             if (this.selectionList != null)
             {
-                this.selectionList.Dismiss();
+                this.selectionList.Cancel();
             }
 
             return;
@@ -561,7 +561,7 @@ internal class WidgetForm : BaseForm
         // Dismisses any earlier menu so only one is open at a time.
         if (this.selectionList != null)
         {
-            this.selectionList.Dismiss();
+            this.selectionList.Cancel();
         }
 
         this.selectionList = new SelectionListControl()
@@ -572,7 +572,7 @@ internal class WidgetForm : BaseForm
         this.selectionList.Closed += new DialogBase.ClosedHandler(this.SelectionList_Closed);
         // e.Location is relative to the gauge. It is mapped to the screen and then into form
         // coordinates, because ShowAt is given the form.
-        this.selectionList.ShowAt(this, this.PointToClient(this.gaugeControl.PointToScreen(e.Location)));
+        this.selectionList.ShowIn(this, this.PointToClient(this.gaugeControl.PointToScreen(e.Location)));
     }
 
     /// <summary>

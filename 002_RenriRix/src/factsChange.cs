@@ -34,6 +34,16 @@ class TimingConfig
 		Beta = 1,
 		Gamma = 2,
 		Delta = 3,
+		Blocking = 4,
+		// The roles MarketFileImporter gives a step whose flag column marks it hidden (one name a record type;
+		// no evidence which of the members above each stands for).
+		Backup = 5,
+		Reserve = 6,
+		Support = 7,
+		Standby = 8,
+		Assist = 9,
+		// The role TextRecordImporter gives a step flagged "V " (hidden); no other reader names it.
+		HS = 10,
 	}
 
 	internal enum RunState : int
@@ -148,6 +158,29 @@ class TaggedEntry : System.IComparable
 		Primary = 1,
 		Secondary = 2,
 		Tertiary = 3,
+		// The names the route code reads: departure, arrival and approach procedures are the three stored kinds;
+		// the other segment kinds follow them (no stored entry carries them).
+		Departure = Primary,
+		Arrival = Secondary,
+		Approach = Tertiary,
+		Transition = 4,
+		Enroute = 5,
+		Holding = 6,
+		MissedApproach = 7,
+		// The names MapDataLoader gives the kinds it reads: its two chained kinds and the referenced one are the
+		// three stored kinds; its fourth (a "Secondary" line, attached without suffix) has no counterpart here.
+		Low = Primary,
+		Medium = Secondary,
+		High = Tertiary,
+		Critical = 8,
+		// MarketFileImporter's third header kind with its flag set (label from the line, no fallback); unflagged it is Tertiary.
+		Special = 9,
+		// The names TextRecordImporter gives its item kinds, by what CacheResolverBase (C5B) does with the numbers:
+		// kinds 0 and 1 are the chained ones (EA, TA), kind 2 takes Fallback as its suffix (NA), SID carries a Label.
+		EA = Unset,
+		TA = Primary,
+		NA = Secondary,
+		SID = Tertiary,
 	}
 
 
@@ -414,6 +447,24 @@ class ChartSettings
 		get { return this.labels; }
 		set { this.labels = value; }
 	}
+
+	/// <summary>
+	/// The names IconRenderer and WidgetForm read the two values of the package's settings section
+	/// under (PackageScanner.LoadSettings): AWB is the whole number (Revision; above the threshold
+	/// the package's own icon is used), MaxValue the decimal one (Scale; above the threshold it
+	/// replaces the gauge's fixed limit).
+	/// </summary>
+	public int AWB
+	{
+		get { return this.revision; }
+		set { this.revision = value; }
+	}
+
+	public float MaxValue
+	{
+		get { return this.scale; }
+		set { this.scale = value; }
+	}
 }
 
 /// <summary>
@@ -519,6 +570,10 @@ class Shape : System.IComparable, MapItem
 		Square = 2,
 		Arrow = 3,
 		Diamond = 4,
+		// ChartFileImporter's speed and altitude kinds.
+		Default = 5,
+		Triangle = 6,
+		Flat = 7,
 	}
 
 	internal enum ShapeKind : int
@@ -551,6 +606,17 @@ class Shape : System.IComparable, MapItem
 		Imported = 102,
 		Shared = 103,
 		Embedded = 104,
+		// The ATC waypoint types ChartFileImporter reads from flight plan files.
+		Both = 105,
+		Box = 106,
+		Circle = 107,
+		Helipad = 108,
+		Approach = 109,
+		Beacon = 110,
+		Sweep = 111,
+		Tacan = 112,
+		Unspecified = 113,
+		VisualPoint = 114,
 	}
 
 
@@ -760,6 +826,17 @@ class ShapePoint
 		Four = 4,
 		Five = 5,
 		Six = 6,
+		// ChartFileImporter's flight plan point roles.
+		Enroute = 7,
+		Leg = 8,
+		DepartureLeg = 9,
+		ArrivalLeg = 10,
+		Airport = 11,
+		Start = 12,
+		Intermediate = 13,
+		Altitude = 14,
+		Airway = 15,
+		Hidden = 16,
 	}
 
 

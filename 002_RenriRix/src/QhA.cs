@@ -1,0 +1,46 @@
+/// <summary>
+/// Written from its callers (declared nowhere in the first commit).
+/// Values: EnumLabels lists every value from 0 up; the numbers it writes raw are left free, the named
+/// members take the others in the order EnumLabels lists them.
+/// </summary>
+internal enum QhA
+{
+    kL = 0,
+    YwB = 2,
+    XIB = 3,
+    CNC = 4,
+    MaB = 5,
+    CLA = 7,
+    eEe = 8,
+    cpc = 10,
+    cbd = 11,
+    EYD = 12,
+    M9A = 13,
+    AzD = 14,
+    pNb = 16,
+    Jh = 17,
+    Q5 = 19,
+    jZB = 20,
+    c2d = 21,
+    p0A = 22,
+    YIb = 23,
+    bVA = 24,
+    CZc = 25,
+    Pb = 26,
+    lOb = 27,
+    F7c = 28,
+    fYb = 31,
+    S0B = 32,
+    Cyb = 33,
+    nYA = 34,
+    hzB = 35,
+    AWD = 36,
+    dxD = 37,
+    JDB = 38,
+    Bsb = 39,
+    ubB = 40,
+    xOb = 41,
+    YxA = 42,
+    G4b = 43,
+    i7A = 44,
+}
