@@ -67,7 +67,7 @@ internal static class Program
       logger.Debug("OS: {0}, 64-Bit: OS={1}, Process={2}", Environment.OSVersion, Environment.Is64BitOperatingSystem, Environment.Is64BitProcess);
 
       // In a non-interactive session nothing else runs: no mutex, no window and no Shutdown call.
-      if (!Environment.UserInteractive) {
+      if (!Environment.UserInteractive && Environment.OSVersion.Platform == PlatformID.Win32NT) {
         logger.Info("Running in headless mode without user interface");
         return;
       }
