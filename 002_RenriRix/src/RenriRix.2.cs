@@ -559,7 +559,12 @@ internal enum Appearance
     /// <summary>
     /// Default follows 254, so its value is 255.
     /// </summary>
-    Default
+    Default,
+    // FeatureLoader's names: None the zero value, Custom the lone high code (looked up by GUID in the
+    // project's categories), Unknown the last value (a code not in the enum).
+    None = Appearance0,
+    Custom = Appearance254,
+    Unknown = Default
 }
 
 internal enum EquipmentKind
@@ -612,7 +617,52 @@ internal enum EquipmentKind
     /// <summary>
     /// Equipment0 to Equipment44 are 0 to 44, and Other jumps to 99.
     /// </summary>
-    Other = 99
+    Other = 99,
+    // The names LabelText gives its cases; no caller shows which of the members above each one is.
+    adB = 100,
+    kHd = 101,
+    GHC = 102,
+    jkb = 103,
+    a4d = 104,
+    amA = 105,
+    guC = 106,
+    po = 107,
+    LhC = 108,
+    i8 = 109,
+    NRB = 110,
+    IYc = 111,
+    MkB = 112,
+    Ttb = 113,
+    zNA = 114,
+    cMb = 115,
+    UEA = 116,
+    LBd = 117,
+    aSD = 118,
+    ZFb = 119,
+    BQD = 120,
+    J9B = 121,
+    fwB = 122,
+    iCc = 123,
+    ZKB = 124,
+    DMb = 125,
+    FSD = 126,
+    F3 = 127,
+    mXb = 128,
+    Urb = 129,
+    HaC = 130,
+    E8C = 131,
+    BXD = 132,
+    gsD = 133,
+    hTb = 134,
+    Qzb = 135,
+    rZb = 136,
+    e0D = 137,
+    mRD = 138,
+    O0b = 139,
+    Bob = 140,
+    IcB = 141,
+    DvB = 142,
+    M5B = 143,
 }
 
 internal enum ZoneKind
@@ -705,7 +755,25 @@ internal enum StateKind
     StateMinus6,
     StateMinus5,
     StateMinus4,
-    StateMinus3
+    StateMinus3,
+    // The link states FeatureLoader maps to light modes, new (no member above is known to match).
+    Variant0 = 8,
+    Variant1,
+    Variant2,
+    Variant3,
+    Variant4,
+    Variant5,
+    Variant6,
+    Variant7,
+    Variant8,
+    Variant9,
+    Variant10,
+    Variant11,
+    Variant12,
+    Variant13,
+    Variant14,
+    Variant15,
+    Ignored
 }
 
 internal enum OrientationKind
@@ -743,7 +811,10 @@ internal enum MaterialKind
     Material2,
     Material4 = 4,
     Material5,
-    Material6
+    Material6,
+    // The marking groups' start and end materials FeatureLoader tests, new.
+    Start,
+    End
 }
 
 /// <summary>
@@ -927,7 +998,15 @@ internal enum SceneryObjectType
     CustomGroundLine,
     Triangle,
     Comment,
-    P3DObject_19
+    P3DObject_19,
+    // The scenery-file records' own types (FileParser chain: ObjectRecord, ItemRecord2, StringTableRecord,
+    // BoundsRecord, SceneryRecord, TrackRecord), new at the end: no member above is known to match.
+    Object,
+    Item,
+    StringTable,
+    Bounds,
+    HelipadFsx,
+    Texture
 }
 
 internal enum PaletteKind
@@ -1079,7 +1158,36 @@ public enum FormatVersion
     Version206 = 206,
     Version211 = 211,
     Version212,
-    Version231 = 231
+    Version231 = 231,
+    // The block types SceneryRecord.ReadBlocks names, new (no member above is known to match them).
+    Chunk = 232,
+    POt,
+    pOT5,
+    WER2,
+    Comp,
+    Extension,
+    ImageRGBA,
+    ImageRGB,
+    POt2,
+    pOT6,
+    WER,
+    Header,
+    e2bd,
+    UtilityPolyNet,
+    UtilityNetNode,
+    UtilityNetChain,
+    PolyNet,
+    e2bde,
+    Section,
+    e2mbd,
+    Properties,
+    Fsx2003,
+    Fsx2004,
+    FsxVAS2002,
+    Fsx2006,
+    ExcludeC,
+    Exclude,
+    WER1
 }
 
 public enum ClusterMode
@@ -1139,7 +1247,14 @@ internal enum FlagMode
     Flag1,
     Flag2,
     Flag3,
-    Flag4
+    Flag4,
+    // SceneryRecord's record kinds in the order its version switch sets them (versions 1, 2, 3-4, 7);
+    // SGB, TrackRecord's mode with weight and origin, new.
+    FsxPWA = Flag1,
+    Raw = Flag2,
+    Arrv35 = Flag3,
+    CIN_BINARY = Flag4,
+    SGB
 }
 
 internal enum AnchorPosition
@@ -1207,7 +1322,19 @@ internal enum BehaviorKind
     Behavior8,
     Behavior9,
     Behavior10,
-    Other = 99
+    Other = 99,
+    // The names LabelText gives its cases; no caller shows which of the members above each one is.
+    JZD = 100,
+    RdD = 101,
+    ioD = 102,
+    m1D = 103,
+    JbD = 104,
+    VUD = 105,
+    ZQB = 106,
+    vOD = 107,
+    SPB = 108,
+    Ubd = 109,
+    None = 110,
 }
 
 /// <summary>

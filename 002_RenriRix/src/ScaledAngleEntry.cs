@@ -18,6 +18,8 @@ internal sealed class ScaledAngleEntry : SceneryObject
 		set{ scale = value;  }
 	}
 
+	public float Span => Scale3;
+
 	public ScaledAngleEntry(byte[] data, int position, SceneryObject parent)
 	{
 		Parent = parent;

@@ -9,7 +9,7 @@ using Xunit;
 using InstallLocator = wizard::InstallLocator;
 using SetupWizardForm = wizard::SetupWizardForm;
 using WizardPager = wizard::WizardPager;
-using Program = wizard::Program;
+using WizardProgram = wizard::Program;
 using StringResourceLoader = wizard::StringResourceLoader;
 using WizardSettingsStorage = wizard::WizardSettingsStorage;
 
@@ -93,7 +93,7 @@ public class WizardTests
 		});
 	}
 
-	// The form as Program.Main makes it, shown, walked with the pager's own buttons.
+	// The form as the wizard's Program.Main makes it, shown, walked with the pager's own buttons.
 	[Fact]
 	public void PagesWalkWithThePagersNextAndBack()
 	{
@@ -235,12 +235,12 @@ public class WizardTests
 	[Fact]
 	public void ElevatedFirewallCommandOpensThePort()
 	{
-		Program.Main(new[] { Module.bm<string>(3362628223u) + "5000" });
+		WizardProgram.Main(new[] { Module.bm<string>(3362628223u) + "5000" });
 		IFirewallRule rule = new FirewallManager().Policy.RuleSets.Rules.Cast<IFirewallRule>().Single(r => r.Port == 5000);
 		Assert.Equal(FirewallProtocol.Tcp, rule.Protocol);
 		Assert.True(rule.Enabled);
 		// The share command goes through WMI, which Mono lacks: the failure stays inside it.
-		Program.Main(new[] { Module.bm<string>(416305146u) + "0" });
+		WizardProgram.Main(new[] { Module.bm<string>(416305146u) + "0" });
 	}
 
 	[Fact]
