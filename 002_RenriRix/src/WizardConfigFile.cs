@@ -90,5 +90,5 @@ internal static class WizardConfigFile
         }
     }
 
-    private static readonly string _file = "";
+    private static readonly string _file = "\\WizardInfo.xml";
 }

@@ -36,6 +36,24 @@ public class WizardTests
 		Assert.Null(WizardSettingsStorage.LoadWizardInfo().Ip);
 	}
 
+	// The program's readers (the migration panel, the options page) read the progress the wizard saved.
+	[Fact]
+	public void TheProgramReadsTheProgressTheWizardSaved()
+	{
+		Assert.True(WizardSettingsStorage.SaveWizardInfo(new wizard::WizardInfo { Ip = "127.0.0.1", Port = 500, SimConnectXmlUpdated = true }));
+		try
+		{
+			WizardInfo read = WizardConfigFile.LoadWizardInfo(true);
+			Assert.Equal("127.0.0.1", read.Ip);
+			Assert.Equal(500, read.Port);
+			Assert.True(read.SimConnectXmlUpdated);
+		}
+		finally
+		{
+			WizardSettingsStorage.DeleteWizardInfo();
+		}
+	}
+
 	[Fact]
 	public void SimulatorConfigFolderIsFoundByItsContentFile()
 	{
