@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Xunit;
+
+[Collection("AppContext")]
+public class ImportTests : IDisposable
+{
+	private readonly string dir = Path.Combine(Path.GetTempPath(), "renririx-import-" + Guid.NewGuid().ToString("N"));
+
+	public ImportTests()
+	{
+		Directory.CreateDirectory(dir);
+		// The start sets up the hub whose NumberFormat the importers read.
+		if (AppContext.Instance.Simulation == null)
+		{
+			AppContext.Instance.Simulation = new SimulationHub();
+		}
+	}
+
+	public void Dispose()
+	{
+		Directory.Delete(dir, true);
+	}
+
+	// A fixed-column record line: spaces with the given fields put at their columns.
+	private static string Columns(int length, params object[] fields)
+	{
+		char[] line = new string(' ', length).ToCharArray();
+		for (int i = 0; i < fields.Length; i += 2)
+		{
+			string text = (string)fields[i + 1];
+			text.CopyTo(0, line, (int)fields[i], text.Length);
+		}
+		return new string(line);
+	}
+
+	private static DocumentProperties NewSession()
+	{
+		return new DocumentProperties { Metadata = new SpatialIndex2(ScanPipeline.DefaultBounds) };
+	}
+
+	// The database scan's record file: an approach record with its two continuation lines is
+	// cached under region+ident+runway; a short line, a record missing its required field and an
+	// unknown category are passed over without ending the import.
+	[Fact]
+	public void RecordFileImportKeepsGoodRecordsAndPassesOverBadLines()
+	{
+		string path = Path.Combine(dir, "records.dat");
+		string record = Columns(160, 0, "EPA", 6, "AB  ", 13, "CDE12", 19, "R01  ", 38, "KK123", 51, "XYZ1",
+			64, "N0451530000", 80, "W01230450000", 109, "FIRST TITLE");
+		string missingField = Columns(160, 0, "EPA", 6, "GH  ", 13, "IJK34", 19, "R02  ", 51, "XYZ1");
+		string unknown = Columns(160, 0, "ZZZ", 6, "LM  ", 13, "NOP56");
+		File.WriteAllLines(path, new[] { record, new string(' ', 160), new string(' ', 160), "EPA short", missingField, unknown });
+
+		var cache = new ResolverCache();
+		var entries = new Dictionary<string, LabelItem>();
+		bool cancel = false;
+		new TextRecordImporter(cache, NewSession(), entries, s => { }).ImportFile(path, ref cancel);
+
+		LabeledShape shape = Assert.Single(cache.LayoutEntries, e => e.Key == "ABCDE12R01  ").Value;
+		Assert.Single(cache.LayoutEntries);
+		Assert.Empty(cache.Entries);
+		Assert.Equal("AB", shape.Name);
+		Assert.Equal("CDE12", shape.Caption);
+		Assert.Equal("FIRST TITLE", shape.Title);
+		Assert.Equal(LabeledShape.TextAlignment.DA, shape.Alignment);
+		Assert.Equal(45 + 15 / 60.0 + 0.3 / 3600, shape.Ev, 9);
+		Assert.Equal(-(12 + 30 / 60.0 + 0.45 / 3600), shape.bD, 9);
+		Assert.Same(entries[path], Assert.Single(shape.SourceFiles));
+
+		// A second import of the same file reuses the cached shape and lists the file once.
+		new TextRecordImporter(cache, NewSession(), entries, s => { }).ImportFile(path, ref cancel);
+		Assert.Same(shape, Assert.Single(cache.LayoutEntries).Value);
+		Assert.Single(shape.SourceFiles);
+
+		// A set cancel flag reads nothing; a blank coordinate is the missing-value mark.
+		var other = new ResolverCache();
+		cancel = true;
+		new TextRecordImporter(other, NewSession(), entries, s => { }).ImportFile(path, ref cancel);
+		Assert.Empty(other.LayoutEntries);
+		Assert.Equal(double.MaxValue, TextRecordImporter.ParseDegreeMinuteSecond("   "));
+		Assert.Throws<FormatException>(() => TextRecordImporter.ParseDegreeMinuteSecond("E0x230450000"));
+	}
+
+	// The scan reads a data file's format version from its second line; a file too short or
+	// unreadable gets the fallback value.
+	[Fact]
+	public void FormatVersionComesFromTheSecondLine()
+	{
+		string path = Path.Combine(dir, "version.txt");
+		File.WriteAllLines(path, new[] { "header", "12" });
+		Assert.Equal(12, LegacyLoader.ReadFormatVersion(path));
+
+		// ParseVersionNumber's own fallback stops on a hidden value (its log arguments), so the
+		// short file reaches ReadFormatVersion's fallback like the missing one.
+		int fallback = LegacyLoader.ReadFormatVersion(Path.Combine(dir, "none.txt"));
+		Assert.NotEqual(12, fallback);
+		File.WriteAllLines(path, new[] { "header only" });
+		Assert.Equal(fallback, LegacyLoader.ReadFormatVersion(path));
+	}
+
+	// A facility's record file: header lines become obstacles (Reference ones carry their suffix);
+	// a bad number loses only its line, unknown tokens are ignored; a LightVc line with the wrong
+	// field count stops the file and attaches nothing.
+	[Fact]
+	public void MapFileHeadersBecomeObstaclesAndAShortLightLineStopsTheFile()
+	{
+		string path = Path.Combine(dir, "KAAA.xml");
+		File.WriteAllLines(path, new[]
+		{
+			"Reference,R1,V1,RW09",
+			"",
+			"MLight1,L1,V2,not-a-number",
+			"Unknown,1,2,3",
+			"Secondary,S1,V3,X",
+			"LightVc,a,b,c,d,e,7,g,h,i",
+		});
+		var loader = new MapDataLoader();
+		var facility = new Facility();
+		loader.LoadMapFile(facility, path);
+
+		Assert.False(loader.LoadFailed);
+		Assert.Equal(7, facility.Rank);
+		Assert.Equal(2, facility.Obstacles.Count);
+		Assert.Equal("R1", facility.Obstacles[0].Name);
+		Assert.Equal("RW09", facility.Obstacles[0].Suffix);
+		Assert.Equal(TaggedEntry.PriorityLevel.High, facility.Obstacles[0].Kind);
+		Assert.Equal("S1", facility.Obstacles[1].Name);
+		Assert.Null(facility.Obstacles[1].Suffix);
+		Assert.Equal(TaggedEntry.PriorityLevel.Critical, facility.Obstacles[1].Kind);
+
+		File.WriteAllLines(path, new[] { "Reference,R2,V1,RW27", "LightVc,a,b" });
+		var second = new Facility();
+		loader.LoadMapFile(second, path);
+		Assert.True(loader.LoadFailed);
+		Assert.Null(second.Obstacles);
+
+		var missing = new MapDataLoader();
+		missing.LoadMapFile(new Facility(), Path.Combine(dir, "none.xml"));
+		Assert.True(missing.LoadFailed);
+	}
+
+	// The version file check: a missing file, or one naming no channel, gives no version and
+	// marks the load failed.
+	[Fact]
+	public void VersionFileWithoutChannelGivesNoVersion()
+	{
+		var loader = new MapDataLoader();
+		Assert.Null(loader.ReadVersionInfo(dir));
+		Assert.True(loader.LoadFailed);
+
+		Directory.CreateDirectory(Path.Combine(dir, "Custom Model"));
+		File.WriteAllText(Path.Combine(dir, "Custom Model", "FlightControl.model.xml"), "<ModelType>Other</ModelType>\n");
+		var other = new MapDataLoader();
+		Assert.Null(other.ReadVersionInfo(dir));
+		Assert.True(other.LoadFailed);
+	}
+}
