@@ -156,4 +156,59 @@ public class ImportTests : IDisposable
 		Assert.Null(other.ReadVersionInfo(dir));
 		Assert.True(other.LoadFailed);
 	}
+
+	// The scenery scan's plan files (*.pln in a folder): a waypoint opens a shape that takes its
+	// style, type and speed cap; an airway line adds its two positions around the
+	// pending departure point. A type before any style, an airway without a departure and an
+	// unknown waypoint kind are logged and passed over; a shape with no
+	// points is dropped.
+	[Fact]
+	public void PlanFileWaypointsBecomeShapes()
+	{
+		File.WriteAllLines(Path.Combine(dir, "route.pln"), new[]
+		{
+			"<?xml version=\"1.0\"?>",
+			"<ATCWaypoint vfp",
+			"<WorldPosition>12.5",
+			"<Type>          vor station",
+			"<TargetETE>     250 kts",
+			"<Departure Name>",
+			"<ATCAirway   45^15^3N012^30^0E<10^20^3S010^0^0W",
+			"<ATCWaypoint xyz",
+			"<Type>          ndb",
+			"<ATCAirway   45^15^3N012^30^0E<10^20^3S010^0^0W",
+		});
+		File.WriteAllText(Path.Combine(dir, "other.txt"), "<ATCWaypoint vfp\n");
+		var document = new DocumentProperties { Metadata = new SpatialIndex2(new System.Drawing.RectangleF(-180, -90, 360, 180)) };
+		var labels = new Dictionary<string, LabelItem>();
+		var progress = new List<string>();
+		var importer = new ChartFileImporter(document, labels, progress.Add);
+		bool cancel = false;
+		importer.ImportDirectory(dir, ref cancel);
+
+		Assert.Equal(new[] { "File: route.pln" }, progress);
+		Assert.Equal(1, importer.ProcessedCount);
+		Shape shape = Assert.IsType<Shape>(Assert.Single(document.Metadata.Query(new System.Drawing.RectangleF(-180, -90, 360, 180))));
+		Assert.Equal(Shape.ShapeKind.VisualPoint, shape.Format);
+		Assert.Equal(12.5f, shape.Style.Width);
+		Assert.Equal(Runway.RunwaySurface.Vor, shape.Style.Surface);
+		Assert.Equal(250f, shape.ScaleX);
+		Assert.Equal(Shape.CapStyle.Flat, shape.StartCap);
+		Assert.Same(labels[Path.Combine(dir, "route.pln")], Assert.Single(shape.Labels));
+		Assert.Equal(3, shape.Points.Count);
+		Assert.Equal(ShapePoint.PointKind.Airway, shape.Points[0].Kind);
+		Assert.Equal(45 + 15 / 60.0 + 3 / 3600.0, shape.Points[0].X, 9);
+		Assert.Equal(12.5, shape.Points[0].Y, 9);
+		Assert.Equal(ShapePoint.PointKind.Airport, shape.Points[1].Kind);
+		Assert.Equal(ShapePoint.PointKind.Leg, shape.Points[2].Kind);
+		Assert.Equal(-(10 + 20 / 60.0 + 3 / 3600.0), shape.Points[2].X, 9);
+		Assert.Equal(-10.0, shape.Points[2].Y, 9);
+		Assert.Equal(-(10 + 20 / 60.0 + 3 / 3600.0), shape.Top, 9);
+		Assert.Equal(12.5, shape.Right, 9);
+
+		cancel = true;
+		var none = new ChartFileImporter(document, labels, progress.Add);
+		none.ImportDirectory(dir, ref cancel);
+		Assert.Equal(0, none.ProcessedCount);
+	}
 }
