@@ -211,4 +211,52 @@ public class ImportTests : IDisposable
 		none.ImportDirectory(dir, ref cancel);
 		Assert.Equal(0, none.ProcessedCount);
 	}
+
+	// The older-format summary file (DataFileLoader.ParseRecordFile, what the scan uses below the
+	// version threshold): ';'-separated records after a version line; a record type gives a shape
+	// or a point keyed by name and position, its notes set flags and are cut from the text. A bad
+	// number loses only its line; short lines and unknown types are skipped; a file whose version
+	// is too low is not read.
+	[Fact]
+	public void SummaryRecordFileGivesShapesAndPoints()
+	{
+		string path = Path.Combine(dir, "summary.txt");
+		File.WriteAllLines(path, new[]
+		{
+			"header",
+			"4000000",
+			"columns",
+			"cDAMAGEFACTORPERSQUAREINCH;45;x;3;x;12;x;NAME1;x;7;1;x;Title",
+			"DAMAGEFACTORPERSQUAREINCH;10;x;4;x;20;x;WPT;x;15;2;USE_WITH_IDC MILE Desc;More",
+			"DAMAGEFACTORPERSQUAREINCH;bad;x;4;x;21;x;BAD;x;15;2;Desc;More",
+			"DAMAGEFACTORPERSQUAREINCH;10;x;4",
+			"OTHER;10;x;4;x;22;x;OTH;x;15;2;x;Desc",
+		});
+		var cache = new ResolverCache();
+		var entries = new Dictionary<string, LabelItem>();
+		bool cancel = false;
+		new DataFileLoader(cache, NewSession(), entries, s => { }).ParseRecordFile(path, ref cancel);
+
+		LabeledShape shape = Assert.Single(cache.LayoutEntries, e => e.Key == "NAME14512").Value;
+		Assert.Equal(45, shape.Ev);
+		Assert.Equal(12, shape.bD);
+		Assert.Equal(3, shape.StrokeWidth);
+		Assert.Equal(LabeledShape.TextAlignment.Fifth, shape.Alignment);
+		Assert.Same(entries[path], Assert.Single(shape.SourceFiles));
+		ChartArea2 point = Assert.Single(cache.Entries).Value;
+		Assert.Equal("WPT", point.Name);
+		Assert.Equal(4, point.Thickness);
+		Assert.Equal(3f, point.Stroke);
+		Assert.True(point.Locked);
+		Assert.False(point.Enabled);
+		Assert.Equal(ChartArea2.AnchorPoint.Extended, point.Placement);
+		Assert.DoesNotContain("USE_WITH_IDC", point.Description);
+		Assert.DoesNotContain("MILE", point.Description);
+		Assert.Empty(cache.NodeGroups);
+
+		File.WriteAllLines(path, new[] { "header", "3999999", "columns", "cDAMAGEFACTORPERSQUAREINCH;46;x;3;x;12;x;NAME2;x;7;1;x;Title" });
+		var old = new ResolverCache();
+		new DataFileLoader(old, NewSession(), entries, s => { }).ParseRecordFile(path, ref cancel);
+		Assert.Empty(old.LayoutEntries);
+	}
 }
