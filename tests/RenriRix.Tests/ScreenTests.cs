@@ -1,0 +1,145 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>
+/// The page editor and the settings screens through their own handlers, with AppContext set up as
+/// the start leaves it (the settings store as LoadState makes it before its Upgrade, which cannot
+/// run under the stand-in hidden values).
+/// </summary>
+[Collection("AppContext")]
+public class ScreenTests
+{
+	private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
+	private readonly AppContext context = AppContext.Instance;
+
+	public ScreenTests()
+	{
+		context.Simulation = new SimulationHub();
+		context.Storage = new UserStorage();
+		// The groups these screens read, made as Upgrade makes them for a new store.
+		context.Storage.Theme = new SessionConfig(Module1.ws<int>(3943356771u) != 0);
+		// A stored profile, which the start makes the active one.
+		context.Storage.RootItem = new ExtendedOptions();
+		context.Simulation.Settings = context.Storage.RootItem;
+		context.Session = new DocumentProperties();
+	}
+
+	private static object Get(object owner, string field)
+	{
+		return owner.GetType().GetField(field, Flags).GetValue(owner);
+	}
+
+	private static void Call(object owner, string handler, params object[] args)
+	{
+		MethodInfo method = owner.GetType().GetMethod(handler, Flags);
+		method.Invoke(owner, method.GetParameters().Length == 0 ? null : (args.Length == 0 ? new object[] { null, EventArgs.Empty } : args));
+	}
+
+	private static void AnswerYes()
+	{
+		MessageDialog dialog = Application.OpenForms.OfType<MessageDialog>().Single();
+		((Button)typeof(MessageDialog).GetField("rightButton", Flags).GetValue(dialog)).PerformClick();
+	}
+
+	private static PageEditorForm OpenPageEditor()
+	{
+		var form = new PageEditorForm();
+		Call(form, "PageEditorForm_Load");
+		return form;
+	}
+
+	private static void AddPage(PageEditorForm form, string title)
+	{
+		Call(form, "btnAddPage_Click");
+		if (Application.OpenForms.OfType<MessageDialog>().Any())
+		{
+			AnswerYes();
+		}
+		((Control)Get(form, "txtTitle")).Text = title;
+		Call(form, "txtTitle_Validated");
+	}
+
+	[Fact]
+	public void PageEditorEditsAPageAndSendsItThroughTheStore()
+	{
+		using (PageEditorForm form = OpenPageEditor())
+		{
+			AddPage(form, "Briefing");
+			Page page = Assert.Single(context.Session.PageBook.Pages);
+			Assert.Equal("Briefing", page.Title);
+			((Control)Get(form, "txtOrder")).Text = "7";
+			Call(form, "txtOrder_Validated");
+			((Control)Get(form, "txtDescription")).Text = "before departure";
+			Call(form, "txtDescription_Validated");
+			((OptionCheckBox)Get(form, "chkEnabled")).Checked = true;
+			Call(form, "btnAddItem_Click");
+			Call(form, "btnAddItem_Click");
+			Assert.Equal(7, page.Order);
+			Assert.Equal("before departure", page.Description);
+			Assert.True(page.Enabled);
+			Assert.Equal(2, page.Items.Count);
+			Assert.IsType<ChoiceItem>(page.Items[0]);
+
+			Call(form, "btnSendPage_Click");
+			Assert.Equal(PageModel.PageChange.ItemSelected, page.State);
+			Assert.Equal(0, page.ItemIndex);
+			Assert.NotEqual(DateTime.MinValue, page.LastChange);
+		}
+	}
+
+	[Fact]
+	public void PageActionsStepThroughTheEnabledItemsAndDeleteDropsThePage()
+	{
+		using (PageEditorForm form = OpenPageEditor())
+		{
+			AddPage(form, "Checklist");
+			for (int i = 0; i < 3; i++)
+			{
+				Call(form, "btnAddItem_Click");
+			}
+			Page page = context.Session.PageBook.Pages[0];
+			page.Items[1].Enabled = false;
+			Call(form, "btnPageAction1_Click");
+			Assert.Equal(0, page.ItemIndex);
+			Call(form, "btnPageAction3_Click");
+			Assert.Equal(2, page.ItemIndex);
+			Assert.False(page.ItemDone);
+			// Past the last item the page stays on it, now done.
+			Call(form, "btnPageAction3_Click");
+			Assert.Equal(2, page.ItemIndex);
+			Assert.True(page.ItemDone);
+			Call(form, "btnPageAction4_Click");
+			Assert.Equal(0, page.ItemIndex);
+			Call(form, "btnPageAction2_Click");
+			Assert.Equal(PageModel.PageChange.None, page.State);
+
+			// Pages are kept in title order.
+			AddPage(form, "Approach");
+			Assert.Equal(new[] { "Approach", "Checklist" }, context.Session.PageBook.Pages.Select(p => p.Title));
+			Call(form, "btnDeletePage_Click");
+			AnswerYes();
+			Assert.Equal("Checklist", Assert.Single(context.Session.PageBook.Pages).Title);
+		}
+	}
+
+	[Fact]
+	public void PageOrderBoxRejectsTextThatIsNotANumber()
+	{
+		using (PageEditorForm form = OpenPageEditor())
+		{
+			var box = (Control)Get(form, "txtOrder");
+			MethodInfo onValidating = typeof(Control).GetMethod("OnValidating", Flags);
+			foreach (string text in new[] { "x", "", "1.5", "12" })
+			{
+				box.Text = text;
+				var check = new CancelEventArgs();
+				onValidating.Invoke(box, new object[] { check });
+				Assert.Equal(text != "12", check.Cancel);
+			}
+		}
+	}
+}
