@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -140,6 +141,56 @@ public class ScreenTests
 				onValidating.Invoke(box, new object[] { check });
 				Assert.Equal(text != "12", check.Cancel);
 			}
+		}
+	}
+
+	private static string TakeReport()
+	{
+		MessageDialog report = Application.OpenForms.OfType<MessageDialog>().Single();
+		string text = ((Control)Get(report, "messageLabel")).Text;
+		report.Close();
+		report.Dispose();
+		return text;
+	}
+
+	[Fact]
+	public void SimulatorImportRefusesMissingOrWrongFolders()
+	{
+		string folder = Path.Combine(Path.GetTempPath(), "renririx-screens-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(folder);
+		try
+		{
+			using (var host = new Form())
+			{
+				var panel = new MigrationSettingsControl();
+				host.Controls.Add(panel);
+				panel.LoadTarget(new ExtendedEntry { Header = InstallPathFinder.SearchCategory.FS9 });
+				bool finished = false;
+				panel.Finished += (ok, database) => finished = true;
+				var root = (FilteredTextBox)Get(panel, "textBoxPathFs9OrFsxRoot");
+				var appData = (FilteredTextBox)Get(panel, "textBoxPathAppData");
+
+				root.Text = "";
+				Call(panel, "buttonFinish_Click");
+				Assert.Contains("installation folder", TakeReport());
+				root.Text = folder;
+				Call(panel, "buttonFinish_Click");
+				Assert.Contains("\"Config\" folder was not detected", TakeReport());
+				Directory.CreateDirectory(Path.Combine(folder, "Config"));
+				appData.Text = "";
+				Call(panel, "buttonFinish_Click");
+				Assert.Contains("application data folder", TakeReport());
+				appData.Text = folder;
+				Call(panel, "buttonFinish_Click");
+				string report = TakeReport();
+				Assert.Contains("does not contain \"\\MSFS.exe\", \"\\fsx.exe\", ", report);
+				Assert.Contains("\" or \"", report);
+				Assert.False(finished);
+			}
+		}
+		finally
+		{
+			Directory.Delete(folder, true);
 		}
 	}
 }
