@@ -7,9 +7,10 @@ using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
-/// The page editor and the settings screens through their own handlers, with AppContext set up as
-/// the start leaves it (the settings store as LoadState makes it before its Upgrade, which cannot
-/// run under the stand-in hidden values).
+/// The page editor and the simulator import panel through their own handlers, with AppContext set
+/// up as the start leaves it with a stored profile (the settings store as LoadState makes it; its
+/// Upgrade cannot run under the stand-in hidden values, so only the groups these screens read are
+/// made, as Upgrade makes them).
 /// </summary>
 [Collection("AppContext")]
 public class ScreenTests
@@ -34,10 +35,10 @@ public class ScreenTests
 		return owner.GetType().GetField(field, Flags).GetValue(owner);
 	}
 
-	private static void Call(object owner, string handler, params object[] args)
+	private static void Call(object owner, string handler)
 	{
 		MethodInfo method = owner.GetType().GetMethod(handler, Flags);
-		method.Invoke(owner, method.GetParameters().Length == 0 ? null : (args.Length == 0 ? new object[] { null, EventArgs.Empty } : args));
+		method.Invoke(owner, method.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty });
 	}
 
 	private static void AnswerYes()
