@@ -1,0 +1,200 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Xunit;
+
+/// <summary>
+/// The program's network links, each against a loopback peer reached through the program's own
+/// host/port settings, and the servers it opens itself through a client in the test.
+/// </summary>
+[Collection("AppContext")]
+public class LinkTests
+{
+	static int FreePort()
+	{
+		var l = new TcpListener(IPAddress.Loopback, 0);
+		l.Start();
+		int port = ((IPEndPoint)l.LocalEndpoint).Port;
+		l.Stop();
+		return port;
+	}
+
+	static void PointFlagSyncAt(int port)
+	{
+		var entry = new ExtendedEntry(true);
+		entry.Plan.EtA = "127.0.0.1";
+		entry.Plan.azB = port;
+		AppContext.Instance.Simulation = new SimulationHub { Settings = entry };
+	}
+
+	static byte[] FlagPacket(string name, byte value)
+	{
+		var ms = new MemoryStream();
+		byte[] n = Encoding.ASCII.GetBytes(name);
+		ms.Write(n, 0, n.Length);
+		ms.WriteByte(0);
+		ms.WriteByte(value);
+		ms.Write(new byte[3], 0, 3);
+		return ms.ToArray();
+	}
+
+	// The simulator-flag link: REQUEST subscribes, the tool's flags arrive, a flag the program sets
+	// reaches the tool and comes back, RELEASE unsubscribes.
+	[Fact]
+	public void FlagSyncReceivesFlagsAndSendsOne()
+	{
+		using (var server = new FlagSyncServer())
+		{
+			server.SetFlag("P3D", true);
+			PointFlagSyncAt(server.Port);
+			FlagSyncClient client = FlagSyncClient.Instance;
+			var changed = new AutoResetEvent(false);
+			Action onChange = () => changed.Set();
+			client.FlagsChanged += onChange;
+			try
+			{
+				client.Start();
+				Assert.True(changed.WaitOne(5000), "no flags pushed");
+				Assert.True(client.Flags["P3D"]);
+				Assert.Equal(1, server.SubscriberCount);
+
+				client.SendFlag("XPL", true);
+				Assert.True(changed.WaitOne(5000), "set flag not echoed");
+				Assert.True(server.GetFlag("XPL"));
+				Assert.True(client.Flags["XPL"]);
+			}
+			finally
+			{
+				client.FlagsChanged -= onChange;
+				client.Stop();
+			}
+			for (int i = 0; i < 50 && server.SubscriberCount > 0; i++)
+				Thread.Sleep(20);
+			Assert.Equal(0, server.SubscriberCount);
+		}
+	}
+
+	// A silent tool gets the request again; a packet with names outside the flag prefix, or one cut
+	// short after its name, changes nothing; only a flag that differs raises the change.
+	[Fact]
+	public void FlagSyncRepeatsItsRequestAndSkipsBadPackets()
+	{
+		using (var peer = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+		{
+			peer.Client.ReceiveTimeout = 6000;
+			PointFlagSyncAt(((IPEndPoint)peer.Client.LocalEndPoint).Port);
+			FlagSyncClient client = FlagSyncClient.Instance;
+			int changes = 0;
+			Action onChange = () => Interlocked.Increment(ref changes);
+			client.FlagsChanged += onChange;
+			try
+			{
+				client.Start();
+				IPEndPoint from = null;
+				Assert.Equal("REQUEST", Encoding.ASCII.GetString(peer.Receive(ref from)));
+				// no answer: the request comes again
+				Assert.Equal("REQUEST", Encoding.ASCII.GetString(peer.Receive(ref from)));
+
+				byte[] other = Encoding.ASCII.GetBytes("hello\0world\0");
+				peer.Send(other, other.Length, from);
+				byte[] cut = Encoding.ASCII.GetBytes("!SimConnect_isRunning_FSX\0");
+				peer.Send(cut, cut.Length, from);
+				byte[] stopped = FlagPacket("!SimConnect_isRunning_MSFS", 0x00);
+				peer.Send(stopped, stopped.Length, from);
+				byte[] running = FlagPacket("!SimConnect_isRunning_MSFS", 0x01);
+				peer.Send(running, running.Length, from);
+				byte[] on = FlagPacket("!SimConnect_isRunning_MSFS", 0xff);
+				peer.Send(on, on.Length, from);
+				for (int i = 0; i < 100 && changes == 0; i++)
+					Thread.Sleep(20);
+				Thread.Sleep(200);
+				Assert.Equal(1, changes);
+				Assert.True(client.Flags["MSFS"]);
+				Assert.False(client.Flags.ContainsKey("world"));
+			}
+			finally
+			{
+				client.FlagsChanged -= onChange;
+				client.Stop();
+			}
+		}
+	}
+
+	// The remote-display server on the port from the settings: commands are read from
+	// ";<ver>;<cmd>;a;b;c\r" lines (short and unknown lines skipped), a frame and a text are served,
+	// and a client silent longer than the client timeout is dropped.
+	[Fact]
+	public void RemoteDisplayReadsCommandsServesAFrameAndDropsASilentClient()
+	{
+		int port = FreePort();
+		AppContext ctx = AppContext.Instance;
+		ctx.Simulation = new SimulationHub();
+		ctx.Storage = new UserStorage();
+		ctx.Storage.SettingsData.WebServerPort = port;
+		ctx.Storage.SettingsData.WebServerClientTimeout = 30;
+		TcpRemoteServer server = TcpRemoteServer.Instance;
+		var resized = new AutoResetEvent(false);
+		var disconnected = new ManualResetEvent(false);
+		string command = null;
+		int width = 0, height = 0;
+		TcpRemoteServer.ResizeHandler onResize = (w, h) => { width = w; height = h; resized.Set(); };
+		TcpRemoteServer.CommandHandler onCommand = (c, x, y) => command = c + ":" + x + ":" + y;
+		TcpRemoteServer.DisconnectedHandler onGone = () => disconnected.Set();
+		server.Resized += onResize;
+		server.Command += onCommand;
+		server.Disconnected += onGone;
+		try
+		{
+			server.StartListening();
+			using (var client = new TcpClient("127.0.0.1", port))
+			{
+				client.ReceiveTimeout = 5000;
+				NetworkStream s = client.GetStream();
+				byte[] req = Encoding.ASCII.GetBytes(";1;resize;9\r;1;bogus;1;2;3\r;1;userchange1;4;5;0\r;1;resize;640;480;0\r");
+				s.Write(req, 0, req.Length);
+				Assert.True(resized.WaitOne(5000), "resize not read");
+				Assert.Equal(640, width);
+				Assert.Equal(480, height);
+				Assert.Equal("userchange1:4:5", command);
+				Assert.Equal(1, server.ProtocolVersion);
+
+				server.ImageFormat = ImageFormat.Png;
+				server.FramePosition = new Point(5, 7);
+				server.Frame = new Bitmap(3, 2);
+				server.SendFrames = true;
+				server.FrameReady = true;
+				var r = new BinaryReader(s);
+				Assert.Equal('\r', (char)r.ReadByte());
+				Assert.Equal("ABBS", Encoding.ASCII.GetString(r.ReadBytes(4)));
+				Assert.Equal(5, r.ReadInt32());
+				Assert.Equal(7, r.ReadInt32());
+				long length = r.ReadInt64();
+				Assert.Equal('\r', (char)r.ReadByte());
+				using (var image = new Bitmap(new MemoryStream(r.ReadBytes((int)length))))
+					Assert.Equal(new Size(3, 2), image.Size);
+
+				server.PendingText = "hello";
+				Assert.Equal('\r', (char)r.ReadByte());
+				Assert.Equal("userdata", Encoding.ASCII.GetString(r.ReadBytes(8)));
+				Assert.Equal(5, r.ReadInt32());
+				Assert.Equal('\r', (char)r.ReadByte());
+				Assert.Equal("hello", Encoding.ASCII.GetString(r.ReadBytes(5)));
+
+				ctx.Storage.SettingsData.WebServerClientTimeout = 0.5;
+				Assert.True(disconnected.WaitOne(5000), "silent client kept");
+				Assert.Equal(0, s.Read(new byte[16], 0, 16));
+			}
+		}
+		finally
+		{
+			server.Resized -= onResize;
+			server.Command -= onCommand;
+			server.Disconnected -= onGone;
+		}
+	}
+}
