@@ -24,6 +24,37 @@ public class LinkTests
 		return port;
 	}
 
+	/// <summary>A loopback HTTP peer: answers each request by its path and query.</summary>
+	sealed class HttpPeer : IDisposable
+	{
+		readonly HttpListener http = new HttpListener();
+		readonly Func<string, Tuple<int, string>> answer;
+		public readonly System.Collections.Concurrent.ConcurrentQueue<string> Requests = new System.Collections.Concurrent.ConcurrentQueue<string>();
+
+		public HttpPeer(int port, Func<string, Tuple<int, string>> answer)
+		{
+			this.answer = answer;
+			http.Prefixes.Add("http://127.0.0.1:" + port + "/");
+			http.Start();
+			http.BeginGetContext(OnRequest, null);
+		}
+
+		void OnRequest(IAsyncResult ar)
+		{
+			HttpListenerContext ctx;
+			try { ctx = http.EndGetContext(ar); http.BeginGetContext(OnRequest, null); }
+			catch (Exception) { return; }
+			Requests.Enqueue(ctx.Request.Url.PathAndQuery);
+			Tuple<int, string> reply = answer(ctx.Request.Url.PathAndQuery);
+			ctx.Response.StatusCode = reply.Item1;
+			byte[] body = Encoding.UTF8.GetBytes(reply.Item2);
+			ctx.Response.OutputStream.Write(body, 0, body.Length);
+			ctx.Response.Close();
+		}
+
+		public void Dispose() { http.Close(); }
+	}
+
 	static void PointFlagSyncAt(int port)
 	{
 		var entry = new ExtendedEntry(true);
@@ -195,6 +226,99 @@ public class LinkTests
 			server.Resized -= onResize;
 			server.Command -= onCommand;
 			server.Disconnected -= onGone;
+		}
+	}
+	// A METAR through a downloaded source list: the list (from the settings' list address) gives the
+	// servers, the report is asked per station; a "no data found" body and a failed request fail.
+	[Fact]
+	public void MetarIsDownloadedThroughTheSourceList()
+	{
+		int listPort = FreePort();
+		AppContext ctx = AppContext.Instance;
+		ctx.Simulation = new SimulationHub();
+		ctx.Storage = new UserStorage();
+		// as read from a settings file (the settings upgrade stops on a hidden value)
+		ctx.Storage.ExportSettings = new ProfileSettings();
+		ctx.Storage.ExportSettings.ServerPath = "http://127.0.0.1:" + listPort + "/servers.txt";
+		// the list's entries get ":80/api/data/metar?ids={0}" added, so the report server is on port 80
+		using (var list = new HttpPeer(listPort, q => Tuple.Create(200, "# servers\nftp://127.0.0.1\nhttp://127.0.0.1\n")))
+		using (var reports = new HttpPeer(80, q =>
+			q.EndsWith("EDDF") ? Tuple.Create(200, "  EDDF 121220Z 24008KT CAVOK 12/05 Q1015\r\n")
+			: q.EndsWith("EGLL") ? Tuple.Create(200, "No Data Found")
+			: Tuple.Create(404, "")))
+		{
+			MetarDownloader downloader = MetarDownloader.Instance;
+			var done = new AutoResetEvent(false);
+			string metar = null;
+			var failed = new System.Collections.Generic.List<MetarDownloader.RequestType>();
+			MetarDownloader.MetarReceivedHandler onMetar = (r, m) => { metar = r + ":" + m; done.Set(); };
+			MetarDownloader.RequestFailedHandler onFail = r => { lock (failed) failed.Add(r); done.Set(); };
+			downloader.MetarReceived += onMetar;
+			downloader.RequestFailed += onFail;
+			try
+			{
+				downloader.RequestMetar(MetarDownloader.RequestType.Nearest, EnvironmentSettings.SeasonKind.Summer, "EDDF");
+				Assert.True(done.WaitOne(10000), "no report");
+				Assert.Equal("Nearest:EDDF 121220Z 24008KT CAVOK 12/05 Q1015", metar);
+				Assert.Contains("/api/data/metar?ids=EDDF", string.Join(" ", reports.Requests));
+
+				downloader.RequestMetar(MetarDownloader.RequestType.Periodic, EnvironmentSettings.SeasonKind.Summer, "EGLL");
+				Assert.True(done.WaitOne(10000), "no data found not reported");
+				downloader.RequestMetar(MetarDownloader.RequestType.Prefetch, EnvironmentSettings.SeasonKind.Summer, "LFPG");
+				Assert.True(done.WaitOne(10000), "failed request not reported");
+				Assert.Equal("Periodic,Prefetch", string.Join(",", failed));
+				Assert.Single(list.Requests);
+			}
+			finally
+			{
+				downloader.MetarReceived -= onMetar;
+				downloader.RequestFailed -= onFail;
+				ctx.Simulation.RaiseSaved();
+			}
+		}
+	}
+
+	// The remote-weather simulator's real-time request to host:port from the settings: a /METAR
+	// reply with its time offset is a report; one without the offset is dropped; no answer fails.
+	[Fact]
+	public void RemoteWeatherReportIsRequestedAndParsed()
+	{
+		int port = FreePort();
+		var entry = new ExtendedEntry(true);
+		entry.Plan.eve = "127.0.0.1";
+		entry.Plan.evf = port;
+		AppContext.Instance.Simulation = new SimulationHub { Settings = entry };
+		using (var peer = new HttpPeer(port, q =>
+			q == "/GetRealTime?t=UUEE" ? Tuple.Create(200, "<METAR YOffset=\"3\"><WIND/></METAR>")
+			: q == "/GetRealTime?t=UUDD" ? Tuple.Create(200, "<METAR><WIND/></METAR>")
+			: Tuple.Create(500, "")))
+		{
+			RenriRix.MetarController controller = RenriRix.MetarController.Instance;
+			var received = new AutoResetEvent(false);
+			var failed = new AutoResetEvent(false);
+			ParseResult report = null;
+			RenriRix.MetarController.MetarHandler onMetar = m => { report = m; received.Set(); };
+			Action onFail = () => failed.Set();
+			controller.MetarReceived += onMetar;
+			controller.MetarFailed += onFail;
+			try
+			{
+				controller.RequestMetar("UUEE");
+				Assert.True(received.WaitOne(10000), "no report");
+				Assert.Equal("UUEE", report.Code);
+				Assert.Equal(3, (int)report.Base.Primary);
+
+				controller.RequestMetar("UUDD");
+				controller.RequestMetar("XXXX");
+				Assert.True(failed.WaitOne(10000), "failed request not reported");
+				Assert.False(received.WaitOne(500));
+				Assert.Equal(3, peer.Requests.Count);
+			}
+			finally
+			{
+				controller.MetarReceived -= onMetar;
+				controller.MetarFailed -= onFail;
+			}
 		}
 	}
 }
