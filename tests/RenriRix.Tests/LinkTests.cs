@@ -321,4 +321,48 @@ public class LinkTests
 			}
 		}
 	}
+	// The status export as an HTTP server on the port from the settings: any request is answered
+	// with the headers and, before any reading has come in, the fallback body with its length; the
+	// file export writes nothing while there is no output.
+	[Fact]
+	public void StatusExportAnswersHttpAndSkipsAnEmptyFile()
+	{
+		int port = FreePort();
+		AppContext ctx = AppContext.Instance;
+		// an active entry, as the start leaves it (the flight-plan side the export reads needs one)
+		ctx.Simulation = new SimulationHub { Settings = new ExtendedEntry(true) };
+		ctx.Storage = new UserStorage();
+		ctx.Storage.Theme = new SessionConfig(true);
+		ctx.Storage.Theme.Mode = SessionConfig.DisplayMode.Off;
+		ctx.Storage.Theme.Duration = port;
+		StatusReporter reporter = StatusReporter.Instance;
+		string file = Path.Combine(Path.GetTempPath(), "tlinks-status-" + port + ".txt");
+		try
+		{
+			reporter.Start();
+			using (var c = new TcpClient("127.0.0.1", port))
+			{
+				c.ReceiveTimeout = 5000;
+				byte[] req = Encoding.ASCII.GetBytes("GET / HTTP/1.1\r\nHost: 127.0.0.1\r\n\r\n");
+				c.GetStream().Write(req, 0, req.Length);
+				c.Client.Shutdown(SocketShutdown.Send);
+				string end = TDB.cVB + CDB.CTC.Length + TDB.oVB + CDB.CTC;
+				string reply = "";
+				var buffer = new byte[1024];
+				int n;
+				while (!reply.EndsWith(end) && (n = c.GetStream().Read(buffer, 0, buffer.Length)) > 0)
+					reply += Encoding.UTF8.GetString(buffer, 0, n);
+				Assert.StartsWith(TDB.qSB + TDB.ySB + TDB.QUB, reply);
+			}
+			reporter.SaveToFile(file);
+			Assert.False(File.Exists(file));
+		}
+		finally
+		{
+			reporter.Stop();
+			File.Delete(file);
+		}
+		// stopped: the port is closed
+		Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", port));
+	}
 }
