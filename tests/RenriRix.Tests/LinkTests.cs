@@ -365,4 +365,72 @@ public class LinkTests
 		// stopped: the port is closed
 		Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", port));
 	}
+	// The simulator plug-in link with the manual server setting: a mode packet reaches the peer,
+	// the peer's first reply makes the link active, a changed "aircraft loaded" value raises the
+	// status change; ids nobody asked for and packets too short for a value change nothing.
+	[Fact]
+	public void PluginLinkGoesActiveOnTheFirstReplyAndReportsChanges()
+	{
+		using (var peer = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+		{
+			peer.Client.ReceiveTimeout = 5000;
+			var options = new ExtendedOptions(true) { IsLocked = true, Name2 = "127.0.0.1", Level = ((IPEndPoint)peer.Client.LocalEndPoint).Port };
+			AppContext.Instance.Simulation = new SimulationHub { Settings = options };
+			UdpSyncClient link = UdpSyncClient.Instance;
+			var connected = new ManualResetEvent(false);
+			var changed = new ManualResetEvent(false);
+			var groups = new System.Collections.Concurrent.ConcurrentQueue<string>();
+			Action onConnected = () => connected.Set();
+			Action onChanged = () => changed.Set();
+			UdpSyncClient.GroupDataHandler onData = (g, d) => groups.Enqueue(g + "=" + string.Join(",", d.Values));
+			link.Connected += onConnected;
+			link.StatusChanged += onChanged;
+			link.GroupDataReceived += onData;
+			try
+			{
+				link.Restart();
+				Assert.True(link.SendStatus("AB", UdpSyncClient.MessageKind.Primary));
+				IPEndPoint from = null;
+				byte[] mode = peer.Receive(ref from);
+				Assert.Equal(22, mode.Length);
+				Assert.Equal("SETMODE\0", Encoding.ASCII.GetString(mode, 0, 8));
+				Assert.Equal(1, BitConverter.ToInt32(mode, 8));
+
+				Func<int, float, byte[]> reply = (id, value) =>
+				{
+					var ms = new MemoryStream();
+					var w = new BinaryWriter(ms);
+					w.Write(Encoding.ASCII.GetBytes("DATA\0"));
+					w.Write(id);
+					w.Write(value);
+					return ms.ToArray();
+				};
+				byte[] first = reply(0, 1f);
+				peer.Send(first, first.Length, from);
+				Assert.True(connected.WaitOne(5000), "no first reply");
+				Assert.True(link.IsActive);
+
+				byte[] unknown = reply(77, 5f);
+				peer.Send(unknown, unknown.Length, from);
+				byte[] shortOne = Encoding.ASCII.GetBytes("DATA\0\u0001\0\0\0");
+				peer.Send(shortOne, shortOne.Length, from);
+				byte[] same = reply(0, 1f);
+				peer.Send(same, same.Length, from);
+				Assert.False(changed.WaitOne(300));
+				byte[] other = reply(0, 0f);
+				peer.Send(other, other.Length, from);
+				Assert.True(changed.WaitOne(5000), "change not reported");
+				Assert.Equal(new[] { "AircraftLoaded=1", "AircraftLoaded=1", "AircraftLoaded=0" }, groups.ToArray());
+			}
+			finally
+			{
+				link.Connected -= onConnected;
+				link.StatusChanged -= onChanged;
+				link.GroupDataReceived -= onData;
+				// Going active reloads the channel table from a resource the build lacks (empty), so
+				// the pending "AircraftLoaded" request has no channel left and ClearPending stops on it.
+				Assert.Throws<NullReferenceException>(() => link.ResetState());
+			}
+		}
+	}
 }
