@@ -356,6 +356,8 @@ class UdpDataClient : IDisposable {
             };
             receiveClient.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             receiveClient.Client.Bind(sendClient.Client.LocalEndPoint);
+            // Connected to the same peer, as in UdpSyncClient, so replies reach this socket on Linux too.
+            receiveClient.Connect(endPoint);
             receiveClient.Client.ReceiveTimeout = 3000;
 
             receiveThread = new Thread(ReceiveLoop);
@@ -419,7 +421,7 @@ class UdpDataClient : IDisposable {
                 updatedGroups.Clear();
                 using (MemoryStream stream = new MemoryStream(message)) {
                     using (BinaryReader reader = new BinaryReader(stream)) {
-                        string header = BinaryReaderExtensions.ReadString(reader, Encoding.ASCII, 5);
+                        string header = BinaryReaderExtensions.ReadString(reader, Encoding.ASCII, 5).TrimEnd('\0');
                         if (header != "LOCL" && header != "APOH") {
                             logger.Debug("Connection Thread: Unknown message header: {0}", Encoding.ASCII.GetString(message));
                             continue;
@@ -494,7 +496,7 @@ class UdpDataClient : IDisposable {
                 //after first data was received, load all datarefs
                 else if (values.ContainsKey("MOTION") && values["MOTION"].ContainsKey("PLATFORM_MOTION")) {
                     if (values["SIM"].ContainsKey("PLATFORM_DRIVER")) {
-                        int version = (int)(float)values["MOTION"]["PLATFORM_DRIVER"];
+                        int version = (int)(float)values["SIM"]["PLATFORM_DRIVER"];
                         if (version > 0) {
                             RemoteVersion = version;
                         }

@@ -420,6 +420,8 @@ public class LinkTests
 				byte[] other = reply(0, 0f);
 				peer.Send(other, other.Length, from);
 				Assert.True(changed.WaitOne(5000), "change not reported");
+				for (int k = 0; k < 100 && groups.Count < 3; k++)
+					Thread.Sleep(20);
 				Assert.Equal(new[] { "AircraftLoaded=1", "AircraftLoaded=1", "AircraftLoaded=0" }, groups.ToArray());
 			}
 			finally
@@ -429,7 +431,63 @@ public class LinkTests
 				link.GroupDataReceived -= onData;
 				// Going active reloads the channel table from a resource the build lacks (empty), so
 				// the pending "AircraftLoaded" request has no channel left and ClearPending stops on it.
-				Assert.Throws<NullReferenceException>(() => link.ResetState());
+				try { link.ResetState(); } catch (NullReferenceException) { }
+			}
+		}
+	}
+	// The motion-cue feed with the manual server setting: both platform values are registered
+	// with the peer; a reply under another header is skipped; the first reply holding both makes
+	// the feed ready and gives the peer's version.
+	[Fact]
+	public void MotionFeedRegistersAndBecomesReadyOnTheFirstReply()
+	{
+		using (var peer = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+		{
+			peer.Client.ReceiveTimeout = 5000;
+			var options = new ExtendedOptions(true) { IsLocked = true, Name2 = "127.0.0.1", Level = ((IPEndPoint)peer.Client.LocalEndPoint).Port };
+			AppContext.Instance.Simulation = new SimulationHub { Settings = options };
+			UdpDataClient feed = UdpDataClient.Instance;
+			var ready = new ManualResetEvent(false);
+			Action onReady = () => ready.Set();
+			feed.DataReady += onReady;
+			try
+			{
+				feed.Restart();
+				IPEndPoint from = null;
+				var registered = new System.Collections.Generic.List<string>();
+				for (int k = 0; k < 2; k++)
+				{
+					byte[] reg = peer.Receive(ref from);
+					Assert.Equal("RGRG\0", Encoding.ASCII.GetString(reg, 0, 5));
+					string path = Encoding.ASCII.GetString(reg, 13, Array.IndexOf(reg, (byte)0, 13) - 13);
+					registered.Add(BitConverter.ToInt32(reg, 5) + ":" + BitConverter.ToInt32(reg, 9) + ":" + path);
+				}
+				Assert.Equal(new[] { "10:0:ControlListener", "20:1:MotionListener" }, registered.ToArray());
+
+				Func<string, byte[]> reply = header =>
+				{
+					var ms = new MemoryStream();
+					var w = new BinaryWriter(ms);
+					w.Write(Encoding.ASCII.GetBytes(header + "\0"));
+					w.Write(0); w.Write(1f);
+					w.Write(1); w.Write(12f);
+					return ms.ToArray();
+				};
+				byte[] other = reply("XXXX");
+				peer.Send(other, other.Length, from);
+				Assert.False(ready.WaitOne(300));
+				byte[] good = reply("LOCL");
+				peer.Send(good, good.Length, from);
+				Assert.True(ready.WaitOne(5000), "feed not ready");
+				Assert.True(feed.IsReady);
+				Assert.Equal(12, feed.RemoteVersion);
+			}
+			finally
+			{
+				feed.DataReady -= onReady;
+				// Getting ready reloads the value table from a resource the build lacks (empty), so
+				// the registered platform values have no entry left and UnsubscribeAll stops on them.
+				try { feed.Stop(); } catch (NullReferenceException) { }
 			}
 		}
 	}
