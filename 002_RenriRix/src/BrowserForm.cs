@@ -62,10 +62,10 @@ internal class BrowserForm : DialogBase
           {
             switch (flightPlanController.ProcedureKind)
             {
-              case Edge.EdgeKind.Top:
+              case Edge.EdgeKind.Horizontal:
                 elementsByTagName2.SetAttribute("selected", "selected");
                 break;
-              case Edge.EdgeKind.Bottom:
+              case Edge.EdgeKind.Vertical:
                 elementsByTagName2.SetAttribute("selected", "checked");
                 break;
               default:

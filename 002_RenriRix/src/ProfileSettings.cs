@@ -472,6 +472,14 @@ internal class ProfileSettings
 	[SerializableMember(401, ValueFormat.NotSpecified)]
 	public RouteSharingMode DetailLevel { get; set; }
 
+	/// <summary>
+	/// Written from its caller: Describer lists a record's source files (the file list, else the
+	/// single legacy string, else the type's placeholder) only when this is on; off, the slot stays
+	/// empty. Tag 501 is new, so older stores read it as false.
+	/// </summary>
+	[SerializableMember(501, ValueFormat.NotSpecified)]
+	public bool ShowSourceFiles { get; set; }
+
 	[SerializableMember(41, ValueFormat.NotSpecified)]
 	public int WindowWidth
 	{
