@@ -39,14 +39,14 @@ internal class ItemPickerDialog : DialogBase
     itemList.ClearItems();
 
     // With no AsB the list stays empty.
-    if (context.Session.AsB == null)
+    if (context.Session.ElementsByKey == null)
       return;
 
     List<string> names = new List<string>();
-    foreach (KeyValuePair<string, ChartSettings> entry in context.Session.AsB)
+    foreach (KeyValuePair<string, ChartSettings> entry in context.Session.ElementsByKey)
     {
       // Keys found in vAA are skipped.
-      if (context.Simulation.mMd.aab.vAA.Contains(entry.Key))
+      if (context.Simulation.Settings.Track.Columns.Contains(entry.Key))
         continue;
 
       // When the client is a TelemetryBridge, only entries with a non-empty Description are
@@ -78,7 +78,7 @@ internal class ItemPickerDialog : DialogBase
     if (itemList.SelectedIndex > -1)
     {
       string name = (string)itemList.DataSource;
-      ChartSettings settings = context.Session.AsB[name];
+      ChartSettings settings = context.Session.ElementsByKey[name];
       if (settings.Thumbnail != null)
       {
         // A new Bitmap is made from the thumbnail so the preview box does not hold the stored
@@ -107,7 +107,7 @@ internal class ItemPickerDialog : DialogBase
   private void selectButton_Click(object sender, EventArgs e)
   {
     string name = (string)itemList.DataSource;
-    ChartSettings settings = context.Session.AsB[name];
+    ChartSettings settings = context.Session.ElementsByKey[name];
     client.Attach(name, settings);
     CloseWithResult(DialogResult.OK);
   }
