@@ -87,11 +87,11 @@ internal class MapStatusForm : ThemedControl
             this.rightDistanceBox.Validating += new System.ComponentModel.CancelEventHandler(InputValidators.ValidateIntBelowLimit);
             // A DataUpdated raised on another thread goes through BeginInvoke in RefreshStatus, so
             // it waits for this method to finish and finds client already set.
-            AppContext2.AppHub.DataUpdated += new Action(this.RefreshStatus);
-            AppContext2.AppHub.ClientChanged += new Action(this.OnClientChanged);
-            AppContext2.AppHub.SettingsChanged += new Action(this.OnSettingsChanged);
-            AppContext2.AppHub.UnitsChanged += new Action(this.OnUnitsChanged);
-            AppContext2.AppHub.ThemeChanged += new Action(this.OnThemeChanged);
+            AppContext.Instance.Simulation.DataUpdated += new Action(this.RefreshStatus);
+            AppContext.Instance.Simulation.ClientChanged += new Action(this.OnClientChanged);
+            AppContext.Instance.Simulation.ProfileChanged += new Action(this.OnSettingsChanged);
+            AppContext.Instance.Simulation.UnitsChanged += new Action(this.OnUnitsChanged);
+            AppContext.Instance.Simulation.ThemeChanged += new Action(this.OnThemeChanged);
             this.UpdateClient();
             this.UpdateAircraftImages();
             // LoadGains must run before anything calls UpdateGainFields, which reads gains.
@@ -150,7 +150,7 @@ internal class MapStatusForm : ThemedControl
 
     private void LoadGains()
     {
-        this.gains = AppContext2.AppHub.Settings.Gains;
+        this.gains = AppContext.Instance.Simulation.Preferences.Binding;
         this.UpdateGainFields();
     }
 
@@ -274,7 +274,7 @@ internal class MapStatusForm : ThemedControl
                 RectangleF searchArea = new RectangleF((float)(longitude - Module1.wr<double>(242182117u)), (float)(latitude - Module1.xf<double>(4248364407u)), Module1.ws<float>(6587635u), Module1.xa<float>(1914019475u));
                 // Only the first Facility returned is used; the return further down skips every
                 // later item.
-                foreach (MapItem current in AppContext2.MapData.Items.Query(searchArea))
+                foreach (MapItem current in AppContext.Instance.Session.Metadata.Query(searchArea))
                 {
                     Facility facility = current as Facility;
                     if (facility != null)
@@ -286,7 +286,7 @@ internal class MapStatusForm : ThemedControl
                         // corner4 and corner3 lie the length Delta further along Zeta from them.
                         if (facility.Features != null)
                         {
-                            Metrics[] features = facility.Features;
+                            Metrics[] features = facility.Features.ToArray();
                             for (int i = 0; i < features.Length; i++)
                             {
                                 Metrics metrics = features[i];
@@ -327,7 +327,7 @@ internal class MapStatusForm : ThemedControl
                         // its (Maximum, Minimum) point falls inside searchArea.
                         if (!onFeature && facility.Lights != null)
                         {
-                            ChartItem[] lights = facility.Lights;
+                            ChartItem[] lights = facility.Lights.ToArray();
                             for (int j = 0; j < lights.Length; j++)
                             {
                                 ChartItem light = lights[j];
@@ -577,7 +577,7 @@ internal class MapStatusForm : ThemedControl
     private void UpdateStatusImage()
     {
         Color buttonColor = WindowButtonPainter.GetButtonColor(base.DesignMode, Module1.xa<int>(2025745891u) != 0);
-        Color color = AppContext2.GlobalFlags.Theme.Colors[Module1.wr<string>(701376992u)];
+        Color color = AppContext.Instance.Storage.ExportSettings.ColorPalette[Module1.wr<string>(701376992u)];
         Bitmap image;
         if (this.blinkOn)
         {

@@ -875,9 +875,9 @@ internal enum PageSlot
 
 internal enum CalcMode
 {
-    Mode0,
-    Mode1,
-    Mode2
+    Straight,
+    Left,
+    Right
 }
 
 /// <summary>
