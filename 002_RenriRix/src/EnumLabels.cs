@@ -667,4 +667,28 @@ internal static class EnumLabels
     public static string ToneLabel(System.Enum value, bool brief = false) => value.ToString();
 
     public static string PolarityLabel(System.Enum value) => value.ToString();
+
+    /// <summary>
+    /// The page editor's page states and page actions: the value's name with its words spaced out
+    /// ("ItemSelected" shows as "Item selected").
+    /// </summary>
+    public static string Format(PageModel.PageChange change) => Words(change.ToString());
+
+    public static string FormatAction(ActionItem.ActionKind kind) => Words(kind.ToString());
+
+    private static string Words(string name)
+    {
+        System.Text.StringBuilder text = new System.Text.StringBuilder(name.Length + 4);
+        for (int i = 0; i < name.Length; i++)
+        {
+            char c = name[i];
+            if (i > 0 && char.IsUpper(c))
+            {
+                text.Append(' ');
+                c = char.ToLowerInvariant(c);
+            }
+            text.Append(c);
+        }
+        return text.ToString();
+    }
 }

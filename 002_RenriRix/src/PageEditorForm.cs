@@ -371,7 +371,7 @@ internal class PageEditorForm : FormBase2
             if (selectedPage.State == PageModel.PageChange.ItemSelected && selectedPage.ItemDone) {
                 lblState.Text = Module.ut<string>(2733450360u);
             } else {
-                lblState.Text = KindFormatter.Format(selectedPage.State);
+                lblState.Text = EnumLabels.Format(selectedPage.State);
             }
 
             // The item number is shown 1-based: ItemIndex 0 is displayed as 1, ItemIndex 4 as 5.
@@ -630,7 +630,7 @@ internal class PageEditorForm : FormBase2
     /// Builds a one-off action item that is sent for the page but never added to its Items.
     /// </summary>
     private void SendPageAction(Page page, ActionItem.ActionKind kind) {
-        Log.Debug(Module.va<string>(2371137997u), page.Title, KindFormatter.FormatAction(kind));
+        Log.Debug(Module.va<string>(2371137997u), page.Title, EnumLabels.FormatAction(kind));
         ActionItem action = new ActionItem();
         action.Kind = kind;
         pageStore.SendItem(page, action);
@@ -641,7 +641,7 @@ internal class PageEditorForm : FormBase2
     /// SendPageAction.
     /// </summary>
     private void SendGlobalAction(ActionItem.ActionKind kind) {
-        Log.Debug(Module.ve<string>(3537159226u), KindFormatter.FormatAction(kind));
+        Log.Debug(Module.ve<string>(3537159226u), EnumLabels.FormatAction(kind));
         ActionItem action = new ActionItem();
         action.Kind = kind;
         pageStore.SendAction(action);
