@@ -466,7 +466,7 @@ class JsonWeatherProvider : ConnectionMonitor
     /// <summary>
     /// The URL to ATC stations.
     /// </summary>
-    public static readonly string StationsUrl = "http://cluster.data.vatsim.net/vatsim-data.json";
+    public static string StationsUrl = "http://cluster.data.vatsim.net/vatsim-data.json";
 
     /// <summary>
     /// the default whazzup update rate (in milliseconds).
