@@ -21,7 +21,7 @@ class XmlWeatherProvider : ConnectionMonitor
     /// <summary>
     /// The URL to the tech data.
     /// </summary>
-    public static readonly string StationsUrl = "http://api.vatsim.net/api/ratings/";
+    public static string StationsUrl = "http://api.vatsim.net/api/ratings/";
 
     /// <summary>
     /// Gets the singleton instance of this type.

@@ -8,8 +8,8 @@ using System.Threading;
 using Xunit;
 
 /// <summary>
-/// The online-network traffic feed (JsonWeatherProvider) against a loopback feed server reached
-/// through the program's own feed address setting and station-list address.
+/// The online-network traffic feeds (JsonWeatherProvider, XmlWeatherProvider) against a loopback feed server reached
+/// through the program's own feed address settings and their station or member list addresses.
 /// </summary>
 [Collection("AppContext")]
 public class LinksTests2
@@ -165,6 +165,83 @@ public class LinksTests2
 			feed.Stop();
 			feed.StateChanged -= onChange;
 			JsonWeatherProvider.StationsUrl = oldStations;
+		}
+	}
+
+	const string XmlFeed = @"<whazzup><clients>
+  <client active=""true"" cid=""3001""><symbol>S1</symbol><host>h1</host><callsign>KLM9</callsign>
+    <altitude type=""planned"" venue=""x"">10000</altitude><altitude type=""current"" venue=""none"">35000</altitude>
+    <position amount=""1.5"" height=""2"" width=""3"" lon=""4.75"" lat=""52.25""/>
+    <flightplan rules=""V"" alias=""AL""><note>n1</note><display_name>Klm nine</display_name></flightplan></client>
+  <client active=""false"" cid=""3002""><symbol>S2</symbol><host>h2</host><callsign>NOPOS</callsign><flightplan/></client>
+</clients></whazzup>";
+
+	const string Members = @"[ { ""cid"": ""7"", ""404_date"": ""not a date"", ""enabled"": ""true"", ""title"": ""Ops"", ""city"": ""Graz"" },
+  { ""cid"": ""8"", ""404_date"": ""2024-05-01T10:00:00"", ""enabled"": ""maybe"" },
+  { ""cid"": ""9"", ""404_date"": ""2024-05-01T10:00:00"", ""enabled"": ""true"" } ]";
+
+	// The XML client feed from the address in the settings and the member list from its address:
+	// a client without a position is dropped, the current altitude is read in hundreds; a member
+	// whose date does not parse still loads, one whose flag is not a boolean ends the list there.
+	// A document that is not XML and a server error publish nothing.
+	[Fact]
+	public void XmlTrafficFeedIsFetchedParsedAndBadRepliesPublishNothing()
+	{
+		int port = FreePort();
+		AppContext ctx = AppContext.Instance;
+		ctx.Simulation = new SimulationHub();
+		ctx.Storage = new UserStorage();
+		ctx.Storage.ExportSettings = new ProfileSettings();
+		ctx.Storage.ExportSettings.ServerName = "http://127.0.0.1:" + port + "/whazzup";
+		string oldStations = XmlWeatherProvider.StationsUrl;
+		XmlWeatherProvider.StationsUrl = "http://127.0.0.1:" + port + "/members";
+		XmlWeatherProvider feed = XmlWeatherProvider.Instance;
+		int published = 0;
+		ConnectionMonitor.StateChangedHandler onChange = n => { if (n == TradeContract.NetworkKind.Secondary) Interlocked.Increment(ref published); };
+		feed.StateChanged += onChange;
+		try
+		{
+			using (var server = new FeedServer(port))
+			{
+				server.Bodies["/whazzup"] = Tuple.Create(200, XmlFeed);
+				server.Bodies["/members"] = Tuple.Create(200, Members);
+				feed.Start();
+				Assert.True(WaitUntil(() => published == 1 && server.Served == 2));
+				TradeContract klm = Assert.Single(feed.Contracts);
+				Assert.Equal("KLM9", klm.Name);
+				Assert.True(klm.IsActive);
+				Assert.Equal(350.0, klm.Price);
+				Assert.Null(klm.Venue);
+				Assert.Equal(52.25, klm.Latitude);
+				Assert.Equal(4.75, klm.Longitude);
+				Assert.Equal(TradeContract.ExecutionMode.Vfr, klm.Mode);
+				Assert.Equal("Klm nine", klm.DisplayName);
+				Assert.Equal(TradeContract.NetworkKind.Secondary, klm.Network);
+				Assert.True(WaitUntil(() => feed.ObservationCache.ContainsKey("7")));
+				Assert.Equal("Graz", feed.ObservationCache["7"].City);
+				Assert.Equal(default(DateTime), feed.ObservationCache["7"].CreatedAt);
+				Assert.False(feed.ObservationCache.ContainsKey("8"));
+				Assert.False(feed.ObservationCache.ContainsKey("9"));
+
+				var list = feed.Contracts;
+				int served = server.Served;
+				foreach (var bad in new[] { Tuple.Create(200, "{ not xml"), Tuple.Create(503, "busy") })
+				{
+					server.Bodies["/whazzup"] = bad;
+					feed.Start();
+					served += 2;
+					Assert.True(WaitUntil(() => server.Served >= served));
+					Thread.Sleep(200);
+					Assert.Equal(1, published);
+					Assert.Same(list, feed.Contracts);
+				}
+			}
+		}
+		finally
+		{
+			feed.Stop();
+			feed.StateChanged -= onChange;
+			XmlWeatherProvider.StationsUrl = oldStations;
 		}
 	}
 }
