@@ -668,6 +668,9 @@ internal static class EnumLabels
 
     public static string PolarityLabel(System.Enum value) => value.ToString();
 
+    // The network page's region of the network system (NetworkClient.Region), by member name too.
+    public static string CategoryLabel(System.Enum value) => value.ToString();
+
     /// <summary>
     /// The page editor's page states and page actions: the value's name with its words spaced out
     /// ("ItemSelected" shows as "Item selected").

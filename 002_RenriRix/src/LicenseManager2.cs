@@ -1260,6 +1260,12 @@ internal class LicenseManager2
 		{
 		}
 
+		/// <summary>
+		/// The optional features this licence grants (the motion platform and network pages check
+		/// them); none is granted unless set.
+		/// </summary>
+		public LicenseFeatures Features { get; } = new LicenseFeatures();
+
 		public string Key
 		{
 			get

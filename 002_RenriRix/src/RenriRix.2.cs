@@ -1290,7 +1290,13 @@ internal enum CardZone
     Zone0,
     Zone1,
     Zone2,
-    Zone3
+    Zone3,
+    // The names the motion control form's network page gives the zones, in declaration order after
+    // the -1 sentinel (its three consecutive request zones are Idle, Pending and Active).
+    Unknown = Zone0,
+    Idle = Zone1,
+    Pending = Zone2,
+    Active = Zone3
 }
 
 internal enum RequestKind
