@@ -223,7 +223,20 @@ internal static class Win32Methods
 	public static extern IntPtr ReleaseDC(IntPtr hWnd, IntPtr hDC);
 
 	[DllImport("user32.dll", EntryPoint = "RedrawWindow")]
-	public static extern bool RedrawWindow(IntPtr hWnd, IntPtr updateRect, IntPtr updateRegion, RedrawFlags flags);
+	private static extern bool RedrawWindowNative(IntPtr hWnd, IntPtr updateRect, IntPtr updateRegion, RedrawFlags flags);
+
+	/// <summary>
+	/// Off Windows (Mono) there is no user32: the list boxes' frame repaint is skipped there and false
+	/// returned, as user32 answers for a window it did not redraw.
+	/// </summary>
+	public static bool RedrawWindow(IntPtr hWnd, IntPtr updateRect, IntPtr updateRegion, RedrawFlags flags)
+	{
+		if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+		{
+			return false;
+		}
+		return RedrawWindowNative(hWnd, updateRect, updateRegion, flags);
+	}
 
 	[DllImport("gdi32.dll", EntryPoint = "SetBkColor")]
 	public static extern uint SetBkColor(IntPtr hdc, int color);
