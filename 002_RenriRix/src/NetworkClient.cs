@@ -97,6 +97,8 @@ internal class NetworkClient
         CloseConnection();
         workerThread.Join();
         workerThread = null;
+        // Again after the worker ended: a connect it was finishing is closed too.
+        CloseConnection();
         Reset();
         IsRunning = false;
     }
