@@ -33,6 +33,28 @@ internal class AppContext
     /// </summary>
     public static SimulationHub AppHub => Instance.Simulation;
 
+    /// <summary>
+    /// Those screens' name for the persisted settings (Storage): ExportSettings, G2B, Options, ...
+    /// </summary>
+    public static UserStorage GlobalFlags => Instance.Storage;
+
+    /// <summary>
+    /// Those screens' names for the archive (Config): Folders, Items, Sheets, NextSheetId.
+    /// </summary>
+    public static Archive ActiveArchive => Instance.Config;
+
+    public static Archive ekp => Instance.Config;
+
+    /// <summary>
+    /// Those screens' name for the active simulator's master database (Session): ElementsByKey; the
+    /// options form puts a freshly built one in through it.
+    /// </summary>
+    public static DocumentProperties woB
+    {
+        get { return Instance.Session; }
+        set { Instance.Session = value; }
+    }
+
     private AppContext()
     {
     }
