@@ -47,8 +47,8 @@ internal class NetworkClient
     public bool IsConnected { get; private set; }
 
     /// <summary>
-    /// Whether the system has this client subscribed (the page's connection button unsubscribes
-    /// then, and sends an address otherwise).
+    /// Whether the system reports this client enabled (the page's connection button then queues a
+    /// subscribe, otherwise an address).
     /// </summary>
     public bool IsEnabled { get; private set; }
 
