@@ -27,6 +27,34 @@ internal class AppContext
     /// </summary>
     public UserStorage SettingsFile => Storage;
 
+    /// <summary>
+    /// The name the screens that call this class AppContext2 give the runtime hub (Simulation):
+    /// licence, licence/settings notices, settings save.
+    /// </summary>
+    public static SimulationHub AppHub => Instance.Simulation;
+
+    /// <summary>
+    /// Those screens' name for the persisted settings (Storage): ExportSettings, G2B, Options, ...
+    /// </summary>
+    public static UserStorage GlobalFlags => Instance.Storage;
+
+    /// <summary>
+    /// Those screens' names for the archive (Config): Folders, Items, Sheets, NextSheetId.
+    /// </summary>
+    public static Archive ActiveArchive => Instance.Config;
+
+    public static Archive ekp => Instance.Config;
+
+    /// <summary>
+    /// Those screens' name for the active simulator's master database (Session): ElementsByKey; the
+    /// options form puts a freshly built one in through it.
+    /// </summary>
+    public static DocumentProperties woB
+    {
+        get { return Instance.Session; }
+        set { Instance.Session = value; }
+    }
+
     private AppContext()
     {
     }
