@@ -88,7 +88,7 @@ internal class LightToggle
 
     private LightToggle()
     {
-        appContext.Simulation.sEB += OnSimulationReset;
+        appContext.Simulation.ClientChanged += OnSimulationReset;
         AttachClient();
     }
 
@@ -124,7 +124,7 @@ internal class LightToggle
         try
         {
             logger.Debug("Loading VATSIM CSV data");
-            string path = appContext.Simulation.mMd.Gbe.LKb;
+            string path = appContext.Simulation.Settings.Gbe.LKb;
             if (string.IsNullOrEmpty(path))
             {
                 logger.Debug("No VATSIM file path specified");
@@ -150,7 +150,7 @@ internal class LightToggle
             // Key numbers start at n3b, and each later row adds 3. The primary key uses num and
             // the secondary uses num + 1, so num + 2 is never used. With a base of 100, row 0 gets
             // A0100/A0101 and row 1 gets A0103/A0104.
-            int num = appContext.Simulation.mMd.Gbe.n3b;
+            int num = appContext.Simulation.Settings.Gbe.n3b;
             for (int i = 0; i < EntryRows.Length; i++)
             {
                 if (i > 0)

@@ -82,10 +82,10 @@ class OptionsManager
     private OptionsManager()
     {
         // interesting events we want to choose to respond to
-        ac.Simulation.OnConnectionOpened += new Action(OnOpened);
+        ac.Simulation.ClientChanged += new Action(OnOpened);
         // Deactivate does not remove either handler, so OnTick checks isEnabled on every cycle
         // instead.
-        ac.Simulation.CyclicTimerEvent += new Action(OnTick);
+        ac.Simulation.FastTick += new Action(OnTick);
 
         // Makes sure dca is set before any tick or connection event reaches it.
         SetDeadCodeJuice();

@@ -27,7 +27,7 @@ class ParameterStore
 
     private ParameterStore()
     {
-        common.Simulation.sEB += OnSimulationChanged;
+        common.Simulation.ClientChanged += OnSimulationChanged;
         Subscribe();
     }
 
@@ -60,7 +60,7 @@ class ParameterStore
 
             // With no module index path set, Load returns before Entries is replaced, so the
             // previous table and the enabled state are kept as they were.
-            if (string.IsNullOrEmpty(common.Simulation.mMd.Gbe.BFB))
+            if (string.IsNullOrEmpty(common.Simulation.Settings.Gbe.BFB))
             {
                 logger.Debug($"WASimModule module-index parameters are empty");
                 return;
@@ -72,12 +72,12 @@ class ParameterStore
 
             // The backup name includes the time to the second. File.Copy throws when the target
             // already exists, so two loads within the same second end in the catch block below.
-            string backupIndexFilePath = Path.Combine(Path.GetDirectoryName(common.Simulation.mMd.Gbe.BFB),
-                                     Path.GetFileNameWithoutExtension(common.Simulation.mMd.Gbe.BFB))
+            string backupIndexFilePath = Path.Combine(Path.GetDirectoryName(common.Simulation.Settings.Gbe.BFB),
+                                     Path.GetFileNameWithoutExtension(common.Simulation.Settings.Gbe.BFB))
                                      + string.Format("_backup_{0:dd-MM-yyyy_HH-mm-ss}.xml", DateTime.Now);
-            if (File.Exists(common.Simulation.mMd.Gbe.BFB))
+            if (File.Exists(common.Simulation.Settings.Gbe.BFB))
             {
-                File.Copy(common.Simulation.mMd.Gbe.BFB, backupIndexFilePath);
+                File.Copy(common.Simulation.Settings.Gbe.BFB, backupIndexFilePath);
             }
             else
             {
@@ -87,11 +87,11 @@ class ParameterStore
 
             // Every WriteValue below goes into this file. The backup was taken first so the
             // checksum comparison at the end can tell whether anything changed.
-            IniFile wasimModuleIndex = new IniFile(common.Simulation.mMd.Gbe.BFB);
+            IniFile wasimModuleIndex = new IniFile(common.Simulation.Settings.Gbe.BFB);
 
             // Each key number is the previous one plus a step. Inserting, removing or reordering a
             // block renumbers every later key both in the file and in the table.
-            int nextKeyNodeNumber = common.Simulation.mMd.Gbe.h7C;
+            int nextKeyNodeNumber = common.Simulation.Settings.Gbe.h7C;
             string nextKeyStr = Module1.xa<string>(2480086394u) + nextKeyNodeNumber.ToString(Module1.wr<string>(2400684508u));
             wasimModuleIndex.WriteValue(Module1.xa<string>(4072579838u), Module1.xf<string>(2111896339u), nextKeyStr);
             // Dictionary.Add throws on a duplicate key. Load then stops partway, leaves a partly
@@ -290,7 +290,7 @@ class ParameterStore
 
             // Hashing must come after all writes. The backup is kept only when the writes actually
             // changed the file's contents.
-            string checksum = Sha1Hasher.HashFile(common.Simulation.mMd.Gbe.BFB);
+            string checksum = Sha1Hasher.HashFile(common.Simulation.Settings.Gbe.BFB);
             string backupChecksum = Sha1Hasher.HashFile(backupIndexFilePath);
             if (checksum == backupChecksum)
             {

@@ -465,6 +465,11 @@ internal class ProfileSettings
 	public bool ShowHelpLinks { get; set; }
 
 	/// <summary>
+	/// ShowHelpLinks as the themed tab controls name it: they draw their help button only when it is on.
+	/// </summary>
+	public bool nvA { get => ShowHelpLinks; set => ShowHelpLinks = value; }
+
+	/// <summary>
 	/// How FlightPlanController follows a route (Storage.Settings.DetailLevel): Automatic, Manual
 	/// (the user picks between candidate links) or from the second point. A new store starts at
 	/// Automatic.

@@ -1328,6 +1328,12 @@ internal class UserStorage
     public ProfileSettings Settings => ExportSettings;
 
     /// <summary>
+    /// The same general settings (ExportSettings) as the themed tab controls and the options form
+    /// name them: the help-link switch (nvA), the page list, the server addresses.
+    /// </summary>
+    public ProfileSettings X5B => ExportSettings;
+
+    /// <summary>
     /// The panel state whose lock (KC, IsLocked) keeps the tool windows from being resized or closed.
     /// </summary>
     public PanelConfig uz => ToggleState;
