@@ -115,7 +115,7 @@ internal class OptionsDialog : DialogBase
                 break;
         }
 
-        foreach (string str in appContext.Storage.dbb.a6c)
+        foreach (string str in appContext.Storage.dbb.DefaultNames)
         {
             // Keys found in VIA.ColumnTypes never reach Resolver.Decode, so Resolver must be set
             // before Load only when some key is missing from that table.

@@ -1334,6 +1334,12 @@ internal class UserStorage
     public ProfileSettings X5B => ExportSettings;
 
     /// <summary>
+    /// The chart settings group (TextStyle) as the chart screen and its equipment dialog name it:
+    /// the per-chart visibility, the colour maps per scheme and the list of data keys.
+    /// </summary>
+    public PrintSettings dbb => TextStyle;
+
+    /// <summary>
     /// The panel state whose lock (KC, IsLocked) keeps the tool windows from being resized or closed.
     /// </summary>
     public PanelConfig uz => ToggleState;
