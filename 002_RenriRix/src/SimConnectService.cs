@@ -146,12 +146,12 @@ internal partial class SimConnectService : IDisposable
                 fixedContext = fixedContext.Replace(".CMD", string.Empty);
                 // The template is duplicated because the name is appended to afterwards. Changing
                 // the table entry directly would corrupt it for every later lookup.
-                simConnectDefiniton = ListHelper.Duplicate<SimVarDefinition>(variableDefinitions[SimConnectIdentifier.INPUT_EVENT]);
+                simConnectDefiniton = ObjectCloner.DeepClone<SimVarDefinition>(variableDefinitions[SimConnectIdentifier.INPUT_EVENT]);
             }
             else
             {
                 fixedContext = fixedContext.Replace(".CMD_", string.Empty);
-                simConnectDefiniton = ListHelper.Duplicate<SimVarDefinition>(variableDefinitions[SimConnectIdentifier.AIRCRAFT_AVIONICS]);
+                simConnectDefiniton = ObjectCloner.DeepClone<SimVarDefinition>(variableDefinitions[SimConnectIdentifier.AIRCRAFT_AVIONICS]);
             }
             // Changes only the copy. variableDefinitions keeps the unchanged template.
             simConnectDefiniton.SimVarName += fixedContext;
@@ -347,14 +347,14 @@ internal partial class SimConnectService : IDisposable
             SimConnectManager.SetMaxPacketize(SIMCONNECT_CLIENT_MAX_PACKET_SIZE);
             SimConnectManager.SetSimConnectClientVersion(SimConnectMode.Local, SIMCONNECT_CLIENT_MINIMUM_PACKATE_QUEUE_VERSION, SIMCONNECT_CLIENT_NOTIFY_EVENT_ID);
 
-            ConnectionSettings settings = (ConnectionSettings)_appContext.Main.Connection;
+            ExtendedEntry settings = (ExtendedEntry)_appContext.Simulation.Settings;
             // A remote host is used only when this setting is enabled and a machine name is
             // present. Otherwise a local connection is opened, and the port setting is ignored.
-            if (settings.EnableCWAPConnection &&
-                !string.IsNullOrEmpty(settings.ConnectionMachine))
+            if (settings.IsEnabled &&
+                !string.IsNullOrEmpty(settings.Description))
             {
-                Log.Debug("CWAP connection to host: {0}:{1}", settings.ConnectionMachine, settings.ConnectionPort);
-                _SimConnect.Open("LISTENER", settings.ConnectionMachine, settings.ConnectionPort);
+                Log.Debug("CWAP connection to host: {0}:{1}", settings.Description, settings.Priority);
+                _SimConnect.Open("LISTENER", settings.Description, settings.Priority);
             }
             else
             {
@@ -518,7 +518,7 @@ internal partial class SimConnectService : IDisposable
             {
                 // Handler errors are caught so that one failing subscriber does not break the
                 // receive loop. Logging is skipped while the main context reports EventLag.
-                if (!_appContext.Main.EventLag)
+                if (!_appContext.Simulation.IsShuttingDown)
                 {
                     Log.Error(ex, "Error on simobject request processing");
                 }
@@ -539,7 +539,7 @@ internal partial class SimConnectService : IDisposable
             }
             catch (Exception ex)
             {
-                if (!_appContext.Main.EventLag)
+                if (!_appContext.Simulation.IsShuttingDown)
                 {
                     Log.Error(ex, "Error on simconnect event processing");
                 }
@@ -562,7 +562,7 @@ internal partial class SimConnectService : IDisposable
             }
             catch (Exception ex)
             {
-                if (!_appContext.Main.EventLag)
+                if (!_appContext.Simulation.IsShuttingDown)
                 {
                     Log.Error(ex, "Error on addremoveevent");
                 }
