@@ -110,8 +110,8 @@ internal static partial class GeoMath
             case ProjectionKind.Geodesic:
                 GeodesicSolver solver = new GeodesicSolver();
                 Ellipsoid ellipsoid = Ellipsoid.Default;
-                GeoPoint fromPoint = new GeoPoint(new Angle(from.Lat.Degrees), new Angle(from.Lon.Degrees));
-                GeoPoint toPoint = new GeoPoint(new Angle(to.Lat.Degrees), new Angle(to.Lon.Degrees));
+                GeodeticPoint fromPoint = new GeodeticPoint(new Angle(from.Lat.Degrees), new Angle(from.Lon.Degrees));
+                GeodeticPoint toPoint = new GeodeticPoint(new Angle(to.Lat.Degrees), new Angle(to.Lon.Degrees));
                 distance = solver.InverseSolve(ellipsoid, fromPoint, toPoint).Distance;
                 break;
         }
@@ -144,10 +144,10 @@ internal static partial class GeoMath
             case ProjectionKind.Geodesic:
                 GeodesicSolver solver = new GeodesicSolver();
                 Ellipsoid ellipsoid = Ellipsoid.Default;
-                GeoPoint start = new GeoPoint(new Angle(origin.Lat.Degrees), new Angle(origin.Lon.Degrees));
+                GeodeticPoint start = new GeodeticPoint(new Angle(origin.Lat.Degrees), new Angle(origin.Lon.Degrees));
                 Angle finalBearing;
                 // The final bearing from the direct solve is not used here.
-                GeoPoint destination = solver.DirectSolve(ellipsoid, start, Angle.FromDegrees(bearing), distance, out finalBearing);
+                GeodeticPoint destination = solver.DirectSolve(ellipsoid, start, Angle.FromDegrees(bearing), distance, out finalBearing);
                 result = new GeoPosition(destination.Lat.Degrees, destination.Lon.Degrees);
                 break;
         }

@@ -13,20 +13,20 @@ internal static class MercatorProjection {
         if (kind == ProjectionKind.Identity) {
             return bounds;
         } else if (kind == ProjectionKind.Mercator) {
-            MercatorPoint first = MercatorLatitude(new MercatorPoint(bounds.Ax, bounds.MiA));
-            MercatorPoint second = MercatorLatitude(new MercatorPoint(bounds.Z6, bounds.HcC));
-            return GeoBounds.Ynb(first.ezk, first.o9, second.ezk, second.o9);
+            PointD first = MercatorLatitude(new PointD(bounds.Ax, bounds.MiA));
+            PointD second = MercatorLatitude(new PointD(bounds.Z6, bounds.HcC));
+            return GeoBounds.Ynb(first.X, first.Y, second.X, second.Y);
         }
         throw new NotSupportedException("Projection not supported");
     }
 
     // Inverse of the cylindrical mercator projection of lat and lon
-    public static MercatorPoint InverseProjectPoint(MercatorPoint point) {
+    public static PointD InverseProjectPoint(PointD point) {
         return InverseMercatorLatitude(point);
     }
 
     // Cylindrical mercator projection of lat and lon
-    public static MercatorPoint ProjectPoint(MercatorPoint point) {
+    public static PointD ProjectPoint(PointD point) {
         return MercatorLatitude(point);
     }
 
@@ -34,22 +34,22 @@ internal static class MercatorProjection {
     /// Latitude is clamped first because tan approaches infinity at ±90°; 45° projects to about
     /// 50.50 and 0° to 0.
     /// </summary>
-    public static MercatorPoint MercatorLatitude(MercatorPoint point) {
-        if (point.o9 > MaxLatitude) {
-            point.o9 = MaxLatitude;
-        } else if (point.o9 < -MaxLatitude) {
-            point.o9 = -MaxLatitude;
+    public static PointD MercatorLatitude(PointD point) {
+        if (point.Y > MaxLatitude) {
+            point.Y = MaxLatitude;
+        } else if (point.Y < -MaxLatitude) {
+            point.Y = -MaxLatitude;
         }
 
         // https://en.wikipedia.org/wiki/Mercator_projection
-        double o9 = Math.Log(Math.Tan((point.o9 + 90) / 360 * Math.PI)) / Math.PI * 180;
-        return new MercatorPoint(point.ezk, o9);
+        double o9 = Math.Log(Math.Tan((point.Y + 90) / 360 * Math.PI)) / Math.PI * 180;
+        return new PointD(point.X, o9);
     }
 
-    public static MercatorPoint InverseMercatorLatitude(MercatorPoint point) {
+    public static PointD InverseMercatorLatitude(PointD point) {
         // Input is not clamped; 50.50 maps back to about 45°.
-        double o9 = Math.Atan(Math.Exp(point.o9 / 180 * Math.PI)) / Math.PI * 360 - 90;
-        return new MercatorPoint(point.ezk, o9);
+        double o9 = Math.Atan(Math.Exp(point.Y / 180 * Math.PI)) / Math.PI * 360 - 90;
+        return new PointD(point.X, o9);
     }
 
     /// <summary>

@@ -11,7 +11,7 @@ internal sealed class TileMath
 	/// Origin is projected once at type load and shifts plane coordinates so pixel values grow from
 	/// the map's corner.
 	/// </summary>
-	private static readonly PointD Origin = Projection.Project(new PointD(Module.aar<double>(1500467369u), Module.aar<double>(1752732440u)));
+	private static readonly PointD Origin = MercatorProjection.ProjectPoint(new PointD(Module.aar<double>(1500467369u), Module.aar<double>(1752732440u)));
 
 	private const long Unit = 1L;
 
@@ -65,7 +65,7 @@ internal sealed class TileMath
 
 	public static void PlaneToPixel(PointD point, int zoom, out long pixelX, out long pixelY)
 	{
-		PointD plane = Projection.Project(point);
+		PointD plane = MercatorProjection.ProjectPoint(point);
 		double scale = TileMath.GetResolution(zoom);
 		pixelX = (long)Math.Round((plane.X + Origin.X) * scale);
 		// Y is taken from Origin.Y minus plane Y because pixel rows grow downward while plane Y
@@ -75,7 +75,7 @@ internal sealed class TileMath
 
 	public static PointD PixelToLatLng(int pixelX, int pixelY, int zoom)
 	{
-		return Projection.Unproject(PixelToPlane(pixelX, pixelY, zoom));
+		return MercatorProjection.InverseProjectPoint(PixelToPlane(pixelX, pixelY, zoom));
 	}
 
 	public static PointD PixelToPlane(int pixelX, int pixelY, int zoom)

@@ -236,6 +236,13 @@ internal struct Vector2D
 		return string.Format(Module1.qr<string>(440442131u), this.X, this.Y);
 	}
 
+	/// <summary>
+	/// Not a valid vector (IsValid is false): what InterceptCalculator holds before it has a result.
+	/// </summary>
+	public static readonly Vector2D Invalid = new Vector2D(double.NaN, double.NaN);
+
+	public static readonly Vector2D Zero = new Vector2D(0.0, 0.0);
+
 	public static readonly Vector2D UnitX = new Vector2D(Module1.qt<double>(3651300274u), Module1.re<double>(1843092704u));
 
 	public static readonly Vector2D UnitY = new Vector2D(Module1.qt<double>(3915016324u), Module1.qa<double>(2992459141u));

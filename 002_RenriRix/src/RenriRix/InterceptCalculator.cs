@@ -17,7 +17,7 @@ namespace RenriRix
 
         #region ----------------- 入力値プロパティ -----------------
         /// <summary>自機の位置</summary>
-        public E4B OwnPosition
+        public Vector2D OwnPosition
         {
             get { return ownPosition; }
             set { Reset(); ownPosition = value; }
@@ -31,14 +31,14 @@ namespace RenriRix
         }
 
         /// <summary>進路上のある一地点</summary>
-        public E4B TargetPoint
+        public Vector2D TargetPoint
         {
             get { return targetPoint; }
             set { Reset(); targetPoint = value; }
         }
 
         /// <summary>標的の進路</summary>
-        public E4B TargetCourse
+        public Vector2D TargetCourse
         {
             get { return targetCourse; }
             set { Reset(); targetCourse = value; }
@@ -48,13 +48,13 @@ namespace RenriRix
 
         #region ----------------- 出力値プロパティ -----------------
         /// <summary>迎撃地点</summary>
-        public E4B InterceptPoint
+        public Vector2D InterceptPoint
         {
             get { Calculate(); return interceptPoint; }
         }
 
         /// <summary>迎撃ベクトル</summary>
-        public E4B InterceptVector
+        public Vector2D InterceptVector
         {
             get { Calculate(); return interceptVector; }
         }
@@ -73,10 +73,10 @@ namespace RenriRix
         #endregion
 
 
-        private E4B ownPosition = E4B.n3;   //自機の位置
+        private Vector2D ownPosition = Vector2D.Invalid;   //自機の位置
         private double cruiseSpeed = 100;   //巡航速度
-        private E4B targetPoint = E4B.n3;   //目標の進路上のある一地点
-        private E4B targetCourse = E4B.n3;  //目標の進路
+        private Vector2D targetPoint = Vector2D.Invalid;   //目標の進路上のある一地点
+        private Vector2D targetCourse = Vector2D.Invalid;  //目標の進路
 
         private bool calculated;            //計算済みフラグ
         /// <summary>
@@ -85,16 +85,16 @@ namespace RenriRix
         /// </summary>
         private bool evaluated;             //計算済みフラグ(プロパティ参照）
 
-        private E4B interceptVector = E4B.n3;  //外部に公開する迎撃ベクトル
-        private E4B interceptPoint = E4B.n3;   //外部に公開する迎撃地点
+        private Vector2D interceptVector = Vector2D.Invalid;  //外部に公開する迎撃ベクトル
+        private Vector2D interceptPoint = Vector2D.Invalid;   //外部に公開する迎撃地点
         private double interceptTime = -1;     //外部に公開する迎撃に要する時間
 
         public void Reset()
         {
             evaluated = false;
             calculated = false;
-            interceptVector = E4B.n3;
-            interceptPoint = E4B.n3;
+            interceptVector = Vector2D.Invalid;
+            interceptPoint = Vector2D.Invalid;
             // Results stay NaN until a solution is found, so a failed calculation reads as NaN,
             // not the initial -1.
             interceptTime = double.NaN;
@@ -105,7 +105,7 @@ namespace RenriRix
             get
             {
                 return
-                     ownPosition.u && targetPoint.u && targetCourse.u
+                     ownPosition.IsValid && targetPoint.IsValid && targetCourse.IsValid
                      && !double.IsNaN(cruiseSpeed) && !double.IsInfinity(cruiseSpeed);
             }
         }
@@ -122,12 +122,12 @@ namespace RenriRix
             if (!IsValid) return;
 
             // When the start and target points coincide, the intercept is immediate with time 0.
-            if (OwnPosition.cZc(TargetPoint))
+            if (OwnPosition.ApproximatelyEquals(TargetPoint))
             {
                 calculated = true;
                 interceptPoint = OwnPosition;
                 interceptTime = 0;
-                interceptVector = E4B.sN;
+                interceptVector = Vector2D.Zero;
                 return;
             }
 
@@ -135,11 +135,11 @@ namespace RenriRix
             if (CruiseSpeed <= 0) return;
 
             // Zero or negative speed has already returned with calculated left false.
-            var TV = E4B.MQ(OwnPosition, TargetPoint);
-            var Xf = TV.d;
-            var Vt = TargetCourse.d;
+            var TV = Vector2D.Subtract(OwnPosition, TargetPoint);
+            var Xf = TV.Length;
+            var Vt = TargetCourse.Length;
             //Solutions
-            if (CBd.CKA(Vt, 0)) //標的が静止している
+            if (MathUtil.NearlyEqual(Vt, 0)) //標的が静止している
             {
                 //Solution
                 interceptTime = Xf / CruiseSpeed;
@@ -151,11 +151,11 @@ namespace RenriRix
                 // 100, target speed 60, distance 800 and B = 0 give A = 6400 and C = -640000, so t
                 // = 10.
                 var A = CruiseSpeed*CruiseSpeed - Vt*Vt;
-                var B = 2*TV.eUA(TargetCourse);
+                var B = 2*TV.Dot(TargetCourse);
                 var C = -Xf*Xf;
 
                 double s1, s2;
-                if (!CBd.S5(A, B, C, out s1, out s2))
+                if (!MathUtil.SolveQuadratic(A, B, C, out s1, out s2))
                     return; //NO_SOLUTION
 
                 // 解が両方とも負
@@ -171,11 +171,11 @@ namespace RenriRix
                     // それ以外は大きい方の解
                     interceptTime = Math.Max(s1, s2);
 
-                interceptPoint = E4B.JoA(TargetPoint, E4B.jW(TargetCourse, interceptTime));
+                interceptPoint = Vector2D.Add(TargetPoint, Vector2D.Multiply(TargetCourse, interceptTime));
             }
 
             // Heading from own position to the intercept point, scaled by the time it takes.
-            interceptVector = E4B.cfq(E4B.MQ(interceptPoint, OwnPosition), interceptTime);
+            interceptVector = Vector2D.Divide(Vector2D.Subtract(interceptPoint, OwnPosition), interceptTime);
             calculated = true;
         }
     }
