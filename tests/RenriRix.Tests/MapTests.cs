@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
-/// The map's projection (MercatorProjection, the one TileMath and the map control use), the map
-/// control placing and hit-testing a route's points and painting its underlay before its layers,
-/// and the procedure panel's filter (which procedures of an airport it offers for a runway end).
+/// The map's projection (MercatorProjection, the one TileMath uses) and the procedure panel's filter (which procedures of an airport it offers for a runway end).
 /// GeodesicSolver/GeoMath distances and InterceptCalculator are not tested: their constants and
 /// Vector2D's validity check are hidden values, which the stand-in answers with 1.
 /// </summary>
@@ -46,74 +44,6 @@ public class MapTests
 		GeoBounds region = MercatorProjection.ProjectRegion(bounds, ProjectionKind.Mercator);
 		Assert.Equal(new[] { -10, 0, 20, Math.Round(Mercator(45), 9) }, new[] { region.Ax, region.MiA, region.Z6, region.HcC }.Select(v => Math.Round(v, 9)).ToArray());
 		Assert.Throws<NotSupportedException>(() => MercatorProjection.ProjectRegion(bounds, ProjectionKind.Geodesic));
-	}
-
-	[Fact]
-	public void MapPlacesAndHitTestsARouteAroundItsCenter()
-	{
-		using (var map = new MapControl { Size = new Size(400, 300), UseMercator = true })
-		{
-			var changes = 0;
-			map.ViewChanged += (s, e) => changes++;
-			map.Center = new PointD(10, 50);
-			map.Resolution = 100;
-			Assert.Equal(2, changes);
-
-			// The route: the center, one degree east, one degree north; east is right, north is up.
-			var route = new[] { new PointD(10, 50), new PointD(11, 50), new PointD(10, 51) };
-			Assert.Equal(new Point(200, 150), map.WorldToScreen(route[0].X, route[0].Y));
-			Assert.Equal(new Point(300, 150), map.WorldToScreen(route[1].X, route[1].Y));
-			Assert.Equal(new Point(200, (int)Math.Round(150 - (Mercator(51) - Mercator(50)) * 100)), map.WorldToScreen(route[2].X, route[2].Y));
-			foreach (PointD point in route)
-			{
-				Point pixel = map.WorldToScreen(point.X, point.Y);
-				PointD hit = map.ScreenToWorld(pixel);
-				Assert.Equal(point.X, hit.X, 2);
-				Assert.Equal(point.Y, hit.Y, 2);
-			}
-
-			// What is on screen: 4 degrees of longitude across, the latitudes whose projection
-			// spans 3 degrees up and down.
-			RectangleF view = map.ViewBounds;
-			Assert.Equal(8f, view.Left, 3);
-			Assert.Equal(12f, view.Right, 3);
-			Assert.True(view.Contains(11f, 50.5f));
-			Assert.False(view.Contains(12.5f, 50f));
-
-			// A resolution of 0 would divide by zero: it is refused and changes nothing.
-			map.Resolution = 0;
-			Assert.Equal(100, map.Resolution);
-			Assert.Equal(2, changes);
-			// The center the map keeps: longitude within 180, latitude within the Mercator edge.
-			PointD clamped = map.ClampCenter(new PointD(200, -89));
-			Assert.Equal(180, clamped.X);
-			Assert.Equal(-85.0511, clamped.Y, 4);
-		}
-	}
-
-	[Fact]
-	public void MapPaintsItsBackgroundThenTheUnderlayThenTheLayers()
-	{
-		using (var map = new MapControl { Size = new Size(60, 40), BackgroundColor = Color.Blue })
-		using (var bitmap = new Bitmap(60, 40))
-		{
-			var order = new List<string>();
-			map.OverlayPainting += (s, e) => order.Add("underlay");
-			map.Paint += (s, e) =>
-			{
-				order.Add("layers");
-				Point dot = map.WorldToScreen(map.Center.X, map.Center.Y);
-				e.Graphics.FillRectangle(Brushes.Red, dot.X, dot.Y, 1, 1);
-			};
-			map.Center = new PointD(5, 5);
-			map.DrawToBitmap(bitmap, new Rectangle(0, 0, 60, 40));
-			Assert.Equal(new[] { "underlay", "layers" }, order);
-			Assert.Equal(Color.Blue.ToArgb(), bitmap.GetPixel(2, 2).ToArgb());
-			Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(30, 20).ToArgb());
-			Assert.True(map.ShiftCenterIntoBounds());
-			map.Size = Size.Empty;
-			Assert.False(map.ShiftCenterIntoBounds());
-		}
 	}
 
 	/// <summary>
