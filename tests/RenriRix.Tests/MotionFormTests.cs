@@ -53,7 +53,7 @@ public class MotionFormTests
 			client.Restart();
 			Socket accepted = listener.AcceptSocket();
 			Assert.True(WaitFor(() => client.IsConnected));
-			Assert.Equal(1, changes);
+			Assert.True(WaitFor(() => changes == 1));
 
 			// The page's request goes to the client's queue; the system closing its side is seen as a
 			// lost connection, and the client then connects again.
