@@ -27,6 +27,12 @@ internal class AppContext
     /// </summary>
     public UserStorage SettingsFile => Storage;
 
+    /// <summary>
+    /// The name the screens that call this class AppContext2 give the runtime hub (Simulation):
+    /// licence, licence/settings notices, settings save.
+    /// </summary>
+    public static SimulationHub AppHub => Instance.Simulation;
+
     private AppContext()
     {
     }

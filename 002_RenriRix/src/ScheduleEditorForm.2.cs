@@ -192,7 +192,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         {
             AppContext2.GlobalFlags.PB.HRd = false;
             modeButton.Text = "Raw Data";
-            alarmNotifier.pL();
+            alarmNotifier.Stop();
             // Index 0 is "Block Time", the first label added in LoadResourceStrings.
             detailKindSelector.SelectedIndex = 0;
             WindowButtonPainter.HideControl(wlB);
@@ -209,13 +209,13 @@ internal partial class ScheduleEditorForm : ThemedControl
             WindowButtonPainter.HideControl(noteTwoText);
             if (AppContext2.GlobalFlags.PB.gpd)
             {
-                alarmNotifier.j7d(ActionScheduler.Material.Standard, null);
+                alarmNotifier.RequestAirportWeather(RenriRix.MetarController.WeatherMode.Live, null);
             }
         }
         else
         {
             modeButton.Text = "More Vars";
-            alarmNotifier.YE();
+            alarmNotifier.Start();
             WindowButtonPainter.RevealControl(wlB);
             WindowButtonPainter.RevealControl(primaryEndText);
             WindowButtonPainter.RevealControl(extraTextTen);

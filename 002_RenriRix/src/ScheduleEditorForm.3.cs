@@ -123,7 +123,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 			ParseResult result = new ParseResult();
 			result.ParseBlock(this.connection.Headers[item.Label], DateTime.Now);
 			if (this.navigator.TryResolveStation(result)) {
-				this.alarmNotifier.Schedule(result, this.currentTime);
+				this.alarmNotifier.SendCorrection(result, this.currentTime);
 			}
 		} else {
 			this.ShowConfirmation();
@@ -251,7 +251,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 			annotation.Code = "(C:0, E:0)";
 			annotation.Memo = "OK? Click again...";
 			result.Segments.Add(annotation);
-			this.alarmNotifier.Schedule(result, elevation);
+			this.alarmNotifier.SendCorrection(result, elevation);
 			break;
 		}
 		case ModeOptions.ModeKind.Standard: {

@@ -401,7 +401,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                     this.ApplyHostFlag();
                     break;
                 case ModeOptions.ModeKind.Scheduled:
-                    this.alarmNotifier.j7d(ActionScheduler.Material.Normal, null);
+                    this.alarmNotifier.RequestAirportWeather(RenriRix.MetarController.WeatherMode.Live, null);
                     break;
             }
         }

@@ -21,11 +21,11 @@ internal partial class ScheduleEditorForm : ThemedControl
   /// Callers may raise this off the UI thread. BeginInvoke re-queues it on the UI thread and
   /// returns at once, so the control updates happen later and not before this call returns.
   /// </summary>
-  private void ApplyMode(ActionScheduler.Material b)
+  private void ApplyMode(RenriRix.MetarController.WeatherMode b)
   {
     if (this.InvokeRequired)
     {
-      this.BeginInvoke((Delegate) new ActionScheduler.ModeChangedHandler(this.ApplyMode), new object[1]
+      this.BeginInvoke((Delegate) new RenriRix.MetarController.WeatherModeHandler(this.ApplyMode), new object[1]
       {
         (object) b
       });
@@ -36,20 +36,20 @@ internal partial class ScheduleEditorForm : ThemedControl
       {
         // Day and Week share one selection, and both set IsEngaged. Custom and None leave that
         // flag untouched.
-        case ActionScheduler.Material.Day:
-        case ActionScheduler.Material.Week:
+        case RenriRix.MetarController.WeatherMode.Live:
+        case RenriRix.MetarController.WeatherMode.Fallback:
           this.SetActiveSelection(ScheduleEditorForm.ActionKind.Tertiary, null);
           AppContext2.GlobalFlags.Schedule.IsEngaged = true;
           break;
-        case ActionScheduler.Material.Custom:
+        case RenriRix.MetarController.WeatherMode.Dated:
           this.SetActiveSelection(ScheduleEditorForm.ActionKind.Secondary, null);
           break;
-        case ActionScheduler.Material.None:
+        case RenriRix.MetarController.WeatherMode.Unavailable:
           this.SetActiveSelection(ScheduleEditorForm.ActionKind.Primary, null);
           break;
         default:
           // Unknown values change no selection, but the status label below is still updated.
-          Log.Debug<ActionScheduler.Material>("vFgKOyVsdbhxrWHBIRfLC2x7ZyfigoBxX6uu_jgIaeDg", b);
+          Log.Debug<RenriRix.MetarController.WeatherMode>("vFgKOyVsdbhxrWHBIRfLC2x7ZyfigoBxX6uu_jgIaeDg", b);
           break;
       }
       this.statusLabel2.Text = EnumLabels.MaterialLabel(b);
@@ -99,16 +99,16 @@ internal partial class ScheduleEditorForm : ThemedControl
 
   private void ApplySchedule(object b, EventArgs i)
   {
-    ActionScheduler.Material b1;
+    RenriRix.MetarController.WeatherMode b1;
     DateTime? nullable;
     if (this.dayModeOption.Checked)
     {
-      b1 = ActionScheduler.Material.Day;
+      b1 = RenriRix.MetarController.WeatherMode.Live;
       nullable = new DateTime?();
     }
     else if (this.weekModeOption.Checked)
     {
-      b1 = ActionScheduler.Material.Week;
+      b1 = RenriRix.MetarController.WeatherMode.Fallback;
       nullable = new DateTime?();
     }
     else if (this.customModeOption.Checked)
@@ -116,7 +116,7 @@ internal partial class ScheduleEditorForm : ThemedControl
       // Only Custom carries a time. It takes the date from startDateBox and only the hour and
       // minute from endDateInput, so seconds are dropped. A date with a picked time of 14:30
       // yields that date at 14:30.
-      b1 = ActionScheduler.Material.Custom;
+      b1 = RenriRix.MetarController.WeatherMode.Dated;
       DateTime date = Formatter.ParseDate(this.startDateBox.Text, false);
       DateTime time = Formatter.ParseDateTime(this.endDateInput.Text, false);
       nullable = new DateTime?(date.AddHours((double) time.Hour).AddMinutes((double) time.Minute));
@@ -127,22 +127,22 @@ internal partial class ScheduleEditorForm : ThemedControl
       // applying a mode.
       if (!this.noneModeOption.Checked)
         throw new InvalidOperationException();
-      b1 = ActionScheduler.Material.None;
+      b1 = RenriRix.MetarController.WeatherMode.Unavailable;
       nullable = new DateTime?();
     }
-    this.alarmNotifier.SetMode(b1, nullable);
+    this.alarmNotifier.RequestAirportWeather(b1, nullable);
     this.ChangeTracker.SetItemState(this.saveButton4, false);
   }
 
-  private void RefreshList(ActionScheduler.RecordItem b = null)
+  private void RefreshList(RenriRix.MetarController.MetarRequest b = null)
   {
     // Records is sorted and copied under a lock on the list itself, so anything else that locks
     // the same list cannot change it during the enumeration.
-    lock (this.alarmNotifier.Records)
+    lock (this.alarmNotifier.Requests)
     {
-      this.alarmNotifier.Records.Sort();
+      this.alarmNotifier.Requests.Sort();
       this.listState.ClearItems();
-      foreach (ActionScheduler.RecordItem x in this.alarmNotifier.Records)
+      foreach (RenriRix.MetarController.MetarRequest x in this.alarmNotifier.Requests)
         this.listState.AddItem(x);
     }
     // With no record given, the current selection is reloaded. Otherwise the given record becomes
@@ -188,23 +188,23 @@ internal partial class ScheduleEditorForm : ThemedControl
       }
       else
       {
-        ActionScheduler.RecordItem qL = (ActionScheduler.RecordItem) this.listState.DataSource;
-        this.nameBox.Text = qL.Name;
-        switch (qL.Kind)
+        RenriRix.MetarController.MetarRequest qL = (RenriRix.MetarController.MetarRequest) this.listState.DataSource;
+        this.nameBox.Text = qL.Code;
+        switch (qL.Mode)
         {
           case 0:
             this.kindSelector2.SelectedIndex = 0;
             break;
-          case ActionScheduler.RecordKind.Kind1:
+          case RenriRix.MetarController.UpdateMode.OnRequest:
             this.kindSelector2.SelectedIndex = 1;
             break;
-          case ActionScheduler.RecordKind.Kind2:
+          case RenriRix.MetarController.UpdateMode.Auto:
             this.kindSelector2.SelectedIndex = 2;
             break;
-          case ActionScheduler.RecordKind.Kind3:
+          case RenriRix.MetarController.UpdateMode.Real:
             this.kindSelector2.SelectedIndex = 3;
             break;
-          case ActionScheduler.RecordKind.Kind4:
+          case RenriRix.MetarController.UpdateMode.SimulatedTime:
             this.kindSelector2.SelectedIndex = 4;
             break;
           default:
@@ -212,49 +212,49 @@ internal partial class ScheduleEditorForm : ThemedControl
         }
         // Kinds 0 to 2 keep a free amount. Kinds 3 and 4 store Amount as a 1-based offset index,
         // so Amount 1 shows as selector index 0. SaveDetails writes it back as SelectedIndex + 1.
-        if (qL.Kind == 0 || qL.Kind == ActionScheduler.RecordKind.Kind1 || qL.Kind == ActionScheduler.RecordKind.Kind2)
+        if (qL.Mode == 0 || qL.Mode == RenriRix.MetarController.UpdateMode.OnRequest || qL.Mode == RenriRix.MetarController.UpdateMode.Auto)
         {
           this.offsetSelector.SelectedIndex = 0;
-          this.amountBox.Text = Formatter.FormatAlternateUnit((double) qL.Amount, 0, false);
+          this.amountBox.Text = Formatter.FormatAlternateUnit((double) qL.Duration, 0, false);
         }
         else
         {
-          this.offsetSelector.SelectedIndex = qL.Amount - 1;
+          this.offsetSelector.SelectedIndex = qL.Duration - 1;
           this.amountBox.Text = Formatter.FormatAlternateUnit(0.0, 0, false);
         }
-        switch (qL.Repeat)
+        switch (qL.State)
         {
-          case ActionScheduler.RepeatMode.None:
+          case RenriRix.MetarController.DisplayState.NoData:
             this.noRepeatOption.Checked = true;
             break;
-          case ActionScheduler.RepeatMode.Weekly:
+          case RenriRix.MetarController.DisplayState.Requested:
             this.weeklyRepeatOption.Checked = true;
             break;
-          case ActionScheduler.RepeatMode.Monthly:
+          case RenriRix.MetarController.DisplayState.Available:
             this.monthlyRepeatOption.Checked = true;
             break;
           default:
             throw new InvalidOperationException();
         }
         this.buttonLayout.CurrentValue = new GeoMath2.GeoPoint(qL.Latitude, qL.Longitude);
-        this.costBox.Text = Formatter.FormatArea((double) qL.Cost, 0, false);
-        this.rateBox.Text = Formatter.FormatOffsetUnit((double) qL.Rate, 0, false);
-        this.weightBox.Text = Formatter.FormatScaledValue((double) qL.Weight, 0, false);
+        this.costBox.Text = Formatter.FormatArea((double) qL.CloudCover, 0, false);
+        this.rateBox.Text = Formatter.FormatOffsetUnit((double) qL.Altitude, 0, false);
+        this.weightBox.Text = Formatter.FormatScaledValue((double) qL.Offset, 0, false);
         // A Limit of 0 means no limit. Any positive value turns the limit option on.
-        if (qL.Limit > 0)
+        if (qL.Height > 0)
         {
           this.limitOption.Checked = true;
-          this.minutesBox.Text = Formatter.FormatRatioRounded((double) qL.Limit, 0, false, 1);
+          this.minutesBox.Text = Formatter.FormatRatioRounded((double) qL.Height, 0, false, 1);
         }
         else
         {
           this.noLimitOption.Checked = true;
           this.minutesBox.Text = Formatter.FormatRatioRounded(0.0, 0, false, 1);
         }
-        this.hoursBox.Text = Formatter.FormatRatioRounded((double) qL.Hours, 0, false, 1);
+        this.hoursBox.Text = Formatter.FormatRatioRounded((double) qL.Minutes, 0, false, 1);
         // Built-in records cannot have their repeat or end settings edited. Only their other
         // fields remain editable.
-        if (qL.IsBuiltIn)
+        if (qL.IsActive)
         {
           this.repeatGroup.Enabled = false;
           this.endGroupA.Enabled = false;
@@ -298,29 +298,29 @@ internal partial class ScheduleEditorForm : ThemedControl
 
   private void AddEntry(object b, EventArgs i)
   {
-    ActionScheduler.RecordItem n = new ActionScheduler.RecordItem()
+    RenriRix.MetarController.MetarRequest n = new RenriRix.MetarController.MetarRequest()
     {
-      Name = this.alarmNotifier.GetDefaultName()
+      Code = this.alarmNotifier.GetFreeCode()
     };
     // The current item count is appended, so with 3 items the name gets a "3" suffix. This does
     // not check whether the name is already taken.
     if (this.listState.ItemCount > 0)
-      n.Name += this.listState.ItemCount.ToString();
-    n.Kind = 0;
-    n.Amount = 0;
-    n.Repeat = ActionScheduler.RepeatMode.None;
-    n.Weight = 0;
-    n.Limit = 0;
-    n.Hours = 0;
-    this.alarmNotifier.AddRecord(n);
+      n.Code += this.listState.ItemCount.ToString();
+    n.Mode = 0;
+    n.Duration = 0;
+    n.State = RenriRix.MetarController.DisplayState.NoData;
+    n.Offset = 0;
+    n.Height = 0;
+    n.Minutes = 0;
+    this.alarmNotifier.Add(n);
     this.RefreshList(n);
     this.ChangeTracker.SetItemState(this.addButton, false);
   }
 
   private void DeleteEntry(object b, EventArgs i)
   {
-    ActionScheduler.RecordItem nb = (ActionScheduler.RecordItem) this.listState.DataSource;
-    this.alarmNotifier.RemoveRecord(nb);
+    RenriRix.MetarController.MetarRequest nb = (RenriRix.MetarController.MetarRequest) this.listState.DataSource;
+    this.alarmNotifier.Remove(nb);
     this.RefreshList();
     this.canvas.Invalidate();
     this.ChangeTracker.SetItemState(this.deleteButton, false);
@@ -328,26 +328,26 @@ internal partial class ScheduleEditorForm : ThemedControl
 
   private void DuplicateEntry(object b, EventArgs i)
   {
-    ActionScheduler.RecordItem nb = (ActionScheduler.RecordItem) this.listState.DataSource;
-    ActionScheduler.RecordItem n2 = ObjectCloner.DeepClone<ActionScheduler.RecordItem>(nb);
+    RenriRix.MetarController.MetarRequest nb = (RenriRix.MetarController.MetarRequest) this.listState.DataSource;
+    RenriRix.MetarController.MetarRequest n2 = ObjectCloner.DeepClone<RenriRix.MetarController.MetarRequest>(nb);
     // If "_copy" is already taken, suffixes 1 to 499 are tried, so "A_copy" becomes "A_copy1". If
     // all of them are taken, the name stays "A_copy" even though it is a duplicate.
-    n2.Name = n2.Name + "_copy";
-    if (this.alarmNotifier.ContainsName(n2.Name))
+    n2.Code = n2.Code + "_copy";
+    if (this.alarmNotifier.Contains(n2.Code))
     {
       for (int index = 1; index < 500; ++index)
       {
-        string name = n2.Name + index.ToString();
-        if (!this.alarmNotifier.ContainsName(name))
+        string name = n2.Code + index.ToString();
+        if (!this.alarmNotifier.Contains(name))
         {
-          n2.Name = name;
+          n2.Code = name;
           break;
         }
       }
     }
     // A copy is always user-owned, so fields that are locked on a built-in source become editable.
-    n2.IsBuiltIn = false;
-    this.alarmNotifier.AddRecord(n2);
+    n2.IsActive = false;
+    this.alarmNotifier.Add(n2);
     this.RefreshList(n2);
     this.ChangeTracker.SetItemState(this.copyButton, false);
   }
@@ -380,54 +380,54 @@ internal partial class ScheduleEditorForm : ThemedControl
     }
     else
     {
-      ActionScheduler.RecordItem qa = (ActionScheduler.RecordItem) this.listState.DataSource;
+      RenriRix.MetarController.MetarRequest qa = (RenriRix.MetarController.MetarRequest) this.listState.DataSource;
       // Keeping the current name is allowed. Renaming to a name held by another record is
       // rejected, and nothing is saved.
-      if (text != qa.Name && this.alarmNotifier.ContainsName(text))
+      if (text != qa.Code && this.alarmNotifier.Contains(text))
       {
         this.dialogService.ShowDialog((Control) this, "UpnCIe" + Environment.NewLine + Environment.NewLine + "U6RTS8YS2OZbOjiga3N0kZkjXV3_", "VkGYgIE7k-gMieFcUD7hpp2_oZCPG1kCPH6_Soh-Xb8E", MessageIcon.Warning, MessageButtons.Ok, (ControlDialogRegistry.DialogClosedHandler) null);
       }
       else
       {
-        qa.Name = text;
+        qa.Code = text;
         // This cast relies on the selector's item order matching the RecordKind values 0 to 4.
-        qa.Kind = (ActionScheduler.RecordKind) this.kindSelector2.SelectedIndex;
-        if (qa.Kind == 0 || qa.Kind == ActionScheduler.RecordKind.Kind1 || qa.Kind == ActionScheduler.RecordKind.Kind2)
-          qa.Amount = (int) Formatter.ParseWithStyles(this.amountBox.Text);
+        qa.Mode = (RenriRix.MetarController.UpdateMode) this.kindSelector2.SelectedIndex;
+        if (qa.Mode == 0 || qa.Mode == RenriRix.MetarController.UpdateMode.OnRequest || qa.Mode == RenriRix.MetarController.UpdateMode.Auto)
+          qa.Duration = (int) Formatter.ParseWithStyles(this.amountBox.Text);
         else
-          qa.Amount = this.offsetSelector.SelectedIndex + 1;
+          qa.Duration = this.offsetSelector.SelectedIndex + 1;
         // The parsed weight is divided by ScaleEnc and rounded to an int, so the stored value is
         // in encoded units.
-        qa.Weight = (int) Math.Round(Formatter.ParseScaledValue(this.weightBox.Text) / Formatter.ScaleEnc);
+        qa.Offset = (int) Math.Round(Formatter.ParseScaledValue(this.weightBox.Text) / Formatter.ScaleEnc);
         if (this.noLimitOption.Checked)
-          qa.Limit = 0;
+          qa.Height = 0;
         else
-          qa.Limit = (int) Formatter.ParseRatioBase(this.minutesBox.Text);
-        qa.Hours = (int) Formatter.ParseRatioBase(this.hoursBox.Text);
+          qa.Height = (int) Formatter.ParseRatioBase(this.minutesBox.Text);
+        qa.Minutes = (int) Formatter.ParseRatioBase(this.hoursBox.Text);
         // No repeat clears cost and rate. Weekly stores cost 0 when the default rate is chosen.
         // Monthly sets the position and leaves cost and rate as they were.
         if (this.noRepeatOption.Checked)
         {
-          qa.Repeat = ActionScheduler.RepeatMode.None;
-          qa.Cost = 0;
-          qa.Rate = 0;
+          qa.State = RenriRix.MetarController.DisplayState.NoData;
+          qa.CloudCover = 0;
+          qa.Altitude = 0;
         }
         else if (this.weeklyRepeatOption.Checked)
         {
-          qa.Repeat = ActionScheduler.RepeatMode.Weekly;
+          qa.State = RenriRix.MetarController.DisplayState.Requested;
           if (this.useDefaultRateOption.Checked)
-            qa.Cost = 0;
+            qa.CloudCover = 0;
           else
-            qa.Cost = (int) Formatter.ParseArea(this.costBox.Text);
-          qa.Rate = (int) Formatter.ParseOffsetUnit(this.rateBox.Text);
+            qa.CloudCover = (int) Formatter.ParseArea(this.costBox.Text);
+          qa.Altitude = (int) Formatter.ParseOffsetUnit(this.rateBox.Text);
         }
         else
         {
-          qa.Repeat = ActionScheduler.RepeatMode.Monthly;
+          qa.State = RenriRix.MetarController.DisplayState.Available;
           qa.Latitude = this.buttonLayout.CurrentValue.Latitude;
           qa.Longitude = this.buttonLayout.CurrentValue.Longitude;
         }
-        this.alarmNotifier.UpdateRecord(qa);
+        this.alarmNotifier.Activate(qa);
         // Reloading redisplays the stored values in their formatted form.
         this.LoadSelectedDetails();
         this.canvas.Invalidate();

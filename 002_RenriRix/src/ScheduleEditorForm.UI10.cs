@@ -330,7 +330,7 @@ partial class ScheduleEditorForm : ThemedControl
             if (this.Visible == false) return;
 
             string groundText;
-            if (AppContext2.AppHub.Session.Options.Mode == ModeOptions.ModeKind.Ground && this.alarmNotifier.IsActive)
+            if (AppContext2.AppHub.Session.Options.Mode == ModeOptions.ModeKind.Ground && this.alarmNotifier.IsAvailable)
             {
                 groundText = "Ground";
             }
@@ -576,7 +576,7 @@ partial class ScheduleEditorForm : ThemedControl
         }
 
         // A pending alarm in Ground mode outlines modeButton whatever activeMode is.
-        if (AppContext2.AppHub.Session.Options.Mode == ModeOptions.ModeKind.Ground && this.alarmNotifier.HasPending())
+        if (AppContext2.AppHub.Session.Options.Mode == ModeOptions.ModeKind.Ground && this.alarmNotifier.HasActive())
         {
             this.DrawSelectionBorder(e.Graphics, this.modeButton);
         }

@@ -8,7 +8,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     /// the constructor has finished.
     /// </summary>
     private ServiceClient connection;
-    private readonly ActionScheduler alarmNotifier;
+    private readonly RenriRix.MetarController alarmNotifier;
     private readonly TimeCalculator cacheStore;
     private readonly MetarUpdater navigator;
     private readonly FlightPlanController sessionContext;
@@ -40,7 +40,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         // The readonly service fields hold the shared Instance objects. Every ScheduleEditorForm
         // therefore works with the same scheduler, time calculator, METAR updater, flight-plan
         // controller and dialog registry.
-        alarmNotifier = ActionScheduler.Instance;
+        alarmNotifier = RenriRix.MetarController.Instance;
         cacheStore = TimeCalculator.Instance;
         navigator = MetarUpdater.Instance;
         sessionContext = FlightPlanController.Instance;
@@ -193,8 +193,8 @@ internal partial class ScheduleEditorForm : ThemedControl
             // The scheduler, METAR updater and flight-plan controller are the shared objects taken
             // in the constructor, so the same rule applies. Each subscription ties this form's
             // lifetime to theirs until it is removed.
-            alarmNotifier.ModeChanged += ApplyMode;
-            alarmNotifier.SettingsChanged += UpdateConnectionState;
+            alarmNotifier.WeatherModeChanged += ApplyMode;
+            alarmNotifier.MetarUpdated += UpdateConnectionState;
             navigator.MetarReceived += SetStatusText;
             navigator.DownloadError += SetEnabledState;
             navigator.RemainingTimeChanged += SetMetrics;

@@ -634,7 +634,7 @@ internal partial class SettingsForm : ThemedControl {
                         Name = "txtQuantity" + station.ToString(),
                         Size = new Size(80, 26),
                         Location = new Point(130, 4),
-                        Filter = FilteredTextBox.InputFilter.Numeric,
+                        Filter = FilteredTextBox.InputFilter.Decimal,
                         Anchor = AnchorStyles.Top
                     };
                     input.Validating += new CancelEventHandler(InputValidators.ValidateDoubleBelowLimit);

@@ -48,8 +48,8 @@ class SettingsManager
     {
         // Hooked once for the life of the singleton. Deactivate does not unhook these handlers, so
         // OnTick and RegisterKeys check isEnabled instead.
-        ac.Simulation.OnConnectionOpened += new Action(OnOpened);
-        ac.Simulation.CyclicTimerEvent += new Action(OnTick);
+        ac.Simulation.ClientChanged += new Action(OnOpened);
+        ac.Simulation.FastTick += new Action(OnTick);
         // Fetches the client right away, so dca is non-null before the first tick or connection
         // event uses it.
         SetDeadCodeJuice();

@@ -605,6 +605,51 @@ internal class SimulationHub
     }
 
     /// <summary>
+    /// The licence as the motion/network page and the other AppContext2 screens name it: CTA.
+    /// </summary>
+    public LicenseManager2.LicenseInfo License
+    {
+        get { return CTA; }
+        set { CTA = value; }
+    }
+
+    /// <summary>
+    /// Those screens' name for nDB: the licence in CTA changed.
+    /// </summary>
+    public event Action LicenseChanged
+    {
+        add { nDB += value; }
+        remove { nDB -= value; }
+    }
+
+    /// <summary>
+    /// Those screens' name for ProfileChanged: a setting of the active entry changed, so pages and
+    /// services re-read it.
+    /// </summary>
+    public event Action SettingsChanged
+    {
+        add { ProfileChanged += value; }
+        remove { ProfileChanged -= value; }
+    }
+
+    /// <summary>
+    /// The options form calls this after it changed a link setting of the active entry: raises
+    /// SettingsChanged (ProfileChanged).
+    /// </summary>
+    public void irc()
+    {
+        ProfileChanged?.Invoke();
+    }
+
+    /// <summary>
+    /// Writes the persisted settings (Storage) to Settings.dat, as the main window does on close.
+    /// </summary>
+    public void SaveSettings()
+    {
+        LoggingSetup2.SaveState();
+    }
+
+    /// <summary>
     /// The names StatusReporter and the widget windows subscribe under: QBA is DataUpdated (new
     /// simulator data to show), om is ClientChanged (the link changed, re-resolve the data source).
     /// </summary>
