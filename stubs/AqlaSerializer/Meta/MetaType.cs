@@ -21,5 +21,13 @@ namespace AqlaSerializer.Meta
 			meta.SetSurrogate(surrogateType);
 			model.Prepare(surrogateType);
 		}
+
+		// A type the model writes in place of this one (a base or an interface), known by its tag.
+		public MetaType AddSubType(int fieldNumber, Type derivedType)
+		{
+			meta.AddSubType(fieldNumber, derivedType);
+			model.Prepare(derivedType);
+			return this;
+		}
 	}
 }

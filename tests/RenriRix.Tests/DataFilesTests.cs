@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+[Collection("AppContext")]
+public class DataFilesTests : IDisposable
+{
+	private readonly string dir = Path.Combine(Path.GetTempPath(), "renririx-datafiles-" + Guid.NewGuid().ToString("N"));
+
+	public DataFilesTests()
+	{
+		Directory.CreateDirectory(dir);
+		if (AppContext.Instance.Simulation == null)
+		{
+			AppContext.Instance.Simulation = new SimulationHub();
+		}
+	}
+
+	public void Dispose()
+	{
+		Directory.Delete(dir, true);
+	}
+
+	// The nav-data save (the database scan's SaveState): the tree's items, held as MapItem, come
+	// back with their own types and values through the model LoadState reads with. (LoadState's
+	// own open mode is a hidden value.) A folder in place of the file is reported, not thrown.
+	[Fact]
+	public void NavDataIsSavedWithItsMapItemsAndReadBack()
+	{
+		var bounds = new RectangleF(-180, -90, 360, 180);
+		var document = new DocumentProperties { Version = DocumentProperties.DefaultLimit, Subject = "sim", Metadata = new SpatialIndex2(bounds) };
+		document.Metadata.Insert(new Facility { Key = "LFPG", Category = "A", Subcategory = "B", Latitude = 49.0, Longitude = 2.5 });
+		document.Metadata.Insert(new Node { Name = "N1", Latitude = 48.0, Longitude = 2.0 });
+		document.Metadata.Insert(new Glyph { Code = "G1", Name = "glyph" });
+		string path = Path.Combine(dir, "nav.dat");
+		string message = null;
+		MapObjectRegistry.SaveState(path, document, ref message);
+		Assert.True(string.IsNullOrEmpty(message));
+
+		DocumentProperties read;
+		using (var stream = File.OpenRead(path))
+		{
+			read = SerializerFactory.CreateModel().Deserialize<DocumentProperties>(stream);
+		}
+		Assert.Equal("sim", read.Subject);
+		List<MapItem> items = read.Metadata.Query(bounds);
+		Assert.Equal(3, items.Count);
+		Facility facility = items.OfType<Facility>().Single();
+		Assert.Equal("LFPG", facility.Key);
+		Assert.Equal(2.5, facility.Longitude);
+		Assert.Equal("N1", items.OfType<Node>().Single().Name);
+		Assert.Equal("G1", items.OfType<Glyph>().Single().Code);
+
+		string failed = null;
+		MapObjectRegistry.SaveState(dir, document, ref failed);
+		Assert.False(string.IsNullOrEmpty(failed));
+	}
+}
