@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text;
 using Xunit;
 
 [Collection("AppContext")]
@@ -57,5 +58,40 @@ public class DataFilesTests : IDisposable
 		string failed = null;
 		MapObjectRegistry.SaveState(dir, document, ref failed);
 		Assert.False(string.IsNullOrEmpty(failed));
+	}
+	// The station-record step of the simulator import (ArchiveLoader's RecordReader): fixed-width
+	// code, position floats, a skipped float and a length-prefixed name; a repeated code is passed
+	// over and not counted, a missing file reads nothing.
+	[Fact]
+	public void StationRecordsAreReadAndRepeatedCodesPassedOver()
+	{
+		string path = Path.Combine(dir, "stations.bin");
+		using (var writer = new BinaryWriter(File.Create(path)))
+		{
+			foreach (var (code, name) in new[] { ("A", "ALPHA"), ("B", "BRAVO"), ("A", "AGAIN") })
+			{
+				writer.Write(Encoding.ASCII.GetBytes(code));
+				writer.Write(0.5f);
+				writer.Write(0.25f);
+				writer.Write(3f);
+				writer.Write((byte)name.Length);
+				writer.Write(Encoding.ASCII.GetBytes(name));
+			}
+		}
+		var session = new DocumentProperties { Metadata = new SpatialIndex2(new RectangleF(-180, -90, 360, 180)) };
+		var reports = new List<string>();
+		var reader = new RecordReader(session, reports.Add);
+		int none = reader.LoadRecords(Path.Combine(dir, "none.bin"));
+		Assert.Empty(session.Metadata.Groups);
+
+		int read = reader.LoadRecords(path);
+		Assert.Equal(none + 2, read);
+		Assert.Equal(new[] { "A", "B" }, session.Metadata.Groups.Keys.OrderBy(k => k));
+		Glyph alpha = session.Metadata.Groups["A"];
+		Assert.Equal("ALPHA", alpha.Name);
+		Assert.Equal(0.5, alpha.Ev);
+		Assert.Equal(0.25, alpha.bD);
+		Assert.Equal(3f, alpha.Zoom);
+		Assert.NotEmpty(reports);
 	}
 }
