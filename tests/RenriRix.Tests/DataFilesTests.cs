@@ -34,7 +34,13 @@ public class DataFilesTests : IDisposable
 		var bounds = new RectangleF(-180, -90, 360, 180);
 		var document = new DocumentProperties { Version = DocumentProperties.DefaultLimit, Subject = "sim", Metadata = new SpatialIndex2(bounds) };
 		document.Metadata.Insert(new Facility { Key = "LFPG", Category = "A", Subcategory = "B", Latitude = 49.0, Longitude = 2.5 });
-		document.Metadata.Insert(new Node { Name = "N1", Latitude = 48.0, Longitude = 2.0 });
+		var first = new Node { Name = "N1", Latitude = 48.0, Longitude = 2.0 };
+		var second = new Node { Name = "N2", Latitude = 48.5, Longitude = 2.5 };
+		var edge = new Edge { Label = "UN1", Start = first, End = second };
+		first.Edges = new List<Edge> { edge };
+		document.Metadata.Insert(first);
+		document.Metadata.Insert(second);
+		document.Metadata.Insert(edge);
 		document.Metadata.Insert(new Glyph { Code = "G1", Name = "glyph" });
 		string path = Path.Combine(dir, "nav.dat");
 		string message = null;
@@ -48,11 +54,15 @@ public class DataFilesTests : IDisposable
 		}
 		Assert.Equal("sim", read.Subject);
 		List<MapItem> items = read.Metadata.Query(bounds);
-		Assert.Equal(3, items.Count);
+		Assert.Equal(5, items.Count);
 		Facility facility = items.OfType<Facility>().Single();
 		Assert.Equal("LFPG", facility.Key);
 		Assert.Equal(2.5, facility.Longitude);
-		Assert.Equal("N1", items.OfType<Node>().Single().Name);
+		Node readFirst = items.OfType<Node>().Single(n => n.Name == "N1");
+		Edge readEdge = Assert.Single(readFirst.Edges);
+		Assert.Equal("UN1", readEdge.Label);
+		Assert.Equal("N1", readEdge.Start.Name);
+		Assert.Equal("N2", readEdge.End.Name);
 		Assert.Equal("G1", items.OfType<Glyph>().Single().Code);
 
 		string failed = null;
