@@ -69,6 +69,7 @@ public class DataFilesTests : IDisposable
 		MapObjectRegistry.SaveState(dir, document, ref failed);
 		Assert.False(string.IsNullOrEmpty(failed));
 	}
+
 	// The station-record step of the simulator import (ArchiveLoader's RecordReader): fixed-width
 	// code, position floats, a skipped float and a length-prefixed name; a repeated code is passed
 	// over and not counted, a missing file reads nothing.
