@@ -9,7 +9,7 @@ public class ActionPanel : Panel
     #region Variables
 
     public delegate void ClickHandler();
-    private FormTheme theme;
+    private WindowButtonPainter theme;
     private bool designMode;
     private string text;
     private bool showOverlay;
@@ -66,7 +66,7 @@ public class ActionPanel : Panel
         else
             designMode = false;
 
-        theme = new FormTheme(designMode, caption, false);
+        theme = new WindowButtonPainter(designMode, caption, false);
 
         // The theme handles mouse movement and leave itself; mouse down goes through this panel so
         // the close action can be supplied.

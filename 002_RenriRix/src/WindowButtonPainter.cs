@@ -352,6 +352,29 @@ internal class WindowButtonPainter {
 
     public void gw(object sender, EventArgs e) => ResetTitleHover(sender, e);
 
+    public void Ew(object sender, MouseEventArgs e) => UpdateTitleHover(sender, e);
+
+    public void JfB(object sender, EventArgs e) => ResetTitleHover(sender, e);
+
+    public void uFb(object sender, PaintEventArgs e) => PaintBorder(sender, e);
+
+    public void WR(object sender, PaintEventArgs e) => PaintResizeGrip(sender, e);
+
+    public bool cCb(Control control, ref Message message) => HandleGripHitTest(control, ref message);
+
+    public void dtB(object sender, PaintEventArgs e, string title, string subtitle, bool subtitleWarning) => BXc(sender, e, title, subtitle, subtitleWarning);
+
+    public void hZB(object sender, MouseEventArgs e, EventHandler closeHandler, EventHandler pinHandler) => HandleButtonClick(sender, e, closeHandler, true, true, pinHandler);
+
+    /// <summary>
+    /// ActionPanel's name for the text given as the second constructor argument.
+    /// </summary>
+    public string eq
+    {
+        get { return HelpUrl; }
+        set { HelpUrl = value; }
+    }
+
     public void PaintResizeGrip(object sender, PaintEventArgs e)
     {
         try
