@@ -1,3 +1,5 @@
+using aerialsoft.A2ASimConnect;
+using ExternalPlane_Base;
 using System;
 using System.Windows.Forms;
 using NLog;
@@ -6,19 +8,19 @@ internal class ScreenControl : UserControl
 {
     private readonly bool isFixed;
     private readonly string caption;
-    internal AppContext app = AppContext.Instance;
+    internal DqD app = DqD.g;
     internal Logger logger = LogManager.GetLogger(Module1.tv<string>(1890418405));
     public ScreenControl()
     {
         // Subscribes in the constructor and is never unsubscribed, so the shared app object keeps
         // every screen reachable and ApplyTheme runs on disposed screens too.
-        this.app.Simulation.ThemeChanged += new Action(this.ApplyTheme);
+        this.app.Al.U6 += new Action(this.ApplyTheme);
     }
 
     private void ApplyTheme()
     {
-        this.BackColor = this.app.Storage.ExportSettings.ColorPalette[Module1.ts<string>(2908759668)];
-        this.ForeColor = this.app.Storage.ExportSettings.ColorPalette[Module1.tv<string>(2153987636)];
+        this.BackColor = this.app.ejt.NOA.eui[Module1.ts<string>(2908759668)];
+        this.ForeColor = this.app.ejt.NOA.eui[Module1.tv<string>(2153987636)];
     }
     public virtual bool IsFixed => this.isFixed;
 

@@ -10,14 +10,14 @@ internal class amC : UserControl
 {
     private readonly bool stateFlag;
     private readonly string displayName;
-    internal AppContext te = AppContext.Instance;
+    internal bWb te = bWb.Jb;
     internal Logger nb = LogManager.GetLogger(Module1.st<string>(3738872817u));
 
     public amC()
     {
         // The handler is never removed, so the shared event source keeps every panel reachable
         // after disposal unless unhooked elsewhere.
-        te.Simulation.ThemeChanged += ApplyThemeColors;
+        te.e3C.ehw += ApplyThemeColors;
     }
 
     /// <summary>
@@ -26,8 +26,8 @@ internal class amC : UserControl
     /// </summary>
     private void ApplyThemeColors()
     {
-        BackColor = te.Storage.ExportSettings.ColorPalette[Module1.sn<string>(2205656148u)];
-        ForeColor = te.Storage.ExportSettings.ColorPalette[Module1.sn<string>(3928923267u)];
+        BackColor = te.J6A.nx.Ed[Module1.sn<string>(2205656148u)];
+        ForeColor = te.J6A.nx.Ed[Module1.sn<string>(3928923267u)];
     }
 
     public virtual bool eml => stateFlag;
