@@ -24,7 +24,7 @@ internal abstract class FormBase : Form
             // Window styles are adjusted when the handle is created, so every derived form gets
             // the styled frame.
             CreateParams createParams = base.CreateParams;
-            return FormStyler.cao(createParams);
+            return WindowButtonPainter.AddFormStyles(createParams);
         }
     }
 

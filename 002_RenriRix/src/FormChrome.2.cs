@@ -12,7 +12,7 @@ using ImageResources = LocalizedResources;
 /// </summary>
 internal class FormChrome
 {
-	private static AppContext appContext = AppContext.mg;
+	private static AppContext appContext = AppContext.Instance;
 
 	private string title;
 
@@ -118,7 +118,7 @@ internal class FormChrome
 
 	public static void ShowSupportInfo()
 	{
-		if (appContext.NOA.muB.pj == "Support1" || appContext.NOA.muB.pj == "Support2" || appContext.NOA.muB.pj == "Support3")
+		if (appContext.Storage.G2B.FCB == "Support1" || appContext.Storage.G2B.FCB == "Support2" || appContext.Storage.G2B.FCB == "Support3")
 		{
 			string[] b = new string[12];
 			b[0] = "SupportLine1";
@@ -156,7 +156,7 @@ internal class FormChrome
 	public static Rectangle GetScreenBounds(Form b)
 	{
 		Rectangle bounds;
-		if (appContext.NOA.exj.b9A)
+		if (appContext.Storage.ExportSettings.goB)
 		{
 			bounds = Screen.FromHandle(b.Handle).Bounds;
 		}
@@ -175,7 +175,7 @@ internal class FormChrome
 	{
 		try
 		{
-			if (c.Msg == Win32Methods.eha)
+			if (c.Msg == Win32Methods.CSD)
 			{
 				// LParam packs screen coordinates as 16-bit signed values, but the low word is
 				// masked without sign extension. On a monitor left of the primary, X = -10 comes
@@ -213,7 +213,7 @@ internal class FormChrome
 	{
 		try
 		{
-			if (c.Msg == Win32Methods.eha)
+			if (c.Msg == Win32Methods.CSD)
 			{
 				Point location = new Point(c.LParam.ToInt32() & 0xFFFF, c.LParam.ToInt32() >> 16);
 				location = b.PointToClient(location);
@@ -257,11 +257,11 @@ internal class FormChrome
 		Control control = (Control)b;
 		c.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(255, 51, 16, 235)), borderWidth, borderWidth, control.Width - borderWidth * 2, titleBarHeight - 1);
 		c.Graphics.DrawLine(Pens.White, 0, titleBarHeight, control.Width, titleBarHeight);
-		Font font = FontFactory.Erc(15f, FontStyle.Bold);
+		Font font = FontFactory.ctD(15f, FontStyle.Bold);
 		c.Graphics.DrawString(d, font, Brushes.White, textMargin, textMargin);
 		if (!IsNullOrEmpty(f))
 		{
-			Font font2 = FontFactory.Erc(12f, FontStyle.Regular);
+			Font font2 = FontFactory.ctD(12f, FontStyle.Regular);
 			// The separator is placed after the title width measured from borderWidth, while the
 			// title itself starts at textMargin. With a 100 px title the separator starts at x =
 			// 102.
@@ -282,18 +282,18 @@ internal class FormChrome
 		Bitmap bitmap = ImageResources.WZB;
 		if (HideCloseButton)
 		{
-			bitmap = CheckIconProvider.O0(bitmap, Color.Gray);
+			bitmap = ImageTools.TintImage(bitmap, Color.Gray);
 		}
 		else
 		{
-			bitmap = CheckIconProvider.O0(bitmap, Color.White);
+			bitmap = ImageTools.TintImage(bitmap, Color.White);
 		}
 		// The close icon is drawn at its own bitmap size, but clicks and hover test a buttonSize
 		// square. The two line up only when the bitmap is 32x32.
 		c.Graphics.DrawImage(bitmap, control.Width - bitmap.Width - borderWidth, borderWidth, bitmap.Width, bitmap.Height);
 		if (!IsNullOrEmpty(e))
 		{
-			Bitmap image = CheckIconProvider.O0(ImageResources.qnb, Color.White);
+			Bitmap image = ImageTools.TintImage(ImageResources.qnb, Color.White);
 			// Help sits one button plus one spacing left of close. With width 400 it starts at 400
 			// - 64 - 4 - 2 = 330.
 			c.Graphics.DrawImage(image, control.Width - buttonSize * 2 - buttonSpacing - borderWidth, borderWidth, buttonSize, buttonSize);
@@ -310,7 +310,7 @@ internal class FormChrome
 			{
 				image2 = ImageResources.cM;
 			}
-			image2 = CheckIconProvider.O0(image2, Color.White);
+			image2 = ImageTools.TintImage(image2, Color.White);
 			// Pin sits left of help. With width 400 it starts at 400 - 96 - 8 - 2 = 294.
 			c.Graphics.DrawImage(image2, control.Width - buttonSize * 3 - buttonSpacing * 2 - borderWidth, borderWidth, buttonSize, buttonSize);
 		}
@@ -328,8 +328,8 @@ internal class FormChrome
 			// Mouse capture is released and a caption-click message is sent first, so a press
 			// anywhere in the title bar starts a window drag. The button checks still run after
 			// this.
-			Win32Methods.d0b();
-			Win32Methods.cAB(control.Handle, Win32Methods.xOB, HitTestCaption, 0);
+			Win32Methods.ReleaseCapture();
+			Win32Methods.SendMessage(control.Handle, Win32Methods.fGc, HitTestCaption, 0);
 			if (!HideCloseButton)
 			{
 				Rectangle rectangle = new Rectangle(control.Width - buttonSize - borderWidth, borderWidth, buttonSize, buttonSize);
@@ -343,7 +343,7 @@ internal class FormChrome
 				Rectangle rectangle2 = new Rectangle(control.Width - buttonSize * 2 - buttonSpacing - borderWidth, borderWidth, buttonSize, buttonSize);
 				if (rectangle2.Contains(c.Location))
 				{
-					HelpLauncher.bhB((Control)b, "Help", Title);
+					SupportHelper.OpenLink((Control)b, "Help", Title);
 				}
 			}
 			if (ShowPinButton)
@@ -445,11 +445,11 @@ internal class FormChrome
 		Bitmap bitmap = ImageResources.WZB;
 		if (HideCloseButton)
 		{
-			bitmap = CheckIconProvider.O0(bitmap, Color.Gray);
+			bitmap = ImageTools.TintImage(bitmap, Color.Gray);
 		}
 		else
 		{
-			bitmap = CheckIconProvider.O0(bitmap, Color.White);
+			bitmap = ImageTools.TintImage(bitmap, Color.White);
 		}
 		// These draw straight onto the window outside a paint cycle, so the next full repaint from
 		// PaintTitleBar overwrites them.
@@ -461,7 +461,7 @@ internal class FormChrome
 	private void DrawHelpButton(Control b, Color c)
 	{
 		Rectangle rectangle = new Rectangle(b.Width - buttonSize * 2 - buttonSpacing - borderWidth, borderWidth, buttonSize, buttonSize);
-		Bitmap image = CheckIconProvider.O0(ImageResources.qnb, Color.White);
+		Bitmap image = ImageTools.TintImage(ImageResources.qnb, Color.White);
 		Graphics graphics = b.CreateGraphics();
 		graphics.FillRectangle(new SolidBrush(c), rectangle);
 		graphics.DrawImage(image, rectangle);
@@ -479,7 +479,7 @@ internal class FormChrome
 		{
 			bitmap = ImageResources.cM;
 		}
-		bitmap = CheckIconProvider.O0(bitmap, Color.White);
+		bitmap = ImageTools.TintImage(bitmap, Color.White);
 		Graphics graphics = b.CreateGraphics();
 		graphics.FillRectangle(new SolidBrush(c), rectangle);
 		graphics.DrawImage(bitmap, rectangle);
@@ -535,11 +535,11 @@ internal class FormChrome
 	{
 		if (c)
 		{
-			b.ForeColor = appContext.NOA.exj.uFA["HighlightForeColor"];
+			b.ForeColor = appContext.Storage.ExportSettings.ColorPalette["HighlightForeColor"];
 		}
 		else
 		{
-			b.BackColor = appContext.NOA.exj.uFA["HighlightBackColor"];
+			b.BackColor = appContext.Storage.ExportSettings.ColorPalette["HighlightBackColor"];
 		}
 		// Lets the new color paint at once, even if the caller keeps the UI thread busy
 		// afterwards.
@@ -668,7 +668,7 @@ internal class FormChrome
 	{
 		if (b != null)
 		{
-			b.BackColor = appContext.NOA.exj.uFA["ButtonBackColor"];
+			b.BackColor = appContext.Storage.ExportSettings.ColorPalette["ButtonBackColor"];
 		}
 	}
 

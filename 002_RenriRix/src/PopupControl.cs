@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 public partial class PopupControl : UserControl, IDisplayable
 {
-    void IDisplayable.l5()
+    void IDisplayable.Display()
     {
         Show();
     }

@@ -352,15 +352,15 @@ internal class PopupDialogBase : UserControl
 			KeyEventArgs keyEventArgs = null;
 			// Character messages are skipped here; only key down and key up are turned into key
 			// events.
-			if (m.Msg != Win32Methods.a5C && m.Msg != Win32Methods.Sb && m.Msg != Win32Methods.n6b)
+			if (m.Msg != Win32Methods.Q5b && m.Msg != Win32Methods.ehp && m.Msg != Win32Methods.ehq)
 			{
 				// The key code is taken from WParam and combined with the current modifier state.
 				keyEventArgs = new KeyEventArgs((Keys)((int)(long)m.WParam | (int)ModifierKeys));
-				if (m.Msg == Win32Methods.kvB || m.Msg == Win32Methods.MPb)
+				if (m.Msg == Win32Methods.Du || m.Msg == Win32Methods.Jpd)
 				{
 					OnKeyDown(keyEventArgs);
 				}
-				else if (m.Msg == Win32Methods.ADe || m.Msg == Win32Methods.AbD)
+				else if (m.Msg == Win32Methods.hab || m.Msg == Win32Methods.mT)
 				{
 					OnKeyUp(keyEventArgs);
 				}
@@ -368,9 +368,9 @@ internal class PopupDialogBase : UserControl
 				// not produce text afterwards.
 				if (keyEventArgs.SuppressKeyPress)
 				{
-					RemovePendingMessages(Win32Methods.a5C, Win32Methods.a5C);
-					RemovePendingMessages(Win32Methods.Sb, Win32Methods.Sb);
-					RemovePendingMessages(Win32Methods.n6b, Win32Methods.n6b);
+					RemovePendingMessages(Win32Methods.Q5b, Win32Methods.Q5b);
+					RemovePendingMessages(Win32Methods.ehp, Win32Methods.ehp);
+					RemovePendingMessages(Win32Methods.ehq, Win32Methods.ehq);
 				}
 				// Returning true consumes the message; unhandled keys continue to the child
 				// control.
@@ -391,12 +391,12 @@ internal class PopupDialogBase : UserControl
 	{
 		if (!base.IsDisposed)
 		{
-			Win32Methods.MessageStruct msg = default(Win32Methods.MessageStruct);
+			Win32Methods.NativeMessage msg = default(Win32Methods.NativeMessage);
 			IntPtr handle = base.Handle;
 			do
 			{
 			}
-			while (Win32Methods.Dwd(ref msg, new HandleRef(this, handle), filterMin, filterMax, Module.aan<int>(3671283147u)));
+			while (Win32Methods.PeekMessage(ref msg, new HandleRef(this, handle), filterMin, filterMax, Module.aan<int>(3671283147u)));
 		}
 	}
 
