@@ -326,18 +326,18 @@ internal class CheckableDateTimePicker : DateTimePicker
         {
             // Theme colours are written back only when they differ, because setting BackColor or
             // ForeColor starts another repaint.
-            Color themeBackColor = ColorScheme.BDA(isDesignMode);
+            Color themeBackColor = WindowButtonPainter.GetBorderColor(isDesignMode);
             if (!BackColor.Equals(themeBackColor))
             {
                 BackColor = themeBackColor;
             }
-            Color themeForeColor = ColorScheme.lw(isDesignMode, Enabled);
+            Color themeForeColor = WindowButtonPainter.GetButtonColor(isDesignMode, Enabled);
             if (!base.ForeColor.Equals(themeForeColor))
             {
                 base.ForeColor = themeForeColor;
             }
         }
-        Color pressedColor = ColorScheme.cvd(isDesignMode);
+        Color pressedColor = WindowButtonPainter.GetSuccessColor(isDesignMode);
         // Brushes and the path made in this method are not disposed here.
         e.Graphics.FillRectangle(new SolidBrush(BackColor), e.ClipRectangle);
         if (BackgroundImage != null)

@@ -9,7 +9,7 @@ class PageControlBase : UserControl
 
     private readonly string title;
 
-    internal ApplicationContext appContext = ApplicationContext.eka;
+    internal AppContext appContext = AppContext.Instance;
 
     internal NLog.Logger logger = LogManager.GetLogger(Module1.us<string>(3682466202u));
 
@@ -18,7 +18,7 @@ class PageControlBase : UserControl
     {
 
         // Each new page subscribes, so every page repaints on every raise of this event.
-        this.appContext.LaD.BXA += new Action(this.ApplyTheme);
+        this.appContext.Simulation.ThemeChanged += new Action(this.ApplyTheme);
 
     }
     /// <summary>
@@ -27,8 +27,8 @@ class PageControlBase : UserControl
     /// </summary>
     private void ApplyTheme()
     {
-        this.BackColor = this.appContext.m2B.Avb.ewg[Module1.up<string>(4191956598u)];
-        this.ForeColor = this.appContext.m2B.Avb.ewg[Module1.ur<string>(1482982299u)];
+        this.BackColor = this.appContext.Storage.ExportSettings.ColorPalette[Module1.up<string>(4191956598u)];
+        this.ForeColor = this.appContext.Storage.ExportSettings.ColorPalette[Module1.ur<string>(1482982299u)];
     }
 
     public virtual bool IsEnabled
