@@ -59,39 +59,39 @@ internal class MessageDialog2 : DialogBase, IDialogResultSource
 	private void DialogLoaded(object b, System.EventArgs i)
 	{
 		MessageButtons buttons = this.messageButtons;
-		if (buttons != MessageButtons.Caution)
+		if (buttons != MessageButtons.gXd)
 		{
-			if (buttons != MessageButtons.Warning)
+			if (buttons != (MessageButtons)3)
 			{
-				if (buttons != MessageButtons.Information)
+				if (buttons != MessageButtons.sr)
 				{
-					if (buttons != MessageButtons.Input)
+					if (buttons != MessageButtons.sU)
 					{
 						throw new NotImplementedException();
 					}
 					// Each icon is tinted with a colour looked up by key in the application's
 					// storage.
-					this.iconPicture.Image = (Image)ImageTools.TintImage(LocalizedResources.Image072, this.appContext.Storage.ExportSettings.ColorPalette[Module1.xa<string>(2279917042u)]);
+					this.iconPicture.Image = (Image)ImageTools.TintImage(LocalizedResources.Image072, this.appContext.Storage.X5B.eJ[Module1.xa<string>(2279917042u)]);
 				}
 				else
 				{
-					this.iconPicture.Image = (Image)ImageTools.TintImage(LocalizedResources.Image073, this.appContext.Storage.ExportSettings.ColorPalette[Module1.xf<string>(931377477u)]);
+					this.iconPicture.Image = (Image)ImageTools.TintImage(LocalizedResources.Image073, this.appContext.Storage.X5B.eJ[Module1.xf<string>(931377477u)]);
 				}
 			}
 			else
 			{
-				this.iconPicture.Image = (Image)ImageTools.TintImage(LocalizedResources.Image070, this.appContext.Storage.ExportSettings.ColorPalette[Module1.wp<string>(3971738127u)]);
+				this.iconPicture.Image = (Image)ImageTools.TintImage(LocalizedResources.Image070, this.appContext.Storage.X5B.eJ[Module1.wp<string>(3971738127u)]);
 			}
 		}
 		else
 		{
-			this.iconPicture.Image = (Image)ImageTools.TintImage(LocalizedResources.Image071, this.appContext.Storage.ExportSettings.ColorPalette[Module1.xf<string>(1090347378u)]);
+			this.iconPicture.Image = (Image)ImageTools.TintImage(LocalizedResources.Image071, this.appContext.Storage.X5B.eJ[Module1.xf<string>(1090347378u)]);
 		}
 		switch (this.messageIcon)
 		{
 		// Single-button kind: the primary button is placed using the panel width and its own
 		// width, and the secondary button is hidden.
-		case MessageIcon.AbortOnly:
+		case MessageIcon.d6:
 			this.primaryButton.Text = Module1.wr<string>(3886504531u);
 			this.primaryButton.Location = new Point(this.buttonPanel.Width / Module1.wp<int>(101974455u) - this.primaryButton.Width / Module1.wp<int>(101974455u), Module1.ws<int>(458507554u));
 			WindowButtonPainter.HideControl(this.secondaryButton);
@@ -100,11 +100,11 @@ internal class MessageDialog2 : DialogBase, IDialogResultSource
 			this.primaryButton.Text = Module1.wr<string>(470255593u);
 			this.secondaryButton.Text = Module1.ws<string>(1559457303u);
 			return;
-		case MessageIcon.YesNo:
+		case MessageIcon.HVC:
 			this.primaryButton.Text = Module1.wr<string>(4192970866u);
 			this.secondaryButton.Text = Module1.xa<string>(1677178724u);
 			return;
-		case MessageIcon.NoOk:
+		case MessageIcon.Jyd:
 			this.primaryButton.Text = Module1.xf<string>(1781158250u);
 			this.secondaryButton.Text = Module1.wp<string>(2071774426u);
 			return;
@@ -287,8 +287,6 @@ internal class MessageDialog2 : DialogBase, IDialogResultSource
 	private readonly MessageButtons messageButtons;
 
 	private object tagValue;
-
-	object IDialogResultSource.SecondPayload { get { return GetTagValue(); } set { SetTagValue(value); } }
 
 	private readonly AppContext appContext = AppContext.Instance;
 
