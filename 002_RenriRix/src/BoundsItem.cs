@@ -35,7 +35,7 @@ internal class BoundsItem : MapItem
 
 	public double bD { get => ReadY(); set => WriteY(value); }
 
-	public RectangleF Bounds()
+	public RectangleF GetBounds()
 	{
 		return new RectangleF((float)bD, (float)Ev, 1, 1);
 	}
