@@ -38,42 +38,12 @@ internal enum ConnectionMode : int
     Secondary = 2,
 }
 
-internal enum SwitchState : int
-{
-    Off = 0,
-    On = 1,
-    Toggle = 2,
-}
-
-internal enum Direction : int
-{
-    Normal = 0,
-    Inverted = 1,
-}
-
 internal enum ValueKind : int
 {
     Unknown = 0,
     Integer = 1,
     Float = 2,
     Text = 3,
-}
-
-internal enum LogLevel : int
-{
-    Trace = 0,
-    Debug = 1,
-    Info = 2,
-    Warning = 3,
-    Error = 4,
-    Fatal = 5,
-}
-
-internal enum SyncMode : int
-{
-    None = 0,
-    Read = 1,
-    Write = 2,
 }
 
 internal enum Orientation : int

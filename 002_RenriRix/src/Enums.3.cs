@@ -28,13 +28,6 @@ internal enum ProcessState
     Stopped = 4,
 }
 
-public enum Severity
-{
-    Low = 0,
-    Medium = 1,
-    High = 2,
-}
-
 /// <summary>
 /// Twenty-four swatches numbered 0 to 23. Swatch0 is the default value.
 /// </summary>
@@ -79,11 +72,4 @@ internal enum Weekday
     Thursday = 4,
     Friday = 5,
     Saturday = 6,
-}
-
-internal enum Alignment
-{
-    Near = 0,
-    Center = 1,
-    Far = 2,
 }

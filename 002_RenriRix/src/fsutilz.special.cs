@@ -30,38 +30,6 @@ internal enum TrackState
     Archived = 16
 }
 
-internal enum SortOrder
-{
-    Ascending = 0,
-    Descending = 1,
-    Random = 2,
-    Custom = 3
-}
-
-internal enum Priority
-{
-    Lowest = 0,
-    Low = 1,
-    High = 2,
-    Highest = 3
-}
-
-internal enum Alignment
-{
-    Start = 0,
-    Middle = 1,
-    End = 2,
-    Stretch = 3
-}
-
-internal enum ResultCode
-{
-    Unknown = -1,
-    Success = 0,
-    Warning = 1,
-    Failure = 2,
-    Fatal = 3
-}
 /// <summary>
 /// Backward is -2 and Reverse is -1, so the two are distinct values and their signs are not
 /// symmetric with Forward.
@@ -72,31 +40,6 @@ internal enum StepDirection
     Forward = 1,
     Backward = -2,
     Reverse = -1
-}
-
-internal enum ToggleState
-{
-    Off = 0,
-    On = 1
-}
-
-internal enum FieldKind
-{
-    Text = 0,
-    Number = 1,
-    Date = 2,
-    Time = 3,
-    Boolean = 4,
-    List = 5,
-    Choice = 6,
-    Image = 7,
-    Link = 8,
-    Color = 9,
-    Hidden = 10,
-    Password = 11,
-    Multiline = 12,
-    Range = 13,
-    Custom = 14
 }
 
 internal enum PanelSide
@@ -127,28 +70,6 @@ public enum ButtonKind
     Link = 4
 }
 
-/// <summary>
-/// Dashed is 129, which is Double (128) plus bit 1, so bitwise tests for 128 also match Dashed.
-/// </summary>
-internal enum BorderStyle
-{
-    None = 0x00,
-    Single = 64,
-    Double = 128,
-    Dashed = 129
-}
-
-
-/// <summary>
-/// Values skip 1 and 4, so casts from plain integers can produce unnamed values.
-/// </summary>
-internal enum ViewMode
-{
-    Normal = 0,
-    Compact = 2,
-    Expanded = 3,
-    Full = 5
-}
 
 internal enum ScanPhase
 {
@@ -159,24 +80,6 @@ internal enum ScanPhase
     /// </summary>
     Aborted = -2,
     Cancelled = -1
-}
-
-internal enum ErrorCode
-{
-    None = 0,
-    Syntax = 1,
-    Range = 2,
-    Format = 3,
-    Access = 4,
-    Timeout = 5,
-    Internal = 6
-}
-
-public enum DisplayMode
-{
-    Default = 0,
-    Preview = 1,
-    Print = 2
 }
 
 /// <summary>
@@ -262,11 +165,4 @@ internal enum CacheKind
 {
     Memory = 0,
     Disk = 1
-}
-
-internal enum LogLevel
-{
-    Debug = 0,
-    Info = 1,
-    Error = 2
 }

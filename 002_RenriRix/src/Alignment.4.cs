@@ -1,0 +1,6 @@
+internal enum Alignment
+{
+    Near = 0,
+    Center = 1,
+    Far = 2,
+}

@@ -1,0 +1,5 @@
+internal enum Direction : int
+{
+    Normal = 0,
+    Inverted = 1,
+}

@@ -1,0 +1,6 @@
+public enum Severity
+{
+    Low = 0,
+    Medium = 1,
+    High = 2,
+}

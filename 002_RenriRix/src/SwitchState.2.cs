@@ -1,0 +1,6 @@
+internal enum SwitchState : int
+{
+    Off = 0,
+    On = 1,
+    Toggle = 2,
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Diagnostics;
+using System.Windows.Forms;
+
+internal enum ToggleState
+{
+    Off = 0,
+    On = 1
+}
