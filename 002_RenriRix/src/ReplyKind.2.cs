@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+internal enum ReplyKind : int {
+	NoReply = 0,
+	Accepted = 2,
+	Rejected = 3,
+	Busy = 5,
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+internal enum StepKind : int {
+	Start = 0,
+	Next = 1,
+	Repeat = 2,
+	Finish = 3,
+}
