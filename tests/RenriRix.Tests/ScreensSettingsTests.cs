@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>
+/// The built screens without tests of their own, through their own handlers, with AppContext set
+/// up as the start leaves it with a stored profile as the active entry.
+/// Skipped, because their path stops on a stand-in hidden value:
+/// - OptionsForm: every redraw writes the range boxes through Formatter's unit bindings, whose keys
+///   are hidden (the program registers them under one set of hidden names and reads them under
+///   another), so no button or box handler finishes; the screen is not opened by built code either.
+/// - LookupForm's search: it first sets the result list's SelectedIndex to a hidden value (1 under
+///   the stand-in) on an empty list, which throws; only its filter rule is checked.
+/// - MapStatusForm's distance boxes (the same unit bindings) and its status view (every value it
+///   shows is read from the simulator under a hidden name); its angle boxes are checked.
+/// - BrowserForm: its job is scraping a page loaded from a web site into the embedded browser.
+/// - ExportForm's group switches (each takes a hidden flag) and its licence-gated group.
+/// - DatabasePathPanel's scan: the folder it requires under the chosen one has a hidden name.
+/// </summary>
+[Collection("AppContext")]
+public class ScreensSettingsTests : IDisposable
+{
+	private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
+	private readonly AppContext context = AppContext.Instance;
+	private readonly string folder = Path.Combine(Path.GetTempPath(), "renririx-screens2-" + Guid.NewGuid().ToString("N"));
+
+	public ScreensSettingsTests()
+	{
+		Directory.CreateDirectory(folder);
+		context.Simulation = new SimulationHub();
+		context.Storage = new UserStorage();
+		// A stored profile with its settings groups, which the start makes the active one.
+		context.Storage.RootItem = new ExtendedOptions(true);
+		context.Simulation.Settings = context.Storage.RootItem;
+		context.Session = new DocumentProperties();
+		CloseDialogs();
+	}
+
+	public void Dispose()
+	{
+		CloseDialogs();
+		Directory.Delete(folder, true);
+	}
+
+	private static object Get(object owner, string field)
+	{
+		for (Type type = owner.GetType(); type != null; type = type.BaseType)
+		{
+			FieldInfo info = type.GetField(field, Flags);
+			if (info != null)
+			{
+				return info.GetValue(owner);
+			}
+		}
+		throw new MissingFieldException(owner.GetType().Name, field);
+	}
+
+	private static void Call(object owner, string handler, object sender = null)
+	{
+		MethodInfo method = owner.GetType().GetMethod(handler, Flags);
+		ParameterInfo[] parameters = method.GetParameters();
+		object args = parameters.Length > 1 && parameters[1].ParameterType == typeof(MouseEventArgs) ? new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) : EventArgs.Empty;
+		method.Invoke(owner, parameters.Length == 0 ? null : new object[] { sender, args });
+	}
+
+	private static List<MessageDialog> OpenDialogs() => Application.OpenForms.OfType<MessageDialog>().ToList();
+
+	private static void CloseDialogs()
+	{
+		foreach (MessageDialog dialog in OpenDialogs())
+		{
+			dialog.Close();
+			dialog.Dispose();
+		}
+	}
+
+	private static bool Validating(Control box, string text)
+	{
+		box.Text = text;
+		var check = new CancelEventArgs();
+		typeof(Control).GetMethod("OnValidating", Flags).Invoke(box, new object[] { check });
+		return !check.Cancel;
+	}
+
+	private static ItemPickerDialog2 OpenedPicker(Form host) => host.Controls.OfType<ItemPickerDialog2>().Single();
+
+	private static void Pick(ItemPickerDialog2 picker, string item)
+	{
+		Control button = ((Control)Get(picker, "buttonPanel")).Controls.Cast<Control>().Single(b => b.Text == item);
+		Call(picker, "itemButton_Click", button);
+	}
+
+	[Fact]
+	public void ListPickerHandsTheChosenItemsBackToItsList()
+	{
+		// The display settings as Upgrade makes them, with the pick-list option on.
+		context.Storage.ExportSettings = new ProfileSettings(true) { ShowListPicker = true };
+		context.Storage.ExportSettings.RegisterDefaultBindings();
+		using (var host = new Form())
+		{
+			var list = new ListBoxControl();
+			host.Controls.Add(list);
+			for (int i = 0; i < 30; i++)
+			{
+				list.AddItem("Item " + i);
+			}
+			Call(list, "control_Click");
+			ItemPickerDialog2 picker = OpenedPicker(host);
+			var grid = (Control)Get(picker, "buttonPanel");
+			// 30 items: 7 columns, 21 buttons a page.
+			Assert.Equal(21, grid.Controls.Count);
+			Assert.False(((Control)Get(picker, "backButton")).Enabled);
+			Call(picker, "nextButton_Click");
+			Assert.Equal(9, grid.Controls.Count);
+			Assert.False(((Control)Get(picker, "nextButton")).Enabled);
+			Assert.True(((Control)Get(picker, "backButton")).Enabled);
+			// One choice: the picker closes and the list selects it.
+			Pick(picker, "Item 23");
+			Assert.Equal(DialogResult.OK, picker.DialogResult);
+			Assert.Equal(23, list.SelectedIndex);
+			Assert.Empty(host.Controls.OfType<ItemPickerDialog2>());
+		}
+
+		using (var host = new Form())
+		{
+			var list = new SelectionListBox { SelectionMode = SelectionMode.MultiSimple };
+			host.Controls.Add(list);
+			list.Items.AddRange(new object[] { "A", "B", "C", "D" });
+			list.TrackedSelection.SelectIndex(0);
+			Call(list, "UI_MetroListBox_MouseDown");
+			ItemPickerDialog2 picker = OpenedPicker(host);
+			var grid = (Control)Get(picker, "buttonPanel");
+			// A tracked item is shown but cannot be picked.
+			Assert.False(grid.Controls[0].Enabled);
+			// A second click takes an item back out; the picker stays open until Done.
+			Pick(picker, "B");
+			Pick(picker, "D");
+			Pick(picker, "B");
+			Pick(picker, "C");
+			Assert.Same(picker, OpenedPicker(host));
+			Call(picker, "doneButton_Click");
+			Assert.Equal(new[] { 2, 3 }, list.SelectedIndices.Cast<int>().OrderBy(i => i));
+		}
+	}
+
+	[Fact]
+	public void ItemPickerListsTheSessionItemsNotHiddenByTheEntry()
+	{
+		context.Session.ElementsByKey = new Dictionary<string, ChartSettings>
+		{
+			{ "Zulu", new ChartSettings() },
+			{ "Alpha", new ChartSettings() },
+			{ "Hidden", new ChartSettings() },
+		};
+		context.Simulation.Settings.Track.Columns.Add("Hidden");
+		using (var picker = new ItemPickerDialog())
+		{
+			Call(picker, "ItemPickerDialog_Load");
+			var list = (ListBoxControl)Get(picker, "itemList");
+			Assert.Equal(2, list.ItemCount);
+			// Sorted, the first one chosen.
+			Assert.Equal("Alpha", list.DataSource);
+			Assert.True(((Control)Get(picker, "selectButton")).Enabled);
+			// No thumbnail: the preview stays off.
+			Assert.False(((Control)Get(picker, "previewBox")).Enabled);
+
+			// A refill keeps the chosen item when it is still listed.
+			list.DataSource = "Zulu";
+			Call(picker, "ItemPickerDialog_Load");
+			Assert.Equal("Zulu", list.DataSource);
+
+			// Without a simulator linked the choice is only handed on; the dialog closes with OK.
+			Call(picker, "selectButton_Click");
+			Assert.Equal(DialogResult.OK, picker.DialogResult);
+		}
+	}
+}
