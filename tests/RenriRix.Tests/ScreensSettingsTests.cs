@@ -20,6 +20,9 @@ using Xunit;
 ///   shows is read from the simulator under a hidden name); its angle boxes are checked.
 /// - BrowserForm: its job is scraping a page loaded from a web site into the embedded browser.
 /// - ExportForm's group switches (each takes a hidden flag) and its licence-gated group.
+/// - The licence server round trip (ActivationForm's OK): the request's HTTP method is a hidden
+///   value (digits under the stand-in), and a request to the licence server stand-in then only ends
+///   at the web timeout (100 s); the form is tested with no server, where every key is refused for want of an answer.
 /// - DatabasePathPanel's scan: the folder it requires under the chosen one has a hidden name.
 /// </summary>
 [Collection("AppContext")]
@@ -34,6 +37,11 @@ public class ScreensSettingsTests : IDisposable
 		Directory.CreateDirectory(folder);
 		context.Simulation = new SimulationHub();
 		context.Storage = new UserStorage();
+		// The groups these screens read, made as Upgrade makes them (Upgrade itself stops on a
+		// hidden value: see RenriRix.Tests.csproj).
+		context.Storage.ExportSettings = new ProfileSettings();
+		context.Storage.ExportSettings.RegisterDefaultBindings();
+		context.Storage.LicenseSettings = new LicenseSettings();
 		// A stored profile with its settings groups, which the start makes the active one.
 		context.Storage.RootItem = new ExtendedOptions(true);
 		context.Simulation.Settings = context.Storage.RootItem;
@@ -98,9 +106,7 @@ public class ScreensSettingsTests : IDisposable
 	[Fact]
 	public void ListPickerHandsTheChosenItemsBackToItsList()
 	{
-		// The display settings as Upgrade makes them, with the pick-list option on.
-		context.Storage.ExportSettings = new ProfileSettings(true) { ShowListPicker = true };
-		context.Storage.ExportSettings.RegisterDefaultBindings();
+		context.Storage.ExportSettings.ShowListPicker = true;
 		using (var host = new Form())
 		{
 			var list = new ListBoxControl();
@@ -177,6 +183,69 @@ public class ScreensSettingsTests : IDisposable
 			// Without a simulator linked the choice is only handed on; the dialog closes with OK.
 			Call(picker, "selectButton_Click");
 			Assert.Equal(DialogResult.OK, picker.DialogResult);
+		}
+	}
+
+	private static bool KeyRejected(FilteredTextBox box, char key)
+	{
+		var e = new KeyPressEventArgs(key);
+		typeof(FilteredTextBox).GetMethod("OnTextBoxKeyPress", Flags).Invoke(box, new object[] { box, e });
+		return e.Handled;
+	}
+
+	[Fact]
+	public void ActivationTakesANameAndAGroupedKeyAndStaysOpenWhenTheKeyIsRefused()
+	{
+		// No licence server answers on the address the test configuration names, so every key is
+		// refused for want of an answer (see the summary).
+		using (var form = new ActivationForm { CurrentStatus = LicenseManager2.Instance.GetLicenseInfo(null, null) })
+		{
+			var keyOption = (RadioButton)Get(form, "keyRadioButton");
+			var keyBox = (FilteredTextBox)Get(form, "keyTextBox");
+			var nameBox = (FilteredTextBox)Get(form, "nameTextBox");
+			var ok = (Control)Get(form, "okButton");
+			var result = (Control)Get(form, "resultLabel");
+			// Opened on the trial option: only its group takes input.
+			Assert.True(((Control)Get(form, "trialGroupBox")).Enabled);
+			Assert.False(((Control)Get(form, "keyGroupBox")).Enabled);
+			keyOption.Checked = true;
+			Assert.True(((Control)Get(form, "keyGroupBox")).Enabled);
+			Assert.False(((Control)Get(form, "trialGroupBox")).Enabled);
+
+			// The key option needs both a name and a key.
+			nameBox.Text = "Holder";
+			keyBox.Text = " ";
+			Assert.False(ok.Enabled);
+			// Typed keys are grouped by five.
+			keyBox.Text = "ABCDEFGHIJK";
+			Assert.Equal("ABCDE#FGHIJ#K", keyBox.Text);
+			Assert.True(ok.Enabled);
+			nameBox.Text = "";
+			Assert.False(ok.Enabled);
+			nameBox.Text = "Holder";
+			// Only the key alphabet goes in (lower case counts as upper); control keys pass.
+			Assert.False(KeyRejected(keyBox, 'q'));
+			Assert.False(KeyRejected(keyBox, '7'));
+			Assert.True(KeyRejected(keyBox, '!'));
+			Assert.True(KeyRejected(keyBox, '_'));
+			Assert.False(KeyRejected(keyBox, '\b'));
+
+			// A refused key keeps the form open with the reason shown.
+			Call(form, "OnOkClick");
+			Assert.NotEqual(DialogResult.Yes, form.DialogResult);
+			Assert.StartsWith("Ogiltiga uppgifter", result.Text);
+			// A short key goes to activation, which is refused as well.
+			result.Text = "";
+			keyBox.Text = "ABCDEFG";
+			Assert.Equal(8, keyBox.Text.Length);
+			Call(form, "OnOkClick");
+			Assert.NotEqual(DialogResult.Yes, form.DialogResult);
+			Assert.StartsWith("Ogiltiga uppgifter", result.Text);
+
+			// The trial option always goes on.
+			((RadioButton)Get(form, "trialRadioButton")).Checked = true;
+			Call(form, "OnOkClick");
+			Assert.Equal(DialogResult.Yes, form.DialogResult);
 		}
 	}
 }
