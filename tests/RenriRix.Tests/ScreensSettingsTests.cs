@@ -16,14 +16,16 @@ using Xunit;
 ///   another), so no button or box handler finishes; the screen is not opened by built code either.
 /// - LookupForm's search: it first sets the result list's SelectedIndex to a hidden value (1 under
 ///   the stand-in) on an empty list, which throws; only its filter rule is checked.
-/// - MapStatusForm's distance boxes (the same unit bindings) and its status view (every value it
-///   shows is read from the simulator under a hidden name); its angle boxes are checked.
 /// - BrowserForm: its job is scraping a page loaded from a web site into the embedded browser.
-/// - ExportForm's group switches (each takes a hidden flag) and its licence-gated group.
+/// - ExportForm: its designer code makes label fonts in a hidden graphics unit (1, Display, under
+///   the stand-in), which GDI+ refuses, so the form cannot be made (its exports: ExportTests).
 /// - The licence server round trip (ActivationForm's OK): the request's HTTP method is a hidden
 ///   value (digits under the stand-in), and a request to the licence server stand-in then only ends
 ///   at the web timeout (100 s); the form is tested with no server, where every key is refused for want of an answer.
-/// - DatabasePathPanel's scan: the folder it requires under the chosen one has a hidden name.
+/// - DatabasePathPanel and MapStatusForm: as ExportForm, their designer code makes label fonts in a
+///   hidden graphics unit, which GDI+ refuses, so neither can be made.
+/// - SettingsForm2's imports: the file names, patterns and separators each source reads are hidden,
+///   and so are the checks on the remote and saved-entry sources; its source gates are checked.
 /// </summary>
 [Collection("AppContext")]
 public class ScreensSettingsTests : IDisposable
@@ -246,6 +248,63 @@ public class ScreensSettingsTests : IDisposable
 			((RadioButton)Get(form, "trialRadioButton")).Checked = true;
 			Call(form, "OnOkClick");
 			Assert.Equal(DialogResult.Yes, form.DialogResult);
+		}
+	}
+
+	[Fact]
+	public void LookupOffersTheEdgeKindsOnlyForEdgesAndTheSourcesOnlyForContracts()
+	{
+		using (var form = new LookupForm())
+		{
+			form.SelectDefaultFilter();
+			Control[] kinds = { (Control)Get(form, "firstEdgeKindCheckBox"), (Control)Get(form, "secondEdgeKindCheckBox") };
+			Control[] sources = { (Control)Get(form, "remoteSourceCheckBox"), (Control)Get(form, "jsonSourceCheckBox"), (Control)Get(form, "xmlSourceCheckBox") };
+			Assert.All(kinds.Concat(sources), box => Assert.False(box.Enabled));
+			((RadioButton)Get(form, "edgeRadio")).Checked = true;
+			Assert.All(kinds, box => Assert.True(box.Enabled));
+			Assert.All(sources, box => Assert.False(box.Enabled));
+			((RadioButton)Get(form, "contractRadio")).Checked = true;
+			Assert.All(kinds, box => Assert.False(box.Enabled));
+			Assert.All(sources, box => Assert.True(box.Enabled));
+			((RadioButton)Get(form, "locationRadio")).Checked = true;
+			Assert.All(kinds.Concat(sources), box => Assert.False(box.Enabled));
+		}
+	}
+
+	[Fact]
+	public void ImportDialogOpensOnlyTheSourcesTheEntryHasFoldersFor()
+	{
+		context.Storage.LayoutSettings = new ProfileSettings2();
+		string[] groups = { "groupBoxStored", "groupBoxLocalFiles", "groupBoxExports" };
+		using (var form = new SettingsForm2())
+		{
+			Call(form, "FormLoad");
+			Assert.All(groups, group => Assert.False(((Control)Get(form, group)).Enabled));
+		}
+
+		// Folders set but holding nothing: the sources open, their load buttons stay off.
+		FlightPlanSettings plan = context.Simulation.Settings.Plan;
+		plan.StorageFolder = folder;
+		plan.PlanPath = folder;
+		plan.ExportFolder = folder;
+		using (var form = new SettingsForm2())
+		{
+			Call(form, "FormLoad");
+			Assert.All(groups, group => Assert.True(((Control)Get(form, group)).Enabled));
+			foreach (string button in new[] { "buttonLoadStored", "buttonDeleteStored", "buttonLoadLocalFile", "buttonLoadExport" })
+			{
+				Assert.False(((Control)Get(form, button)).Enabled);
+			}
+
+			// Escape leaves the dialog without an import; other keys pass.
+			var other = new KeyEventArgs(Keys.A);
+			typeof(SettingsForm2).GetMethod("HandleKeyDown", Flags).Invoke(form, new object[] { form, other });
+			Assert.False(other.Handled);
+			Assert.NotEqual(DialogResult.Cancel, form.DialogResult);
+			var escape = new KeyEventArgs(Keys.Escape);
+			typeof(SettingsForm2).GetMethod("HandleKeyDown", Flags).Invoke(form, new object[] { form, escape });
+			Assert.True(escape.Handled);
+			Assert.Equal(DialogResult.Cancel, form.DialogResult);
 		}
 	}
 }
