@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -21,7 +20,8 @@ using Xunit;
 ///   the stand-in), which GDI+ refuses, so the form cannot be made (its exports: ExportTests).
 /// - The licence server round trip (ActivationForm's OK): the request's HTTP method is a hidden
 ///   value (digits under the stand-in), and a request to the licence server stand-in then only ends
-///   at the web timeout (100 s); the form is tested with no server, where every key is refused for want of an answer.
+///   at the web timeout (100 s); the form is tested with no server, where every key is refused
+///   for want of an answer.
 /// - DatabasePathPanel and MapStatusForm: as ExportForm, their designer code makes label fonts in a
 ///   hidden graphics unit, which GDI+ refuses, so neither can be made.
 /// - SettingsForm2's imports: the file names, patterns and separators each source reads are hidden,
@@ -87,14 +87,6 @@ public class ScreensSettingsTests : IDisposable
 			dialog.Close();
 			dialog.Dispose();
 		}
-	}
-
-	private static bool Validating(Control box, string text)
-	{
-		box.Text = text;
-		var check = new CancelEventArgs();
-		typeof(Control).GetMethod("OnValidating", Flags).Invoke(box, new object[] { check });
-		return !check.Cancel;
 	}
 
 	private static ItemPickerDialog2 OpenedPicker(Form host) => host.Controls.OfType<ItemPickerDialog2>().Single();
