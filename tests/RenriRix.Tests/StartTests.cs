@@ -21,8 +21,7 @@ public class StartTests : IDisposable
 	{
 		Directory.CreateDirectory(folder);
 		context.Simulation = new SimulationHub { BaseDirectory = folder + Path.DirectorySeparatorChar };
-		context.Storage = new UserStorage();
-		context.Storage.Upgrade();
+		context.Storage = new UserStorage { LicenseSettings = new LicenseSettings(), UpdateSettings = new UpdateSettings(), ViewOptions = new ValueSeries() };
 	}
 
 	public void Dispose()
