@@ -1,14 +1,21 @@
 using System;
 using System.IO;
-using System.Threading;
+using System.Text;
 using System.Windows.Forms;
+using NLog;
 using Xunit;
 
 /// <summary>
-/// The start chain's jobs through the program's own code: the settings store (Settings.dat with its
-/// salted hash and the .bak fallback), the licence check against the refusing licence server
-/// stand-in (the address comes from the tests' App.config), the trial rule, the single-instance lock
-/// and the update check.
+/// The start chain's decisions through the program's own code: the licence check against the
+/// refusing licence server stand-in (the address comes from the tests' App.config), the update
+/// requests, the trial rule, the activation form's trial and key choices, the crash report in the
+/// log and the integrity report kept in the licence settings.
+/// Dropped because of hidden values: UserStorage.Upgrade (so LoggingSetup2's Settings.dat load)
+/// clones through ObjectCloner, whose method name is hidden; StartupGuard's single-instance lock
+/// takes its owned flag and its comparison from hidden numbers (the stand-in's give the lock to the
+/// second caller); UpdateDialog and ExpiryDialog build fonts with a hidden GraphicsUnit that GDI+
+/// refuses, so CheckForUpdate's offer and the expiry prompt never open. MainForm's trial timer is
+/// out of reach too: its window never maps under Mono's X11 driver (Show waits in MapWindow).
 /// </summary>
 [Collection("AppContext")]
 public class StartTests : IDisposable
@@ -21,48 +28,15 @@ public class StartTests : IDisposable
 	{
 		Directory.CreateDirectory(folder);
 		context.Simulation = new SimulationHub { BaseDirectory = folder + Path.DirectorySeparatorChar };
-		context.Storage = new UserStorage { LicenseSettings = new LicenseSettings(), UpdateSettings = new UpdateSettings(), ViewOptions = new ValueSeries() };
+		// The members the start's Upgrade creates for these jobs (Upgrade itself cannot run here).
+		context.Storage = new UserStorage { LicenseSettings = new LicenseSettings(), UpdateSettings = new UpdateSettings(), ViewOptions = new ValueSeries(), ExportSettings = new ProfileSettings() };
 	}
 
 	public void Dispose()
 	{
+		ForgetConnections();
+		LogManager.Configuration = null;
 		Directory.Delete(folder, true);
-	}
-
-	private string SettingsFile => Path.Combine(folder, "Settings.dat");
-
-	[Fact]
-	public void SettingsAreSavedAndLoadedBack()
-	{
-		context.Storage.LicenseSettings.HolderName = "first";
-		LoggingSetup2.SaveState();
-		context.Storage = null;
-		LoggingSetup2.LoadState();
-		Assert.Equal("first", context.Storage.LicenseSettings.HolderName);
-	}
-
-	[Fact]
-	public void DamagedSettingsAreRestoredFromTheBackup()
-	{
-		context.Storage.LicenseSettings.HolderName = "first";
-		LoggingSetup2.SaveState();
-		context.Storage.LicenseSettings.HolderName = "second";
-		LoggingSetup2.SaveState();
-		File.WriteAllBytes(SettingsFile, new byte[0]);
-		LoggingSetup2.LoadState();
-		Assert.Equal("first", context.Storage.LicenseSettings.HolderName);
-	}
-
-	[Fact]
-	public void ChangedSettingsFailTheHashAndLoadDefaults()
-	{
-		context.Storage.LicenseSettings.HolderName = "first";
-		LoggingSetup2.SaveState();
-		byte[] data = File.ReadAllBytes(SettingsFile);
-		data[data.Length / 2] ^= 0xFF;
-		File.WriteAllBytes(SettingsFile, data);
-		LoggingSetup2.LoadState();
-		Assert.Null(context.Storage.LicenseSettings.HolderName);
 	}
 
 	[Fact]
@@ -74,6 +48,7 @@ public class StartTests : IDisposable
 			Assert.Equal(1, server.Requests);
 			Assert.False(info.IsLicensed);
 			Assert.False(info.IsAuthorized);
+			Assert.Equal(DateTime.MinValue, info.LastCheckedUtc);
 			Assert.Equal(new Version(9, 1, 2), info.ProductVersion);
 		}
 	}
@@ -83,8 +58,25 @@ public class StartTests : IDisposable
 	{
 		LicenseManager2.LicenseInfo info = LicenseManager2.Instance.GetLicenseInfo(null, null);
 		Assert.False(info.IsLicensed);
+		Assert.False(info.IsAuthorized);
 		Assert.Equal(DateTime.MinValue, info.LastCheckedUtc);
 		Assert.Null(info.ProductVersion);
+	}
+
+	// The update dialog's two requests: the release notes and the installer address.
+	[Fact]
+	public void TheServerRefusesTheUpdateNotesAndDownload()
+	{
+		LicenseManager2 manager = LicenseManager2.Instance;
+		using (var server = new LicenseServer(ServerPrefix, "99.0.0"))
+		{
+			Assert.Null(manager.FetchVerifiedPayload());
+			Assert.Null(manager.FetchVerifiedToken());
+			Assert.Equal(2, server.Requests);
+		}
+		ForgetConnections();
+		Assert.Null(manager.FetchVerifiedPayload());
+		Assert.Null(manager.FetchVerifiedToken());
 	}
 
 	[Fact]
@@ -99,52 +91,108 @@ public class StartTests : IDisposable
 	}
 
 	[Fact]
-	public void ASecondInstanceDoesNotGetTheLock()
+	public void TheActivationFormLetsTheTrialGoOn()
 	{
-		string name = "renririx-test-" + Guid.NewGuid().ToString("N");
-		var held = new ManualResetEvent(false);
-		var release = new ManualResetEvent(false);
-		var owner = new Thread(() =>
+		using (var form = new ActivationForm { CurrentStatus = LicenseManager2.Instance.GetLicenseInfo(null, null) })
 		{
-			Mutex first = StartupGuard.AcquireSingleInstanceMutex(name);
-			Assert.NotNull(first);
-			held.Set();
-			release.WaitOne();
-			first.ReleaseMutex();
-		});
-		owner.Start();
-		Assert.True(held.WaitOne(5000));
-		Mutex second;
-		using (CloseDialogs())
-		{
-			second = StartupGuard.AcquireSingleInstanceMutex(name);
+			form.Show();
+			Assert.True(Find<RadioButton>(form, "rdbEjMedlem").Checked);
+			Find<Button>(form, "bnbSpara").PerformClick();
+			Assert.Equal(DialogResult.Yes, form.DialogResult);
 		}
-		release.Set();
-		owner.Join(5000);
-		Assert.Null(second);
 	}
 
+	// The key choice needs a name and a key; a key the server refuses keeps the form open, both as
+	// a full key (licence request) and as an 8-character activation code (info request).
 	[Fact]
-	public void TheUpdateCheckAsksTheServerForTheLatestVersion()
+	public void TheActivationFormRefusesABadKey()
 	{
-		using (new LicenseServer(ServerPrefix, "0.0.1"))
+		using (var server = new LicenseServer(ServerPrefix, "1.0.0"))
+		using (var form = new ActivationForm { CurrentStatus = LicenseManager2.Instance.GetLicenseInfo(null, null) })
 		{
-			context.Simulation.CTA = LicenseManager2.Instance.GetLicenseInfo(null, null);
+			form.Show();
+			Button ok = Find<Button>(form, "bnbSpara");
+			Control key = Find<Control>(form, "txtKontrollKod");
+			Find<RadioButton>(form, "rdbMedlem").Checked = true;
+			Find<Control>(form, "txtEfternamn").Text = "Holder";
+			Assert.False(ok.Enabled);
+			key.Text = "ABCDEFGHIJK";
+			Assert.Equal("ABCDE-FGHIJ-K", key.Text);
+			Assert.True(ok.Enabled);
+			ok.PerformClick();
+			Assert.Equal(DialogResult.None, form.DialogResult);
+			Assert.StartsWith("Ogiltiga uppgifter", Find<Label>(form, "lblResultat").Text);
+			key.Text = "ABCDEFG";
+			Assert.Equal(8, key.Text.Length);
+			ok.PerformClick();
+			Assert.Equal(DialogResult.None, form.DialogResult);
+			Assert.Equal(3, server.Requests);
 		}
-		Assert.True(StartupGuard.CheckForUpdate(out UpdateDialog dialog));
-		Assert.Null(dialog);
-		using (new LicenseServer(ServerPrefix, "99.0.0"))
+	}
+
+	// The start's catch reports a failed start to the log the start configures; memory failures
+	// also carry the process figures.
+	[Fact]
+	public void ACrashIsWrittenToTheLog()
+	{
+		LoggingSetup.ConfigureLogging();
+		using (CloseDialogs())
 		{
-			context.Simulation.CTA = LicenseManager2.Instance.GetLicenseInfo(null, null);
-			SplashForm.EnsureStarted();
-			using (CloseDialogs())
+			CrashReporter.ReportException(new InvalidOperationException("broken start"), "Application start failure", false);
+			CrashReporter.ReportException(new OutOfMemoryException("no memory"), "Memory failure", false);
+		}
+		LogManager.Flush();
+		LogManager.Configuration = null;
+		string log = File.ReadAllText(Path.Combine(folder, "logs", "main.log"));
+		Assert.Contains("Application start failure", log);
+		Assert.Contains("broken start", log);
+		Assert.Contains("Memory failure" + "Process Infos:", log.Replace("\r", string.Empty).Replace("\n", string.Empty));
+		Assert.DoesNotContain("Application start failure" + "Process Infos:", log.Replace("\r", string.Empty).Replace("\n", string.Empty));
+	}
+
+	// Reports made before the start loads the integrity state wait, then land in the signed state
+	// kept in the licence settings; a code is recorded once.
+	[Fact]
+	public void IntegrityReportsAreKeptSigned()
+	{
+		ErrorReporter.Report((ErrorCode)901, "first");
+		Assert.Null(context.Storage.LicenseSettings.IntegrityState);
+		ErrorReporter.LoadState();
+		string state = context.Storage.LicenseSettings.IntegrityState;
+		Assert.True(Snapshot(state).Entries.ContainsKey(901));
+		ErrorReporter.Report((ErrorCode)902, "second");
+		Assert.True(Snapshot(context.Storage.LicenseSettings.IntegrityState).Entries.ContainsKey(902));
+		Assert.Equal(1, Snapshot(context.Storage.LicenseSettings.IntegrityState).Entries[901].Hits);
+		ErrorReporter.Report((ErrorCode)901, "again");
+		Assert.Equal(1, Snapshot(context.Storage.LicenseSettings.IntegrityState).Entries[901].Hits);
+	}
+
+	/// <summary>
+	/// Mono's HttpListener leaves the client's pooled connection open after Dispose, and the next
+	/// request on it would wait forever.
+	/// </summary>
+	private static void ForgetConnections()
+	{
+		System.Net.ServicePointManager.FindServicePoint(new Uri(ServerPrefix)).CloseConnectionGroup(null);
+	}
+
+	private static UsageSnapshot Snapshot(string signed)
+	{
+		Assert.Contains("|", signed);
+		return UsageSnapshot.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(signed.Split('|')[0])));
+	}
+
+	private static T Find<T>(Control parent, string name) where T : Control
+	{
+		foreach (Control child in parent.Controls)
+		{
+			Control found = child.Name == name ? child : Find<Control>(child, name);
+			if (found != null)
 			{
-				StartupGuard.CheckForUpdate(out dialog);
+				return (T)found;
 			}
-			SplashForm.Shutdown();
 		}
-		Assert.NotNull(dialog);
-		Assert.False(dialog.CloseOnFinish);
+		return null;
 	}
 
 	/// <summary>
