@@ -143,7 +143,7 @@ internal static class SupportHelper
                 return null;
             }
             StreamReader streamReader = new StreamReader(requestStream);
-            return streamReader.ReadToEnd();
+            using (response) return streamReader.ReadToEnd();
         }
         catch (Exception ex)
         {
