@@ -258,6 +258,7 @@ internal class WindowButtonPainter {
     {
         try
         {
+            if (message.Msg != Win32Methods.CSD) return false;
             Point point = Win32Methods.GetClientPointFromLParam(control, ref message);
             // The title strip is tested first. In a window shorter than TitleBarHeight +
             // MainGripSize (34 px), the overlapping corner therefore gets the title result, not

@@ -6,7 +6,7 @@ using NLog;
 using Xunit;
 
 /// <summary>
-/// The start chain's decisions through the program's own code: the licence check against the
+/// The start chain's decisions through the program's own code: the saved settings, the licence check against the
 /// refusing licence server stand-in (the address comes from the tests' App.config), the update
 /// requests, the trial rule, the activation form's trial and key choices, the crash report in the
 /// log and the integrity report kept in the licence settings.
@@ -37,6 +37,31 @@ public class StartTests : IDisposable
 		ForgetConnections();
 		LogManager.Configuration = null;
 		Directory.Delete(folder, true);
+	}
+
+	// The settings store the start reads back (reading runs Upgrade, so only the saving side):
+	// the former file becomes Settings.bak, the new one carries the salted hash the load checks.
+	[Fact]
+	public void SavedSettingsKeepABackupAndAHash()
+	{
+		string file = Path.Combine(folder, "Settings.dat");
+		context.Storage.LicenseSettings.HolderName = "first";
+		LoggingSetup2.SaveState();
+		byte[] first = File.ReadAllBytes(file);
+		context.Storage.LicenseSettings.HolderName = "second";
+		LoggingSetup2.SaveState();
+		Assert.Equal(first, File.ReadAllBytes(Path.Combine(folder, "Settings.bak")));
+		byte[] second = File.ReadAllBytes(file);
+		Assert.NotEqual(first, second);
+		using (var stream = new MemoryStream(second))
+		{
+			Assert.NotNull(LicenseManager2.ExtractVerifiedStream(stream));
+		}
+		second[second.Length / 2] ^= 0xFF;
+		using (var stream = new MemoryStream(second))
+		{
+			Assert.Null(LicenseManager2.ExtractVerifiedStream(stream));
+		}
 	}
 
 	[Fact]
