@@ -14,8 +14,8 @@ using Xunit;
 /// clones through ObjectCloner, whose method name is hidden; StartupGuard's single-instance lock
 /// takes its owned flag and its comparison from hidden numbers (the stand-in's give the lock to the
 /// second caller); UpdateDialog and ExpiryDialog build fonts with a hidden GraphicsUnit that GDI+
-/// refuses, so CheckForUpdate's offer and the expiry prompt never open. MainForm's trial timer is
-/// out of reach too: its window never maps under Mono's X11 driver (Show waits in MapWindow).
+/// refuses, so CheckForUpdate's offer and the expiry prompt never open; MainForm's load needs the
+/// store Upgrade builds (ExportSettings.Items and more), so its trial timer never starts.
 /// </summary>
 [Collection("AppContext")]
 public class StartTests : IDisposable
@@ -199,6 +199,34 @@ public class StartTests : IDisposable
 	private static void ForgetConnections()
 	{
 		System.Net.ServicePointManager.FindServicePoint(new Uri(ServerPrefix)).CloseConnectionGroup(null);
+	}
+
+	// The borderless main window passes every message through this check first: only a hit test
+	// is answered (title strip = caption, corner = grip when resizable); anything else goes on.
+	[Fact]
+	public void TheWindowChromeAnswersOnlyHitTests()
+	{
+		using (var form = new Form { Size = new System.Drawing.Size(300, 200) })
+		{
+			form.Show();
+			var chrome = new WindowButtonPainter(false);
+			Func<int, System.Drawing.Point, Message> at = (msg, p) =>
+			{
+				System.Drawing.Point screen = form.PointToScreen(p);
+				return Message.Create(form.Handle, msg, IntPtr.Zero, (IntPtr)((screen.Y << 16) | (screen.X & 0xFFFF)));
+			};
+			Message title = at(0x84, new System.Drawing.Point(50, 5));
+			Assert.True(chrome.HandleHitTest(form, ref title, true));
+			Assert.Equal((IntPtr)2, title.Result);
+			var cornerPoint = new System.Drawing.Point(form.ClientSize.Width - 5, form.ClientSize.Height - 5);
+			Message corner = at(0x84, cornerPoint);
+			Assert.True(chrome.HandleHitTest(form, ref corner, true));
+			Assert.Equal((IntPtr)17, corner.Result);
+			corner = at(0x84, cornerPoint);
+			Assert.False(chrome.HandleHitTest(form, ref corner, false));
+			Message show = at(0x18, new System.Drawing.Point(50, 5));
+			Assert.False(chrome.HandleHitTest(form, ref show, true));
+		}
 	}
 
 	private static UsageSnapshot Snapshot(string signed)
