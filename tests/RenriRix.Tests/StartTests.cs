@@ -6,16 +6,17 @@ using NLog;
 using Xunit;
 
 /// <summary>
-/// The start chain's decisions through the program's own code: the saved settings, the licence check against the
-/// refusing licence server stand-in (the address comes from the tests' App.config), the update
-/// requests, the trial rule, the activation form's trial and key choices, the crash report in the
-/// log and the integrity report kept in the licence settings.
+/// The start chain's decisions through the program's own code: the saved settings, the licence
+/// check against the refusing licence server stand-in (its address from the tests' App.config),
+/// the update requests, the trial rule, the activation form's trial and key choices, the window
+/// chrome's hit test, the crash report in the log and the integrity report in the licence settings.
 /// Dropped because of hidden values: UserStorage.Upgrade (so LoggingSetup2's Settings.dat load)
 /// clones through ObjectCloner, whose method name is hidden; StartupGuard's single-instance lock
 /// takes its owned flag and its comparison from hidden numbers (the stand-in's give the lock to the
-/// second caller); UpdateDialog and ExpiryDialog build fonts with a hidden GraphicsUnit that GDI+
-/// refuses, so CheckForUpdate's offer and the expiry prompt never open; MainForm's load needs the
-/// store Upgrade builds (ExportSettings.Items and more), so its trial timer never starts.
+/// second caller); EnsureLicenseValid branches on hidden licence kinds and dialog results;
+/// UpdateDialog and ExpiryDialog build fonts with a hidden GraphicsUnit that GDI+ refuses, so
+/// CheckForUpdate's offer and the expiry prompt never open; MainForm's load needs the store
+/// Upgrade builds (ExportSettings.Items and more), so its trial timer never starts.
 /// </summary>
 [Collection("AppContext")]
 public class StartTests : IDisposable
