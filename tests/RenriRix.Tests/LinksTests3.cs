@@ -1,0 +1,248 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using SimulatorStandIn;
+using Xunit;
+
+/// <summary>
+/// The text-line telemetry client, the simulator variable link and the plug-in multicast link,
+/// each against a loopback peer reached through the program's own host/port settings, and the
+/// unit rules and unknown tokens of the weather-report parser and the value formatter.
+/// Skipped, because their paths stop on a hidden value of the stand-in: the report parser's
+/// token rules (every pattern is hidden), the display-computer link ComputerMonitor (Start parses
+/// its hidden version text, which is no version) with the IniFileWriter it alone calls, the
+/// unit conversions other than the identity ones (the Scale factors are never assigned), the
+/// bridge choice of ServiceClient.GetInstance (a hidden header value), and everything of the
+/// telemetry client's reader (its frame markers are hidden; an unmatched reply spins its loop).
+/// The multicast link's reply header can never match ("VarResp" read as 4 bytes): only its
+/// sending and skipping paths run.
+/// </summary>
+[Collection("AppContext")]
+public class LinksTests3
+{
+	static int FreePort()
+	{
+		var l = new TcpListener(IPAddress.Loopback, 0);
+		l.Start();
+		int port = ((IPEndPoint)l.LocalEndpoint).Port;
+		l.Stop();
+		return port;
+	}
+
+	static string ReadLine(NetworkStream stream, string end)
+	{
+		var text = new StringBuilder();
+		var one = new byte[1];
+		while (!text.ToString().EndsWith(end) && stream.Read(one, 0, 1) == 1)
+			text.Append((char)one[0]);
+		return text.ToString();
+	}
+
+	// The telemetry client connects to host:port from the entry's settings: a stopped client sends
+	// nothing, a started one sends its heartbeat and then each request as one terminated line;
+	// a host that does not answer fails quietly; Stop closes the connection.
+	[Fact]
+	public void TelemetryClientSendsItsRequestsToTheConfiguredHost()
+	{
+		var listener = new TcpListener(IPAddress.Loopback, 0);
+		listener.Start();
+		var entry = new ExtendedEntry(true);
+		entry.Gbe.JQb = "127.0.0.1";
+		entry.Gbe.euz = FreePort();
+		AppContext.Instance.Simulation = new SimulationHub { Settings = entry };
+		TelemetryClient client = TelemetryClient.Instance;
+		try
+		{
+			// not started: nothing is sent
+			client.RequestFlightSimControls();
+			client.RequestFacilities();
+			Assert.False(listener.Pending());
+			// nobody listens on that port: the heartbeat is dropped, nothing throws
+			client.Start();
+			Assert.True(client.IsRunning);
+
+			entry.Gbe.euz = ((IPEndPoint)listener.LocalEndpoint).Port;
+			client.RequestFacilities();
+			Assert.True(listener.Server.Poll(5000000, SelectMode.SelectRead), "no connection");
+			using (TcpClient peer = listener.AcceptTcpClient())
+			{
+				peer.ReceiveTimeout = 5000;
+				NetworkStream stream = peer.GetStream();
+				// the connect is not awaited, so the heartbeat or the first request may be lost
+				for (int k = 0; k < 50 && peer.Available == 0; k++)
+				{
+					Thread.Sleep(20);
+					client.RequestFacilities();
+				}
+				string terminator = Module1.ws<string>(1003463153U);
+				string first = ReadLine(stream, terminator);
+				Assert.True(first == "HEARTBEAT" + terminator || first == "GetFacilities" + terminator, first);
+				client.SetSimVar("GEAR", 1, true);
+				string line;
+				while ((line = ReadLine(stream, terminator)) == "GetFacilities" + terminator) { }
+				Assert.Equal(string.Format(Module1.xf<string>(1447076376U), "GEAR", 1, 1) + terminator, line);
+
+				client.Stop();
+				Assert.Equal(0, stream.Read(new byte[16], 0, 16));
+			}
+		}
+		finally
+		{
+			client.Stop();
+			listener.Stop();
+		}
+	}
+
+	// The simulator variable link with the remote-host setting: the link the program picks refuses
+	// to start without a licence, and the client's own connect to the stand-in simulator is
+	// refused by the library, reported as an unsupported version; so is an entry that is no
+	// simulator entry. Without a connection, requests and events are refused.
+	[Fact]
+	public void SimulatorLinkIsRefusedWithoutLicence()
+	{
+		using (var sim = new SimulatorServer())
+		{
+			sim.Start();
+			var entry = new ExtendedEntry(true) { IsEnabled = true, Description = "127.0.0.1", Priority = sim.Port, Header = InstallPathFinder.SearchCategory.Category3 };
+			AppContext.Instance.Simulation = new SimulationHub { Settings = entry };
+			ServiceClient link = ServiceClient.GetInstance();
+			link.Start();
+			Assert.False(link.IsConnected);
+
+			SimConnectClient client = SimConnectClient.Instance;
+			var refused = new System.Collections.Concurrent.ConcurrentQueue<bool>();
+			var signal = new AutoResetEvent(false);
+			SimConnectClient.VersionHandler onRefused = unsupported => { refused.Enqueue(unsupported); signal.Set(); };
+			client.VersionUnsupported += onRefused;
+			try
+			{
+				client.OpenConnection();
+				Assert.Equal(new[] { false }, refused.ToArray());
+				Assert.False(client.IsConnected);
+				Assert.False(client.RequestData("PLANE ALTITUDE", LanreTec.SimConnect.SIMCONNECT_PERIOD.ONCE));
+				Assert.False(client.TransmitEvent(0, 1));
+				Assert.False(client.SendClientEvent("PARKING_BRAKES"));
+
+				AppContext.Instance.Simulation = new SimulationHub { Settings = new ExtendedOptions(true) };
+				client.Connect();
+				Assert.True(signal.WaitOne(5000), "no answer without a simulator entry");
+				Assert.Equal(new[] { false, false }, refused.ToArray());
+			}
+			finally
+			{
+				client.VersionUnsupported -= onRefused;
+				client.Close();
+			}
+		}
+	}
+
+	// The plug-in link with the manual host setting: messages reach the peer in their fixed
+	// packet; unmapped commands and values and an oversized message are refused; a reply under a
+	// foreign header is skipped; after Disconnect the next packet ends the receive loop.
+	[Fact]
+	public void MulticastLinkSendsToTheConfiguredHostAndSkipsForeignReplies()
+	{
+		using (var peer = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+		{
+			peer.Client.ReceiveTimeout = 5000;
+			var options = new ExtendedOptions(true) { IsLocked = true, Name2 = "127.0.0.1", Level = ((IPEndPoint)peer.Client.LocalEndPoint).Port };
+			AppContext.Instance.Simulation = new SimulationHub { Settings = options };
+			MulticastSyncClient link = MulticastSyncClient.Instance;
+			int groups = 0;
+			var stopped = new ManualResetEvent(false);
+			MulticastSyncClient.DataReceivedHandler onData = (g, d) => Interlocked.Increment(ref groups);
+			Action onStopped = () => stopped.Set();
+			link.GroupDataReceived += onData;
+			link.Stopped += onStopped;
+			try
+			{
+				link.Start();
+				Assert.True(link.SendMessage("Hello", MulticastSyncClient.MessageKind.Acknowledge));
+				IPEndPoint from = null;
+				byte[] packet = peer.Receive(ref from);
+				Assert.Equal(80, packet.Length);
+				Assert.Equal("SMessage\0", Encoding.ASCII.GetString(packet, 0, 9));
+				Assert.Equal((int)MulticastSyncClient.MessageKind.Acknowledge, BitConverter.ToInt32(packet, 9));
+				Assert.Contains("Hello", Encoding.ASCII.GetString(packet, 13, 67));
+
+				Assert.False(link.SendCommand("NO_SUCH_COMMAND"));
+				link.SendValue("NO SUCH VARIABLE", 1f);
+				Assert.False(link.SendMessage(new string('x', 80), MulticastSyncClient.MessageKind.Ping));
+				Assert.Equal(0, peer.Available);
+
+				byte[] foreign = Encoding.ASCII.GetBytes("XXXX\0\0\0\0\0\0\0\0");
+				peer.Send(foreign, foreign.Length, from);
+				Thread.Sleep(300);
+				Assert.Equal(0, groups);
+				Assert.False(link.IsConnected);
+
+				link.Disconnect();
+				peer.Send(foreign, foreign.Length, from);
+				Assert.True(stopped.WaitOne(5000), "receive loop did not end");
+			}
+			finally
+			{
+				link.GroupDataReceived -= onData;
+				link.Stopped -= onStopped;
+				link.Disconnect();
+			}
+		}
+	}
+
+	// Pressure values follow the unit chosen in the settings: printed with the unit's suffix and
+	// read back; empty text reads as 0 and text that is no number as -1 (0 for the styled reader,
+	// which also rejects group separators); a unit a conversion does not know is refused.
+	[Fact]
+	public void PressureValuesFollowTheUnitSetting()
+	{
+		AppContext context = AppContext.Instance;
+		UserStorage saved = context.Storage;
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		context.Storage = new UserStorage { ExportSettings = new ProfileSettings() };
+		ProfileSettings settings = context.Storage.ExportSettings;
+		settings.AddBinding(context.HxC(), ProfileSettings.BindingKey.InchesOfMercury);
+		settings.AddBinding(context.K3B(), ProfileSettings.BindingKey.InchesOfMercury);
+		try
+		{
+			Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+			Assert.Equal("29.92 in.Hg", 29.921.FormatPrimaryUnit(2, true));
+			Assert.Equal("29.921", 29.921.FormatPrimaryUnit(3));
+			Assert.Equal("haPa 1013.2", 1013.2.FormatIdentityValue(1, true));
+			Assert.Equal(29.92, "29.92".ParsePrimaryUnit());
+			Assert.Equal(1013.0, "1,013".ParsePrimaryUnit());
+			Assert.Equal(0.0, "".ParsePrimaryUnit());
+			Assert.Equal(-1.0, "29,9x".ParsePrimaryUnit());
+			Assert.Equal(0.0, "1,013".ParseWithStyles());
+			Assert.Equal(29.92, "29.92".ParseWithStyles());
+
+			settings.KeyBindings[context.HxC()] = ProfileSettings.BindingKey.Metric;
+			settings.KeyBindings[context.K3B()] = ProfileSettings.BindingKey.Metric;
+			Assert.Throws<NotImplementedException>(() => 29.92.FormatPrimaryUnit(2, true));
+			Assert.Equal(-1.0, "29.92".ParsePrimaryUnit());
+		}
+		finally
+		{
+			Thread.CurrentThread.CurrentCulture = culture;
+			context.Storage = saved;
+		}
+	}
+
+	// A weather report token no rule knows is kept in the remarks, and a later parse of a missing
+	// report clears what the earlier one filled without throwing.
+	[Fact]
+	public void UnknownReportTokensAreKeptAsRemarks()
+	{
+		AppContext.Instance.Simulation = new SimulationHub();
+		var report = new ParseResult();
+		report.ParseBlock("ZZZZ", new DateTime(2024, 3, 15));
+		Assert.StartsWith("ZZZZ", report.Remarks);
+		Assert.Empty(report.Legs);
+		Assert.Equal(DateTime.MinValue, report.Date);
+		report.ParseBlock(null, new DateTime(2024, 3, 15));
+		Assert.Equal(string.Empty, report.Remarks);
+	}
+}
