@@ -63,8 +63,8 @@ public class LinksTests3
 
 	// The simulator variable link with the remote-host setting: the link the program picks refuses
 	// to start without a licence, and the client's own connect to the stand-in simulator is
-	// refused by the library, reported as an unsupported version; so is an entry that is no
-	// simulator entry. Without a connection, requests and events are refused.
+	// refused by the library, reported to the link as an unsupported version; so is an entry that
+	// is no simulator entry. Without a connection, requests and events are refused.
 	[Fact]
 	public void SimulatorLinkIsRefusedWithoutLicence()
 	{
@@ -74,8 +74,9 @@ public class LinksTests3
 			var entry = new ExtendedEntry(true) { IsEnabled = true, Description = "127.0.0.1", Priority = sim.Port, Header = InstallPathFinder.SearchCategory.Category3 };
 			AppContext.Instance.Simulation = new SimulationHub { Settings = entry };
 			ServiceClient link = ServiceClient.GetInstance();
-			link.Start();
-			Assert.False(link.IsConnected);
+			int checkedCount = 0;
+			ServiceClient.VersionHandler onChecked = unsupported => Interlocked.Increment(ref checkedCount);
+			link.VersionChecked += onChecked;
 
 			SimConnectClient client = SimConnectClient.Instance;
 			var refused = new System.Collections.Concurrent.ConcurrentQueue<bool>();
@@ -84,7 +85,14 @@ public class LinksTests3
 			client.VersionUnsupported += onRefused;
 			try
 			{
-				client.OpenConnection();
+				// the link does not even try
+				link.Start();
+				Assert.False(signal.WaitOne(500));
+				Assert.False(link.IsConnected);
+
+				client.Connect();
+				Assert.True(signal.WaitOne(5000), "no answer from the refused connect");
+				Assert.Equal(1, checkedCount);
 				Assert.Equal(new[] { false }, refused.ToArray());
 				Assert.False(client.IsConnected);
 				Assert.False(client.RequestData("PLANE ALTITUDE", LanreTec.SimConnect.SIMCONNECT_PERIOD.ONCE));
@@ -96,10 +104,12 @@ public class LinksTests3
 				client.Connect();
 				Assert.True(signal.WaitOne(5000), "no answer without a simulator entry");
 				Assert.Equal(new[] { false, false }, refused.ToArray());
+				Assert.Equal(2, checkedCount);
 			}
 			finally
 			{
 				client.VersionUnsupported -= onRefused;
+				link.VersionChecked -= onChecked;
 				client.Close();
 			}
 		}
@@ -195,5 +205,13 @@ public class LinksTests3
 			Thread.CurrentThread.CurrentCulture = culture;
 			context.Storage = saved;
 		}
+	}
+
+	// The lookup's description of a map item goes by the item's kind; a kind it does not describe
+	// (a bare place, as the telemetry route gives for an unknown point) is refused.
+	[Fact]
+	public void DescriptionOfAnUnknownItemKindIsRefused()
+	{
+		Assert.Throws<NotSupportedException>(() => Describer.Describe(new WeightedPlace { Label = "POINT", Ev = 1, bD = 2 }));
 	}
 }
