@@ -117,8 +117,7 @@ public class LinksTests3
 
 	// The plug-in link with the manual host setting: messages reach the peer in their fixed
 	// packet; unmapped commands and values and an oversized message are refused; a reply under a
-	// foreign header is skipped; after Disconnect the receive loop ends (on the next packet or its
-	// receive timeout).
+	// foreign header is skipped and the loop goes on; after Disconnect the next packet ends it.
 	[Fact]
 	public void MulticastLinkSendsToTheConfiguredHostAndSkipsForeignReplies()
 	{
@@ -150,15 +149,20 @@ public class LinksTests3
 				Assert.False(link.SendMessage(new string('x', 80), MulticastSyncClient.MessageKind.Ping));
 				Assert.Equal(0, peer.Available);
 
-				byte[] foreign = Encoding.ASCII.GetBytes("XXXX\0\0\0\0\0\0\0\0");
-				peer.Send(foreign, foreign.Length, from);
-				Thread.Sleep(300);
-				Assert.Equal(0, groups);
-				Assert.False(link.IsConnected);
+				// replies come from another port: the peer's own port goes to the sending socket
+				using (var other = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+				{
+					byte[] foreign = Encoding.ASCII.GetBytes("XXXX\0\0\0\0\0\0\0\0");
+					other.Send(foreign, foreign.Length, from);
+					Thread.Sleep(300);
+					Assert.Equal(0, groups);
+					Assert.False(link.IsConnected);
+					Assert.False(stopped.WaitOne(0));
 
-				link.Disconnect();
-				peer.Send(foreign, foreign.Length, from);
-				Assert.True(stopped.WaitOne(8000), "receive loop did not end");
+					link.Disconnect();
+					other.Send(foreign, foreign.Length, from);
+					Assert.True(stopped.WaitOne(2000), "receive loop did not end on the next packet");
+				}
 			}
 			finally
 			{
