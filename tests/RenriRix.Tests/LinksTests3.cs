@@ -10,16 +10,17 @@ using Xunit;
 
 /// <summary>
 /// The text-line telemetry client, the simulator variable link and the plug-in multicast link,
-/// each against a loopback peer reached through the program's own host/port settings, and the
-/// unit rules and unknown tokens of the weather-report parser and the value formatter.
-/// Skipped, because their paths stop on a hidden value of the stand-in: the report parser's
-/// token rules (every pattern is hidden), the display-computer link ComputerMonitor (Start parses
-/// its hidden version text, which is no version) with the IniFileWriter it alone calls, the
-/// unit conversions other than the identity ones (the Scale factors are never assigned), the
-/// bridge choice of ServiceClient.GetInstance (a hidden header value), and everything of the
-/// telemetry client's reader (its frame markers are hidden; an unmatched reply spins its loop).
-/// The multicast link's reply header can never match ("VarResp" read as 4 bytes): only its
-/// sending and skipping paths run.
+/// each against a loopback peer reached through the program's own host/port settings; the value
+/// formatter's unit rules and the map-item describer's kind rule.
+/// Skipped, because their paths stop on a hidden value of the stand-in: the weather-report
+/// parser (ParseResult: every token pattern, the separator and the first token index are
+/// hidden), the describer's texts (templates under hidden resource names), the display-computer
+/// link ComputerMonitor (Start parses its hidden version text, which is no version) with the
+/// IniFileWriter only it calls, the conversions other than the identity ones (the Scale factors
+/// are never assigned), the bridge choice of ServiceClient.GetInstance (a hidden header value),
+/// the telemetry client's lines and reader (see its test), and everything after a licensed
+/// start of either bridge (the licence refuses, as it must). The multicast link's reply header
+/// can never match ("VarResp" read as 4 bytes): only its sending and skipping paths run.
 /// </summary>
 [Collection("AppContext")]
 public class LinksTests3
@@ -175,9 +176,11 @@ public class LinksTests3
 
 	// Pressure values follow the unit chosen in the settings: printed with the unit's suffix and
 	// read back; empty text reads as 0 and text that is no number as -1 (0 for the styled reader,
-	// which also rejects group separators); a unit a conversion does not know is refused.
+	// which also rejects group separators); positions follow the chosen coordinate format; a unit
+	// or format a conversion does not know is refused. (Only the identity conversions run: the
+	// Scale factors are never assigned; the degrees-minutes-seconds layout is hidden.)
 	[Fact]
-	public void PressureValuesFollowTheUnitSetting()
+	public void ValuesFollowTheUnitSettings()
 	{
 		AppContext context = AppContext.Instance;
 		UserStorage saved = context.Storage;
@@ -199,6 +202,14 @@ public class LinksTests3
 			Assert.Equal(0.0, "1,013".ParseWithStyles());
 			Assert.Equal(29.92, "29.92".ParseWithStyles());
 
+			// positions in decimal degrees: trailing zeros cut, one kept after the separator
+			settings.AddBinding(context.Euc(), ProfileSettings.BindingKey.DecimalDegrees);
+			Assert.Equal("12.5", GeoMath2.CoordinateAxis.Latitude.FormatDisplayValue(12.5));
+			Assert.Equal("12.0", GeoMath2.CoordinateAxis.Latitude.FormatDisplayValue(12));
+			Assert.Equal("-33.25", GeoMath2.CoordinateAxis.Longitude.FormatDisplayValue(-33.25));
+
+			settings.KeyBindings[context.Euc()] = ProfileSettings.BindingKey.Metric;
+			Assert.Throws<NotImplementedException>(() => GeoMath2.CoordinateAxis.Latitude.FormatDisplayValue(12.5));
 			settings.KeyBindings[context.HxC()] = ProfileSettings.BindingKey.Metric;
 			settings.KeyBindings[context.K3B()] = ProfileSettings.BindingKey.Metric;
 			Assert.Throws<NotImplementedException>(() => 29.92.FormatPrimaryUnit(2, true));
