@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -101,7 +100,6 @@ public class LinksTests3
 				Assert.False(client.SendClientEvent("PARKING_BRAKES"));
 
 				AppContext.Instance.Simulation = new SimulationHub { Settings = new ExtendedOptions(true) };
-				signal.Reset();
 				client.Connect();
 				Assert.True(signal.WaitOne(5000), "no answer without a simulator entry");
 				Assert.Equal(new[] { false, false }, refused.ToArray());
