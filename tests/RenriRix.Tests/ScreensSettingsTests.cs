@@ -18,10 +18,8 @@ using Xunit;
 /// - BrowserForm: its job is scraping a page loaded from a web site into the embedded browser.
 /// - ExportForm: its designer code makes label fonts in a hidden graphics unit (1, Display, under
 ///   the stand-in), which GDI+ refuses, so the form cannot be made (its exports: ExportTests).
-/// - The licence server round trip (ActivationForm's OK): the request's HTTP method is a hidden
-///   value (digits under the stand-in), and a request to the licence server stand-in then only ends
-///   at the web timeout (100 s); the form is tested with no server, where every key is refused
-///   for want of an answer.
+/// - ActivationForm's OK (refused keys, the trial choice) is tested in StartTests, with the licence
+///   server stand-in; here only its input rules.
 /// - DatabasePathPanel and MapStatusForm: as ExportForm, their designer code makes label fonts in a
 ///   hidden graphics unit, which GDI+ refuses, so neither can be made.
 /// - SettingsForm2's imports: the file names, patterns and separators each source reads are hidden,
@@ -188,17 +186,14 @@ public class ScreensSettingsTests : IDisposable
 	}
 
 	[Fact]
-	public void ActivationTakesANameAndAGroupedKeyAndStaysOpenWhenTheKeyIsRefused()
+	public void ActivationTakesANameAndAGroupedKeyOfTheKeyAlphabet()
 	{
-		// No licence server answers on the address the test configuration names, so every key is
-		// refused for want of an answer (see the summary).
 		using (var form = new ActivationForm { CurrentStatus = LicenseManager2.Instance.GetLicenseInfo(null, null) })
 		{
 			var keyOption = (RadioButton)Get(form, "keyRadioButton");
 			var keyBox = (FilteredTextBox)Get(form, "keyTextBox");
 			var nameBox = (FilteredTextBox)Get(form, "nameTextBox");
 			var ok = (Control)Get(form, "okButton");
-			var result = (Control)Get(form, "resultLabel");
 			// Opened on the trial option: only its group takes input.
 			Assert.True(((Control)Get(form, "trialGroupBox")).Enabled);
 			Assert.False(((Control)Get(form, "keyGroupBox")).Enabled);
@@ -223,23 +218,6 @@ public class ScreensSettingsTests : IDisposable
 			Assert.True(KeyRejected(keyBox, '!'));
 			Assert.True(KeyRejected(keyBox, '_'));
 			Assert.False(KeyRejected(keyBox, '\b'));
-
-			// A refused key keeps the form open with the reason shown.
-			Call(form, "OnOkClick");
-			Assert.NotEqual(DialogResult.Yes, form.DialogResult);
-			Assert.StartsWith("Ogiltiga uppgifter", result.Text);
-			// A short key goes to activation, which is refused as well.
-			result.Text = "";
-			keyBox.Text = "ABCDEFG";
-			Assert.Equal(8, keyBox.Text.Length);
-			Call(form, "OnOkClick");
-			Assert.NotEqual(DialogResult.Yes, form.DialogResult);
-			Assert.StartsWith("Ogiltiga uppgifter", result.Text);
-
-			// The trial option always goes on.
-			((RadioButton)Get(form, "trialRadioButton")).Checked = true;
-			Call(form, "OnOkClick");
-			Assert.Equal(DialogResult.Yes, form.DialogResult);
 		}
 	}
 

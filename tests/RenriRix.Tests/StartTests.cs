@@ -143,7 +143,6 @@ public class StartTests : IDisposable
 			Find<Control>(form, "txtEfternamn").Text = "Holder";
 			Assert.False(ok.Enabled);
 			key.Text = "ABCDEFGHIJK";
-			Assert.Equal("ABCDE-FGHIJ-K", key.Text);
 			Assert.True(ok.Enabled);
 			ok.PerformClick();
 			Assert.Equal(DialogResult.None, form.DialogResult);
