@@ -24,7 +24,7 @@ internal class LicenseManager2
 
 	public static readonly string Alphabet = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ$*+-./:";
 
-	private static readonly string GroupSeparator = "#";
+	private static readonly string GroupSeparator = "-";
 
 	private static readonly string PrimaryUrl = System.Configuration.ConfigurationManager.AppSettings["LicenseServerUrl"] ?? "https://license.example/flightcontrol/verify.php";
 

@@ -207,7 +207,7 @@ public class ScreensSettingsTests : IDisposable
 			Assert.False(ok.Enabled);
 			// Typed keys are grouped by five.
 			keyBox.Text = "ABCDEFGHIJK";
-			Assert.Equal("ABCDE#FGHIJ#K", keyBox.Text);
+			Assert.Equal("ABCDE-FGHIJ-K", keyBox.Text);
 			Assert.True(ok.Enabled);
 			nameBox.Text = "";
 			Assert.False(ok.Enabled);
