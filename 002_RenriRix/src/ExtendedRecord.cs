@@ -168,17 +168,17 @@ internal sealed class ExtendedRecord : RecordBase2
         this.tag = new NameReference(Module1.re<int>(4230823357u) != 0);
         this.remark = new IndexReference();
         base.Parent = parent;
-        base.Offset = offset;
-        base.ObjectType = (SceneryObjectType)Module1.rm<int>(1567760540u);
+        base.index = offset;
+        base.objectType = (SceneryObjectType)Module1.rm<int>(1567760540u);
         if (data.Length > Module1.rg<int>(2338586863u))
         {
-            this.ReadFields(data);
+            this.Load(data);
         }
     }
 
-    public override void ReadFields(byte[] data)
+    public override void Load(byte[] data)
     {
-        base.ReadFields(data);
+        base.Load(data);
         this.Kind = (ByteKind)data[Module1.re<int>(4230823357u)];
         // The code is read as a fixed-length string starting right after the kind byte.
         this.code = StringReader.ReadString(data, Module1.ri<int>(1237623350u), Module1.ri<int>(897800552u));

@@ -37,17 +37,17 @@ internal sealed class LightRecord : RecordBase2
     public LightRecord(byte[] data, int offset, RecordBase2 parent)
     {
         base.Parent = parent;
-        base.Offset = offset;
-        base.ObjectType = (SceneryObjectType)Module1.rm<int>(858939535u);
+        base.index = offset;
+        base.objectType = (SceneryObjectType)Module1.rm<int>(858939535u);
         if (data.Length > Module1.re<int>(3238104403u))
         {
-            this.ReadFields(data);
+            this.Load(data);
         }
     }
 
-    public override void ReadFields(byte[] data)
+    public override void Load(byte[] data)
     {
-        base.ReadFields(data);
+        base.Load(data);
         // The scene, engine and audio slots are overwritten on every read, so they hold the values
         // of the last record parsed of any type that writes them.
         SceneSettings.LastValue = System.BitConverter.ToInt32(data, Module1.re<int>(363286021u));

@@ -69,17 +69,17 @@ internal sealed class NamedTransform : RecordBase2
         this.indexName = new IndexReference();
         this.nameB = new NameReference(Module1.re<int>(4230823357u) != 0);
         base.Parent = parent;
-        base.Offset = offset;
-        base.ObjectType = (SceneryObjectType)Module1.rg<int>(2803822239u);
+        base.index = offset;
+        base.objectType = (SceneryObjectType)Module1.rg<int>(2803822239u);
         if (data.Length > Module1.re<int>(3238104403u))
         {
-            this.ReadFields(data);
+            this.Load(data);
         }
     }
 
-    public override void ReadFields(byte[] data)
+    public override void Load(byte[] data)
     {
-        base.ReadFields(data);
+        base.Load(data);
         this.nameA.Index = System.BitConverter.ToUInt32(data, Module1.re<int>(4230823357u));
         // One 32-bit word holds both the index name and the second name. Each is pulled out as its
         // own bit range, and the two ranges must not overlap.

@@ -35,19 +35,19 @@ internal sealed class SceneryHeader : RecordBase2
     public SceneryHeader(byte[] data, int offset, RecordBase2 parent)
     {
         base.Parent = parent;
-        base.Offset = offset;
-        base.ObjectType = (SceneryObjectType)Module1.rg<int>(1574128473u);
+        base.index = offset;
+        base.objectType = (SceneryObjectType)Module1.rg<int>(1574128473u);
         // Buffers at or below the threshold are not parsed, and every field keeps its default
         // value.
         if (data.Length > Module1.rk<int>(1120687710u))
         {
-            this.ReadFields(data);
+            this.Load(data);
         }
     }
 
-    public override void ReadFields(byte[] data)
+    public override void Load(byte[] data)
     {
-        base.ReadFields(data);
+        base.Load(data);
         // The engine value is read before the scene value. Both overwrite whatever an earlier
         // record left there.
         EngineSettings.LastValue = System.BitConverter.ToInt32(data, Module1.rg<int>(2552693227u));

@@ -191,11 +191,11 @@ internal sealed class SlotTable : RecordBase2
     public SlotTable(byte[] data, int offset, RecordBase2 parent)
     {
         base.Parent = parent;
-        base.Offset = offset;
-        base.ObjectType = (SceneryObjectType)Module1.rg<int>(2651534224u);
+        base.index = offset;
+        base.objectType = (SceneryObjectType)Module1.rg<int>(2651534224u);
         if (data.Length > Module1.rm<int>(1108379697u))
         {
-            this.ReadFields(data);
+            this.Load(data);
         }
     }
 
@@ -203,9 +203,9 @@ internal sealed class SlotTable : RecordBase2
     /// The channels are decoded before the point list. Both read only from fixed positions in the
     /// same buffer, so this order does not change what either one reads.
     /// </summary>
-    public override void ReadFields(byte[] data)
+    public override void Load(byte[] data)
     {
-        base.ReadFields(data);
+        base.Load(data);
         this.ReadChannels(data);
         // The count is taken from the file as it stands. Zero or a negative value adds no
         // children. A count larger than the buffer holds makes the slice or the point read fail
