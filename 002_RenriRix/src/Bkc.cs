@@ -5,8 +5,8 @@ internal class Bkc : jc
 {
     public Bkc(byte[] data, int offset, jc parent)
     {
-        ejt = parent;
-        Xu = offset;
+        Parent = parent;
+        index = offset;
         SetObjectType();
         // Buffers at or below this length are not parsed, and only the type, parent and offset are
         // set.
@@ -23,7 +23,7 @@ internal class Bkc : jc
 
     private void SetObjectType()
     {
-        Vd = (SceneryObjectType)Module1.px<int>(1623988220u);
+        objectType = (SceneryObjectType)Module1.px<int>(1623988220u);
     }
 
     /// <summary>
@@ -31,6 +31,6 @@ internal class Bkc : jc
     /// </summary>
     public void Wd(byte[] data)
     {
-        base.Wd(data);
+        base.Load(data);
     }
 }
