@@ -30,18 +30,18 @@ namespace xdkmoghxuYEq
 
         public LaA(byte[] b, int c, KAB e)
         {
-            this.pHb = e;
-            this.Sjb = c;
-            this.dT = (SceneryObjectType)Module1.sf<int>(4117544259u);
+            this.Parent = e;
+            this.index = c;
+            this.objectType = (SceneryObjectType)Module1.sf<int>(4117544259u);
             if (b.Length > Module1.sf<int>(3147824999u))
             {
-                this.LD(b);
+                this.Load(b);
             }
         }
 
-        public override void LD(byte[] b)
+        public override void Load(byte[] b)
         {
-            base.LD(b);
+            base.Load(b);
             this.sr = BitConverter.ToSingle(b, Module1.sf<int>(1836960740u));
             this.xV = BitConverter.ToSingle(b, Module1.rx<int>(865447357u));
         }
