@@ -7,7 +7,7 @@ internal class BasicSceneryObject : RecordBase2
     public BasicSceneryObject(byte[] data, int offset, RecordBase2 parent)
     {
         base.Parent = parent;
-        base.index = offset;
+        base.Offset = offset;
         this.Initialize();
         if (data.Length > Module1.rk<int>(1120687710u))
         {
@@ -25,11 +25,11 @@ internal class BasicSceneryObject : RecordBase2
 
     private void Initialize()
     {
-        base.objectType = (SceneryObjectType)Module1.rg<int>(1902910650u);
+        base.ObjectType = (SceneryObjectType)Module1.rg<int>(1902910650u);
     }
 
     public void ParseBase(byte[] data)
     {
-        base.Load(data);
+        base.ReadFields(data);
     }
 }

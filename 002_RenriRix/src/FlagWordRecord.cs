@@ -286,40 +286,40 @@ internal class FlagWordRecord : RecordBase2
 
     private void Initialize()
     {
-        base.objectType = (SceneryObjectType)Module1.ri<int>(3054968527u);
+        base.ObjectType = (SceneryObjectType)Module1.ri<int>(3054968527u);
     }
 
     /// <summary>
     /// Every flag is reassigned on each read. Nothing from an earlier read survives, and the
     /// setters have no side effects.
     /// </summary>
-    public override void Load(byte[] data)
+    public override void ReadFields(byte[] data)
     {
-        base.Load(data);
+        base.ReadFields(data);
         // The first word supplies every flag from IsTransparent through IsLocked.
         this.flagWord = System.BitConverter.ToUInt16(data, Module1.re<int>(4230823357u));
-        this.IsTransparent = BitFlags.TestBit(this.flagWord, Module1.rm<int>(106970207u));
-        this.IsSolid = BitFlags.TestBit(this.flagWord, Module1.rk<int>(1120687710u));
-        this.IsFlipped = BitFlags.TestBit(this.flagWord, Module1.ri<int>(4229385818u));
-        this.IsMirrored = BitFlags.TestBit(this.flagWord, Module1.ri<int>(535212747u));
-        this.IsHidden = BitFlags.TestBit(this.flagWord, Module1.ri<int>(648487013u));
-        this.IsStatic = BitFlags.TestBit(this.flagWord, Module1.rg<int>(2737535205u));
-        this.IsLit = BitFlags.TestBit(this.flagWord, Module1.rg<int>(1238790657u));
-        this.IsShadowed = BitFlags.TestBit(this.flagWord, Module1.rg<int>(3394486490u));
-        this.IsReflective = BitFlags.TestBit(this.flagWord, Module1.rg<int>(2808903993u));
-        this.IsFixed = BitFlags.TestBit(this.flagWord, Module1.rg<int>(3379854297u));
-        this.IsLooped = BitFlags.TestBit(this.flagWord, Module1.rg<int>(2292898107u));
-        this.IsPersistent = BitFlags.TestBit(this.flagWord, Module1.ri<int>(3617484474u));
-        this.IsDamaged = BitFlags.TestBit(this.flagWord, Module1.re<int>(2441840152u));
-        this.IsOpaque = BitFlags.TestBit(this.flagWord, Module1.ri<int>(2178240373u));
-        this.IsVisible = BitFlags.TestBit(this.flagWord, Module1.rm<int>(1750848643u));
-        this.IsLocked = BitFlags.TestBit(this.flagWord, Module1.rm<int>(4225367698u));
+        this.IsTransparent = BitTester.IsSet(this.flagWord, Module1.rm<int>(106970207u));
+        this.IsSolid = BitTester.IsSet(this.flagWord, Module1.rk<int>(1120687710u));
+        this.IsFlipped = BitTester.IsSet(this.flagWord, Module1.ri<int>(4229385818u));
+        this.IsMirrored = BitTester.IsSet(this.flagWord, Module1.ri<int>(535212747u));
+        this.IsHidden = BitTester.IsSet(this.flagWord, Module1.ri<int>(648487013u));
+        this.IsStatic = BitTester.IsSet(this.flagWord, Module1.rg<int>(2737535205u));
+        this.IsLit = BitTester.IsSet(this.flagWord, Module1.rg<int>(1238790657u));
+        this.IsShadowed = BitTester.IsSet(this.flagWord, Module1.rg<int>(3394486490u));
+        this.IsReflective = BitTester.IsSet(this.flagWord, Module1.rg<int>(2808903993u));
+        this.IsFixed = BitTester.IsSet(this.flagWord, Module1.rg<int>(3379854297u));
+        this.IsLooped = BitTester.IsSet(this.flagWord, Module1.rg<int>(2292898107u));
+        this.IsPersistent = BitTester.IsSet(this.flagWord, Module1.ri<int>(3617484474u));
+        this.IsDamaged = BitTester.IsSet(this.flagWord, Module1.re<int>(2441840152u));
+        this.IsOpaque = BitTester.IsSet(this.flagWord, Module1.ri<int>(2178240373u));
+        this.IsVisible = BitTester.IsSet(this.flagWord, Module1.rm<int>(1750848643u));
+        this.IsLocked = BitTester.IsSet(this.flagWord, Module1.rm<int>(4225367698u));
         // The second word replaces flagWord, so after a read the field holds only that word. The
         // three flags below come from it, and their bit positions can repeat those used for the
         // first word.
         this.flagWord = System.BitConverter.ToUInt16(data, Module1.rm<int>(3087994941u));
-        this.IsSelectable = BitFlags.TestBit(this.flagWord, Module1.ri<int>(4195513692u));
-        this.IsAnimated = BitFlags.TestBit(this.flagWord, Module1.rg<int>(1238790657u));
-        this.IsCollidable = BitFlags.TestBit(this.flagWord, Module1.rg<int>(3394486490u));
+        this.IsSelectable = BitTester.IsSet(this.flagWord, Module1.ri<int>(4195513692u));
+        this.IsAnimated = BitTester.IsSet(this.flagWord, Module1.rg<int>(1238790657u));
+        this.IsCollidable = BitTester.IsSet(this.flagWord, Module1.rg<int>(3394486490u));
     }
 }

@@ -22,17 +22,17 @@ internal sealed class GuidRecord : RecordBase2
     public GuidRecord(byte[] data, int offset, RecordBase2 parent)
     {
         base.Parent = parent;
-        base.index = offset;
-        base.objectType = (SceneryObjectType)Module1.re<int>(403282321u);
+        base.Offset = offset;
+        base.ObjectType = (SceneryObjectType)Module1.re<int>(403282321u);
         if (data.Length > Module1.re<int>(3238104403u))
         {
-            this.Load(data);
+            this.ReadFields(data);
         }
     }
 
-    public override void Load(byte[] data)
+    public override void ReadFields(byte[] data)
     {
-        base.Load(data);
+        base.ReadFields(data);
         // The Guid constructor takes the entire array, and it throws ArgumentException unless the
         // array is exactly 16 bytes long. The buffer passed in must therefore be exactly that
         // size.

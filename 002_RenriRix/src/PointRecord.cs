@@ -35,18 +35,18 @@ internal sealed class PointRecord : RecordBase2
     public PointRecord(byte[] data, int offset, RecordBase2 parent)
     {
         base.Parent = parent;
-        base.index = offset;
-        base.objectType = (SceneryObjectType)Module1.ri<int>(752306467u);
+        base.Offset = offset;
+        base.ObjectType = (SceneryObjectType)Module1.ri<int>(752306467u);
         // Short buffers leave X and Y at zero instead of throwing on an out-of-range read.
         if (data.Length > Module1.rg<int>(2338586863u))
         {
-            this.Load(data);
+            this.ReadFields(data);
         }
     }
 
-    public override void Load(byte[] data)
+    public override void ReadFields(byte[] data)
     {
-        base.Load(data);
+        base.ReadFields(data);
         // BitConverter reads the float in machine byte order, which means little-endian on the
         // .NET Framework on x86.
         this.X = (double)System.BitConverter.ToSingle(data, Module1.rm<int>(106970207u));
