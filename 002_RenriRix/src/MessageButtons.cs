@@ -18,5 +18,7 @@ internal enum MessageButtons
     RetryCancel = Warning,
     Close = Warning,
     OKCancel = Warning,
-    OKDetails = Warning
+    OKDetails = Warning,
+    // The recorder's (VIA.3) finished notices (track imported, track saved): the information picture.
+    Success = Information
 }

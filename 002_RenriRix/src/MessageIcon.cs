@@ -9,5 +9,8 @@ internal enum MessageIcon {
     OK = AbortOnly,
     // The migration panel's names for the same two layouts: a plain box, and a question answered
     // Yes or No (its handlers wait for Yes).
-    None = AbortOnly, Question = YesNo
+    None = AbortOnly, Question = YesNo,
+    // The recorder's names (VIA.4): its export notice asks Yes or No (its handler opens the file on
+    // Yes), its error notices have the one button.
+    Information = YesNo, Error = AbortOnly
 }

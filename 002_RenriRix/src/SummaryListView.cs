@@ -48,6 +48,11 @@ internal class SummaryListView : DialogBase
     /// </summary>
     public GeoHelper.LocationInfo CurrentDetail { get; private set; }
 
+    /// <summary>
+    /// The facility whose runway ends are listed (the recorder hands it on with the chosen end).
+    /// </summary>
+    public Facility Source => facility;
+
     public void Populate(Facility facility)
     {
         this.facility = facility;

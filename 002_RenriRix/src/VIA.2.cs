@@ -10,8 +10,8 @@ partial class VIA : ThemedControl
     private void ConfigureSeries(Chart _c)
     {
         String _keyPath = GetChartName(_c);
-        Color _fontColor = AppContext2.GlobalFlags.ChartSettings.Colors["ChartFont"];
-        Color _shadowColor = AppContext2.GlobalFlags.ChartSettings.Colors["ChartShadow"];
+        Color _fontColor = AppContext2.GlobalFlags.X5B.ColorPalette["ChartFont"];
+        Color _shadowColor = AppContext2.GlobalFlags.X5B.ColorPalette["ChartShadow"];
 
         // Cleared first so that a repeat call doesn't leave two series with the same name.
         _c.Series.Clear();
@@ -38,11 +38,11 @@ partial class VIA : ThemedControl
         }
         var _valueSeries = new Series
         {
-            BorderColor = AppContext2.GlobalFlags.VehicleInstrumentAnalysis.Colors["Font"]["Primary"],
+            BorderColor = AppContext2.GlobalFlags.dbb.ColorMaps["Font"]["Primary"],
             BorderWidth = 1,
             ChartArea = Constant.CHART_AREA_P0,
             ChartType = SeriesChartType.FastLine,
-            Color = AppContext2.GlobalFlags.VehicleInstrumentAnalysis.Colors["Font"]["Primary"],
+            Color = AppContext2.GlobalFlags.dbb.ColorMaps["Font"]["Primary"],
             LabelForeColor = _fontColor,
             Legend = Constant.CHART_LABEL_P0,
             MarkerSize = 1,
@@ -77,11 +77,11 @@ partial class VIA : ThemedControl
 
             _valueSeries = new Series
             {
-                BorderColor = AppContext2.GlobalFlags.VehicleInstrumentAnalysis.Colors["Line"]["Secondary"],
+                BorderColor = AppContext2.GlobalFlags.dbb.ColorMaps["Line"]["Secondary"],
                 BorderWidth = 1,
                 ChartArea = Constant.CHART_AREA_P0,
                 ChartType = _keyPath == Constant.MAP_PRESSURE_PATH ? SeriesChartType.FastLine : SeriesChartType.Spline,
-                Color = AppContext2.GlobalFlags.VehicleInstrumentAnalysis.Colors["Font"]["Secondary"],
+                Color = AppContext2.GlobalFlags.dbb.ColorMaps["Font"]["Secondary"],
                 LabelForeColor = _fontColor,
                 Legend = Constant.CHART_LABEL_P1,
                 MarkerSize = 2,
@@ -449,19 +449,19 @@ partial class VIA : ThemedControl
     {
         if (_c == PrimaryChart)
         {
-            return AppContext2.GlobalFlags.VehicleInstrumentAnalysis.ChartConfigurations[Constant.LOAD_GRAPH];
+            return AppContext2.GlobalFlags.dbb.Labels[Constant.LOAD_GRAPH];
         }
         else if (_c == SecondaryChart)
         {
-            return AppContext2.GlobalFlags.VehicleInstrumentAnalysis.ChartConfigurations[Constant.HORIZON_GRAPH];
+            return AppContext2.GlobalFlags.dbb.Labels[Constant.HORIZON_GRAPH];
         }
         else if (_c == ThirdChart)
         {
-            return AppContext2.GlobalFlags.VehicleInstrumentAnalysis.ChartConfigurations[Constant.II_GRAPH];
+            return AppContext2.GlobalFlags.dbb.Labels[Constant.II_GRAPH];
         }
         else if (_c == FourthChart)
         {
-            return AppContext2.GlobalFlags.VehicleInstrumentAnalysis.ChartConfigurations[Constant.MAP_PRESSURE_GRAPH];
+            return AppContext2.GlobalFlags.dbb.Labels[Constant.MAP_PRESSURE_GRAPH];
         }
 
         throw new ArgumentOutOfRangeException("_c");

@@ -141,7 +141,7 @@ internal partial class VIA : ThemedControl
         try
         {
             bool visPanelChanged = false;
-            foreach (KeyValuePair<string, ItemSetting> entry in AppContext2.GlobalFlags.Settings.ChartVisibility)
+            foreach (KeyValuePair<string, ItemSetting> entry in AppContext2.GlobalFlags.dbb.PageSetups)
             {
                 // Find searches chartHost and all its descendants, so a chart placed in
                 // inactiveChartPanel is found only if that panel lies inside chartHost. A name
@@ -192,7 +192,7 @@ internal partial class VIA : ThemedControl
             // At most one chart stays active: the clicked one toggles and all others are turned
             // off, so clicking the active chart leaves none active. The change is made on the
             // ItemSetting objects held in the settings.
-            foreach (KeyValuePair<string, ItemSetting> entry in AppContext2.GlobalFlags.Settings.ChartVisibility)
+            foreach (KeyValuePair<string, ItemSetting> entry in AppContext2.GlobalFlags.dbb.PageSetups)
             {
                 if (entry.Key == chart.Name)
                     entry.Value.IsActive = entry.Value.IsActive ? false : true;
@@ -215,9 +215,9 @@ internal partial class VIA : ThemedControl
             // In automatic mode the chart's caption is stored as its variable; otherwise the value
             // entered in the dialog is stored.
             if (dw.IsAutomatic)
-                AppContext2.GlobalFlags.Settings.ChartVariables[cId] = pId;
+                AppContext2.GlobalFlags.dbb.Labels[cId] = pId;
             else
-                AppContext2.GlobalFlags.Settings.ChartVariables[cId] = dw.SavedValue;
+                AppContext2.GlobalFlags.dbb.Labels[cId] = dw.SavedValue;
             ConfigureSeries(chart); // Update the chart data
         }
     }
@@ -599,7 +599,7 @@ internal partial class VIA : ThemedControl
                             header += "-" + pipe_data;
                         sw.WriteLine(header);
                     }
-                    List<string> exportVariables = AppContext2.GlobalFlags.Settings.ExportVariables;
+                    List<string> exportVariables = AppContext2.GlobalFlags.dbb.DefaultNames;
                     string labels = string.Empty;
                     Dictionary<string, string> keyTypes = new Dictionary<string, string>();
                     foreach (string s_id in exportVariables)

@@ -52,11 +52,11 @@ internal partial class VIA : ThemedControl
           // Each cast unboxes, so the stored value must be a boxed double; an int or null throws
           // and the row is skipped. Number text uses the shared format provider, as do the raw
           // coordinates further down.
-          lineParts[Module1.wp<int>(3761960705u)] = ((double)row[Module1.wr<string>(2026927691u)]).ToString(AppContext2.AppHub.qtb);
+          lineParts[Module1.wp<int>(3761960705u)] = ((double)row[Module1.wr<string>(2026927691u)]).ToString(AppContext2.AppHub.NumberFormat);
           lineParts[Module1.wp<int>(2385525470u)] = Module1.xf<string>(2301996678u);
-          lineParts[Module1.xf<int>(3254970360u)] = ((double)row[Module1.ws<string>(872226410u)]).ToString(AppContext2.AppHub.qtb);
+          lineParts[Module1.xf<int>(3254970360u)] = ((double)row[Module1.ws<string>(872226410u)]).ToString(AppContext2.AppHub.NumberFormat);
           lineParts[Module1.wp<int>(1931967580u)] = Module1.xa<string>(2030093410u);
-          lineParts[Module1.wr<int>(2373059199u)] = ((double)row[Module1.wr<string>(1720061271u)] / Formatter.ScaleEnc).ToString(AppContext2.AppHub.qtb);
+          lineParts[Module1.wr<int>(2373059199u)] = ((double)row[Module1.wr<string>(1720061271u)] / Formatter.ScaleEnc).ToString(AppContext2.AppHub.NumberFormat);
           string line = string.Concat(lineParts);
           trackText = string.Concat(trackText, Environment.NewLine, line);
 
@@ -351,7 +351,7 @@ internal partial class VIA : ThemedControl
         Height = (float)Math.Abs(topLeft.Latitude - bottomRight.Latitude)
       };
 
-      List<MapItem> mapItems = AppContext2.woB.ezl.OS(area);
+      List<MapItem> mapItems = AppContext2.woB.Metadata.Query(area);
 
       string chartAreaText = string.Empty;
       string shapeText = string.Empty;
@@ -372,8 +372,8 @@ internal partial class VIA : ThemedControl
 
           // The raw coordinates are longitude first (bD) and then latitude (Ev), the reverse of
           // the formatted latitude and longitude pair in the entry.
-          string coordinates = string.Concat(chartArea.bD.ToString(AppContext2.AppHub.qtb), Module1.wr<string>(2870229054u),
-            chartArea.Ev.ToString(AppContext2.AppHub.qtb), Module1.xa<string>(337161356u));
+          string coordinates = string.Concat(chartArea.bD.ToString(AppContext2.AppHub.NumberFormat), Module1.wr<string>(2870229054u),
+            chartArea.Ev.ToString(AppContext2.AppHub.NumberFormat), Module1.xa<string>(337161356u));
 
           string chartAreaEntry = string.Format(LocalizedResources.Text159,
             chartArea.Description,
@@ -394,8 +394,8 @@ internal partial class VIA : ThemedControl
           LabeledShape shape = mapItem as LabeledShape;
           if (shape != null && exportOptions.EnableAntialiasing)
           {
-            string coordinates = string.Concat(shape.bD.ToString(AppContext2.AppHub.qtb), Module1.wp<string>(3876532785u),
-              shape.Ev.ToString(AppContext2.AppHub.qtb), Module1.ws<string>(291107932u));
+            string coordinates = string.Concat(shape.bD.ToString(AppContext2.AppHub.NumberFormat), Module1.wp<string>(3876532785u),
+              shape.Ev.ToString(AppContext2.AppHub.NumberFormat), Module1.ws<string>(291107932u));
 
             string shapeEntry = string.Format(LocalizedResources.Text157,
               shape.Title,
@@ -415,8 +415,8 @@ internal partial class VIA : ThemedControl
             Node node = mapItem as Node;
             if (node != null && exportOptions.EnableVsync)
             {
-              string coordinates = string.Concat(node.bD.ToString(AppContext2.AppHub.qtb), Module1.xa<string>(2030093410u),
-                node.Ev.ToString(AppContext2.AppHub.qtb), Module1.xa<string>(337161356u));
+              string coordinates = string.Concat(node.bD.ToString(AppContext2.AppHub.NumberFormat), Module1.xa<string>(2030093410u),
+                node.Ev.ToString(AppContext2.AppHub.NumberFormat), Module1.xa<string>(337161356u));
 
               string nodeEntry = string.Format(LocalizedResources.Text160,
                 node.Name,

@@ -117,17 +117,17 @@ internal partial class VIA : ThemedControl
 			return;
 
 		// Both hub calls receive the same source and detail, in this order.
-		AppContext2.AppHub.XO(summary.Source, summary.CurrentDetail);
-		AppContext2.AppHub.k0D(summary.Source, summary.CurrentDetail);
+		AppContext2.AppHub.RaiseAirportChanged(summary.Source, summary.CurrentDetail);
+		AppContext2.AppHub.RaiseRunwayChanged(summary.Source, summary.CurrentDetail);
 	}
 
 	void OnPrintChartsClick(object sender, System.EventArgs e)
 	{
 		var document = new System.Drawing.Printing.PrintDocument();
 		// The configured printer name replaces the default only when it is non-empty.
-		if (!string.IsNullOrEmpty(AppContext2.GlobalFlags.X5B.U0A))
+		if (!string.IsNullOrEmpty(AppContext2.GlobalFlags.X5B.Language))
 		{
-			document.PrinterSettings.PrinterName = AppContext2.GlobalFlags.X5B.U0A;
+			document.PrinterSettings.PrinterName = AppContext2.GlobalFlags.X5B.Language;
 		}
 		document.DefaultPageSettings.Landscape = Module1.ws<int>(3943356771u) != 0; document.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(PrintChartsPage);
 		PrintHelper.PrintAndNotify(this, document, Module1.xa<string>(573407244u));
@@ -156,22 +156,22 @@ internal partial class VIA : ThemedControl
 
 			// If one chart's flag is set, only that chart is printed, over the full bounds. The
 			// flags are checked in this order, so the first set flag wins.
-			if (AppContext2.GlobalFlags.dbb.raB[Module1.xf<string>(3978334247u)].R4B)
+			if (AppContext2.GlobalFlags.dbb.PageSetups[Module1.xf<string>(3978334247u)].IsActive)
 			{
 				var area = new System.Drawing.Rectangle(Module1.xa<int>(3702629010u), Module1.wr<int>(4136959822u), (int)bounds.Width, (int)bounds.Height);
 				PrintChart(PrimaryChart, e.Graphics, area, scaleToDevice);
 			}
-			else if (AppContext2.GlobalFlags.dbb.raB[Module1.wr<string>(3339912990u)].R4B)
+			else if (AppContext2.GlobalFlags.dbb.PageSetups[Module1.wr<string>(3339912990u)].IsActive)
 			{
 				var area = new System.Drawing.Rectangle(Module1.xf<int>(887652438u), Module1.xf<int>(887652438u), (int)bounds.Width, (int)bounds.Height);
 				PrintChart(SecondaryChart, e.Graphics, area, scaleToDevice);
 			}
-			else if (AppContext2.GlobalFlags.dbb.raB[Module1.xf<string>(4100062993u)].R4B)
+			else if (AppContext2.GlobalFlags.dbb.PageSetups[Module1.xf<string>(4100062993u)].IsActive)
 			{
 				var area = new System.Drawing.Rectangle(Module1.xa<int>(3702629010u), Module1.xf<int>(887652438u), (int)bounds.Width, (int)bounds.Height);
 				PrintChart(ThirdChart, e.Graphics, area, scaleToDevice);
 			}
-			else if (AppContext2.GlobalFlags.dbb.raB[Module1.wp<string>(2323616808u)].R4B)
+			else if (AppContext2.GlobalFlags.dbb.PageSetups[Module1.wp<string>(2323616808u)].IsActive)
 			{
 				var area = new System.Drawing.Rectangle(Module1.xa<int>(3702629010u), Module1.wr<int>(4136959822u), (int)bounds.Width, (int)bounds.Height);
 				PrintChart(FourthChart, e.Graphics, area, scaleToDevice);
@@ -204,9 +204,9 @@ internal partial class VIA : ThemedControl
 	void OnPrintDetailClick(object sender, System.EventArgs e)
 	{
 		var document = new System.Drawing.Printing.PrintDocument();
-		if (!string.IsNullOrEmpty(AppContext2.GlobalFlags.X5B.U0A))
+		if (!string.IsNullOrEmpty(AppContext2.GlobalFlags.X5B.Language))
 		{
-			document.PrinterSettings.PrinterName = AppContext2.GlobalFlags.X5B.U0A;
+			document.PrinterSettings.PrinterName = AppContext2.GlobalFlags.X5B.Language;
 		}
 		document.DefaultPageSettings.Landscape = Module1.wr<int>(3293658459u) != 0; document.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(PrintDetailPage);
 		PrintHelper.PrintAndNotify(this, document, Module1.wp<string>(2240620854u));
@@ -398,8 +398,8 @@ internal partial class VIA : ThemedControl
 		string scheme)
 	{
 		// These two colours come from a separate table from the per-scheme colours used below.
-		System.Drawing.Color foreColor = AppContext2.GlobalFlags.X5B.eJ[Module1.xf<string>(3427558198u)];
-		System.Drawing.Color backColor = AppContext2.GlobalFlags.X5B.eJ[Module1.xf<string>(3829985591u)];
+		System.Drawing.Color foreColor = AppContext2.GlobalFlags.X5B.ColorPalette[Module1.xf<string>(3427558198u)];
+		System.Drawing.Color backColor = AppContext2.GlobalFlags.X5B.ColorPalette[Module1.xf<string>(3829985591u)];
 		chart.BackColor = scheme == Module1.wr<string>(2922089493u) ? backColor : System.Drawing.Color.White;
 		foreach (System.Windows.Forms.DataVisualization.Charting.ChartArea area in chart.ChartAreas)
 		{
@@ -419,16 +419,16 @@ internal partial class VIA : ThemedControl
 				area.AxisY.LabelStyle.ForeColor = System.Drawing.Color.Black;
 				area.AxisY.TitleForeColor = System.Drawing.Color.Black;
 			}
-			area.BackColor = AppContext2.GlobalFlags.dbb.eJ[scheme][Module1.wr<string>(3020258146u)];
-			area.BorderColor = AppContext2.GlobalFlags.dbb.eJ[scheme][Module1.wr<string>(2559958516u)];
-			area.AxisX.LineColor = AppContext2.GlobalFlags.dbb.eJ[scheme][Module1.ws<string>(2932148264u)];
-			area.AxisX.MajorGrid.LineColor = AppContext2.GlobalFlags.dbb.eJ[scheme][Module1.ws<string>(2932148264u)];
-			area.AxisX.MajorTickMark.LineColor = AppContext2.GlobalFlags.dbb.eJ[scheme][Module1.wp<string>(1045608775u)];
-			area.AxisY.LineColor = AppContext2.GlobalFlags.dbb.eJ[scheme][Module1.wr<string>(2559958516u)];
-			area.AxisY.MajorGrid.LineColor = AppContext2.GlobalFlags.dbb.eJ[scheme][Module1.wr<string>(2559958516u)];
-			area.AxisY.MajorTickMark.LineColor = AppContext2.GlobalFlags.dbb.eJ[scheme][Module1.ws<string>(2932148264u)];
-			area.AxisY.MinorGrid.LineColor = AppContext2.GlobalFlags.dbb.eJ[scheme][Module1.ws<string>(2932148264u)];
-			area.AxisY.MinorTickMark.LineColor = AppContext2.GlobalFlags.dbb.eJ[scheme][Module1.wp<string>(1045608775u)];
+			area.BackColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.wr<string>(3020258146u)];
+			area.BorderColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.wr<string>(2559958516u)];
+			area.AxisX.LineColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.ws<string>(2932148264u)];
+			area.AxisX.MajorGrid.LineColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.ws<string>(2932148264u)];
+			area.AxisX.MajorTickMark.LineColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.wp<string>(1045608775u)];
+			area.AxisY.LineColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.wr<string>(2559958516u)];
+			area.AxisY.MajorGrid.LineColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.wr<string>(2559958516u)];
+			area.AxisY.MajorTickMark.LineColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.ws<string>(2932148264u)];
+			area.AxisY.MinorGrid.LineColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.ws<string>(2932148264u)];
+			area.AxisY.MinorTickMark.LineColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.wp<string>(1045608775u)];
 		}
 
 		foreach (System.Windows.Forms.DataVisualization.Charting.Legend legend in chart.Legends)
@@ -470,28 +470,28 @@ internal partial class VIA : ThemedControl
 				}
 			}
 
-			series.BorderColor = AppContext2.GlobalFlags.dbb.eJ[scheme][Module1.xf<string>(2070695435u)];
+			series.BorderColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.xf<string>(2070695435u)];
 			// Named series on the detail and overview charts get their own colour keys. Any other
 			// series keeps its colour here.
 			if (series == DetailChart.Series[Module1.xa<string>(153463121u)])
 			{
-				series.Color = AppContext2.GlobalFlags.dbb.eJ[scheme][Module1.xf<string>(2673779227u)];
+				series.Color = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.xf<string>(2673779227u)];
 			}
 			else if (series == DetailChart.Series[Module1.xf<string>(647191638u)])
 			{
-				series.Color = AppContext2.GlobalFlags.dbb.eJ[scheme][Module1.wr<string>(1874740699u)];
+				series.Color = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.wr<string>(1874740699u)];
 			}
 			else if (series == OverviewChart.Series[Module1.ws<string>(2726476947u)])
 			{
-				series.Color = AppContext2.GlobalFlags.dbb.eJ[scheme][Module1.xf<string>(184732559u)];
+				series.Color = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.xf<string>(184732559u)];
 			}
 			else if (series == OverviewChart.Series[Module1.wr<string>(2188582623u)])
 			{
-				series.Color = AppContext2.GlobalFlags.dbb.eJ[scheme][Module1.ws<string>(351936031u)];
+				series.Color = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.ws<string>(351936031u)];
 			}
 			else if (series == OverviewChart.Series[Module1.wp<string>(2737935944u)])
 			{
-				series.Color = AppContext2.GlobalFlags.dbb.eJ[scheme][Module1.wr<string>(493841809u)];
+				series.Color = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.wr<string>(493841809u)];
 			}
 		}
 
@@ -505,11 +505,11 @@ internal partial class VIA : ThemedControl
 		// The count checks keep a chart with fewer series from throwing on the index.
 		if (chart.Series.Count > Module1.xa<int>(3702629010u))
 		{
-			chart.Series[Module1.wp<int>(3761960705u)].Color = AppContext2.GlobalFlags.dbb.eJ[scheme][Module1.wr<string>(1045390344u)];
+			chart.Series[Module1.wp<int>(3761960705u)].Color = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.wr<string>(1045390344u)];
 		}
 		if (chart.Series.Count > Module1.wp<int>(2385525470u))
 		{
-			chart.Series[Module1.xa<int>(2025745891u)].Color = AppContext2.GlobalFlags.dbb.eJ[scheme][Module1.xa<string>(1317106313u)];
+			chart.Series[Module1.xa<int>(2025745891u)].Color = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.xa<string>(1317106313u)];
 		}
 	}
 

@@ -131,7 +131,7 @@ internal partial class VIA : ThemedControl
         // wired.
         try
         {
-            LicenseManager2.LicenseInfo info = AppContext2.AppHub.DisplayMode;
+            LicenseManager2.LicenseInfo info = AppContext2.AppHub.CTA;
             if ((int)info.Module != 0)
             {
                 if ((int)info.LicenseKind == Module1.xa<int>(2025745891) || (int)info.LicenseKind == Module1.wr<int>(916024996))
@@ -198,7 +198,7 @@ internal partial class VIA : ThemedControl
             int decimals = Module1.xa<int>(3702629010);
             // Both options must match for the alternate decimal count to be used. The values are
             // unboxed as int.
-            if ((int)AppContext2.GlobalFlags.Options.Values[Module1.wr<string>(3764144638)] != 0 && (int)AppContext2.GlobalFlags.Options.Values[Module1.xa<string>(2835683362)] != Module1.wr<int>(3293658459))
+            if ((int)AppContext2.GlobalFlags.X5B.KeyBindings[Module1.wr<string>(3764144638)] != 0 && (int)AppContext2.GlobalFlags.X5B.KeyBindings[Module1.xa<string>(2835683362)] != Module1.wr<int>(3293658459))
             {
                 decimals = Module1.xa<int>(2025745891);
             }
@@ -212,15 +212,15 @@ internal partial class VIA : ThemedControl
         {
             ForecastPeriod period = result.Legs[Module1.wp<int>(3761960705)];
             Group4Row2Label.Text = Formatter.FormatPrimaryUnit(period.StartTime.Value, Module1.ws<int>(458507554), Module1.wp<int>(2385525470) != 0) + Module1.xa<string>(3933186238);
-            if (period.LowRange.IsUnlimited)
+            if (period.LowRange.Enabled)
             {
                 Group4Row2Label.Text += Module1.xa<string>(3052549841);
             }
             else
             {
-                Group4Row2Label.Text += Formatter.FormatArea(period.LowRange.Value, Module1.ws<int>(458507554), Module1.ws<int>(3943356771) != 0);
+                Group4Row2Label.Text += Formatter.FormatArea(period.LowRange.Step, Module1.ws<int>(458507554), Module1.ws<int>(3943356771) != 0);
             }
-            if (period.EndTime.Magnitude > Module1.xa<double>(4269531721))
+            if (period.EndTime.Value > Module1.xa<double>(4269531721))
             {
                 Group4Row2Label.Text += Module1.xf<string>(1603791013) + Formatter.FormatPrimaryUnit(period.EndTime.Value, Module1.wr<int>(4136959822), Module1.wp<int>(2385525470) != 0);
             }
@@ -232,8 +232,8 @@ internal partial class VIA : ThemedControl
         if (result.Grid.Readings.Count > Module1.wr<int>(4136959822))
         {
             SortableReading reading = result.Grid.Readings[Module1.wp<int>(3761960705)];
-            Group2Row3Label.Text = Formatter.FormatOffsetScaled(reading.MinTemperature.Value, Module1.xf<int>(887652438), Module1.wr<int>(3293658459) != 0);
-            Group4Row3Label.Text = Formatter.FormatOffsetScaled(reading.MaxTemperature.Value, Module1.wp<int>(3761960705), Module1.xf<int>(2291145673) != 0);
+            Group2Row3Label.Text = Formatter.FormatOffsetScaled(reading.MinTemperature.Celsius, Module1.xf<int>(887652438), Module1.wr<int>(3293658459) != 0);
+            Group4Row3Label.Text = Formatter.FormatOffsetScaled(reading.MaxTemperature.Celsius, Module1.wp<int>(3761960705), Module1.xf<int>(2291145673) != 0);
         }
         else
         {
@@ -294,8 +294,8 @@ internal partial class VIA : ThemedControl
 
     private void BindSession()
     {
-        chartLimits = AppContext2.AppHub.Preferences.Layout;
-        exportOptions = AppContext2.AppHub.Preferences.Render;
+        chartLimits = AppContext2.AppHub.Preferences.Target;
+        exportOptions = AppContext2.AppHub.Preferences.Filter;
         SyncCheckBoxes();
     }
 
@@ -357,7 +357,7 @@ internal partial class VIA : ThemedControl
             // drives sampling. When it is off, the slow tick in OnRefreshRequested drives sampling
             // and the fast tick drives calibration. Exactly one of the two handlers calls
             // SampleAndPublish for a given setting.
-            if (AppContext2.GlobalFlags.Settings.ShowBorders)
+            if (AppContext2.GlobalFlags.dbb.ShowBorders)
             {
                 SampleAndPublish();
             }
@@ -380,7 +380,7 @@ internal partial class VIA : ThemedControl
             {
                 if (liveMode && !labelResolver.GetBool(Module1.wp<string>(4166304994)))
                 {
-                    if (!AppContext2.GlobalFlags.Settings.ShowBorders)
+                    if (!AppContext2.GlobalFlags.dbb.ShowBorders)
                     {
                         ApplyCalibration(null);
                     }
@@ -405,7 +405,7 @@ internal partial class VIA : ThemedControl
         }
         else
         {
-            if (!AppContext2.GlobalFlags.Settings.ShowBorders)
+            if (!AppContext2.GlobalFlags.dbb.ShowBorders)
             {
                 SampleAndPublish();
             }
@@ -444,7 +444,7 @@ internal partial class VIA : ThemedControl
         // only once MaxRetries milliseconds have passed since the last push. lastSampleTime starts
         // at DateTime.MinValue, so the first sample always passes: the gap is thousands of years
         // in milliseconds.
-        if (!AppContext2.GlobalFlags.Settings.ShowBorders || (time - lastSampleTime).TotalMilliseconds >= MaxRetries)
+        if (!AppContext2.GlobalFlags.dbb.ShowBorders || (time - lastSampleTime).TotalMilliseconds >= MaxRetries)
         {
             lastSampleTime = time;
             PushSample(sample);
@@ -455,7 +455,7 @@ internal partial class VIA : ThemedControl
         }
         // With ShowBorders on, calibration reuses this sample. With it off, OnSampleDue calls
         // ApplyCalibration(null), which collects a fresh sample of its own.
-        if (AppContext2.GlobalFlags.Settings.ShowBorders)
+        if (AppContext2.GlobalFlags.dbb.ShowBorders)
         {
             ApplyCalibration(sample);
         }
@@ -463,7 +463,7 @@ internal partial class VIA : ThemedControl
         // (ReadTimeout). Chart points can therefore be thinned independently of pushes. With
         // ShowBorders off, no point is ever considered too early.
         time = (DateTime)sample[Module1.xf<string>(1230290942)];
-        bool tooEarly = AppContext2.GlobalFlags.Settings.ShowBorders && (time - lastHistoryTime).TotalMilliseconds < ReadTimeout;
+        bool tooEarly = AppContext2.GlobalFlags.dbb.ShowBorders && (time - lastHistoryTime).TotalMilliseconds < ReadTimeout;
         if (!tooEarly)
         {
             lastHistoryTime = time;
@@ -629,7 +629,7 @@ internal partial class VIA : ThemedControl
             dictionary.Add(Module1.ws<string>(249183614), Module1.wp<double>(4109045452));
             // Except removes the standard names and also de-duplicates, so each extra name is
             // added at most once. An extra name whose value is null is left out, not defaulted.
-            IEnumerable<string> extraNames = Enumerable.Except<string>(AppContext2.GlobalFlags.Settings.DefaultNames, PrintSettings.StandardNames);
+            IEnumerable<string> extraNames = Enumerable.Except<string>(AppContext2.GlobalFlags.dbb.DefaultNames, PrintSettings.StandardNames);
             foreach (string extraName in extraNames)
             {
                 object extraValue = labelResolver.GetValue(extraName);
@@ -642,7 +642,7 @@ internal partial class VIA : ThemedControl
             // list stays at that size. For example, with ColumnCount 300 and 300 rows, it remains
             // at 300. With ColumnCount 0 the list is empty and RemoveAt throws, which lands in the
             // outer catch.
-            if (dataRows.Count >= AppContext2.GlobalFlags.Settings.ColumnCount)
+            if (dataRows.Count >= AppContext2.GlobalFlags.dbb.ColumnCount)
             {
                 dataRows.RemoveAt(Module1.wp<int>(3761960705));
             }
@@ -696,7 +696,7 @@ internal partial class VIA : ThemedControl
                 double firstValue = Math.Round(labelResolver.GetDouble(Module1.xa<string>(677854358)), Module1.ws<int>(3943356771));
                 bool secondActive = labelResolver.GetBool(Module1.xf<string>(1410949816));
                 double secondValue = Math.Round(labelResolver.GetDouble(Module1.wp<string>(917877011)), Module1.ws<int>(3943356771));
-                if (AppContext2.GlobalFlags.Settings.Landscape && firstActive && firstValue == edgeDistance)
+                if (AppContext2.GlobalFlags.dbb.Landscape && firstActive && firstValue == edgeDistance)
                 {
                     // LogModeChange runs only when lastStatus differs from the compared text.
                     if (lastStatus != Module1.ws<string>(4261966447))
@@ -706,7 +706,7 @@ internal partial class VIA : ThemedControl
                     }
                     dictionary[Module1.wr<string>(1811393810)] = labelResolver.GetDouble(Module1.wp<string>(2353500694)) / Module1.wr<double>(2992037606);
                 }
-                else if (AppContext2.GlobalFlags.Settings.Landscape && secondActive && secondValue == edgeDistance)
+                else if (AppContext2.GlobalFlags.dbb.Landscape && secondActive && secondValue == edgeDistance)
                 {
                     if (lastStatus != Module1.wp<string>(620046520))
                     {
@@ -766,7 +766,7 @@ internal partial class VIA : ThemedControl
 
     private void LogModeChange(string status, double edgeDistance, bool firstActive, double firstValue, bool secondActive, double secondValue)
     {
-        Log.Debug(Module1.xf<string>(2885555502), new object[] { status, edgeDistance, firstActive, firstValue, secondActive, secondValue, AppContext2.GlobalFlags.Settings.Landscape });
+        Log.Debug(Module1.xf<string>(2885555502), new object[] { status, edgeDistance, firstActive, firstValue, secondActive, secondValue, AppContext2.GlobalFlags.dbb.Landscape });
     }
 
     /// <summary>

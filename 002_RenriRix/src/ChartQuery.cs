@@ -1,0 +1,17 @@
+// Written from its callers (VIA.5, RefreshFacilityButtons): declared nowhere in the first commit.
+// Holds the live position the facility search is made around (LowerBound = latitude, UpperBound =
+// longitude, as the caller reads them) and orders the facilities found by their distance from it,
+// nearest first, so the cap the caller applies after sorting drops the farthest ones.
+internal class ChartQuery
+{
+    public double LowerBound { get; set; }
+
+    public double UpperBound { get; set; }
+
+    public int Compare(MapItem first, MapItem second)
+    {
+        double firstDistance = GeoMath2.HaversineDistance(LowerBound, UpperBound, first.Ev, first.bD, GeoMath2.DistanceUnit.NauticalMiles);
+        double secondDistance = GeoMath2.HaversineDistance(LowerBound, UpperBound, second.Ev, second.bD, GeoMath2.DistanceUnit.NauticalMiles);
+        return firstDistance.CompareTo(secondDistance);
+    }
+}
