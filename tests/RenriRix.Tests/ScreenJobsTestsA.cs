@@ -11,17 +11,16 @@ using Xunit;
 /// the start leaves it with a stored profile as the active entry.
 /// Skipped, because their path stops on a stand-in hidden value:
 /// - PageSearchForm (the page search MainForm2, OptionsPage and LedgerView open): its designer code
-///   makes the grid's column array of a hidden length (1 under the stand-in) and fills four slots,
-///   which throws, so the form cannot be made and its search cannot run.
+///   makes the grid's column array with a hidden length and fills it at hidden indexes (length 1,
+///   index 1 under the stand-in), which throws, so the form cannot be made and its search cannot run.
 /// - EntryEditorForm: its designer code makes fonts in a hidden graphics unit (1, Display, under
 ///   the stand-in), which GDI+ refuses, so the form cannot be made.
 /// - ItemPickerForm: its button grid has a hidden column and row count and its row loop starts at a
 ///   hidden index (1 under the stand-in, as is the row count), so no item button is ever made.
-/// - PageCacheForm's successful update: the version line reader skips a hidden-free but fixed two
-///   characters past `version="` and parses the rest as a number, so no version file reads and
-///   every update ends as failed; only that failure path is checked.
-/// - DiagnosticsForm: its job is showing the licence manager's machine hash and key, which only the
-///   licence start (StartTests, with the licence server stand-in) makes.
+/// - PageCacheForm's successful update: MapDataLoader.ReadVersionInfo parses the major version from
+///   2 characters past the start of `version="` (inside the word itself), so no version line parses
+///   and every update fails; the file format is not known, so it is not mended. Only the failure
+///   path is checked.
 /// </summary>
 [Collection("AppContext")]
 public class ScreenJobsTestsA : IDisposable
@@ -220,6 +219,25 @@ public class ScreenJobsTestsA : IDisposable
 			// The failed read clears the session's version, so the next check offers the update.
 			Assert.Equal(0, context.Session.PageCount);
 			Assert.Equal(string.Empty, context.Session.Application);
+		}
+	}
+
+	[Fact]
+	public void DiagnosticsFormShowsTheMachineId()
+	{
+		// The licence check the start runs works out the machine's hash and key.
+		context.Storage.LicenseSettings = new LicenseSettings();
+		LicenseManager2 manager = LicenseManager2.Instance;
+		manager.GetLicenseInfo(null, null);
+		Assert.False(string.IsNullOrEmpty(manager.GetMachineHash()));
+		using (var form = new DiagnosticsForm())
+		{
+			Call(form, "FormLoaded");
+			string shown = ((Control)Get(form, "machineIdTextBox")).Text;
+			// Both, joined by a (hidden) separator.
+			Assert.StartsWith(manager.GetMachineHash(), shown);
+			Assert.EndsWith(manager.GetMachineKey(), shown);
+			Assert.Empty(Application.OpenForms.OfType<MessageDialog>());
 		}
 	}
 }
