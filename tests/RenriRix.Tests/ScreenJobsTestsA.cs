@@ -101,6 +101,9 @@ public class ScreenJobsTestsA : IDisposable
 			Assert.False(((Control)Get(form, "btOk")).Visible);
 			Assert.Equal("Cancel", ((Control)Get(form, "btCancel")).Text);
 			Assert.Null(form.SelectedTag);
+			// A double click with no row chosen keeps it open.
+			typeof(SelectionForm).GetMethod("dataGridView_CellMouseDoubleClick", Flags).Invoke(form, new object[] { null, null });
+			Assert.False(form.IsClosed);
 			Call(form, "btCancel_Click");
 			Assert.Equal(DialogResult.Cancel, form.DialogResult);
 		}
@@ -219,6 +222,12 @@ public class ScreenJobsTestsA : IDisposable
 			// The failed read clears the session's version, so the next check offers the update.
 			Assert.Equal(0, context.Session.PageCount);
 			Assert.Equal(string.Empty, context.Session.Application);
+			// Without a session there is nothing to update.
+			context.Session = null;
+			panel.RunUpdate();
+			Assert.Equal(new[] { false, false }, results);
+			Assert.Null(context.Session);
+			Assert.False(context.Simulation.IsBusy);
 		}
 	}
 
