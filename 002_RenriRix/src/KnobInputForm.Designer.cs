@@ -112,11 +112,11 @@ partial class InputDialog
     {
         switch (e.KeyCode)
         {
-            case Keys.Escape:
+            case Keys.Enter:
                 CloseWithResult(DialogResult.OK);
                 e.Handled = Module1.rb<int>(2768750741) != 0;
                 break;
-            case Keys.Enter:
+            case Keys.Escape:
                 Cancel();
                 e.Handled = Module1.rb<int>(2768750741) != 0;
                 break;

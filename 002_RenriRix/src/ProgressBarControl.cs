@@ -238,10 +238,10 @@ public class ProgressBarControl : UserControl
 
 		switch (this.DisplayMode)
 		{
-			case TextMode.Custom:
+			case TextMode.Percentage:
 				TextRenderer.DrawText(e.Graphics, string.Format("{0:0}%", ratio * 100), Font, new Rectangle(0, 0, ClientRectangle.Width, ClientRectangle.Height), textColor, flags);
 				break;
-			case TextMode.None:
+			case TextMode.Custom:
 				TextRenderer.DrawText(e.Graphics, this.customText, Font, new Rectangle(0, 0, ClientRectangle.Width, ClientRectangle.Height), textColor,
 					flags);
 				break;

@@ -1,0 +1,217 @@
+using System;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>
+/// Built dialogs and controls that had no test, each through its own handlers as the screens that
+/// open it use it (the dialog attached over a form through ControlDialogRegistry, the result read
+/// back in the closed handler). AppContext gets the simulation hub the start makes.
+/// Skipped, because they stop on a stand-in hidden value: CalendarDialog, NumericEntryDialog,
+/// ConfirmDialog2, InfoDialog, AboutDialog, WidgetForm and TimeDisplayControl build designer fonts
+/// in a hidden GraphicsUnit (the stand-in 1 is Display, which GDI+ refuses), so they cannot be made.
+/// </summary>
+[Collection("AppContext")]
+public class ScreenJobsTestsB
+{
+	private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
+
+	public ScreenJobsTestsB()
+	{
+		if (AppContext.Instance.Simulation == null)
+		{
+			AppContext.Instance.Simulation = new SimulationHub();
+		}
+	}
+
+	private static T Get<T>(object owner, string field)
+	{
+		return (T)owner.GetType().GetField(field, Flags).GetValue(owner);
+	}
+
+	private static void Call(object owner, string handler, params object[] args)
+	{
+		owner.GetType().GetMethod(handler, Flags).Invoke(owner, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
+	}
+
+	private static void Key(object owner, string handler, Keys key)
+	{
+		Call(owner, handler, null, new KeyEventArgs(key));
+	}
+
+	private static T Attach<T>(Form owner, T dialog, Action<T> closed) where T : DialogBase
+	{
+		ControlDialogRegistry.Instance.AttachDialog(owner, dialog, d => closed((T)d));
+		return dialog;
+	}
+
+	[Fact]
+	public void TimePickerStepsWithinOneDayAndHandsBackThePickedTime()
+	{
+		CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+		// A 24-hour pattern: the picker shows 12-hour digits with AM/PM.
+		Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+		try
+		{
+			using (var owner = new Form())
+			{
+				owner.Show();
+				TimePickerDialog result = null;
+				var picker = Attach(owner, new TimePickerDialog { CurrentTime = new DateTime(2020, 5, 4, 10, 7, 0) }, d => result = d);
+				Call(picker, "minuteUpButton_Click");
+				Assert.Equal(new TimeSpan(10, 10, 0), picker.CurrentTime.TimeOfDay);
+				picker.CurrentTime = new DateTime(2020, 5, 4, 10, 7, 0);
+				Call(picker, "minuteDownButton_Click");
+				Assert.Equal(new TimeSpan(10, 5, 0), picker.CurrentTime.TimeOfDay);
+
+				// The last minute of the day is the top: no step into the next day.
+				picker.CurrentTime = new DateTime(2020, 5, 4, 23, 56, 0);
+				Call(picker, "minuteUpButton_Click");
+				Assert.Equal(new TimeSpan(23, 59, 0), picker.CurrentTime.TimeOfDay);
+				Assert.False(Get<Button>(picker, "minuteUpButton").Enabled);
+				Assert.False(Get<Button>(picker, "hourUpButton").Enabled);
+				picker.CurrentTime = new DateTime(2020, 5, 4, 0, 0, 0);
+				Assert.False(Get<Button>(picker, "minuteDownButton").Enabled);
+				Assert.False(Get<Button>(picker, "hourDownButton").Enabled);
+				Assert.True(Get<Button>(picker, "hourUpButton").Enabled);
+
+				// 15:40 shows 3 with PM; AM takes 12 hours off, PM puts them back.
+				picker.CurrentTime = new DateTime(2020, 5, 4, 15, 40, 0);
+				Assert.Equal("3", Get<Label>(picker, "hourLabel").Text);
+				Assert.True(Get<RadioButton>(picker, "pmRadioButton").Checked);
+				Get<RadioButton>(picker, "amRadioButton").Checked = true;
+				Assert.Equal(new TimeSpan(3, 40, 0), picker.CurrentTime.TimeOfDay);
+				Get<RadioButton>(picker, "pmRadioButton").Checked = true;
+				Call(picker, "hourUpButton_Click");
+
+				Call(picker, "okButton_Click");
+				Assert.Same(picker, result);
+				Assert.Equal(DialogResult.OK, result.DialogResult);
+				Assert.Equal(new TimeSpan(16, 40, 0), result.CurrentTime.TimeOfDay);
+
+				// Midnight goes through the display as 12 AM and comes back as 0.
+				picker = Attach(owner, new TimePickerDialog { CurrentTime = new DateTime(2020, 5, 4, 0, 25, 0) }, d => result = d);
+				Call(picker, "okButton_Click");
+				Assert.Equal(new TimeSpan(0, 25, 0), result.CurrentTime.TimeOfDay);
+
+				picker = Attach(owner, new TimePickerDialog { CurrentTime = new DateTime(2020, 5, 4, 8, 0, 0) }, d => result = d);
+				Key(picker, "TimePickerDialog_KeyDown", Keys.Escape);
+				Assert.Equal(DialogResult.Cancel, result.DialogResult);
+			}
+		}
+		finally
+		{
+			Thread.CurrentThread.CurrentCulture = culture;
+		}
+	}
+
+	private static bool Rejected(FilteredTextBox box, char key)
+	{
+		var e = new KeyPressEventArgs(key);
+		typeof(FilteredTextBox).GetMethod("OnTextBoxKeyPress", Flags).Invoke(box, new object[] { box, e });
+		return e.Handled;
+	}
+
+	[Fact]
+	public void InputDialogHandsBackTheTypedTextOnlyWhenConfirmed()
+	{
+		using (var owner = new Form())
+		{
+			owner.Show();
+			InputDialog result = null;
+			var dialog = Attach(owner, new InputDialog
+			{
+				Message = "Preset name",
+				InitialText = "12",
+				InputKind = FilteredTextBox.InputFilter.Digits,
+				Result = InputDialog.ButtonMode.OkCancel
+			}, d => result = d);
+			var box = Get<FilteredTextBox>(dialog, "knobInput");
+			Assert.Equal("12", dialog.EnteredText);
+			Assert.True(Rejected(box, 'a'));
+			Assert.False(Rejected(box, '5'));
+			box.Text = "125";
+			Call(dialog, "OnConfirmClick");
+			Assert.Same(dialog, result);
+			Assert.Equal(DialogResult.OK, result.DialogResult);
+			Assert.Equal("125", result.EnteredText);
+
+			dialog = Attach(owner, new InputDialog { Result = InputDialog.ButtonMode.OkCancel }, d => result = d);
+			Call(dialog, "OnCancelClick");
+			Assert.Equal(DialogResult.Cancel, result.DialogResult);
+			dialog = Attach(owner, new InputDialog { Result = InputDialog.ButtonMode.OkCancel }, d => result = d);
+			Key(dialog, "OnFormKeyDown", Keys.Escape);
+			Assert.Equal(DialogResult.Cancel, result.DialogResult);
+			dialog = Attach(owner, new InputDialog { Result = InputDialog.ButtonMode.OkCancel }, d => result = d);
+			Key(dialog, "OnFormKeyDown", Keys.Enter);
+			Assert.Equal(DialogResult.OK, result.DialogResult);
+
+			// A notice with one button: no cancel to press.
+			dialog = Attach(owner, new InputDialog { Result = InputDialog.ButtonMode.OkOnly }, d => result = d);
+			Assert.False(Get<Button>(dialog, "cancelButton").Visible);
+			Call(dialog, "OnConfirmClick");
+		}
+	}
+
+	private static Bitmap Paint(ProgressBarControl bar)
+	{
+		var image = new Bitmap(bar.Width, bar.Height);
+		using (Graphics g = Graphics.FromImage(image))
+		{
+			Call(bar, "ProgressBarControl_Paint", bar, new PaintEventArgs(g, bar.ClientRectangle));
+		}
+		return image;
+	}
+
+	private static bool Same(Bitmap a, Bitmap b)
+	{
+		for (int x = 0; x < a.Width; x++)
+		{
+			for (int y = 0; y < a.Height; y++)
+			{
+				if (a.GetPixel(x, y) != b.GetPixel(x, y))
+				{
+					return false;
+				}
+			}
+		}
+		return true;
+	}
+
+	[Fact]
+	public void ProgressBarKeepsItsValueInRangeAndWritesTheChosenText()
+	{
+		using (var bar = new ProgressBarControl { Size = new Size(200, 24), Minimum = 10, Maximum = 50 })
+		{
+			bar.Value = 5;
+			Assert.Equal(10, bar.Value);
+			bar.Value = 80;
+			Assert.Equal(50, bar.Value);
+			bar.Maximum = 40;
+			Assert.Equal(40, bar.Value);
+			bar.Minimum = -3;
+			Assert.Equal(0, bar.Minimum);
+			bar.Maximum = 100;
+			bar.Value = 50;
+
+			// Disabled, the bar paints only its frame and its text (the fill colours are the theme's).
+			bar.Enabled = false;
+			bar.DisplayMode = ProgressBarControl.TextMode.None;
+			Bitmap none = Paint(bar);
+			bar.DisplayMode = ProgressBarControl.TextMode.Percentage;
+			Bitmap percent = Paint(bar);
+			bar.DisplayMode = ProgressBarControl.TextMode.Custom;
+			bar.CustomText = "Downloading";
+			Bitmap custom = Paint(bar);
+			bar.CustomText = "";
+			Assert.True(Same(none, Paint(bar)));
+			Assert.False(Same(none, percent));
+			Assert.False(Same(none, custom));
+			Assert.False(Same(percent, custom));
+		}
+	}
+}
