@@ -22,10 +22,7 @@ public class ScreenJobsTestsB
 
 	public ScreenJobsTestsB()
 	{
-		if (AppContext.Instance.Simulation == null)
-		{
-			AppContext.Instance.Simulation = new SimulationHub();
-		}
+		AppContext.Instance.Simulation = new SimulationHub();
 	}
 
 	private static T Get<T>(object owner, string field)
@@ -212,6 +209,132 @@ public class ScreenJobsTestsB
 			Assert.False(Same(none, percent));
 			Assert.False(Same(none, custom));
 			Assert.False(Same(percent, custom));
+		}
+	}
+
+	[Fact]
+	public void ProfileRemovalIsOfferedOnlyAfterASuccessfulMapUpdate()
+	{
+		AppContext context = AppContext.Instance;
+		context.Storage = new UserStorage();
+		// The group Upgrade makes for a new store; no map data session yet, so an update fails.
+		context.Storage.UpdateSettings = new UpdateSettings();
+		context.Session = null;
+		int busyChanges = 0;
+		context.Simulation.BusyChanged += (busy, force) => busyChanges++;
+		using (var dialog = new ConfirmDialog())
+		{
+			dialog.Show();
+			Assert.Equal(0, busyChanges);
+			var remove = Get<Button>(dialog, "okButton");
+			var cancel = Get<Button>(dialog, "cancelButton");
+			Assert.False(remove.Enabled);
+			Assert.True(cancel.Enabled);
+			context.Simulation.SetBusy(true);
+			Assert.False(cancel.Enabled);
+			context.Simulation.SetBusy(false);
+			Assert.True(cancel.Enabled);
+			Assert.False(remove.Enabled);
+
+			// A failed update changes nothing; a successful one offers Remove and takes Cancel away.
+			Get<PageCacheForm>(dialog, "pageCache").RunUpdate();
+			Assert.False(remove.Enabled);
+			Assert.True(cancel.Enabled);
+			Call(dialog, "OnPageCacheCompleted", true);
+			Assert.True(remove.Enabled);
+			Assert.False(cancel.Enabled);
+			Assert.True(dialog.Visible);
+		}
+		using (var dialog = new ConfirmDialog())
+		{
+			dialog.Show();
+			Call(dialog, "CancelButton_Click");
+			Assert.Equal(DialogResult.Cancel, dialog.DialogResult);
+			Assert.False(dialog.Visible);
+		}
+		// With automatic downloads the dialog runs the update when shown and confirms itself.
+		context.Storage.UpdateSettings.AutoDownload = true;
+		using (var dialog = new ConfirmDialog())
+		{
+			busyChanges = 0;
+			dialog.Show();
+			Assert.Equal(2, busyChanges);
+			Assert.False(Get<Button>(dialog, "okButton").Enabled);
+			Assert.True(dialog.Visible);
+			Call(dialog, "OnPageCacheCompleted", true);
+			Assert.Equal(DialogResult.OK, dialog.DialogResult);
+			Assert.False(dialog.Visible);
+		}
+	}
+
+	[Fact]
+	public void ListShowsItsScrollBarOnlyWhenItemsOverflowAndReportsSelection()
+	{
+		using (var form = new Form { Size = new Size(400, 400) })
+		{
+			var list = new ScrollableListBox { Size = new Size(279, 150) };
+			form.Controls.Add(list);
+			form.Show();
+			var inner = Get<ListBox>(list, "listBox");
+			var bar = Get<VerticalScrollBar>(list, "scrollBar");
+			list.AddItems(new object[] { "a", "b", "c" });
+			Assert.False(bar.Visible);
+			Assert.Equal(list.Width, inner.Width);
+
+			list.AddItems(Enumerable.Range(0, 20).Select(i => (object)("item " + i)).ToArray());
+			double fitting = (double)(list.Height - ScrollableListBox.ScrollBarWidth) / inner.ItemHeight;
+			Assert.True(bar.Visible);
+			Assert.Equal(list.Width - bar.Width, inner.Width);
+			Assert.Equal((int)Math.Round(23 - fitting), bar.Maximum);
+			Assert.Equal((int)Math.Round(fitting - 0.5), bar.LargeChange);
+
+			Call(list, "OnScrollBarScroll", bar, new ScrollEventArgs(ScrollEventType.ThumbPosition, 5));
+			Assert.Equal(5, inner.TopIndex);
+
+			object sender = null;
+			list.SelectedIndexChanged += (s, e) => sender = s;
+			list.SelectedIndex = 2;
+			Assert.Same(list, sender);
+			Assert.Equal("c", list.SelectedItem);
+
+			list.ClearItems();
+			Assert.False(bar.Visible);
+			Assert.Equal(0, list.ItemCount);
+		}
+	}
+
+	[Fact]
+	public void GridHostWidensWithItsColumnsAndScrollsItsRows()
+	{
+		using (var form = new Form { Size = new Size(800, 600) })
+		{
+			var host = new GridScrollHost();
+			form.Controls.Add(host);
+			form.Show();
+			host.HostSize = new Size(0, 200);
+			var bar = Get<VerticalScrollBar>(host, "verticalScrollBar");
+			var grid = Get<DataGridView>(host, "grid");
+			host.GridColumns.Add("name", "Name");
+			int width = grid.Width;
+			host.GridColumns.Add(new DataGridViewTextBoxColumn { Width = 80 });
+			Assert.Equal(width + 80, grid.Width);
+			host.GridColumns[1].Width = 120;
+			Assert.Equal(width + 120, grid.Width);
+			Assert.True(bar.Left >= grid.Right);
+
+			host.GridRows.Add("one");
+			Assert.False(bar.Visible);
+			for (int i = 0; i < 40; i++)
+			{
+				host.GridRows.Add("row " + i);
+			}
+			Assert.True(bar.Visible);
+			Assert.InRange(bar.Maximum, 1, grid.Rows.Count - 1);
+			Call(host, "ScrollBarScrolled", bar, new ScrollEventArgs(ScrollEventType.ThumbPosition, 6));
+			Assert.Equal(6, host.FirstVisibleRowIndex);
+
+			host.GridRows.Clear();
+			Assert.False(bar.Visible);
 		}
 	}
 }
