@@ -14,6 +14,10 @@ using Xunit;
 /// Skipped, because they stop on a stand-in hidden value: CalendarDialog, NumericEntryDialog,
 /// ConfirmDialog2, InfoDialog, AboutDialog, WidgetForm and TimeDisplayControl build designer fonts
 /// in a hidden GraphicsUnit (the stand-in 1 is Display, which GDI+ refuses), so they cannot be made.
+/// ToolWindow: Load picks its panel by the placement's kind (a ColorEntry the program takes from
+/// hidden values) minus 1002, so under the stand-in it throws and logs before placing anything.
+/// DropDownBox: whether the popup opens is decided by hidden values (CanOpen), and closing removes
+/// the content at a hidden index (the stand-in 1 is past the only control).
 /// </summary>
 [Collection("AppContext")]
 public class ScreenJobsTestsB
@@ -50,8 +54,8 @@ public class ScreenJobsTestsB
 	public void TimePickerStepsWithinOneDayAndHandsBackThePickedTime()
 	{
 		CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-		// A 24-hour pattern: the picker shows 12-hour digits with AM/PM.
-		Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+		// A 12-hour culture: the picker shows 12-hour digits with AM/PM.
+		Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 		try
 		{
 			using (var owner = new Form())
@@ -336,5 +340,30 @@ public class ScreenJobsTestsB
 			host.GridRows.Clear();
 			Assert.False(bar.Visible);
 		}
+	}
+
+	[Fact]
+	public void SplashRecordsTheLoadTimingsForTheNextStartWhenItCloses()
+	{
+		AppContext context = AppContext.Instance;
+		context.Storage = new UserStorage();
+		// The group Upgrade makes for a new store: no timings from an earlier start.
+		context.Storage.ViewOptions = new ValueSeries();
+		SplashForm.IsRecordingDisabled = false;
+		SplashForm.EnsureStarted();
+		SplashForm.ShowMessage("loading profile");
+		Thread.Sleep(200);
+		SplashForm.ShowMessage("loading maps");
+		Thread.Sleep(300);
+		var shutdown = new Thread(SplashForm.Shutdown);
+		shutdown.Start();
+		Assert.True(shutdown.Join(10000));
+		Assert.True(SplashForm.IsLoading);
+
+		var points = context.Storage.ViewOptions.Values;
+		Assert.Equal(2, points.Count);
+		Assert.InRange(points[0], 0, 0.2);
+		Assert.InRange(points[1], 0.3, 0.9);
+		Assert.InRange(context.Storage.ViewOptions.Threshold, 0.001, 0.5);
 	}
 }
