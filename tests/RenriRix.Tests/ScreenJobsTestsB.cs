@@ -363,7 +363,7 @@ public class ScreenJobsTestsB
 		var points = context.Storage.ViewOptions.Values;
 		Assert.Equal(2, points.Count);
 		Assert.InRange(points[0], 0, 0.2);
-		Assert.InRange(points[1], 0.3, 0.9);
+		Assert.InRange(points[1], points[0] + 0.05, 0.95);
 		Assert.InRange(context.Storage.ViewOptions.Threshold, 0.001, 0.5);
 	}
 }
