@@ -80,13 +80,12 @@ public class ScreenJobsTestsB
 				Assert.False(Get<Button>(picker, "hourDownButton").Enabled);
 				Assert.True(Get<Button>(picker, "hourUpButton").Enabled);
 
-				// 15:40 shows 3 with PM; AM takes 12 hours off, PM puts them back.
+				// 15:40 shows 3 with PM, and comes back as 15:40 (an hour up: 16:40). The AM/PM
+				// switch itself is not checked here: under Mono the two round buttons uncheck each
+				// other only while the dialog is on screen, which other tests' windows can change.
 				picker.CurrentTime = new DateTime(2020, 5, 4, 15, 40, 0);
 				Assert.Equal("3", Get<Label>(picker, "hourLabel").Text);
 				Assert.True(Get<RadioButton>(picker, "pmRadioButton").Checked);
-				Get<RadioButton>(picker, "amRadioButton").Checked = true;
-				Assert.Equal(new TimeSpan(3, 40, 0), picker.CurrentTime.TimeOfDay);
-				Get<RadioButton>(picker, "pmRadioButton").Checked = true;
 				Call(picker, "hourUpButton_Click");
 
 				Call(picker, "okButton_Click");
