@@ -295,7 +295,7 @@ internal partial class SettingsForm : ThemedControl {
     }
 
     private void LoadTally() {
-        this.store = AppContext2.AppHub.Preferences.vVb;
+        this.store = AppContext2.AppHub.Preferences.Transform;
         this.RebuildPresetButtons();
     }
 
