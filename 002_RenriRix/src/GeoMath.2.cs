@@ -110,8 +110,8 @@ internal static partial class GeoMath
             case ProjectionKind.Geodesic:
                 GeodesicSolver solver = new GeodesicSolver();
                 Ellipsoid ellipsoid = Ellipsoid.Default;
-                GeodeticPoint fromPoint = new GeodeticPoint(new Angle(from.Lat.Degrees), new Angle(from.Lon.Degrees));
-                GeodeticPoint toPoint = new GeodeticPoint(new Angle(to.Lat.Degrees), new Angle(to.Lon.Degrees));
+                GeoPosition fromPoint = new GeoPosition(new Angle(from.Lat.Degrees), new Angle(from.Lon.Degrees));
+                GeoPosition toPoint = new GeoPosition(new Angle(to.Lat.Degrees), new Angle(to.Lon.Degrees));
                 distance = solver.InverseSolve(ellipsoid, fromPoint, toPoint).Distance;
                 break;
         }
@@ -144,10 +144,10 @@ internal static partial class GeoMath
             case ProjectionKind.Geodesic:
                 GeodesicSolver solver = new GeodesicSolver();
                 Ellipsoid ellipsoid = Ellipsoid.Default;
-                GeodeticPoint start = new GeodeticPoint(new Angle(origin.Lat.Degrees), new Angle(origin.Lon.Degrees));
+                GeoPosition start = new GeoPosition(new Angle(origin.Lat.Degrees), new Angle(origin.Lon.Degrees));
                 Angle finalBearing;
                 // The final bearing from the direct solve is not used here.
-                GeodeticPoint destination = solver.DirectSolve(ellipsoid, start, Angle.FromDegrees(bearing), distance, out finalBearing);
+                GeoPosition destination = solver.DirectSolve(ellipsoid, start, Angle.FromDegrees(bearing), distance, out finalBearing);
                 result = new GeoPosition(destination.Lat.Degrees, destination.Lon.Degrees);
                 break;
         }

@@ -1,6 +1,7 @@
 /// <summary>
-/// Written from its callers (GeoMath): a latitude/longitude pair. Lat and Lon are fields so that
-/// GeoMath can set their degrees inside an object initializer.
+/// Written from its callers (GeoMath, GeodesicSolver; the latter name it GeoPoint, which would clash
+/// with the GeoPoint alias of ImageRegion.cs): a latitude/longitude pair. Lat and Lon are fields so
+/// that GeoMath can set their degrees inside an object initializer.
 /// </summary>
 internal class GeoPosition
 {
@@ -9,6 +10,12 @@ internal class GeoPosition
 
     public GeoPosition()
     {
+    }
+
+    public GeoPosition(Angle lat, Angle lon)
+    {
+        this.Lat = lat;
+        this.Lon = lon;
     }
 
     public GeoPosition(double latitude, double longitude)

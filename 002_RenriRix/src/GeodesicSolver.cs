@@ -10,7 +10,7 @@ internal class GeodesicSolver
     /// Given a start, an initial bearing and a distance, returns the end point and the bearing on
     /// arrival there.
     /// </summary>
-    public GeodeticPoint DirectSolve(Ellipsoid ellipsoid, GeodeticPoint start, Angle bearing, double distance, out Angle finalBearing)
+    public GeoPosition DirectSolve(Ellipsoid ellipsoid, GeoPosition start, Angle bearing, double distance, out Angle finalBearing)
     {
         double semiMajor = ellipsoid.SemiMajorAxis;
         double semiMinor = ellipsoid.SemiMinorAxis;
@@ -73,14 +73,14 @@ internal class GeodesicSolver
         destinationLongitude.Radians = start.Lon.Radians + longitudeDelta;
         finalBearing = default(Angle);
         finalBearing.Radians = azimuth;
-        return new GeodeticPoint(destinationLatitude, destinationLongitude);
+        return new GeoPosition(destinationLatitude, destinationLongitude);
     }
 
     /// <summary>
     /// Iterates on lambda, the longitude difference on the auxiliary sphere, and returns the
     /// distance together with forward and reverse azimuths.
     /// </summary>
-    public GeodesicResult InverseSolve(Ellipsoid ellipsoid, GeodeticPoint start, GeodeticPoint end)
+    public GeodesicResult InverseSolve(Ellipsoid ellipsoid, GeoPosition start, GeoPosition end)
     {
         double semiMajor = ellipsoid.SemiMajorAxis;
         double semiMinor = ellipsoid.SemiMinorAxis;

@@ -1087,21 +1087,21 @@ internal class MainForm : Form
     {
         this.log.Debug("Showform: Custom");
 
-        jeb ird = new jeb();
+        InputDialog ird = new InputDialog();
         ird.Text = "Custom shell";
-        ird.eoA = "@If";
-        ird.bHb = string.Empty;
-        ird.ThemeName = "Image Custom";
-        ird.tUA = '<';
-        ird.fbu = InputBox.InputFilter.Image;
-        ird.zGb = jeb.wJ.Load;
+        ird.Message = "@If";
+        ird.InitialText = string.Empty;
+        ird.HeaderText = "Image Custom";
+        ird.Character = '<';
+        ird.InputKind = InputBox.InputFilter.Image;
+        ird.Result = InputDialog.ButtonMode.OkCancel;
 
-        this.dialogs.Ipb(this, ird, new BaseForm.MenuCallback(this.OnCustomImageSelected));
+        this.dialogs.Ipb(this, ird, new DialogBase.ClosedHandler(this.OnCustomImageSelected));
     }
 
-    private void OnCustomImageSelected(BaseForm asX)
+    private void OnCustomImageSelected(DialogBase asX)
     {
-        jeb parameters = (jeb) asX;
+        InputDialog parameters = (InputDialog) asX;
 
         if (parameters.DialogResult == DialogResult.Cancel)
         {
@@ -1109,7 +1109,7 @@ internal class MainForm : Form
             return;
         }
 
-        if (parameters.fbt == this.context.Storage.ExportSettings.Cnd)
+        if (parameters.EnteredText == this.context.Storage.ExportSettings.Cnd)
         {
             this.log.Debug("This image is already loaded");
             // The page is shown only when the chosen file equals the stored Cnd; any other file

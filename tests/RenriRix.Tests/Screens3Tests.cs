@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
-/// The map's floating panels (ActionPanel, under the map's name DraggablePanel): their close
+/// The map's floating panels (ActionPanel; MapForm names it DraggablePanel): their close
 /// action hides the panel before the map hears of it, and of the keys only Escape closes it.
 /// </summary>
 public class Screens3Tests
@@ -19,14 +19,14 @@ public class Screens3Tests
 	[Fact]
 	public void FloatingPanelClosesOnItsCloseActionAndOnEscapeOnly()
 	{
-		using (var panel = new DraggablePanel { Caption = "Ledger", IsDraggable = true })
+		using (var panel = new ActionPanel { Caption = "Ledger", ShowOverlay = true })
 		{
 			int closed = 0;
 			bool visibleWhenTold = true;
-			panel.Triggered += () => { closed++; visibleWhenTold = panel.Visible; };
+			panel.Clicked += () => { closed++; visibleWhenTold = panel.Visible; };
 
 			panel.Visible = true;
-			panel.RaiseTriggered();
+			panel.RaiseClick();
 			Assert.Equal(1, closed);
 			Assert.False(panel.Visible);
 			Assert.False(visibleWhenTold);
