@@ -228,6 +228,12 @@ internal class LookupResult
 		set => this.value = value;
 	}
 
+	/// <summary>
+	/// The elements listed under this result (PageSearchDialog searches them by name); null when it
+	/// has none.
+	/// </summary>
+	public System.Collections.Generic.List<ElementItem> DR { get; set; }
+
 	public LookupResult(string name, object value)
 	{
 		Name = name;

@@ -19,6 +19,26 @@ internal class AppConfig
     public AppConfig.FeatureSet Features { get; private set; }
 
     /// <summary>
+    /// PageSearchDialog's name for the one instance.
+    /// </summary>
+    public static AppConfig QE => Instance;
+
+    /// <summary>
+    /// The stored options (PageSearchDialog reads the catalog from them).
+    /// </summary>
+    public AppConfig.OptionSet Fo { get; } = new AppConfig.OptionSet();
+
+    /// <summary>
+    /// The map data (PageSearchDialog runs its search over its page groups).
+    /// </summary>
+    public AppConfig.MapData nX { get; } = new AppConfig.MapData();
+
+    /// <summary>
+    /// The main view (PageSearchDialog centres it on a result and switches it to the map).
+    /// </summary>
+    public AppConfig.MainView B9B { get; } = new AppConfig.MainView();
+
+    /// <summary>
     /// The optional features; each is off until something turns it on.
     /// </summary>
     internal class FeatureSet
@@ -26,5 +46,55 @@ internal class AppConfig
         public bool MultiCloudEnabled { get; set; }
 
         public bool ProfilesEnabled { get; set; }
+    }
+
+    internal class OptionSet
+    {
+        public AppConfig.CatalogOptions eok { get; } = new AppConfig.CatalogOptions();
+    }
+
+    internal class CatalogOptions
+    {
+        /// <summary>
+        /// The catalog's entries; empty until some are added.
+        /// </summary>
+        public System.Collections.Generic.List<CatalogEntry> g0B { get; } = new System.Collections.Generic.List<CatalogEntry>();
+    }
+
+    internal class MapData
+    {
+        public Worker WGb { get; } = new Worker();
+    }
+
+    /// <summary>
+    /// Holds where the main view is centred, at which zoom, and which module it shows.
+    /// </summary>
+    internal class MainView
+    {
+        public double Latitude { get; private set; }
+
+        public double Longitude { get; private set; }
+
+        public int Zoom { get; private set; }
+
+        public AviationModule ActiveModule { get; private set; }
+
+        /// <summary>
+        /// Centres the view on latitude, longitude at zoom.
+        /// </summary>
+        public void JZ(double latitude, double longitude, int zoom)
+        {
+            Latitude = latitude;
+            Longitude = longitude;
+            Zoom = zoom;
+        }
+
+        /// <summary>
+        /// Switches the view to module.
+        /// </summary>
+        public void aRD(AviationModule module)
+        {
+            ActiveModule = module;
+        }
     }
 }

@@ -30,4 +30,31 @@ internal abstract class FormBase : Form
 
     protected FormBase()
     { }
+
+    /// <summary>
+    /// The page flags PageSearchDialog's designer sets (in PageManagerForm's page base the same three
+    /// lines set KeepAlive, ShowHeader and HelpKey): kept for the form, nothing else reads them yet.
+    /// </summary>
+    public bool emj { get; set; }
+
+    public bool emk { get; set; }
+
+    public string rG { get; set; }
+
+    /// <summary>
+    /// Closes the form as cancelled (PageSearchDialog on Escape).
+    /// </summary>
+    public void xsb()
+    {
+        BrB(DialogResult.Cancel);
+    }
+
+    /// <summary>
+    /// Closes the form with result as its DialogResult.
+    /// </summary>
+    public void BrB(DialogResult result)
+    {
+        DialogResult = result;
+        Close();
+    }
 }

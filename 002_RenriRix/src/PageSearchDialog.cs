@@ -11,26 +11,26 @@ internal class PageSearchDialog : FormBase
 
     private System.ComponentModel.IContainer components;
     private CaptionLabel lblSearchFor;
-    private ResultListBox lbResults;
+    private SelectionListBox lbResults;
     private ActionButton btnSearch;
     private CaptionLabel lblResults;
     private Panel panelSearch;
-    private QueryTextBox txtSearchFor;
+    private FilteredTextBox txtSearchFor;
     private CaptionLabel lblHint;
     private HtmlPanel panelHTMLMarkup;
     private ActionButton btnPoint;
-    private ModeRadioButton optAirport;
-    private InfoIndicator grpObjectType;
+    private CircleRadioButton optAirport;
+    private ThemedGroupBox grpObjectType;
     private OptionCheckBox chkCategories;
     private OptionCheckBox chkRecent;
     private OptionCheckBox chkPages;
-    private ModeRadioButton optSources;
-    private ModeRadioButton optLookupElements;
-    private ModeRadioButton optLinkPages;
-    private ModeRadioButton optCatalog;
-    private ModeRadioButton optLookupResults;
-    private ModeRadioButton optAirspaces;
-    private ModeRadioButton optWarnings;
+    private CircleRadioButton optSources;
+    private CircleRadioButton optLookupElements;
+    private CircleRadioButton optLinkPages;
+    private CircleRadioButton optCatalog;
+    private CircleRadioButton optLookupResults;
+    private CircleRadioButton optAirspaces;
+    private CircleRadioButton optWarnings;
     private OptionCheckBox chkLow;
     private OptionCheckBox chkHigh;
     private ActionButton btnGo;
@@ -433,15 +433,15 @@ internal class PageSearchDialog : FormBase
         if (item.Payload is AirportBase point)
         {
             // The point's position is converted to a PointF whose Y is passed first, then X.
-            PointF pt = GeometryHelper.dfk(point.JL);
+            PointF pt = point.Location;
             settings.B9B.JZ(pt.Y, pt.X, 13);
         }
         else if (item.Payload is ElementItem element)
         {
             // An element is centred on a point computed from its two corner positions, at zoom 12.
             // Points use zoom 13.
-            GeoMath.GeoPoint center = GeoMath.xc(element.Pkb.kg, element.Pkb.Le, element.CGe.kg, element.CGe.Le);
-            settings.B9B.JZ(center.kg, center.Le, 12);
+            GeoMath2.GeoPoint center = GeoMath2.MidPoint(element.Pkb.Latitude, element.Pkb.Longitude, element.CGe.Latitude, element.CGe.Longitude);
+            settings.B9B.JZ(center.Latitude, center.Longitude, 12);
         }
         else if (item.Payload is SourceEntry entry)
         {
@@ -485,27 +485,27 @@ internal class PageSearchDialog : FormBase
     private void InitializeComponent()
     {
         this.lblSearchFor = new CaptionLabel();
-        this.lbResults = new ResultListBox();
+        this.lbResults = new SelectionListBox();
         this.btnSearch = new ActionButton();
         this.lblResults = new CaptionLabel();
         this.panelSearch = new Panel();
         this.btnGo = new ActionButton();
-        this.grpObjectType = new InfoIndicator();
+        this.grpObjectType = new ThemedGroupBox();
         this.chkLow = new OptionCheckBox();
         this.chkHigh = new OptionCheckBox();
         this.chkCategories = new OptionCheckBox();
-        this.optLinkPages = new ModeRadioButton();
+        this.optLinkPages = new CircleRadioButton();
         this.chkRecent = new OptionCheckBox();
         this.chkPages = new OptionCheckBox();
-        this.optSources = new ModeRadioButton();
-        this.optLookupElements = new ModeRadioButton();
-        this.optCatalog = new ModeRadioButton();
-        this.optLookupResults = new ModeRadioButton();
-        this.optAirspaces = new ModeRadioButton();
-        this.optWarnings = new ModeRadioButton();
-        this.optAirport = new ModeRadioButton();
+        this.optSources = new CircleRadioButton();
+        this.optLookupElements = new CircleRadioButton();
+        this.optCatalog = new CircleRadioButton();
+        this.optLookupResults = new CircleRadioButton();
+        this.optAirspaces = new CircleRadioButton();
+        this.optWarnings = new CircleRadioButton();
+        this.optAirport = new CircleRadioButton();
         this.btnPoint = new ActionButton();
-        this.txtSearchFor = new QueryTextBox();
+        this.txtSearchFor = new FilteredTextBox();
         this.lblHint = new CaptionLabel();
         this.panelHTMLMarkup = new HtmlPanel();
         this.panelPreview = new ContainerPanel();
@@ -537,17 +537,17 @@ internal class PageSearchDialog : FormBase
         this.lbResults.Name = "lbResults";
         this.lbResults.Size = new Size(372, 119);
         this.lbResults.TabIndex = 3;
-        this.lbResults.J4 += new EventHandler(this.lbResults_SelectedIndexChanged);
+        this.lbResults.SelectedIndexChanged += new EventHandler(this.lbResults_SelectedIndexChanged);
         // 
         // btnSearch
         // 
         this.btnSearch.FlatStyle = FlatStyle.Flat;
         this.btnSearch.Font = new Font(DefaultFont.FontFamily, 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.btnSearch.Location = new Point(282, 7);
-        this.btnSearch.eqj = 0;
+        this.btnSearch.State = 0;
         this.btnSearch.Name = "btnSearch";
         this.btnSearch.Size = new Size(90, 24);
-        this.btnSearch.tBc = 0F;
+        this.btnSearch.FontScaleFactor = 0F;
         this.btnSearch.TabIndex = 1;
         this.btnSearch.Text = string.Empty;
         this.btnSearch.UseVisualStyleBackColor = true;
@@ -587,10 +587,10 @@ internal class PageSearchDialog : FormBase
         this.btnGo.FlatStyle = FlatStyle.Flat;
         this.btnGo.Font = new Font(DefaultFont.FontFamily, 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.btnGo.Location = new Point(188, 364);
-        this.btnGo.eqj = 0;
+        this.btnGo.State = 0;
         this.btnGo.Name = "btnGo";
         this.btnGo.Size = new Size(90, 26);
-        this.btnGo.tBc = 0F;
+        this.btnGo.FontScaleFactor = 0F;
         this.btnGo.TabIndex = 4;
         this.btnGo.Text = string.Empty;
         this.btnGo.UseVisualStyleBackColor = true;
@@ -615,7 +615,7 @@ internal class PageSearchDialog : FormBase
         this.grpObjectType.Font = new Font(DefaultFont.FontFamily, 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.grpObjectType.ForeColor = Color.White;
         this.grpObjectType.Location = new Point(0, 38);
-        this.grpObjectType.rG = string.Empty;
+        this.grpObjectType.LinkUrl = string.Empty;
         this.grpObjectType.Name = "grpObjectType";
         this.grpObjectType.Size = new Size(372, 170);
         this.grpObjectType.TabIndex = 2;
@@ -783,10 +783,10 @@ internal class PageSearchDialog : FormBase
         this.btnPoint.FlatStyle = FlatStyle.Flat;
         this.btnPoint.Font = new Font(DefaultFont.FontFamily, 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.btnPoint.Location = new Point(282, 364);
-        this.btnPoint.eqj = 0;
+        this.btnPoint.State = 0;
         this.btnPoint.Name = "btnPoint";
         this.btnPoint.Size = new Size(90, 26);
-        this.btnPoint.tBc = 0F;
+        this.btnPoint.FontScaleFactor = 0F;
         this.btnPoint.TabIndex = 5;
         this.btnPoint.Text = string.Empty;
         this.btnPoint.UseVisualStyleBackColor = true;
@@ -799,7 +799,7 @@ internal class PageSearchDialog : FormBase
         this.txtSearchFor.Location = new Point(86, 8);
         this.txtSearchFor.Name = "txtSearchFor";
         this.txtSearchFor.Padding = new Padding(1);
-        this.txtSearchFor.ezA = '\0';
+        this.txtSearchFor.PasswordChar = '\0';
         this.txtSearchFor.Size = new Size(190, 22);
         this.txtSearchFor.TabIndex = 0;
         this.txtSearchFor.KeyDown += new KeyEventHandler(this.txtSearchFor_KeyDown);

@@ -1,0 +1,7 @@
+/// <summary>
+/// Written from its callers: PageSearchDialog (matches catalog entries by name).
+/// </summary>
+internal class CatalogEntry
+{
+    public string Cb { get; set; }
+}

@@ -1,0 +1,31 @@
+using System.Net;
+
+/// <summary>
+/// Written from its callers: PageSearchDialog (the preview it shows for the selected result). Each
+/// method gives the HTML markup of one kind of result: its name in bold, then its position.
+/// </summary>
+internal static class DisplayFormatter
+{
+    public static string ack(AirportBase point)
+    {
+        return Describe(AirportFinder.eGC(point), point.Location.Y, point.Location.X);
+    }
+
+    public static string DCA(ElementItem element)
+    {
+        GeoMath2.GeoPoint center = GeoMath2.MidPoint(element.Pkb.Latitude, element.Pkb.Longitude, element.CGe.Latitude, element.CGe.Longitude);
+        return Describe(element.Cb, center.Latitude, center.Longitude);
+    }
+
+    public static string IAc(SourceEntry entry)
+    {
+        return Describe(entry.K1, entry.kg, entry.Le);
+    }
+
+    private static string Describe(string name, double latitude, double longitude)
+    {
+        return "<b>" + WebUtility.HtmlEncode(name ?? string.Empty) + "</b><br/>"
+            + GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, latitude) + " "
+            + GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, longitude);
+    }
+}
