@@ -1,6 +1,8 @@
 /// <summary>
 /// Written from its callers (declared nowhere in the first commit). CrashReporter reads which optional
 /// features are on, to name them in the crash report and to keep the dialog away under MultiCloud.
+/// PageSearchDialog (as QE) searches the catalog (Fo.eok) and the map's page groups (nX.WGb) and
+/// centres the main view (B9B) on the result picked.
 /// </summary>
 internal class AppConfig
 {
