@@ -7,8 +7,8 @@ using DataTables = LocalizedResources;
 
 public partial class BudgetControl : UserControl, IBudgetView
 {
-       BridgeBase dataSource;
-       PanelPainter visibilityHelper;
+       ServiceClient dataSource;
+       WindowButtonPainter visibilityHelper;
 
        bool isLocked = false;
        bool isDataLoaded = false;
@@ -44,7 +44,7 @@ public partial class BudgetControl : UserControl, IBudgetView
        private CaptionLabel pageTotalLabel;
        private CaptionLabel fixedTotalLabel;
        private CaptionLabel incomeLabel;
-       private CaptionLabel summaryCaptionLabel;
+       private CaptionLabel remainderLabel;
        private Panel inputContainer;
        private TableLayoutPanel categoryTable;
        private Panel firstCategoryPanel;
@@ -168,17 +168,17 @@ public partial class BudgetControl : UserControl, IBudgetView
        private TextInputBox eleventhCategoryInput;
        private CaptionLabel eleventhCategoryValueLabel;
        private ProgressBar eleventhCategoryProgress;
-       private ImageButton categoryActionButton1;
-       private ImageButton categoryActionButton2;
-       private ImageButton categoryActionButton3;
-       private ImageButton categoryActionButton4;
-       private ImageButton categoryActionButton5;
-       private ImageButton categoryActionButton6;
-       private ImageButton categoryActionButton7;
-       private ImageButton categoryActionButton8;
-       private ImageButton categoryActionButton9;
-       private ImageButton categoryActionButton10;
-       private ImageButton categoryActionButton11;
+       private ImageButton firstCategoryToggleButton;
+       private ImageButton secondCategoryToggleButton;
+       private ImageButton thirdCategoryToggleButton;
+       private ImageButton fourthCategoryToggleButton;
+       private ImageButton fifthCategoryToggleButton;
+       private ImageButton sixthCategoryToggleButton;
+       private ImageButton seventhCategoryToggleButton;
+       private ImageButton eighthCategoryToggleButton;
+       private ImageButton ninthCategoryToggleButton;
+       private ImageButton tenthCategoryToggleButton;
+       private ImageButton eleventhCategoryToggleButton;
        private Panel secondaryTotalPanel;
        private ImageButton secondaryTotalButton1;
        private CaptionLabel secondaryTotalLabel;
@@ -211,13 +211,13 @@ public partial class BudgetControl : UserControl, IBudgetView
     {
         if (!DesignMode)
         {
-            AppBootstrap.afq("Loading Boeing B737/BBJ Pax Dist Form");
+            SplashForm.ShowMessage("Loading Boeing B737/BBJ Pax Dist Form");
         }
         InitializeComponent();
 
         primaryValues = new Dictionary<string, double>();
         secondaryValues = new Dictionary<string, double>();
-        visibilityHelper = new PanelPainter();
+        visibilityHelper = new WindowButtonPainter(false);
     }
 
     #endregion
@@ -230,14 +230,14 @@ public partial class BudgetControl : UserControl, IBudgetView
 
         try
         {
-            secondaryTotalInput.Validating += new System.ComponentModel.CancelEventHandler(ValidationHandlers.JA);
+            secondaryTotalInput.Validating += new System.ComponentModel.CancelEventHandler(InputValidators.ValidateDoubleBelowLimit);
 
             ApplyLayoutMode();
 
             // Each zone key from zab must have designer controls named lblDesiredFigureZone<key>
             // and txtDesiredFigureZone<key>, or Find(...)[0] throws. A duplicate key would make
             // Add throw. Either error lands in the catch below.
-            foreach (KeyValuePair<string, string> liveryZone in dataSource.zab)
+            foreach (KeyValuePair<string, string> liveryZone in dataSource.ExtraProperties)
             {
                 primaryValues.Add(liveryZone.Key, 0D);
                 secondaryValues.Add(liveryZone.Key, 0D);
@@ -246,15 +246,15 @@ public partial class BudgetControl : UserControl, IBudgetView
                 zoneLabel.Text = liveryZone.Value;
 
                 TextInputBox txtDesiredFigureZone = (TextInputBox)categoryTable.Controls.Find("txtDesiredFigureZone" + liveryZone.Key, true)[0];
-                txtDesiredFigureZone.Validating += new System.ComponentModel.CancelEventHandler(ValidationHandlers.JA);
+                txtDesiredFigureZone.Validating += new System.ComponentModel.CancelEventHandler(InputValidators.ValidateDoubleBelowLimit);
             }
             
             // The events are subscribed after the zone dictionaries are filled, so RefreshValues
             // always sees every zone key.
-            appState.FH.Refreshed += new FlightDisplay.RefreshedHandler(RefreshValues);
-            appState.FH.Updated += new FlightDisplay.UpdatedHandler(RefreshLayout);
-            appState.FH.Titled += new FlightDisplay.TitledHandler(OnDataReset);
-            appState.FH.Failed += new FlightDisplay.FailedHandler(ResetPageCount);
+            appState.Simulation.FastTick += new Action(RefreshValues);
+            appState.Simulation.Started += new Action(RefreshLayout);
+            appState.Simulation.TitleChanged += new SimulationHub.TitleChangedHandler(OnDataReset);
+            appState.Simulation.Cancelled += new Action(ResetPageCount);
             
         }
         catch (Exception ex)
@@ -294,21 +294,21 @@ public partial class BudgetControl : UserControl, IBudgetView
     /// </summary>
     void ApplyLayoutMode()
     {
-        dataSource = BridgeBase.Oub();
-        dataSource.epf += new BridgeBase.DataChangedHandler(OnDataLoaded);
+        dataSource = ServiceClient.GetInstance();
+        dataSource.Idled += new Action(OnDataLoaded);
 
-        if (dataSource is ADD)
+        if (dataSource is TelemetryBridge)
         {
-            PanelPainter.Q9A(summaryHeaderLabel);
-            PanelPainter.Q9A(secondaryValueLabel);
+            WindowButtonPainter.HideControl(summaryHeaderLabel);
+            WindowButtonPainter.HideControl(secondaryValueLabel);
             summaryPanel.Height = 60;
             lockButton.Top = 80;
             return;
         }
         else
         {
-            PanelPainter.Q1B(summaryHeaderLabel);
-            PanelPainter.Q1B(secondaryValueLabel);
+            WindowButtonPainter.RevealControl(summaryHeaderLabel);
+            WindowButtonPainter.RevealControl(secondaryValueLabel);
             summaryPanel.Height = 198;
             lockButton.Top = 217;
             return;
@@ -338,7 +338,7 @@ public partial class BudgetControl : UserControl, IBudgetView
     {
         if (this.InvokeRequired)
         {
-            BeginInvoke(new FlightDisplay.RefreshedHandler(RefreshValues));
+            BeginInvoke(new Action(RefreshValues));
             return;
         }
         try
@@ -353,9 +353,9 @@ public partial class BudgetControl : UserControl, IBudgetView
             else
             {
                 isDataLoaded = true;
-                foreach (KeyValuePair<string, string> liveryZone in dataSource.zab)
+                foreach (KeyValuePair<string, string> liveryZone in dataSource.ExtraProperties)
                 {
-                    primaryValues[liveryZone.Key] = dataSource.dWD($"ACP_CABIN2_LIVZN_{liveryZone.Key}");
+                    primaryValues[liveryZone.Key] = dataSource.GetDouble($"ACP_CABIN2_LIVZN_{liveryZone.Key}");
                 }
             }
 
@@ -366,7 +366,7 @@ public partial class BudgetControl : UserControl, IBudgetView
                 return;
             }
 
-            monthlyFactor = dataSource.dWD("ACP_ACTUALWEIGHT_UNIT_LBS");
+            monthlyFactor = dataSource.GetDouble("ACP_ACTUALWEIGHT_UNIT_LBS");
 
             primaryTotal = 0D;
             foreach (double item in primaryValues.Values)
@@ -376,19 +376,19 @@ public partial class BudgetControl : UserControl, IBudgetView
 
             // The text is rewritten only when b1b returns false for this box. Otherwise the box
             // keeps the text the user typed.
-            if (!visibilityHelper.b1b(secondaryTotalInput))
+            if (!visibilityHelper.IsFocusHighlighted(secondaryTotalInput))
             {
-                secondaryTotalInput.Text = AmountFormatter.NzA(primaryTotal, monthlyFactor, 0, false);
+                secondaryTotalInput.Text = Formatter.FormatFlowUnit(primaryTotal, monthlyFactor, 0, false);
             }
 
-            foreach (KeyValuePair<string, string> liveryZone in dataSource.zab)
+            foreach (KeyValuePair<string, string> liveryZone in dataSource.ExtraProperties)
             {
                 try
                 {
                     TextInputBox txtDesiredFigureZone = (TextInputBox)categoryTable.Controls.Find("txtDesiredFigureZone" + liveryZone.Key, true)[0];
-                    if (!visibilityHelper.b1b(txtDesiredFigureZone))
+                    if (!visibilityHelper.IsFocusHighlighted(txtDesiredFigureZone))
                     {
-                        txtDesiredFigureZone.Text = AmountFormatter.NzA(primaryValues[liveryZone.Key], monthlyFactor, 0, false);
+                        txtDesiredFigureZone.Text = Formatter.FormatFlowUnit(primaryValues[liveryZone.Key], monthlyFactor, 0, false);
                     }
                 }
                 catch (Exception ex)
@@ -398,17 +398,18 @@ public partial class BudgetControl : UserControl, IBudgetView
                     // and this refresh then stops.
                     if (!hasLoggedLoadError)
                     {
-                        log.Error(ex, "System Error: {0}, Zab.count: {1}", liveryZone.Key, dataSource.zab.Count);
+                        log.Error(ex, "System Error: {0}, Zab.count: {1}", liveryZone.Key, dataSource.ExtraProperties.Count);
                         hasLoggedLoadError = true;
                     }
-                    PanelPainter.sTB();
+                    // sTB is declared nowhere; the painter pumps pending paints as its SetItemState does.
+                    Application.DoEvents();
                     return;
                 }
             }
 
-            foreach (KeyValuePair<string, string> liveryZone in dataSource.zab)
+            foreach (KeyValuePair<string, string> liveryZone in dataSource.ExtraProperties)
             {
-                secondaryValues[liveryZone.Key] = dataSource.dWD($"ACP_CABIN2_LIVZN_{liveryZone.Key}");
+                secondaryValues[liveryZone.Key] = dataSource.GetDouble($"ACP_CABIN2_LIVZN_{liveryZone.Key}");
             }
 
             secondaryTotal = 0D;
@@ -424,12 +425,12 @@ public partial class BudgetControl : UserControl, IBudgetView
             
             if (secondaryTotalPanel.Visible)
             {
-                secondaryTotalLabel.Text = AmountFormatter.NzA(secondaryTotal, monthlyFactor, 0, true);
-                PanelPainter.Q9A(secondaryHintLabel);
+                secondaryTotalLabel.Text = Formatter.FormatFlowUnit(secondaryTotal, monthlyFactor, 0, true);
+                WindowButtonPainter.HideControl(secondaryHintLabel);
             }
             else
             {
-                PanelPainter.Q1B(secondaryHintLabel);
+                WindowButtonPainter.RevealControl(secondaryHintLabel);
             }
 
             foreach (KeyValuePair<string, double> liveryZone in primaryValues)
@@ -440,7 +441,7 @@ public partial class BudgetControl : UserControl, IBudgetView
                 if (secondaryValues.ContainsKey(liveryZone.Key) && secondaryValues[liveryZone.Key] != 0D)
                 {
                     CaptionLabel currentLabel = (CaptionLabel)zonePanel.Controls.Find("lblCurrentZoneFigure" + liveryZone.Key + "_lb", true)[0];
-                    currentLabel.Text = AmountFormatter.NzA(secondaryValues[liveryZone.Key], monthlyFactor, 0, true);
+                    currentLabel.Text = Formatter.FormatFlowUnit(secondaryValues[liveryZone.Key], monthlyFactor, 0, true);
 
                     ProgressBar prgCurrentZoneFigure = (ProgressBar)zonePanel.Controls.Find("prgCurrentZoneFigure" + liveryZone.Key, true)[0];
                     // The casts to int truncate, so 1234.9 shows as 1234 on the bar.
@@ -458,7 +459,7 @@ public partial class BudgetControl : UserControl, IBudgetView
             totalProgress.feh = (int)secondaryTotal;
             totalProgress.pt = (int)primaryTotal;
 
-            int rowCount = dataSource.qeb("ACP_CABIN2_ROW_COUNT");
+            int rowCount = dataSource.GetInt("ACP_CABIN2_ROW_COUNT");
             // pageCount is -1 after a reset or data change and -2 after a failure. Neither can
             // equal a real row count, which is never negative, so the next refresh always rebuilds
             // the rows.
@@ -478,7 +479,7 @@ public partial class BudgetControl : UserControl, IBudgetView
                         variableNames.Add("LIMITED_PASSENGER_CABIN_2_DESIRED_FIGURE_ROW_" + rowText);
                         variableNames.Add("LIMITED_PASSENGER_CABIN_2_CURRENT_FIGURE_ROW_" + rowText);
                     }
-                    dataSource.erB(variableNames);
+                    dataSource.RequestKey(variableNames);
                     previousPageCount = rowCount;
                     return;
                 }
@@ -486,8 +487,8 @@ public partial class BudgetControl : UserControl, IBudgetView
                 // pageCount is set before the controls are built, so a later refresh with the same
                 // count skips the rebuild and only updates values.
                 pageCount = rowCount;
-                Font font = FontFactory.gkB(12F, FontStyle.Bold);
-                PanelPainter.Q9A(pageRowsPanel);
+                Font font = FontFactory.ctD(12F, FontStyle.Bold);
+                WindowButtonPainter.HideControl(pageRowsPanel);
                 // Clearing and rebuilding drops the old row controls and their handlers together,
                 // so the handlers are never attached twice.
                 pageRowsPanel.Controls.Clear();
@@ -541,7 +542,7 @@ public partial class BudgetControl : UserControl, IBudgetView
                         txtDesiredFigureRow.Size = new Size(66, 54);
                         txtDesiredFigureRow.Location = new Point(left + 4, top);
                         txtDesiredFigureRow.InputFilter = TextInputBox.InputFilter2.Numeric;
-                        txtDesiredFigureRow.Validating += new System.ComponentModel.CancelEventHandler(ValidationHandlers.JA);
+                        txtDesiredFigureRow.Validating += new System.ComponentModel.CancelEventHandler(InputValidators.ValidateDoubleBelowLimit);
                         txtDesiredFigureRow.Leave += new EventHandler(OnPageFieldLeave);
                         txtDesiredFigureRow.TabIndex = tabIndex;
 
@@ -551,7 +552,7 @@ public partial class BudgetControl : UserControl, IBudgetView
                         tabIndex += 3;
 
                         rowLabel = new CaptionLabel();
-                        rowLabel.Text = AmountFormatter.BmC();
+                        rowLabel.Text = Formatter.TemperatureSuffix();
                         rowLabel.TextAlign = ContentAlignment.MiddleLeft;
                         rowLabel.Location = new Point(left + 140, top);
                         rowLabel.Size = new Size(128, 54);
@@ -596,12 +597,12 @@ public partial class BudgetControl : UserControl, IBudgetView
                         top += 68;
                     }
 
-                    PanelPainter.Q9A(noPagesLabel);
-                    PanelPainter.Q1B(pageRowsPanel);
+                    WindowButtonPainter.HideControl(noPagesLabel);
+                    WindowButtonPainter.RevealControl(pageRowsPanel);
                 }
                 else
                 {
-                    PanelPainter.Q1B(noPagesLabel);
+                    WindowButtonPainter.RevealControl(noPagesLabel);
                 }
             }
 
@@ -617,47 +618,47 @@ public partial class BudgetControl : UserControl, IBudgetView
 
                 CaptionLabel rowLabel = (CaptionLabel)pageRowsPanel.Controls.Find("lblRowNo" + i, true)[0];
 
-                rowLabel.Text = dataSource.HOA("ACP_CABIN2_ROW" + rowText + "_NAME");
+                rowLabel.Text = dataSource.GetString("ACP_CABIN2_ROW" + rowText + "_NAME");
 
                 TextInputBox txtDesiredFigureRow = (TextInputBox)pageRowsPanel.Controls.Find("txtDesiredFigureRow" + i, true)[0];
 
-                double rowWeight = dataSource.dWD("ACP_CABIN2_ROW" + rowText + "_ACTUAL_SEAT_WEIGHT_ALL");
+                double rowWeight = dataSource.GetDouble("ACP_CABIN2_ROW" + rowText + "_ACTUAL_SEAT_WEIGHT_ALL");
                 pageValues[i] = rowWeight;
                 pageTotal += rowWeight;
 
-                if (!visibilityHelper.b1b(txtDesiredFigureRow))
+                if (!visibilityHelper.IsFocusHighlighted(txtDesiredFigureRow))
                 {
                     // The row box gets a value with 2 decimals. The totals below use 0 decimals.
-                    txtDesiredFigureRow.Text = AmountFormatter.Crd(rowWeight, 2, false);
+                    txtDesiredFigureRow.Text = Formatter.FormatTemperatureUnit(rowWeight, 2, false);
                 }
             }
 
-            double fixedTotal = dataSource.dWD("ACP_CABIN2_ALL_SEAT_WEIGHT_ALL");
-            fixedTotalLabel.Text = AmountFormatter.Crd(fixedTotal, 0, true);
-            pageTotalLabel.Text = AmountFormatter.Crd(pageTotal, 0, true);
+            double fixedTotal = dataSource.GetDouble("ACP_CABIN2_ALL_SEAT_WEIGHT_ALL");
+            fixedTotalLabel.Text = Formatter.FormatTemperatureUnit(fixedTotal, 0, true);
+            pageTotalLabel.Text = Formatter.FormatTemperatureUnit(pageTotal, 0, true);
 
             double subtotal = fixedTotal + pageTotal;
-            subtotalLabel.Text = AmountFormatter.Crd(subtotal, 0, true);
+            subtotalLabel.Text = Formatter.FormatTemperatureUnit(subtotal, 0, true);
 
             double monthlyTotal = primaryTotal * monthlyFactor;
-            monthlyTotalLabel.Text = AmountFormatter.Crd(monthlyTotal, 0, true);
+            monthlyTotalLabel.Text = Formatter.FormatTemperatureUnit(monthlyTotal, 0, true);
 
             double difference = subtotal + monthlyTotal;
-            differenceValueLabel.Text = AmountFormatter.Crd(difference, 0, true);
+            differenceValueLabel.Text = Formatter.FormatTemperatureUnit(difference, 0, true);
 
-            double balance = dataSource.dWD("ACP_PAX_WEIGHT");
+            double balance = dataSource.GetDouble("ACP_PAX_WEIGHT");
             // Blue and cyan mean the total is below the planned passenger weight, amber means
             // above, and white means equal. This is an exact double comparison, so white shows
             // only on an exact match.
             if (difference < balance)
             {
-                differenceLabel.ForeColor = appState.s9.TvB.WTb["ACP_Bar_Blue"];
-                differenceValueLabel.ForeColor = appState.s9.TvB.WTb["ACP_Cyan"];
+                differenceLabel.ForeColor = appState.Storage.ExportSettings.ColorPalette["ACP_Bar_Blue"];
+                differenceValueLabel.ForeColor = appState.Storage.ExportSettings.ColorPalette["ACP_Cyan"];
             }
             else if (difference > balance)
             {
-                differenceLabel.ForeColor = appState.s9.TvB.WTb["ACP_Amber"];
-                differenceValueLabel.ForeColor = appState.s9.TvB.WTb["ACP_Light_Amber"];
+                differenceLabel.ForeColor = appState.Storage.ExportSettings.ColorPalette["ACP_Amber"];
+                differenceValueLabel.ForeColor = appState.Storage.ExportSettings.ColorPalette["ACP_Light_Amber"];
             }
             else
             {
@@ -665,19 +666,19 @@ public partial class BudgetControl : UserControl, IBudgetView
                 differenceValueLabel.ForeColor = System.Drawing.Color.White;
             }
 
-            balanceLabel.Text = AmountFormatter.Crd(balance, 0, true);
+            balanceLabel.Text = Formatter.FormatTemperatureUnit(balance, 0, true);
 
             // When the source is ADD, only the estimated bag weight is shown, matching the
             // collapsed summary that ApplyLayoutMode sets up. Otherwise both compartment weights
             // are shown.
-            if (dataSource is ADD)
+            if (dataSource is TelemetryBridge)
             {
-                primaryValueLabel.Text = AmountFormatter.ccy(dataSource.dWD("ACP_ESTIMATED_BAG_WEIGHT"), 0, true);
+                primaryValueLabel.Text = Formatter.FormatScaledValue(dataSource.GetDouble("ACP_ESTIMATED_BAG_WEIGHT"), 0, true);
             }
             else
             {
-                primaryValueLabel.Text = AmountFormatter.peB(dataSource.dWD("ACP_BAG_COMPARTMENT_1_WEIGHT"), 1, true);
-                secondaryValueLabel.Text = AmountFormatter.peB(dataSource.dWD("ACP_BULK_COMPARTMENT_1_WEIGHT"), 1, true);
+                primaryValueLabel.Text = Formatter.FormatEnergy(dataSource.GetDouble("ACP_BAG_COMPARTMENT_1_WEIGHT"), 1, true);
+                secondaryValueLabel.Text = Formatter.FormatEnergy(dataSource.GetDouble("ACP_BULK_COMPARTMENT_1_WEIGHT"), 1, true);
             }
         }
         catch (Exception ex)
@@ -700,7 +701,7 @@ public partial class BudgetControl : UserControl, IBudgetView
         string zoneKey = inputName.Substring(12);
 
         TextInputBox txtDesiredFigureZone = (TextInputBox)categoryTable.Controls.Find(inputName, true)[0];
-        double desiredValue = AmountFormatter.ead(txtDesiredFigureZone.Text, monthlyFactor);
+        double desiredValue = Formatter.ParseFlowUnit(txtDesiredFigureZone.Text, monthlyFactor);
 
         if (zoneKey == "TOTAL")
         {
@@ -721,10 +722,10 @@ public partial class BudgetControl : UserControl, IBudgetView
         {
             primaryValues[zoneKey] = desiredValue;
 
-            dataSource.bqm("ACP_CABIN2_LIVZN_" + zoneKey + "_DESIRED", desiredValue);
+            dataSource.Send("ACP_CABIN2_LIVZN_" + zoneKey + "_DESIRED", desiredValue);
         }
 
-        visibilityHelper.LvA(button, false);
+        visibilityHelper.SetItemState(button, false);
     }
     
     void OnSecondaryAmountChanged(object sender, EventArgs e)
@@ -755,10 +756,10 @@ public partial class BudgetControl : UserControl, IBudgetView
 
             primaryValues[zoneKey] = desiredValue;
 
-            dataSource.bqm("ACP_CABIN2_LIVZN_" + zoneKey + "_DESIRED", desiredValue);
+            dataSource.Send("ACP_CABIN2_LIVZN_" + zoneKey + "_DESIRED", desiredValue);
         }
 
-        visibilityHelper.LvA(button, false);
+        visibilityHelper.SetItemState(button, false);
     }
 
     /// <summary>
@@ -776,7 +777,7 @@ public partial class BudgetControl : UserControl, IBudgetView
             }
         }
 
-        dataSource.bqm(values);
+        dataSource.Send(values);
     }
 
     #endregion
@@ -793,7 +794,7 @@ public partial class BudgetControl : UserControl, IBudgetView
 
         if (isLocked)
         {
-            lockButton.BackColor = appState.s9.TvB.WTb["ACP_BROWN"];
+            lockButton.BackColor = appState.Storage.ExportSettings.ColorPalette["ACP_BROWN"];
             lockButton.Text = "Unlock Cargo Widget";
         }
         else
@@ -809,7 +810,7 @@ public partial class BudgetControl : UserControl, IBudgetView
     /// </summary>
     void SavePageValue(int row)
     {
-        dataSource.bqm("ACP_CABIN2_ROW" + row + "_ACTUAL_SEAT_WEIGHT_ALL", pageValues[row]);
+        dataSource.Send("ACP_CABIN2_ROW" + row + "_ACTUAL_SEAT_WEIGHT_ALL", pageValues[row]);
     }
 
     void OnPageMinusClick(object sender, EventArgs e)
@@ -824,7 +825,7 @@ public partial class BudgetControl : UserControl, IBudgetView
 
         SavePageValue(row);
 
-        visibilityHelper.LvA(button, false);
+        visibilityHelper.SetItemState(button, false);
     }
 
     void OnPageMinusAltClick(object sender, EventArgs e)
@@ -836,7 +837,7 @@ public partial class BudgetControl : UserControl, IBudgetView
         pageValues[row] = pageValues[row] - Math.Max(0D, 24.0D);
         SavePageValue(row);
 
-        visibilityHelper.LvA(button, false);
+        visibilityHelper.SetItemState(button, false);
     }
 
     void OnPageValueEdited(object sender, EventArgs e)
@@ -849,13 +850,13 @@ public partial class BudgetControl : UserControl, IBudgetView
         string txtDesiredFigureRow = "txtDesiredFigureRow" + row;
         TextInputBox rowInput = (TextInputBox)pageRowsPanel.Controls.Find(txtDesiredFigureRow, true)[0];
 
-        double rowValue = AmountFormatter.cdg(rowInput.Text);
+        double rowValue = Formatter.ParseTemperatureUnit(rowInput.Text);
 
         pageValues[row] = rowValue;
 
         SavePageValue(row);
 
-        visibilityHelper.LvA(button, false);
+        visibilityHelper.SetItemState(button, false);
     }
 
     void OnPageIncrementClick(object sender, EventArgs e)
@@ -867,7 +868,7 @@ public partial class BudgetControl : UserControl, IBudgetView
         pageValues[row] = pageValues[row] + 22.0462D;
         SavePageValue(row);
 
-        visibilityHelper.LvA(button, false);
+        visibilityHelper.SetItemState(button, false);
     }
 
     void OnPageIncrementLargeClick(object sender, EventArgs e)
@@ -879,13 +880,13 @@ public partial class BudgetControl : UserControl, IBudgetView
         pageValues[row] = pageValues[row] + 181.437D;
         SavePageValue(row);
 
-        visibilityHelper.LvA(button, false);
+        visibilityHelper.SetItemState(button, false);
     }
 
     void OnPageFieldLeave(object sender, EventArgs e)
     {
         TextInputBox txtDesiredFigureZone = (TextInputBox)sender;
-        visibilityHelper.v8A(txtDesiredFigureZone);
+        visibilityHelper.BeginFocusHighlight(txtDesiredFigureZone);
     }
 
     #endregion

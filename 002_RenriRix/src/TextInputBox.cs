@@ -1,0 +1,27 @@
+/// <summary>
+/// Written from its callers: BudgetControl (BudgetControl.cs, BudgetControl.2.cs).
+/// FilteredTextBox under the name its callers use; they set its character filter as InputFilter,
+/// from their own list of filters.
+/// </summary>
+class TextInputBox : FilteredTextBox
+{
+    internal enum InputFilter2
+    {
+        // No character filter: every key is accepted and the Validating handler checks the value.
+        LeftAndTextChanged,
+        // Digits and one decimal separator.
+        Numeric
+    }
+
+    private InputFilter2 inputFilter;
+
+    public new InputFilter2 InputFilter
+    {
+        get { return inputFilter; }
+        set
+        {
+            inputFilter = value;
+            Filter = value == InputFilter2.Numeric ? FilteredTextBox.InputFilter.Decimal : FilteredTextBox.InputFilter.None;
+        }
+    }
+}
