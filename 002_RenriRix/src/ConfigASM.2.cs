@@ -36,6 +36,12 @@ internal class FailureRateSettings
     [SerializableMember(12)]
     public bool UseDefaultPalette { get; set; }
 
+    /// <summary>
+    /// Random failures start by themselves when the failure page loads a profile that has them
+    /// switched on (RenriRix/CustomFlowControl). Not stored.
+    /// </summary>
+    public bool AutoStartRandomFailures { get; set; }
+
     public FailureRateSettings(bool b = false)
     {
         if (!b)

@@ -72,6 +72,31 @@ internal class OtherSettings
         this.Scale = 20.0;
     }
 
+    // The failure page's names for these values (RenriRix/CustomFlowControl): the failure mode,
+    // and the random failures' switch, chosen keys, altitude and speed window, leak rate range,
+    // average count per hour and minimum minutes between two.
+    public ThirdPartyOptionKind Mode { get { return ThirdPartyOption; } set { ThirdPartyOption = value; } }
+
+    public bool RandomFailuresEnabled { get { return Enabled; } set { Enabled = value; } }
+
+    public List<string> RandomFailures { get { return Tags; } set { Tags = value; } }
+
+    public double MinAltitude { get { return Rate; } set { Rate = value; } }
+
+    public double MaxAltitude { get { return MinDelay; } set { MinDelay = value; } }
+
+    public double MinSpeed { get { return MaxDelay; } set { MaxDelay = value; } }
+
+    public double MaxSpeed { get { return Threshold; } set { Threshold = value; } }
+
+    public int MinLeakRate { get { return Retries; } set { Retries = value; } }
+
+    public int MaxLeakRate { get { return Priority; } set { Priority = value; } }
+
+    public double MeanTimeBetweenFailures { get { return Weight; } set { Weight = value; } }
+
+    public double MinMinutesBetweenFailures { get { return Scale; } set { Scale = value; } }
+
     [Obsolete("use AircraftOtherSettings.ThirdPartyOptionsType instead")]
     public enum ThirdPartyOptionKind
     {

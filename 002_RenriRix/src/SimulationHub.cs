@@ -558,6 +558,13 @@ internal class SimulationHub
 
     public event Action AircraftChanged;
 
+    // The failure page's notices (RenriRix/CustomFlowControl): the simulator finished loading an
+    // aircraft, and the category selection was cleared elsewhere; what raises them is not in the
+    // tree.
+    public event Action AircraftLoaded;
+
+    public event Action CategoryDeselected;
+
     // The route ledger's notice that the planned route changed; what raises it is not in the tree.
     public event Action RouteChanged;
 

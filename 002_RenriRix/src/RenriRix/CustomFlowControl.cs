@@ -12,18 +12,18 @@ namespace RenriRix {
 
 	#region CustomFlowControl
 
-	internal class CustomFlowControl : AnimFadedUserControl
+	internal class CustomFlowControl : PageControlBase
 	{
 		#region Private vars
 
-		SimInterface _sim;
+		ServiceClient _sim;
 		SimFailures _simFailures;
 		CustomFailures _customFailures;
 		GaugeFailures _gaugeFailures;
 		PanelFailures _panelFailures;
 		OffsetAccess _offsets;
 		ScriptedFailures _scriptedFailures;
-		DialogManager _dialogs;
+		ControlDialogRegistry _dialogs;
 		Animator _animator;
 		int _itemsPerPage;
 		int _itemOffset;
@@ -32,23 +32,23 @@ namespace RenriRix {
 		string _currentCategory;
 		bool _loaded;
 		bool _reloading;
-		FailureSettings _failureSettings;
+		OtherSettings _failureSettings;
 		Random _random;
 		DateTime _lastRandomFailure;
 		Dictionary<string, FailureItem> _items;
 		Dictionary<string, ActiveFailure> _activeFailures;
 
 		System.ComponentModel.IContainer components;
-		MagicLinkLabel lnkNotice;
-		MagicLabel lblNotice;
+		ThemedLinkLabel lnkNotice;
+		ThemedLabel lblNotice;
 		TableLayoutPanel tlpMain;
 		Panel pnlCategories;
 		Panel pnlItems;
-		MagicGroupBox grpItems;
+		ThemedGroupBox grpItems;
 		TableLayoutPanel tlpItems;
-		MagicLabel lblHint;
-		MagicLabel lblHeader;
-		MagicToolTip toolTip;
+		ThemedLabel lblHint;
+		ThemedLabel lblHeader;
+		RateLimitedToolTip toolTip;
 		Timer tmrRandom;
 
 		#endregion
@@ -63,14 +63,14 @@ namespace RenriRix {
 			_panelFailures = PanelFailures.Instance;
 			_offsets = OffsetAccess.Instance;
 			_scriptedFailures = ScriptedFailures.Instance;
-			_dialogs = DialogManager.Instance;
+			_dialogs = ControlDialogRegistry.Instance;
 			_lastRandomFailure = DateTime.MinValue;
 			if(!DesignMode)
 			{
-				Tracer.Trace(Module.aaf<string>(2460657794u));
+				logger.Trace(Module.aaf<string>(2460657794u));
 			}
 			InitializeComponent();
-			_animator = new Animator(DesignMode, LogicalName, false);
+			_animator = new Animator(DesignMode, Title, false);
 			_items = new Dictionary<string, FailureItem>();
 			_activeFailures = new Dictionary<string, ActiveFailure>();
 		}
@@ -79,7 +79,7 @@ namespace RenriRix {
 
 		#region Public
 
-		public override bool AllowIntroAnimation
+		public override bool IsEnabled
 		{
 			get
 			{
@@ -87,7 +87,7 @@ namespace RenriRix {
 			}
 		}
 
-		public override string LogicalName
+		public override string Title
 		{
 			get
 			{
@@ -95,15 +95,15 @@ namespace RenriRix {
 			}
 		}
 
-		public override void OnPanelShown()
+		public override void Refresh()
 		{
 		}
 
-		public override void OnPanelHidden()
+		public override void Reset()
 		{
 		}
 
-		public override void HandleKey(KeyEventArgs e)
+		public override void HandleKeyDown(KeyEventArgs e)
 		{
 		}
 
@@ -117,12 +117,12 @@ namespace RenriRix {
 				return;
 			try
 			{
-				App.Main.SimDataReceived += Main_SimDataReceived;
-				App.Main.SimConnectionChanged += Main_SimConnectionChanged;
-				App.Main.AircraftChanged += Main_AircraftChanged;
-				App.Main.AircraftLoaded += Main_AircraftLoaded;
-				App.Main.FailuresReset += Main_FailuresReset;
-				App.Main.CategoryDeselected += Main_CategoryDeselected;
+				AppContext.AppHub.DataUpdated += Main_SimDataReceived;
+				AppContext.AppHub.ClientChanged += Main_SimConnectionChanged;
+				AppContext.AppHub.AircraftChanged += Main_AircraftChanged;
+				AppContext.AppHub.AircraftLoaded += Main_AircraftLoaded;
+				AppContext.AppHub.Reset += Main_FailuresReset;
+				AppContext.AppHub.CategoryDeselected += Main_CategoryDeselected;
 				_scriptedFailures.Changed += ScriptedFailures_Changed;
 				_simFailures.Changed += SimFailures_Changed;
 				_simFailures.ScheduledChanged += SimFailures_ScheduledChanged;
@@ -134,7 +134,7 @@ namespace RenriRix {
 			}
 			catch(Exception ex)
 			{
-				Rd.Error(ex, Module.aah<string>(2472644661u));
+				logger.Error(ex, Module.aah<string>(2472644661u));
 			}
 		}
 
@@ -191,7 +191,7 @@ namespace RenriRix {
 			MagicButton button = FindCategoryButton(_currentCategory);
 			if (button == null)
 				return;
-			button.State = MagicButton.ButtonState.Selected;
+			button.State = MagicButton.ButtonVisualState.Selected;
 		}
 
 		/// <summary>
@@ -235,7 +235,7 @@ namespace RenriRix {
 					SetAvailable(Module.aaj<string>(2255539124u), secondaryCount >= Module.aah<int>(3790991200u));
 					SetAvailable(Module.aag<string>(2214393255u), secondaryCount >= Module.aai<int>(638512516u));
 					bool anyTank = false;
-					foreach (KeyValuePair<string, string> tank in _sim.FuelTanks)
+					foreach (KeyValuePair<string, string> tank in _sim.ExtraProperties)
 					{
 						bool hasTank = _sim.GetDouble(string.Concat(Module.aag<string>(4139807093u), tank.Key, Module.aag<string>(2510081926u))) != Module.aai<double>(3431107061u);
 						string key = string.Concat(Module.aai<string>(1899347613u), tank.Key, Module.aaj<string>(848245269u));
@@ -322,14 +322,14 @@ namespace RenriRix {
 									// quantities dictionary, so a single-tank leak later in the
 									// same pass sees the reduced values.
 									quantities = DistributeLeak(quantities, failure.LeakRate / Module.aag<double>(3743794895u));
-									_sim.SetValues(quantities);
+									_sim.Send(quantities);
 								}
 								else
 								{
 									// A single-tank leak is clamped at the floor value so a
 									// quantity is never written below it.
 									double quantity = Math.Max(quantities[key] - failure.LeakRate / Module.aaf<double>(3646340967u), Module.aaf<double>(3686974029u));
-									_sim.SetValue(key, quantity);
+									_sim.Send(key, quantity);
 								}
 							}
 						}
@@ -415,7 +415,7 @@ namespace RenriRix {
 								// Events are sent again on each tick while applied, unless IsDone
 								// (set here) makes the earlier check skip them for non-repeat
 								// items.
-								_sim.SendEvent(key, null);
+								_sim.TryInvokeEvent(key, null);
 								failure.IsDone = true;
 								if (!failure.IsActive)
 								{
@@ -446,7 +446,7 @@ namespace RenriRix {
 							else
 							{
 								int state = shouldApply ? 1 : 0;
-								_sim.SetValue(key, state);
+								_sim.Send(key, state);
 							}
 							// After the first real application the failure no longer counts as
 							// random, so SyncState may mirror the simulator state into it again.
@@ -469,7 +469,7 @@ namespace RenriRix {
 			}
 			catch (Exception ex)
 			{
-				Rd.Error(ex, Module.aah<string>(1433139951u));
+				logger.Error(ex, Module.aah<string>(1433139951u));
 			}
 		}
 
@@ -540,7 +540,7 @@ namespace RenriRix {
 			}
 			catch (Exception ex)
 			{
-				Rd.Error(ex, Module.aai<string>(3368004654u));
+				logger.Error(ex, Module.aai<string>(3368004654u));
 			}
 		}
 
@@ -603,7 +603,7 @@ namespace RenriRix {
 			}
 			catch (Exception ex)
 			{
-				Rd.Error(ex, Module.aag<string>(258965700u));
+				logger.Error(ex, Module.aag<string>(258965700u));
 			}
 		}
 
@@ -671,7 +671,7 @@ namespace RenriRix {
 			}
 			catch (Exception ex)
 			{
-				Rd.Error(ex, Module.aah<string>(691298808u));
+				logger.Error(ex, Module.aah<string>(691298808u));
 			}
 		}
 
@@ -713,7 +713,7 @@ namespace RenriRix {
 							// creating an entry with a null Item.
 							if (!_items.ContainsKey(key))
 							{
-								Rd.Error(Module.aah<string>(80860695u), key);
+								logger.Error(Module.aah<string>(80860695u), key);
 							}
 							else
 							{
@@ -735,7 +735,7 @@ namespace RenriRix {
 			}
 			catch (Exception ex)
 			{
-				Rd.Error(ex, Module.aah<string>(2196881599u));
+				logger.Error(ex, Module.aah<string>(2196881599u));
 			}
 		}
 
@@ -795,7 +795,7 @@ namespace RenriRix {
 			}
 			catch (Exception ex)
 			{
-				Rd.Error(ex, Module.aaj<string>(3984042743u));
+				logger.Error(ex, Module.aaj<string>(3984042743u));
 			}
 		}
 
@@ -851,7 +851,7 @@ namespace RenriRix {
 			}
 			catch (Exception ex)
 			{
-				Rd.Error(ex, Module.aaf<string>(354045950u));
+				logger.Error(ex, Module.aaf<string>(354045950u));
 			}
 		}
 
@@ -874,7 +874,7 @@ namespace RenriRix {
 					{
 						if (!_items.ContainsKey(state.Key))
 						{
-							Rd.Info(Module.aai<string>(4216608482u), state.Key);
+							logger.Info(Module.aai<string>(4216608482u), state.Key);
 						}
 						else if (_activeFailures.ContainsKey(state.Key))
 						{
@@ -899,7 +899,7 @@ namespace RenriRix {
 			}
 			catch (Exception ex)
 			{
-				Rd.Error(ex, Module.aaf<string>(380790793u));
+				logger.Error(ex, Module.aaf<string>(380790793u));
 			}
 		}
 
@@ -912,10 +912,10 @@ namespace RenriRix {
 			// _reloading covers the interface swap and the reload so data ticks do not run against
 			// a half-built list.
 			_reloading = true;
-			_sim = SimInterface.GetInstance();
+			_sim = ServiceClient.GetInstance();
 			// Each call adds another handler to the interface returned here. If the same instance
 			// comes back, events are delivered more than once.
-			_sim.EventReceived += Sim_EventReceived;
+			_sim.MetricRecorded += Sim_EventReceived;
 			LoadFailures();
 			_reloading = false;
 		}
@@ -928,7 +928,7 @@ namespace RenriRix {
 			try
 			{
 				// Settings are read again so the mode branch below uses the current profile.
-				_failureSettings = App.Main.Profile.Current;
+				_failureSettings = AppContext.AppHub.Preferences.Source;
 				lock (_items)
 				{
 					// Items and active failures are cleared before the sources reset, because a
@@ -958,7 +958,7 @@ namespace RenriRix {
 						AddFuelLeakFailures();
 					}
 				}
-				else if ((int)_failureSettings.Mode == 1 && App.Main.Connection.Features.SupportsSimFailures())
+				else if ((int)_failureSettings.Mode == 1 && SimFeatures.Current.SupportsSimFailures())
 				{
 					Animator.FadeOut(lblNotice);
 					Animator.FadeOut(lnkNotice);
@@ -969,7 +969,7 @@ namespace RenriRix {
 					}
 					_simFailures.Load();
 				}
-				else if ((int)_failureSettings.Mode == Module.aaj<int>(254973229u) && App.Main.Connection.Features.SupportsCustomFailures())
+				else if ((int)_failureSettings.Mode == Module.aaj<int>(254973229u) && SimFeatures.Current.SupportsCustomFailures())
 				{
 					Animator.FadeOut(lblNotice);
 					Animator.FadeOut(lnkNotice);
@@ -1046,14 +1046,14 @@ namespace RenriRix {
 					}
 				}
 				RenderCategories(null);
-				if (App.Settings.Current.AutoStartRandomFailures && _failureSettings.RandomFailuresEnabled)
+				if (AppContext.GlobalFlags.StyleSettings.AutoStartRandomFailures && _failureSettings.RandomFailuresEnabled)
 				{
 					StartRandomFailures();
 				}
 			}
 			catch (Exception ex)
 			{
-				Rd.Error(ex, Module.aai<string>(3041407931u));
+				logger.Error(ex, Module.aai<string>(3041407931u));
 			}
 		}
 
@@ -1126,7 +1126,7 @@ namespace RenriRix {
 			AddItem(Module.aaf<string>(102148072u), Module.aai<string>(3305507044u), Module.aai<string>(1109916736u), Module.aaj<string>(1570344047u), (FailureType)Module.aag<int>(258083103u));
 			// One leak item is added per tank reported by the interface. If no tanks are reported,
 			// only the whole-aircraft leak exists.
-			foreach (KeyValuePair<string, string> tank in _sim.FuelTanks)
+			foreach (KeyValuePair<string, string> tank in _sim.ExtraProperties)
 			{
 				AddItem(string.Concat(Module.aaf<string>(906650901u), tank.Key, Module.aai<string>(300761542u)), tank.Value, Module.aaf<string>(1144660560u), string.Concat(Module.aaf<string>(2425182707u), tank.Value.ToLower(), Module.aaj<string>(1988553165u)), (FailureType)Module.aag<int>(258083103u));
 			}
@@ -1368,15 +1368,15 @@ namespace RenriRix {
 				}
 				// Font size steps down with the button height.
 				if (height >= Module.aaf<int>(3992839077u))
-					font = Fonts.Get(Module.aaf<float>(891568972u), FontStyle.Regular);
+					font = FontFactory.GetFont(Module.aaf<float>(891568972u), FontStyle.Regular);
 				else if (height >= Module.aaj<int>(1291786732u))
-					font = Fonts.Get(Module.aai<float>(956509853u), FontStyle.Regular);
+					font = FontFactory.GetFont(Module.aai<float>(956509853u), FontStyle.Regular);
 				else if (height >= Module.aai<int>(3346935066u))
-					font = Fonts.Get(Module.aah<float>(2762590598u), FontStyle.Regular);
+					font = FontFactory.GetFont(Module.aah<float>(2762590598u), FontStyle.Regular);
 				else if (height >= Module.aaf<int>(2404388692u))
-					font = Fonts.Get(Module.aag<float>(1056725601u), FontStyle.Regular);
+					font = FontFactory.GetFont(Module.aag<float>(1056725601u), FontStyle.Regular);
 				else
-					font = Fonts.Get(Module.aaf<float>(4030377354u), FontStyle.Regular);
+					font = FontFactory.GetFont(Module.aaf<float>(4030377354u), FontStyle.Regular);
 				y = Module.aai<int>(3334893741u);
 				// A previous-page button is shown only after the first page.
 				if (_categoryOffset > 0)
@@ -1469,7 +1469,7 @@ namespace RenriRix {
 			}
 			catch (Exception ex)
 			{
-				Rd.Error(ex, Module.aaj<string>(867008715u));
+				logger.Error(ex, Module.aaj<string>(867008715u));
 			}
 		}
 
@@ -1485,15 +1485,15 @@ namespace RenriRix {
 			{
 				_currentCategory = category;
 				grpItems.Text = string.Concat(category.Replace(Module.aag<string>(3315293340u), Module.aaj<string>(1285217833u)), Module.aaf<string>(1230530548u));
-				grpItems.LogicalName = Module.aag<string>(1751355705u);
+				grpItems.LinkUrl = Module.aag<string>(1751355705u);
 				if (category == Module.aaj<string>(3170094788u))
-					grpItems.LogicalName += Module.aah<string>(2609907456u);
+					grpItems.LinkUrl += Module.aah<string>(2609907456u);
 				else if (category == Module.aaf<string>(1144660560u))
-					grpItems.LogicalName += Module.aai<string>(3130854653u);
+					grpItems.LinkUrl += Module.aai<string>(3130854653u);
 				else if (category == Module.aaf<string>(3285715896u))
-					grpItems.LogicalName += Module.aaf<string>(1253149011u);
+					grpItems.LinkUrl += Module.aaf<string>(1253149011u);
 				else if (category == Module.aai<string>(2447845633u))
-					grpItems.LogicalName += Module.aai<string>(1031477665u);
+					grpItems.LinkUrl += Module.aai<string>(1031477665u);
 				List<FailureItem> items = new List<FailureItem>();
 				int total, columns, rows, rowCount, index;
 				lock (_items)
@@ -1560,7 +1560,7 @@ namespace RenriRix {
 						bItem.UseMnemonic = false;
 						if (item.Text.Length > Module.aaj<int>(3484161702u))
 						{
-							bItem.Font = Fonts.Get(Module.aah<float>(1970473258u), FontStyle.Regular);
+							bItem.Font = FontFactory.GetFont(Module.aah<float>(1970473258u), FontStyle.Regular);
 						}
 						bItem.Click += new EventHandler(ItemButton_Click);
 						// The item keeps the button so background updates can reach it. After a
@@ -1610,7 +1610,7 @@ namespace RenriRix {
 			}
 			catch (Exception ex)
 			{
-				Rd.Error(ex, Module.aaf<string>(255873449u));
+				logger.Error(ex, Module.aaf<string>(255873449u));
 			}
 		}
 
@@ -1633,11 +1633,11 @@ namespace RenriRix {
 			string category = (string)button.Tag;
 			foreach (MagicButton other in pnlCategories.Controls)
 			{
-				other.State = MagicButton.ButtonState.Normal;
+				other.State = MagicButton.ButtonVisualState.Normal;
 			}
 			_itemOffset = 0;
 			RenderItems(category);
-			button.State = MagicButton.ButtonState.Selected;
+			button.State = MagicButton.ButtonVisualState.Selected;
 		}
 
 		private MagicButton FindCategoryButton(string category)
@@ -1671,13 +1671,13 @@ namespace RenriRix {
 			switch (GetFailureState(key))
 			{
 				case FailureState.None:
-					button.State = MagicButton.ButtonState.Normal;
+					button.State = MagicButton.ButtonVisualState.Normal;
 					return;
 				case FailureState.Armed:
-					button.State = (MagicButton.ButtonState)Module.aah<int>(3246254602u);
+					button.State = (MagicButton.ButtonVisualState)Module.aah<int>(3246254602u);
 					return;
 				case FailureState.Active:
-					button.State = (MagicButton.ButtonState)Module.aah<int>(2679617499u);
+					button.State = (MagicButton.ButtonVisualState)Module.aah<int>(2679617499u);
 					return;
 			}
 		}
@@ -1686,11 +1686,11 @@ namespace RenriRix {
 		{
 			Color color;
 			if (state == FailureState.None)
-				color = App.Settings.Current.Colors[Module.aag<string>(3445655177u)];
+				color = AppContext.GlobalFlags.StyleSettings.Colors[Module.aag<string>(3445655177u)];
 			else if (state == FailureState.Armed)
-				color = App.Settings.Current.Colors[Module.aaf<string>(777129693u)];
+				color = AppContext.GlobalFlags.StyleSettings.Colors[Module.aaf<string>(777129693u)];
 			else
-				color = App.Settings.Current.Colors[Module.aai<string>(646624385u)];
+				color = AppContext.GlobalFlags.StyleSettings.Colors[Module.aai<string>(646624385u)];
 			graphics.DrawRectangle(new Pen(color, Module.aah<float>(1677130901u)), Module.aag<int>(258083103u), button.Top - 2, button.Width + Module.aag<int>(2408446800u), button.Height + Module.aaf<int>(1930432564u));
 		}
 
@@ -1705,13 +1705,13 @@ namespace RenriRix {
 			{
 				if (active)
 				{
-					button.State = (MagicButton.ButtonState)Module.aag<int>(2290009568u);
+					button.State = (MagicButton.ButtonVisualState)Module.aag<int>(2290009568u);
 					return;
 				}
-				button.State = (MagicButton.ButtonState)Module.aah<int>(3246254602u);
+				button.State = (MagicButton.ButtonVisualState)Module.aah<int>(3246254602u);
 				return;
 			}
-			button.State = MagicButton.ButtonState.Normal;
+			button.State = MagicButton.ButtonVisualState.Normal;
 		}
 
 		/// <summary>
@@ -1731,7 +1731,7 @@ namespace RenriRix {
 				return;
 			}
 			_items[key].Button.Enabled = false;
-			_items[key].Button.State = MagicButton.ButtonState.Normal;
+			_items[key].Button.State = MagicButton.ButtonVisualState.Normal;
 		}
 
 		#endregion Rendering
@@ -1802,7 +1802,7 @@ namespace RenriRix {
 			}
 			catch (Exception ex)
 			{
-				Rd.Error(ex, Module.aah<string>(2826136479u));
+				logger.Error(ex, Module.aah<string>(2826136479u));
 			}
 		}
 
@@ -1859,14 +1859,14 @@ namespace RenriRix {
 			{
 				dialog.ActiveFailure = _activeFailures[key];
 			}
-			_dialogs.Show(this, dialog, new DialogBase.ClosedHandler(FailureDialog_Closed));
+			_dialogs.AttachDialog(this, dialog, new DialogBase.ClosedHandler(FailureDialog_Closed));
 		}
 
 		private void FailureDialog_Closed(DialogBase dialogBase)
 		{
 			FailureDialog dialog = (FailureDialog)dialogBase;
 			// A dialog closed with this result changes nothing.
-			if ((int)dialog.Result == 2)
+			if ((int)dialog.DialogResult == 2)
 				return;
 			// Sim failures are scheduled or cancelled in the source. The active list follows
 			// through SimFailures_ScheduledChanged.
@@ -1880,7 +1880,7 @@ namespace RenriRix {
 				_simFailures.Cancel(dialog.ActiveFailure.Id);
 				return;
 			}
-			MagicButton.ButtonState state;
+			MagicButton.ButtonVisualState state;
 			if (dialog.Activate)
 			{
 				lock (_activeFailures)
@@ -1891,7 +1891,7 @@ namespace RenriRix {
 						_activeFailures.Remove(dialog.Item.Key);
 					_activeFailures.Add(dialog.Item.Key, dialog.ActiveFailure);
 				}
-				state = (MagicButton.ButtonState)Module.aaj<int>(4207703822u);
+				state = (MagicButton.ButtonVisualState)Module.aaj<int>(4207703822u);
 			}
 			else
 			{
@@ -1912,7 +1912,7 @@ namespace RenriRix {
 						}
 					}
 				}
-				state = MagicButton.ButtonState.Normal;
+				state = MagicButton.ButtonVisualState.Normal;
 			}
 			if (dialog.Item.Button != null)
 			{
@@ -1924,7 +1924,7 @@ namespace RenriRix {
 		private void btnRandom_Click(object sender, EventArgs e)
 		{
 			MagicButton button = (MagicButton)sender;
-			button.State = MagicButton.ButtonState.Selected;
+			button.State = MagicButton.ButtonVisualState.Selected;
 			Dictionary<string, FailureItem> candidates = new Dictionary<string, FailureItem>();
 			lock (_items)
 			{
@@ -1948,15 +1948,15 @@ namespace RenriRix {
 			dialog.MeanTimeBetweenFailures = _failureSettings.MeanTimeBetweenFailures;
 			dialog.MinMinutesBetweenFailures = _failureSettings.MinMinutesBetweenFailures;
 			dialog.Tag = button;
-			_dialogs.Show(this, dialog, new DialogBase.ClosedHandler(RandomFailuresDialog_Closed));
+			_dialogs.AttachDialog(this, dialog, new DialogBase.ClosedHandler(RandomFailuresDialog_Closed));
 		}
 
 		private void RandomFailuresDialog_Closed(DialogBase dialogBase)
 		{
 			RandomFailuresDialog dialog = (RandomFailuresDialog)dialogBase;
 			MagicButton button = (MagicButton)dialog.Tag;
-			button.State = MagicButton.ButtonState.Normal;
-			if ((int)dialog.Result == Module.aaj<int>(254973229u))
+			button.State = MagicButton.ButtonVisualState.Normal;
+			if ((int)dialog.DialogResult == Module.aaj<int>(254973229u))
 				return;
 			// A dialog closed with this result keeps the old settings. Otherwise all settings are
 			// taken, and random failures start or stop to match.
@@ -2008,19 +2008,19 @@ namespace RenriRix {
 				string key = _failureSettings.RandomFailures[index];
 				if (!_items.ContainsKey(key))
 				{
-					Rd.Info(Module.aaf<string>(3338173987u));
+					logger.Info(Module.aaf<string>(3338173987u));
 					return;
 				}
 				// A failure that is already armed or active is not picked again.
 				if (_activeFailures.ContainsKey(key))
 				{
-					Rd.Debug(Module.aah<string>(77776957u));
+					logger.Debug(Module.aah<string>(77776957u));
 					return;
 				}
 				FailureItem item = _items[key];
 				if (_items[key].Button != null)
 				{
-					_items[key].Button.State = (MagicButton.ButtonState)Module.aag<int>(903727781u);
+					_items[key].Button.State = (MagicButton.ButtonVisualState)Module.aag<int>(903727781u);
 				}
 				if (item.Type == FailureType.SimFailure)
 				{
@@ -2052,7 +2052,7 @@ namespace RenriRix {
 			}
 			catch (Exception ex)
 			{
-				Rd.Error(ex, Module.aaf<string>(2624145010u));
+				logger.Error(ex, Module.aaf<string>(2624145010u));
 			}
 		}
 
@@ -2096,7 +2096,7 @@ namespace RenriRix {
 								kvp.Value.IsDone = false;
 							}
 							if (kvp.Value.Item.Button != null)
-								kvp.Value.Item.Button.State = MagicButton.ButtonState.Normal;
+								kvp.Value.Item.Button.State = MagicButton.ButtonVisualState.Normal;
 						}
 					}
 					foreach (string key in toRemove)
@@ -2108,7 +2108,7 @@ namespace RenriRix {
 			}
 			catch (Exception ex)
 			{
-				Rd.Error(ex, Module.aag<string>(566578976u));
+				logger.Error(ex, Module.aag<string>(566578976u));
 			}
 		}
 
@@ -2172,7 +2172,7 @@ namespace RenriRix {
 		private Dictionary<string, double> GetFuelQuantities()
 		{
 			Dictionary<string, double> quantities = new Dictionary<string, double>();
-			foreach (KeyValuePair<string, string> tank in _sim.FuelTanks)
+			foreach (KeyValuePair<string, string> tank in _sim.ExtraProperties)
 			{
 				double capacity = _sim.GetDouble(Module.aah<string>(277349818u) + tank.Key + Module.aaf<string>(4252674346u));
 				// Tanks whose capacity equals this value are left out, so leaks never touch them.
@@ -2256,14 +2256,14 @@ namespace RenriRix {
 			components = new System.ComponentModel.Container();
 			tlpMain = new TableLayoutPanel();
 			pnlItems = new Panel();
-			grpItems = new MagicGroupBox();
+			grpItems = new ThemedGroupBox();
 			tlpItems = new TableLayoutPanel();
-			lblHint = new MagicLabel();
-			lblHeader = new MagicLabel();
+			lblHint = new ThemedLabel();
+			lblHeader = new ThemedLabel();
 			pnlCategories = new Panel();
-			lnkNotice = new MagicLinkLabel();
-			lblNotice = new MagicLabel();
-			toolTip = new MagicToolTip();
+			lnkNotice = new ThemedLinkLabel();
+			lblNotice = new ThemedLabel();
+			toolTip = new RateLimitedToolTip();
 			tmrRandom = new Timer(components);
 			tlpMain.SuspendLayout();
 			pnlItems.SuspendLayout();
@@ -2306,7 +2306,7 @@ namespace RenriRix {
 			grpItems.Controls.Add(tlpItems);
 			grpItems.FlatStyle = FlatStyle.Flat;
 			grpItems.Location = new Point(Module.aai<int>(3334893741u), 0);
-			grpItems.LogicalName = Module.aaj<string>(676716842u);
+			grpItems.LinkUrl = Module.aaj<string>(676716842u);
 			grpItems.Name = Module.aaf<string>(4165295279u);
 			grpItems.Padding = new Padding(Module.aag<int>(2130038423u), Module.aag<int>(2130038423u), Module.aaf<int>(3176511219u), Module.aaf<int>(695147343u));
 			grpItems.Size = new Size(Module.aah<int>(1371139253u), Module.aaf<int>(933157002u));
