@@ -12,6 +12,9 @@ class CustomFailures
     private static readonly CustomFailures instance = new CustomFailures();
 
     private readonly Dictionary<string, Failure> items = new Dictionary<string, Failure>();
+    // Per failure, whether its last Trigger swapped the commands, so that switching it off sends
+    // the command that undoes it.
+    private readonly Dictionary<string, bool> swapped = new Dictionary<string, bool>();
 
     public static CustomFailures Instance
     {
@@ -35,6 +38,10 @@ class CustomFailures
         lock (items)
         {
             items.Clear();
+        }
+        lock (swapped)
+        {
+            swapped.Clear();
         }
         Changed?.Invoke();
     }
@@ -60,6 +67,10 @@ class CustomFailures
             }
         }
         bool swap = inverted != failure.Inverted;
+        lock (swapped)
+        {
+            swapped[key] = swap;
+        }
         Send(swap ? failure.OffCommand : failure.OnCommand);
         failure.IsActive = true;
         if (duration > 0)
@@ -93,7 +104,15 @@ class CustomFailures
         }
         foreach (Failure failure in active)
         {
-            Send(failure.Inverted ? failure.OnCommand : failure.OffCommand);
+            bool swap;
+            lock (swapped)
+            {
+                if (!swapped.TryGetValue(failure.Key, out swap))
+                {
+                    swap = failure.Inverted;
+                }
+            }
+            Send(swap ? failure.OnCommand : failure.OffCommand);
             failure.IsActive = false;
         }
         Changed?.Invoke();
