@@ -8,17 +8,15 @@ using System.Windows.Forms;
 class Animator
 {
     private readonly bool designMode;
-    private readonly string owner;
     private readonly bool disabled;
 
     /// <summary>
-    /// In design mode, or with disabled set, nothing is flashed. owner names the page the animator
-    /// works for.
+    /// In design mode, or with disabled set, nothing is flashed. owner is the name of the page the
+    /// animator works for (its Title).
     /// </summary>
     public Animator(bool designMode, string owner, bool disabled)
     {
         this.designMode = designMode;
-        this.owner = owner;
         this.disabled = disabled;
     }
 
