@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 using System.IO;
 using System.Windows.Forms;
 
-internal partial class ItemContainer : FormBase {
+internal partial class ItemContainer2 : FormBase {
     /// <summary>
     /// Resets all four mode buttons and hides every mode panel. Callers then select exactly one.
     /// </summary>

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 
-internal partial class ItemContainer : FormBase
+internal partial class ItemContainer2 : FormBase
 {
 
     /// <summary>

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 
 
-internal partial class ItemContainer : FormBase
+internal partial class ItemContainer2 : FormBase
 
 {
 

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-internal partial class ItemContainer : FormBase
+internal partial class ItemContainer2 : FormBase
 {
     // state
     private DataSource dataSource;
@@ -164,7 +164,7 @@ internal partial class ItemContainer : FormBase
     private CheckBoxControl optionCheck2;
     private CheckBoxControl enabledCheck;
 
-    public ItemContainer()
+    public ItemContainer2()
     {
         appState = AppState.Current;
         refreshDelay = Module.aaa<int>(2668846871u);
