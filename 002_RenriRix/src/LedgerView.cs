@@ -75,7 +75,7 @@ internal class LedgerView : UserControl
         try
         {
             // Inside a DraggablePanel the caption labels get different texts.
-            if ((object)Parent is DraggablePanel)
+            if ((object)Parent is ActionPanel)
             {
                 fromCaptionLabel.Text = Module1.xa<string>(584799483u);
                 distanceCaptionLabel.Text = Module1.ws<string>(741388240u);
@@ -678,15 +678,15 @@ internal class LedgerView : UserControl
         int index = legGrid.SelectedGridRows[0].Index;
         RouteStep step = controller.FlightPlan.Legs[index];
         GeoMath2.GeoPoint position = MapObjectRegistry.GetObjectPosition(step.Place);
-        SettingsForm4 settings = new SettingsForm4
+        ParameterDialog settings = new ParameterDialog
         {
-            Profile = position,
-            Peak = client.GetDouble(Module1.wr<string>(2015301851u)),
-            Amount = client.GetDouble(Module1.ws<string>(1267833559u)),
-            Slope = -client.GetDouble(Module1.ws<string>(3565861329u)),
-            Curve = client.GetDouble(Module1.ws<string>(1606729365u)),
-            Inverted = client.GetBool(Module1.wr<string>(1631137534u)),
-            ChosenIndex = client.GetInt(Module1.wr<string>(1555002221u))
+            Model = position,
+            StepValue = client.GetDouble(Module1.wr<string>(2015301851u)),
+            Interval = client.GetDouble(Module1.ws<string>(1267833559u)),
+            LowerBound = -client.GetDouble(Module1.ws<string>(3565861329u)),
+            UpperBound = client.GetDouble(Module1.ws<string>(1606729365u)),
+            UseFit = client.GetBool(Module1.wr<string>(1631137534u)),
+            SelectedItemIndex = client.GetInt(Module1.wr<string>(1555002221u))
         };
         // The heading points at the next leg's place. For the last leg it points at the
         // destination position when it has coordinates, otherwise at the destination facility.
@@ -707,14 +707,14 @@ internal class LedgerView : UserControl
         }
         if (next != null)
         {
-            settings.Level = GeoMath2.InitialBearing(position.Latitude, position.Longitude, next.Latitude, next.Longitude);
+            settings.StartValue = GeoMath2.InitialBearing(position.Latitude, position.Longitude, next.Latitude, next.Longitude);
             // The interpolated grid value at the leg's position is subtracted from the initial
             // bearing, and the result is normalized.
-            settings.Level = GeoMath2.AddNormalizedAngle(settings.Level, -GridInterpolation.Interpolate(position.Latitude, position.Longitude, null));
+            settings.StartValue = GeoMath2.AddNormalizedAngle(settings.StartValue, -GridInterpolation.Interpolate(position.Latitude, position.Longitude, null));
         }
         else
         {
-            settings.Level = client.GetDouble(Module1.wp<string>(1058079511u));
+            settings.StartValue = client.GetDouble(Module1.wp<string>(1058079511u));
         }
         dialogs.AttachDialog(this, settings, null);
     }

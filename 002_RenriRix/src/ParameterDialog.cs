@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-internal class ParameterDialog : BaseForm
+internal class ParameterDialog : DialogBase
 {
-	private MathUtil.ChartModel model;
+	private GeoMath2.GeoPoint model;
 
 	private double startValue;
 
@@ -73,7 +73,7 @@ internal class ParameterDialog : BaseForm
 
 	private DisplayLabel seaLevelLabel;
 
-	private ItemComboBox positionComboBox;
+	private ComboBoxControl positionComboBox;
 
 	private ThemedCheckBox useFitCheckBox;
 
@@ -87,9 +87,9 @@ internal class ParameterDialog : BaseForm
 
 	private ThemedCheckBox noShiftCheckBox;
 
-	private ModelSelector modelSelector;
+	private TimeDisplayControl modelSelector;
 
-	public MathUtil.ChartModel Model
+	public GeoMath2.GeoPoint Model
 	{
 		get
 		{
@@ -202,9 +202,9 @@ internal class ParameterDialog : BaseForm
 		manualCheckBox.Checked = false;
 	}
 
-	private readonly AppContext appContext = AppContext.Current;
+	private readonly AppContext appContext = AppContext.Instance;
 
-	private readonly ConnectionMonitor connectionMonitor = ConnectionMonitor.GetInstance();
+	private readonly ServiceClient connectionMonitor = ServiceClient.GetInstance();
 
 	public ParameterDialog()
 	{
@@ -229,16 +229,16 @@ internal class ParameterDialog : BaseForm
 		lowerBoundTextBox.Validating += ValueValidators.ValidateBound;
 		upperBoundTextBox.Validating += ValueValidators.ValidateBound;
 		indexTextBox.Validating += ValueValidators.ValidateIndex;
-		modelSelector.Model = Model;
+		modelSelector.CurrentValue = Model;
 		FillFields();
 		if (connectionMonitor is LegacyProfile)
 		{
 			// In the legacy profile the start position is a typed number, not a list entry, so the
 			// runway list is hidden and the index box shown instead.
 			indexTextBox.Text = Formatter.FormatValue(connectionMonitor.GetInt("1182.16") * 360, 7, true);
-			FormChrome.SlideOut(positionComboBox);
-			FormChrome.SlideIn(indexTextBox);
-			FormChrome.SlideIn(indexUnitLabel);
+			FormChrome.HideControl(positionComboBox);
+			FormChrome.ShowControl(indexTextBox);
+			FormChrome.ShowControl(indexUnitLabel);
 			indexUnitLabel.Text = Formatter.IndexUnitName();
 		}
 		else
@@ -246,9 +246,9 @@ internal class ParameterDialog : BaseForm
 			int num = connectionMonitor.GetInt("rwyLength");
 			string key = connectionMonitor.GetString("rwyIdent");
 			Dictionary<int, float> dictionary = null;
-			if (appContext.Session.Settings.Runway.UseCustomPositions && appContext.RunwayData.Runways != null && appContext.RunwayData.Runways.ContainsKey(key))
+			if (appContext.Session.Settings.Runway.UseCustomPositions && appContext.Session.ElementsByKey != null && appContext.Session.ElementsByKey.ContainsKey(key))
 			{
-				dictionary = appContext.RunwayData.Runways[key].Positions;
+				dictionary = appContext.Session.ElementsByKey[key].Scores;
 			}
 			// One list entry per 10 units of runway length, inclusive of both ends: a length of 35
 			// gives entries for 0, 10, 20 and 30. A length below 0 gives an empty list.
@@ -258,7 +258,7 @@ internal class ParameterDialog : BaseForm
 				// in the runway's table; other offsets keep the plain number.
 				if (dictionary != null && dictionary.ContainsKey(i))
 				{
-					positionComboBox.Items.Add(Formatter.FormatNumber(dictionary[i], 2, true));
+					positionComboBox.Items.Add(Formatter.FormatArea(dictionary[i], 2, true));
 				}
 				else
 				{
@@ -271,15 +271,15 @@ internal class ParameterDialog : BaseForm
 			{
 				positionComboBox.SelectedIndex = SelectedItemIndex;
 			}
-			FormChrome.SlideIn(positionComboBox);
-			FormChrome.SlideOut(indexTextBox);
-			FormChrome.SlideOut(indexUnitLabel);
+			FormChrome.ShowControl(positionComboBox);
+			FormChrome.HideControl(indexTextBox);
+			FormChrome.HideControl(indexUnitLabel);
 		}
-		startUnitLabel.Text = Formatter.UnitName();
+		startUnitLabel.Text = Formatter.AreaSuffix();
 		stepUnitLabel.Text = Formatter.SecondaryUnitName();
 		areaUnitLabel.Text = Formatter.UnitPrefix() + "m2";
-		lowerUnitLabel.Text = Formatter.UnitName();
-		upperUnitLabel.Text = Formatter.UnitName();
+		lowerUnitLabel.Text = Formatter.AreaSuffix();
+		upperUnitLabel.Text = Formatter.AreaSuffix();
 	}
 
 	private void ManualCheckBox_CheckedChanged(object sender, EventArgs e)
@@ -301,31 +301,31 @@ internal class ParameterDialog : BaseForm
 
 	private void FillFields()
 	{
-		startTextBox.Text = Formatter.FormatNumber(StartValue, 0, true);
+		startTextBox.Text = Formatter.FormatArea(StartValue, 0, true);
 		stepTextBox.Text = Formatter.FormatFixed(StepValue, 2, false);
 		intervalTextBox.Text = Formatter.FormatRounded(Interval, 2, true, -1);
 		// Both bounds are shown negated, but UpdateButton_Click reads them back without negating,
 		// so opening the dialog and pressing Update flips their signs. Keep display and parse
 		// symmetric when changing either side.
-		lowerBoundTextBox.Text = Formatter.FormatNumber(0.0 - LowerBound, 1, false);
-		upperBoundTextBox.Text = Formatter.FormatNumber(0.0 - UpperBound, 2, true);
+		lowerBoundTextBox.Text = Formatter.FormatArea(0.0 - LowerBound, 1, false);
+		upperBoundTextBox.Text = Formatter.FormatArea(0.0 - UpperBound, 2, true);
 		useFitCheckBox.Checked = UseFit;
 	}
 
 	private void UpdateButton_Click(object sender, EventArgs e)
 	{
-		Model = modelSelector.Model;
-		StartValue = Formatter.ParseDouble(startTextBox.Text);
+		Model = modelSelector.CurrentValue;
+		StartValue = Formatter.ParseArea(startTextBox.Text);
 		StepValue = Formatter.ParseFixed(stepTextBox.Text);
 		Interval = (int)Formatter.ParseRounded(intervalTextBox.Text);
-		LowerBound = Formatter.ParseDouble(lowerBoundTextBox.Text);
-		UpperBound = Formatter.ParseDouble(upperBoundTextBox.Text);
+		LowerBound = Formatter.ParseArea(lowerBoundTextBox.Text);
+		UpperBound = Formatter.ParseArea(upperBoundTextBox.Text);
 		UseFit = useFitCheckBox.Checked;
 		// The shift is applied after parsing, so the value sent differs from the one shown unless
 		// the no-shift box is checked.
 		if (!noShiftCheckBox.Checked)
 		{
-			StartValue += ShiftCalculator.Calculate(Model);
+			StartValue += GridInterpolation.Interpolate(Model);
 		}
 		if (connectionMonitor is LegacyProfile)
 		{
@@ -342,14 +342,14 @@ internal class ParameterDialog : BaseForm
 		bool flag = !RoundToInteger || Interval == (double)initialInterval;
 		// The session is refreshed only after the new conditions have been sent, so it picks them
 		// up.
-		connectionMonitor.SetStartingConditions(Model, Interval, StartValue, flag, LowerBound, UpperBound, StepValue, UseFit, SelectedItemIndex, 230.0);
+		connectionMonitor.ShowPosition(this, Model, Interval, StartValue, flag, LowerBound, UpperBound, StepValue, UseFit, SelectedItemIndex, 230.0);
 		appContext.Session.Refresh();
 		CloseWithResult(DialogResult.OK);
 	}
 
 	private void CancelButton_Click(object sender, EventArgs e)
 	{
-		CloseDialog();
+		Cancel();
 	}
 
 	private void ParameterDialog_KeyDown(object sender, KeyEventArgs e)
@@ -363,7 +363,7 @@ internal class ParameterDialog : BaseForm
 			e.Handled = true;
 			break;
 		case Keys.Escape:
-			CloseDialog();
+			Cancel();
 			e.Handled = true;
 			break;
 		}
@@ -381,7 +381,7 @@ internal class ParameterDialog : BaseForm
 	private void InitializeComponent()
 	{
 		this.mainPanel = new System.Windows.Forms.Panel();
-		this.modelSelector = new ModelSelector();
+		this.modelSelector = new TimeDisplayControl();
 		this.presetGroupBox = new ThemedGroupBox();
 		this.noShiftCheckBox = new ThemedCheckBox();
 		this.indexUnitLabel = new DisplayLabel();
@@ -404,7 +404,7 @@ internal class ParameterDialog : BaseForm
 		this.qnhLabel = new DisplayLabel();
 		this.startTextBox = new ValueTextBox();
 		this.densityUnitLabel = new DisplayLabel();
-		this.positionComboBox = new ItemComboBox();
+		this.positionComboBox = new ComboBoxControl();
 		this.manualCheckBox = new ThemedCheckBox();
 		this.departureLabel = new DisplayLabel();
 		this.activeLabel = new DisplayLabel();
@@ -463,7 +463,7 @@ internal class ParameterDialog : BaseForm
 		this.presetGroupBox.Enabled = false;
 		this.presetGroupBox.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 		this.presetGroupBox.Location = new System.Drawing.Point(18, 165);
-		this.presetGroupBox.LinkTarget = "Aircraft Idle at Wheel Chocks";
+		this.presetGroupBox.LinkUrl = "Aircraft Idle at Wheel Chocks";
 		this.presetGroupBox.Name = "mFcC";
 		this.presetGroupBox.Size = new System.Drawing.Size(378, 223);
 		this.presetGroupBox.TabIndex = 4;
@@ -680,9 +680,9 @@ internal class ParameterDialog : BaseForm
 		base.AutoSize = true;
 		this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		base.Controls.Add(this.mainPanel);
-		this.GlassForm = false;
-		this.GlassStyle = false;
-		this.HelpKey = "PawA";
+		this.HandlesKeys = false;
+		this.HasOverlay = false;
+		this.HeaderText = "PawA";
 		base.Name = "diQB";
 		base.Size = new System.Drawing.Size(423, 688);
 		this.Text = "Set Starting Conditions";
