@@ -276,7 +276,7 @@ internal class ParameterDialog : DialogBase
 			FormChrome.HideControl(indexUnitLabel);
 		}
 		startUnitLabel.Text = Formatter.AreaSuffix();
-		stepUnitLabel.Text = Formatter.SecondaryUnitName();
+		stepUnitLabel.Text = Formatter.PrimaryUnitSuffix();
 		areaUnitLabel.Text = Formatter.UnitPrefix() + "m2";
 		lowerUnitLabel.Text = Formatter.AreaSuffix();
 		upperUnitLabel.Text = Formatter.AreaSuffix();
@@ -302,8 +302,8 @@ internal class ParameterDialog : DialogBase
 	private void FillFields()
 	{
 		startTextBox.Text = Formatter.FormatArea(StartValue, 0, true);
-		stepTextBox.Text = Formatter.FormatFixed(StepValue, 2, false);
-		intervalTextBox.Text = Formatter.FormatRounded(Interval, 2, true, -1);
+		stepTextBox.Text = Formatter.FormatPrimaryUnit(StepValue, 2, false);
+		intervalTextBox.Text = Formatter.FormatRatioRounded(Interval, 2, true, -1);
 		// Both bounds are shown negated, but UpdateButton_Click reads them back without negating,
 		// so opening the dialog and pressing Update flips their signs. Keep display and parse
 		// symmetric when changing either side.
@@ -316,8 +316,8 @@ internal class ParameterDialog : DialogBase
 	{
 		Model = modelSelector.CurrentValue;
 		StartValue = Formatter.ParseArea(startTextBox.Text);
-		StepValue = Formatter.ParseFixed(stepTextBox.Text);
-		Interval = (int)Formatter.ParseRounded(intervalTextBox.Text);
+		StepValue = Formatter.ParsePrimaryUnit(stepTextBox.Text);
+		Interval = (int)Formatter.ParseRatioBase(intervalTextBox.Text);
 		LowerBound = Formatter.ParseArea(lowerBoundTextBox.Text);
 		UpperBound = Formatter.ParseArea(upperBoundTextBox.Text);
 		UseFit = useFitCheckBox.Checked;
