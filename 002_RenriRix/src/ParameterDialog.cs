@@ -223,15 +223,15 @@ internal class ParameterDialog : DialogBase
 			// changed.
 			initialInterval = (int)Math.Round(Interval);
 		}
-		startTextBox.Validating += ValueValidators.ValidateStart;
-		stepTextBox.Validating += ValueValidators.ValidateStep;
-		intervalTextBox.Validating += ValueValidators.ValidateInterval;
-		lowerBoundTextBox.Validating += ValueValidators.ValidateBound;
-		upperBoundTextBox.Validating += ValueValidators.ValidateBound;
-		indexTextBox.Validating += ValueValidators.ValidateIndex;
+		startTextBox.Validating += InputValidators.ValidateIntMinimum;
+		stepTextBox.Validating += InputValidators.ValidateIntBelowLimit;
+		intervalTextBox.Validating += InputValidators.ValidateDoubleBelowLimit;
+		lowerBoundTextBox.Validating += InputValidators.ValidateDouble;
+		upperBoundTextBox.Validating += InputValidators.ValidateDouble;
+		indexTextBox.Validating += InputValidators.ValidateInt;
 		modelSelector.CurrentValue = Model;
 		FillFields();
-		if (connectionMonitor is LegacyProfile)
+		if (connectionMonitor is TelemetryBridge)
 		{
 			// In the legacy profile the start position is a typed number, not a list entry, so the
 			// runway list is hidden and the index box shown instead.
@@ -327,7 +327,7 @@ internal class ParameterDialog : DialogBase
 		{
 			StartValue += GridInterpolation.Interpolate(Model);
 		}
-		if (connectionMonitor is LegacyProfile)
+		if (connectionMonitor is TelemetryBridge)
 		{
 			SelectedItemIndex = (int)Formatter.ParseValue(indexTextBox.Text);
 		}

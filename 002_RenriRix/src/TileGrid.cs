@@ -44,16 +44,16 @@ internal class TileGrid
 			{
 				log.Error(ex2, Module1.wr<string>(635026070u));
 			}
-			int level = TileMath.ResolutionToLevel(resolution);
+			int level = TileMath.GetZoomLevel(resolution);
 			// The centre is shifted by half the control size to the top-left corner, and then
 			// unprojected.
-			PointD origin = MercatorProjection.UnprojectY(OffsetGeoPoint(width, height, MercatorProjection.ProjectY(center), resolution));
-			Point firstTile = TileMath.WorldToPixel(origin.X, origin.Y, level);
+			PointD origin = MercatorProjection.InverseProjectPoint(OffsetGeoPoint(width, height, MercatorProjection.ProjectPoint(center), resolution));
+			Point firstTile = TileMath.PlaneToTile(origin.X, origin.Y, level);
 			if (origin.X < Module1.xf<double>(36665811u))
 			{
 				firstTile.X--;
 			}
-			TileMath.ProjectToPixels(origin, level, out var pixelX, out var pixelY);
+			TileMath.PlaneToPixel(origin, level, out var pixelX, out var pixelY);
 			// Offset of the first tile from the control's corner. For example, tile 10 at pixel
 			// 2600 gives 2560 - 2600 = -40, so drawing starts 40 px to the left.
 			pixelX = firstTile.X * 256 - pixelX;
