@@ -237,7 +237,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 			this.navigator.SyncSteps(result, elevation);
 			result.Brackets.Clear();
 			sample = result.GetPrimaryBracket();
-			sample.Position.Units = cell.Column;
+			sample.Position.AsFourth = cell.Column;
 			sample.Value.Amount = elevation;
 			sample.Total.Amount = cell.Row;
 			result.Segments.Clear();
@@ -258,20 +258,20 @@ internal partial class ScheduleEditorForm : ThemedControl {
 			if (scaledRow == cell.Column) {
 				result.Brackets.Clear();
 				sample = this.document.GetPrimaryBracket();
-				sample.Position.Units = cell.Column;
+				sample.Position.AsFourth = cell.Column;
 				sample.Value.Amount = elevation - 0.5;
-				sample.Total.Units = 1.0;
+				sample.Total.Secondary = 1.0;
 			} else {
 				result.Brackets.Clear();
 				sample = result.GetPrimaryBracket();
 				// Position is never below 10.
-				sample.Position.Units = Math.Max(cell.Column, 10);
+				sample.Position.AsFourth = Math.Max(cell.Column, 10);
 				sample.Value.Amount = elevation - 0.2;
 				sample.Total.Amount = 0 + cell.Row;
 				Sample extra = new Sample();
-				extra.Position.Units = 0.1;
+				extra.Position.AsFourth = 0.1;
 				extra.Value.Amount = elevation + cell.Row;
-				extra.Total.Units = 0.2;
+				extra.Total.Secondary = 0.2;
 				result.Brackets.Add(extra);
 				result.Segments.Clear();
 				annotation = new Annotation2();
@@ -667,10 +667,10 @@ internal partial class ScheduleEditorForm : ThemedControl {
 				}
 				// With no grid entries a default tick is created. A single entry with a zero mark
 				// is moved to one above currentTime.
-				if (this.document.Grid.Entries.Count == 0) {
+				if (this.document.Grid.Readings.Count == 0) {
 					this.document.GetDefaultTick(this.currentTime);
-				} else if (this.document.Grid.Entries.Count == 1 && this.document.Grid.Entries[0].Mark.Amount == 0.0) {
-					this.document.Grid.Entries[0].Mark.Amount = this.currentTime + 1.0;
+				} else if (this.document.Grid.Readings.Count == 1 && this.document.Grid.Readings[0].Rank.Amount == 0.0) {
+					this.document.Grid.Readings[0].Rank.Amount = this.currentTime + 1.0;
 				}
 			}
 			switch (AppContext2.AppHub.Profile.Settings.Mode) {

@@ -18,35 +18,35 @@ internal partial class ScheduleEditorForm : ThemedControl
         {
             this.isRefreshing = true;
             bool recalculated = this.navigator.RecalculateProfile(this.document, true);
-            this.timeLabel.Text = Formatter.FormatRatioRounded(this.document.Base.scA, 0, false, 1);
+            this.timeLabel.Text = Formatter.FormatRatioRounded(this.document.Base.Primary, 0, false, 1);
             ForecastPeriod baseLeg = this.document.Legs[0];
             if (!this.ChangeTracker.IsFocusHighlighted(this.baseNameText))
             {
-                this.baseNameText.Text = Formatter.FormatArea(baseLeg.LowRange.DfA, 0, false);
+                this.baseNameText.Text = Formatter.FormatArea(baseLeg.LowRange.Step, 0, false);
             }
             if (!this.ChangeTracker.IsFocusHighlighted(this.baseStartText))
             {
-                this.baseStartText.Text = Formatter.FormatPrimaryUnit(baseLeg.StartTime.MOb, 0, false);
+                this.baseStartText.Text = Formatter.FormatPrimaryUnit(baseLeg.StartTime.AsMiles, 0, false);
             }
             if (!this.ChangeTracker.IsFocusHighlighted(this.baseEndText))
             {
-                this.baseEndText.Text = Formatter.FormatPrimaryUnit(baseLeg.EndTime.MOb, 0, false);
+                this.baseEndText.Text = Formatter.FormatPrimaryUnit(baseLeg.EndTime.AsMiles, 0, false);
             }
             if (!this.ChangeTracker.IsFocusHighlighted(this.baseLengthField))
             {
                 this.baseLengthField.SelectedIndex = ParameterHelpers.ParseStatusCode(baseLeg.Summary);
             }
             // Enabled only for a positive base start value; zero or a negative value disables it.
-            this.baseStatus.Enabled = (baseLeg.StartTime.MOb > 0.0);
+            this.baseStatus.Enabled = (baseLeg.StartTime.AsMiles > 0.0);
             Sample sample = this.document.Brackets[0];
             if (!this.ChangeTracker.IsFocusHighlighted(this.baseTypeText))
             {
-                this.baseTypeText.Text = Formatter.FormatExtendedUnit(sample.Position.ZU, 0, false);
+                this.baseTypeText.Text = Formatter.FormatExtendedUnit(sample.Position.AsAlternate, 0, false);
             }
             if (!this.ChangeTracker.IsFocusHighlighted(this.baseCostText))
             {
-                SortableReading baseReading = this.document.Grid.DrD[0];
-                this.baseCostText.Text = Formatter.FormatOffsetScaled(baseReading.MinTemperature.DK, 0, false);
+                SortableReading baseReading = this.document.Grid.Readings[0];
+                this.baseCostText.Text = Formatter.FormatOffsetScaled(baseReading.MinTemperature.Celsius, 0, false);
             }
             if (!this.ChangeTracker.IsFocusHighlighted(this.baseAreaText))
             {
@@ -54,7 +54,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                 int decimals = ((int)AppContext2.GlobalFlags.X5B.d4B["L5B"] == 0) ? 2 : 0;
                 this.baseAreaText.Text = Formatter.FormatGradeUnit(this.document.Spread.BF, decimals, false);
             }
-            int position = (int)this.document.Brackets[1].Value.scA;
+            int position = (int)this.document.Brackets[1].Value.Primary;
             int stepIndex = this.navigator.FindStepIndex(position);
             // Revision stores the primary step index and Stage below stores the secondary one,
             // both found from the bracket positions.
@@ -69,15 +69,15 @@ internal partial class ScheduleEditorForm : ThemedControl
             Annotation2 segment = this.document.Segments[0];
             if (!this.ChangeTracker.IsFocusHighlighted(this.primaryNameText))
             {
-                this.primaryNameText.Text = Formatter.FormatArea(primaryLeg.LowRange.DfA, 0, false);
+                this.primaryNameText.Text = Formatter.FormatArea(primaryLeg.LowRange.Step, 0, false);
             }
             if (!this.ChangeTracker.IsFocusHighlighted(this.primaryStartText))
             {
-                this.primaryStartText.Text = Formatter.FormatPrimaryUnit(primaryLeg.StartTime.MOb, 0, false);
+                this.primaryStartText.Text = Formatter.FormatPrimaryUnit(primaryLeg.StartTime.AsMiles, 0, false);
             }
             if (!this.ChangeTracker.IsFocusHighlighted(this.primaryEndText))
             {
-                this.primaryEndText.Text = Formatter.FormatPrimaryUnit(primaryLeg.EndTime.MOb, 0, false);
+                this.primaryEndText.Text = Formatter.FormatPrimaryUnit(primaryLeg.EndTime.AsMiles, 0, false);
             }
             if (!this.ChangeTracker.IsFocusHighlighted(this.primaryLengthField))
             {
@@ -90,16 +90,16 @@ internal partial class ScheduleEditorForm : ThemedControl
             sample = this.document.Brackets[1];
             if (!this.ChangeTracker.IsFocusHighlighted(this.ninthInput))
             {
-                this.ninthInput.Text = Formatter.FormatExtendedUnit(sample.Position.ZU, 0, false);
+                this.ninthInput.Text = Formatter.FormatExtendedUnit(sample.Position.AsAlternate, 0, false);
             }
-            SortableReading primaryReading = this.document.Grid.DrD[stepIndex];
-            double primaryRemaining = ParameterHelpers.CalculateRemainingValue(primaryReading.Rank.scA, 1.0, 2.0);
+            SortableReading primaryReading = this.document.Grid.Readings[stepIndex];
+            double primaryRemaining = ParameterHelpers.CalculateRemainingValue(primaryReading.Rank.Primary, 1.0, 2.0);
             // Overrun is the minimum minus the remaining value at the reading's rank; for example,
             // minimum 25 and remaining 20 show 5. OnPrimaryOverrunChanged reverses this.
-            double primaryOverrun = -primaryRemaining + primaryReading.MinTemperature.DK;
+            double primaryOverrun = -primaryRemaining + primaryReading.MinTemperature.Celsius;
             if (!this.ChangeTracker.IsFocusHighlighted(this.primaryCostText))
             {
-                this.primaryCostText.Text = Formatter.FormatOffsetScaled(primaryReading.MinTemperature.DK, 0, false);
+                this.primaryCostText.Text = Formatter.FormatOffsetScaled(primaryReading.MinTemperature.Celsius, 0, false);
             }
             if (!this.ChangeTracker.IsFocusHighlighted(this.primaryOverrunText))
             {
@@ -116,7 +116,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             {
                 this.primaryLocked.IsChecked = false;
             }
-            position = (int)this.document.Brackets[2].Value.scA;
+            position = (int)this.document.Brackets[2].Value.Primary;
             stepIndex = this.navigator.FindStepIndex(position);
             this.document.Stage = stepIndex;
             if (!this.ChangeTracker.IsFocusHighlighted(this.endLimit))
@@ -129,15 +129,15 @@ internal partial class ScheduleEditorForm : ThemedControl
             segment = this.document.Segments[1];
             if (!this.ChangeTracker.IsFocusHighlighted(this.quantityInput))
             {
-                this.quantityInput.Text = Formatter.FormatArea(secondaryLeg.LowRange.DfA, 0, false);
+                this.quantityInput.Text = Formatter.FormatArea(secondaryLeg.LowRange.Step, 0, false);
             }
             if (!this.ChangeTracker.IsFocusHighlighted(this.amountInput))
             {
-                this.amountInput.Text = Formatter.FormatPrimaryUnit(secondaryLeg.StartTime.MOb, 0, false);
+                this.amountInput.Text = Formatter.FormatPrimaryUnit(secondaryLeg.StartTime.AsMiles, 0, false);
             }
             if (!this.ChangeTracker.IsFocusHighlighted(this.costInput))
             {
-                this.costInput.Text = Formatter.FormatPrimaryUnit(secondaryLeg.EndTime.MOb, 0, false);
+                this.costInput.Text = Formatter.FormatPrimaryUnit(secondaryLeg.EndTime.AsMiles, 0, false);
             }
             if (!this.ChangeTracker.IsFocusHighlighted(this.modeChoice))
             {
@@ -148,14 +148,14 @@ internal partial class ScheduleEditorForm : ThemedControl
             sample = this.document.Brackets[2];
             if (!this.ChangeTracker.IsFocusHighlighted(this.eighthInput))
             {
-                this.eighthInput.Text = Formatter.FormatExtendedUnit(sample.Position.ZU, 0, false);
+                this.eighthInput.Text = Formatter.FormatExtendedUnit(sample.Position.AsAlternate, 0, false);
             }
-            SortableReading secondaryReading = this.document.Grid.DrD[stepIndex];
-            double secondaryRemaining = ParameterHelpers.CalculateRemainingValue(secondaryReading.Rank.scA, 0.0, 2.0);
-            double secondaryOverrun = -secondaryRemaining + secondaryReading.MinTemperature.DK;
+            SortableReading secondaryReading = this.document.Grid.Readings[stepIndex];
+            double secondaryRemaining = ParameterHelpers.CalculateRemainingValue(secondaryReading.Rank.Primary, 0.0, 2.0);
+            double secondaryOverrun = -secondaryRemaining + secondaryReading.MinTemperature.Celsius;
             if (!this.ChangeTracker.IsFocusHighlighted(this.balanceBox))
             {
-                this.balanceBox.Text = Formatter.FormatOffsetScaled(secondaryReading.MinTemperature.DK, 0, false);
+                this.balanceBox.Text = Formatter.FormatOffsetScaled(secondaryReading.MinTemperature.Celsius, 0, false);
             }
             if (!this.ChangeTracker.IsFocusHighlighted(this.deltaBox))
             {
@@ -218,7 +218,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         {
             // Distance from the document base to the segment total, clamped at zero so a segment
             // already passed gets no prefix. For example, Total 40 and Base 28 put 12 before "nm".
-            double remaining = Math.Max(segment.Total.scA - this.document.Base.scA, 0.0);
+            double remaining = Math.Max(segment.Total.Primary - this.document.Base.Primary, 0.0);
             if (remaining > 0.0)
             {
                 result = Formatter.FormatRatioRounded(remaining, 0, true, 1) + "nm " + result;
@@ -431,8 +431,8 @@ internal partial class ScheduleEditorForm : ThemedControl
             ForecastPeriod leg = this.document.Legs[0];
             PresetForm presetForm = new PresetForm
             {
-                FirstValue = leg.LowRange.DfA,
-                SecondValue = leg.StartTime.MOb,
+                FirstValue = leg.LowRange.Step,
+                SecondValue = leg.StartTime.AsMiles,
                 CurrentProfile = (this.lastFilterOptions ?? AppContext2.AppHub.oub),
                 CurrentImage = (this.lastDisplayOptions ?? AppContext2.AppHub.bmb)
             };
@@ -460,10 +460,10 @@ internal partial class ScheduleEditorForm : ThemedControl
                 return;
             }
             ForecastPeriod leg = this.document.Legs[0];
-            leg.LowRange.DfA = presetForm.FirstValue;
-            leg.StartTime.MOb = presetForm.SecondValue;
+            leg.LowRange.Step = presetForm.FirstValue;
+            leg.StartTime.AsMiles = presetForm.SecondValue;
             // A loaded preset always clears the end value.
-            leg.EndTime.MOb = 0.0;
+            leg.EndTime.AsMiles = 0.0;
             this.PropagateLockedRows();
             this.SaveAndRefresh();
             this.RefreshScreen(true);
@@ -482,7 +482,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     {
         try
         {
-            this.document.Legs[0].LowRange.DfA = Formatter.ParseArea(this.baseNameText.Text);
+            this.document.Legs[0].LowRange.Step = Formatter.ParseArea(this.baseNameText.Text);
             this.PropagateLockedRows();
             this.SaveAndRefresh();
             this.RefreshScreen(true);
@@ -496,7 +496,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     {
         try
         {
-            this.document.Legs[0].StartTime.MOb = Formatter.ParsePrimaryUnit(this.baseStartText.Text);
+            this.document.Legs[0].StartTime.AsMiles = Formatter.ParsePrimaryUnit(this.baseStartText.Text);
             this.PropagateLockedRows();
             this.SaveAndRefresh();
             this.RefreshScreen(true);
@@ -510,7 +510,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     {
         try
         {
-            this.document.Legs[0].EndTime.MOb = Formatter.ParsePrimaryUnit(this.baseEndText.Text);
+            this.document.Legs[0].EndTime.AsMiles = Formatter.ParsePrimaryUnit(this.baseEndText.Text);
             this.PropagateLockedRows();
             this.SaveAndRefresh();
             this.RefreshScreen(true);
@@ -551,7 +551,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     {
         try
         {
-            this.document.Brackets[0].Position.ZU = Formatter.ParseLegacyUnit(this.baseTypeText.Text);
+            this.document.Brackets[0].Position.AsAlternate = Formatter.ParseLegacyUnit(this.baseTypeText.Text);
             this.navigator.ApplyProfile(this.document, false, false);
         }
         catch (Exception e)
@@ -565,11 +565,11 @@ internal partial class ScheduleEditorForm : ThemedControl
         try
         {
             int stepIndex = this.navigator.FindStepIndex((int)Math.Round(this.currentTime));
-            SortableReading reading = this.document.Grid.DrD[stepIndex];
+            SortableReading reading = this.document.Grid.Readings[stepIndex];
             // Writes the reading at the current-time step, and the maximum is derived from the new
             // minimum.
-            reading.MinTemperature.DK = Formatter.ParseShiftedUnit(this.baseCostText.Text);
-            reading.MaxTemperature.DK = ParameterHelpers.SolveLogisticRate(reading.MinTemperature.DK, 0.0);
+            reading.MinTemperature.Celsius = Formatter.ParseShiftedUnit(this.baseCostText.Text);
+            reading.MaxTemperature.Celsius = ParameterHelpers.SolveLogisticRate(reading.MinTemperature.Celsius, 0.0);
             this.SaveAndRefresh();
             this.RefreshScreen(true);
         } catch (Exception ex) {
@@ -605,20 +605,20 @@ internal partial class ScheduleEditorForm : ThemedControl
             ForecastPeriod baseLeg = this.document.Legs[0];
             ForecastPeriod primaryLeg = this.document.Legs[primaryIndex];
             ForecastPeriod secondaryLeg = this.document.Legs[secondaryIndex];
-            primaryLeg.StartTime.MOb = ParameterHelpers.ApplyPowerScale(primaryLeg.Pressure.scA, this.currentTime, baseLeg.StartTime.MOb);
-            primaryLeg.EndTime.MOb = 0.0;
-            primaryLeg.LowRange.DfA = ParameterHelpers.ComputeLinearOffset(primaryLeg.Pressure.scA, this.currentTime, baseLeg.LowRange.DfA, this.baseRatio);
-            secondaryLeg.StartTime.MOb = ParameterHelpers.ApplyPowerScale(secondaryLeg.Pressure.scA, this.currentTime, baseLeg.StartTime.MOb);
-            secondaryLeg.EndTime.MOb = 0.0;
-            secondaryLeg.LowRange.DfA = ParameterHelpers.ComputeLinearOffset(secondaryLeg.Pressure.scA, this.currentTime, baseLeg.LowRange.DfA, this.baseRatio);
+            primaryLeg.StartTime.AsMiles = ParameterHelpers.ApplyPowerScale(primaryLeg.Pressure.Primary, this.currentTime, baseLeg.StartTime.AsMiles);
+            primaryLeg.EndTime.AsMiles = 0.0;
+            primaryLeg.LowRange.Step = ParameterHelpers.ComputeLinearOffset(primaryLeg.Pressure.Primary, this.currentTime, baseLeg.LowRange.Step, this.baseRatio);
+            secondaryLeg.StartTime.AsMiles = ParameterHelpers.ApplyPowerScale(secondaryLeg.Pressure.Primary, this.currentTime, baseLeg.StartTime.AsMiles);
+            secondaryLeg.EndTime.AsMiles = 0.0;
+            secondaryLeg.LowRange.Step = ParameterHelpers.ComputeLinearOffset(secondaryLeg.Pressure.Primary, this.currentTime, baseLeg.LowRange.Step, this.baseRatio);
             // Skipped when the secondary is already the last leg; otherwise its values would be
             // overwritten with an end of 1.0.
             if (secondaryIndex < this.navigator.DistanceSteps.Count - 1)
             {
                 ForecastPeriod lastLeg = this.document.Legs[this.navigator.DistanceSteps.Count - 1];
-                lastLeg.StartTime.MOb = ParameterHelpers.ApplyPowerScale(lastLeg.Pressure.scA, this.currentTime, baseLeg.StartTime.MOb);
-                lastLeg.EndTime.MOb = 1.0;
-                lastLeg.LowRange.DfA = ParameterHelpers.ComputeLinearOffset(lastLeg.Pressure.scA, this.currentTime, baseLeg.LowRange.DfA, this.baseRatio);
+                lastLeg.StartTime.AsMiles = ParameterHelpers.ApplyPowerScale(lastLeg.Pressure.Primary, this.currentTime, baseLeg.StartTime.AsMiles);
+                lastLeg.EndTime.AsMiles = 1.0;
+                lastLeg.LowRange.Step = ParameterHelpers.ComputeLinearOffset(lastLeg.Pressure.Primary, this.currentTime, baseLeg.LowRange.Step, this.baseRatio);
             }
             this.primaryLocked.IsChecked = true;
             this.secondaryLocked.IsChecked = true;
@@ -642,15 +642,15 @@ internal partial class ScheduleEditorForm : ThemedControl
     {
         try
         {
-            int stepIndex = this.navigator.FindStepIndex((int)Math.Round(this.document.Base.scA));
-            SortableReading reading = this.document.Grid.DrD[stepIndex];
-            double remaining = ParameterHelpers.CalculateRemainingValue(this.document.Base.scA, 1.0, 2.0);
-            double offset = -remaining + reading.MinTemperature.DK;
-            for (int j = stepIndex + 1; j < this.document.Grid.DrD.Count; j++)
+            int stepIndex = this.navigator.FindStepIndex((int)Math.Round(this.document.Base.Primary));
+            SortableReading reading = this.document.Grid.Readings[stepIndex];
+            double remaining = ParameterHelpers.CalculateRemainingValue(this.document.Base.Primary, 1.0, 2.0);
+            double offset = -remaining + reading.MinTemperature.Celsius;
+            for (int j = stepIndex + 1; j < this.document.Grid.Readings.Count; j++)
             {
-                remaining = ParameterHelpers.CalculateRemainingValue(this.document.Grid.DrD[j].Rank.scA, 1.0, 2.0);
-                this.document.Grid.DrD[j].MinTemperature.DK = remaining + offset;
-                this.document.Grid.DrD[j].MaxTemperature.DK = ParameterHelpers.SolveLogisticRate(this.document.Grid.DrD[j].MinTemperature.DK, 0.0);
+                remaining = ParameterHelpers.CalculateRemainingValue(this.document.Grid.Readings[j].Rank.Primary, 1.0, 2.0);
+                this.document.Grid.Readings[j].MinTemperature.Celsius = remaining + offset;
+                this.document.Grid.Readings[j].MaxTemperature.Celsius = ParameterHelpers.SolveLogisticRate(this.document.Grid.Readings[j].MinTemperature.Celsius, 0.0);
             }
             this.RefreshScreen(true);
             this.ChangeTracker.SetItemState(this.rescaleStatus, false);
@@ -676,7 +676,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             int index = this.primaryIndex.SelectedIndex + 1;
             ForecastPeriod leg = this.document.Legs[index];
             Sample sample = this.document.Brackets[1];
-            SortableReading reading = this.document.Grid.DrD[index];
+            SortableReading reading = this.document.Grid.Readings[index];
             Annotation2 segment = this.document.Segments[0];
             ParameterHelpers.CopyScenarioState(leg, this.document.GetPrimaryLeg());
             ParameterHelpers.Cmd(sample);
@@ -706,18 +706,18 @@ internal partial class ScheduleEditorForm : ThemedControl
             this.document.Revision = index;
             ForecastPeriod leg = this.document.Legs[index];
             Sample sample = this.document.Brackets[1];
-            SortableReading reading = this.document.Grid.DrD[index];
+            SortableReading reading = this.document.Grid.Readings[index];
             Annotation2 segment = this.document.Segments[0];
-            sample.Value.scA = (double)step;
-            segment.Total.scA = (double)step;
+            sample.Value.Primary = (double)step;
+            segment.Total.Primary = (double)step;
             // The segment window runs from the step distance to that distance plus
             // MetarUpdater.StepMargin.
-            segment.Tax.scA = (double)step + MetarUpdater.StepMargin;
+            segment.Tax.Primary = (double)step + MetarUpdater.StepMargin;
             // When QQA returns true, only the cost text is updated and nothing is saved; otherwise
             // the full edit cycle runs.
             if (ParameterHelpers.QQA(leg, sample, reading, segment, this.document.GetPrimaryLeg()))
             {
-                this.primaryCostText.Text = Formatter.FormatOffsetScaled(reading.MinTemperature.DK, 0, false);
+                this.primaryCostText.Text = Formatter.FormatOffsetScaled(reading.MinTemperature.Celsius, 0, false);
             }
             else
             {
@@ -740,8 +740,8 @@ internal partial class ScheduleEditorForm : ThemedControl
             ForecastPeriod leg = this.document.Legs[index];
             PresetForm presetForm = new PresetForm
             {
-                FirstValue = leg.LowRange.DfA,
-                SecondValue = leg.StartTime.MOb,
+                FirstValue = leg.LowRange.Step,
+                SecondValue = leg.StartTime.AsMiles,
                 CurrentProfile = (this.lastFilterOptions ?? AppContext2.AppHub.oub),
                 CurrentImage = (this.lastDisplayOptions ?? AppContext2.AppHub.bmb)
             };
@@ -768,9 +768,9 @@ internal partial class ScheduleEditorForm : ThemedControl
             }
             int index = this.primaryIndex.SelectedIndex + 1;
             ForecastPeriod leg = this.document.Legs[index];
-            leg.LowRange.DfA = presetForm.FirstValue;
-            leg.StartTime.MOb = presetForm.SecondValue;
-            leg.EndTime.MOb = 0.0;
+            leg.LowRange.Step = presetForm.FirstValue;
+            leg.StartTime.AsMiles = presetForm.SecondValue;
+            leg.EndTime.AsMiles = 0.0;
             this.PropagateLockedRows();
             this.SaveAndRefresh();
             this.RefreshScreen(true);
@@ -785,7 +785,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         try
         {
             int index = this.primaryIndex.SelectedIndex + 1;
-            this.document.Legs[index].LowRange.DfA = Formatter.ParseArea(this.primaryNameText.Text);
+            this.document.Legs[index].LowRange.Step = Formatter.ParseArea(this.primaryNameText.Text);
             this.PropagateLockedRows();
             this.SaveAndRefresh();
             this.RefreshScreen(true);
@@ -801,7 +801,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         try
         {
             int index = this.primaryIndex.SelectedIndex + 1;
-            this.document.Legs[index].StartTime.MOb = Formatter.ParsePrimaryUnit(this.primaryStartText.Text);
+            this.document.Legs[index].StartTime.AsMiles = Formatter.ParsePrimaryUnit(this.primaryStartText.Text);
             this.PropagateLockedRows();
             this.SaveAndRefresh();
             this.RefreshScreen(true);
@@ -817,7 +817,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         try
         {
             int index = this.primaryIndex.SelectedIndex + 1;
-            this.document.Legs[index].EndTime.MOb = Formatter.ParsePrimaryUnit(this.primaryEndText.Text);
+            this.document.Legs[index].EndTime.AsMiles = Formatter.ParsePrimaryUnit(this.primaryEndText.Text);
             this.PropagateLockedRows();
             this.SaveAndRefresh();
             this.RefreshScreen(true);
@@ -855,7 +855,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     {
         try
         {
-            this.document.Brackets[1].Position.ZU = Formatter.ParseLegacyUnit(this.ninthInput.Text);
+            this.document.Brackets[1].Position.AsAlternate = Formatter.ParseLegacyUnit(this.ninthInput.Text);
             this.navigator.ApplyProfile(this.document, false, false);
         }
         catch (Exception e)
@@ -869,14 +869,14 @@ internal partial class ScheduleEditorForm : ThemedControl
         try
         {
             int index = this.primaryIndex.SelectedIndex + 1;
-            SortableReading reading = this.document.Grid.DrD[index];
-            double remaining = ParameterHelpers.CalculateRemainingValue(reading.Rank.scA, 1.0, 2.0);
+            SortableReading reading = this.document.Grid.Readings[index];
+            double remaining = ParameterHelpers.CalculateRemainingValue(reading.Rank.Primary, 1.0, 2.0);
             // Inverse of the overrun shown by RefreshScreen: a remaining value of 20 and an
             // entered overrun of 3 give minimum 23.
             double minimum = remaining + Formatter.ParseShiftedUnit(this.primaryOverrunText.Text);
-            reading.MinTemperature.DK = minimum;
-            reading.MaxTemperature.DK = ParameterHelpers.SolveLogisticRate(reading.MinTemperature.DK, 0.0);
-            this.primaryCostText.Text = Formatter.FormatOffsetScaled(reading.MinTemperature.DK, 0, false);
+            reading.MinTemperature.Celsius = minimum;
+            reading.MaxTemperature.Celsius = ParameterHelpers.SolveLogisticRate(reading.MinTemperature.Celsius, 0.0);
+            this.primaryCostText.Text = Formatter.FormatOffsetScaled(reading.MinTemperature.Celsius, 0, false);
             this.SaveAndRefresh();
             this.RefreshScreen(true);
         }
@@ -891,11 +891,11 @@ internal partial class ScheduleEditorForm : ThemedControl
         try
         {
             int index = this.primaryIndex.SelectedIndex + 1;
-            SortableReading reading = this.document.Grid.DrD[index];
-            reading.MinTemperature.DK = Formatter.ParseShiftedUnit(this.primaryCostText.Text);
-            reading.MaxTemperature.DK = ParameterHelpers.SolveLogisticRate(reading.MinTemperature.DK, 1.0);
-            double remaining = ParameterHelpers.CalculateRemainingValue(reading.Rank.scA, 0.0, 2.0);
-            double overrun = -remaining + reading.MinTemperature.DK;
+            SortableReading reading = this.document.Grid.Readings[index];
+            reading.MinTemperature.Celsius = Formatter.ParseShiftedUnit(this.primaryCostText.Text);
+            reading.MaxTemperature.Celsius = ParameterHelpers.SolveLogisticRate(reading.MinTemperature.Celsius, 1.0);
+            double remaining = ParameterHelpers.CalculateRemainingValue(reading.Rank.Primary, 0.0, 2.0);
+            double overrun = -remaining + reading.MinTemperature.Celsius;
             this.primaryOverrunText.Text = Formatter.FormatOffsetScaled(overrun, 0, false);
             this.SaveAndRefresh();
             this.RefreshScreen(true);
@@ -915,7 +915,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             Annotation2 segment = this.document.Segments[0];
             OptionsForm optionsForm = new OptionsForm
             {
-                Offset = this.document.Base.scA,
+                Offset = this.document.Base.Primary,
                 Settings = segment,
                 BaseValue = step
             };
@@ -958,7 +958,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             int index = this.endLimit.SelectedIndex + 2;
             ForecastPeriod leg = this.document.Legs[index];
             Sample sample = this.document.Brackets[2];
-            SortableReading reading = this.document.Grid.DrD[index];
+            SortableReading reading = this.document.Grid.Readings[index];
             Annotation2 segment = this.document.Segments[1];
             int primaryIndex = this.primaryIndex.SelectedIndex + 1;
             ForecastPeriod primaryLeg = this.document.Legs[primaryIndex];
@@ -992,17 +992,17 @@ internal partial class ScheduleEditorForm : ThemedControl
             this.document.Stage = index;
             ForecastPeriod leg = this.document.Legs[index];
             Sample sample = this.document.Brackets[2];
-            SortableReading reading = this.document.Grid.DrD[index];
+            SortableReading reading = this.document.Grid.Readings[index];
             Annotation2 segment = this.document.Segments[1];
-            sample.Value.scA = (double)step;
-            segment.Total.scA = (double)step;
-            segment.Tax.scA = (double)step + MetarUpdater.StepMargin;
+            sample.Value.Primary = (double)step;
+            segment.Total.Primary = (double)step;
+            segment.Tax.Primary = (double)step + MetarUpdater.StepMargin;
             int primaryIndex = this.primaryIndex.SelectedIndex + 1;
             ForecastPeriod primaryLeg = this.document.Legs[primaryIndex];
             bool unchanged = ParameterHelpers.QQA(leg, sample, reading, segment, primaryLeg);
             if (unchanged)
             {
-                this.balanceBox.Text = Formatter.FormatOffsetScaled(reading.MinTemperature.DK, 0, false);
+                this.balanceBox.Text = Formatter.FormatOffsetScaled(reading.MinTemperature.Celsius, 0, false);
             }
             else
             {
@@ -1025,8 +1025,8 @@ internal partial class ScheduleEditorForm : ThemedControl
             ForecastPeriod leg = this.document.Legs[index];
             PresetForm presetForm = new PresetForm
             {
-                FirstValue = leg.LowRange.DfA,
-                SecondValue = leg.StartTime.MOb,
+                FirstValue = leg.LowRange.Step,
+                SecondValue = leg.StartTime.AsMiles,
                 CurrentProfile = (this.lastFilterOptions ?? AppContext2.AppHub.oub),
                 CurrentImage = (this.lastDisplayOptions ?? AppContext2.AppHub.bmb)
             };

@@ -30,11 +30,11 @@ internal partial class ScheduleEditorForm : ThemedControl
             int j = endLimit.SelectedIndex + 2;
             ForecastPeriod period = document.Legs[j];
 
-            period.LowRange.Level = preset.FirstValue;
-            period.StartTime.Hours = preset.SecondValue;
+            period.LowRange.Step = preset.FirstValue;
+            period.StartTime.AsMiles = preset.SecondValue;
             // Applying a preset always zeroes EndTime; only Level and StartTime come from the
             // dialog.
-            period.EndTime.Hours = 0.0;
+            period.EndTime.AsMiles = 0.0;
 
             PropagateLockedRows();
 
@@ -54,7 +54,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         try
         {
             int j = endLimit.SelectedIndex + 2;
-            document.Legs[j].LowRange.Level = Formatter.ParseArea(quantityInput.Text);
+            document.Legs[j].LowRange.Step = Formatter.ParseArea(quantityInput.Text);
             PropagateLockedRows();
             SaveAndRefresh();
             RefreshScreen(true);
@@ -70,7 +70,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         try
         {
             int j = endLimit.SelectedIndex + 2;
-            document.Legs[j].StartTime.Hours = Formatter.ParsePrimaryUnit(amountInput.Text);
+            document.Legs[j].StartTime.AsMiles = Formatter.ParsePrimaryUnit(amountInput.Text);
             PropagateLockedRows();
             SaveAndRefresh();
             RefreshScreen(true);
@@ -86,7 +86,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         try
         {
             int j = endLimit.SelectedIndex + 2;
-            document.Legs[j].EndTime.Hours = Formatter.ParsePrimaryUnit(costInput.Text);
+            document.Legs[j].EndTime.AsMiles = Formatter.ParsePrimaryUnit(costInput.Text);
 
             PropagateLockedRows();
 
@@ -153,11 +153,11 @@ internal partial class ScheduleEditorForm : ThemedControl
             SortableReading reading = document.Grid.Readings[j];
             // Min is the remaining value plus the offset in deltaBox, so a remaining value of 10
             // and an offset of 2 give 12. Max is then always derived from Min and never typed.
-            double remaining = ParameterHelpers.CalculateRemainingValue(reading.Rank.Value, 5.0, 0.1);
+            double remaining = ParameterHelpers.CalculateRemainingValue(reading.Rank.Primary, 5.0, 0.1);
             double total = remaining + Formatter.ParseShiftedUnit(deltaBox.Text);
-            reading.MinTemperature.Degrees = total;
-            reading.MaxTemperature.Degrees = ParameterHelpers.SolveLogisticRate(reading.MinTemperature.Degrees, 1.0);
-            balanceBox.Text = Formatter.FormatOffsetScaled(reading.MinTemperature.Degrees, 0, false);
+            reading.MinTemperature.Celsius = total;
+            reading.MaxTemperature.Celsius = ParameterHelpers.SolveLogisticRate(reading.MinTemperature.Celsius, 1.0);
+            balanceBox.Text = Formatter.FormatOffsetScaled(reading.MinTemperature.Celsius, 0, false);
             SaveAndRefresh();
             RefreshScreen(true);
         }
@@ -173,12 +173,12 @@ internal partial class ScheduleEditorForm : ThemedControl
         {
             int j = endLimit.SelectedIndex + 2;
             SortableReading reading = document.Grid.Readings[j];
-            reading.MinTemperature.Degrees = Formatter.ParseShiftedUnit(balanceBox.Text);
-            reading.MaxTemperature.Degrees = ParameterHelpers.SolveLogisticRate(reading.MinTemperature.Degrees, 1.0);
-            double remaining = ParameterHelpers.CalculateRemainingValue(reading.Rank.Value, 1.0, 5.0);
+            reading.MinTemperature.Celsius = Formatter.ParseShiftedUnit(balanceBox.Text);
+            reading.MaxTemperature.Celsius = ParameterHelpers.SolveLogisticRate(reading.MinTemperature.Celsius, 1.0);
+            double remaining = ParameterHelpers.CalculateRemainingValue(reading.Rank.Primary, 1.0, 5.0);
             // The offset shown is Min minus the remaining value, so a Min of 12 and a remaining
             // value of 10 give 2.
-            double delta = -remaining + reading.MinTemperature.Degrees;
+            double delta = -remaining + reading.MinTemperature.Celsius;
             deltaBox.Text = Formatter.FormatOffsetScaled(delta, 0, false);
             SaveAndRefresh();
             RefreshScreen(true);
@@ -196,7 +196,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             int j = endLimit.SelectedIndex + 2;
             int step = navigator.DistanceSteps[j];
             Annotation2 segment = document.Segments[1];
-            OptionsForm options = new OptionsForm(){Offset = document.Base.Value,
+            OptionsForm options = new OptionsForm(){Offset = document.Base.Primary,
                 Settings = segment,
                 BaseValue = step,
                 RangeEnabled = true};
@@ -231,7 +231,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             }
 
             // Discount takes the dialog's Total, so after an edit both hold the same value.
-            options.Settings.Discount.Value = options.Settings.Total.Value;
+            options.Settings.Discount.Primary = options.Settings.Total.Primary;
 
             RefreshScreen(true);
         }
@@ -352,12 +352,12 @@ internal partial class ScheduleEditorForm : ThemedControl
         // period already has it.
         activeCheck.Enabled = !otherEmpty;
 
-        quantityBox.Text = Formatter.FormatArea(selected.LowRange.Level, 0, false);
+        quantityBox.Text = Formatter.FormatArea(selected.LowRange.Step, 0, false);
 
         ShowItemLimits(selected);
 
-        amountBox2.Text = Formatter.FormatPrimaryUnit(selected.StartTime.Hours, 0, false);
-        costBox2.Text = Formatter.FormatPrimaryUnit(selected.EndTime.Hours, 0, false);
+        amountBox2.Text = Formatter.FormatPrimaryUnit(selected.StartTime.AsMiles, 0, false);
+        costBox2.Text = Formatter.FormatPrimaryUnit(selected.EndTime.AsMiles, 0, false);
 
         ShowItemFlags(selected);
 
@@ -412,7 +412,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     {
         // An open range shows fixed texts and locks both bounds. The stored Lower and Upper are
         // kept but not shown.
-        if (period.LowRange.IsOpen)
+        if (period.LowRange.Enabled)
         {
             flagCheck.Checked = true;
             minBox.Text = "-89110466";
@@ -422,8 +422,8 @@ internal partial class ScheduleEditorForm : ThemedControl
         }
         else
         {
-            minBox.Text = Formatter.FormatArea(period.LowRange.Lower, 0, false);
-            maxBox.Text = Formatter.FormatArea(period.LowRange.Upper, 0, false);
+            minBox.Text = Formatter.FormatArea(period.LowRange.Min, 0, false);
+            maxBox.Text = Formatter.FormatArea(period.LowRange.Max, 0, false);
             minBox.Enabled = true;
             maxBox.Enabled = true;
         }
@@ -433,7 +433,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     {
         // Pressure appears in weightBox2 for the empty period and in stepBox otherwise. The other
         // box gets fixed text and is disabled.
-        string pressureText = Formatter.FormatRatioRounded(period.Pressure.Value, 0, false, 1);
+        string pressureText = Formatter.FormatRatioRounded(period.Pressure.Primary, 0, false, 1);
 
         if (period.IsEmpty)
         {
@@ -482,10 +482,10 @@ internal partial class ScheduleEditorForm : ThemedControl
         else
         {
             period = new ForecastPeriod();
-            period.StartTime.Hours = 0.3;
-            period.EndTime.Hours = 1.0;
-            period.LowRange.Level = 0.0;
-            period.Pressure.Value = 5.0;
+            period.StartTime.AsMiles = 0.3;
+            period.EndTime.AsMiles = 1.0;
+            period.LowRange.Step = 0.0;
+            period.Pressure.Primary = 5.0;
             period.Summary = "1876289235";
             period.Icon = "-1411471706";
             // A new period takes IsEmpty only when no existing period has it, which keeps at most
@@ -533,8 +533,8 @@ internal partial class ScheduleEditorForm : ThemedControl
     {
         ForecastPeriod period = (ForecastPeriod)itemGrid.DataSource;
 
-        PresetForm preset = new PresetForm(){FirstValue = period.LowRange.Level,
-            SecondValue = period.StartTime.Hours,
+        PresetForm preset = new PresetForm(){FirstValue = period.LowRange.Step,
+            SecondValue = period.StartTime.AsMiles,
             CurrentProfile = lastFilterOptions ?? AppContext2.AppHub.CurrentProfile,
             CurrentImage = lastDisplayOptions ?? AppContext2.AppHub.CurrentImage};
         dialogService.AttachDialog(this, preset, OnItemDetailsClosed);
@@ -553,15 +553,15 @@ internal partial class ScheduleEditorForm : ThemedControl
 
         ForecastPeriod period = (ForecastPeriod)itemGrid.DataSource;
 
-        period.LowRange.Level = preset.FirstValue;
-        period.StartTime.Hours = preset.SecondValue;
-        period.EndTime.Hours = 0.0;
+        period.LowRange.Step = preset.FirstValue;
+        period.StartTime.AsMiles = preset.SecondValue;
+        period.EndTime.AsMiles = 0.0;
         // Unlike ApplyIncomingRecord, accepting here also resets the bounds to 1 and 5 and
         // unchecks flagCheck. Nothing is saved or refreshed.
-        period.LowRange.Lower = 1.0;
-        period.LowRange.Upper = 5.0;
-        quantityBox.Text = Formatter.FormatArea(period.LowRange.Level, 0, false);
-        amountBox2.Text = Formatter.FormatPrimaryUnit(period.StartTime.Hours, 0, false);
+        period.LowRange.Min = 1.0;
+        period.LowRange.Max = 5.0;
+        quantityBox.Text = Formatter.FormatArea(period.LowRange.Step, 0, false);
+        amountBox2.Text = Formatter.FormatPrimaryUnit(period.StartTime.AsMiles, 0, false);
         costBox2.Text = "-917394496";
         flagCheck.Checked = false;
         minBox.Text = "-1700769944";
@@ -577,7 +577,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             return;
         }
 
-        period.StartTime.Hours = Formatter.ParsePrimaryUnit(amountBox2.Text);
+        period.StartTime.AsMiles = Formatter.ParsePrimaryUnit(amountBox2.Text);
     }
 
     private void OnCostTextChanged(object sender, EventArgs e)
@@ -589,7 +589,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             return;
         }
 
-        period.EndTime.Hours = Formatter.ParsePrimaryUnit(costBox2.Text);
+        period.EndTime.AsMiles = Formatter.ParsePrimaryUnit(costBox2.Text);
     }
 
     private void OnQuantityTextChanged(object sender, EventArgs e)
@@ -601,7 +601,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             return;
         }
 
-        period.LowRange.Level = Formatter.ParseArea(quantityBox.Text);
+        period.LowRange.Step = Formatter.ParseArea(quantityBox.Text);
     }
 
     private void OnFlagToggled(object sender, System.EventArgs e)
@@ -613,7 +613,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             return;
         }
 
-        period.LowRange.IsOpen = flagCheck.Checked;
+        period.LowRange.Enabled = flagCheck.Checked;
 
         ShowItemLimits(period);
     }
@@ -627,7 +627,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             return;
         }
 
-        period.LowRange.Lower = Formatter.ParseArea(minBox.Text);
+        period.LowRange.Min = Formatter.ParseArea(minBox.Text);
     }
 
     private void OnMaxTextChanged(object sender, EventArgs e)
@@ -639,7 +639,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             return;
         }
 
-        period.LowRange.Upper = Formatter.ParseArea(maxBox.Text);
+        period.LowRange.Max = Formatter.ParseArea(maxBox.Text);
     }
 
     private void OnActiveToggled(object sender, EventArgs e)
@@ -666,7 +666,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         }
 
         // The value is taken as typed, without the rounding and re-sort that stepBox edits get.
-        period.Pressure.Value = Formatter.ParseRatioBase(weightBox2.Text);
+        period.Pressure.Primary = Formatter.ParseRatioBase(weightBox2.Text);
     }
 
     private void OnStepTextChanged(object sender, EventArgs e)
@@ -681,7 +681,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         // Pressure is snapped to the nearest 0.000001, so 2.3456789 becomes 2.345679; Math.Round
         // sends exact midpoints to the even neighbour. The list is then re-sorted with this period
         // kept selected.
-        period.Pressure.Value = Math.Round(Formatter.ParseRatioBase(stepBox.Text) / (double)(0.000001)) * (double)(0.000001);
+        period.Pressure.Primary = Math.Round(Formatter.ParseRatioBase(stepBox.Text) / (double)(0.000001)) * (double)(0.000001);
         RebuildItemGrid(period);
     }
 
@@ -798,17 +798,17 @@ internal partial class ScheduleEditorForm : ThemedControl
 
             if (index + 1 < document.Segments.Count)
             {
-                double j = document.Segments[index + 1].Total.Value;
+                double j = document.Segments[index + 1].Total.Primary;
                 // Tax stops just below the next row's Total but never goes more than 0.5 above its
                 // own. Total 2.0 with a next Total of 2.3 gives 2.299999; with a next Total of 4.0
                 // it gives 2.5. Two rows with equal Totals leave Tax 0.000001 below the row's own
                 // Total.
-                segment.Tax.Value = Math.Min(j - 0.000001, segment.Total.Value + 0.5);
+                segment.Tax.Primary = Math.Min(j - 0.000001, segment.Total.Primary + 0.5);
             }
             else
             {
                 // The last row has no successor, so it gets a fixed span: Total 2.0 gives Tax 3.5.
-                segment.Tax.Value = segment.Total.Value + 1.5;
+                segment.Tax.Primary = segment.Total.Primary + 1.5;
             }
         }
     }
@@ -838,7 +838,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
         Annotation2 row = (Annotation2)recordBinder.DataSource;
 
-        recordCostBox.Text = Formatter.FormatRatioRounded(row.Total.Value, 0, false, 1);
+        recordCostBox.Text = Formatter.FormatRatioRounded(row.Total.Primary, 0, false, 1);
 
         // This condition holds only for Precision 1, which selects index 4. Any other Precision is
         // decided by Memo.
@@ -978,7 +978,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                 break;
         }
 
-        endBox.Text = Formatter.FormatRatioRounded(row.Discount.Value, 0, false, 1);
+        endBox.Text = Formatter.FormatRatioRounded(row.Discount.Primary, 0, false, 1);
 
         switch (row.Tag)
         {

@@ -12,27 +12,27 @@ internal partial class ScheduleEditorForm : ThemedControl
 		double j = Module1.wp<double>(4109045452u);
 		foreach (Annotation2 n in this.document.Segments)
 		{
-			if (n.Tax.scA > j)
+			if (n.Tax.Primary > j)
 			{
-				j = n.Tax.scA;
+				j = n.Tax.Primary;
 			}
-			if (n.Total.scA > j)
+			if (n.Total.Primary > j)
 			{
-				j = n.Total.scA;
+				j = n.Total.Primary;
 			}
 		}
 		Annotation2 k = new Annotation2();
-		k.Total.scA = j;
+		k.Total.Primary = j;
 		// Tax is placed a fixed step above the shared starting value, which Total and Discount
 		// both take.
-		k.Tax.scA = j + Module1.xa<double>(3078055011u);
+		k.Tax.Primary = j + Module1.xa<double>(3078055011u);
 		k.Memo = Module1.wr<string>(3886188080u);
 		k.Code = Module1.wp<string>(219413396u);
 		k.Label = Module1.xa<string>(4002219927u);
 		k.Note = Module1.xa<string>(1593663251u);
 		k.Reference = Module1.ws<string>(2558164181u);
 		k.Description = Module1.ws<string>(3194031475u);
-		k.Discount.scA = j;
+		k.Discount.Primary = j;
 		k.Tag = Module1.wr<string>(1071506667u);
 		this.document.Segments.Add(k);
 		this.RebuildRowGrid(k);
@@ -65,13 +65,13 @@ internal partial class ScheduleEditorForm : ThemedControl
 		// One fixed text stores a fixed value instead of being parsed.
 		if (this.recordCostBox.Text == Module1.ws<string>(2934867549u))
 		{
-			j.Total.scA = Module1.xa<double>(262242835u);
+			j.Total.Primary = Module1.xa<double>(262242835u);
 		}
 		else
 		{
 			// Divides, rounds to a whole number and scales back. Math.Round uses
 			// round-half-to-even, so a quotient of 2.5 becomes 2 and 3.5 becomes 4.
-			j.Total.scA = System.Math.Round(Formatter.ParseRatioBase(this.recordCostBox.Text) / Module1.ws<double>(978515405u)) * Module1.wr<double>(419117909u);
+			j.Total.Primary = System.Math.Round(Formatter.ParseRatioBase(this.recordCostBox.Text) / Module1.ws<double>(978515405u)) * Module1.wr<double>(419117909u);
 		}
 		this.RebuildRowGrid(j);
 	}
@@ -269,7 +269,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 			return;
 		}
 		// Parsed as typed and not rounded, unlike the cost box.
-		j.Discount.scA = Formatter.ParseRatioBase(this.endBox.Text);
+		j.Discount.Primary = Formatter.ParseRatioBase(this.endBox.Text);
 	}
 
 	private void OnRecordUnitChanged(object b, EventArgs i)
@@ -307,9 +307,9 @@ internal partial class ScheduleEditorForm : ThemedControl
 	private void RefreshDays(SortableReading b = null)
 	{
 		// Rebuilds the list from scratch so that it matches the document after this call.
-		this.document.Grid.BbD();
+		this.document.Grid.SortReadings();
 		this.dayBinder.ClearItems();
-		foreach (SortableReading j in this.document.Grid.DrD)
+		foreach (SortableReading j in this.document.Grid.Readings)
 		{
 			this.dayBinder.AddItem(j);
 		}
@@ -345,9 +345,9 @@ internal partial class ScheduleEditorForm : ThemedControl
 			return;
 		}
 		SortableReading k = (SortableReading)this.dayBinder.DataSource;
-		dayAmountBox.Text = Formatter.FormatRatioRounded(k.Rank.scA, Module1.xf<int>(887652438u), Module1.wp<int>(3761960705u) != 0, Module1.xa<int>(2025745891u));
-		dayStartBox.Text = Formatter.FormatOffsetScaled(k.MinTemperature.DK, Module1.ws<int>(458507554u), Module1.xa<int>(3702629010u) != 0);
-		dayEndBox.Text = Formatter.FormatOffsetScaled(k.MaxTemperature.DK, Module1.ws<int>(458507554u), Module1.wr<int>(4136959822u) != 0);
+		dayAmountBox.Text = Formatter.FormatRatioRounded(k.Rank.Primary, Module1.xf<int>(887652438u), Module1.wp<int>(3761960705u) != 0, Module1.xa<int>(2025745891u));
+		dayStartBox.Text = Formatter.FormatOffsetScaled(k.MinTemperature.Celsius, Module1.ws<int>(458507554u), Module1.xa<int>(3702629010u) != 0);
+		dayEndBox.Text = Formatter.FormatOffsetScaled(k.MaxTemperature.Celsius, Module1.ws<int>(458507554u), Module1.wr<int>(4136959822u) != 0);
 		dayPanel.Enabled = (Module1.wr<int>(3293658459u) != 0);
 	}
 
@@ -359,10 +359,10 @@ internal partial class ScheduleEditorForm : ThemedControl
 	private void OnAddDay(object b, EventArgs i)
 	{
 		SortableReading k = new SortableReading();
-		k.Rank.scA = Module1.xa<double>(4269531721u);
-		k.MinTemperature.DK = Module1.wr<double>(1299026729u);
-		k.MaxTemperature.DK = Module1.ws<double>(363988649u);
-		document.Grid.DrD.Add(k);
+		k.Rank.Primary = Module1.xa<double>(4269531721u);
+		k.MinTemperature.Celsius = Module1.wr<double>(1299026729u);
+		k.MaxTemperature.Celsius = Module1.ws<double>(363988649u);
+		document.Grid.Readings.Add(k);
 		this.RefreshDays(k);
 		ChangeTracker.SetItemState(this.addDayButton, Module1.wr<int>(4136959822u) != 0);
 	}
@@ -374,7 +374,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		{
 			return;
 		}
-		this.document.Grid.DrD.Remove(j);
+		this.document.Grid.Readings.Remove(j);
 		this.dayBinder.RemoveItem(j);
 		ShowDayDetails();
 		ChangeTracker.SetItemState(this.removeDayButton, Module1.xf<int>(887652438u) != 0);
@@ -387,7 +387,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		{
 			return;
 		}
-		j.Rank.scA = Formatter.ParseRatioBase(this.dayAmountBox.Text);
+		j.Rank.Primary = Formatter.ParseRatioBase(this.dayAmountBox.Text);
 		// Rebuilds the list after the amount changes and keeps this row selected.
 		this.RefreshDays(j);
 	}
@@ -399,7 +399,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		{
 			return;
 		}
-		j.MinTemperature.DK = Formatter.ParseShiftedUnit(this.dayStartBox.Text);
+		j.MinTemperature.Celsius = Formatter.ParseShiftedUnit(this.dayStartBox.Text);
 	}
 
 	private void OnDayEndChanged(object b, EventArgs i)
@@ -409,7 +409,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		{
 			return;
 		}
-		j.MaxTemperature.DK = Formatter.ParseShiftedUnit(this.dayEndBox.Text);
+		j.MaxTemperature.Celsius = Formatter.ParseShiftedUnit(this.dayEndBox.Text);
 	}
 
 	/// <param name="b">Point à mettre en évidence.</param>
@@ -451,8 +451,8 @@ internal partial class ScheduleEditorForm : ThemedControl
 			return;
 		}
 		Sample k = (Sample)this.entryBinder.DataSource;
-		entryAmountBox.Text = Formatter.FormatRatioRounded(k.Value.scA, Module1.xa<int>(3702629010u), Module1.xf<int>(887652438u) != 0, Module1.xa<int>(2025745891u));
-		double l = k.Value.scA + k.Total.scA;
+		entryAmountBox.Text = Formatter.FormatRatioRounded(k.Value.Primary, Module1.xa<int>(3702629010u), Module1.xf<int>(887652438u) != 0, Module1.xa<int>(2025745891u));
+		double l = k.Value.Primary + k.Total.Primary;
 		entryTotalBox.Text = Formatter.FormatRatioRounded(l, Module1.ws<int>(458507554u), Module1.wr<int>(4136959822u) != 0, Module1.xa<int>(2025745891u));
 		int i = Module1.ws<int>(458507554u);
 		// The precision changes only when the setting is nonzero and also differs from the other
@@ -464,7 +464,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 				i = Module1.xa<int>(2025745891u);
 			}
 		}
-		entryDateBox.Text = Formatter.FormatExtendedUnit(k.Position.ZU, i, Module1.ws<int>(458507554u) != 0);
+		entryDateBox.Text = Formatter.FormatExtendedUnit(k.Position.AsAlternate, i, Module1.ws<int>(458507554u) != 0);
 		string n = k.Label;
 		bool matched = false;
 		// Only three label lengths are recognised, and other lengths are never matched. A null or
@@ -558,9 +558,9 @@ internal partial class ScheduleEditorForm : ThemedControl
 	private void OnAddEntry(object b, EventArgs i)
 	{
 		Sample j = new Sample();
-		j.Value.scA = Module1.wr<double>(1299026729u);
-		j.Total.scA = Module1.wp<double>(4109045452u);
-		j.Position.ZU = Module1.wr<double>(1299026729u);
+		j.Value.Primary = Module1.wr<double>(1299026729u);
+		j.Total.Primary = Module1.wp<double>(4109045452u);
+		j.Position.AsAlternate = Module1.wr<double>(1299026729u);
 		j.Label = Module1.wp<string>(1950979319u);
 		document.Brackets.Add(j);
 		this.RefreshEntries(j);
@@ -606,7 +606,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		{
 			return;
 		}
-		j.Value.scA = Formatter.ParseRatioBase(entryAmountBox.Text);
+		j.Value.Primary = Formatter.ParseRatioBase(entryAmountBox.Text);
 		// Rebuilds the list after the amount changes and keeps this row selected.
 		this.RefreshEntries(j);
 	}
@@ -626,8 +626,8 @@ internal partial class ScheduleEditorForm : ThemedControl
 		// The box shows Value plus Total, and only the difference is stored. For example, Value 10
 		// and a typed 25 store Total 15. Changing Value later keeps Total, so the shown sum moves
 		// with it.
-		double k = Formatter.ParseRatioBase(entryTotalBox.Text) - j.Value.scA;
-		j.Total.scA = k;
+		double k = Formatter.ParseRatioBase(entryTotalBox.Text) - j.Value.Primary;
+		j.Total.Primary = k;
 		// Rebuilds the list after the total changes and keeps this row selected.
 		this.RefreshEntries(j);
 	}
@@ -639,7 +639,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		{
 			return;
 		}
-		j.Position.ZU = Formatter.ParseLegacyUnit(this.entryDateBox.Text);
+		j.Position.AsAlternate = Formatter.ParseLegacyUnit(this.entryDateBox.Text);
 	}
 
 	private void OnEntryKindChanged(object b, EventArgs i)
@@ -727,18 +727,18 @@ internal partial class ScheduleEditorForm : ThemedControl
 			// The summary shows the entry at a fixed position and is guarded only by the empty
 			// check.
 			Sample k = document.Brackets[Module1.wr<int>(4136959822u)];
-			entryDueBox.Text = Formatter.FormatExtendedUnit(k.Position.ZU, Module1.wr<int>(4136959822u), Module1.wr<int>(4136959822u) != 0);
+			entryDueBox.Text = Formatter.FormatExtendedUnit(k.Position.AsAlternate, Module1.wr<int>(4136959822u), Module1.wr<int>(4136959822u) != 0);
 		}
-		if (document.Grid.DrD.Count == 0)
+		if (document.Grid.Readings.Count == 0)
 		{
 			summaryStartBox.Text = Formatter.FormatOffsetScaled(Module1.wr<double>(1299026729u), Module1.xf<int>(887652438u), Module1.wp<int>(3761960705u) != 0);
 			summaryEndBox.Text = Formatter.FormatOffsetScaled(Module1.wr<double>(1299026729u), Module1.wr<int>(4136959822u), Module1.xf<int>(887652438u) != 0);
 		}
 		else
 		{
-			SortableReading i = document.Grid.DrD[Module1.ws<int>(458507554u)];
-			summaryStartBox.Text = Formatter.FormatOffsetScaled(i.MinTemperature.DK, Module1.wr<int>(4136959822u), Module1.wr<int>(4136959822u) != 0);
-			summaryEndBox.Text = Formatter.FormatOffsetScaled(i.MaxTemperature.DK, Module1.xa<int>(3702629010u), Module1.xf<int>(887652438u) != 0);
+			SortableReading i = document.Grid.Readings[Module1.ws<int>(458507554u)];
+			summaryStartBox.Text = Formatter.FormatOffsetScaled(i.MinTemperature.Celsius, Module1.wr<int>(4136959822u), Module1.wr<int>(4136959822u) != 0);
+			summaryEndBox.Text = Formatter.FormatOffsetScaled(i.MaxTemperature.Celsius, Module1.xa<int>(3702629010u), Module1.xf<int>(887652438u) != 0);
 		}
 		if (document.Spread == null)
 		{
@@ -772,7 +772,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 			document.Brackets.Add(new Sample());
 		}
 		Sample j = document.Brackets[Module1.ws<int>(458507554u)];
-		j.Position.ZU = Formatter.ParseLegacyUnit(this.entryDueBox.Text);
+		j.Position.AsAlternate = Formatter.ParseLegacyUnit(this.entryDueBox.Text);
 	}
 
 	private void OnPlanIncomeChanged(object b, EventArgs i)
@@ -798,23 +798,23 @@ internal partial class ScheduleEditorForm : ThemedControl
 	private void OnSummaryStartChanged(object b, EventArgs i)
 	{
 		// An empty list gets a default day first, and the summary then edits a fixed position.
-		if (document.Grid.DrD.Count == 0)
+		if (document.Grid.Readings.Count == 0)
 		{
-			document.Grid.DrD.Add(new SortableReading());
+			document.Grid.Readings.Add(new SortableReading());
 		}
-		SortableReading j = document.Grid.DrD[Module1.xa<int>(3702629010u)];
-		j.MinTemperature.DK = Formatter.ParseShiftedUnit(this.summaryStartBox.Text);
+		SortableReading j = document.Grid.Readings[Module1.xa<int>(3702629010u)];
+		j.MinTemperature.Celsius = Formatter.ParseShiftedUnit(this.summaryStartBox.Text);
 	}
 
 	private void OnSummaryEndChanged(object b, EventArgs i)
 	{
 		// An empty list gets a default day first, and the summary then edits a fixed position.
-		if (document.Grid.DrD.Count == 0)
+		if (document.Grid.Readings.Count == 0)
 		{
-			document.Grid.DrD.Add(new SortableReading());
+			document.Grid.Readings.Add(new SortableReading());
 		}
-		SortableReading j = document.Grid.DrD[Module1.xa<int>(3702629010u)];
-		j.MaxTemperature.DK = Formatter.ParseShiftedUnit(this.summaryEndBox.Text);
+		SortableReading j = document.Grid.Readings[Module1.xa<int>(3702629010u)];
+		j.MaxTemperature.Celsius = Formatter.ParseShiftedUnit(this.summaryEndBox.Text);
 	}
 
 	private void OnSummaryBudgetChanged(object b, EventArgs i)
@@ -837,7 +837,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		}
 		else
 		{
-			budgetTargetBox.Text = Formatter.FormatRatioRounded(j.Notional.scA, Module1.xa<int>(3702629010u), Module1.ws<int>(458507554u) != 0, Module1.xa<int>(2025745891u));
+			budgetTargetBox.Text = Formatter.FormatRatioRounded(j.Notional.Primary, Module1.xa<int>(3702629010u), Module1.ws<int>(458507554u) != 0, Module1.xa<int>(2025745891u));
 			budgetSpentBox.Text = Formatter.FormatEnergy(j.Margin, Module1.ws<int>(458507554u), Module1.xa<int>(3702629010u) != 0);
 			budgetNoteBox.Text = Formatter.FormatFromAlternate(j.Fee, Module1.xf<int>(887652438u), Module1.wp<int>(3761960705u) != 0);
 		}
@@ -849,7 +849,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		{
 			document.Forecast = new BudgetPlan();
 		}
-		document.Forecast.Notional.scA = Formatter.ParseRatioBase(this.budgetTargetBox.Text);
+		document.Forecast.Notional.Primary = Formatter.ParseRatioBase(this.budgetTargetBox.Text);
 	}
 
 	private void OnPlanSpentChanged(object b, EventArgs i)
@@ -912,17 +912,17 @@ internal partial class ScheduleEditorForm : ThemedControl
 			return;
 		}
 		ForecastPeriod j = (ForecastPeriod)this.projectBinder.DataSource;
-		projectCostBox.Text = Formatter.FormatRatioRounded(j.Pressure.scA, Module1.wp<int>(3761960705u), Module1.wr<int>(4136959822u) != 0, Module1.ws<int>(3943356771u));
-		projectStartBox.Text = Formatter.FormatArea(j.LowRange.DfA, Module1.xa<int>(3702629010u), Module1.xf<int>(887652438u) != 0);
-		projectDueBox.Text = Formatter.FormatPrimaryUnit(j.StartTime.MOb, Module1.wp<int>(3761960705u), Module1.wp<int>(3761960705u) != 0);
+		projectCostBox.Text = Formatter.FormatRatioRounded(j.Pressure.Primary, Module1.wp<int>(3761960705u), Module1.wr<int>(4136959822u) != 0, Module1.ws<int>(3943356771u));
+		projectStartBox.Text = Formatter.FormatArea(j.LowRange.Step, Module1.xa<int>(3702629010u), Module1.xf<int>(887652438u) != 0);
+		projectDueBox.Text = Formatter.FormatPrimaryUnit(j.StartTime.AsMiles, Module1.wp<int>(3761960705u), Module1.wp<int>(3761960705u) != 0);
 		// Summary is stored with a prefix, and the box shows it with a fixed number of leading
 		// characters cut off. OnProjectNoteChanged adds a prefix back, so the cut length and both
 		// prefixes must stay in step.
 		projectNoteBox.Text = (j.Summary.StartsWith(Module1.wp<string>(842490689u))) ? j.Summary.Substring(Module1.xa<int>(2025745891u)) : Module1.xf<string>(4000075368u);
-		projectDeadlineBox.Text = Formatter.FormatArea(j.HighRange.DfA, Module1.xa<int>(3702629010u), Module1.xa<int>(3702629010u) != 0);
+		projectDeadlineBox.Text = Formatter.FormatArea(j.HighRange.Step, Module1.xa<int>(3702629010u), Module1.xa<int>(3702629010u) != 0);
 		// Shows EndTime minus StartTime, so editing the start alone changes the duration shown
 		// here. With start 100 and end 130, moving the start to 110 shows 20.
-		projectSpentBox.Text = ((j.EndTime.MOb > Module1.xa<double>(4269531721u)) ? Formatter.FormatPrimaryUnit(j.EndTime.MOb - j.StartTime.MOb, Module1.xa<int>(3702629010u), Module1.xa<int>(3702629010u) != 0) : Module1.xf<string>(4000075368u));
+		projectSpentBox.Text = ((j.EndTime.AsMiles > Module1.xa<double>(4269531721u)) ? Formatter.FormatPrimaryUnit(j.EndTime.AsMiles - j.StartTime.AsMiles, Module1.xa<int>(3702629010u), Module1.xa<int>(3702629010u) != 0) : Module1.xf<string>(4000075368u));
 		this.projectPanel.Enabled = (Module1.wp<int>(2385525470u) != 0);
 	}
 
@@ -934,12 +934,12 @@ internal partial class ScheduleEditorForm : ThemedControl
 	private void OnAddProject(object b, EventArgs i)
 	{
 		ForecastPeriod j = new ForecastPeriod();
-		j.Pressure.scA = Module1.xf<double>(3292211515u);
-		j.LowRange.DfA = Module1.wr<double>(1299026729u);
-		j.StartTime.MOb = Module1.xa<double>(4269531721u);
+		j.Pressure.Primary = Module1.xf<double>(3292211515u);
+		j.LowRange.Step = Module1.wr<double>(1299026729u);
+		j.StartTime.AsMiles = Module1.xa<double>(4269531721u);
 		j.Summary = Module1.wp<string>(783632558u);
-		j.EndTime.MOb = Module1.wr<double>(1299026729u);
-		j.HighRange.DfA = Module1.xa<double>(4269531721u);
+		j.EndTime.AsMiles = Module1.wr<double>(1299026729u);
+		j.HighRange.Step = Module1.xa<double>(4269531721u);
 		j.Icon = Module1.xf<string>(3310838611u);
 		j.IsEmpty = (Module1.xa<int>(3702629010u) != 0);
 		document.Legs.Add(j);
@@ -970,8 +970,8 @@ internal partial class ScheduleEditorForm : ThemedControl
 			return;
 		}
 		PresetForm k = new PresetForm();
-		k.FirstValue = j.LowRange.DfA;
-		k.SecondValue = j.StartTime.MOb;
+		k.FirstValue = j.LowRange.Step;
+		k.SecondValue = j.StartTime.AsMiles;
 		// Reuses the options chosen in the last dialog. The application-wide defaults are used
 		// only until a dialog has closed once.
 		k.CurrentProfile = ((lastFilterOptions == null) ? AppContext2.AppHub.oub : lastFilterOptions);
@@ -999,13 +999,13 @@ internal partial class ScheduleEditorForm : ThemedControl
 		{
 			return;
 		}
-		j.LowRange.DfA = k.FirstValue;
-		j.StartTime.MOb = k.SecondValue;
+		j.LowRange.Step = k.FirstValue;
+		j.StartTime.AsMiles = k.SecondValue;
 		// The new start makes the old end meaningless as a duration, so the end and its box are
 		// reset together.
-		j.EndTime.MOb = Module1.xf<double>(3292211515u);
-		projectStartBox.Text = Formatter.FormatArea(j.LowRange.DfA, Module1.xa<int>(3702629010u), Module1.ws<int>(458507554u) != 0);
-		projectDueBox.Text = Formatter.FormatPrimaryUnit(j.StartTime.MOb, Module1.ws<int>(458507554u), Module1.wr<int>(4136959822u) != 0);
+		j.EndTime.AsMiles = Module1.xf<double>(3292211515u);
+		projectStartBox.Text = Formatter.FormatArea(j.LowRange.Step, Module1.xa<int>(3702629010u), Module1.ws<int>(458507554u) != 0);
+		projectDueBox.Text = Formatter.FormatPrimaryUnit(j.StartTime.AsMiles, Module1.ws<int>(458507554u), Module1.wr<int>(4136959822u) != 0);
 		projectSpentBox.Text = Module1.ws<string>(3955363976u);
 	}
 
@@ -1016,7 +1016,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		{
 			return;
 		}
-		j.Pressure.scA = Formatter.ParseRatioBase(projectCostBox.Text);
+		j.Pressure.Primary = Formatter.ParseRatioBase(projectCostBox.Text);
 	}
 
 	private void OnProjectStartChanged(object b, EventArgs i)
@@ -1026,7 +1026,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		{
 			return;
 		}
-		j.LowRange.DfA = Formatter.ParseArea(this.projectStartBox.Text);
+		j.LowRange.Step = Formatter.ParseArea(this.projectStartBox.Text);
 	}
 
 	private void OnProjectDueChanged(object b, EventArgs i)
@@ -1036,7 +1036,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		{
 			return;
 		}
-		j.StartTime.MOb = Formatter.ParsePrimaryUnit(this.projectDueBox.Text);
+		j.StartTime.AsMiles = Formatter.ParsePrimaryUnit(this.projectDueBox.Text);
 	}
 
 	private void OnProjectNoteChanged(object b, EventArgs i)
@@ -1065,7 +1065,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		{
 			return;
 		}
-		j.HighRange.DfA = Formatter.ParseArea(this.projectDeadlineBox.Text);
+		j.HighRange.Step = Formatter.ParseArea(this.projectDeadlineBox.Text);
 	}
 
 	private void OnProjectSpentChanged(object b, EventArgs i)
@@ -1081,11 +1081,11 @@ internal partial class ScheduleEditorForm : ThemedControl
 			// EndTime is stored as an absolute value but edited as a duration from StartTime. For
 			// example, start 100 and a typed duration of 30 store EndTime 130. A duration at or
 			// below the threshold stores a fixed value instead.
-			j.EndTime.MOb = j.StartTime.MOb + k;
+			j.EndTime.AsMiles = j.StartTime.AsMiles + k;
 		}
 		else
 		{
-			j.EndTime.MOb = Module1.ws<double>(363988649u);
+			j.EndTime.AsMiles = Module1.ws<double>(363988649u);
 		}
 	}
 

@@ -68,8 +68,8 @@ internal partial class ScheduleEditorForm : ThemedControl
                 Log.Debug("unknown type:{0}, value:{1}", record.Code, record.Precision);
                 break;
         }
-        pageRangeStartBox.Text = Formatter.FormatRatioRounded(record.Total.Value, 0, 0 != 0, 1);
-        pageRangeEndBox.Text = Formatter.FormatRatioRounded(record.Tax.Value, 0, 0 != 0, 1);
+        pageRangeStartBox.Text = Formatter.FormatRatioRounded(record.Total.Primary, 0, 0 != 0, 1);
+        pageRangeEndBox.Text = Formatter.FormatRatioRounded(record.Tax.Primary, 0, 0 != 0, 1);
 
         pageEditButton.Enabled = 1 != 0;
     }
@@ -87,15 +87,15 @@ internal partial class ScheduleEditorForm : ThemedControl
         // and selected through RefreshRecords.
         record = new Annotation2();
 
-        record.Total.Value = 0.0;
-        record.Tax.Value = 60.0;
+        record.Total.Primary = 0.0;
+        record.Tax.Primary = 60.0;
         record.Memo = "WAYPOINT";
         record.Code = "Custom";
         record.Label = "INITIAL APP";
         record.Note = "LEVEL";
         record.Reference = "UNRESTRICTED";
         record.Description = "LEVEL";
-        record.Discount.Value = 0.0;
+        record.Discount.Primary = 0.0;
         record.Tag = "NONE";
 
         document.Segments.Add(record);
@@ -178,13 +178,13 @@ internal partial class ScheduleEditorForm : ThemedControl
         // "North" is checked before parsing and stored as 0.
         if (pageRangeStartBox.Text == "North")
         {
-            record.Total.Value = 0.0;
+            record.Total.Primary = 0.0;
         }
         else
         {
             // Rounds to the nearest 10. Math.Round uses banker's rounding by default, so "47"
             // gives 50 and "45" gives 4.5, then 4, then 40.
-            record.Total.Value = Math.Round(Formatter.ParseRatioBase(pageRangeStartBox.Text) / 10.0) * 10.0;
+            record.Total.Primary = Math.Round(Formatter.ParseRatioBase(pageRangeStartBox.Text) / 10.0) * 10.0;
         }
 
         RefreshRecords(record);
@@ -201,13 +201,13 @@ internal partial class ScheduleEditorForm : ThemedControl
 
         if (pageRangeEndBox.Text == "North")
         {
-            record.Tax.Value = 0.0;
+            record.Tax.Primary = 0.0;
         }
         else
         {
             // Divides by 1000 and multiplies by 10: "12345" gives 12.345, then 12, then 120. Ties
             // round to even as above.
-            record.Tax.Value = Math.Round(Formatter.ParseRatioBase(pageRangeEndBox.Text) / 1000.0) * 10.0;
+            record.Tax.Primary = Math.Round(Formatter.ParseRatioBase(pageRangeEndBox.Text) / 1000.0) * 10.0;
         }
 
         RefreshRecords(record);
@@ -226,7 +226,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         }
         else
         {
-            documentStartBox.Text = Formatter.FormatRatioRounded(forecast.Premium.Value, 0, 0 != 0, 1);
+            documentStartBox.Text = Formatter.FormatRatioRounded(forecast.Premium.Primary, 0, 0 != 0, 1);
             documentEndBox.Text = Formatter.FormatRatioRounded(forecast.Weight, 0, 0 != 0, 1);
         }
     }
@@ -240,7 +240,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             document.Forecast = new BudgetPlan();
         }
 
-        document.Forecast.Premium.Value = Formatter.ParseRatioBase(documentStartBox.Text);
+        document.Forecast.Premium.Primary = Formatter.ParseRatioBase(documentStartBox.Text);
     }
 
     private void OnDocumentEndChanged(object sender, EventArgs e)
@@ -338,33 +338,33 @@ internal partial class ScheduleEditorForm : ThemedControl
         startTimeBox.Text = Formatter.FormatPrimaryUnit(leg.StartTime.Value, 0, 0 != 0);
         can.Text = Formatter.FormatPrimaryUnit(leg.EndTime.Value, 0, 0 != 0);
 
-        if (leg.LowRange.IsVariable)
+        if (leg.LowRange.Enabled)
         {
             // The span runs clockwise from DirectionFrom to DirectionTo. When the range crosses
             // north the plain difference is negative, so it is rebuilt across 360: From 350 and To
             // 20 give 20 - 350 = -330, then 360 - 350 + 20 = 30.
-            var span = leg.LowRange.DirectionTo - leg.LowRange.DirectionFrom;
+            var span = leg.LowRange.Max - leg.LowRange.Min;
                 
             if (span < 0.0)
             {
-                span = 360.0 - leg.LowRange.DirectionFrom + leg.LowRange.DirectionTo;
+                span = 360.0 - leg.LowRange.Min + leg.LowRange.Max;
             }
 
             // The displayed direction is the middle of the range, From plus half the span: 350 +
             // 15 for the example above. The span itself goes to the duration box.
-            cap.Text = Formatter.FormatArea(GeoMath2.AddNormalizedAngle(leg.LowRange.DirectionFrom, span / 2.0), 0, 0 != 0);
+            cap.Text = Formatter.FormatArea(GeoMath2.AddNormalizedAngle(leg.LowRange.Min, span / 2.0), 0, 0 != 0);
             durationBox.Text = Formatter.FormatArea(span, 0, 0 != 0);
         }
         else
         {
-            cap.Text = Formatter.FormatArea(leg.LowRange.Direction, 0, 0 != 0);
+            cap.Text = Formatter.FormatArea(leg.LowRange.Step, 0, 0 != 0);
             durationBox.Text = string.Empty;
         }
 
         var reading = document.GetDefaultTick(currentTime);
 
-        trackerOneBox.Text = Formatter.FormatOffsetScaled(reading.MinTemperature.Value, 0, 0 != 0);
-        trackerTwoBox.Text = Formatter.FormatOffsetScaled(reading.MaxTemperature.Value, 0, 0 != 0);
+        trackerOneBox.Text = Formatter.FormatOffsetScaled(reading.MinTemperature.Celsius, 0, 0 != 0);
+        trackerTwoBox.Text = Formatter.FormatOffsetScaled(reading.MaxTemperature.Celsius, 0, 0 != 0);
 
         // "SID/STAR" and "LEVEL" both show as index 1. Writing index 1 back always stores
         // "SID/STAR". An unknown value leaves the previous selection.
@@ -400,7 +400,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         // application's current ones.
         var dialog = new PresetForm
                           {
-                              FirstValue = leg.LowRange.Direction, 
+                              FirstValue = leg.LowRange.Step, 
                               SecondValue = leg.StartTime.Value, 
                               CurrentProfile = lastFilterOptions ?? AppContext2.AppHub.CurrentProfile,
                               CurrentImage = lastDisplayOptions ?? AppContext2.AppHub.CurrentImage
@@ -425,13 +425,13 @@ internal partial class ScheduleEditorForm : ThemedControl
 
         var leg = document.GetPrimaryLeg();
 
-        leg.LowRange.Direction = dialog.FirstValue;
+        leg.LowRange.Step = dialog.FirstValue;
         leg.StartTime.Value = dialog.SecondValue;
         // Confirming a preset clears the end time, and the end box is blanked to match.
         leg.EndTime.Value = 0.0;
 
         // Only the direction is set. IsVariable, DirectionFrom and DirectionTo are left unchanged.
-        cap.Text = Formatter.FormatArea(leg.LowRange.Direction, 0, 0 != 0);
+        cap.Text = Formatter.FormatArea(leg.LowRange.Step, 0, 0 != 0);
         startTimeBox.Text = Formatter.FormatPrimaryUnit(leg.StartTime.Value, 0, 0 != 0);
         can.Text = string.Empty;
     }
@@ -454,7 +454,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     {
         var leg = document.GetPrimaryLeg();
 
-        leg.LowRange.Direction = Formatter.ParseArea(cap.Text);
+        leg.LowRange.Step = Formatter.ParseArea(cap.Text);
     }
 
     private void OnDurationChanged(object sender, EventArgs e)
@@ -464,25 +464,25 @@ internal partial class ScheduleEditorForm : ThemedControl
 
         // This is the inverse of the display in ShowPrimaryLeg: a spread of 30 around direction 10
         // puts From at 10 - 15 and To at 10 + 15.
-        leg.LowRange.DirectionFrom = GeoMath2.AddNormalizedAngle(leg.LowRange.Direction, -spread  / 2.0);
-        leg.LowRange.DirectionTo = GeoMath2.AddNormalizedAngle(leg.LowRange.Direction, spread / 2.0);
+        leg.LowRange.Min = GeoMath2.AddNormalizedAngle(leg.LowRange.Step, -spread  / 2.0);
+        leg.LowRange.Max = GeoMath2.AddNormalizedAngle(leg.LowRange.Step, spread / 2.0);
         // An empty or unparsable spread that parses to zero or less turns the variable range off,
         // but From and To are still written.
-        leg.LowRange.IsVariable = spread > 0.0;
+        leg.LowRange.Enabled = spread > 0.0;
     }
 
     private void OnTrackerOneChanged(object sender, EventArgs e)
     {
         var reading = document.GetDefaultTick(currentTime);
 
-        reading.MinTemperature.Value = Formatter.ParseShiftedUnit(trackerOneBox.Text);
+        reading.MinTemperature.Celsius = Formatter.ParseShiftedUnit(trackerOneBox.Text);
     }
 
     private void OnTrackerTwoChanged(object sender, EventArgs e)
     {
         var reading = document.GetDefaultTick(currentTime);
 
-        reading.MaxTemperature.Value = Formatter.ParseShiftedUnit(trackerTwoBox.Text);
+        reading.MaxTemperature.Celsius = Formatter.ParseShiftedUnit(trackerTwoBox.Text);
     }
 
     private void OnDetailKindChanged(object sender, EventArgs e)
@@ -564,11 +564,11 @@ internal partial class ScheduleEditorForm : ThemedControl
         {
             var leg = (ForecastPeriod)pageSelector.DataSource;
             // The + 1 undoes the offset from RefreshLegs: selector index 0 is leg 1.
-            var reading = document.GetTickAt(pageSelector.SelectedIndex + 1, leg.Pressure.Value);
+            var reading = document.GetTickAt(pageSelector.SelectedIndex + 1, leg.Pressure.Primary);
 
             itemStartBox.Text = Formatter.FormatPrimaryUnit(leg.StartTime.Value, 0, 0 != 0);
-            itemAmountBox.Text = Formatter.FormatArea(leg.LowRange.Direction, 0, 0 != 0);
-            itemTrackerBox.Text = Formatter.FormatOffsetScaled(reading.MinTemperature.Value, 0, 0 != 0);
+            itemAmountBox.Text = Formatter.FormatArea(leg.LowRange.Step, 0, 0 != 0);
+            itemTrackerBox.Text = Formatter.FormatOffsetScaled(reading.MinTemperature.Celsius, 0, 0 != 0);
 
             // An unknown Summary is logged, and the selector keeps its previous index.
             switch (leg.Summary)
@@ -614,7 +614,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
         var dialog = new PresetForm
                           {
-                              FirstValue = leg.LowRange.Direction, 
+                              FirstValue = leg.LowRange.Step, 
                               SecondValue = leg.StartTime.Value, 
                               CurrentProfile = lastFilterOptions ?? AppContext2.AppHub.CurrentProfile,
                               CurrentImage = lastDisplayOptions ?? AppContext2.AppHub.CurrentImage
@@ -645,10 +645,10 @@ internal partial class ScheduleEditorForm : ThemedControl
         }
 
         // Unlike the primary leg, the end time is not touched here.
-        leg.LowRange.Direction = dialog.FirstValue;
+        leg.LowRange.Step = dialog.FirstValue;
         leg.StartTime.Value = dialog.SecondValue;
 
-        itemAmountBox.Text = Formatter.FormatArea(leg.LowRange.Direction, 0, 0 != 0);
+        itemAmountBox.Text = Formatter.FormatArea(leg.LowRange.Step, 0, 0 != 0);
         itemStartBox.Text = Formatter.FormatPrimaryUnit(leg.StartTime.Value, 0, 0 != 0);
     }
 
@@ -673,7 +673,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             return;
         }
 
-        leg.LowRange.Direction = Formatter.ParseArea(itemAmountBox.Text);
+        leg.LowRange.Step = Formatter.ParseArea(itemAmountBox.Text);
     }
 
     private void OnItemTrackerChanged(object sender, EventArgs e)
@@ -685,9 +685,9 @@ internal partial class ScheduleEditorForm : ThemedControl
             return;
         }
 
-        var reading = document.GetTickAt(pageSelector.SelectedIndex + 1, leg.Pressure.Value);
+        var reading = document.GetTickAt(pageSelector.SelectedIndex + 1, leg.Pressure.Primary);
 
-        reading.MinTemperature.Value = Formatter.ParseShiftedUnit(itemTrackerBox.Text);
+        reading.MinTemperature.Celsius = Formatter.ParseShiftedUnit(itemTrackerBox.Text);
     }
 
     private void OnPageKindChanged(object sender, EventArgs e)
@@ -791,8 +791,8 @@ internal partial class ScheduleEditorForm : ThemedControl
         {
             var section = (Annotation2)detailSource.DataSource;
 
-            sectionStartBox.Text = Formatter.FormatRatioRounded(section.Total.Value, 0, 0 != 0, 1);
-            sectionEndBox.Text = Formatter.FormatRatioRounded(section.Tax.Value, 0, 0 != 0, 1);
+            sectionStartBox.Text = Formatter.FormatRatioRounded(section.Total.Primary, 0, 0 != 0, 1);
+            sectionEndBox.Text = Formatter.FormatRatioRounded(section.Tax.Primary, 0, 0 != 0, 1);
 
             // Precision 1 to 8 selects its category directly, so 3 gives index 2. Only outside
             // that range does Memo decide, and an unknown Memo leaves the previous selection in
@@ -951,8 +951,8 @@ internal partial class ScheduleEditorForm : ThemedControl
         // Same defaults as a new record except Memo and Code.
         var section = new Annotation2();
 
-        section.Total.Value = 0.0;
-        section.Tax.Value = 60.0;
+        section.Total.Primary = 0.0;
+        section.Tax.Primary = 60.0;
 
         section.Memo = "OBSTACLE";
         section.Code = "Flight Technical Stop";
@@ -962,7 +962,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         section.Reference = "UNRESTRICTED";
         section.Description = "LEVEL";
 
-        section.Discount.Value = 0.0;
+        section.Discount.Primary = 0.0;
 
         section.Tag = "NONE";
 
@@ -997,12 +997,12 @@ internal partial class ScheduleEditorForm : ThemedControl
         // "North" is stored here as 360, not as 0.
         if (sectionStartBox.Text == "North")
         {
-            section.Total.Value = 360.0;
+            section.Total.Primary = 360.0;
         }
         else
         {
             // Nearest 10 with banker's rounding, as for the record start value.
-            section.Total.Value = Math.Round(Formatter.ParseRatioBase(sectionStartBox.Text) / 10.0) * 10.0;
+            section.Total.Primary = Math.Round(Formatter.ParseRatioBase(sectionStartBox.Text) / 10.0) * 10.0;
         }
 
         RefreshSections(section);
@@ -1019,12 +1019,12 @@ internal partial class ScheduleEditorForm : ThemedControl
 
         if (sectionEndBox.Text == "North")
         {
-            section.Tax.Value = 0.0;
+            section.Tax.Primary = 0.0;
         }
         else
         {
             // Same scaling as the record end value: "4500" gives 4.5, then 4, then 40.
-            section.Tax.Value = Math.Round(Formatter.ParseRatioBase(sectionEndBox.Text) / 1000.0) * 10.0;
+            section.Tax.Primary = Math.Round(Formatter.ParseRatioBase(sectionEndBox.Text) / 1000.0) * 10.0;
         }
 
         RefreshSections(section);

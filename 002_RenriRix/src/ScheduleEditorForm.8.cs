@@ -258,10 +258,10 @@ internal partial class ScheduleEditorForm : ThemedControl
 			this.document.Brackets.Sort();
 		}
 		Sample sample = this.document.GetPrimaryBracket();
-		this.startValueBox.Text = Formatter.FormatRatioRounded(sample.Value.scA, Module1.wr<int>(4136959822u), Module1.ws<int>(458507554u) != 0, Module1.wp<int>(2385525470u));
+		this.startValueBox.Text = Formatter.FormatRatioRounded(sample.Value.Primary, Module1.wr<int>(4136959822u), Module1.ws<int>(458507554u) != 0, Module1.wp<int>(2385525470u));
 		// The end is never stored directly. It is always rebuilt as Value plus Total of the
 		// primary bracket.
-		double d = sample.Value.scA + sample.Total.scA;
+		double d = sample.Value.Primary + sample.Total.Primary;
 		this.endValueBox.Text = Formatter.FormatRatioRounded(d, Module1.xa<int>(3702629010u), Module1.xa<int>(3702629010u) != 0, Module1.ws<int>(3943356771u));
 		int format = Module1.xa<int>(3702629010u);
 		// The alternate format applies only when the first flag is non-zero and the second differs
@@ -270,7 +270,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		{
 			format = Module1.wp<int>(2385525470u);
 		}
-		this.fifthInput.Text = Formatter.FormatExtendedUnit(sample.Position.ZU, format, Module1.ws<int>(458507554u) != 0);
+		this.fifthInput.Text = Formatter.FormatExtendedUnit(sample.Position.AsAlternate, format, Module1.ws<int>(458507554u) != 0);
 		this.saveButton.Enabled = (Module1.wp<int>(2385525470u) != 0);
 	}
 
@@ -299,7 +299,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	private void OnStartValueChanged(object sender, EventArgs e)
 	{
 		Sample sample = this.document.GetPrimaryBracket();
-		sample.Value.scA = Formatter.ParseRatioBase(this.startValueBox.Text);
+		sample.Value.Primary = Formatter.ParseRatioBase(this.startValueBox.Text);
 		this.RefreshTotals(sample);
 	}
 
@@ -315,15 +315,15 @@ internal partial class ScheduleEditorForm : ThemedControl
 	private void OnEndValueChanged(object sender, EventArgs e)
 	{
 		Sample sample = this.document.GetPrimaryBracket();
-		double total = Formatter.ParseRatioBase(this.endValueBox.Text) - sample.Value.scA;
-		sample.Total.scA = total;
+		double total = Formatter.ParseRatioBase(this.endValueBox.Text) - sample.Value.Primary;
+		sample.Total.Primary = total;
 		this.RefreshTotals(sample);
 	}
 
 	private void OnTotalChanged2(object sender, EventArgs e)
 	{
 		Sample sample = this.document.GetPrimaryBracket();
-		sample.Position.ZU = Formatter.ParseLegacyUnit(this.fifthInput.Text);
+		sample.Position.AsAlternate = Formatter.ParseLegacyUnit(this.fifthInput.Text);
 	}
 
 	private void RefreshAmount()
