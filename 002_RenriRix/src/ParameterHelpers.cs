@@ -120,6 +120,42 @@ internal static class ParameterHelpers
         }
     }
 
+    /// <summary>
+    /// Written from its callers (the schedule/weather page's RefreshScreen and its two leg
+    /// selections): whether a row still holds what the reset gives it, that is CopyScenarioState
+    /// from the reference leg, ResetSamplePosition, UpdateCalculations and ResetDisplayOptions.
+    /// True while nothing of those was edited; false once one value differs, which is when the
+    /// page locks the row and saves.
+    /// </summary>
+    public static bool QQA(ForecastPeriod leg, Sample sample, SortableReading reading, Annotation2 segment, ForecastPeriod reference)
+    {
+        ForecastPeriod legReset = new ForecastPeriod();
+        CopyScenarioState(legReset, reference);
+        Sample sampleReset = new Sample();
+        ResetSamplePosition(sampleReset);
+        SortableReading readingReset = new SortableReading();
+        readingReset.Rank.Amount = reading.Rank.Amount;
+        UpdateCalculations(readingReset);
+        Annotation2 segmentReset = new Annotation2();
+        ResetDisplayOptions(segmentReset);
+        return leg.StartTime.Value == legReset.StartTime.Value
+            && leg.EndTime.Value == legReset.EndTime.Value
+            && leg.LowRange.Step == legReset.LowRange.Step
+            && leg.Summary == legReset.Summary
+            && leg.Icon == legReset.Icon
+            && sample.Position.Value == sampleReset.Position.Value
+            && reading.MinTemperature.RawValue == readingReset.MinTemperature.RawValue
+            && reading.MaxTemperature.RawValue == readingReset.MaxTemperature.RawValue
+            && segment.Memo == segmentReset.Memo
+            && segment.Precision == segmentReset.Precision
+            && segment.Code == segmentReset.Code
+            && segment.Label == segmentReset.Label
+            && segment.Description == segmentReset.Description
+            && segment.Reference == segmentReset.Reference
+            && segment.Tag == segmentReset.Tag
+            && segment.Note == segmentReset.Note;
+    }
+
     public static void ResetSamplePosition(Sample sample)
     {
         sample.Position.Value = Module1.ws<double>(2463988339u);

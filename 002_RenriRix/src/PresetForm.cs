@@ -147,9 +147,9 @@ class PresetForm:DialogBase
 
             // A flight plan without the airport or runway feature would set an empty target, so
             // the matching shortcut button is disabled.
-            if (flightPlanController.FlightPlan.DepartureAirport == null || flightPlanController.FlightPlan.DepartureRunway.Feature == null)
+            if (flightPlanController.FlightPlan.StartNode == null || flightPlanController.FlightPlan.StartPlace.Feature == null)
                 buttonDeparture.Enabled = false;
-            if (flightPlanController.FlightPlan.DestinationAirport == null || flightPlanController.FlightPlan.DestinationRunway.Feature == null)
+            if (flightPlanController.FlightPlan.EndNode == null || flightPlanController.FlightPlan.EndPlace.Feature == null)
                 buttonDestination.Enabled = false;
 
             UpdateTargetLabels();
@@ -243,7 +243,7 @@ class PresetForm:DialogBase
             var scaleEnd = new Point(0, DiagramSize/2);
             MapOverlayRenderer.DrawScaleArrow(i.Graphics, foreColor, center, scaleEnd);
 
-            SolidBrush centerBrush = FontFactory.GetSolidBrush(backColor);
+            SolidBrush centerBrush = FontFactory.GetBrush(backColor);
             int centerRadius = 5;
             i.Graphics.FillEllipse(centerBrush, center.X - centerRadius, center.Y - centerRadius, centerRadius*2, centerRadius*2);
 
@@ -262,7 +262,7 @@ class PresetForm:DialogBase
                 // Returning here also skips the speed arrow below.
                 if (targetIcon == null) return;
 
-                double targetHeading = GeoHelper.GetCurrentHeading(currentImage, (Helipad) null);
+                double targetHeading = GeoHelper.GetHeading(currentImage, (Helipad) null);
 
                 targetIcon = ImageTools.Rotate(targetIcon, (float) targetHeading, 0, 0, true);
 
@@ -344,8 +344,8 @@ class PresetForm:DialogBase
     {
         // The fields are written directly, bypassing the property setters, so the labels are
         // refreshed explicitly.
-        currentProfile = flightPlanController.FlightPlan.DepartureAirport;
-        currentImage = flightPlanController.FlightPlan.DepartureRunway;
+        currentProfile = flightPlanController.FlightPlan.StartNode;
+        currentImage = flightPlanController.FlightPlan.StartPlace;
         UpdateTargetLabels();
 
         renderer.SetItemState(buttonDeparture, false);
@@ -353,8 +353,8 @@ class PresetForm:DialogBase
 
     private void OnDestinationClick(object b, System.EventArgs i)
     {
-        currentProfile = flightPlanController.FlightPlan.DestinationAirport;
-        currentImage = flightPlanController.FlightPlan.DestinationRunway;
+        currentProfile = flightPlanController.FlightPlan.EndNode;
+        currentImage = flightPlanController.FlightPlan.EndPlace;
         UpdateTargetLabels();
 
         renderer.SetItemState(buttonDestination, false);
@@ -435,7 +435,7 @@ class PresetForm:DialogBase
         if (currentImage == null)
             return;
 
-        double heading = GeoHelper.GetCurrentHeading(currentImage, (Helipad) null);
+        double heading = GeoHelper.GetHeading(currentImage, (Helipad) null);
         labelTargetHeading.Text = (currentImage?.Feature != null ? Formatter.FormatArea(heading, 0, true) : "-");
     }
 
@@ -446,7 +446,7 @@ class PresetForm:DialogBase
 
     private void OnCloseClick(object b, System.EventArgs i)
     {
-        CancelDialog();
+        Cancel();
     }
 
     private void OnFormKeyDown(object b, KeyEventArgs i)
@@ -465,7 +465,7 @@ class PresetForm:DialogBase
         }
         else
         {
-            CancelDialog();
+            Cancel();
         }
 
         i.Handled = true;
@@ -572,7 +572,7 @@ class PresetForm:DialogBase
         //
         //nhLhK
         //
-        textSpeed.Filter = FilteredTextBox.InputFilter.HighlightMode;
+        textSpeed.Filter = FilteredTextBox.InputFilter.Digits;
         textSpeed.Location = new System.Drawing.Point(85, 83);
         textSpeed.Margin = new Padding(0, 3, 3, 3);
         textSpeed.MaxLength = 3;

@@ -63,7 +63,15 @@ internal class ProfileSettings
 		Kilograms,
 		Grams,
 		DegreesMinutesSeconds,
-		DecimalDegrees
+		DecimalDegrees,
+		// The choices the schedule/weather page switches on (probe, laser and model bindings), added
+		// at the end for the same reason.
+		Both,
+		Short,
+		Long,
+		LongBoth,
+		Compact,
+		Full
 	}
 
 	/// <summary>

@@ -95,8 +95,8 @@ internal partial class ScheduleEditorForm : ThemedControl
         OnPrimaryClick(applyButton, System.EventArgs.Empty);
         // The detailed report is built and sent only when gpd is set. Everything above runs either
         // way.
-        if (!AppContext2.GlobalFlags.PB.gpd) { return; }
-        string report = AppContext2.AppHub.PJA.FormatReport(ParseResult.ReportMode.Detailed);
+        if (!AppContext2.GlobalFlags.PB.UseRealTime) { return; }
+        string report = AppContext2.AppHub.Tracker.FormatReport(ParseResult.ReportMode.Full);
         ExecuteRequest(report, false);
     }
 
@@ -168,16 +168,16 @@ internal partial class ScheduleEditorForm : ThemedControl
     private void HandleDeviceReady()
     {
         // Without gpd, reconnects and failures leave the selection unchanged.
-        if (!AppContext2.GlobalFlags.PB.gpd) { return; }
-        if (AppContext2.GlobalFlags.PB.HRd)
+        if (!AppContext2.GlobalFlags.PB.UseRealTime) { return; }
+        if (AppContext2.GlobalFlags.PB.HasSnow)
         {
-            SetActiveSelection(ActionKind.Tertiary, null);
+            SetActiveSelection(ActionKind.Third, null);
         }
         else
         {
             // The Primary path closes the navigator source first. The Tertiary path keeps it open.
             navigator.CloseSource();
-            SetActiveSelection(ActionKind.Primary, null);
+            SetActiveSelection(ActionKind.First, null);
         }
     }
 
@@ -188,9 +188,9 @@ internal partial class ScheduleEditorForm : ThemedControl
         document = new ParseResult();
         // In mode 1 HRd is cleared, so the ApplyHostFlag call further down is never reached in
         // this mode.
-        if ((int)AppContext2.AppHub.mMd.PB.XeA == 1)
+        if ((int)AppContext2.AppHub.Settings.Control.Mode == 1)
         {
-            AppContext2.GlobalFlags.PB.HRd = false;
+            AppContext2.GlobalFlags.PB.HasSnow = false;
             modeButton.Text = "Raw Data";
             alarmNotifier.Stop();
             // Index 0 is "Block Time", the first label added in LoadResourceStrings.
@@ -207,7 +207,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             WindowButtonPainter.HideControl(cHb);
             WindowButtonPainter.HideControl(eighthInput);
             WindowButtonPainter.HideControl(noteTwoText);
-            if (AppContext2.GlobalFlags.PB.gpd)
+            if (AppContext2.GlobalFlags.PB.UseRealTime)
             {
                 alarmNotifier.RequestAirportWeather(RenriRix.MetarController.WeatherMode.Live, null);
             }
@@ -284,7 +284,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                 WindowButtonPainter.RevealControl(qDb);
                 WindowButtonPainter.RevealControl(balanceBox);
                 WindowButtonPainter.RevealControl(extraText);
-                if (AppContext2.GlobalFlags.PB.gpd)
+                if (AppContext2.GlobalFlags.PB.UseRealTime)
                 {
                     WindowButtonPainter.HideControl(connectButton2);
                     // With connectButton2 hidden, the action panel moves up under refreshButton2.
@@ -302,13 +302,13 @@ internal partial class ScheduleEditorForm : ThemedControl
                 footerPanel.Top = actionPanel.Bottom + 2;
                 mainPanel.Height = footerPanel.Bottom + 3;
             }
-            if (AppContext2.GlobalFlags.PB.gpd && AppContext2.GlobalFlags.PB.HRd)
+            if (AppContext2.GlobalFlags.PB.UseRealTime && AppContext2.GlobalFlags.PB.HasSnow)
             {
                 ApplyHostFlag();
             }
         }
         // Without gpd, the retry button stays visible and the navigator is not touched.
-        if (!AppContext2.GlobalFlags.PB.gpd)
+        if (!AppContext2.GlobalFlags.PB.UseRealTime)
         {
             WindowButtonPainter.RevealControl(retryButton);
             return;
@@ -318,6 +318,6 @@ internal partial class ScheduleEditorForm : ThemedControl
         // Primary selection comes last.
         navigator.CloseSource();
         navigator.RecalculateProfile(document, false);
-        SetActiveSelection(ActionKind.Primary, null);
+        SetActiveSelection(ActionKind.First, null);
     }
 }

@@ -11,16 +11,16 @@ internal partial class ScheduleEditorForm : ThemedControl {
 		this.mainLayoutPanel.Controls.Clear();
 		this.mainLayoutPanel.ColumnStyles.Clear();
 		this.mainLayoutPanel.RowStyles.Clear();
-		if (AppContext2.Catalog.Thumbnails != null) {
+		if (AppContext2.woB.Layers != null) {
 			// The tiles are copied into a separate list so entries can be removed below while the
 			// loop still walks the original Thumbnails collection.
-			List<Thumbnail> items = Enumerable.ToList<Thumbnail>(AppContext2.Catalog.Thumbnails.ToArray());
+			List<Thumbnail> items = Enumerable.ToList<Thumbnail>(AppContext2.woB.Layers.ToArray());
 			// In remote mode, Scheduled mode or when the connection is a TelemetryBridge, only
 			// tiles whose Label is a key in connection.Headers stay. OnItemClick reads
 			// Headers[item.Label] in Scheduled mode, so this filter is what keeps that lookup from
 			// failing.
-			if (AppContext2.GlobalFlags.Settings.RemoteMode || AppContext2.AppHub.Profile.Settings.Mode == ModeOptions.ModeKind.Scheduled || this.connection is TelemetryBridge) {
-				foreach (Thumbnail entry in AppContext2.Catalog.Thumbnails) {
+			if (AppContext2.GlobalFlags.PB.IsNight || AppContext2.AppHub.Settings.Control.Mode == ModeOptions.ModeKind.Enabled || this.connection is TelemetryBridge) {
+				foreach (Thumbnail entry in AppContext2.woB.Layers) {
 					if (!this.connection.Headers.ContainsKey(entry.Label)) {
 						items.Remove(entry);
 					}
@@ -118,8 +118,8 @@ internal partial class ScheduleEditorForm : ThemedControl {
 	private void OnItemClick(object sender, EventArgs e) {
 		ThemedButton button = (ThemedButton)sender;
 		Thumbnail item = (Thumbnail)button.Tag;
-		this.SetActiveSelection(ActionKind.Secondary, button);
-		if (AppContext2.AppHub.Profile.Settings.Mode == ModeOptions.ModeKind.Scheduled) {
+		this.SetActiveSelection(ActionKind.Second, button);
+		if (AppContext2.AppHub.Settings.Control.Mode == ModeOptions.ModeKind.Enabled) {
 			ParseResult result = new ParseResult();
 			result.ParseBlock(this.connection.Headers[item.Label], DateTime.Now);
 			if (this.navigator.TryResolveStation(result)) {
@@ -145,54 +145,54 @@ internal partial class ScheduleEditorForm : ThemedControl {
 	}
 
 	private void RefreshLabels() {
-		this.countBox.Text = Formatter.FormatRatioRounded(AppContext2.GlobalFlags.Settings.CustomCell.Row, 0, false, 1);
-		this.totalBox.Text = Formatter.FormatExtendedUnit(AppContext2.GlobalFlags.Settings.CustomCell.Column, 0, false);
+		this.countBox.Text = Formatter.FormatRatioRounded(AppContext2.GlobalFlags.PB.Cloudiness.Row, 0, false, 1);
+		this.totalBox.Text = Formatter.FormatExtendedUnit(AppContext2.GlobalFlags.PB.Cloudiness.Column, 0, false);
 		this.UpdateSelectionButtons();
 		this.RefreshSelectionLabels();
 	}
 
 	private void OnStartClick(object sender, EventArgs e) {
-		this.ApplyIntervalSetting(this.startButton, AppContext2.GlobalFlags.Settings.StartCell);
+		this.ApplyIntervalSetting(this.startButton, AppContext2.GlobalFlags.PB.Temperature);
 	}
 
 	private void OnEndClick(object sender, EventArgs e) {
-		this.ApplyIntervalSetting(this.endButton, AppContext2.GlobalFlags.Settings.EndCell);
+		this.ApplyIntervalSetting(this.endButton, AppContext2.GlobalFlags.PB.Wind);
 	}
 
 	private void OnDurationClick(object sender, EventArgs e) {
-		this.ApplyIntervalSetting(this.durationButton, AppContext2.GlobalFlags.Settings.DurationCell);
+		this.ApplyIntervalSetting(this.durationButton, AppContext2.GlobalFlags.PB.Pressure);
 	}
 
 	private void OnRateClick(object sender, EventArgs e) {
-		this.ApplyIntervalSetting(this.rateButton, AppContext2.GlobalFlags.Settings.RateCell);
+		this.ApplyIntervalSetting(this.rateButton, AppContext2.GlobalFlags.PB.Visibility);
 	}
 
 	private void OnVolumeClick(object sender, EventArgs e) {
-		this.ApplyIntervalSetting(this.volumeButton, AppContext2.GlobalFlags.Settings.VolumeCell);
+		this.ApplyIntervalSetting(this.volumeButton, AppContext2.GlobalFlags.PB.Precipitation);
 	}
 
 	private void OnLevelClick(object sender, EventArgs e) {
-		this.ApplyIntervalSetting(this.levelButton, AppContext2.GlobalFlags.Settings.LevelCell);
+		this.ApplyIntervalSetting(this.levelButton, AppContext2.GlobalFlags.PB.Humidity);
 	}
 
 	private void OnCountChanged(object sender, EventArgs e) {
 		int value = (int)Formatter.ParseRatioBase(this.countBox.Text);
-		if (value != AppContext2.GlobalFlags.Settings.CustomCell.Row) {
-			AppContext2.GlobalFlags.Settings.CustomCell.Row = value;
+		if (value != AppContext2.GlobalFlags.PB.Cloudiness.Row) {
+			AppContext2.GlobalFlags.PB.Cloudiness.Row = value;
 			this.ClearSelection();
 		}
 	}
 
 	private void OnTotalChanged(object sender, EventArgs e) {
 		int value = (int)Formatter.ParseLegacyUnit(this.totalBox.Text);
-		if (value != AppContext2.GlobalFlags.Settings.CustomCell.Column) {
-			AppContext2.GlobalFlags.Settings.CustomCell.Column = value;
+		if (value != AppContext2.GlobalFlags.PB.Cloudiness.Column) {
+			AppContext2.GlobalFlags.PB.Cloudiness.Column = value;
 			this.ClearSelection();
 		}
 	}
 
 	private void OnTotalButtonClick(object sender, EventArgs e) {
-		this.ApplyIntervalSetting(this.totalButton, AppContext2.GlobalFlags.Settings.CustomCell);
+		this.ApplyIntervalSetting(this.totalButton, AppContext2.GlobalFlags.PB.Cloudiness);
 	}
 
 	/// <summary>
@@ -202,7 +202,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 	private void ApplyIntervalSetting(ThemedButton button, GridCell cell) {
 		Log.Debug<int, int>("Interval setting: {0}/{1}", cell.Row, cell.Column);
 		this.ShowConfirmation();
-		this.SetActiveSelection(ActionKind.Additional, button);
+		this.SetActiveSelection(ActionKind.Sixth, button);
 		// A zero row or column is raised to 1. Because the settings cell itself is changed, the
 		// corrected value persists.
 		if (cell.Row == 0) {
@@ -211,14 +211,14 @@ internal partial class ScheduleEditorForm : ThemedControl {
 		if (cell.Column == 0) {
 			cell.Column = 1;
 		}
-		string report = AppContext2.AppHub.ActiveResult.FormatReport(ParseResult.ReportMode.Full);
+		string report = AppContext2.AppHub.Tracker.FormatReport(ParseResult.ReportMode.Full);
 		ParseResult result = new ParseResult();
 		result.ParseBlock(report, this.anchorDate.DateTime);
 		// Elevation comes from the snapshot feature first, then from the selection. It falls back
 		// to currentTime only when neither exists.
 		double elevation = this.currentTime;
 		if (this.snapshot?.Feature != null) {
-			elevation = this.snapshot.Feature.Elevation * Formatter.ScaleEnc;
+			elevation = this.snapshot.Feature.Gamma * Formatter.ScaleEnc;
 		} else if (this.selection != null) {
 			elevation = GeoHelper.GetElevation(this.selection) * Formatter.ScaleEnc;
 		}
@@ -228,8 +228,8 @@ internal partial class ScheduleEditorForm : ThemedControl {
 		int scaledRow = (int)Math.Round(cell.Row / Formatter.ScaleEnc);
 		Sample sample;
 		Annotation2 annotation;
-		switch (AppContext2.AppHub.Profile.Settings.Mode) {
-		case ModeOptions.ModeKind.Scheduled: {
+		switch (AppContext2.AppHub.Settings.Control.Mode) {
+		case ModeOptions.ModeKind.Enabled: {
 			// If the station cannot be resolved, the method returns and nothing is scheduled.
 			if (!this.navigator.TryResolveStation(result)) {
 				return;
@@ -254,7 +254,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 			this.alarmNotifier.SendCorrection(result, elevation);
 			break;
 		}
-		case ModeOptions.ModeKind.Standard: {
+		case ModeOptions.ModeKind.Disabled: {
 			if (scaledRow == cell.Column) {
 				result.Brackets.Clear();
 				sample = this.document.GetPrimaryBracket();
@@ -294,19 +294,19 @@ internal partial class ScheduleEditorForm : ThemedControl {
 	private void UpdateSelectionButtons() {
 		// Each pick button works only when the flight plan has that end.
 		this.pickFirstButton.Enabled = (this.sessionContext.FlightPlan.Origin != null);
-		this.pickSecondButton.Enabled = (this.sessionContext.FlightPlan.Destination != null);
+		this.pickSecondButton.Enabled = (this.sessionContext.FlightPlan.EndNode != null);
 	}
 
 	private void OnFirstPickClick(object sender, EventArgs e) {
-		this.selection = this.sessionContext.FlightPlan.Origin;
-		this.snapshot = this.sessionContext.FlightPlan.OriginLocation;
+		this.selection = this.sessionContext.FlightPlan.StartNode;
+		this.snapshot = this.sessionContext.FlightPlan.StartPlace;
 		this.RefreshSelectionLabels();
 		this.ChangeTracker.SetItemState(this.pickFirstButton, false);
 	}
 
 	private void OnSecondPickClick(object sender, EventArgs e) {
-		this.selection = this.sessionContext.FlightPlan.Destination;
-		this.snapshot = this.sessionContext.FlightPlan.DestinationLocation;
+		this.selection = this.sessionContext.FlightPlan.EndNode;
+		this.snapshot = this.sessionContext.FlightPlan.EndPlace;
 		this.RefreshSelectionLabels();
 		this.ChangeTracker.SetItemState(this.pickSecondButton, false);
 	}
@@ -362,15 +362,15 @@ internal partial class ScheduleEditorForm : ThemedControl {
 	private void RefreshSelectionLabels() {
 		// Null selection and snapshot are replaced by the application defaults here. Later calls
 		// such as ApplyIntervalSetting then see those defaults.
-		this.selection = (this.selection ?? AppContext2.AppHub.DefaultFacility);
-		this.snapshot = (this.snapshot ?? AppContext2.AppHub.DefaultLocation);
+		this.selection = (this.selection ?? AppContext2.AppHub.Airport);
+		this.snapshot = (this.snapshot ?? AppContext2.AppHub.Runway);
 		this.startLabel.Text = ((this.selection != null) ? this.selection.DescribeTruncated(1500) : "-");
 		this.endLabel.Text = ((this.snapshot?.Feature != null) ? GeoHelper.GetLocationName(this.snapshot) : "-");
 	}
 
 	private void ShowConfirmation() {
-		if (AppContext2.GlobalFlags.Settings.AutoSwitchEnabled) {
-			this.dialogService.ShowDialog(this, "Automatic switching is active." + Environment.NewLine + Environment.NewLine + "Disable automatic day/night switching and continue?", "Confirm", MessageIcon.Question, MessageButtons.OkCancel, new ControlDialogRegistry.DialogClosedHandler(this.OnConfirmed));
+		if (AppContext2.GlobalFlags.PB.HasSnow) {
+			this.dialogService.ShowDialog(this, "Automatic switching is active." + Environment.NewLine + Environment.NewLine + "Disable automatic day/night switching and continue?", "Confirm", MessageIcon.Question, MessageButtons.Input, new ControlDialogRegistry.DialogClosedHandler(this.OnConfirmed));
 		}
 	}
 
@@ -385,25 +385,25 @@ internal partial class ScheduleEditorForm : ThemedControl {
 		if (this.connection is TelemetryBridge) {
 			this.SetSourceMode(false);
 		} else {
-			AppContext2.GlobalFlags.Settings.AutoSwitchEnabled = false;
+			AppContext2.GlobalFlags.PB.HasSnow = false;
 		}
 		AppContext2.AppHub.SaveSettings();
 	}
 
 	private void RefreshOptionControls() {
-		if (AppContext2.GlobalFlags.Settings.AutoSwitchEnabled) {
+		if (AppContext2.GlobalFlags.PB.HasSnow) {
 			this.actionPanel.Checked = true;
 			this.footerPanel.Enabled = true;
 		} else {
 			this.actionPanel.Checked = false;
 			this.footerPanel.Enabled = false;
 		}
-		this.countInput.Text = Formatter.FormatHumidity(AppContext2.GlobalFlags.Settings.CountLimit, 0, false);
-		this.rateInput.Text = Formatter.FormatOffsetUnit(AppContext2.GlobalFlags.Settings.RateLimit, 0, false);
-		if (AppContext2.GlobalFlags.Settings.MaxLimit > 0) {
+		this.countInput.Text = Formatter.FormatHumidity(AppContext2.GlobalFlags.PB.WindSpeed, 0, false);
+		this.rateInput.Text = Formatter.FormatOffsetUnit(AppContext2.GlobalFlags.PB.RainAmount, 0, false);
+		if (AppContext2.GlobalFlags.PB.TimeOfDay > 0) {
 			this.maxCheck.Checked = true;
 			this.maxInput.Enabled = true;
-			this.maxInput.Text = Formatter.FormatRatioRounded(AppContext2.GlobalFlags.Settings.MaxLimit, 0, false, 1);
+			this.maxInput.Text = Formatter.FormatRatioRounded(AppContext2.GlobalFlags.PB.TimeOfDay, 0, false, 1);
 		} else {
 			this.maxCheck.Checked = false;
 			this.maxInput.Enabled = false;
@@ -412,27 +412,27 @@ internal partial class ScheduleEditorForm : ThemedControl {
 	}
 
 	private void OnStartSyncClick(object sender, EventArgs e) {
-		string report = AppContext2.AppHub.ActiveResult.FormatReport(ParseResult.ReportMode.Extended);
+		string report = AppContext2.AppHub.Tracker.FormatReport(ParseResult.ReportMode.Brief);
 		if (!string.IsNullOrEmpty(report)) {
 			this.refreshButton2.Enabled = false;
 			this.SetEnabledState(false);
-			if (AppContext2.GlobalFlags.Settings.AutoSwitchEnabled) {
-				if (AppContext2.GlobalFlags.Settings.CountLimit > 0) {
+			if (AppContext2.GlobalFlags.PB.HasSnow) {
+				if (AppContext2.GlobalFlags.PB.WindSpeed > 0) {
 					// These placeholders stay until SetMetrics supplies real values.
 					this.valueLabel.Text = "> 30";
 				}
-				if (AppContext2.GlobalFlags.Settings.RateLimit > 0.0) {
+				if (AppContext2.GlobalFlags.PB.RainAmount > 0.0) {
 					this.rateLabel.Text = ">= L30";
 				}
 			}
-			this.navigator.RequestNearbyStations(MetarDownloader.RequestType.Nearby);
-			this.SetActiveSelection(ActionKind.Tertiary, null);
+			this.navigator.RequestNearbyStations(MetarDownloader.RequestType.Nearest);
+			this.SetActiveSelection(ActionKind.Third, null);
 			this.ChangeTracker.SetItemState(this.refreshButton2, false);
 		}
 	}
 
 	private void OnResetClick(object sender, EventArgs e) {
-		string report = AppContext2.AppHub.ActiveResult.FormatReport(ParseResult.ReportMode.Compact);
+		string report = AppContext2.AppHub.Tracker.FormatReport(ParseResult.ReportMode.Compact);
 		if (!string.IsNullOrEmpty(report)) {
 			// The old status is hidden only when no fetch is running, so a live download message
 			// stays visible.
@@ -440,7 +440,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 				WindowButtonPainter.HideControl(this.statusLabel);
 			}
 			this.navigator.RequestNearestStation();
-			this.SetActiveSelection(ActionKind.Tertiary, null);
+			this.SetActiveSelection(ActionKind.Third, null);
 			this.ChangeTracker.SetItemState(this.connectButton2, false);
 		}
 	}
@@ -513,20 +513,20 @@ internal partial class ScheduleEditorForm : ThemedControl {
 		}
 		// Above the level limit, counts and rates over 30 replace the placeholders. Limits of 0
 		// disable their labels.
-		if (this.currentLevel > AppContext2.GlobalFlags.Settings.MaxLimit) {
+		if (this.currentLevel > AppContext2.GlobalFlags.PB.TimeOfDay) {
 			if (count > 30.0) {
 				this.valueLabel.Text = Formatter.FormatHumidity(count, 0, true);
 			}
 			if (rate > 30.0) {
 				this.rateLabel.Text = Formatter.FormatOffsetUnit(rate, 0, true);
 			}
-			if (AppContext2.GlobalFlags.Settings.CountLimit > 0) {
+			if (AppContext2.GlobalFlags.PB.WindSpeed > 0) {
 				this.valueLabel.Enabled = true;
 			} else {
 				this.valueLabel.Text = "-";
 				this.valueLabel.Enabled = false;
 			}
-			if (AppContext2.GlobalFlags.Settings.RateLimit > 0.0) {
+			if (AppContext2.GlobalFlags.PB.RainAmount > 0.0) {
 				this.rateLabel.Enabled = true;
 			} else {
 				this.rateLabel.Text = "N.A.";
@@ -545,49 +545,49 @@ internal partial class ScheduleEditorForm : ThemedControl {
 
 	private void OnEnableToggled(object sender, EventArgs e) {
 		if (this.actionPanel.Checked) {
-			AppContext2.GlobalFlags.Settings.AutoSwitchEnabled = true;
+			AppContext2.GlobalFlags.PB.HasSnow = true;
 			this.navigator.Start();
-			this.SetActiveSelection(ActionKind.Tertiary, null);
+			this.SetActiveSelection(ActionKind.Third, null);
 		} else {
-			AppContext2.GlobalFlags.Settings.AutoSwitchEnabled = false;
+			AppContext2.GlobalFlags.PB.HasSnow = false;
 			this.navigator.Stop(false);
-			this.SetActiveSelection(ActionKind.Primary, null);
+			this.SetActiveSelection(ActionKind.First, null);
 		}
 		AppContext2.AppHub.SaveSettings();
 	}
 
 	private void OnCountCommit(object sender, EventArgs e) {
 		// The parsed value is truncated to a whole number before it is stored.
-		AppContext2.GlobalFlags.Settings.CountLimit = (int)Formatter.ParseHumidity(this.countInput.Text);
+		AppContext2.GlobalFlags.PB.WindSpeed = (int)Formatter.ParseHumidity(this.countInput.Text);
 		AppContext2.AppHub.SaveSettings();
 	}
 
 	private void OnRateCommit(object sender, EventArgs e) {
 		// The rate is stored as a whole number, so any fractional part is dropped.
-		AppContext2.GlobalFlags.Settings.RateLimit = (int)Formatter.ParseOffsetUnit(this.rateInput.Text);
+		AppContext2.GlobalFlags.PB.RainAmount = (int)Formatter.ParseOffsetUnit(this.rateInput.Text);
 		AppContext2.AppHub.SaveSettings();
 	}
 
 	private void OnMaxToggled(object sender, EventArgs e) {
 		if (this.maxCheck.Checked) {
 			this.maxInput.Text = "< -0.5°";
-			AppContext2.GlobalFlags.Settings.MaxLimit = -50;
+			AppContext2.GlobalFlags.PB.TimeOfDay = -50;
 			this.maxInput.Enabled = true;
 		} else {
 			this.maxInput.Text = "N.A.";
-			AppContext2.GlobalFlags.Settings.MaxLimit = 0;
+			AppContext2.GlobalFlags.PB.TimeOfDay = 0;
 			this.maxInput.Enabled = false;
 		}
 		AppContext2.AppHub.SaveSettings();
 	}
 
 	private void OnMaxCommit(object sender, EventArgs e) {
-		AppContext2.GlobalFlags.Settings.MaxLimit = (int)Formatter.ParseRatioBase(this.maxInput.Text);
+		AppContext2.GlobalFlags.PB.TimeOfDay = (int)Formatter.ParseRatioBase(this.maxInput.Text);
 		AppContext2.AppHub.SaveSettings();
 	}
 
 	private void SyncSourceCheck() {
-		this.enabledCheck.Checked = AppContext2.GlobalFlags.Settings.AutoSwitchEnabled;
+		this.enabledCheck.Checked = AppContext2.GlobalFlags.PB.HasSnow;
 	}
 
 	private void OnSourceCheckChanged(object sender, EventArgs e) {
@@ -608,7 +608,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 	/// is false.
 	/// </summary>
 	private void SetSourceMode(bool enabled) {
-		AppContext2.GlobalFlags.Settings.AutoSwitchEnabled = enabled;
+		AppContext2.GlobalFlags.PB.HasSnow = enabled;
 		if (!this.suppressEvents) {
 			// Version 2 and later take a single "armed" value as 1 or 0. Older versions get the
 			// two light values, plus the strobe event but only when enabling.
@@ -624,9 +624,9 @@ internal partial class ScheduleEditorForm : ThemedControl {
 			}
 		}
 		if (enabled) {
-			this.SetActiveSelection(ActionKind.Alternate, null);
+			this.SetActiveSelection(ActionKind.Fourth, null);
 		} else {
-			this.SetActiveSelection(ActionKind.Primary, null);
+			this.SetActiveSelection(ActionKind.First, null);
 		}
 	}
 
@@ -645,14 +645,14 @@ internal partial class ScheduleEditorForm : ThemedControl {
 	/// remote mode, only the screen is refreshed, and only when the active mode is Primary.
 	/// </summary>
 	private void ExecuteRequest(string data, bool applyDefaults = false) {
-		Log.Debug<bool, int>("Executing request, remote: {0}, action: {1}", AppContext2.GlobalFlags.Settings.RemoteMode, (int)this.activeMode);
+		Log.Debug<bool, int>("Executing request, remote: {0}, action: {1}", AppContext2.GlobalFlags.PB.IsNight, (int)this.activeMode);
 		this.document.ParseBlock(data, DateTime.Now);
-		if (AppContext2.AppHub.Profile.Settings.Mode != ModeOptions.ModeKind.Scheduled) {
+		if (AppContext2.AppHub.Settings.Control.Mode != ModeOptions.ModeKind.Enabled) {
 			// Outside Scheduled mode, these fixed values overwrite whatever was parsed.
 			this.document.Revision = 30;
 			this.document.Stage = 18000;
 		}
-		if (!AppContext2.GlobalFlags.Settings.RemoteMode) {
+		if (!AppContext2.GlobalFlags.PB.IsNight) {
 			if (applyDefaults) {
 				ForecastPeriod leg = this.document.GetPrimaryLeg();
 				if (leg.Pressure.Amount == 0) {
@@ -673,15 +673,15 @@ internal partial class ScheduleEditorForm : ThemedControl {
 					this.document.Grid.Readings[0].Rank.Amount = this.currentTime + 1.0;
 				}
 			}
-			switch (AppContext2.AppHub.Profile.Settings.Mode) {
-			case ModeOptions.ModeKind.Standard: {
+			switch (AppContext2.AppHub.Settings.Control.Mode) {
+			case ModeOptions.ModeKind.Disabled: {
 				if (this.connection is TelemetryBridge) {
 					this.ShowSummary();
 					this.ShowBudgetPlan();
 					this.RefreshProjects(null);
-					this.ShowBudgetDetails();
+					this.ShowForecast();
 					this.RefreshRecords(null);
-					this.RefreshFooter();
+					this.ShowForecastSide();
 				} else {
 					this.RebuildItemGrid(null);
 					this.RebuildRowGrid(null);
@@ -691,16 +691,16 @@ internal partial class ScheduleEditorForm : ThemedControl {
 				}
 				break;
 			}
-			case ModeOptions.ModeKind.Scheduled: {
-				this.RefreshHeader();
+			case ModeOptions.ModeKind.Enabled: {
+				this.ShowPrimaryLeg();
 				this.RefreshTotals(null);
-				this.RefreshHistory(null);
-				this.RefreshPeriods(null);
+				this.RefreshLegs(null);
+				this.RefreshSections(null);
 				this.RefreshAmount();
 				break;
 			}
 			}
-		} else if (this.activeMode == ActionKind.Primary) {
+		} else if (this.activeMode == ActionKind.First) {
 			this.RefreshScreen(false);
 		}
 		// Clearing this means the next save dialog opens without prefilled text.

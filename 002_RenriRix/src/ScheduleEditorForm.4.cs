@@ -51,8 +51,8 @@ internal partial class ScheduleEditorForm : ThemedControl
             if (!this.ChangeTracker.IsFocusHighlighted(this.baseAreaText))
             {
                 // Two decimals when the L5B flag is 0, none otherwise.
-                int decimals = ((int)AppContext2.GlobalFlags.X5B.d4B["L5B"] == 0) ? 2 : 0;
-                this.baseAreaText.Text = Formatter.FormatGradeUnit(this.document.Spread.BF, decimals, false);
+                int decimals = ((int)AppContext2.GlobalFlags.X5B.KeyBindings["L5B"] == 0) ? 2 : 0;
+                this.baseAreaText.Text = Formatter.FormatGradeUnit(this.document.Spread.BaseAmount, decimals, false);
             }
             int position = (int)this.document.Brackets[1].Value.Primary;
             int stepIndex = this.navigator.FindStepIndex(position);
@@ -294,12 +294,12 @@ internal partial class ScheduleEditorForm : ThemedControl
         }
         // The picker is rebuilt from the flags: CqA runs first, then NT is called for each item
         // whose flag is false.
-        this.endLimit.Items.CqA();
+        this.endLimit.Items.ClearSelection();
         for (int j = 0; j < list.Count; j++)
         {
             if (!list[j])
             {
-                this.endLimit.Items.NT(j);
+                this.endLimit.Items.SelectIndex(j);
             }
         }
         list = new List<bool>();
@@ -330,12 +330,12 @@ internal partial class ScheduleEditorForm : ThemedControl
         {
             list.Add(false);
         }
-        this.primaryIndex.Items.CqA();
+        this.primaryIndex.Items.ClearSelection();
         for (int l = 0; l < list.Count; l++)
         {
             if (!list[l])
             {
-                this.primaryIndex.Items.NT(l);
+                this.primaryIndex.Items.SelectIndex(l);
             }
         }
         // The secondary is never placed at a lower item index than the first allowed primary item.
@@ -393,14 +393,14 @@ internal partial class ScheduleEditorForm : ThemedControl
     {
         // The host flag or alarm notifier is triggered only in Secondary or Both mode, depending
         // on the application mode.
-        if (this.activeMode == ActionKind.Secondary || this.activeMode == ActionKind.Both)
+        if (this.activeMode == ActionKind.Second || this.activeMode == ActionKind.Fifth)
         {
-            switch (AppContext2.AppHub.mMd.PB.Mode)
+            switch (AppContext2.AppHub.Settings.Control.Mode)
             {
-                case ModeOptions.ModeKind.Host:
+                case ModeOptions.ModeKind.Disabled:
                     this.ApplyHostFlag();
                     break;
-                case ModeOptions.ModeKind.Scheduled:
+                case ModeOptions.ModeKind.Enabled:
                     this.alarmNotifier.RequestAirportWeather(RenriRix.MetarController.WeatherMode.Live, null);
                     break;
             }
@@ -408,7 +408,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         // A full refresh, so lock boxes are recomputed from QQA before the primary selection is
         // made active.
         this.RefreshScreen(false);
-        this.SetActiveSelection(ActionKind.Primary, null);
+        this.SetActiveSelection(ActionKind.First, null);
         WindowButtonPainter.HideControl(this.footerPanel2);
     }
 
@@ -433,8 +433,8 @@ internal partial class ScheduleEditorForm : ThemedControl
             {
                 FirstValue = leg.LowRange.Step,
                 SecondValue = leg.StartTime.AsMiles,
-                CurrentProfile = (this.lastFilterOptions ?? AppContext2.AppHub.oub),
-                CurrentImage = (this.lastDisplayOptions ?? AppContext2.AppHub.bmb)
+                CurrentProfile = (this.lastFilterOptions ?? AppContext2.AppHub.Airport),
+                CurrentImage = (this.lastDisplayOptions ?? AppContext2.AppHub.Runway)
             };
             this.loadStatus.State = ThemedButton.ButtonVisualState.Active;
             this.dialogService.AttachDialog(this, presetForm, new DialogBase.ClosedHandler(this.OnBaseLoadCompleted));
@@ -582,7 +582,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     {
         try
         {
-            this.document.Spread.BF = Formatter.ParseGradeUnit(this.baseAreaText.Text);
+            this.document.Spread.BaseAmount = Formatter.ParseGradeUnit(this.baseAreaText.Text);
             this.navigator.ApplyProfile(this.document, false, false);
         }
         catch (Exception e)
@@ -679,7 +679,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             SortableReading reading = this.document.Grid.Readings[index];
             Annotation2 segment = this.document.Segments[0];
             ParameterHelpers.CopyScenarioState(leg, this.document.GetPrimaryLeg());
-            ParameterHelpers.Cmd(sample);
+            ParameterHelpers.ResetSamplePosition(sample);
             ParameterHelpers.UpdateCalculations(reading);
             ParameterHelpers.ResetDisplayOptions(segment);
             this.PropagateLockedRows();
@@ -695,7 +695,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     private void OnPrimarySelected(object sender, EventArgs args)
     {
         // Ignored during a refresh and while the gpd flag is off.
-        if (this.isRefreshing || !AppContext2.GlobalFlags.PB.gpd)
+        if (this.isRefreshing || !AppContext2.GlobalFlags.PB.UseRealTime)
         {
             return;
         }
@@ -742,8 +742,8 @@ internal partial class ScheduleEditorForm : ThemedControl
             {
                 FirstValue = leg.LowRange.Step,
                 SecondValue = leg.StartTime.AsMiles,
-                CurrentProfile = (this.lastFilterOptions ?? AppContext2.AppHub.oub),
-                CurrentImage = (this.lastDisplayOptions ?? AppContext2.AppHub.bmb)
+                CurrentProfile = (this.lastFilterOptions ?? AppContext2.AppHub.Airport),
+                CurrentImage = (this.lastDisplayOptions ?? AppContext2.AppHub.Runway)
             };
             this.copyStatus.State = ThemedButton.ButtonVisualState.Active;
             this.dialogService.AttachDialog(this, presetForm, new DialogBase.ClosedHandler(this.OnCopyCompleted));
@@ -965,7 +965,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             // The secondary row takes the state of the currently selected primary leg, not
             // GetPrimaryLeg.
             ParameterHelpers.CopyScenarioState(leg, primaryLeg);
-            ParameterHelpers.Cmd(sample);
+            ParameterHelpers.ResetSamplePosition(sample);
             ParameterHelpers.UpdateCalculations(reading);
             ParameterHelpers.ResetDisplayOptions(segment);
             this.PropagateLockedRows();
@@ -980,7 +980,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
     private void OnSecondarySelected(object sender, EventArgs args)
     {
-        if (this.isRefreshing || !AppContext2.GlobalFlags.PB.gpd)
+        if (this.isRefreshing || !AppContext2.GlobalFlags.PB.UseRealTime)
         {
             return;
         }
@@ -1027,8 +1027,8 @@ internal partial class ScheduleEditorForm : ThemedControl
             {
                 FirstValue = leg.LowRange.Step,
                 SecondValue = leg.StartTime.AsMiles,
-                CurrentProfile = (this.lastFilterOptions ?? AppContext2.AppHub.oub),
-                CurrentImage = (this.lastDisplayOptions ?? AppContext2.AppHub.bmb)
+                CurrentProfile = (this.lastFilterOptions ?? AppContext2.AppHub.Airport),
+                CurrentImage = (this.lastDisplayOptions ?? AppContext2.AppHub.Runway)
             };
             this.deleteStatus.State = ThemedButton.ButtonVisualState.Active;
             this.dialogService.AttachDialog(this, presetForm, new DialogBase.ClosedHandler(this.ApplyIncomingRecord));

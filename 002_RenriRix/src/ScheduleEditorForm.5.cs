@@ -136,7 +136,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         {
             // Brackets[2] is a fixed position. The value reaches the profile without
             // SaveAndRefresh.
-            document.Brackets[2].Limit.Amount = Formatter.ParseLegacyUnit(eighthInput.Text);
+            document.Brackets[2].Position.AsAlternate = Formatter.ParseLegacyUnit(eighthInput.Text);
             navigator.ApplyProfile(document, false, false);
         }
         catch (Exception ex)
@@ -255,7 +255,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         // OnSaveConfirmed instead of here.
         if (document.Title != "642918057")
         {
-            dialogService.ShowDialog(this, "mAiQtrpDrqWgifoeMZRj" + document.Title + "obGsH5YKDejn5AvNUWVd" + Environment.NewLine + "Ioh4hvy5UiybaGXXZnwL", "BpHzZSTufJduWl9LWIk8", MessageIcon.Question, MessageButtons.OkCancel, OnSaveConfirmed);
+            dialogService.ShowDialog(this, "mAiQtrpDrqWgifoeMZRj" + document.Title + "obGsH5YKDejn5AvNUWVd" + Environment.NewLine + "Ioh4hvy5UiybaGXXZnwL", "BpHzZSTufJduWl9LWIk8", MessageIcon.Question, MessageButtons.Input, OnSaveConfirmed);
             return;
         }
 
@@ -535,8 +535,8 @@ internal partial class ScheduleEditorForm : ThemedControl
 
         PresetForm preset = new PresetForm(){FirstValue = period.LowRange.Step,
             SecondValue = period.StartTime.AsMiles,
-            CurrentProfile = lastFilterOptions ?? AppContext2.AppHub.CurrentProfile,
-            CurrentImage = lastDisplayOptions ?? AppContext2.AppHub.CurrentImage};
+            CurrentProfile = lastFilterOptions ?? AppContext2.AppHub.Airport,
+            CurrentImage = lastDisplayOptions ?? AppContext2.AppHub.Runway};
         dialogService.AttachDialog(this, preset, OnItemDetailsClosed);
     }
 

@@ -457,9 +457,9 @@ internal partial class ScheduleEditorForm : ThemedControl
 		int i = Module1.ws<int>(458507554u);
 		// The precision changes only when the setting is nonzero and also differs from the other
 		// constant.
-		if ((int)AppContext2.GlobalFlags.X5B.d4B[Module1.wr<string>(3764144638u)] != 0)
+		if ((int)AppContext2.GlobalFlags.X5B.KeyBindings[Module1.wr<string>(3764144638u)] != 0)
 		{
-			if ((int)AppContext2.GlobalFlags.X5B.d4B[Module1.wr<string>(3764144638u)] != Module1.xa<int>(2025745891u))
+			if ((int)AppContext2.GlobalFlags.X5B.KeyBindings[Module1.wr<string>(3764144638u)] != Module1.xa<int>(2025745891u))
 			{
 				i = Module1.xa<int>(2025745891u);
 			}
@@ -694,7 +694,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 			return;
 		}
 		// The display precision depends on a global setting.
-		int i = ((int)AppContext2.GlobalFlags.X5B.d4B[Module1.wp<string>(191748078u)] == Module1.wp<int>(3083552776u)) ? Module1.xf<int>(3254970360u) : Module1.wr<int>(4136959822u);
+		int i = ((int)AppContext2.GlobalFlags.X5B.KeyBindings[Module1.wp<string>(191748078u)] == Module1.wp<int>(3083552776u)) ? Module1.xf<int>(3254970360u) : Module1.wr<int>(4136959822u);
 		budgetBox.Text = Formatter.FormatGradeUnit(j.BaseAmount, i, Module1.wp<int>(3761960705u) != 0);
 	}
 
@@ -748,7 +748,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		{
 			Measurement m = document.Spread;
 			// The display precision depends on a global setting.
-			int n = ((int)AppContext2.GlobalFlags.X5B.d4B[Module1.xa<string>(3279452499u)] == Module1.wr<int>(379590053u)) ? Module1.wr<int>(916024996u) : Module1.xf<int>(887652438u);
+			int n = ((int)AppContext2.GlobalFlags.X5B.KeyBindings[Module1.xa<string>(3279452499u)] == Module1.wr<int>(379590053u)) ? Module1.wr<int>(916024996u) : Module1.xf<int>(887652438u);
 			seventhInput.Text = Formatter.FormatGradeUnit(m.BaseAmount, n, Module1.xf<int>(887652438u) != 0);
 		}
 		if (j == null)
@@ -974,8 +974,8 @@ internal partial class ScheduleEditorForm : ThemedControl
 		k.SecondValue = j.StartTime.AsMiles;
 		// Reuses the options chosen in the last dialog. The application-wide defaults are used
 		// only until a dialog has closed once.
-		k.CurrentProfile = ((lastFilterOptions == null) ? AppContext2.AppHub.oub : lastFilterOptions);
-		k.CurrentImage = ((lastDisplayOptions == null) ? AppContext2.AppHub.bmb : lastDisplayOptions);
+		k.CurrentProfile = ((lastFilterOptions == null) ? AppContext2.AppHub.Airport : lastFilterOptions);
+		k.CurrentImage = ((lastDisplayOptions == null) ? AppContext2.AppHub.Runway : lastDisplayOptions);
 		// The edit is applied in ApplyProjectEdit when the dialog closes, not here.
 		dialogService.AttachDialog(this, k, new DialogBase.ClosedHandler(ApplyProjectEdit));
 	}

@@ -402,8 +402,8 @@ internal partial class ScheduleEditorForm : ThemedControl
                           {
                               FirstValue = leg.LowRange.Step, 
                               SecondValue = leg.StartTime.Value, 
-                              CurrentProfile = lastFilterOptions ?? AppContext2.AppHub.CurrentProfile,
-                              CurrentImage = lastDisplayOptions ?? AppContext2.AppHub.CurrentImage
+                              CurrentProfile = lastFilterOptions ?? AppContext2.AppHub.Airport,
+                              CurrentImage = lastDisplayOptions ?? AppContext2.AppHub.Runway
                           };
 
         dialogService.AttachDialog(this, dialog, OnPrimaryLegDialogClosed);
@@ -616,8 +616,8 @@ internal partial class ScheduleEditorForm : ThemedControl
                           {
                               FirstValue = leg.LowRange.Step, 
                               SecondValue = leg.StartTime.Value, 
-                              CurrentProfile = lastFilterOptions ?? AppContext2.AppHub.CurrentProfile,
-                              CurrentImage = lastDisplayOptions ?? AppContext2.AppHub.CurrentImage
+                              CurrentProfile = lastFilterOptions ?? AppContext2.AppHub.Airport,
+                              CurrentImage = lastDisplayOptions ?? AppContext2.AppHub.Runway
                           };
 
         dialogService.AttachDialog(this, dialog, OnLegDialogClosed);

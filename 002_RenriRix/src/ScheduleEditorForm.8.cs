@@ -266,7 +266,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		int format = Module1.xa<int>(3702629010u);
 		// The alternate format applies only when the first flag is non-zero and the second differs
 		// from the given value.
-		if ((int)AppContext2.GlobalFlags.X5B.d4B[Module1.wp<string>(3374699249u)] != 0 && (int)AppContext2.GlobalFlags.X5B.d4B[Module1.xf<string>(2759446598u)] != Module1.wp<int>(2385525470u))
+		if ((int)AppContext2.GlobalFlags.X5B.KeyBindings[Module1.wp<string>(3374699249u)] != 0 && (int)AppContext2.GlobalFlags.X5B.KeyBindings[Module1.xf<string>(2759446598u)] != Module1.wp<int>(2385525470u))
 		{
 			format = Module1.wp<int>(2385525470u);
 		}
@@ -334,7 +334,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 			this.amountInput2.Text = Formatter.FormatGradeUnit(Module1.wp<double>(4109045452u), Module1.xa<int>(2449472508u), Module1.wr<int>(4136959822u) != 0);
 			return;
 		}
-		int format = (int)AppContext2.GlobalFlags.X5B.d4B[Module1.xa<string>(3279452499u)] == Module1.wr<int>(379590053u) ? Module1.wp<int>(101974455u) : Module1.ws<int>(458507554u);
+		int format = (int)AppContext2.GlobalFlags.X5B.KeyBindings[Module1.xa<string>(3279452499u)] == Module1.wr<int>(379590053u) ? Module1.wp<int>(101974455u) : Module1.ws<int>(458507554u);
 		this.amountInput2.Text = Formatter.FormatGradeUnit(measurement.BaseAmount, format, Module1.wp<int>(3761960705u) != 0);
 	}
 
@@ -355,7 +355,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		this.pageGrid.RowStyles.Clear();
 		// With no entries, a single disabled placeholder button fills the grid and the paging row
 		// is skipped.
-		if (AppContext2.GlobalFlags.PB.evw.Count == 0)
+		if (AppContext2.GlobalFlags.PB.Stations.Count == 0)
 		{
 			ThemedButton s = new ThemedButton
 			{
@@ -371,8 +371,8 @@ internal partial class ScheduleEditorForm : ThemedControl
 		}
 		// The list is sorted before the offset is applied, so a page always covers the same slice
 		// of the sorted order.
-		AppContext2.GlobalFlags.PB.evw.Sort();
-		int remaining = AppContext2.GlobalFlags.PB.evw.Count - this.pageOffset;
+		AppContext2.GlobalFlags.PB.Stations.Sort();
+		int remaining = AppContext2.GlobalFlags.PB.Stations.Count - this.pageOffset;
 		int columns;
 		// The column count steps up with the number of items left from pageOffset. A later page
 		// can therefore have fewer columns than the first.
@@ -405,11 +405,11 @@ internal partial class ScheduleEditorForm : ThemedControl
 			{
 				// This stops at the end of the list, so a partial last row leaves its other cells
 				// empty.
-				if (index == AppContext2.GlobalFlags.PB.evw.Count)
+				if (index == AppContext2.GlobalFlags.PB.Stations.Count)
 				{
 					break;
 				}
-				NamedEntry entry = AppContext2.GlobalFlags.PB.evw[index];
+				NamedEntry entry = AppContext2.GlobalFlags.PB.Stations[index];
 				ThemedButton s2 = new ThemedButton
 				{
 					Name = entry.Name,
@@ -432,7 +432,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		}
 		// The paging row exists only when the whole list is larger than one page. It goes in the
 		// row after the last item row, with the first and last columns used.
-		if (AppContext2.GlobalFlags.PB.evw.Count > ScheduleEditorForm.PageSize)
+		if (AppContext2.GlobalFlags.PB.Stations.Count > ScheduleEditorForm.PageSize)
 		{
 			this.pageGrid.RowStyles.Add(new RowStyle((SizeType)Module1.wp<int>(2385525470u), Module1.wr<float>(1357072295u)));
 			ThemedButton s3 = new ThemedButton
@@ -481,7 +481,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		};
 		list.Add(item);
 		// The delete entry is offered only when gpd is false. The other two are always offered.
-		if (!AppContext2.GlobalFlags.PB.gpd)
+		if (!AppContext2.GlobalFlags.PB.UseRealTime)
 		{
 			item = new SelectionListControl.Entry
 			{
@@ -544,7 +544,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		// A rename is rejected when any other entry already has the entered name. The comparison
 		// is exact and case-sensitive. The entry itself is skipped, so keeping its own name is
 		// accepted.
-		foreach (NamedEntry other in AppContext2.GlobalFlags.PB.evw)
+		foreach (NamedEntry other in AppContext2.GlobalFlags.PB.Stations)
 		{
 			if (other != entry)
 			{
@@ -558,7 +558,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 			}
 		}
 		entry.Name = dialog.EnteredText;
-		AppContext2.AppHub.L0C();
+		AppContext2.AppHub.SaveSettings();
 	}
 
 	private void SelectItem(NamedEntry entry)
@@ -583,8 +583,8 @@ internal partial class ScheduleEditorForm : ThemedControl
 		}
 		NamedEntry item = (NamedEntry)source.Payload;
 		// Removal matches the payload entry taken from the button's Tag when the menu was built.
-		AppContext2.GlobalFlags.PB.evw.Remove(item);
-		AppContext2.AppHub.L0C();
+		AppContext2.GlobalFlags.PB.Stations.Remove(item);
+		AppContext2.AppHub.SaveSettings();
 	}
 
 	private void OnItemClicked(object sender, EventArgs e)
@@ -604,7 +604,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	{
 		// The offset never goes below the lower bound, even from a partial first page.
 		this.pageOffset = Math.Max(this.pageOffset - ScheduleEditorForm.PageSize, Module1.xa<int>(3702629010u));
-		AppContext2.AppHub.L0C();
+		AppContext2.AppHub.SaveSettings();
 		this.ChangeTracker.SetItemState((ThemedButton)sender, Module1.wr<int>(4136959822u) != 0);
 	}
 
@@ -613,7 +613,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		// There is no upper clamp here. The next button is disabled once the items left fit in one
 		// page.
 		this.pageOffset += ScheduleEditorForm.PageSize;
-		AppContext2.AppHub.L0C();
+		AppContext2.AppHub.SaveSettings();
 		this.ChangeTracker.SetItemState((ThemedButton)sender, Module1.wp<int>(3761960705u) != 0);
 	}
 
@@ -625,7 +625,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 			Label = label
 		};
 		NamedEntry existing = null;
-		foreach (NamedEntry other in AppContext2.GlobalFlags.PB.evw)
+		foreach (NamedEntry other in AppContext2.GlobalFlags.PB.Stations)
 		{
 			if (other.Name == name)
 			{
@@ -650,7 +650,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 			return;
 		}
 		NamedEntry existing = (NamedEntry)source.Payload;
-		NamedEntry replacement = (NamedEntry)source.XbB;
+		NamedEntry replacement = (NamedEntry)source.SecondPayload;
 		// The new name and label are copied into the existing object and it is saved with isNew
 		// false. The list keeps one entry per name, at its old position.
 		existing.Name = replacement.Name;
@@ -664,16 +664,16 @@ internal partial class ScheduleEditorForm : ThemedControl
 		// message shows in both cases.
 		if (isNew)
 		{
-			AppContext2.GlobalFlags.PB.evw.Add(entry);
+			AppContext2.GlobalFlags.PB.Stations.Add(entry);
 		}
-		AppContext2.AppHub.L0C();
+		AppContext2.AppHub.SaveSettings();
 		this.dialogService.ShowDialog(this, Module1.xa<string>(1781866767u) + entry.Name + Module1.ws<string>(866520481u), Module1.wp<string>(3658276745u), (MessageIcon)Module1.xf<int>(887652438u), (MessageButtons)Module1.wr<int>(4136959822u), default(ControlDialogRegistry.DialogClosedHandler));
 	}
 
 	private void RefreshFee()
 	{
-		this.feeInput.Text = Formatter.FormatAngle(AppContext2.GlobalFlags.PB.feA, Module1.ws<int>(458507554u), Module1.xf<int>(887652438u) != 0);
-		this.enabledCheckBox.Checked = AppContext2.GlobalFlags.PB.gFC;
+		this.feeInput.Text = Formatter.FormatAngle(AppContext2.GlobalFlags.PB.Seed, Module1.ws<int>(458507554u), Module1.xf<int>(887652438u) != 0);
+		this.enabledCheckBox.Checked = AppContext2.GlobalFlags.PB.IsDeterministic;
 	}
 
 	/// <summary>
@@ -1039,7 +1039,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 			// Seconds and smaller units are dropped, so a time of 14:37:52 lands on 14:37.
 			DateTime dateTime3 = dateTime.AddHours((double)dateTime2.Hour).AddMinutes((double)dateTime2.Minute);
 			this.ApplyDate(dateTime3);
-			this.ChangeTracker.SetItemState(this.IRd, Module1.ws<int>(458507554u) != 0);
+			this.ChangeTracker.SetItemState((ThemedButton)sender, Module1.ws<int>(458507554u) != 0);
 		}
 		catch (Exception ex)
 		{
@@ -1051,9 +1051,9 @@ internal partial class ScheduleEditorForm : ThemedControl
 	{
 		// The flag is cleared and the fee controls are redrawn before the clock moves, so the
 		// checkbox never shows the old state after a jump.
-		if (AppContext2.GlobalFlags.PB.gFC)
+		if (AppContext2.GlobalFlags.PB.IsDeterministic)
 		{
-			AppContext2.GlobalFlags.PB.gFC = (Module1.ws<int>(458507554u) != 0);
+			AppContext2.GlobalFlags.PB.IsDeterministic = (Module1.ws<int>(458507554u) != 0);
 			this.RefreshFee();
 		}
 		this.connection.IsExpired(date);
@@ -1062,7 +1062,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	private void OnFeeChanged(object sender, EventArgs e)
 	{
 		// The cast drops the fraction toward zero, so 12.9 is stored as 12.
-		AppContext2.GlobalFlags.PB.feA = (int)Formatter.ParseAngle(this.feeInput.Text);
+		AppContext2.GlobalFlags.PB.Seed = (int)Formatter.ParseAngle(this.feeInput.Text);
 	}
 
 	private void OnIncludeChanged(object sender, EventArgs e)
@@ -1073,7 +1073,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		{
 			return;
 		}
-		AppContext2.GlobalFlags.PB.gFC = this.enabledCheckBox.Checked;
+		AppContext2.GlobalFlags.PB.IsDeterministic = this.enabledCheckBox.Checked;
 	}
 
 	private void OnTodayClick(object sender, EventArgs e)

@@ -7,7 +7,7 @@ internal partial class ScheduleEditorForm : ThemedControl
   private void ExportClicked(object b, EventArgs i)
   {
     this.connection.Probe();
-    this.ChangeTracker.SetItemState(this.miD, false);
+    this.ChangeTracker.SetItemState((ThemedButton)b, false);
   }
 
   private void SendReport(object b, EventArgs i)
@@ -38,21 +38,21 @@ internal partial class ScheduleEditorForm : ThemedControl
         // flag untouched.
         case RenriRix.MetarController.WeatherMode.Live:
         case RenriRix.MetarController.WeatherMode.Fallback:
-          this.SetActiveSelection(ScheduleEditorForm.ActionKind.Tertiary, null);
-          AppContext2.GlobalFlags.Schedule.IsEngaged = true;
+          this.SetActiveSelection(ScheduleEditorForm.ActionKind.Third, null);
+          AppContext2.GlobalFlags.PB.HasSnow = true;
           break;
         case RenriRix.MetarController.WeatherMode.Dated:
-          this.SetActiveSelection(ScheduleEditorForm.ActionKind.Secondary, null);
+          this.SetActiveSelection(ScheduleEditorForm.ActionKind.Second, null);
           break;
         case RenriRix.MetarController.WeatherMode.Unavailable:
-          this.SetActiveSelection(ScheduleEditorForm.ActionKind.Primary, null);
+          this.SetActiveSelection(ScheduleEditorForm.ActionKind.First, null);
           break;
         default:
           // Unknown values change no selection, but the status label below is still updated.
           Log.Debug<RenriRix.MetarController.WeatherMode>("vFgKOyVsdbhxrWHBIRfLC2x7ZyfigoBxX6uu_jgIaeDg", b);
           break;
       }
-      this.statusLabel2.Text = EnumLabels.MaterialLabel(b);
+      this.statusLabel2.Text = EnumLabels.StatusLabel(b);
     }
   }
 
@@ -376,7 +376,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     // An empty name shows a warning and nothing is saved.
     if (string.IsNullOrEmpty(text))
     {
-      this.dialogService.ShowDialog((Control) this, "zIPydEFXSRkJ2lwscPbs6faMsfJh", "kv0bLb6lmwg721GHPC0M2KCLdmt2vqBn", MessageIcon.Warning, MessageButtons.Ok, (ControlDialogRegistry.DialogClosedHandler) null);
+      this.dialogService.ShowDialog((Control) this, "zIPydEFXSRkJ2lwscPbs6faMsfJh", "kv0bLb6lmwg721GHPC0M2KCLdmt2vqBn", MessageIcon.OK, MessageButtons.Warning, (ControlDialogRegistry.DialogClosedHandler) null);
     }
     else
     {
@@ -385,7 +385,7 @@ internal partial class ScheduleEditorForm : ThemedControl
       // rejected, and nothing is saved.
       if (text != qa.Code && this.alarmNotifier.Contains(text))
       {
-        this.dialogService.ShowDialog((Control) this, "UpnCIe" + Environment.NewLine + Environment.NewLine + "U6RTS8YS2OZbOjiga3N0kZkjXV3_", "VkGYgIE7k-gMieFcUD7hpp2_oZCPG1kCPH6_Soh-Xb8E", MessageIcon.Warning, MessageButtons.Ok, (ControlDialogRegistry.DialogClosedHandler) null);
+        this.dialogService.ShowDialog((Control) this, "UpnCIe" + Environment.NewLine + Environment.NewLine + "U6RTS8YS2OZbOjiga3N0kZkjXV3_", "VkGYgIE7k-gMieFcUD7hpp2_oZCPG1kCPH6_Soh-Xb8E", MessageIcon.OK, MessageButtons.Warning, (ControlDialogRegistry.DialogClosedHandler) null);
       }
       else
       {

@@ -106,7 +106,7 @@ partial class ScheduleEditorForm : ThemedControl
         ControlEventExtensions.RemoveEventHandler(this.amountInput2, "BottomMargin");
         // For a binding other than Metric or Imperial, the four boxes get no validator and keep
         // their designer limits; only the MaxLength values below are applied.
-        switch (AppContext2.GlobalFlags.Profile.KeyBindings["BidirectionalProbePlus"])
+        switch (AppContext2.GlobalFlags.Settings.KeyBindings["BidirectionalProbePlus"])
         {
             case ProfileSettings.BindingKey.Metric:
                 {
@@ -172,7 +172,7 @@ partial class ScheduleEditorForm : ThemedControl
         ControlEventExtensions.RemoveEventHandler(this.entryDueBox, "SideMargin");
         ControlEventExtensions.RemoveEventHandler(this.fifthInput, "BottomMargin");
         int factor;
-        switch (AppContext2.GlobalFlags.Profile.KeyBindings["LaserConfig"])
+        switch (AppContext2.GlobalFlags.Settings.KeyBindings["LaserConfig"])
         {
             case ProfileSettings.BindingKey.Both:
             case ProfileSettings.BindingKey.Short:
@@ -180,14 +180,14 @@ partial class ScheduleEditorForm : ThemedControl
                     // factor scales DecimalPlaces and MinLength in this branch only. With
                     // LaserNumber 0, totalBox gets 203 × 5 = 1015 and 315 × 5 = 1575; otherwise it
                     // gets 203 and 315. Multiplier is never scaled.
-                    factor = AppContext2.GlobalFlags.Profile.KeyBindings["LaserNumber"] == 0 ? 5 : 1;
+                    factor = AppContext2.GlobalFlags.Settings.KeyBindings["LaserNumber"] == 0 ? 5 : 1;
                     this.totalBox.Validating += InputValidators.ValidateIntBelowLimit;
                     this.totalBox.Filter = FilteredTextBox.InputFilter.Integer;
                     this.totalBox.DecimalPlaces = 203 * factor;
                     this.totalBox.MinLength = 315 * factor;
                     this.totalBox.Multiplier = 401.7;
                     this.entryDateBox.Validating += InputValidators.ValidateIntBelowLimit;
-                    this.entryDateBox.Filter = FilteredTextBox.InputFilter.Date;
+                    this.entryDateBox.Filter = FilteredTextBox.InputFilter.Digits;
                     this.entryDateBox.DecimalPlaces = 46 * factor;
                     this.entryDateBox.MinLength = 198 * factor;
                     this.entryDateBox.Multiplier = 278.7;
@@ -244,7 +244,7 @@ partial class ScheduleEditorForm : ThemedControl
                     this.ninthInput.MinLength = 0;
                     this.ninthInput.Multiplier = 416.7;
                     this.eighthInput.Validating += InputValidators.ValidateDoubleBelowLimit;
-                    this.eighthInput.Filter = FilteredTextBox.InputFilter.Fraction;
+                    this.eighthInput.Filter = FilteredTextBox.InputFilter.Decimal;
                     this.eighthInput.DecimalPlaces = 198;
                     this.eighthInput.MinLength = 0;
                     this.eighthInput.Multiplier = 416.7;
@@ -263,7 +263,7 @@ partial class ScheduleEditorForm : ThemedControl
         }
 
         // Other ModelName values leave the two actions and buttonLayout as they were.
-        switch (AppContext2.GlobalFlags.Profile.KeyBindings["ModelName"])
+        switch (AppContext2.GlobalFlags.Settings.KeyBindings["ModelName"])
         {
             case ProfileSettings.BindingKey.Compact:
                 {
@@ -314,9 +314,9 @@ partial class ScheduleEditorForm : ThemedControl
             // offset and, in the subtraction, converted to DateTimeOffset with the machine's local
             // offset. The absolute value makes a clock ahead or behind count alike. With an offset
             // of 9, a local 03:00 is compared as 12:00.
-            if (this.anchorDate > DateTimeOffset.MinValue && AppContext2.GlobalFlags.Settings.ClockSyncEnabled == true)
+            if (this.anchorDate > DateTimeOffset.MinValue && AppContext2.GlobalFlags.PB.IsDeterministic == true)
             {
-                DateTime localNow = DateTime.Now.AddHours(AppContext2.GlobalFlags.Settings.ClockOffsetHours);
+                DateTime localNow = DateTime.Now.AddHours(AppContext2.GlobalFlags.PB.Seed);
                 double difference = Math.Abs((this.anchorDate - localNow).TotalMilliseconds);
                 if (difference > ThirdLookupValue)
                 {
@@ -330,7 +330,7 @@ partial class ScheduleEditorForm : ThemedControl
             if (this.Visible == false) return;
 
             string groundText;
-            if (AppContext2.AppHub.Session.Options.Mode == ModeOptions.ModeKind.Ground && this.alarmNotifier.IsAvailable)
+            if (AppContext2.AppHub.Settings.Control.Mode == ModeOptions.ModeKind.Disabled && this.alarmNotifier.IsAvailable)
             {
                 groundText = "Ground";
             }
@@ -361,7 +361,7 @@ partial class ScheduleEditorForm : ThemedControl
                     WindowButtonPainter.RevealControl(this.deviceStatusText);
                     WindowButtonPainter.RevealControl(this.deviceButton);
                     this.heightPanel.Height = 155;
-                    if (AppContext2.GlobalFlags.Settings.RadioAltimeterEnabled == true)
+                    if (AppContext2.GlobalFlags.PB.HasWind == true)
                     {
                         if (this.connection.GetBool("CFG_UsingRadioAltimeter") == false)
                         {
@@ -513,11 +513,11 @@ partial class ScheduleEditorForm : ThemedControl
     {
         ResetPanelStates();
         this.modeButton.State = ThemedButton.ButtonVisualState.Selected;
-        switch (AppContext2.AppHub.Session.Options.Mode)
+        switch (AppContext2.AppHub.Settings.Control.Mode)
         {
-            case ModeOptions.ModeKind.Normal:
+            case ModeOptions.ModeKind.Enabled:
                 WindowButtonPainter.RevealControl(this.connection is TelemetryBridge ? this.heightPanel : this.mainPanel); break;
-            case ModeOptions.ModeKind.Ground:
+            case ModeOptions.ModeKind.Disabled:
                 WindowButtonPainter.RevealControl(this.panelThree); WindowButtonPainter.RevealControl(this.panelTwo); break;
         }
     }
@@ -528,7 +528,7 @@ partial class ScheduleEditorForm : ThemedControl
         this.editItemButton.State = ThemedButton.ButtonVisualState.Selected;
         // With selection on, the mode switch below is skipped, and footerPanel2 is shown unless
         // activeMode is First.
-        if (AppContext2.GlobalFlags.Settings.SelectionEnabled)
+        if (AppContext2.GlobalFlags.PB.UseRealTime)
         {
             WindowButtonPainter.RevealControl(this.enabledPanel);
             if (this.activeMode != ActionKind.First)
@@ -538,16 +538,16 @@ partial class ScheduleEditorForm : ThemedControl
             return;
         }
 
-        switch (AppContext2.AppHub.Session.Options.Mode)
+        switch (AppContext2.AppHub.Settings.Control.Mode)
         {
-            case ModeOptions.ModeKind.Normal:
+            case ModeOptions.ModeKind.Enabled:
                 WindowButtonPainter.RevealControl(this.connection is TelemetryBridge ? this.readyPanel : this.panelFive); break;
-            case ModeOptions.ModeKind.Ground:
+            case ModeOptions.ModeKind.Disabled:
                 WindowButtonPainter.RevealControl(this.idlePanel);
                 // With no pages in Ground mode, ShowEntry is given null.
                 if (this.pageSelector.ItemCount == 0)
                 {
-                    this.ShowEntry(null);
+                    this.RefreshLegs(null);
                 }
                 break;
         }
@@ -563,7 +563,7 @@ partial class ScheduleEditorForm : ThemedControl
     private void OnPaintPanels(object sender, PaintEventArgs e)
     {
         // Nothing is drawn with selection off. Third and Fourth both outline modeButton.
-        if (AppContext2.GlobalFlags.Settings.SelectionEnabled == false) return;
+        if (AppContext2.GlobalFlags.PB.UseRealTime == false) return;
         switch (this.activeMode)
         {
             case ActionKind.First: this.DrawSelectionBorder(e.Graphics, this.editItemButton); break;
@@ -572,11 +572,11 @@ partial class ScheduleEditorForm : ThemedControl
             case ActionKind.Fourth:
                 this.DrawSelectionBorder(e.Graphics, this.modeButton); this.DrawSelectionBorder(e.Graphics, this.modeButton); break;
             case ActionKind.Fifth: this.DrawSelectionBorder(e.Graphics, this.stateButtonFour); break;
-            case ActionKind.Additional: this.DrawSelectionBorder(e.Graphics, this.resetButton); break;
+            case ActionKind.Sixth: this.DrawSelectionBorder(e.Graphics, this.resetButton); break;
         }
 
         // A pending alarm in Ground mode outlines modeButton whatever activeMode is.
-        if (AppContext2.AppHub.Session.Options.Mode == ModeOptions.ModeKind.Ground && this.alarmNotifier.HasActive())
+        if (AppContext2.AppHub.Settings.Control.Mode == ModeOptions.ModeKind.Disabled && this.alarmNotifier.HasActive())
         {
             this.DrawSelectionBorder(e.Graphics, this.modeButton);
         }
@@ -589,7 +589,7 @@ partial class ScheduleEditorForm : ThemedControl
     /// </summary>
     private void DrawSelectionBorder(System.Drawing.Graphics graphics, ThemedButton button)
     {
-        Pen pen = FontFactory.CreatePen(AppContext2.GlobalFlags.Profile.ColorPalette["KeyColor"], 3, DashStyle.Solid);
+        Pen pen = FontFactory.CreatePen(AppContext2.GlobalFlags.Settings.ColorPalette["KeyColor"], 3, DashStyle.Solid);
         graphics.DrawRectangle(pen, 4, button.Top - 26, button.Width + 22, button.Height + 30);
     }
 
@@ -601,7 +601,7 @@ partial class ScheduleEditorForm : ThemedControl
         {
             // With selection off, only the tracker state of the button is reset. activeMode,
             // selectedControl and the title stay as they were.
-            if (AppContext2.GlobalFlags.Settings.SelectionEnabled == false)
+            if (AppContext2.GlobalFlags.PB.UseRealTime == false)
             {
                 if (button != null)
                 {
@@ -639,7 +639,7 @@ partial class ScheduleEditorForm : ThemedControl
                     case ActionKind.Fifth:
                         this.modeText.Text = "LDEV(" + this.selectedControl.Text + ")";
                         break;
-                    case ActionKind.Additional:
+                    case ActionKind.Sixth:
                         this.modeText.Text = "VOR" + this.selectedControl.Text + "(FROM)";
                         break;
                 }
@@ -652,7 +652,7 @@ partial class ScheduleEditorForm : ThemedControl
             // new kind is Fourth. Moving the assignment above this check would change which
             // transitions close it.
             if (this.connection.IsConnected == true &&
-                AppContext2.AppHub.Session.Options.Mode == ModeOptions.ModeKind.Normal &&
+                AppContext2.AppHub.Settings.Control.Mode == ModeOptions.ModeKind.Enabled &&
                 this.activeMode == ActionKind.Second &&
                 kind != ActionKind.Fourth)
             {
@@ -701,11 +701,11 @@ partial class ScheduleEditorForm : ThemedControl
         // repopulates it.
         if (force == false && this.deviceHolder.Content != null) return;
 
-        this.deviceHolder.Content = AppContext2.AppHub.Report;
+        this.deviceHolder.Content = AppContext2.AppHub.Tracker;
 
         // The report is sent only with selection on.
-        if (AppContext2.GlobalFlags.Settings.SelectionEnabled == false) return;
-        var report = AppContext2.AppHub.Report.FormatReport(ParseResult.ReportMode.Detailed);
+        if (AppContext2.GlobalFlags.PB.UseRealTime == false) return;
+        var report = AppContext2.AppHub.Tracker.FormatReport(ParseResult.ReportMode.Full);
         this.ExecuteRequest(report, false);
     }
 
@@ -721,7 +721,7 @@ partial class ScheduleEditorForm : ThemedControl
 
     private void OnPairButtonClick(object sender, EventArgs e)
     {
-        string report = AppContext2.AppHub.Report.FormatReport(ParseResult.ReportMode.Detailed);
+        string report = AppContext2.AppHub.Tracker.FormatReport(ParseResult.ReportMode.Full);
         this.ExecuteRequest(report, false);
         // PerformClick runs editItemButton's Click handlers, switching the visible panel after the
         // request is sent.
@@ -732,7 +732,7 @@ partial class ScheduleEditorForm : ThemedControl
 
     private void UpdateSaveEnabled(object sender, EventArgs e)
     {
-        string report = AppContext2.AppHub.Report.FormatReport(ParseResult.ReportMode.Detailed);
+        string report = AppContext2.AppHub.Tracker.FormatReport(ParseResult.ReportMode.Full);
         // Formats the full report on every call. Saving is enabled only when both the report and
         // the name are non-empty.
         if (string.IsNullOrEmpty(report) || string.IsNullOrEmpty(this.nameInput.Text))
@@ -748,8 +748,8 @@ partial class ScheduleEditorForm : ThemedControl
     private void OnSaveClick2(object sender, EventArgs e)
     {
         // The title is cleared before formatting; keep this ahead of FormatReport.
-        AppContext2.AppHub.Report.Title = "";
-        string report = AppContext2.AppHub.Report.FormatReport(ParseResult.ReportMode.Detailed);
+        AppContext2.AppHub.Tracker.Title = "";
+        string report = AppContext2.AppHub.Tracker.FormatReport(ParseResult.ReportMode.Full);
         this.AddItem(this.nameInput.Text, report);
         this.ChangeTracker.SetItemState(this.saveButton2, false);
     }

@@ -1350,6 +1350,13 @@ internal class UserStorage
     /// </summary>
     public ProfileSettings2 dQc => LayoutSettings;
 
+    /// <summary>
+    /// The weather and time settings (ScaleSettings) as the schedule/weather page and its report
+    /// panel name them: the seven interval cells, the auto-update switch and limits, the clock
+    /// sync and offset, the saved stations and the panel's two display toggles.
+    /// </summary>
+    public EnvironmentSettings PB => ScaleSettings;
+
     [SerializableMember(1310, ValueFormat.NotSpecified)]
     public StartupSettings Startup { get; set; } = new StartupSettings();
 
