@@ -1,0 +1,98 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>
+/// The schedule/weather area: the time calculator behind the page's season and time-of-day jump
+/// buttons, and the report panel's two display toggles, which land in the weather settings group
+/// the program saves (Storage.ScaleSettings, the page's PB). The page itself (ScheduleEditorForm)
+/// stays out of the build (it needs PresetForm, which needs MapOverlayRenderer from the map area)
+/// and nothing in the program opens it, so its own handlers are not tested here.
+/// </summary>
+[Collection("AppContext")]
+public class ScheduleTests
+{
+	private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
+	private readonly AppContext context = AppContext.Instance;
+
+	[Fact]
+	public void SeasonJumpsPickTheDayByHemisphereAndTheTimeBySun()
+	{
+		TimeCalculator calc = TimeCalculator.Instance;
+		int year = DateTime.UtcNow.Year;
+		// Spring and winter days swap between the hemispheres.
+		Assert.Equal(new DateTime(year, 3, 20), calc.E7d(47.0));
+		Assert.Equal(new DateTime(year, 9, 22), calc.E7d(-33.9));
+		Assert.Equal(new DateTime(year, 6, 21), calc.jEB(10.0));
+		Assert.Equal(new DateTime(year, 12, 21), calc.AFD(10.0));
+		Assert.Equal(new DateTime(year, 6, 21), calc.AFD(-10.0));
+		Assert.Equal(new DateTime(year, 3, 20), calc.LLD(-10.0));
+
+		// Zurich at the spring equinox: noon near 11:30 UTC, dawn and dusk symmetric about it,
+		// night twelve hours after noon.
+		DateTime day = calc.E7d(47.4);
+		DateTime dawn = calc.cie(47.4, 8.5, day);
+		DateTime noon = calc.HdD(47.4, 8.5, day);
+		DateTime dusk = calc.E7B(47.4, 8.5, day);
+		Assert.InRange(noon, day.AddHours(11.2), day.AddHours(11.6));
+		Assert.InRange(dawn, day.AddHours(4.7), day.AddHours(5.4));
+		Assert.True(Math.Abs(((noon - dawn) - (dusk - noon)).TotalMinutes) < 0.01);
+		Assert.Equal(noon.AddHours(12), calc.n7(47.4, 8.5, day));
+		// Ninety degrees east brings the sun six hours earlier.
+		Assert.True(Math.Abs((noon - calc.HdD(47.4, 98.5, day)).TotalHours - 6.0) < 0.01);
+		// Summer days are longer than winter days in the north.
+		TimeSpan summer = calc.E7B(47.4, 8.5, calc.jEB(47.4)) - calc.cie(47.4, 8.5, calc.jEB(47.4));
+		TimeSpan winter = calc.E7B(47.4, 8.5, calc.AFD(47.4)) - calc.cie(47.4, 8.5, calc.AFD(47.4));
+		Assert.True(summer > winter.Add(TimeSpan.FromHours(6)));
+	}
+
+	[Fact]
+	public void ATimeTheSunNeverReachesOrABadPositionIsRefused()
+	{
+		TimeCalculator calc = TimeCalculator.Instance;
+		// Polar night: no dawn in the northern winter at 80 N; polar day: no dusk in summer.
+		Assert.Throws<InvalidOperationException>(() => calc.cie(80.0, 15.0, calc.AFD(80.0)));
+		Assert.Throws<InvalidOperationException>(() => calc.E7B(80.0, 15.0, calc.jEB(80.0)));
+		// Noon and night exist there all the same.
+		Assert.Equal(calc.HdD(80.0, 15.0, calc.AFD(80.0)).AddHours(12), calc.n7(80.0, 15.0, calc.AFD(80.0)));
+		// A latitude or longitude outside the globe, or none at all, is refused.
+		Assert.Throws<ArgumentOutOfRangeException>(() => calc.HdD(95.0, 0.0, DateTime.UtcNow));
+		Assert.Throws<ArgumentOutOfRangeException>(() => calc.cie(45.0, 200.0, DateTime.UtcNow));
+		Assert.Throws<ArgumentOutOfRangeException>(() => calc.E7B(double.NaN, 0.0, DateTime.UtcNow));
+	}
+
+	[Fact]
+	public void TheReportPanelTogglesLandInTheSavedWeatherSettings()
+	{
+		context.Simulation = new SimulationHub();
+		context.Storage = new UserStorage();
+		// The weather group as Upgrade makes it for a new store.
+		context.Storage.ScaleSettings = new EnvironmentSettings(true);
+		using (var owner = new Form())
+		{
+			var panel = new OptionsPanel();
+			var large = (CheckBox)typeof(OptionsPanel).GetField("largeCheckBox", Flags).GetValue(panel);
+			var instructor = (CheckBox)typeof(OptionsPanel).GetField("instructorCheckBox", Flags).GetValue(panel);
+			// Before the panel has loaded the settings into its toggles, a toggle writes nothing.
+			instructor.Checked = true;
+			Assert.False(context.Storage.ScaleSettings.HasRain);
+
+			owner.Controls.Add(panel);
+			owner.Show();
+			// Loading shows the stored values.
+			Assert.False(instructor.Checked);
+			large.Checked = true;
+			instructor.Checked = true;
+			Assert.True(context.Storage.ScaleSettings.HasFog);
+			Assert.True(context.Storage.ScaleSettings.HasRain);
+			instructor.Checked = false;
+			Assert.False(context.Storage.ScaleSettings.HasRain);
+		}
+		// They are stored members of the settings file.
+		var model = SerializerFactory.CreateModel();
+		UserStorage read = SerializerFactory.Deserialize<UserStorage>(model, SerializerFactory.Serialize(model, context.Storage));
+		Assert.True(read.ScaleSettings.HasFog);
+		Assert.False(read.ScaleSettings.HasRain);
+	}
+}
