@@ -271,7 +271,7 @@ internal class ValueEditorForm : DialogBase
 
             // Keeps unit labels and colours in step with application-wide changes while the dialog
             // is open.
-            _appContext.Simulation.KnA += new Action(OnUnitsChanged);
+            _appContext.Simulation.UnitsChanged += new Action(OnUnitsChanged);
             _appContext.Simulation.ahC += new Action(ApplyColors);
 
             // Colours and unit texts are set before the first layout and paint.
