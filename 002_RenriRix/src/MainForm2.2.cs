@@ -9,7 +9,6 @@ internal partial class MainForm2 : ThemedControl
     /// Number of shortcut tiles per page. pageOffset moves back and forth in steps of this size,
     /// and the forward button is enabled only while more than this many items remain.
     /// </summary>
-    private static readonly int PageSize;
 
     /// <summary>
     /// Opens the configuration view through CheckConfiguration.

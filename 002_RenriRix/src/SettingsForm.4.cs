@@ -7,10 +7,10 @@ using System.Windows.Forms;
 /// Dialog that edits one Settings object in place; OK writes every field back, Cancel leaves it
 /// untouched.
 /// </summary>
-internal class SettingsForm : BaseForm
+internal class SettingsForm5 : DialogBase
 {
-	private Settings currentSettings;
-	private SettingsSource dataSource;
+	private ProcessingOptions currentSettings;
+	private MapItem dataSource;
 	private IContainer components;
 	private ContentPanel contentPanel;
 	private ActionButton cancelButton;
@@ -45,7 +45,7 @@ internal class SettingsForm : BaseForm
 	private LabelControl sourceCaptionLabel;
 	private CheckBoxControl optionCheckBox;
 
-	public Settings CurrentSettings
+	public ProcessingOptions CurrentSettings
 	{
 		get
 		{
@@ -57,7 +57,7 @@ internal class SettingsForm : BaseForm
 		}
 	}
 
-	public SettingsSource DataSource
+	public MapItem DataSource
 	{
 		get
 		{
@@ -69,7 +69,7 @@ internal class SettingsForm : BaseForm
 		}
 	}
 
-	public SettingsForm()
+	public SettingsForm5()
 	{
 		InitializeComponent();
 	}
@@ -96,29 +96,29 @@ internal class SettingsForm : BaseForm
 		}
 		else
 		{
-			CurrentSettings = new Settings(DataSource);
+			CurrentSettings = new ProcessingOptions(DataSource);
 			okButton.Text = Module1.ri<string>(86591058u);
 		}
-		sourceLabel.Text = CurrentSettings.i7B.ToString();
-		overrideCheckBox.Checked = CurrentSettings.hcd;
-		overrideValueBox.Text = Formatter.Fgd(CurrentSettings.HaB, Module1.rg<int>(2951641569u), Module1.rg<int>(2951641569u) != 0);
-		overrideRatioBox.Text = Formatter.OyB(CurrentSettings.erv, Module1.rk<int>(1120687710u), Module1.rk<int>(3762804008u) != 0);
-		customRadio.Checked = CurrentSettings.NlB;
-		customValueBox.Text = Formatter.Fgd(CurrentSettings.JP, Module1.rk<int>(3762804008u), Module1.rg<int>(2951641569u) != 0);
-		speedBox.Text = Formatter.hND(CurrentSettings.WUA, Module1.ri<int>(2892308864u), Module1.ri<int>(2892308864u) != 0);
-		ratioRadio.Checked = CurrentSettings.eyD;
+		sourceLabel.Text = CurrentSettings.Source.ToString();
+		overrideCheckBox.Checked = CurrentSettings.IsEnabled;
+		overrideValueBox.Text = Formatter.Fgd(CurrentSettings.Iterations, Module1.rg<int>(2951641569u), Module1.rg<int>(2951641569u) != 0);
+		overrideRatioBox.Text = Formatter.OyB(CurrentSettings.Tolerance, Module1.rk<int>(1120687710u), Module1.rk<int>(3762804008u) != 0);
+		customRadio.Checked = CurrentSettings.Verbose;
+		customValueBox.Text = Formatter.Fgd(CurrentSettings.MaxDepth, Module1.rk<int>(3762804008u), Module1.rg<int>(2951641569u) != 0);
+		speedBox.Text = Formatter.hND(CurrentSettings.MinCount, Module1.ri<int>(2892308864u), Module1.ri<int>(2892308864u) != 0);
+		ratioRadio.Checked = CurrentSettings.Reverse;
 		// Only the box for the stored mode is filled from the settings; UpdateDescentValues below
 		// derives the other box from it and the speed.
 		if (ratioRadio.Checked)
 		{
-			ratioBox.Text = Formatter.OyB(CurrentSettings.Sz, Module1.rm<int>(1108379697u), Module1.rk<int>(3762804008u) != 0);
+			ratioBox.Text = Formatter.OyB(CurrentSettings.Scale, Module1.rm<int>(1108379697u), Module1.rk<int>(3762804008u) != 0);
 		}
 		else
 		{
-			rateBox.Text = Formatter.wfB(CurrentSettings.V0, Module1.re<int>(4230823357u), Module1.rm<int>(106970207u) != 0);
+			rateBox.Text = Formatter.wfB(CurrentSettings.Seed, Module1.re<int>(4230823357u), Module1.rm<int>(106970207u) != 0);
 		}
 		UpdateDescentValues();
-		optionCheckBox.Checked = CurrentSettings.hRC;
+		optionCheckBox.Checked = CurrentSettings.Smooth;
 		overrideUnitLabel.Text = Formatter.SA();
 		overrideSecondUnitLabel.Text = Formatter.coC();
 		valueUnitLabel.Text = Formatter.SA();
@@ -179,26 +179,26 @@ internal class SettingsForm : BaseForm
 
 	private void OnOkClick(object c, EventArgs d)
 	{
-		CurrentSettings.hcd = overrideCheckBox.Checked;
+		CurrentSettings.IsEnabled = overrideCheckBox.Checked;
 		// The int casts truncate toward zero, so fractional entries lose their fraction when
 		// saved.
-		CurrentSettings.HaB = (int)Formatter.FnC(overrideValueBox.Text);
-		CurrentSettings.erv = Formatter.GuC(overrideRatioBox.Text);
-		CurrentSettings.NlB = customRadio.Checked;
-		CurrentSettings.JP = (int)Formatter.FnC(customValueBox.Text);
-		CurrentSettings.WUA = (int)Formatter.ujA(speedBox.Text);
-		CurrentSettings.eyD = ratioRadio.Checked;
-		CurrentSettings.V0 = (int)Formatter.eYd(rateBox.Text);
+		CurrentSettings.Iterations = (int)Formatter.FnC(overrideValueBox.Text);
+		CurrentSettings.Tolerance = Formatter.GuC(overrideRatioBox.Text);
+		CurrentSettings.Verbose = customRadio.Checked;
+		CurrentSettings.MaxDepth = (int)Formatter.FnC(customValueBox.Text);
+		CurrentSettings.MinCount = (int)Formatter.ujA(speedBox.Text);
+		CurrentSettings.Reverse = ratioRadio.Checked;
+		CurrentSettings.Seed = (int)Formatter.eYd(rateBox.Text);
 		// In rate mode the ratio is recomputed from the already truncated rate and speed, so the
 		// saved ratio matches the saved integers rather than the box text.
-		CurrentSettings.Sz = CurrentSettings.eyD ? Formatter.GuC(ratioBox.Text) : CurrentSettings.V0 / Module1.re<double>(3520533505u) * CurrentSettings.WUA;
-		CurrentSettings.hRC = optionCheckBox.Checked;
-		F0d((DialogResult)Module1.rg<int>(2338586863u));
+		CurrentSettings.Scale = CurrentSettings.Reverse ? Formatter.GuC(ratioBox.Text) : CurrentSettings.Seed / Module1.re<double>(3520533505u) * CurrentSettings.MinCount;
+		CurrentSettings.Smooth = optionCheckBox.Checked;
+		CloseWithResult((DialogResult)Module1.rg<int>(2338586863u));
 	}
 
 	private void OnCancelClick(object c, EventArgs d)
 	{
-		dRB();
+		Cancel();
 	}
 
 	/// <summary>
@@ -221,7 +221,7 @@ internal class SettingsForm : BaseForm
 			d.Handled = Module1.ri<int>(1237623350u) != 0;
 			return;
 		}
-		dRB();
+		Cancel();
 		d.Handled = Module1.rk<int>(1120687710u) != 0;
 	}
 
@@ -304,7 +304,7 @@ internal class SettingsForm : BaseForm
 		profileGroup.Controls.Add(customValueBox);
 		profileGroup.FlatStyle = (FlatStyle)Module1.re<int>(4230823357u);
 		profileGroup.Location = new Point(Module1.ri<int>(2892308864u), Module1.rm<int>(106970207u));
-		profileGroup.PX = Module1.re<string>(3402571407u);
+		profileGroup.LinkUrl = Module1.re<string>(3402571407u);
 		profileGroup.Name = Module1.rm<string>(3541295751u);
 		profileGroup.Size = new Size(Module1.rg<int>(3123938308u), Module1.ri<int>(1447189782u));
 		profileGroup.TabIndex = Module1.rk<int>(3762804008u);
@@ -318,7 +318,7 @@ internal class SettingsForm : BaseForm
 		descentGroup.Controls.Add(rateBox);
 		descentGroup.FlatStyle = (FlatStyle)Module1.rk<int>(3762804008u);
 		descentGroup.Location = new Point(Module1.rm<int>(1273347634u), Module1.rm<int>(3162300026u));
-		descentGroup.PX = Module1.re<string>(1634255898u);
+		descentGroup.LinkUrl = Module1.re<string>(1634255898u);
 		descentGroup.Name = Module1.rg<string>(2583946938u);
 		descentGroup.Size = new Size(Module1.rm<int>(1395946634u), Module1.rm<int>(3230086813u));
 		descentGroup.TabIndex = Module1.rm<int>(2917226070u);
@@ -330,16 +330,16 @@ internal class SettingsForm : BaseForm
 		ratioUnitLabel.Size = new Size(Module1.rm<int>(1079375027u), Module1.re<int>(2862455274u));
 		ratioUnitLabel.TabIndex = Module1.rm<int>(1245777692u);
 		ratioUnitLabel.TextAlign = (ContentAlignment)Module1.re<int>(4151559992u);
-		ratioBox.fcj = (ValueBox.BoxAlignment)Module1.rg<int>(2737535205u);
+		ratioBox.Filter = (ValueBox.InputFilter)Module1.rg<int>(2737535205u);
 		ratioBox.Enabled = Module1.rg<int>(2951641569u) != 0;
 		ratioBox.Location = new Point(Module1.rm<int>(1717867460u), Module1.re<int>(1776173733u));
-		ratioBox.qdA = Module1.rm<int>(2917226070u);
+		ratioBox.MaxLength = Module1.rm<int>(2917226070u);
 		ratioBox.Name = Module1.rm<string>(2044982450u);
 		ratioBox.Padding = new Padding(Module1.rm<int>(1108379697u));
 		ratioBox.Size = new Size(Module1.rg<int>(2166584901u), Module1.rk<int>(186135507u));
 		ratioBox.TabIndex = Module1.rg<int>(3864803620u);
-		ratioBox.DEA = Module1.ri<int>(2384777743u);
-		ratioBox.Jgc = Module1.rm<int>(1108379697u);
+		ratioBox.DecimalPlaces = Module1.ri<int>(2384777743u);
+		ratioBox.MinLength = Module1.rm<int>(1108379697u);
 		ratioBox.Validated += OnDescentValueValidated;
 		ratioRadio.Location = new Point(Module1.rk<int>(3890263817u), Module1.rk<int>(958994336u));
 		ratioRadio.Name = Module1.rk<string>(1163561607u);
@@ -362,16 +362,16 @@ internal class SettingsForm : BaseForm
 		rateUnitLabel.Size = new Size(Module1.rm<int>(1079375027u), Module1.rg<int>(3317446394u));
 		rateUnitLabel.TabIndex = Module1.rk<int>(3517818030u);
 		rateUnitLabel.TextAlign = (ContentAlignment)Module1.re<int>(4151559992u);
-		rateBox.fcj = (ValueBox.BoxAlignment)Module1.rk<int>(1675000277u);
+		rateBox.Filter = (ValueBox.InputFilter)Module1.rk<int>(1675000277u);
 		rateBox.Location = new Point(Module1.ri<int>(1195948719u), Module1.rk<int>(430815359u));
-		rateBox.qdA = Module1.re<int>(4227415938u);
+		rateBox.MaxLength = Module1.re<int>(4227415938u);
 		rateBox.Name = Module1.re<string>(3409386245u);
 		rateBox.Padding = new Padding(Module1.ri<int>(1237623350u));
 		rateBox.Size = new Size(Module1.rm<int>(1079375027u), Module1.rg<int>(3317446394u));
 		rateBox.TabIndex = Module1.rm<int>(3087994941u);
-		rateBox.DEA = Module1.re<int>(3411213226u);
-		rateBox.Jgc = Module1.rm<int>(355693005u);
-		rateBox.DBd = Module1.rk<double>(3050312334u);
+		rateBox.DecimalPlaces = Module1.re<int>(3411213226u);
+		rateBox.MinLength = Module1.rm<int>(355693005u);
+		rateBox.Multiplier = Module1.rk<double>(3050312334u);
 		rateBox.Validated += OnDescentValueValidated;
 		profileCaptionLabel.Location = new Point(Module1.rg<int>(1211318448u), Module1.rk<int>(430815359u));
 		profileCaptionLabel.Name = Module1.rm<string>(2670048594u);
@@ -410,36 +410,36 @@ internal class SettingsForm : BaseForm
 		customRadio.TabIndex = Module1.ri<int>(2892308864u);
 		customRadio.Text = Module1.ri<string>(3602315978u);
 		customRadio.UseVisualStyleBackColor = Module1.rg<int>(2338586863u) != 0;
-		speedBox.fcj = (ValueBox.BoxAlignment)Module1.rk<int>(1675000277u);
+		speedBox.Filter = (ValueBox.InputFilter)Module1.rk<int>(1675000277u);
 		speedBox.Location = new Point(Module1.rm<int>(4047301143u), Module1.rk<int>(3459437603u));
-		speedBox.qdA = Module1.re<int>(4227415938u);
+		speedBox.MaxLength = Module1.re<int>(4227415938u);
 		speedBox.Name = Module1.rg<string>(261625674u);
 		speedBox.Padding = new Padding(Module1.re<int>(3238104403u));
 		speedBox.Size = new Size(Module1.ri<int>(3583612348u), Module1.rg<int>(3317446394u));
 		speedBox.TabIndex = Module1.ri<int>(535212747u);
-		speedBox.DEA = Module1.ri<int>(2725151310u);
-		speedBox.Jgc = Module1.rm<int>(1105120548u);
-		speedBox.DBd = Module1.rg<double>(2268397183u);
+		speedBox.DecimalPlaces = Module1.ri<int>(2725151310u);
+		speedBox.MinLength = Module1.rm<int>(1105120548u);
+		speedBox.Multiplier = Module1.rg<double>(2268397183u);
 		speedUnitLabel.Location = new Point(Module1.rg<int>(181983184u), Module1.rk<int>(3459437603u));
 		speedUnitLabel.Name = Module1.ri<string>(3429834212u);
 		speedUnitLabel.Size = new Size(Module1.rm<int>(1079375027u), Module1.ri<int>(4141079635u));
 		speedUnitLabel.TabIndex = Module1.ri<int>(3530279829u);
 		speedUnitLabel.TextAlign = (ContentAlignment)Module1.rg<int>(1211318448u);
-		customValueBox.fcj = (ValueBox.BoxAlignment)Module1.rg<int>(3864803620u);
+		customValueBox.Filter = (ValueBox.InputFilter)Module1.rg<int>(3864803620u);
 		customValueBox.Location = new Point(Module1.ri<int>(2949037736u), Module1.rm<int>(1541297655u));
-		customValueBox.qdA = Module1.ri<int>(535212747u);
+		customValueBox.MaxLength = Module1.ri<int>(535212747u);
 		customValueBox.Name = Module1.rk<string>(386729322u);
 		customValueBox.Padding = new Padding(Module1.re<int>(3238104403u));
 		customValueBox.Size = new Size(Module1.re<int>(3527675329u), Module1.rk<int>(186135507u));
 		customValueBox.TabIndex = Module1.rk<int>(2927285170u);
-		customValueBox.DEA = Module1.ri<int>(1824923567u);
+		customValueBox.DecimalPlaces = Module1.ri<int>(1824923567u);
 		sourceGroup.Controls.Add(sourceLabel);
 		sourceGroup.Controls.Add(sourceCaptionLabel);
 		sourceGroup.Controls.Add(overrideGroup);
 		sourceGroup.Controls.Add(overrideCheckBox);
 		sourceGroup.FlatStyle = (FlatStyle)Module1.ri<int>(2892308864u);
 		sourceGroup.Location = new Point(Module1.rg<int>(2209597149u), Module1.rk<int>(3762804008u));
-		sourceGroup.PX = Module1.rk<string>(2474533053u);
+		sourceGroup.LinkUrl = Module1.rk<string>(2474533053u);
 		sourceGroup.Name = Module1.ri<string>(3044481400u);
 		sourceGroup.Size = new Size(Module1.rg<int>(3123938308u), Module1.rm<int>(165307218u));
 		sourceGroup.TabIndex = Module1.rk<int>(1120687710u);
@@ -465,7 +465,7 @@ internal class SettingsForm : BaseForm
 		overrideGroup.Enabled = Module1.rm<int>(106970207u) != 0;
 		overrideGroup.FlatStyle = (FlatStyle)Module1.re<int>(4230823357u);
 		overrideGroup.Location = new Point(Module1.ri<int>(2317033491u), Module1.rg<int>(1807948784u));
-		overrideGroup.PX = Module1.rk<string>(3198792032u);
+		overrideGroup.LinkUrl = Module1.rk<string>(3198792032u);
 		overrideGroup.Name = Module1.rk<string>(3761204574u);
 		overrideGroup.Size = new Size(Module1.re<int>(3088074163u), Module1.rg<int>(2222708427u));
 		overrideGroup.TabIndex = Module1.rg<int>(2552693227u);
@@ -481,29 +481,29 @@ internal class SettingsForm : BaseForm
 		overrideSecondUnitLabel.Size = new Size(Module1.rk<int>(388328756u), Module1.rm<int>(491656272u));
 		overrideSecondUnitLabel.TabIndex = Module1.re<int>(3213582924u);
 		overrideSecondUnitLabel.TextAlign = (ContentAlignment)Module1.rk<int>(3890263817u);
-		overrideRatioBox.fcj = (ValueBox.BoxAlignment)Module1.rg<int>(2737535205u);
+		overrideRatioBox.Filter = (ValueBox.InputFilter)Module1.rg<int>(2737535205u);
 		overrideRatioBox.Location = new Point(Module1.rk<int>(2609246354u), Module1.rk<int>(958994336u));
-		overrideRatioBox.qdA = Module1.rk<int>(1675000277u);
+		overrideRatioBox.MaxLength = Module1.rk<int>(1675000277u);
 		overrideRatioBox.Name = Module1.rm<string>(3135947735u);
 		overrideRatioBox.Padding = new Padding(Module1.rm<int>(1108379697u));
 		overrideRatioBox.Size = new Size(Module1.re<int>(3527675329u), Module1.rg<int>(3317446394u));
 		overrideRatioBox.TabIndex = Module1.re<int>(3238104403u);
-		overrideRatioBox.DEA = Module1.re<int>(3682348276u);
-		overrideRatioBox.Jgc = Module1.rg<int>(2338586863u);
+		overrideRatioBox.DecimalPlaces = Module1.re<int>(3682348276u);
+		overrideRatioBox.MinLength = Module1.rg<int>(2338586863u);
 		overrideRatioCaptionLabel.Location = new Point(Module1.ri<int>(1486936889u), Module1.re<int>(1776173733u));
 		overrideRatioCaptionLabel.Name = Module1.re<string>(1230901053u);
 		overrideRatioCaptionLabel.Size = new Size(Module1.re<int>(2800452186u), Module1.rk<int>(186135507u));
 		overrideRatioCaptionLabel.TabIndex = Module1.ri<int>(3054968527u);
 		overrideRatioCaptionLabel.Text = Module1.rk<string>(4237572469u);
 		overrideRatioCaptionLabel.TextAlign = (ContentAlignment)Module1.rm<int>(1273347634u);
-		overrideValueBox.fcj = (ValueBox.BoxAlignment)Module1.re<int>(3531082748u);
+		overrideValueBox.Filter = (ValueBox.InputFilter)Module1.re<int>(3531082748u);
 		overrideValueBox.Location = new Point(Module1.re<int>(623365775u), Module1.ri<int>(149859935u));
-		overrideValueBox.qdA = Module1.rm<int>(1904214712u);
+		overrideValueBox.MaxLength = Module1.rm<int>(1904214712u);
 		overrideValueBox.Name = Module1.ri<string>(3668040632u);
 		overrideValueBox.Padding = new Padding(Module1.ri<int>(1237623350u));
 		overrideValueBox.Size = new Size(Module1.re<int>(3527675329u), Module1.re<int>(2862455274u));
 		overrideValueBox.TabIndex = Module1.rg<int>(2951641569u);
-		overrideValueBox.DEA = Module1.rm<int>(2189363908u);
+		overrideValueBox.DecimalPlaces = Module1.rm<int>(2189363908u);
 		overrideValueCaptionLabel.Location = new Point(Module1.ri<int>(1486936889u), Module1.rm<int>(2587290196u));
 		overrideValueCaptionLabel.Name = Module1.rk<string>(1537841059u);
 		overrideValueCaptionLabel.Size = new Size(Module1.rk<int>(3459437603u), Module1.re<int>(2862455274u));
@@ -538,8 +538,8 @@ internal class SettingsForm : BaseForm
 		AutoSize = Module1.rm<int>(1108379697u) != 0;
 		AutoSizeMode = (AutoSizeMode)Module1.ri<int>(2892308864u);
 		base.Controls.Add(contentPanel);
-		z1B = Module1.rg<int>(2338586863u) != 0;
-		PX = Module1.ri<string>(426964625u);
+		HandlesKeys = Module1.rg<int>(2338586863u) != 0;
+		HeaderText = Module1.ri<string>(426964625u);
 		Name = Module1.ri<string>(3532001359u);
 		Size = new Size(Module1.re<int>(2250251338u), Module1.rk<int>(1019667617u));
 		Text = Module1.ri<string>(2222186633u);
