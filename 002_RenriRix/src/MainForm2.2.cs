@@ -26,7 +26,7 @@ internal partial class MainForm2 : ThemedControl
     {
         ResetControls();
         checkState.State = (ThemedButton.ButtonVisualState)Global.ValueA<int>(3943356771u);
-        if (AppContext2.AppHub.Vehicle.Details != null)
+        if (AppContext2.AppHub.Runway.Feature != null)
         {
             WindowButtonPainter.RevealControl(configButton);
             configButton.Focus();
@@ -276,7 +276,7 @@ internal partial class MainForm2 : ThemedControl
             {
                 // entries is kept in a field because OnCalculateClicked passes the same list to
                 // ComputeSegmentCost.
-                entries = RouteHelpers.CollectConnectors(detailsModel, AppContext2.AppHub.Site, AppContext2.AppHub.Vehicle);
+                entries = RouteHelpers.CollectConnectors(detailsModel, AppContext2.AppHub.Airport, AppContext2.AppHub.Runway);
                 // Only the first connector for each node is listed, in the order CollectConnectors
                 // returned them. Later duplicates are skipped. The Contains check is a linear
                 // scan, so the cost grows with the square of the number of entries.
@@ -306,14 +306,14 @@ internal partial class MainForm2 : ThemedControl
                 WindowButtonPainter.HideControl(resultPanel2);
                 bottomPanel.Height = infoLabel.Top + infoLabel.Height + Global.ValueB<int>(3291333291u);
             }
-            else if (AppContext2.AppHub.Vehicle.Details == null)
+            else if (AppContext2.AppHub.Runway.Feature == null)
             {
                 infoLabel.Text = Global.ValueB<string>(2829622248u);
                 WindowButtonPainter.RevealControl(infoLabel);
                 WindowButtonPainter.HideControl(resultPanel2);
                 bottomPanel.Height = infoLabel.Top + infoLabel.Height + Global.ValueB<int>(3291333291u);
             }
-            else if (AppContext2.AppHub.Site.Layout == null)
+            else if (AppContext2.AppHub.Airport.Obstacles == null)
             {
                 infoLabel.Text = Global.ValueD<string>(1928765679u);
                 WindowButtonPainter.RevealControl(infoLabel);
@@ -344,7 +344,7 @@ internal partial class MainForm2 : ThemedControl
                 }
                 WindowButtonPainter.HideControl(refreshButton);
                 WindowButtonPainter.HideControl(infoLabel);
-                List<TaggedEntry> matches = RouteHelpers.FindMatchingElements(level, AppContext2.AppHub.Site, AppContext2.AppHub.Vehicle);
+                List<TaggedEntry> matches = RouteHelpers.FindMatchingElements(level, AppContext2.AppHub.Airport, AppContext2.AppHub.Runway);
                 // The list is shown only when the match count exceeds the compared value.
                 // Otherwise an explanatory label naming the level takes its place.
                 if (matches.Count > Global.ValueD<int>(3702629010u))
@@ -396,7 +396,7 @@ internal partial class MainForm2 : ThemedControl
         Envelope selected = (Envelope)previewControl.SelectedItem;
         TaggedEntry.PriorityLevel level = (TaggedEntry.PriorityLevel)(downCheck.Checked ? Global.ValueE<int>(887652438u) : Global.ValueC<int>(2385525470u));
         double altitude;
-        double heading = RouteHelpers.ComputeSegmentCost(level, entries, selected, AppContext2.AppHub.Vehicle.Details, out altitude);
+        double heading = RouteHelpers.ComputeSegmentCost(level, entries, selected, AppContext2.AppHub.Runway.Feature, out altitude);
         // When the returned altitude equals the compared value, the current Y, scaled and raised
         // by a fixed offset, is used in its place.
         if (altitude == Global.ValueE<double>(3292211515u))
@@ -409,7 +409,7 @@ internal partial class MainForm2 : ThemedControl
             // The caption is built in a fixed-size array, with each piece placed by its index.
             // string.Concat treats slots left null as empty, so an unassigned index adds nothing.
             string[] parts = new string[Global.ValueB<int>(1220566248u)];
-            parts[Global.ValueE<int>(887652438u)] = AppContext2.AppHub.Site.Key;
+            parts[Global.ValueE<int>(887652438u)] = AppContext2.AppHub.Airport.Key;
             parts[Global.ValueB<int>(3293658459u)] = Global.ValueA<string>(2963992588u);
             parts[Global.ValueB<int>(916024996u)] = EnumLabels.OrientationLabel(level);
             parts[Global.ValueD<int>(2194525241u)] = Global.ValueD<string>(1456062812u);
@@ -596,12 +596,12 @@ internal partial class MainForm2 : ThemedControl
             else if (!string.IsNullOrEmpty(remarksLabel.Text))
             {
                 // With no site there is nothing to filter, and the layout is left unchanged.
-                if (AppContext2.AppHub.Site == null)
+                if (AppContext2.AppHub.Airport == null)
                 {
                     return;
                 }
                 List<ChartItem> matching = new List<ChartItem>();
-                foreach (ChartItem item in AppContext2.AppHub.Site.ChartItems)
+                foreach (ChartItem item in AppContext2.AppHub.Airport.Lights)
                 {
                     // The Source compared here is the same value given to the extra category added
                     // below. That category matches every item regardless of mode.
@@ -629,12 +629,12 @@ internal partial class MainForm2 : ThemedControl
                 mapControl.ClearItems();
                 // Without a site or its chart items, the whole panel is hidden rather than shown
                 // empty.
-                if (AppContext2.AppHub.Site?.ChartItems != null)
+                if (AppContext2.AppHub.Airport?.Lights != null)
                 {
                     // One category per distinct item mode, in first-seen order before sorting. The
                     // linear search makes this quadratic in the number of items.
                     List<ContextMenuBuilder> categories = new List<ContextMenuBuilder>();
-                    foreach (ChartItem item in AppContext2.AppHub.Site.ChartItems)
+                    foreach (ChartItem item in AppContext2.AppHub.Airport.Lights)
                     {
                         bool known = Global.ValueE<int>(887652438u) != 0;
                         foreach (ContextMenuBuilder category in categories)
@@ -699,7 +699,7 @@ internal partial class MainForm2 : ThemedControl
         if (AppContext2.GlobalFlags.Current.QueueRequests)
         {
             string[] parts = new string[Global.ValueA<int>(2756535324u)];
-            parts[Global.ValueA<int>(458507554u)] = AppContext2.AppHub.Site.Key;
+            parts[Global.ValueA<int>(458507554u)] = AppContext2.AppHub.Airport.Key;
             parts[Global.ValueA<int>(3943356771u)] = Global.ValueB<string>(48004784u);
             parts[Global.ValueB<int>(916024996u)] = EnumLabels.ErrorCodeText(item.Mode);
             parts[Global.ValueA<int>(2398735737u)] = Global.ValueC<string>(2328041603u);

@@ -13,7 +13,7 @@ internal partial class MainForm2 : ThemedControl
     {
         nextButton.State = ThemedButton.ButtonVisualState.Clear;
         InputDialog input = (InputDialog)dialog;
-        if (input.DialogResult == MessageIcon.Cancel)
+        if (input.DialogResult == DialogResult.Cancel)
         {
             return;
         }
@@ -61,15 +61,15 @@ internal partial class MainForm2 : ThemedControl
     /// </summary>
     private void ApplyProfileOverwrite(IDialogResultSource result)
     {
-        NamedItem original = (NamedItem)result.Original;
+        NamedItem original = (NamedItem)result.Payload;
 
-        if (result.DialogResult != MessageIcon.Yes)
+        if (result.DialogResult != DialogResult.Yes)
         {
             ShowNewDialog(original.Name);
         }
         else
         {
-            NamedItem item = (NamedItem)result.Payload;
+            NamedItem item = (NamedItem)result.SecondPayload;
             item.Name = original.Name;
             item.Code = original.Code;
             SaveProfile(Module1.ws<int>(458507554u) != 0, item);
@@ -88,7 +88,7 @@ internal partial class MainForm2 : ThemedControl
             Log.Debug("Adding seed mass category: {0} ({1})", item.Name, item.Code);
             archive.LogMessage(item.Code, item.Name);
 
-            ExtendedEntry entry = AppContext2.AppHub.CurrentEntry as ExtendedEntry;
+            ExtendedEntry entry = AppContext2.AppHub.Settings as ExtendedEntry;
 
             // Every condition must hold for the export to run. The null check on Waypoints has to
             // stay ahead of the Count test, because short-circuiting is what keeps Count from
@@ -242,7 +242,7 @@ internal partial class MainForm2 : ThemedControl
     {
         ValueEditorForm editor = (ValueEditorForm)dialog;
 
-        if (editor.DialogResult == MessageIcon.Cancel)
+        if (editor.DialogResult == DialogResult.Cancel)
         {
             return;
         }

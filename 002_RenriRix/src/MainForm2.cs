@@ -161,7 +161,7 @@ internal partial class MainForm2 : ThemedControl
 
         try
         {
-            if (AppContext2.AppHub.DisplayMode.Timestamp.Year > Module1.ws<int>(2069470914u))
+            if (AppContext2.AppHub.CTA.ExpiryDate.Year > Module1.ws<int>(2069470914u))
             {
                 ErrorReporter.Report((ErrorCode)Module1.ws<int>(2398735737u), Module1.xa<string>(3809163543u));
             }
@@ -196,7 +196,7 @@ internal partial class MainForm2 : ThemedControl
             // The last key is only restored if the current catalog still has it. A stale or null
             // key leaves the box empty.
             string lastKey = AppContext2.GlobalFlags.Current.LastFacilityKey;
-            if (lastKey != null && AppContext2.Data.Catalog.Facilities.ContainsKey(lastKey))
+            if (lastKey != null && AppContext2.woB.Metadata.ItemsById.ContainsKey(lastKey))
             {
                 searchTextBox.Text = lastKey;
             }
@@ -269,7 +269,7 @@ internal partial class MainForm2 : ThemedControl
         archive = ServiceClient.GetInstance();
         archive.Reconnecting += UpdateAvailability;
         searchTextBox.Text = string.Empty;
-        searchTextBox.AllowedValues = AppContext2.Data.Catalog.Facilities.Keys.ToList();
+        searchTextBox.AllowedValues = AppContext2.woB.Metadata.ItemsById.Keys.ToList();
     }
 
     /// <summary>
@@ -303,7 +303,7 @@ internal partial class MainForm2 : ThemedControl
     /// </summary>
     private void ReloadState()
     {
-        options = AppContext2.AppHub.Preferences.Current;
+        options = AppContext2.AppHub.Preferences.Layout;
         UpdateStatusTexts();
         PushStateToEditor();
         RebuildTiles();
@@ -491,7 +491,7 @@ internal partial class MainForm2 : ThemedControl
     private bool TrySearch()
     {
         Facility facility = null;
-        Dictionary<string, Facility> facilities = AppContext2.Data.Catalog.Facilities;
+        Dictionary<string, Facility> facilities = AppContext2.woB.Metadata.ItemsById;
         if (facilities.ContainsKey(searchTextBox.Text) && GeoHelper.CanBuildAt(facilities[searchTextBox.Text]))
         {
             facility = facilities[searchTextBox.Text];
