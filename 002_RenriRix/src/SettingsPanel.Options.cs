@@ -52,6 +52,7 @@ internal class SettingsPanel : UserControl
     private OptionsModel options = new OptionsModel();
     private OptionsModel applied = new OptionsModel();
     private bool filling;
+    private bool groundMove;
 
     private readonly ThemedLabel speedLabel = new ThemedLabel();
     private readonly FilteredTextBox speedBox = new FilteredTextBox();
@@ -149,6 +150,7 @@ internal class SettingsPanel : UserControl
     public void ApplyOptions(bool placeOnGround)
     {
         applied = options.Clone();
+        groundMove = placeOnGround;
         filling = true;
         try
         {
@@ -225,7 +227,7 @@ internal class SettingsPanel : UserControl
     private void ResetClicked(object sender, EventArgs e)
     {
         options = applied.Clone();
-        ApplyOptions(!speedBox.Enabled);
+        ApplyOptions(groundMove);
         SettingsChanged?.Invoke();
     }
 }
