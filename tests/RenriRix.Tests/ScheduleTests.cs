@@ -7,8 +7,8 @@ using Xunit;
 /// The schedule/weather area: the time calculator behind the page's season and time-of-day jump
 /// buttons, and the report panel's two display toggles, which land in the weather settings group
 /// the program saves (Storage.ScaleSettings, the page's PB). The page itself (ScheduleEditorForm)
-/// stays out of the build (it needs PresetForm, which needs MapOverlayRenderer from the map area)
-/// and nothing in the program opens it, so its own handlers are not tested here.
+/// compiles, but nothing in the program opens it, and its layout stops on a control font whose size
+/// is a hidden value, so its own handlers are not tested here.
 /// </summary>
 [Collection("AppContext")]
 public class ScheduleTests
