@@ -1,14 +1,7 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
-using System.Windows.Forms;
 using System.Drawing;
-using System.Drawing.Imaging;
-using System.Drawing.Text;
 using System.Drawing.Drawing2D;
-
-using NLog;
-
+using System.Drawing.Text;
 
 /// <summary>
 /// Piece of MapOverlayRenderer (MapOverlayRenderer.cs): its static drawing helpers, which need no map
