@@ -14,4 +14,19 @@ class ActionButton : ThemedButton
         get { return FontScaleFactor; }
         set { FontScaleFactor = value; }
     }
+
+    // ParameterDialog's names: StyleIndex is the button's visual state as a number (ui.md: the
+    // ActionButton state property is ThemedButton.State), CornerRadius its font scale factor (as
+    // ColorButton's CornerRadius in ui.md).
+    public int StyleIndex
+    {
+        get { return (int)State; }
+        set { State = (ButtonVisualState)value; }
+    }
+
+    public float CornerRadius
+    {
+        get { return FontScaleFactor; }
+        set { FontScaleFactor = value; }
+    }
 }

@@ -415,6 +415,12 @@ internal class ToggleOptions
 
     [SerializableMember(17)]
     public bool DCA { get; set; }
+
+    // Read by the start-position dialog (ParameterDialog, as Settings.Runway) and FacilityPanel
+    // (as viewMode.S7A): label the flap list from the aircraft's own table (Session.ElementsByKey
+    // Scores) instead of plain numbers. Off for new settings, so the plain numbers show.
+    [SerializableMember(18)]
+    public bool UseCustomPositions { get; set; }
 }
 
 [SerializableType(EnumPassthru = true)]

@@ -235,18 +235,18 @@ internal class ParameterDialog : DialogBase
 		{
 			// In the legacy profile the start position is a typed number, not a list entry, so the
 			// runway list is hidden and the index box shown instead.
-			indexTextBox.Text = Formatter.FormatValue(connectionMonitor.GetInt("1182.16") * 360, 7, true);
+			indexTextBox.Text = Formatter.FormatCurrent(connectionMonitor.GetInt("1182.16") * 360, 7, true);
 			FormChrome.HideControl(positionComboBox);
 			FormChrome.ShowControl(indexTextBox);
 			FormChrome.ShowControl(indexUnitLabel);
-			indexUnitLabel.Text = Formatter.IndexUnitName();
+			indexUnitLabel.Text = Formatter.CurrentSuffix();
 		}
 		else
 		{
 			int num = connectionMonitor.GetInt("rwyLength");
 			string key = connectionMonitor.GetString("rwyIdent");
 			Dictionary<int, float> dictionary = null;
-			if (appContext.Session.Settings.Runway.UseCustomPositions && appContext.Session.ElementsByKey != null && appContext.Session.ElementsByKey.ContainsKey(key))
+			if (appContext.Simulation.Settings.Sensor.UseCustomPositions && appContext.Session.ElementsByKey != null && appContext.Session.ElementsByKey.ContainsKey(key))
 			{
 				dictionary = appContext.Session.ElementsByKey[key].Scores;
 			}
@@ -277,7 +277,7 @@ internal class ParameterDialog : DialogBase
 		}
 		startUnitLabel.Text = Formatter.AreaSuffix();
 		stepUnitLabel.Text = Formatter.PrimaryUnitSuffix();
-		areaUnitLabel.Text = Formatter.UnitPrefix() + "m2";
+		areaUnitLabel.Text = Formatter.RatioUnitSuffix() + "m2";
 		lowerUnitLabel.Text = Formatter.AreaSuffix();
 		upperUnitLabel.Text = Formatter.AreaSuffix();
 	}
@@ -329,7 +329,7 @@ internal class ParameterDialog : DialogBase
 		}
 		if (connectionMonitor is TelemetryBridge)
 		{
-			SelectedItemIndex = (int)Formatter.ParseValue(indexTextBox.Text);
+			SelectedItemIndex = (int)Formatter.ParseCurrent(indexTextBox.Text);
 		}
 		else
 		{
@@ -343,7 +343,7 @@ internal class ParameterDialog : DialogBase
 		// The session is refreshed only after the new conditions have been sent, so it picks them
 		// up.
 		connectionMonitor.ShowPosition(this, Model, Interval, StartValue, flag, LowerBound, UpperBound, StepValue, UseFit, SelectedItemIndex, 230.0);
-		appContext.Session.Refresh();
+		appContext.Simulation.ResetTracking();
 		CloseWithResult(DialogResult.OK);
 	}
 

@@ -235,6 +235,16 @@ internal class SimulationHub
 
     public event Action Opened;
 
+    /// <summary>
+    /// Called after the aircraft has been put at a new start position (ParameterDialog; MainForm2
+    /// calls it so too): the listeners on Opened drop what they tracked from the old position (the
+    /// map its track, the weather updater its last download place).
+    /// </summary>
+    public void ResetTracking()
+    {
+        Opened?.Invoke();
+    }
+
     public event AirportRunwayHandler AirportChanged;
 
     public void RaiseAirportChanged(Facility airport, GeoHelper.LocationInfo runwayDefinition)
