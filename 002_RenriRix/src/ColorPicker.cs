@@ -47,7 +47,7 @@ public class ColorPicker : UserControl
 		InitializeComponent();
 		// Hook up events.
 		swatchPalette.ZF += SwatchChanged;
-		colorWheel.Ub += ColorWheelChanged;
+		colorWheel.ColorChanged += ColorWheelChanged;
 		opacityBar.mcb += OpacityBarChanged;
 		resetButton.Ub += ResetButtonClicked;
 		previewLabel.Paint += PreviewPaint;
@@ -107,7 +107,7 @@ public class ColorPicker : UserControl
 			// about 0.502. The colour field is only assigned in ColorWheelChanged, from the wheel.
 			opacity = value.A / 255f;
 			value = Color.FromArgb(255, value);
-			colorWheel.fbu = value;
+			colorWheel.SelectedColor = value;
 			// The palette selection only moves when l1C accepts the colour.
 			if (swatchPalette.l1C(value))
 			{
@@ -121,7 +121,7 @@ public class ColorPicker : UserControl
 	private void ResetButtonClicked(object sender, EventArgs e)
 	{
 		// The wheel takes the reset button's colour and the palette selection is cleared.
-		colorWheel.fbu = resetButton.fbv;
+		colorWheel.SelectedColor = resetButton.fbv;
 		swatchPalette.qL = Color.Empty;
 	}
 
@@ -135,7 +135,7 @@ public class ColorPicker : UserControl
 
 	private void ColorWheelChanged(object sender, EventArgs e)
 	{
-		Color wheelColour = colorWheel.fbu;
+		Color wheelColour = colorWheel.SelectedColor;
 		// Empty or unchanged wheel colours skip the repaint, but the text boxes are still
 		// refreshed.
 		if (wheelColour != Color.Empty && wheelColour != colour)
@@ -160,15 +160,15 @@ public class ColorPicker : UserControl
 		// A focused box is skipped so text being typed is not overwritten.
 		if(!hueTextBox.Focused)
 		{
-            hueTextBox.Text = Formatter.FormatArea(colorWheel.WzA.nGA, 0, false);
+            hueTextBox.Text = Formatter.FormatArea(colorWheel.ColorState.fke, 0, false);
 		}
 		if(!saturationTextBox.Focused)
 		{
-            saturationTextBox.Text = Formatter.FormatEnergy(colorWheel.WzA.Cbe * 100.0, 0, false);
+            saturationTextBox.Text = Formatter.FormatEnergy(colorWheel.ColorState.aHD * 100.0, 0, false);
 		}
 		if(!luminosityTextBox.Focused)
 		{
-			luminosityTextBox.Text = Formatter.FormatEnergy(colorWheel.WzA.D1A * 100.0, 0, false);
+			luminosityTextBox.Text = Formatter.FormatEnergy(colorWheel.ColorState.CeD * 100.0, 0, false);
 		}
 		if(!redTextBox.Focused)
 		{
@@ -210,9 +210,9 @@ public class ColorPicker : UserControl
         // Typed as a percentage and stored as a fraction, so 50 becomes 0.5.
         double saturation = Formatter.ParseEnergy(saturationTextBox.Text) / 100.0;
         double luminosity = Formatter.ParseEnergy(luminosityTextBox.Text) / 100.0;
-        var hsl = new HsvColor(hue, saturation, luminosity);
+        var hsl = new HuePoint(hue, saturation, luminosity);
 
-        var rgb = hsl.b6C;
+        var rgb = hsl.UkB;
 		var colorWithOpacity = Color.FromArgb((int)Math.Round(opacity * 255f), rgb.R, rgb.G, rgb.B);
 
 		SelectedColor = colorWithOpacity;
@@ -304,7 +304,7 @@ public class ColorPicker : UserControl
 		if(!updatingPalette)
 		{
 			updatingWheel = true;
-			colorWheel.fbu = swatchColour;
+			colorWheel.SelectedColor = swatchColour;
 			updatingWheel = false;
 		}
 		previewLabel.Invalidate();
@@ -341,7 +341,7 @@ public class ColorPicker : UserControl
 		luminosityLabel = new ThemedLabel();
 		saturationLabel = new ThemedLabel();
 		hueTextBox = new FilteredTextBox();
-		colorWheel = new ColorWheel();
+		colorWheel = new ColorPicker2();
 		opacityBar = new BrightnessBar();
 		previewLabel = new RotatedLabel();
 		swatchPalette = new SwatchPalette();
@@ -508,7 +508,7 @@ public class ColorPicker : UserControl
 		//
 		colorWheel.BackColor = System.Drawing.Color.Transparent;
 		colorWheel.Location = new System.Drawing.Point(175, 35);
-		colorWheel.fbu = System.Drawing.Color.FromArgb(0, 0, 0);
+		colorWheel.SelectedColor = System.Drawing.Color.FromArgb(0, 0, 0);
 		colorWheel.Name = "mlcControl1";
 		colorWheel.Size = new System.Drawing.Size(114, 100);
 		colorWheel.TabIndex = 47;
@@ -521,7 +521,7 @@ public class ColorPicker : UserControl
 		opacityBar.fbt = System.Drawing.Color.White;
 		opacityBar.Location = new System.Drawing.Point(8, 321);
 		opacityBar.Name = "ctrlColorWheel1";
-		opacityBar.hPA = System.Windows.Forms.Orientation.Horizontal;
+		opacityBar.hPA = Orientation.Horizontal;
 		opacityBar.oTA = BrightnessBar.SliderStyle.XY;
 		opacityBar.Padding = new System.Windows.Forms.Padding(7, 0, 0, 0);
 		opacityBar.PYb = System.Drawing.Color.Black;
@@ -646,7 +646,7 @@ public class ColorPicker : UserControl
     /// </summary>
     private IContainer components;
     private ToolTip toolTip;
-    private ColorWheel colorWheel;
+    private ColorPicker2 colorWheel;
     private BrightnessBar opacityBar;
     private ResetButton resetButton;
     private SwatchPalette swatchPalette;

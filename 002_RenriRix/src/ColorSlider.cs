@@ -1,10 +1,10 @@
 using System;
 using System.Drawing;
 
-internal class ColorSlider : SliderBase {
+internal class ColorSlider : BrightnessBar {
 	public ColorSlider() {
 		this.raiseValueChanged = Module1.pn<int>(2084069165u) != 0;
-		base.NOA += new EventHandler(this.OnBaseValueChanged);
+		base.mcb += new EventHandler(this.OnBaseValueChanged);
 	}
 
 	private bool raiseValueChanged;
@@ -25,8 +25,8 @@ internal class ColorSlider : SliderBase {
 			// Brightness is forced to the unit value only for the tint color. The stored selection
 			// keeps its own brightness.
 			value.CeD = ColorWheel.UnitValue;
-			base.u2B = Color.FromArgb(Module1.pn<int>(964393476u), value.UkB);
-			this.fju = (float)this.selection.CeD;
+			base.PYb = Color.FromArgb(Module1.pn<int>(964393476u), value.UkB);
+			this.t8B = (float)this.selection.CeD;
 			this.Refresh();
 		}
 	}
@@ -46,7 +46,7 @@ internal class ColorSlider : SliderBase {
 	protected override void ys(PointF value) {
 		this.raiseValueChanged = Module1.pj<int>(2365775144u) != 0;
 		base.ys(value);
-		this.selection.CeD = this.fju;
+		this.selection.CeD = this.t8B;
 		this.raiseValueChanged = Module1.pj<int>(345816674u) != 0;
 		this.ValueChanged?.Invoke(this, new EventArgs());
 		this.Refresh();

@@ -2,13 +2,13 @@
 /// Slider that shows a colour taken from its value and raises ValueChanged for user moves, not for
 /// its own updates.
 /// </summary>
-internal class ColorTrackBar : M2A
+internal class ColorTrackBar : BrightnessBar
 {
 	private bool raiseValueChanged;
 
-	private TrackValue trackValue;
+	private HuePoint trackValue;
 
-	public TrackValue Value
+	public HuePoint Value
 	{
 		get
 		{
@@ -17,14 +17,14 @@ internal class ColorTrackBar : M2A
 		set
 		{
 			// Setting an equal value returns early, so no repaint happens.
-			if (TrackValue.egt(trackValue, value))
+			if (HuePoint.iR(trackValue, value))
 			{
 				return;
 			}
 			trackValue = value;
-			value.Yo = Module1.sv<double>(2464249317u);
-			jkC = System.Drawing.Color.FromArgb(Module1.sn<int>(3250331449u), value.mr);
-			ezi = (float)trackValue.Yo;
+			value.CeD = Module1.sv<double>(2464249317u);
+			PYb = System.Drawing.Color.FromArgb(Module1.sn<int>(3250331449u), value.UkB);
+			t8B = (float)trackValue.CeD;
 			Refresh();
 		}
 	}
@@ -34,7 +34,7 @@ internal class ColorTrackBar : M2A
 	public ColorTrackBar()
 	{
 		raiseValueChanged = Module1.sp<int>(45583334u) != 0;
-		base.n1 += new System.EventHandler(OnBaseValueChanged);
+		base.mcb += new System.EventHandler(OnBaseValueChanged);
 	}
 
 	/// <summary>
@@ -49,23 +49,23 @@ internal class ColorTrackBar : M2A
 		}
 	}
 
-	protected override void ceb(System.Drawing.PointF point)
+	protected override void ys(System.Drawing.PointF point)
 	{
 		// Forwarding is switched off around the base call, then listeners get exactly one event
 		// below.
 		raiseValueChanged = Module1.sv<int>(3082823496u) != 0;
-		base.ceb(point);
-		trackValue.Yo = ezi;
+		base.ys(point);
+		trackValue.CeD = t8B;
 		raiseValueChanged = Module1.sv<int>(3794777733u) != 0;
 		this.ValueChanged?.Invoke(this, System.EventArgs.Empty);
 		Refresh();
 	}
 
-	protected override void ceb(float position)
+	protected override void ys(float position)
 	{
 		raiseValueChanged = Module1.sv<int>(3082823496u) != 0;
-		base.ceb(position);
-		trackValue.Yo = position / Module1.sx<float>(2133209015u);
+		base.ys(position);
+		trackValue.CeD = position / Module1.sx<float>(2133209015u);
 		// Going through the setter refreshes the colour and repaint from the new position.
 		Value = trackValue;
 		raiseValueChanged = Module1.sl<int>(965764211u) != 0;

@@ -28,6 +28,7 @@ internal class ColorWheel : Control {
 		set {
 			this.selection = value;
 			this.Invalidate();
+			this.SelectionChanged?.Invoke(this, EventArgs.Empty);
 		}
 	}
 
@@ -54,12 +55,12 @@ internal class ColorWheel : Control {
 	}
 
 	protected override void OnPaint(PaintEventArgs e) {
-		Color backColor = ActionRunner.hnD(this.DesignMode);
-		Color foreColor = ActionRunner.GLA(this.DesignMode, this.Enabled);
+		Color backColor = WindowButtonPainter.GetBorderColor(this.DesignMode);
+		Color foreColor = WindowButtonPainter.GetButtonColor(this.DesignMode, this.Enabled);
 		e.Graphics.Clear(backColor);
 
 		RectangleF bounds = this.WheelBounds;
-		PointF centerPoint = GeometryHelper.QT(bounds);
+		PointF centerPoint = GraphicsHelpers.CenterPoint(bounds);
 
 		e.Graphics.SmoothingMode = (SmoothingMode)Module1.pf<int>(12216573u);
 		// The brush is built lazily and reused on later paints. Its outline comes from points and
@@ -70,15 +71,15 @@ internal class ColorWheel : Control {
 			this.gradientBrush.CenterColor = foreColor;
 			this.gradientBrush.SurroundColors = this.colors.ToArray();
 		}
-		e.Graphics.FillPie(this.gradientBrush, GeometryHelper.fMB(bounds), Module1.pj<float>(2365775144u), Module1.pe<float>(2197529974u));
+		e.Graphics.FillPie(this.gradientBrush, GraphicsHelpers.ToRectangle(bounds), Module1.pj<float>(2365775144u), Module1.pe<float>(2197529974u));
 		e.Graphics.DrawEllipse(
-			pen: PaintFactory.FzB(backColor, Module1.pn<float>(1815396794u), (DashStyle)Module1.pj<int>(2365775144u)),
-			rect: GeometryHelper.fMB(bounds)
+			pen: FontFactory.ARB(backColor, Module1.pn<float>(1815396794u), (DashStyle)Module1.pj<int>(2365775144u)),
+			rect: GraphicsHelpers.ToRectangle(bounds)
 			);
 		bounds.Inflate(Module1.pe<float>(954333004u), Module1.pf<float>(597052204u));
 		e.Graphics.DrawEllipse(
-			pen: PaintFactory.FzB(foreColor, Module1.pj<float>(2567770991u), (DashStyle)Module1.pe<int>(3704882161u)),
-			rect: GeometryHelper.fMB(bounds)
+			pen: FontFactory.ARB(foreColor, Module1.pj<float>(2567770991u), (DashStyle)Module1.pe<int>(3704882161u)),
+			rect: GraphicsHelpers.ToRectangle(bounds)
 			);
 
 		this.DrawThumb(e.Graphics);
@@ -147,9 +148,9 @@ internal class ColorWheel : Control {
 	}
 
 	private void DrawThumb(Graphics graphics) {
-		Rectangle bounds = GeometryHelper.fMB(this.ThumbBounds);
-		PointF pointF = GeometryHelper.QT(bounds);
-		Bitmap thumb = Defaults.Mdc;
+		Rectangle bounds = GraphicsHelpers.ToRectangle(this.ThumbBounds);
+		PointF pointF = GraphicsHelpers.CenterPoint(bounds);
+		Bitmap thumb = LocalizedResources.PNB;
 		graphics.DrawImageUnscaled(thumb,
 			(int)(pointF.X - thumb.Width / Module1.pf<int>(1277702121u)),
 			(int)(pointF.Y - thumb.Height / Module1.pj<int>(76488878u)));
@@ -165,7 +166,7 @@ internal class ColorWheel : Control {
 		get {
 			HuePoint point = this.Selection;
 			double f = point.fke * Module1.pj<double>(3282093747u) / Module1.pn<double>(264254717u);
-			PointF pointF = GeometryHelper.QT(this.WheelBounds);
+			PointF pointF = GraphicsHelpers.CenterPoint(this.WheelBounds);
 			double radius = this.GetRadius(this.WheelBounds);
 			radius *= point.aHD;
 			double x = pointF.X + Math.Cos(f) * radius;
@@ -210,7 +211,7 @@ internal class ColorWheel : Control {
 	private void BuildGradient() {
 		this.points.Clear();
 		this.colors.Clear();
-		PointF pointF = GeometryHelper.QT(this.WheelBounds);
+		PointF pointF = GraphicsHelpers.CenterPoint(this.WheelBounds);
 		float num = this.GetRadius(this.WheelBounds);
 		double num2 = Module1.pn<double>(3215674312u);
 		while (num2 < Module1.pe<double>(2991558207u)) {
@@ -232,7 +233,7 @@ internal class ColorWheel : Control {
 		if (!this.ClientBounds.Contains(point)) {
 			return;
 		}
-		PointF pointF = GeometryHelper.QT(this.WheelBounds);
+		PointF pointF = GraphicsHelpers.CenterPoint(this.WheelBounds);
 		double radius = this.GetRadius(this.WheelBounds);
 		double num = Math.Abs(point.X - pointF.X);
 		double num2 = Math.Abs(point.Y - pointF.Y);
