@@ -1,0 +1,178 @@
+using System;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>
+/// The colour picker dialog (ColorPickerDialog hosting ColorPicker: the wheel+brightness panel
+/// ColorPicker2, the opacity bar, the palette). Only OptionsForm2 opens it, and OptionsForm2 is not
+/// in the build yet: nothing built opens the dialog. The dialog itself cannot be made under the
+/// neutral hidden values (its buttons' font takes a hidden GraphicsUnit that GDI+ refuses), so the
+/// tests make its ColorPicker, drive the controls through their own mouse handlers as a user
+/// would, and read ColorPicker.SelectedColor: what the dialog's OK handler returns.
+/// </summary>
+[Collection("AppContext")]
+public class ColourPickerTests
+{
+	public ColourPickerTests()
+	{
+		if (AppContext.Instance.Simulation == null)
+		{
+			AppContext.Instance.Simulation = new SimulationHub();
+		}
+	}
+
+	static T Find<T>(Control parent) where T : Control
+	{
+		foreach (Control child in parent.Controls)
+		{
+			if (child.GetType() == typeof(T)) return (T)child;
+			T inner = Find<T>(child);
+			if (inner != null) return inner;
+		}
+		return null;
+	}
+
+	static void Call(object target, string method, params object[] args)
+	{
+		target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+	}
+
+	static void Press(Control control, MouseButtons button, int x, int y)
+	{
+		Call(control, "OnMouseDown", new MouseEventArgs(button, 1, x, y, 0));
+	}
+
+	static ColorPicker OpenWith(Color color)
+	{
+		// As ColorPickerDialog.SelectedColor hands the colour OptionsForm2 opens it with.
+		var picker = new ColorPicker { SelectedColor = color };
+		// The designer geometry in this tree is scrambled (the wheel anchors down to nothing in
+		// its panel), so the wheel is given a plain square to be pressed on.
+		Find<ColorWheel>(picker).Bounds = new Rectangle(0, 0, 100, 100);
+		return picker;
+	}
+
+	static Color PressOk(ColorPicker picker)
+	{
+		// ColorPickerDialog.OkButton_Click: selectedColor = colorPicker.SelectedColor.
+		return picker.SelectedColor;
+	}
+
+	[Fact]
+	public void WheelSliderAndOpacityPicksAreTheColourTheDialogReturns()
+	{
+		using (var dialog = OpenWith(Color.Blue))
+		{
+			var picker = dialog;
+			var wheel = Find<ColorWheel>(picker);
+			var slider = Find<ColorSlider>(picker);
+			var opacity = Find<BrightnessBar>(picker);
+
+			// The wheel picks with the button its handler is written for.
+			Press(wheel, (MouseButtons)Module1.pf<int>(47499928u), 10, 80);
+			HuePoint picked = wheel.Selection;
+			Assert.NotEqual(Color.Blue.ToArgb(), picked.UkB.ToArgb());
+			Assert.Equal(1.0, picked.CeD); // the wheel keeps the brightness
+
+			// The brightness slider stands upright: a quarter of the way up its bar gives 0.25.
+			RectangleF bar = new RectangleF(slider.eKb.Left, slider.eKb.Top, slider.Width - slider.eKb.Horizontal, slider.Height - slider.eKb.Vertical);
+			Press(slider, MouseButtons.Left, (int)bar.X + 5, (int)(bar.Bottom - bar.Height / 4));
+			Assert.Equal(0.25, slider.t8B, 2);
+			Assert.Equal(slider.t8B, (float)wheel.Selection.CeD);
+			Assert.Equal(picked.fke, wheel.Selection.fke);
+
+			// The opacity bar lies flat: the pick's share of its width becomes the alpha.
+			Press(opacity, MouseButtons.Left, opacity.eKb.Left + 40, 5);
+			float share = 40f / (opacity.Width - opacity.eKb.Horizontal);
+			Assert.Equal(share, opacity.t8B, 3);
+
+			Color expected = Color.FromArgb((int)Math.Round(255 * share), new HuePoint(picked.fke, picked.aHD, slider.t8B).UkB);
+			Assert.Equal(expected, PressOk(dialog));
+		}
+	}
+
+	[Fact]
+	public void PressesOffTheControlsChangeNothingOrClamp()
+	{
+		using (var dialog = OpenWith(Color.FromArgb(255, 0, 128, 255)))
+		{
+			var picker = dialog;
+			var wheel = Find<ColorWheel>(picker);
+			var slider = Find<ColorSlider>(picker);
+			HuePoint before = wheel.Selection;
+
+			// Outside the wheel's client area, and with another button: ignored.
+			Press(wheel, (MouseButtons)Module1.pf<int>(47499928u), wheel.Width + 5, 3);
+			Press(wheel, MouseButtons.Middle, 10, 10);
+			Assert.True(HuePoint.iR(before, wheel.Selection));
+
+			// Above the top of the slider's bar: full brightness, not more.
+			Press(slider, MouseButtons.Left, slider.eKb.Left + 2, 0);
+			Assert.Equal(1f, slider.t8B);
+			Press(slider, MouseButtons.Left, slider.eKb.Left + 2, slider.Height + 50);
+			Assert.Equal(0f, slider.t8B);
+			Assert.Equal(Color.FromArgb(255, 0, 0, 0), PressOk(dialog));
+		}
+	}
+
+	[Fact]
+	public void PaletteSwatchIsTheColourTheDialogReturns()
+	{
+		using (var dialog = OpenWith(Color.Blue))
+		{
+			var palette = Find<SwatchPalette>(dialog);
+			Assert.True(palette.l1C(Color.FromArgb(255, 128, 128)));
+			Assert.False(palette.l1C(Color.FromArgb(1, 2, 3)));
+
+			// The opening colour is in the palette, so its swatch shows selected; a press beside
+			// the swatches changes nothing.
+			Assert.Equal(Color.Blue.ToArgb(), palette.qL.ToArgb());
+			Press(palette, MouseButtons.Left, palette.Padding.Left - 5, palette.Padding.Top - 5);
+			Assert.Equal(Color.Blue.ToArgb(), palette.qL.ToArgb());
+
+			// The second swatch of the first row.
+			Press(palette, MouseButtons.Left, palette.Padding.Left + palette.jpA.Width + 3, palette.Padding.Top + 2);
+			Assert.Equal(palette.xD[1], palette.qL);
+			Assert.Equal(Color.FromArgb(255, palette.xD[1]), PressOk(dialog));
+
+			// A pick on the wheel afterwards clears the palette selection.
+			var wheel = Find<ColorWheel>(dialog);
+			Press(wheel, (MouseButtons)Module1.pf<int>(47499928u), 10, 80);
+			Assert.Equal(Color.Empty, palette.qL);
+		}
+	}
+
+	[Fact]
+	public void HueSaturationBrightnessConvertBothWays()
+	{
+		Assert.Equal(Color.FromArgb(255, 0, 0), new HuePoint(0, 1, 1).UkB);
+		Assert.Equal(Color.FromArgb(0, 255, 0), new HuePoint(120, 1, 1).UkB);
+		Assert.Equal(Color.FromArgb(0, 0, 255), new HuePoint(240, 1, 1).UkB);
+		Assert.Equal(Color.FromArgb(255, 255, 0), new HuePoint(60, 1, 1).UkB);
+		// No saturation is grey whatever the hue; no brightness is black.
+		Assert.Equal(Color.FromArgb(128, 128, 128), new HuePoint(200, 0, 0.5).UkB);
+		Assert.Equal(Color.FromArgb(0, 0, 0), new HuePoint(300, 1, 0).UkB);
+		// Hue wraps round; saturation and brightness past their ends are clamped.
+		Assert.Equal(new HuePoint(30, 1, 1).UkB, new HuePoint(390, 1, 1).UkB);
+		Assert.Equal(new HuePoint(330, 1, 1).UkB, new HuePoint(-30, 1, 1).UkB);
+		Assert.Equal(new HuePoint(10, 1, 1).UkB, new HuePoint(10, 2.5, 7).UkB);
+		Assert.Equal(Color.FromArgb(0, 0, 0), new HuePoint(10, -1, -1).UkB);
+
+		var orange = new HuePoint(Color.FromArgb(255, 128, 0));
+		Assert.Equal(30.1, orange.fke, 1);
+		Assert.Equal(1.0, orange.aHD, 6);
+		Assert.Equal(1.0, orange.CeD, 6);
+		var black = new HuePoint(Color.Black);
+		Assert.Equal(0.0, black.aHD);
+		Assert.Equal(0.0, black.CeD);
+		// Every colour comes back from its split unchanged; alpha is not carried.
+		foreach (var c in new[] { Color.FromArgb(255, 128, 64), Color.FromArgb(64, 0, 128), Color.FromArgb(1, 2, 3), Color.FromArgb(128, 40, 200, 90), Color.White })
+		{
+			Assert.Equal(Color.FromArgb(255, c).ToArgb(), new HuePoint(c).UkB.ToArgb());
+		}
+		Assert.True(HuePoint.iR(new HuePoint(Color.Red), new HuePoint(0, 1, 1)));
+		Assert.False(HuePoint.iR(new HuePoint(0, 1, 1), new HuePoint(0, 1, 0.5)));
+	}
+}
