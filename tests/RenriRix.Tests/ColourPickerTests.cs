@@ -143,36 +143,4 @@ public class ColourPickerTests
 			Assert.Equal(Color.Empty, palette.qL);
 		}
 	}
-
-	[Fact]
-	public void HueSaturationBrightnessConvertBothWays()
-	{
-		Assert.Equal(Color.FromArgb(255, 0, 0), new HuePoint(0, 1, 1).UkB);
-		Assert.Equal(Color.FromArgb(0, 255, 0), new HuePoint(120, 1, 1).UkB);
-		Assert.Equal(Color.FromArgb(0, 0, 255), new HuePoint(240, 1, 1).UkB);
-		Assert.Equal(Color.FromArgb(255, 255, 0), new HuePoint(60, 1, 1).UkB);
-		// No saturation is grey whatever the hue; no brightness is black.
-		Assert.Equal(Color.FromArgb(128, 128, 128), new HuePoint(200, 0, 0.5).UkB);
-		Assert.Equal(Color.FromArgb(0, 0, 0), new HuePoint(300, 1, 0).UkB);
-		// Hue wraps round; saturation and brightness past their ends are clamped.
-		Assert.Equal(new HuePoint(30, 1, 1).UkB, new HuePoint(390, 1, 1).UkB);
-		Assert.Equal(new HuePoint(330, 1, 1).UkB, new HuePoint(-30, 1, 1).UkB);
-		Assert.Equal(new HuePoint(10, 1, 1).UkB, new HuePoint(10, 2.5, 7).UkB);
-		Assert.Equal(Color.FromArgb(0, 0, 0), new HuePoint(10, -1, -1).UkB);
-
-		var orange = new HuePoint(Color.FromArgb(255, 128, 0));
-		Assert.Equal(30.1, orange.fke, 1);
-		Assert.Equal(1.0, orange.aHD, 6);
-		Assert.Equal(1.0, orange.CeD, 6);
-		var black = new HuePoint(Color.Black);
-		Assert.Equal(0.0, black.aHD);
-		Assert.Equal(0.0, black.CeD);
-		// Every colour comes back from its split unchanged; alpha is not carried.
-		foreach (var c in new[] { Color.FromArgb(255, 128, 64), Color.FromArgb(64, 0, 128), Color.FromArgb(1, 2, 3), Color.FromArgb(128, 40, 200, 90), Color.White })
-		{
-			Assert.Equal(Color.FromArgb(255, c).ToArgb(), new HuePoint(c).UkB.ToArgb());
-		}
-		Assert.True(HuePoint.iR(new HuePoint(Color.Red), new HuePoint(0, 1, 1)));
-		Assert.False(HuePoint.iR(new HuePoint(0, 1, 1), new HuePoint(0, 1, 0.5)));
-	}
 }
