@@ -164,6 +164,10 @@ internal class DisplayOptions
     [SerializableMember(3)]
     public bool ShowFooter { get; set; }
 
+    // EntryContainer's names: UEb shows its chart-exclusion button, vAA the excluded chart keys.
+    public bool UEb => ShowHeader;
+    public System.Collections.Generic.List<string> vAA => Columns;
+
     /// <summary>
     /// With b false, Columns stays null rather than empty.
     /// </summary>

@@ -75,6 +75,9 @@ internal class DocumentProperties {
 	[SerializableMember(122, ValueFormat.Auto)]
 	public Dictionary<String, ChartSettings> ElementsByKey { get; set; }
 
+	// EntryContainer's name for ElementsByKey (the chart catalog it lists).
+	public Dictionary<String, ChartSettings> AsB => ElementsByKey;
+
 	[SerializableMember(131, ValueFormat.Auto)]
 	public List<Thumbnail> Layers { get; set; }
 

@@ -51,9 +51,9 @@ internal partial class EntryContainer : ThemedControl
                 primaryValueBox.Text = Formatter.FormatAlternateUnit(backend.GetDouble(Module1.wp<string>(2194894093u)), Module1.wr<int>(4136959822u), Module1.xf<int>(887652438u) != 0);
             }
             unitSelectButton.State = (ThemedButton.ButtonVisualState)((backend.GetBool(Module1.xf<string>(3247437066u))) ? Module1.xf<int>(2291145673u) : Module1.wr<int>(4136959822u));
-            if (!controlHelper.IsFocusHighlighted(RW))
+            if (!controlHelper.IsFocusHighlighted(minimumBoxC))
             {
-                RW.Text = Formatter.FormatArea(backend.GetInt(Module1.xa<string>(4260964607u)), Module1.xa<int>(3702629010u), Module1.xf<int>(887652438u) != 0);
+                minimumBoxC.Text = Formatter.FormatArea(backend.GetInt(Module1.xa<string>(4260964607u)), Module1.xa<int>(3702629010u), Module1.xf<int>(887652438u) != 0);
             }
             presetFixedButton.State = (ThemedButton.ButtonVisualState)((backend.GetBool(Module1.ws<string>(3983399291u))) ? Module1.wp<int>(2385525470u) : Module1.wp<int>(3761960705u));
             // Both values are negated before formatting. For example, a backend value of -25 is
@@ -81,7 +81,7 @@ internal partial class EntryContainer : ThemedControl
             modeBButton.State = (ThemedButton.ButtonVisualState)Module1.xa<int>(3702629010u);
             primaryValueBox.Text = Module1.ws<string>(4272919244u);
             unitSelectButton.State = (ThemedButton.ButtonVisualState)Module1.wr<int>(4136959822u);
-            RW.Text = Module1.wp<string>(2806622275u);
+            minimumBoxC.Text = Module1.wp<string>(2806622275u);
             presetFixedButton.State = (ThemedButton.ButtonVisualState)Module1.wp<int>(3761960705u);
             remainderLabel.Text = Module1.ws<string>(4272919244u);
             totalLabel.Text = Module1.xa<string>(2132732444u);
@@ -123,7 +123,7 @@ internal partial class EntryContainer : ThemedControl
     private void OnSaveRawClicked(object sender, EventArgs e)
     {
         // This is the same key that fills RW above, so a saved value reads back into that box.
-        backend.Send(Module1.xa<string>(4260964607u), Formatter.ParseArea(RW.Text), Module1.wp<int>(3761960705u) != 0);
+        backend.Send(Module1.xa<string>(4260964607u), Formatter.ParseArea(minimumBoxC.Text), Module1.wp<int>(3761960705u) != 0);
         controlHelper.SetItemState(saveSlotButton, Module1.ws<int>(458507554u) != 0);
     }
 
@@ -739,7 +739,7 @@ internal partial class EntryContainer : ThemedControl
             control.State = (ThemedButton.ButtonVisualState)Module1.xf<int>(887652438u);
         }
         pageOffset2 = Module1.xf<int>(887652438u);
-        E8B(text);
+        UpdatePerPage(text);
         // All buttons were reset above, so this one ends as the only button in the selected state.
         button.State = (ThemedButton.ButtonVisualState)Module1.xf<int>(2291145673u);
     }

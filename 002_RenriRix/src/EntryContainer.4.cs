@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
+using static ScenarioEntry;
 
 internal partial class EntryContainer : ThemedControl
 {
@@ -96,7 +97,7 @@ internal partial class EntryContainer : ThemedControl
                         Name = @"Event" + baseIndex,
                         Text = ev.Value,
                         Tag = ev,
-                        State = (ButtonVisualState)(ev.Enabled ? 1 : 0),
+                        State = (ThemedButton.ButtonVisualState)(ev.Enabled ? 1 : 0),
                         Size = new Size(120, 23),
                         Margin = new Padding(4),
                         UseMnemonic = false
@@ -271,7 +272,7 @@ internal partial class EntryContainer : ThemedControl
                             paramStore = SimConnectClient.Instance;
 
                         Log.Debug("Setting {0} {1} : {2} {3}", control.Title, val,
-                            EnumLabels.StageLabel(control.Priority), control.Owner);
+                            EnumLabels.StatusLabel(control.Priority), control.Owner);
                         // Priority picks the value type sent to the simulator. Any other priority
                         // throws and ends in the error dialog.
                         switch (control.Priority)
@@ -327,7 +328,7 @@ internal partial class EntryContainer : ThemedControl
                     if (!registerAccess.IsStarted) registerAccess.Start();
 
                     Log.Debug("Sending {0} : {1} {2}", control.Title, val,
-                        EnumLabels.StageLabel(control.Priority));
+                        EnumLabels.StatusLabel(control.Priority));
 
                     var offset = int.Parse(control.Title, NumberStyles.Integer | NumberStyles.HexNumber);
                     // Priority picks the width and signedness of the value written.
@@ -367,7 +368,7 @@ internal partial class EntryContainer : ThemedControl
 
                     break;
                 case (EntryCategory)5:
-                    boolStore.gQD(control.Title, !control.Enabled);
+                    boolStore.SetControlState(control.Title, !control.Enabled);
                     break;
                 default:
                     throw new NotSupportedException();
@@ -388,7 +389,7 @@ internal partial class EntryContainer : ThemedControl
             if ((int)control.Status < 5 && (int)control.Category == 0)
             {
                 control.Enabled = !control.Enabled;
-                control.Options.State = (ButtonVisualState)(control.Enabled ? 1 : 0);
+                control.Options.State = (ThemedButton.ButtonVisualState)(control.Enabled ? 1 : 0);
             }
 
             // Category 1 buttons are momentary, so the highlight is cleared after each successful

@@ -368,485 +368,485 @@ internal partial class EntryContainer : ThemedControl
 
 	private ThemedLabel descriptionBox;
 
-	private ThemedLabel label66;
+	private ThemedLabel nameLabel1;
 
-	private ThemedLabel label67;
+	private ThemedLabel nameLabel2;
 
-	private ThemedLabel label68;
+	private ThemedLabel nameLabel3;
 
-	private ThemedLabel label69;
+	private ThemedLabel nameLabel4;
 
-	private ThemedLabel label70;
+	private ThemedLabel nameLabel5;
 
-	private ThemedLabel label71;
+	private ThemedLabel nameLabel6;
 
-	private ThemedLabel label72;
+	private ThemedLabel nameLabel7;
 
-	private ThemedLabel label73;
+	private ThemedLabel nameLabel8;
 
-	private ThemedLabel label74;
+	private ThemedLabel nameLabel9;
 
-	private ThemedLabel label75;
+	private ThemedLabel nameLabel10;
 
-	private ThemedLabel label76;
+	private ThemedLabel nameLabel11;
 
-	private ThemedLabel label77;
+	private ThemedLabel nameLabel12;
 
-	private ThemedLabel label78;
+	private ThemedLabel nameLabel13;
 
-	private ThemedLabel label79;
+	private ThemedLabel nameLabel14;
 
-	private ThemedLabel label80;
+	private ThemedLabel nameLabel15;
 
-	private ThemedLabel label81;
+	private ThemedLabel nameLabel16;
 
-	private ThemedLabel label82;
+	private ThemedLabel nameLabel17;
 
-	private ThemedLabel label83;
+	private ThemedLabel nameLabel18;
 
-	private ThemedLabel label84;
+	private ThemedLabel nameLabel19;
 
-	private ThemedLabel label85;
+	private ThemedLabel nameLabel20;
 
-	private ThemedLabel label86;
+	private ThemedLabel emailLabel1;
 
-	private ThemedLabel label87;
+	private ThemedLabel emailLabel2;
 
-	private ThemedLabel label88;
+	private ThemedLabel emailLabel3;
 
-	private ThemedLabel label89;
+	private ThemedLabel emailLabel4;
 
-	private ThemedLabel label90;
+	private ThemedLabel emailLabel5;
 
-	private ThemedLabel label91;
+	private ThemedLabel emailLabel6;
 
-	private ThemedLabel label92;
+	private ThemedLabel emailLabel7;
 
-	private ThemedLabel label93;
+	private ThemedLabel emailLabel8;
 
-	private ThemedLabel label94;
+	private ThemedLabel emailLabel9;
 
-	private ThemedLabel label95;
+	private ThemedLabel emailLabel10;
 
-	private ThemedLabel label96;
+	private ThemedLabel emailLabel11;
 
-	private ThemedLabel label97;
+	private ThemedLabel emailLabel12;
 
-	private ThemedLabel label98;
+	private ThemedLabel emailLabel13;
 
-	private ThemedLabel label99;
+	private ThemedLabel emailLabel14;
 
-	private ThemedLabel label100;
+	private ThemedLabel emailLabel15;
 
-	private ThemedLabel label101;
+	private ThemedLabel emailLabel16;
 
-	private ThemedLabel label102;
+	private ThemedLabel emailLabel17;
 
-	private ThemedLabel label103;
+	private ThemedLabel emailLabel18;
 
-	private ThemedLabel label104;
+	private ThemedLabel emailLabel19;
 
-	private ThemedLabel label105;
+	private ThemedLabel emailLabel20;
 
-	private ThemedLabel label106;
+	private ThemedLabel phoneLabel1;
 
-	private ThemedLabel label107;
+	private ThemedLabel phoneLabel2;
 
-	private ThemedLabel label108;
+	private ThemedLabel phoneLabel3;
 
-	private ThemedLabel label109;
+	private ThemedLabel phoneLabel4;
 
-	private ThemedLabel label110;
+	private ThemedLabel phoneLabel5;
 
-	private ThemedLabel label111;
+	private ThemedLabel phoneLabel6;
 
-	private ThemedLabel label112;
+	private ThemedLabel phoneLabel7;
 
-	private ThemedLabel label113;
+	private ThemedLabel phoneLabel8;
 
-	private ThemedLabel label114;
+	private ThemedLabel phoneLabel9;
 
-	private ThemedLabel label115;
+	private ThemedLabel phoneLabel10;
 
-	private ThemedLabel label116;
+	private ThemedLabel phoneLabel11;
 
-	private ThemedLabel label117;
+	private ThemedLabel phoneLabel12;
 
-	private ThemedLabel label118;
+	private ThemedLabel phoneLabel13;
 
-	private ThemedLabel label119;
+	private ThemedLabel phoneLabel14;
 
-	private ThemedLabel label120;
+	private ThemedLabel phoneLabel15;
 
-	private ThemedLabel label121;
+	private ThemedLabel phoneLabel16;
 
-	private ThemedLabel label122;
+	private ThemedLabel phoneLabel17;
 
-	private ThemedLabel label123;
+	private ThemedLabel phoneLabel18;
 
-	private ThemedLabel label124;
+	private ThemedLabel phoneLabel19;
 
-	private ThemedLabel label125;
+	private ThemedLabel phoneLabel20;
 
-	private ThemedLabel label126;
+	private ThemedLabel addressLabel1;
 
-	private ThemedLabel label127;
+	private ThemedLabel addressLabel2;
 
-	private ThemedLabel label128;
+	private ThemedLabel addressLabel3;
 
-	private ThemedLabel label129;
+	private ThemedLabel addressLabel4;
 
-	private ThemedLabel label130;
+	private ThemedLabel addressLabel5;
 
-	private ThemedLabel label131;
+	private ThemedLabel addressLabel6;
 
-	private ThemedLabel label132;
+	private ThemedLabel addressLabel7;
 
-	private ThemedLabel label133;
+	private ThemedLabel addressLabel8;
 
-	private ThemedLabel label134;
+	private ThemedLabel addressLabel9;
 
-	private ThemedLabel label135;
+	private ThemedLabel addressLabel10;
 
-	private ThemedLabel label136;
+	private ThemedLabel addressLabel11;
 
-	private ThemedLabel label137;
+	private ThemedLabel addressLabel12;
 
-	private ThemedLabel label138;
+	private ThemedLabel addressLabel13;
 
-	private ThemedLabel label139;
+	private ThemedLabel addressLabel14;
 
-	private ThemedLabel label140;
+	private ThemedLabel addressLabel15;
 
-	private ThemedLabel label141;
+	private ThemedLabel addressLabel16;
 
-	private ThemedLabel label142;
+	private ThemedLabel addressLabel17;
 
-	private ThemedLabel label143;
+	private ThemedLabel addressLabel18;
 
-	private ThemedLabel label144;
+	private ThemedLabel addressLabel19;
 
-	private ThemedLabel label145;
+	private ThemedLabel addressLabel20;
 
-	private ThemedLabel label146;
+	private ThemedLabel countryLabel1;
 
-	private ThemedLabel label147;
+	private ThemedLabel countryLabel2;
 
-	private ThemedLabel label148;
+	private ThemedLabel countryLabel3;
 
-	private ThemedLabel label149;
+	private ThemedLabel countryLabel4;
 
-	private ThemedLabel label150;
+	private ThemedLabel countryLabel5;
 
-	private ThemedLabel label151;
+	private ThemedLabel countryLabel6;
 
-	private ThemedLabel label152;
+	private ThemedLabel countryLabel7;
 
-	private ThemedLabel label153;
+	private ThemedLabel countryLabel8;
 
-	private ThemedLabel label154;
+	private ThemedLabel countryLabel9;
 
-	private ThemedLabel label155;
+	private ThemedLabel countryLabel10;
 
-	private ThemedLabel label156;
+	private ThemedLabel countryLabel11;
 
-	private ThemedLabel label157;
+	private ThemedLabel countryLabel12;
 
-	private ThemedLabel label158;
+	private ThemedLabel countryLabel13;
 
-	private ThemedLabel label159;
+	private ThemedLabel countryLabel14;
 
-	private ThemedLabel label160;
+	private ThemedLabel countryLabel15;
 
-	private ThemedLabel label161;
+	private ThemedLabel countryLabel16;
 
-	private ThemedLabel label162;
+	private ThemedLabel countryLabel17;
 
-	private ThemedLabel label163;
+	private ThemedLabel countryLabel18;
 
-	private ThemedLabel label164;
+	private ThemedLabel countryLabel19;
 
-	private ThemedLabel label165;
+	private ThemedLabel countryLabel20;
 
-	private ThemedLabel label166;
+	private ThemedLabel cityLabel1;
 
-	private ThemedLabel label167;
+	private ThemedLabel cityLabel2;
 
-	private ThemedLabel label168;
+	private ThemedLabel cityLabel3;
 
-	private ThemedLabel label169;
+	private ThemedLabel cityLabel4;
 
-	private ThemedLabel label170;
+	private ThemedLabel cityLabel5;
 
-	private ThemedLabel label171;
+	private ThemedLabel cityLabel6;
 
-	private ThemedLabel label172;
+	private ThemedLabel cityLabel7;
 
-	private ThemedLabel label173;
+	private ThemedLabel cityLabel8;
 
-	private ThemedLabel label174;
+	private ThemedLabel cityLabel9;
 
-	private ThemedLabel label175;
+	private ThemedLabel cityLabel10;
 
-	private ThemedLabel label176;
+	private ThemedLabel cityLabel11;
 
-	private ThemedLabel label177;
+	private ThemedLabel cityLabel12;
 
-	private ThemedLabel label178;
+	private ThemedLabel cityLabel13;
 
-	private ThemedLabel label179;
+	private ThemedLabel cityLabel14;
 
-	private ThemedLabel label180;
+	private ThemedLabel cityLabel15;
 
-	private ThemedLabel label181;
+	private ThemedLabel cityLabel16;
 
-	private ThemedLabel label182;
+	private ThemedLabel cityLabel17;
 
-	private ThemedLabel label183;
+	private ThemedLabel cityLabel18;
 
-	private ThemedLabel label184;
+	private ThemedLabel cityLabel19;
 
-	private ThemedLabel label185;
+	private ThemedLabel cityLabel20;
 
-	private ThemedLabel label186;
+	private ThemedLabel zipLabel1;
 
-	private ThemedLabel label187;
+	private ThemedLabel zipLabel2;
 
-	private ThemedLabel label188;
+	private ThemedLabel zipLabel3;
 
-	private ThemedLabel label189;
+	private ThemedLabel zipLabel4;
 
-	private ThemedLabel label190;
+	private ThemedLabel zipLabel5;
 
-	private ThemedLabel label191;
+	private ThemedLabel zipLabel6;
 
-	private ThemedLabel label192;
+	private ThemedLabel zipLabel7;
 
-	private ThemedLabel label193;
+	private ThemedLabel zipLabel8;
 
-	private ThemedLabel label194;
+	private ThemedLabel zipLabel9;
 
-	private ThemedLabel label195;
+	private ThemedLabel zipLabel10;
 
-	private ThemedLabel label196;
+	private ThemedLabel zipLabel11;
 
-	private ThemedLabel label197;
+	private ThemedLabel zipLabel12;
 
-	private ThemedLabel label198;
+	private ThemedLabel zipLabel13;
 
-	private ThemedLabel label199;
+	private ThemedLabel zipLabel14;
 
-	private ThemedLabel label200;
+	private ThemedLabel zipLabel15;
 
-	private ThemedLabel label201;
+	private ThemedLabel zipLabel16;
 
-	private ThemedLabel label202;
+	private ThemedLabel zipLabel17;
 
-	private ThemedLabel label203;
+	private ThemedLabel zipLabel18;
 
-	private ThemedLabel label204;
+	private ThemedLabel zipLabel19;
 
-	private ThemedLabel label205;
+	private ThemedLabel zipLabel20;
 
-	private ThemedLabel label206;
+	private ThemedLabel stateLabel1;
 
-	private ThemedLabel label207;
+	private ThemedLabel stateLabel2;
 
-	private ThemedLabel label208;
+	private ThemedLabel stateLabel3;
 
-	private ThemedLabel label209;
+	private ThemedLabel stateLabel4;
 
-	private ThemedLabel label210;
+	private ThemedLabel stateLabel5;
 
-	private ThemedLabel label211;
+	private ThemedLabel stateLabel6;
 
-	private ThemedLabel label212;
+	private ThemedLabel stateLabel7;
 
-	private ThemedLabel label213;
+	private ThemedLabel stateLabel8;
 
-	private ThemedLabel label214;
+	private ThemedLabel stateLabel9;
 
-	private ThemedLabel label215;
+	private ThemedLabel stateLabel10;
 
-	private ThemedLabel label216;
+	private ThemedLabel stateLabel11;
 
-	private ThemedLabel label217;
+	private ThemedLabel stateLabel12;
 
-	private ThemedLabel label218;
+	private ThemedLabel stateLabel13;
 
-	private ThemedLabel label219;
+	private ThemedLabel stateLabel14;
 
-	private ThemedLabel label220;
+	private ThemedLabel stateLabel15;
 
-	private ThemedLabel label221;
+	private ThemedLabel stateLabel16;
 
-	private ThemedLabel label222;
+	private ThemedLabel stateLabel17;
 
-	private ThemedLabel label223;
+	private ThemedLabel stateLabel18;
 
-	private ThemedLabel label224;
+	private ThemedLabel stateLabel19;
 
-	private ThemedLabel label225;
+	private ThemedLabel stateLabel20;
 
-	private ThemedLabel label226;
+	private ThemedLabel notesLabel1;
 
-	private ThemedLabel label227;
+	private ThemedLabel notesLabel2;
 
-	private ThemedLabel label228;
+	private ThemedLabel notesLabel3;
 
-	private ThemedLabel label229;
+	private ThemedLabel notesLabel4;
 
-	private ThemedLabel label230;
+	private ThemedLabel notesLabel5;
 
-	private ThemedLabel label231;
+	private ThemedLabel notesLabel6;
 
-	private ThemedLabel label232;
+	private ThemedLabel notesLabel7;
 
-	private ThemedLabel label233;
+	private ThemedLabel notesLabel8;
 
-	private ThemedLabel label234;
+	private ThemedLabel notesLabel9;
 
-	private ThemedLabel label235;
+	private ThemedLabel notesLabel10;
 
-	private ThemedLabel label236;
+	private ThemedLabel notesLabel11;
 
-	private ThemedLabel label237;
+	private ThemedLabel notesLabel12;
 
-	private ThemedLabel label238;
+	private ThemedLabel notesLabel13;
 
-	private ThemedLabel label239;
+	private ThemedLabel notesLabel14;
 
-	private ThemedLabel label240;
+	private ThemedLabel notesLabel15;
 
-	private ThemedLabel label241;
+	private ThemedLabel notesLabel16;
 
-	private ThemedLabel label242;
+	private ThemedLabel notesLabel17;
 
-	private ThemedLabel label243;
+	private ThemedLabel notesLabel18;
 
-	private ThemedLabel label244;
+	private ThemedLabel notesLabel19;
 
-	private ThemedLabel label245;
+	private ThemedLabel notesLabel20;
 
-	private ThemedLabel label246;
+	private ThemedLabel tagLabel1;
 
-	private ThemedLabel label247;
+	private ThemedLabel tagLabel2;
 
-	private ThemedLabel label248;
+	private ThemedLabel tagLabel3;
 
-	private ThemedLabel label249;
+	private ThemedLabel tagLabel4;
 
-	private ThemedLabel label250;
+	private ThemedLabel tagLabel5;
 
-	private ThemedLabel label251;
+	private ThemedLabel tagLabel6;
 
-	private ThemedLabel label252;
+	private ThemedLabel tagLabel7;
 
-	private ThemedLabel label253;
+	private ThemedLabel tagLabel8;
 
-	private ThemedLabel label254;
+	private ThemedLabel tagLabel9;
 
-	private ThemedLabel label255;
+	private ThemedLabel tagLabel10;
 
-	private ThemedLabel label256;
+	private ThemedLabel tagLabel11;
 
-	private ThemedLabel label257;
+	private ThemedLabel tagLabel12;
 
-	private ThemedLabel label258;
+	private ThemedLabel tagLabel13;
 
-	private ThemedLabel label259;
+	private ThemedLabel tagLabel14;
 
-	private ThemedLabel label260;
+	private ThemedLabel tagLabel15;
 
-	private ThemedLabel label261;
+	private ThemedLabel tagLabel16;
 
-	private ThemedLabel label262;
+	private ThemedLabel tagLabel17;
 
-	private ThemedLabel label263;
+	private ThemedLabel tagLabel18;
 
-	private ThemedLabel label264;
+	private ThemedLabel tagLabel19;
 
-	private ThemedLabel label265;
+	private ThemedLabel tagLabel20;
 
-	private ThemedLabel label266;
+	private ThemedLabel titleLabel1;
 
-	private ThemedLabel label267;
+	private ThemedLabel titleLabel2;
 
-	private ThemedLabel label268;
+	private ThemedLabel titleLabel3;
 
-	private ThemedLabel label269;
+	private ThemedLabel titleLabel4;
 
-	private ThemedLabel label270;
+	private ThemedLabel titleLabel5;
 
-	private ThemedLabel label271;
+	private ThemedLabel titleLabel6;
 
-	private ThemedLabel label272;
+	private ThemedLabel titleLabel7;
 
-	private ThemedLabel label273;
+	private ThemedLabel titleLabel8;
 
-	private ThemedLabel label274;
+	private ThemedLabel titleLabel9;
 
-	private ThemedLabel label275;
+	private ThemedLabel titleLabel10;
 
-	private ThemedLabel label276;
+	private ThemedLabel titleLabel11;
 
-	private ThemedLabel label277;
+	private ThemedLabel titleLabel12;
 
-	private ThemedLabel label278;
+	private ThemedLabel titleLabel13;
 
-	private ThemedLabel label279;
+	private ThemedLabel titleLabel14;
 
-	private ThemedLabel label280;
+	private ThemedLabel titleLabel15;
 
-	private ThemedLabel label281;
+	private ThemedLabel titleLabel16;
 
-	private ThemedLabel label282;
+	private ThemedLabel titleLabel17;
 
-	private ThemedLabel label283;
+	private ThemedLabel titleLabel18;
 
-	private ThemedLabel label284;
+	private ThemedLabel titleLabel19;
 
-	private ThemedLabel label285;
+	private ThemedLabel titleLabel20;
 
-	private ThemedLabel label286;
+	private ThemedLabel descriptionLabel1;
 
-	private ThemedLabel label287;
+	private ThemedLabel descriptionLabel2;
 
-	private ThemedLabel label288;
+	private ThemedLabel descriptionLabel3;
 
-	private ThemedLabel label289;
+	private ThemedLabel descriptionLabel4;
 
-	private ThemedLabel label290;
+	private ThemedLabel descriptionLabel5;
 
-	private ThemedLabel label291;
+	private ThemedLabel descriptionLabel6;
 
-	private ThemedLabel label292;
+	private ThemedLabel descriptionLabel7;
 
-	private ThemedLabel label293;
+	private ThemedLabel descriptionLabel8;
 
-	private ThemedLabel label294;
+	private ThemedLabel descriptionLabel9;
 
-	private ThemedLabel label295;
+	private ThemedLabel descriptionLabel10;
 
-	private ThemedLabel label296;
+	private ThemedLabel descriptionLabel11;
 
-	private ThemedLabel label297;
+	private ThemedLabel descriptionLabel12;
 
-	private ThemedLabel label298;
+	private ThemedLabel descriptionLabel13;
 
-	private ThemedLabel label299;
+	private ThemedLabel descriptionLabel14;
 
-	private ThemedLabel label300;
+	private ThemedLabel descriptionLabel15;
 
-	private ThemedLabel label301;
+	private ThemedLabel descriptionLabel16;
 
-	private ThemedLabel label302;
+	private ThemedLabel descriptionLabel17;
 
-	private ThemedLabel label303;
+	private ThemedLabel descriptionLabel18;
 
-	private ThemedLabel label304;
+	private ThemedLabel descriptionLabel19;
 
-	private ThemedLabel label305;
+	private ThemedLabel descriptionLabel20;
 
 	private ThemedButton nextButton;
 
@@ -1575,7 +1575,7 @@ internal partial class EntryContainer : ThemedControl
 		{
 			SplashForm.ShowMessage(wp<string>(3335342162u));
 		}
-		BB();
+		InitializeComponent();
 		// controlHelper is assigned after BB(), so BB() must not use it. The third argument is
 		// true when the constant read there is non-zero.
 		controlHelper = new WindowButtonPainter(this.DesignMode, Caption, wp<int>(3761960705u) != 0);
@@ -1871,7 +1871,7 @@ internal partial class EntryContainer : ThemedControl
 				// next call, the button will not follow.
 				toggleButton.Width = controlGroup.Width - xa<int>(2871646893u);
 				// pL() runs on every call that lands here, just as Start() does in the other case.
-				boolStore.pL();
+				boolStore.Start();
 			}
 			controlGroup.Height = wp<int>(303889606u);
 		}

@@ -123,4 +123,9 @@ class JobItem : IComparable {
         get { return this.Policy; }
     }
 
+    /// <summary>
+    /// EntryContainer's name for Target: the layout whose grouped entries the page lists.
+    /// </summary>
+    public LayoutProfile aab => Target;
+
 }

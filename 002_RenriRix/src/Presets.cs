@@ -100,6 +100,11 @@ internal class EntryBase : IComparable
     // callers read Simulation.mMd.Plan.kAA() in one screen and mMd.Gbe.kAA() in another).
     public FlightPlanSettings Gbe => Plan;
 
+    // EntryContainer's names for Track (its chart filter: aab.vAA the excluded keys, as
+    // ItemPickerDialog reads Track.Columns) and for Header (the simulator kind it compares).
+    public DisplayOptions aab => Track;
+    public InstallPathFinder.SearchCategory JJD => Header;
+
     // The exporter's dialog texts and plan-window names (a hidden-text holder; not stored with the
     // entry).
     public EntryTexts Tag { get; } = new EntryTexts();

@@ -666,6 +666,24 @@ internal class SimulationHub
     }
 
     /// <summary>
+    /// EntryContainer's names (its copies' ScanController/StatusReporter/ValueEditorForm use CID,
+    /// sEB and KnA for the same events): CID new simulator data, sEB the link changed, BRA a
+    /// setting of the active entry changed, foA another entry became active, fDB the planned route
+    /// changed, bwB the flight-plan data source changed, KnA the units changed, Pqb the aircraft
+    /// changed; mMd the active entry (Settings), DRD the active job (Preferences).
+    /// </summary>
+    public event Action CID { add { DataUpdated += value; } remove { DataUpdated -= value; } }
+    public event Action sEB { add { ClientChanged += value; } remove { ClientChanged -= value; } }
+    public event Action BRA { add { ProfileChanged += value; } remove { ProfileChanged -= value; } }
+    public event Action foA { add { EntryChanged += value; } remove { EntryChanged -= value; } }
+    public event Action fDB { add { RouteChanged += value; } remove { RouteChanged -= value; } }
+    public event Action bwB { add { DataSourceChanged += value; } remove { DataSourceChanged -= value; } }
+    public event Action KnA { add { UnitsChanged += value; } remove { UnitsChanged -= value; } }
+    public event Action Pqb { add { AircraftChanged += value; } remove { AircraftChanged -= value; } }
+    public EntryBase mMd => Settings;
+    public JobItem DRD => Preferences;
+
+    /// <summary>
     /// The TopMost setting changed.
     /// </summary>
     public event Action wNB;
