@@ -1,0 +1,101 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>
+/// Settings page C (EntryContainer, "Flight Plan"): nothing in the program opens it yet (no window
+/// or page list names it), so the tests make it as a host would and show it, which runs its own
+/// load (HandleFormLoad). Its load stops (logged) at LoadInitialValues, which reads a key binding
+/// under a hidden name, so what comes after it is skipped here: the hub subscriptions and the
+/// default texts. Skipped too: the entry buttons (the first button index is a hidden value, the
+/// stand-in's 1 skips the only group), the save buttons (they send to the simulator link), and the
+/// live values (Ni: formatting needs the unit bindings behind the same hidden names).
+/// </summary>
+[Collection("AppContext")]
+public class EntryPageTests
+{
+	private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
+
+	private static T Field<T>(object owner, string name)
+	{
+		return (T)owner.GetType().GetField(name, Flags).GetValue(owner);
+	}
+
+	// As the program's start leaves them: the active entry, the job, the stored settings and the
+	// simulator's catalog.
+	private static SimulationHub Start()
+	{
+		var ctx = AppContext.Instance;
+		var hub = new SimulationHub { Settings = new ExtendedEntry(true), Preferences = new JobItem { Target = new LayoutProfile(true), Policy = new StageSelector() } };
+		ctx.Simulation = hub;
+		ctx.Storage = new UserStorage();
+		ctx.Storage.ExportSettings = new ProfileSettings();
+		ctx.Storage.LicenseSettings = new LicenseSettings();
+		ctx.Session = new DocumentProperties { ElementsByKey = new Dictionary<string, ChartSettings>() };
+		return hub;
+	}
+
+	private static bool Refused(FilteredTextBox box, string text)
+	{
+		box.Text = text;
+		var e = new CancelEventArgs();
+		typeof(Control).GetMethod("OnValidating", Flags).Invoke(box, new object[] { e });
+		return e.Cancel;
+	}
+
+	[Fact]
+	public void LoadingListsTheCatalogAndLeavesTheEntrysExcludedChartsOutOfTheSecondList()
+	{
+		var hub = Start();
+		AppContext.Instance.Session.ElementsByKey["LFPG"] = new ChartSettings();
+		AppContext.Instance.Session.ElementsByKey["EGLL"] = new ChartSettings();
+		AppContext.Instance.Session.ElementsByKey["KJFK"] = new ChartSettings();
+		hub.Settings.Track.Columns.Add("LFPG");
+		using (var owner = new Form())
+		{
+			var page = new EntryContainer();
+			owner.Controls.Add(page);
+			owner.Show();
+
+			var all = Field<ListBoxControl>(page, "selectionState");
+			Assert.Equal(3, all.ItemCount);
+			Assert.True(all.Contains2("LFPG"));
+
+			// Sorted, without the active entry's excluded key.
+			var free = Field<ListBoxControl>(page, "secondarySelection");
+			Assert.Equal(2, free.ItemCount);
+			Assert.False(free.Contains2("LFPG"));
+			free.SelectedIndex = 0;
+			Assert.Equal("EGLL", free.DataSource);
+		}
+	}
+
+	[Fact]
+	public void LoadingAttachesTheInputChecksToTheBoxes()
+	{
+		Start();
+		using (var owner = new Form())
+		{
+			var page = new EntryContainer();
+			owner.Controls.Add(page);
+			owner.Show();
+
+			// The bounds and number styles are hidden values, so only what holds for any of them is
+			// checked: a plain number passes, text and an empty box are refused.
+			var result = Field<FilteredTextBox>(page, "resultBox");
+			Assert.False(Refused(result, "12"));
+			Assert.True(Refused(result, "abc"));
+			Assert.True(Refused(result, ""));
+
+			var value = Field<FilteredTextBox>(page, "valueBox");
+			Assert.False(Refused(value, "12"));
+			Assert.True(Refused(value, "12x"));
+
+			var angle = Field<FilteredTextBox>(page, "angleInputBox");
+			Assert.False(Refused(angle, "12"));
+			Assert.True(Refused(angle, "north"));
+		}
+	}
+}
