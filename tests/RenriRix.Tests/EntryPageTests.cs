@@ -1,13 +1,14 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
 /// Settings page C (EntryContainer, "Flight Plan"): nothing in the program opens it yet (no window
-/// or page list names it), so the tests make it as a host would and show it, which runs its own
-/// load (HandleFormLoad). Its load stops (logged) at LoadInitialValues, which reads a key binding
+/// or page list names it), so the tests make it and create its window, which runs its own load
+/// (HandleFormLoad). Its load stops (logged) at LoadInitialValues, which reads a key binding
 /// under a hidden name, so what comes after it is skipped here: the hub subscriptions and the
 /// default texts. Skipped too: the entry buttons (the first button index is a hidden value, the
 /// stand-in's 1 skips the only group), the save buttons (they send to the simulator link), and the
@@ -45,6 +46,35 @@ public class EntryPageTests
 		return e.Cancel;
 	}
 
+	/// <summary>
+	/// Shows the page in a window, as a host adding it does (that runs its Load), then lets the
+	/// window's messages run before closing it. Under Mono the list boxes' painting fails (their
+	/// frame drawing calls a Win32-only function, their item drawing reads theme colours the start
+	/// loads); without a handler Mono answers such a window-message exception with Application.Exit,
+	/// so they are collected here, as MainWindowTests does.
+	/// </summary>
+	private static void WithPage(System.Action<EntryContainer> test)
+	{
+		ThreadExceptionEventHandler paintFailures = (sender, e) => { };
+		Application.ThreadException += paintFailures;
+		try
+		{
+			using (var owner = new Form())
+			{
+				var page = new EntryContainer();
+				owner.Controls.Add(page);
+				owner.Show();
+				test(page);
+				Application.DoEvents();
+			}
+			Application.DoEvents();
+		}
+		finally
+		{
+			Application.ThreadException -= paintFailures;
+		}
+	}
+
 	[Fact]
 	public void LoadingListsTheCatalogAndLeavesTheEntrysExcludedChartsOutOfTheSecondList()
 	{
@@ -53,11 +83,8 @@ public class EntryPageTests
 		AppContext.Instance.Session.ElementsByKey["EGLL"] = new ChartSettings();
 		AppContext.Instance.Session.ElementsByKey["KJFK"] = new ChartSettings();
 		hub.Settings.Track.Columns.Add("LFPG");
-		using (var owner = new Form())
+		WithPage(page =>
 		{
-			var page = new EntryContainer();
-			owner.Controls.Add(page);
-			owner.Show();
 
 			var all = Field<ListBoxControl>(page, "selectionState");
 			Assert.Equal(3, all.ItemCount);
@@ -69,18 +96,15 @@ public class EntryPageTests
 			Assert.False(free.Contains2("LFPG"));
 			free.SelectedIndex = 0;
 			Assert.Equal("EGLL", free.DataSource);
-		}
+		});
 	}
 
 	[Fact]
 	public void LoadingAttachesTheInputChecksToTheBoxes()
 	{
 		Start();
-		using (var owner = new Form())
+		WithPage(page =>
 		{
-			var page = new EntryContainer();
-			owner.Controls.Add(page);
-			owner.Show();
 
 			// The bounds and number styles are hidden values, so only what holds for any of them is
 			// checked: a plain number passes, text and an empty box are refused.
@@ -96,6 +120,6 @@ public class EntryPageTests
 			var angle = Field<FilteredTextBox>(page, "angleInputBox");
 			Assert.False(Refused(angle, "12"));
 			Assert.True(Refused(angle, "north"));
-		}
+		});
 	}
 }
