@@ -8,6 +8,12 @@ class JobItem : IComparable {
     public JobItem() { }
 
     /// <summary>
+    /// Written from its caller: OptionsPage reports a licence-integrity error on load while this is
+    /// on and the machine key is empty. Nothing turns it off, so the report stays in force.
+    /// </summary>
+    public bool CheckMachineKey { get; set; } = true;
+
+    /// <summary>
     /// SerializableMember numbers identify each value in saved data; declaration order does not
     /// (111 comes before 109 here). If a number changes, values saved under the old one are no
     /// longer read into this member.

@@ -104,7 +104,7 @@ internal class OptionsPage : ThemedControl
 		}
 		try
 		{
-			if (AppContext.Instance.Simulation.Settings.CheckMachineKey && string.IsNullOrEmpty(LicenseManager2.Instance.GetMachineKey()))
+			if (AppContext.Instance.Simulation.Preferences.CheckMachineKey && string.IsNullOrEmpty(LicenseManager2.Instance.GetMachineKey()))
 			{
 				ErrorReporter.Report((ErrorCode)Module1.xf<int>(1449049732u), Module1.xf<string>(553301693u));
 			}
