@@ -203,6 +203,23 @@ internal class DialogBase : UserControl
         }
     }
 
+    /// <summary>
+    /// The layout flags HelpForm's designer sets (IgnoreListForm sets the same): whether the view
+    /// keeps its size and place, under which key, and whether it may be maximized. Kept for the
+    /// dialog; nothing reads them yet.
+    /// </summary>
+    [Browsable(true)]
+    [DefaultValue(false)]
+    public bool RememberLayout { get; set; }
+
+    [Browsable(true)]
+    [DefaultValue((string)null)]
+    public string ViewKey { get; set; }
+
+    [Browsable(true)]
+    [DefaultValue(false)]
+    public bool IsMaximizable { get; set; }
+
     public bool ValidationEnabled
     {
         get

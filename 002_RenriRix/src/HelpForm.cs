@@ -66,7 +66,7 @@ internal class HelpForm : DialogArgs {
     private void HelpForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {
         // F5 closes this view.
         if (e.KeyCode == System.Windows.Forms.Keys.F5) {
-            base.CloseView();
+            base.Cancel();
             e.Handled = true;
         }
     }
@@ -94,7 +94,7 @@ internal class HelpForm : DialogArgs {
         base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
         base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         base.Controls.Add(this.changelogRenderer);
-        this.IsResizable = true;
+        this.HasOverlay = true;
         this.RememberLayout = true;
         this.ViewKey = "Changelog";
         base.MinimumSize = new System.Drawing.Size(1650, 1000);

@@ -31,6 +31,9 @@ internal partial class LocalizedResources
     internal static Bitmap byd => (Bitmap)Manager.GetObject(nameof(byd), resourceCulture);
     internal static Bitmap calendar_picker => (Bitmap)Manager.GetObject(nameof(calendar_picker), resourceCulture);
     internal static string cC => Manager.GetString(nameof(cC), resourceCulture);
+    internal static string ChangelogDocument => Manager.GetString(nameof(ChangelogDocument), resourceCulture);
+    internal static string ChangelogLine => Manager.GetString(nameof(ChangelogLine), resourceCulture);
+    internal static string ChangelogRelease => Manager.GetString(nameof(ChangelogRelease), resourceCulture);
     internal static Bitmap CGD => (Bitmap)Manager.GetObject(nameof(CGD), resourceCulture);
     internal static Bitmap CHe => (Bitmap)Manager.GetObject(nameof(CHe), resourceCulture);
     internal static Bitmap Check => (Bitmap)Manager.GetObject(nameof(Check), resourceCulture);

@@ -709,6 +709,11 @@ internal class SimulationHub
     /// </summary>
     public bool OFA { get; set; }
 
+    /// <summary>
+    /// The simulator link's state (ImportIdsDialog lists the variables it could not bind).
+    /// </summary>
+    public SimulatorLinkState Connection { get; } = new SimulatorLinkState();
+
     public static readonly string Title = "RenriRix";
 
     /// <summary>

@@ -1,6 +1,6 @@
 /// <summary>
-/// HtmlLabelPanel under the name its callers use.
+/// ThemedHtmlPanel (the themed HtmlPanel: BaseStylesheet, UseSystemCursors, AutoScroll) under the name its callers (HelpForm, IgnoreListForm) use.
 /// </summary>
-class StyledPanel : HtmlLabelPanel
+class StyledPanel : ThemedHtmlPanel
 {
 }

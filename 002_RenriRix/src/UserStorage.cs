@@ -107,7 +107,7 @@ internal class UserStorage
     public List<WindowLayout> Markers { get; set; }
 
     [SerializableMember(111, ValueFormat.NotSpecified)]
-    public List<int> HiddenIds { get; set; }
+    public List<int> IgnoredVariableIds { get; set; }
 
     [SerializableMember(1001, ValueFormat.NotSpecified)]
     public bool ShowGrid { get; set; }
