@@ -625,6 +625,14 @@ internal static class EnumLabels
         return category.ToString();
     }
 
+    /// <summary>
+    /// The weather source (season kind) a METAR view names in its title and its failure message.
+    /// </summary>
+    public static string LayerLabel(EnvironmentSettings.SeasonKind source)
+    {
+        return source.ToString();
+    }
+
     public static string QualityLabel(PlacedShape.ShapeKind kind)
     {
         return kind.ToString();

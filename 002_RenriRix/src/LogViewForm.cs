@@ -5,15 +5,17 @@ using System.Windows.Forms;
 using NLog;
 
 /// <summary>
-/// Log window that posts one message on the hub and lists every message the hub delivers back.
+/// Weather report view (the older copy of OutputForm, without its scheduler path): Publish asks
+/// MetarDownloader for one station's report from the current season source, and every report the
+/// downloader delivers is parsed and shown; a failed request shows the station and source instead.
 /// </summary>
 internal class LogViewForm : FormBase
 {
     private IContainer components;
-    private LogViewControl logView;
-    private AppConfig config = AppConfig.QE;
+    private OptionsPanel logView;
+    private AppContext config = AppContext.Instance;
     private Logger logger = LogManager.GetLogger("");
-    private EventHub hub = EventHub.QE;
+    private MetarDownloader hub = MetarDownloader.Instance;
     private string source = string.Empty;
 
     public LogViewForm()
@@ -27,36 +29,36 @@ internal class LogViewForm : FormBase
         {
             return;
         }
-        logView.inB = true;
+        logView.ThemeEnabled = true;
         // Handlers are attached on load, not in the constructor, so the designer never subscribes.
-        hub.T8 += new EventHub.MessageHandler(OnMessageReceived);
-        hub.RwB += new EventHub.StatusHandler(OnStatusChanged);
+        hub.MetarReceived += new MetarDownloader.MetarReceivedHandler(OnMessageReceived);
+        hub.RequestFailed += new MetarDownloader.RequestFailedHandler(OnStatusChanged);
     }
 
     public void Publish(string text)
     {
         // The form title gains the formatted value each time Publish is called, so repeated calls
         // keep lengthening it.
-        Text = Text + Formatter.EuB(config.Fo.c5.ogB);
+        Text = Text + EnumLabels.LayerLabel(config.Storage.ScaleSettings.CurrentSeason);
         // Kept for the status handler, which writes it into the view.
         source = text;
-        hub.XmB(EventHub.MessageChannel.Log, config.Fo.c5.ogB, text);
+        hub.RequestMetar(MetarDownloader.RequestType.Prefetch, config.Storage.ScaleSettings.CurrentSeason, text);
     }
 
-    private void OnMessageReceived(EventHub.MessageChannel channel, string message)
+    private void OnMessageReceived(MetarDownloader.RequestType channel, string message)
     {
         logger.Debug("" + message);
-        LandingRecord record = new LandingRecord();
-        record.RwA(message, DateTime.Now);
-        logView.A4D = record;
+        ParseResult record = new ParseResult();
+        record.ParseBlock(message, DateTime.Now);
+        logView.Content = record;
     }
 
-    private void OnStatusChanged(EventHub.MessageChannel channel)
+    private void OnStatusChanged(MetarDownloader.RequestType channel)
     {
         logger.Debug("");
         try
         {
-            logView.c0A(string.Format("", source, Formatter.EuB(config.Fo.c5.ogB)));
+            logView.SetDisplayText(string.Format("", source, EnumLabels.LayerLabel(config.Storage.ScaleSettings.CurrentSeason)));
         }
         catch (Exception ex)
         {
@@ -84,7 +86,7 @@ internal class LogViewForm : FormBase
 
     private void InitializeComponent()
     {
-        logView = new LogViewControl();
+        logView = new OptionsPanel();
         this.SuspendLayout();
         logView.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
         logView.BackColor = Color.Black;
