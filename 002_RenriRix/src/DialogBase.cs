@@ -203,6 +203,44 @@ internal class DialogBase : UserControl
         }
     }
 
+    /// <summary>
+    /// Whether the caption shows its close button (WelcomeForm's designer sets it): the button is
+    /// painted and answers clicks only while highlighted is off, so this is its inverse.
+    /// </summary>
+    [Browsable(true)]
+    [DefaultValue(true)]
+    public bool ShowCloseButton
+    {
+        get
+        {
+            return !this.highlighted;
+        }
+
+        set
+        {
+            this.highlighted = !value;
+
+            this.Invalidate();
+        }
+    }
+
+    /// <summary>
+    /// The layout flags HelpForm's designer sets (IgnoreListForm sets the same): whether the view
+    /// keeps its size and place, under which key, and whether it may be maximized. Kept for the
+    /// dialog; nothing reads them yet.
+    /// </summary>
+    [Browsable(true)]
+    [DefaultValue(false)]
+    public bool RememberLayout { get; set; }
+
+    [Browsable(true)]
+    [DefaultValue((string)null)]
+    public string ViewKey { get; set; }
+
+    [Browsable(true)]
+    [DefaultValue(false)]
+    public bool IsMaximizable { get; set; }
+
     public bool ValidationEnabled
     {
         get
