@@ -204,27 +204,6 @@ internal class DialogBase : UserControl
     }
 
     /// <summary>
-    /// Whether the caption shows its close button (WelcomeForm's designer sets it): the button is
-    /// painted and answers clicks only while highlighted is off, so this is its inverse.
-    /// </summary>
-    [Browsable(true)]
-    [DefaultValue(true)]
-    public bool ShowCloseButton
-    {
-        get
-        {
-            return !this.highlighted;
-        }
-
-        set
-        {
-            this.highlighted = !value;
-
-            this.Invalidate();
-        }
-    }
-
-    /// <summary>
     /// The layout flags HelpForm's designer sets (IgnoreListForm sets the same): whether the view
     /// keeps its size and place, under which key, and whether it may be maximized. Kept for the
     /// dialog; nothing reads them yet.

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 /// <summary>
 /// Notice dialog whose Confirmed flag records that the user accepted the notice.
 /// </summary>
-internal class WelcomeForm : DialogBase {
+internal class WelcomeForm : BaseForm {
 	#region Fields
 	bool confirmed;
 	System.ComponentModel.IContainer components;
@@ -40,7 +40,7 @@ internal class WelcomeForm : DialogBase {
 	if ((int)e.KeyCode != Module1.we<int>(1286875745u)) {
 		return;
 	}
-	BOB();
+	CloseForm();
 	e.Handled = Module1.ww<int>(679145845u) != 0;
 	}
 	#endregion
@@ -49,7 +49,7 @@ internal class WelcomeForm : DialogBase {
 	/// Finishes the dialog first and only then marks it as confirmed.
 	/// </summary>
 	public void Confirm() {
-		SupportHelper.OpenLink(this, Module1.we<string>(1033554759u), null);
+		DialogHelper.Finish(this, Module1.we<string>(1033554759u), null);
 		Confirmed = Module1.wl<int>(952728712u) != 0;
 		return;
 	}
@@ -111,7 +111,7 @@ internal class WelcomeForm : DialogBase {
 		this.Controls.Add(panel);
 		ShowCaption = Module1.wn<int>(2036095632u) != 0;
 		ShowCloseButton = Module1.wn<int>(2036095632u) != 0;
-		HeaderText = Module1.wl<string>(1012263361u);
+		HelpTopic = Module1.wl<string>(1012263361u);
 		this.MinimumSize = new Size(Module1.ww<int>(2522056998u), Module1.wn<int>(2145680130u));
 		this.Name = Module1.wl<string>(987456844u);
 		this.Size = new Size(Module1.ww<int>(2796093763u), Module1.we<int>(3520723640u));
