@@ -82,12 +82,12 @@ internal class SettingsForm5 : DialogBase
 		}
 		// Validators are hooked here rather than in InitializeComponent, so the design-mode check
 		// above keeps them out of the designer.
-		overrideValueBox.Validating += ValidationHandlers.TxA;
-		overrideRatioBox.Validating += ValidationHandlers.AtA;
-		customValueBox.Validating += ValidationHandlers.TxA;
-		speedBox.Validating += ValidationHandlers.pZ;
-		rateBox.Validating += ValidationHandlers.pZ;
-		ratioBox.Validating += ValidationHandlers.AtA;
+		overrideValueBox.Validating += InputValidators.ValidateDoubleBelowLimit;
+		overrideRatioBox.Validating += InputValidators.ValidateDouble;
+		customValueBox.Validating += InputValidators.ValidateDoubleBelowLimit;
+		speedBox.Validating += InputValidators.ValidateIntBelowLimit;
+		rateBox.Validating += InputValidators.ValidateIntBelowLimit;
+		ratioBox.Validating += InputValidators.ValidateDouble;
 		// With no settings supplied, a new Settings is built from DataSource, so DataSource must
 		// be set before the form loads; the OK caption differs between the two cases.
 		if (CurrentSettings != null)
@@ -101,30 +101,30 @@ internal class SettingsForm5 : DialogBase
 		}
 		sourceLabel.Text = CurrentSettings.Source.ToString();
 		overrideCheckBox.Checked = CurrentSettings.IsEnabled;
-		overrideValueBox.Text = Formatter.Fgd(CurrentSettings.Iterations, Module1.rg<int>(2951641569u), Module1.rg<int>(2951641569u) != 0);
-		overrideRatioBox.Text = Formatter.OyB(CurrentSettings.Tolerance, Module1.rk<int>(1120687710u), Module1.rk<int>(3762804008u) != 0);
+		overrideValueBox.Text = Formatter.FormatOffsetUnit(CurrentSettings.Iterations, Module1.rg<int>(2951641569u), Module1.rg<int>(2951641569u) != 0);
+		overrideRatioBox.Text = Formatter.FormatLength(CurrentSettings.Tolerance, Module1.rk<int>(1120687710u), Module1.rk<int>(3762804008u) != 0);
 		customRadio.Checked = CurrentSettings.Verbose;
-		customValueBox.Text = Formatter.Fgd(CurrentSettings.MaxDepth, Module1.rk<int>(3762804008u), Module1.rg<int>(2951641569u) != 0);
-		speedBox.Text = Formatter.hND(CurrentSettings.MinCount, Module1.ri<int>(2892308864u), Module1.ri<int>(2892308864u) != 0);
+		customValueBox.Text = Formatter.FormatOffsetUnit(CurrentSettings.MaxDepth, Module1.rk<int>(3762804008u), Module1.rg<int>(2951641569u) != 0);
+		speedBox.Text = Formatter.FormatPrimaryUnit(CurrentSettings.MinCount, Module1.ri<int>(2892308864u), Module1.ri<int>(2892308864u) != 0);
 		ratioRadio.Checked = CurrentSettings.Reverse;
 		// Only the box for the stored mode is filled from the settings; UpdateDescentValues below
 		// derives the other box from it and the speed.
 		if (ratioRadio.Checked)
 		{
-			ratioBox.Text = Formatter.OyB(CurrentSettings.Scale, Module1.rm<int>(1108379697u), Module1.rk<int>(3762804008u) != 0);
+			ratioBox.Text = Formatter.FormatLength(CurrentSettings.Scale, Module1.rm<int>(1108379697u), Module1.rk<int>(3762804008u) != 0);
 		}
 		else
 		{
-			rateBox.Text = Formatter.wfB(CurrentSettings.Seed, Module1.re<int>(4230823357u), Module1.rm<int>(106970207u) != 0);
+			rateBox.Text = Formatter.FormatForce(CurrentSettings.Seed, Module1.re<int>(4230823357u), Module1.rm<int>(106970207u) != 0);
 		}
 		UpdateDescentValues();
 		optionCheckBox.Checked = CurrentSettings.Smooth;
-		overrideUnitLabel.Text = Formatter.SA();
-		overrideSecondUnitLabel.Text = Formatter.coC();
-		valueUnitLabel.Text = Formatter.SA();
-		speedUnitLabel.Text = Formatter.cfn();
-		rateUnitLabel.Text = Formatter.cfx();
-		ratioUnitLabel.Text = Formatter.coC();
+		overrideUnitLabel.Text = Formatter.OffsetUnitSuffix();
+		overrideSecondUnitLabel.Text = Formatter.LengthSuffix();
+		valueUnitLabel.Text = Formatter.OffsetUnitSuffix();
+		speedUnitLabel.Text = Formatter.PrimaryUnitSuffix();
+		rateUnitLabel.Text = Formatter.ForceSuffix();
+		ratioUnitLabel.Text = Formatter.LengthSuffix();
 	}
 
 	/// <summary>
@@ -133,17 +133,17 @@ internal class SettingsForm5 : DialogBase
 	/// </summary>
 	private void UpdateDescentValues()
 	{
-		double speed = Formatter.ujA(speedBox.Text);
+		double speed = Formatter.ParsePrimaryUnit(speedBox.Text);
 		if (rateRadio.Checked)
 		{
-			double rate = Formatter.eYd(rateBox.Text);
+			double rate = Formatter.ParseForce(rateBox.Text);
 			// Ratio grows linearly with both rate and speed, so doubling the speed doubles the
 			// ratio.
 			double ratio = rate / Module1.rg<double>(795285637u) * speed;
-			ratioBox.Text = Formatter.OyB(ratio, Module1.re<int>(3238104403u), Module1.re<int>(4230823357u) != 0);
+			ratioBox.Text = Formatter.FormatLength(ratio, Module1.re<int>(3238104403u), Module1.re<int>(4230823357u) != 0);
 			return;
 		}
-		double givenRatio = Formatter.GuC(ratioBox.Text);
+		double givenRatio = Formatter.ParseLength(ratioBox.Text);
 		double num = givenRatio / speed * Module1.rk<double>(127605108u);
 		// The rate is rounded to a whole number before display, so a rate-to-ratio-to-rate round
 		// trip may not return the exact starting rate.
@@ -154,7 +154,7 @@ internal class SettingsForm5 : DialogBase
 		{
 			num2 = Math.Round(num / Module1.rg<double>(1674761647u)) * Module1.rk<double>(2771245854u);
 		}
-		rateBox.Text = Formatter.wfB(num2, Module1.rm<int>(106970207u), Module1.rk<int>(3762804008u) != 0);
+		rateBox.Text = Formatter.FormatForce(num2, Module1.rm<int>(106970207u), Module1.rk<int>(3762804008u) != 0);
 	}
 
 	private void OnOverrideCheckedChanged(object c, EventArgs d)
@@ -182,16 +182,16 @@ internal class SettingsForm5 : DialogBase
 		CurrentSettings.IsEnabled = overrideCheckBox.Checked;
 		// The int casts truncate toward zero, so fractional entries lose their fraction when
 		// saved.
-		CurrentSettings.Iterations = (int)Formatter.FnC(overrideValueBox.Text);
-		CurrentSettings.Tolerance = Formatter.GuC(overrideRatioBox.Text);
+		CurrentSettings.Iterations = (int)Formatter.ParseOffsetUnit(overrideValueBox.Text);
+		CurrentSettings.Tolerance = Formatter.ParseLength(overrideRatioBox.Text);
 		CurrentSettings.Verbose = customRadio.Checked;
-		CurrentSettings.MaxDepth = (int)Formatter.FnC(customValueBox.Text);
-		CurrentSettings.MinCount = (int)Formatter.ujA(speedBox.Text);
+		CurrentSettings.MaxDepth = (int)Formatter.ParseOffsetUnit(customValueBox.Text);
+		CurrentSettings.MinCount = (int)Formatter.ParsePrimaryUnit(speedBox.Text);
 		CurrentSettings.Reverse = ratioRadio.Checked;
-		CurrentSettings.Seed = (int)Formatter.eYd(rateBox.Text);
+		CurrentSettings.Seed = (int)Formatter.ParseForce(rateBox.Text);
 		// In rate mode the ratio is recomputed from the already truncated rate and speed, so the
 		// saved ratio matches the saved integers rather than the box text.
-		CurrentSettings.Scale = CurrentSettings.Reverse ? Formatter.GuC(ratioBox.Text) : CurrentSettings.Seed / Module1.re<double>(3520533505u) * CurrentSettings.MinCount;
+		CurrentSettings.Scale = CurrentSettings.Reverse ? Formatter.ParseLength(ratioBox.Text) : CurrentSettings.Seed / Module1.re<double>(3520533505u) * CurrentSettings.MinCount;
 		CurrentSettings.Smooth = optionCheckBox.Checked;
 		CloseWithResult((DialogResult)Module1.rg<int>(2338586863u));
 	}
