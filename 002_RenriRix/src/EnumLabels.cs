@@ -640,6 +640,18 @@ internal static class EnumLabels
         return category.ToString();
     }
 
+    // The facility browser's category names (MainForm2's ChartItem modes), by member name too.
+    public static string ErrorCodeText(ChartItem.ItemKind kind)
+    {
+        return kind.ToString();
+    }
+
+    // The weather source a station's report is fetched from (OutputForm's title and failure text).
+    public static string LayerLabel(EnvironmentSettings.SeasonKind source)
+    {
+        return source.ToString();
+    }
+
     public static string OrientationLabel(TaggedEntry.PriorityLevel level)
     {
         return level.ToString();

@@ -299,7 +299,7 @@ internal partial class MainForm2 : ThemedControl
                 bottomPanel.Height = resultPanel2.Top + resultPanel2.Height + Global.ValueC<int>(2385525470u);
                 WindowButtonPainter.HideControl(refreshButton);
             }
-            else if (string.IsNullOrEmpty(AppContext2.Settings.DataPath))
+            else if (string.IsNullOrEmpty(AppContext2.GlobalFlags.SimulatorPath))
             {
                 infoLabel.Text = Global.ValueC<string>(1652594186u);
                 WindowButtonPainter.RevealControl(infoLabel);

@@ -93,7 +93,7 @@ internal partial class MainForm2 : ThemedControl
             // Every condition must hold for the export to run. The null check on Waypoints has to
             // stay ahead of the Count test, because short-circuiting is what keeps Count from
             // being read on null.
-            if (entry != null && !AppContext2.GlobalFlags.Preferences.SuppressExport && AppContext2.GlobalFlags.Session.Mode == ColorEntry.Real && FlightPlanController.Instance.FlightPlan.Waypoints != null && FlightPlanController.Instance.FlightPlan.Waypoints.Count > Module1.wr<int>(4136959822u) &&
+            if (entry != null && !AppContext2.GlobalFlags.Preferences.SuppressExport && AppContext2.AppHub.CurrentState == SimulationMode.Real && FlightPlanController.Instance.FlightPlan.Legs != null && FlightPlanController.Instance.FlightPlan.Legs.Count > Module1.wr<int>(4136959822u) &&
                 !string.IsNullOrEmpty(entry.Caption))
             {
                 // The export file name is the entry caption followed by the code and a trailing
@@ -435,12 +435,12 @@ internal partial class MainForm2 : ThemedControl
         // ResumeAfterMove takes precedence. When both preferences are set, only playback resumes.
         if (AppContext2.GlobalFlags.Preferences.ResumeAfterMove)
         {
-            AppContext2.AppHub.SetMode(ColorEntry.TournamentPlayback);
+            AppContext2.AppHub.SetMode(SimulationMode.TournamentPlayback);
             AppContext2.AppHub.StartPlayback();
         }
         else if (AppContext2.GlobalFlags.Preferences.PauseAfterMove)
         {
-            AppContext2.AppHub.SetMode(ColorEntry.Pause);
+            AppContext2.AppHub.SetMode(SimulationMode.Pause);
         }
     }
 
@@ -575,7 +575,7 @@ internal partial class MainForm2 : ThemedControl
 
         // The simulation flags are set before the switch to pause mode.
         AppContext2.AppHub.SetSimulationFlags(AppContext2.AppHub.CurrentAircraft, Module1.wr<int>(452237614u));
-        AppContext2.AppHub.SetMode(ColorEntry.Pause);
+        AppContext2.AppHub.SetMode(SimulationMode.Pause);
 
         controlStateSetter.SetItemState(stopButton, Module1.xa<int>(3702629010u) != 0);
     }

@@ -47,14 +47,14 @@ internal class OutputForm : DialogBase
 		currentQuery = query;
 		// The session mode picks the path: the scheduler handles the query in one mode, and the
 		// downloader fetches it for the stored layer otherwise.
-		if ((int)appContext.Simulation.Session.Settings.Mode == Module1.wr<int>(3293658459u))
+		if ((int)appContext.Simulation.Settings.Control.Mode == Module1.wr<int>(3293658459u))
 		{
 			base.Text += Module1.ws<string>(3773661656u);
 			actionScheduler.Start(query);
 			return;
 		}
-		base.Text += EnumLabels.LayerLabel(appContext.Storage.Settings.Layer);
-		metarDownloader.RequestMetar((MetarDownloader.RequestType)Module1.wr<int>(916024996u), appContext.Storage.Settings.Layer, query);
+		base.Text += EnumLabels.LayerLabel(appContext.Storage.ScaleSettings.CurrentSeason);
+		metarDownloader.RequestMetar((MetarDownloader.RequestType)Module1.wr<int>(916024996u), appContext.Storage.ScaleSettings.CurrentSeason, query);
 	}
 
 	private void OnMetarReceived(MetarDownloader.RequestType requestType, string metar)
@@ -73,7 +73,7 @@ internal class OutputForm : DialogBase
 		// raising downloader.
 		try
 		{
-			optionsPanel.SetDisplayText(Module1.xa<string>(3903875083u) + currentQuery + Module1.wr<string>(2009182273u) + EnumLabels.LayerLabel(appContext.Storage.Settings.Layer) + Module1.ws<string>(3541700630u));
+			optionsPanel.SetDisplayText(Module1.xa<string>(3903875083u) + currentQuery + Module1.wr<string>(2009182273u) + EnumLabels.LayerLabel(appContext.Storage.ScaleSettings.CurrentSeason) + Module1.ws<string>(3541700630u));
 		}
 		catch (Exception value)
 		{

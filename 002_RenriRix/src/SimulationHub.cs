@@ -161,6 +161,56 @@ internal class SimulationHub
 
     public Helipad Aircraft { get; set; }
 
+    /// <summary>
+    /// The aircraft the simulator flies and the simulation's mode (SetMode). The move commands
+    /// (MainForm2) report each move and each set position with both, after which the track is
+    /// reset; the stop command sets the aircraft's simulation flags and pauses.
+    /// </summary>
+    public SimAircraft CurrentAircraft { get; set; }
+
+    public SimulationMode CurrentState { get; private set; }
+
+    public event ModeChangedHandler ModeChanged;
+
+    public void SetMode(SimulationMode mode)
+    {
+        CurrentState = mode;
+        ModeChanged?.Invoke(mode);
+    }
+
+    public event Action PlaybackStarted;
+
+    public void StartPlayback()
+    {
+        PlaybackStarted?.Invoke();
+    }
+
+    public event Action TrackingReset;
+
+    public void ResetTracking()
+    {
+        TrackingReset?.Invoke();
+    }
+
+    public event AircraftHandler AircraftMoved;
+
+    public void NotifyMoved(SimAircraft aircraft, SimulationMode mode)
+    {
+        AircraftMoved?.Invoke(aircraft, mode);
+    }
+
+    public event AircraftHandler PositionSet;
+
+    public void NotifyPositionSet(SimAircraft aircraft, SimulationMode mode)
+    {
+        PositionSet?.Invoke(aircraft, mode);
+    }
+
+    public void SetSimulationFlags(SimAircraft aircraft, int flags)
+    {
+        aircraft.SimulationFlags = flags;
+    }
+
     public bool IsLoadingData { get; set; }
 
     public bool IsBusy { get; set; }
@@ -729,4 +779,8 @@ internal class SimulationHub
     public delegate void PositionHandler(GeoMath2.GeoPoint position, int zoomFactor);
 
     public delegate void DatabaseObjectHandler(MapItem databaseObject, int zoomFactor);
+
+    public delegate void ModeChangedHandler(SimulationMode mode);
+
+    public delegate void AircraftHandler(SimAircraft aircraft, SimulationMode mode);
 }

@@ -1411,6 +1411,18 @@ internal class UserStorage
     public bool fee { get; set; }
 
     /// <summary>
+    /// The facility browser's last key and its queue switches (MainForm2).
+    /// </summary>
+    [SerializableMember(1480, ValueFormat.NotSpecified)]
+    public CurrentSettings Current { get; set; } = new CurrentSettings();
+
+    /// <summary>
+    /// What follows a move of the aircraft (MainForm2).
+    /// </summary>
+    [SerializableMember(1481, ValueFormat.NotSpecified)]
+    public MovePreferences Preferences { get; set; } = new MovePreferences();
+
+    /// <summary>
     /// Session state, not serialized: dVA is set when the simulator has reported its version (the
     /// connection warning is shown only without it), uzA once the companion version warning has
     /// been shown in this session.

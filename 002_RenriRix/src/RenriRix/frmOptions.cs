@@ -1119,12 +1119,12 @@ namespace RenriRix
             LI.Lp(this, Module.aah<string>(2552841733u) + Environment.NewLine + Environment.NewLine + Module.aaj<string>(3561602079u), Module.aaf<string>(159764138u), (mYb)Module.aai<int>(3431107061u), (ebD)Module.aaf<int>(2191060686u), (SDB.fIb)null);
         }
 
-        public override bool eau
+        public override bool IsActive
         {
             get { return false; }
         }
 
-        public override string vN
+        public override string Caption
         {
             get { return Module.aaj<string>(2517768826u); }
         }
@@ -1133,7 +1133,7 @@ namespace RenriRix
         /// Brings these controls to the front in this order, so a later control ends up above an
         /// earlier one where they overlap.
         /// </summary>
-        public override void q4()
+        public override void Activate()
         {
             bhD.BringToFront();
             thb.BringToFront();

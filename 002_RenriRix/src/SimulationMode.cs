@@ -1,0 +1,10 @@
+/// <summary>
+/// Written from its callers: MainForm2 (SimulationHub.SetMode, CurrentState). The simulation's
+/// mode: flying live, paused, or playing a recording back.
+/// </summary>
+internal enum SimulationMode
+{
+    Real,
+    Pause,
+    TournamentPlayback
+}
