@@ -625,6 +625,14 @@ internal static class EnumLabels
         return category.ToString();
     }
 
+    /// <summary>
+    /// The weather source (season kind) a METAR view names in its title and its failure message.
+    /// </summary>
+    public static string LayerLabel(EnvironmentSettings.SeasonKind source)
+    {
+        return source.ToString();
+    }
+
     public static string QualityLabel(PlacedShape.ShapeKind kind)
     {
         return kind.ToString();
@@ -640,21 +648,15 @@ internal static class EnumLabels
         return category.ToString();
     }
 
+    public static string OrientationLabel(TaggedEntry.PriorityLevel level)
+    {
+        return level.ToString();
+    }
+
     // The facility browser's category names (MainForm2's ChartItem modes), by member name too.
     public static string ErrorCodeText(ChartItem.ItemKind kind)
     {
         return kind.ToString();
-    }
-
-    // The weather source a station's report is fetched from (OutputForm's title and failure text).
-    public static string LayerLabel(EnvironmentSettings.SeasonKind source)
-    {
-        return source.ToString();
-    }
-
-    public static string OrientationLabel(TaggedEntry.PriorityLevel level)
-    {
-        return level.ToString();
     }
 
     // The object describer's labels (runway surface, appearance, helipad style, area anchor, text

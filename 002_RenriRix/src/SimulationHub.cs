@@ -163,8 +163,8 @@ internal class SimulationHub
 
     /// <summary>
     /// The aircraft the simulator flies and the simulation's mode (SetMode). The move commands
-    /// (MainForm2) report each move and each set position with both, after which the track is
-    /// reset; the stop command sets the aircraft's simulation flags and pauses.
+    /// (MainForm2) report each move and each set position with both (and reset the tracking,
+    /// ResetTracking); the stop command sets the aircraft's simulation flags and pauses.
     /// </summary>
     public SimAircraft CurrentAircraft { get; set; }
 
@@ -183,13 +183,6 @@ internal class SimulationHub
     public void StartPlayback()
     {
         PlaybackStarted?.Invoke();
-    }
-
-    public event Action TrackingReset;
-
-    public void ResetTracking()
-    {
-        TrackingReset?.Invoke();
     }
 
     public event AircraftHandler AircraftMoved;
@@ -284,6 +277,16 @@ internal class SimulationHub
     }
 
     public event Action Opened;
+
+    /// <summary>
+    /// Called after the aircraft has been put at a new start position (ParameterDialog; MainForm2
+    /// calls it so too): the listeners on Opened drop what they tracked from the old position (the
+    /// map its track, the weather updater its last download place).
+    /// </summary>
+    public void ResetTracking()
+    {
+        Opened?.Invoke();
+    }
 
     public event AirportRunwayHandler AirportChanged;
 
