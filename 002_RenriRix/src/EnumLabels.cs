@@ -653,6 +653,12 @@ internal static class EnumLabels
         return level.ToString();
     }
 
+    // The facility browser's category names (MainForm2's ChartItem modes), by member name too.
+    public static string ErrorCodeText(ChartItem.ItemKind kind)
+    {
+        return kind.ToString();
+    }
+
     // The object describer's labels (runway surface, appearance, helipad style, area anchor, text
     // alignment, shape kind, edge kind, feed network and rules), named by member name too.
     public static string StatusLabel(System.Enum value) => value.ToString();
