@@ -63,7 +63,7 @@ internal class LinkEditor
         {
             foreach (var link in Links)
             {
-                if (area.Contains(link.First.Bounds) || area.Contains(link.Second.Bounds))
+                if (area.Contains(link.First.GetBounds()) || area.Contains(link.Second.GetBounds()))
                 {
                     return link;
                 }
@@ -108,7 +108,7 @@ internal class LinkEditor
         }
         else
         {
-            if (PointD.Equal(lastPoint, point))
+            if (lastPoint == point)
             {
                 var target = FindItemAt(position, area);
                 // This is a reference comparison: linking the source to itself is refused and the
@@ -226,7 +226,7 @@ internal class LinkEditor
     /// </summary>
     private MapItem FindItemAt(GeoMath2.GeoPoint position, RectangleF area)
     {
-        if (renderer.IsTypeVisible(typeof(BoundsItem), false) && area.Contains(boundsItem.Bounds))
+        if (renderer.IsTypeVisible(typeof(BoundsItem), false) && area.Contains(boundsItem.GetBounds()))
             return boundsItem;
 
         if (renderer.IsTypeVisible(typeof(ServiceClient.Session), false))
@@ -242,7 +242,7 @@ internal class LinkEditor
         {
             foreach (var contract in remoteProfiles.Contracts)
             {
-                if (contract.Tier == ContractTier.SQ4LINE && renderer.IsItemVisible(contract, area, false, position))
+                if (contract.Tier == TradeContract.ServiceTier.Pilot && renderer.IsItemVisible(contract, area, false, position))
                     return contract;
             }
         }
@@ -251,7 +251,7 @@ internal class LinkEditor
         {
             foreach (var contract in jsonWeather.Contracts)
             {
-                if (contract.Tier == ContractTier.SQ4MIN && renderer.IsItemVisible(contract, area, false, position))
+                if (contract.Tier == TradeContract.ServiceTier.Controller && renderer.IsItemVisible(contract, area, false, position))
                     return contract;
             }
         }
@@ -260,14 +260,14 @@ internal class LinkEditor
         {
             foreach (var contract in xmlWeather.Contracts)
             {
-                if (contract.Tier == ContractTier.SQ4LINE && area.Contains(contract.Anchor))
+                if (contract.Tier == TradeContract.ServiceTier.Pilot && area.Contains(contract.Anchor))
                     return contract;
             }
         }
 
         // Index results are checked by kind in a fixed order, not by distance. Shapes, chart areas
         // and glyphs take the first item of that kind without a further containment test.
-        var items = appContext.Session.Index.Query(area);
+        var items = appContext.Session.Metadata.Query(area);
         if (items.Count > 0)
         {
             if (renderer.IsTypeVisible(typeof(Facility), false))
@@ -317,14 +317,14 @@ internal class LinkEditor
         if (renderer.IsTypeVisible(typeof(NamedLocation), false))
         {
             // Locations match on any overlap, while the other kinds need containment.
-            foreach (var location in appContext.Storage.Data.Locations)
+            foreach (var location in appContext.Storage.DisplaySettings.Entries)
             {
-                if (area.IntersectsWith(location.Bounds))
+                if (area.IntersectsWith(location.GetBounds()))
                     return location;
             }
         }
 
-        return new WeightedPlace { Latitude = position.Latitude, Longitude = position.Longitude };
+        return new WeightedPlace { Ev = position.Latitude, bD = position.Longitude };
     }
 
     #endregion

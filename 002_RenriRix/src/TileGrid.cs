@@ -65,7 +65,7 @@ internal class TileGrid
 				int offsetX = (int)pixelX;
 				for (int column = 0; column < columns; column++)
 				{
-					if (mapType == MapStyleConfig.MapType.Simulator)
+					if (mapType == MapStyleConfig.MapType.HeightMap)
 					{
 						tiles[index] = new CachedTile(firstTile.X + column, firstTile.Y + row, level, offsetX, offsetY, map, renderer);
 					}
@@ -134,7 +134,7 @@ internal class TileGrid
 	/// </summary>
 	public string GetCopyright()
 	{
-		if (mapType == MapStyleConfig.MapType.Simulator)
+		if (mapType == MapStyleConfig.MapType.HeightMap)
 		{
 			return Module1.wp<string>(2498445965u);
 		}
@@ -143,9 +143,9 @@ internal class TileGrid
 		case OnlineTile.Provider.Default:
 			switch (mapType)
 			{
-			case MapStyleConfig.MapType.Street:
+			case MapStyleConfig.MapType.StreetMap:
 				return string.Format(Module1.xa<string>(3665776358u), DateTime.Today.Year);
-			case MapStyleConfig.MapType.Satellite:
+			case MapStyleConfig.MapType.SatelliteMap:
 				return string.Format(Module1.ws<string>(1828842487u), DateTime.Today.Year);
 			default:
 				throw new NotSupportedException();

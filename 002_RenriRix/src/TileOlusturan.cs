@@ -284,9 +284,9 @@ internal class OnlineTile : MapTileBase
 			int server = (TileX + 2 * TileY) % 3;
 			switch (mapType)
 			{
-			case MapStyleConfig.MapType.Street:
+			case MapStyleConfig.MapType.StreetMap:
 				return string.Format(DefaultStreetUrl, Zoom, TileX, TileY);
-			case MapStyleConfig.MapType.Satellite:
+			case MapStyleConfig.MapType.SatelliteMap:
 				return string.Format(DefaultSatelliteUrl, server + 1, Zoom, TileX, TileY);
 			default:
 				throw new NotSupportedException();
@@ -297,9 +297,9 @@ internal class OnlineTile : MapTileBase
 			string quadKey = ToQuadKey(TileX, TileY, Zoom);
 			switch (mapType)
 			{
-			case MapStyleConfig.MapType.Street:
+			case MapStyleConfig.MapType.StreetMap:
 				return string.Format(QuadkeyStreetUrl, Module1.xa<string>(991136024u), quadKey, Module1.xa<string>(194889302u), Module1.xa<string>(363668652u), string.Empty);
-			case MapStyleConfig.MapType.Satellite:
+			case MapStyleConfig.MapType.SatelliteMap:
 				return string.Format(QuadkeySatelliteUrl, Module1.xf<string>(4000075368u), quadKey, Module1.ws<string>(2787446310u), Module1.xf<string>(2390365796u), string.Empty);
 			default:
 				throw new NotSupportedException();
@@ -308,9 +308,9 @@ internal class OnlineTile : MapTileBase
 		case Provider.Terrain:
 			switch (mapType)
 			{
-			case MapStyleConfig.MapType.Street:
+			case MapStyleConfig.MapType.StreetMap:
 				return string.Format(TerrainStreetUrl, Zoom, TileX, TileY);
-			case MapStyleConfig.MapType.Satellite:
+			case MapStyleConfig.MapType.SatelliteMap:
 				return string.Format(TerrainSatelliteUrl, Zoom, TileX, TileY);
 			default:
 				throw new NotSupportedException();
@@ -318,9 +318,9 @@ internal class OnlineTile : MapTileBase
 		case Provider.Hybrid:
 			switch (mapType)
 			{
-			case MapStyleConfig.MapType.Street:
+			case MapStyleConfig.MapType.StreetMap:
 				return string.Format(HybridStreetUrl, Zoom, TileX, TileY);
-			case MapStyleConfig.MapType.Satellite:
+			case MapStyleConfig.MapType.SatelliteMap:
 				return string.Format(HybridSatelliteUrl, Zoom, TileX, TileY);
 			default:
 				throw new NotSupportedException();
@@ -440,10 +440,10 @@ internal class OnlineTile : MapTileBase
 		string folder;
 		switch (mapType)
 		{
-		case MapStyleConfig.MapType.Street:
+		case MapStyleConfig.MapType.StreetMap:
 			folder = Module1.wp<string>(4012877473u);
 			break;
-		case MapStyleConfig.MapType.Satellite:
+		case MapStyleConfig.MapType.SatelliteMap:
 			folder = Module1.xa<string>(3893116117u);
 			break;
 		default:

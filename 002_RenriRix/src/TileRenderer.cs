@@ -112,8 +112,8 @@ internal class TileRenderer
 			// stride is 16, and padding is 1.
 			int padding = bitmapData.Stride - bitmapData.Width * 3;
 			int index = 0;
-			Bitmap source = context.Simulation.gjc.THb;
-			Dictionary<byte, Color> palette = context.Simulation.gjc.jNb;
+			Bitmap source = context.Simulation.ListModel.Image;
+			Dictionary<byte, Color> palette = context.Simulation.ListModel.Palette;
 			Color background = renderer.GetColor(Module1.xa<string>(3005577843u));
 			// Several render threads share this bitmap, and GDI+ GetPixel must not run on it from
 			// two threads at once.
@@ -169,7 +169,7 @@ internal class TileRenderer
 		catch (Exception ex)
 		{
 			// Other failures are logged only in simulator map mode.
-			if (renderer.Theme.MapKind == MapStyleConfig.MapType.Simulator)
+			if (renderer.Theme.MapKind == MapStyleConfig.MapType.HeightMap)
 			{
 				log.Error(ex, Module1.wp<string>(3445130816u));
 			}
