@@ -51,7 +51,7 @@ internal class MapControl : UserControl
         get { return center; }
         set
         {
-            if (center == value)
+            if (center.X == value.X && center.Y == value.Y)
                 return;
             center = value;
             OnViewChanged();
@@ -185,8 +185,7 @@ internal class MapControl : UserControl
         if (double.IsNaN(center.X) || double.IsNaN(center.Y))
             return false;
         PointD clamped = ClampCenter(center);
-        if (clamped != center)
-            Center = clamped;
+        Center = clamped;
         return true;
     }
 
