@@ -62,7 +62,7 @@ internal class MapForm : ThemedControl
     private ThemedButton centerButton;
     private System.Windows.Forms.Timer positionTimer;
     private ThemedButton speedButton;
-    private DraggablePanel infoPanel;
+    private ActionPanel infoPanel;
     private HtmlLabelPanel infoLabel;
     private RateLimitedToolTip toolTip;
     private ThemedButton layerButton10;
@@ -77,7 +77,7 @@ internal class MapForm : ThemedControl
     private ThemedButton layerButton16;
     private ThemedButton layerButton15;
     private ThemedButton ledgerButton;
-    private DraggablePanel ledgerPanel;
+    private ActionPanel ledgerPanel;
     private LedgerView ledger;
     private ThemedButton templateMapButton;
     private ThemedButton layerButton14;
@@ -147,7 +147,7 @@ internal class MapForm : ThemedControl
             return;
         try
         {
-            LicenseManager2.LicenseInfo license = AppContext2.AppHub.DisplayMode;
+            LicenseManager2.LicenseInfo license = AppContext2.AppHub.CTA;
             if ((int)license.Tier == Module1.xa<int>(2194525241u))
                 if ((int)license.LicenseKind == Module1.xa<int>(2194525241u) || (int)license.LicenseKind == Module1.wp<int>(1841256002u))
                     ErrorReporter.Report((ErrorCode)Module1.wp<int>(27024442u), Module1.wp<string>(2222110761u));
@@ -187,7 +187,7 @@ internal class MapForm : ThemedControl
             AppContext2.AppHub.Cancelled += new System.Action(this.OnCancelled);
             AppContext2.AppHub.Selected += new System.Action(this.OnSelected);
             this.ledger.Refreshed += new System.Action(this.OnLedgerRefreshed);
-            this.ledgerPanel.Triggered += new System.Action(this.OnLedgerPanelClosed);
+            this.ledgerPanel.Clicked += new ActionPanel.ClickHandler(this.OnLedgerPanelClosed);
             this.remoteProfiles.StateChanged += new ConnectionMonitor.StateChangedHandler(this.OnConnectionStateChanged);
             this.jsonWeather.StateChanged += new ConnectionMonitor.StateChangedHandler(this.OnConnectionStateChanged);
             this.xmlWeather.StateChanged += new ConnectionMonitor.StateChangedHandler(this.OnConnectionStateChanged);
@@ -413,13 +413,13 @@ internal class MapForm : ThemedControl
     /// </summary>
     private void LoadStyle()
     {
-        if ((int)AppContext2.AppHub.Preferences.p.MapKind == Module1.xf<int>(2534603165u) && AppContext2.AppHub.ListModel == null)
+        if ((int)AppContext2.AppHub.Preferences.Payload.MapKind == Module1.xf<int>(2534603165u) && AppContext2.AppHub.ListModel == null)
         {
             bool loaded = this.LoadTemplate();
             if (!loaded)
-                AppContext2.AppHub.Preferences.p.MapKind = (MapStyleConfig.MapType)Module1.wr<int>(4136959822u);
+                AppContext2.AppHub.Preferences.Payload.MapKind = (MapStyleConfig.MapType)Module1.wr<int>(4136959822u);
         }
-        this.style = AppContext2.AppHub.Preferences.p;
+        this.style = AppContext2.AppHub.Preferences.Payload;
         this.renderer.ApplyTheme(this.style);
         this.ApplyBackground();
     }
@@ -768,7 +768,7 @@ internal class MapForm : ThemedControl
     /// </summary>
     private void OnSettingsDialogClosed(DialogBase dialog)
     {
-        var form = (SettingsForm4)dialog;
+        var form = (ParameterDialog)dialog;
         if ((int)form.DialogResult == Module1.wr<int>(3293658459u))
         {
             if (this.style.ShowLabels)
@@ -819,16 +819,16 @@ internal class MapForm : ThemedControl
         // negated reading.
         if (this.placeSettingsMode)
         {
-            var settings = new SettingsForm4
+            var settings = new ParameterDialog
             {
-                Profile = point,
-                Level = this.altitude,
-                Peak = this.simClient.GetDouble(Module1.xf<string>(3138532681u)),
-                Amount = this.simClient.GetDouble(Module1.xf<string>(3069610309u)),
-                Slope = -this.simClient.GetDouble(Module1.ws<string>(3565861329u)),
-                Curve = this.simClient.GetDouble(Module1.xa<string>(1004502677u)),
-                Inverted = this.simClient.GetBool(Module1.xf<string>(1931250502u)),
-                ChosenIndex = this.simClient.GetInt(Module1.wp<string>(2716901648u)),
+                Model = point,
+                StartValue = this.altitude,
+                StepValue = this.simClient.GetDouble(Module1.xf<string>(3138532681u)),
+                Interval = this.simClient.GetDouble(Module1.xf<string>(3069610309u)),
+                LowerBound = -this.simClient.GetDouble(Module1.ws<string>(3565861329u)),
+                UpperBound = this.simClient.GetDouble(Module1.xa<string>(1004502677u)),
+                UseFit = this.simClient.GetBool(Module1.xf<string>(1931250502u)),
+                SelectedItemIndex = this.simClient.GetInt(Module1.wp<string>(2716901648u)),
             };
             this.dialogs.AttachDialog(this, settings, this.OnSettingsDialogClosed);
         }
@@ -875,7 +875,7 @@ internal class MapForm : ThemedControl
     private void ShowContextMenu(System.Windows.Forms.MouseEventArgs e, GeoMath2.GeoPoint point)
     {
         var area = this.GetHitArea(e);
-        var items = AppContext2.woB.ezl.OS(area);
+        var items = AppContext2.woB.Metadata.Query(area);
         // hit only decides whether an info entry is offered. Each scan below stops at its first
         // visible match, and later scans are skipped once one is found.
         bool hit = Module1.xf<int>(887652438u) != 0;
@@ -898,7 +898,7 @@ internal class MapForm : ThemedControl
             {
                 // Named locations are matched by rectangle overlap with vH. The other sources are
                 // matched by point containment.
-                if (!area.IntersectsWith(location.vH))
+                if (!area.IntersectsWith(location.GetBounds()))
                     continue;
                 hit = Module1.xa<int>(2025745891u) != 0;
                 break;
@@ -1028,21 +1028,21 @@ internal class MapForm : ThemedControl
                         {
                             // Each feature is tested twice with the flag flipped. That gives up to
                             // two entries per feature, each carrying its own prefilled
-                            // SettingsForm4.
+                            // ParameterDialog.
                             var location = new GeoHelper.LocationInfo(feature, Module1.wr<int>(3293658459u) != 0);
                             var position = GeoHelper.GetAdjustedPosition(location, Module1.wr<int>(4136959822u) != 0);
                             if (area.Contains((float)position.Longitude, (float)position.Latitude))
                             {
-                                var settings = new SettingsForm4
+                                var settings = new ParameterDialog
                                 {
-                                    Profile = position,
-                                    Level = GeoHelper.GetCurrentHeading(new GeoHelper.LocationInfo(feature, Module1.wr<int>(3293658459u) != 0), null),
-                                    Peak = Module1.ws<double>(363988649u),
-                                    Amount = feature.Gamma * Formatter.ScaleEnc,
-                                    Slope = Module1.xf<double>(3292211515u),
-                                    Curve = Module1.wr<double>(1299026729u),
-                                    Inverted = Module1.wr<int>(3293658459u) != 0,
-                                    ChosenIndex = Module1.wr<int>(4136959822u),
+                                    Model = position,
+                                    StartValue = GeoHelper.GetHeading(new GeoHelper.LocationInfo(feature, Module1.wr<int>(3293658459u) != 0), null),
+                                    StepValue = Module1.ws<double>(363988649u),
+                                    Interval = feature.Gamma * Formatter.ScaleEnc,
+                                    LowerBound = Module1.xf<double>(3292211515u),
+                                    UpperBound = Module1.wr<double>(1299026729u),
+                                    UseFit = Module1.wr<int>(3293658459u) != 0,
+                                    SelectedItemIndex = Module1.wr<int>(4136959822u),
                                     ActivePreset = facility,
                                     PresetImage = location
                                 };
@@ -1055,16 +1055,16 @@ internal class MapForm : ThemedControl
                             position = GeoHelper.GetAdjustedPosition(location, Module1.xa<int>(3702629010u) != 0);
                             if (area.Contains((float)position.Longitude, (float)position.Latitude))
                             {
-                                var settings = new SettingsForm4
+                                var settings = new ParameterDialog
                                 {
-                                    Profile = position,
-                                    Level = GeoHelper.GetCurrentHeading(new GeoHelper.LocationInfo(feature, Module1.ws<int>(458507554u) != 0), null),
-                                    Peak = Module1.xa<double>(4269531721u),
-                                    Amount = feature.Gamma * Formatter.ScaleEnc,
-                                    Slope = Module1.wp<double>(4109045452u),
-                                    Curve = Module1.wp<double>(4109045452u),
-                                    Inverted = Module1.xa<int>(2025745891u) != 0,
-                                    ChosenIndex = Module1.xf<int>(887652438u),
+                                    Model = position,
+                                    StartValue = GeoHelper.GetHeading(new GeoHelper.LocationInfo(feature, Module1.ws<int>(458507554u) != 0), null),
+                                    StepValue = Module1.xa<double>(4269531721u),
+                                    Interval = feature.Gamma * Formatter.ScaleEnc,
+                                    LowerBound = Module1.wp<double>(4109045452u),
+                                    UpperBound = Module1.wp<double>(4109045452u),
+                                    UseFit = Module1.xa<int>(2025745891u) != 0,
+                                    SelectedItemIndex = Module1.xf<int>(887652438u),
                                     ActivePreset = facility,
                                     PresetImage = location
                                 };
@@ -1089,16 +1089,16 @@ internal class MapForm : ThemedControl
                                 continue;
                             }
 
-                            var settings = new SettingsForm4
+                            var settings = new ParameterDialog
                             {
-                                Profile = new GeoMath2.GeoPoint(helipad.PositionY, helipad.PositionX),
-                                Level = helipad.Elevation,
-                                Peak = Module1.wp<double>(4109045452u),
-                                Amount = helipad.Width * Formatter.ScaleEnc,
-                                Slope = Module1.xa<double>(4269531721u),
-                                Curve = Module1.wr<double>(1299026729u),
-                                Inverted = Module1.xa<int>(2025745891u) != 0,
-                                ChosenIndex = Module1.xa<int>(3702629010u),
+                                Model = new GeoMath2.GeoPoint(helipad.PositionY, helipad.PositionX),
+                                StartValue = helipad.Elevation,
+                                StepValue = Module1.wp<double>(4109045452u),
+                                Interval = helipad.Width * Formatter.ScaleEnc,
+                                LowerBound = Module1.xa<double>(4269531721u),
+                                UpperBound = Module1.wr<double>(1299026729u),
+                                UseFit = Module1.xa<int>(2025745891u) != 0,
+                                SelectedItemIndex = Module1.xa<int>(3702629010u),
                                 ActivePreset = facility
                             };
 
@@ -1118,16 +1118,16 @@ internal class MapForm : ThemedControl
                             continue;
                         }
 
-                        var settings = new SettingsForm4
+                        var settings = new ParameterDialog
                         {
-                            Profile = new GeoMath2.GeoPoint(light.Minimum, light.Maximum),
-                            Level = light.Ratio,
-                            Peak = Module1.xa<double>(4269531721u),
-                            Amount = GeoHelper.GetElevation(facility) * Formatter.ScaleEnc,
-                            Slope = Module1.xa<double>(4269531721u),
-                            Curve = Module1.xa<double>(4269531721u),
-                            Inverted = Module1.wp<int>(2385525470u) != 0,
-                            ChosenIndex = Module1.ws<int>(458507554u),
+                            Model = new GeoMath2.GeoPoint(light.Minimum, light.Maximum),
+                            StartValue = light.Ratio,
+                            StepValue = Module1.xa<double>(4269531721u),
+                            Interval = GeoHelper.GetElevation(facility) * Formatter.ScaleEnc,
+                            LowerBound = Module1.xa<double>(4269531721u),
+                            UpperBound = Module1.xa<double>(4269531721u),
+                            UseFit = Module1.wp<int>(2385525470u) != 0,
+                            SelectedItemIndex = Module1.ws<int>(458507554u),
                             ActivePreset = facility
                         };
                         entry = new SelectionListControl.Entry { Category = (SelectionListControl.EntryKind)Module1.wp<int>(2401287035u), Text = string.Format(Module1.xf<string>(2541507458u), facility, light), Tag = settings };
@@ -1143,16 +1143,16 @@ internal class MapForm : ThemedControl
                             continue;
                         }
 
-                        var settings = new SettingsForm4
+                        var settings = new ParameterDialog
                         {
-                            Profile = new GeoMath2.GeoPoint(marking.Source.Latitude, marking.Source.Longitude),
-                            Level = marking.Weight,
-                            Peak = Module1.wr<double>(1299026729u),
-                            Amount = GeoHelper.GetElevation(facility) * Formatter.ScaleEnc,
-                            Slope = Module1.ws<double>(363988649u),
-                            Curve = Module1.wp<double>(4109045452u),
-                            Inverted = Module1.xf<int>(2291145673u) != 0,
-                            ChosenIndex = Module1.wp<int>(3761960705u),
+                            Model = new GeoMath2.GeoPoint(marking.Source.Latitude, marking.Source.Longitude),
+                            StartValue = marking.Weight,
+                            StepValue = Module1.wr<double>(1299026729u),
+                            Interval = GeoHelper.GetElevation(facility) * Formatter.ScaleEnc,
+                            LowerBound = Module1.ws<double>(363988649u),
+                            UpperBound = Module1.wp<double>(4109045452u),
+                            UseFit = Module1.xf<int>(2291145673u) != 0,
+                            SelectedItemIndex = Module1.wp<int>(3761960705u),
                             ActivePreset = facility
                         };
                         entry = new SelectionListControl.Entry { Category = (SelectionListControl.EntryKind)Module1.xa<int>(348862772u), Text = string.Format(Module1.ws<string>(1670634934u), facility) + ((int)marking.Category == Module1.ws<int>(3943356771u) ? Module1.wp<string>(2687572404u) : string.Empty), Tag = settings };
@@ -1208,7 +1208,7 @@ internal class MapForm : ThemedControl
         {
             foreach (NamedLocation location in AppContext2.GlobalFlags.p.ewi)
             {
-                if (!area.IntersectsWith(location.vH))
+                if (!area.IntersectsWith(location.GetBounds()))
                     continue;
                 related.Add(location);
                 entry = new SelectionListControl.Entry { Category = (SelectionListControl.EntryKind)Module1.xa<int>(638771444u), Text = Module1.ws<string>(597236173u) + location.Name, Tag = new GeoMath2.GeoPoint(location.Ev, location.bD) };
@@ -1318,7 +1318,7 @@ internal class MapForm : ThemedControl
             {
                 foreach (NamedLocation location in AppContext2.GlobalFlags.p.ewi)
                 {
-                    if (area.IntersectsWith(location.vH))
+                    if (area.IntersectsWith(location.GetBounds()))
                     {
                         entry = new SelectionListControl.Entry { Category = (SelectionListControl.EntryKind)Module1.xa<int>(1002159410u), Text = Module1.xf<string>(1614923926u) + location.Name + Module1.xf<string>(2409773431u), Tag = location };
                         entries.Add(entry);
@@ -1338,7 +1338,7 @@ internal class MapForm : ThemedControl
             bool found = Module1.wp<int>(3761960705u) != 0;
             foreach (NamedLocation location in AppContext2.GlobalFlags.p.ewi)
             {
-                if (area.IntersectsWith(location.vH))
+                if (area.IntersectsWith(location.GetBounds()))
                 {
                     entry = new SelectionListControl.Entry { Category = (SelectionListControl.EntryKind)Module1.wr<int>(1451297355u), Text = Module1.xa<string>(4152056969u) + location.Name, Tag = location };
                     entries.Add(entry);
@@ -1477,7 +1477,7 @@ internal class MapForm : ThemedControl
                 this.ShowSettingsAt((GeoMath2.GeoPoint)list.SelectedEntry.Tag);
                 break;
             case 5:
-                this.EditSettings((SettingsForm4)list.SelectedEntry.Tag);
+                this.EditSettings((ParameterDialog)list.SelectedEntry.Tag);
                 break;
             case 6:
                 this.SetFromItem((Facility)list.SelectedEntry.Tag);
@@ -1547,8 +1547,8 @@ internal class MapForm : ThemedControl
 
     private void OpenFacility(Facility facility)
     {
-        AppContext2.AppHub.XO(facility, null);
-        AppContext2.AppHub.lZC((ColorEntry)Module1.ws<int>(3943356771u));
+        AppContext2.AppHub.RaiseAirportChanged(facility, null);
+        AppContext2.AppHub.ShowPanel((ColorEntry)Module1.ws<int>(3943356771u));
     }
 
     private void ShowProcedures(Facility facility)
@@ -1602,16 +1602,16 @@ internal class MapForm : ThemedControl
 
     private void ShowSettingsAt(GeoMath2.GeoPoint point)
     {
-        var settings = new SettingsForm4
+        var settings = new ParameterDialog
         {
-            Profile = point,
-            Level = this.altitude,
-            Peak = this.simClient.GetDouble(Module1.xf<string>(3138532681u)),
-            Amount = this.simClient.GetDouble(Module1.xf<string>(3069610309u)),
-            Slope = -this.simClient.GetDouble(Module1.wr<string>(3713530417u)),
-            Curve = this.simClient.GetDouble(Module1.xa<string>(1004502677u)),
-            Inverted = this.simClient.GetBool(Module1.xa<string>(1160367394u)),
-            ChosenIndex = this.simClient.GetInt(Module1.wp<string>(2716901648u)),
+            Model = point,
+            StartValue = this.altitude,
+            StepValue = this.simClient.GetDouble(Module1.xf<string>(3138532681u)),
+            Interval = this.simClient.GetDouble(Module1.xf<string>(3069610309u)),
+            LowerBound = -this.simClient.GetDouble(Module1.wr<string>(3713530417u)),
+            UpperBound = this.simClient.GetDouble(Module1.xa<string>(1004502677u)),
+            UseFit = this.simClient.GetBool(Module1.xa<string>(1160367394u)),
+            SelectedItemIndex = this.simClient.GetInt(Module1.wp<string>(2716901648u)),
         };
                    
         this.dialogs.AttachDialog(this, settings, this.OnSettingsDialogClosed);
@@ -1621,11 +1621,11 @@ internal class MapForm : ThemedControl
     /// Level is adjusted by subtracting the grid value at Profile. ShowContextMenu builds new forms
     /// on every menu, so each form goes through this only once.
     /// </summary>
-    private void EditSettings(SettingsForm4 settings)
+    private void EditSettings(ParameterDialog settings)
     {
-        settings.Level -= GridInterpolation.Interpolate(settings.Profile, null);
-        settings.AutoRound = Module1.xa<int>(2025745891u) != 0;
-        settings.ResetOptionCheck();
+        settings.StartValue -= GridInterpolation.Interpolate(settings.Model, null);
+        settings.RoundToInteger = Module1.xa<int>(2025745891u) != 0;
+        settings.ApplyManualCheckState();
 
         this.dialogs.AttachDialog(this, settings, this.OnSettingsDialogClosed);
     }
@@ -1753,7 +1753,7 @@ internal class MapForm : ThemedControl
             text += description;
         }
         var center = new GeoMath2.GeoPoint(area.Y + area.Height / Module1.xa<float>(1102357091u), area.X + area.Width / Module1.ws<float>(2068073443u));
-        var items = AppContext2.woB.ezl.OS(area);
+        var items = AppContext2.woB.Metadata.Query(area);
         if (items.Count > Module1.xf<int>(887652438u))
         {
             if (this.renderer.IsTypeVisible(typeof(Facility), Module1.ws<int>(458507554u) != 0))
@@ -1834,7 +1834,7 @@ internal class MapForm : ThemedControl
         {
             foreach (NamedLocation location in AppContext2.GlobalFlags.p.ewi)
             {
-                if (area.IntersectsWith(location.vH))
+                if (area.IntersectsWith(location.GetBounds()))
                 {
                     string description = Describer.J7d(location);
                     if (text != string.Empty)
@@ -1926,7 +1926,7 @@ internal class MapForm : ThemedControl
             this.infoPanel.Location = new System.Drawing.Point(this.Width / Module1.ws<int>(420699992u) - this.infoPanel.Width / Module1.xf<int>(3254970360u), this.Height / Module1.xf<int>(3254970360u) - this.infoPanel.Height / Module1.ws<int>(420699992u));
             this.infoPanelFirstShow = Module1.xa<int>(3702629010u) != 0;
         }
-        this.infoPanel.Triggered += new System.Action(this.OnInfoPanelClosed);
+        this.infoPanel.Clicked += new ActionPanel.ClickHandler(this.OnInfoPanelClosed);
         WindowButtonPainter.RevealControl(this.infoPanel);
     }
 
@@ -1995,8 +1995,8 @@ internal class MapForm : ThemedControl
     {
         var document = new System.Drawing.Printing.PrintDocument();
 
-        if (!string.IsNullOrEmpty(AppContext2.GlobalFlags.X5B.U0A))
-            document.PrinterSettings.PrinterName = AppContext2.GlobalFlags.X5B.U0A;
+        if (!string.IsNullOrEmpty(AppContext2.GlobalFlags.X5B.Language))
+            document.PrinterSettings.PrinterName = AppContext2.GlobalFlags.X5B.Language;
 
         // Landscape when the map is wider than tall, so the page shape follows the capture.
         if (this.map.ClientRectangle.Width > this.map.ClientRectangle.Height)
@@ -2288,7 +2288,7 @@ internal class MapForm : ThemedControl
         double resolution = this.map.Resolution;
         // Clamping comes first, then the resolution snaps to the nearest tile level when it is off
         // by more than a tolerance, so the map does not rest between tile levels.
-        double snapped = TileMath.ResolutionForLevel(TileMath.ResolutionToLevel(resolution));
+        double snapped = TileMath.GetResolution(TileMath.GetZoomLevel(resolution));
         if (System.Math.Abs(resolution - snapped) > Module1.wp<double>(1427254842u))
             this.map.Resolution = snapped;
         // Persisted so MapForm_Load can restore the same zoom.
@@ -2447,10 +2447,10 @@ internal class MapForm : ThemedControl
         if((int)e.KeyCode == Module1.wr<int>(664367377u))
         {
             if (this.infoPanel.Visible) {
-                this.infoPanel.RaiseTriggered();
+                this.infoPanel.RaiseClick();
             }
             if (this.ledgerPanel.Visible) {
-                this.ledgerPanel.RaiseTriggered();
+                this.ledgerPanel.RaiseClick();
             }
         }
 
@@ -2531,9 +2531,9 @@ internal class MapForm : ThemedControl
         this.layerButton13 = new ThemedButton();
         this.layerButton14 = new ThemedButton();
         this.templateMapButton = new ThemedButton();
-        this.ledgerPanel = new DraggablePanel();
+        this.ledgerPanel = new ActionPanel();
         this.ledger = new LedgerView();
-        this.infoPanel = new DraggablePanel();
+        this.infoPanel = new ActionPanel();
         this.infoLabel = new HtmlLabelPanel();
         this.ledgerButton = new ThemedButton();
         this.layerButton15 = new ThemedButton();
@@ -2737,7 +2737,7 @@ internal class MapForm : ThemedControl
         this.ledgerPanel.MinimumSize = new System.Drawing.Size(Module1.wp<int>(188815880u), Module1.wr<int>(1687757748u));
         this.ledgerPanel.Name = Module1.xf<string>(1669395674u);
         this.ledgerPanel.Size = new System.Drawing.Size(Module1.xa<int>(2193169181u), Module1.wp<int>(1731137031u));
-        this.ledgerPanel.IsDraggable = Module1.xf<int>(2291145673u) != 0;
+        this.ledgerPanel.ShowOverlay = Module1.xf<int>(2291145673u) != 0;
         this.ledgerPanel.TabIndex = Module1.ws<int>(102080219u);
         this.ledgerPanel.Text = Module1.wr<string>(227014842u);
         this.ledgerPanel.Visible = Module1.wr<int>(4136959822u) != 0;
@@ -2763,7 +2763,7 @@ internal class MapForm : ThemedControl
         this.infoPanel.MinimumSize = new System.Drawing.Size(Module1.xa<int>(3864521402u), Module1.ws<int>(1010218465u));
         this.infoPanel.Name = Module1.ws<string>(863261359u);
         this.infoPanel.Size = new System.Drawing.Size(Module1.xa<int>(2997688759u), Module1.wr<int>(3153097307u));
-        this.infoPanel.IsDraggable = Module1.wp<int>(2385525470u) != 0;
+        this.infoPanel.ShowOverlay = Module1.wp<int>(2385525470u) != 0;
         this.infoPanel.TabIndex = Module1.xa<int>(3702629010u);
         this.infoPanel.Text = Module1.xa<string>(3412366404u);
         this.infoPanel.Visible = Module1.wr<int>(4136959822u) != 0;
