@@ -1138,14 +1138,14 @@ internal class MapForm : ThemedControl
                 {
                     foreach (WeightedSource marking in facility.Markings)
                     {
-                        if (!area.Contains((float)marking.Source.Longitude, (float)marking.Source.Latitude))
+                        if (!area.Contains((float)marking.Source.Y, (float)marking.Source.X))
                         {
                             continue;
                         }
 
                         var settings = new ParameterDialog
                         {
-                            Model = new GeoMath2.GeoPoint(marking.Source.Latitude, marking.Source.Longitude),
+                            Model = new GeoMath2.GeoPoint(marking.Source.X, marking.Source.Y),
                             StartValue = marking.Weight,
                             StepValue = Module1.wr<double>(1299026729u),
                             Interval = GeoHelper.GetElevation(facility) * Formatter.ScaleEnc,
@@ -1747,7 +1747,7 @@ internal class MapForm : ThemedControl
             double value6 = this.simClient.GetDouble(Module1.xf<string>(4229646052u));
             double value7 = this.simClient.GetDouble(Module1.xa<string>(2228484520u));
             double value8 = this.simClient.GetDouble(Module1.ws<string>(1852786265u));
-            string description = Describer.mk(this.latitude, this.longitude, flag, value1, value2, value3, value4, value5, value6, value7, value8);
+            string description = Describer.DescribeSchedule(this.latitude, this.longitude, flag, value1, value2, value3, value4, value5, value6, value7, value8);
             if (text != string.Empty)
                 text += Module1.xa<string>(2940763749u);
             text += description;
@@ -1760,7 +1760,7 @@ internal class MapForm : ThemedControl
             {
                 foreach (Facility facility in items.Where(x => x is Facility))
                 {
-                    string description = Describer.M0(facility);
+                    string description = Describer.DescribeFacility(facility);
                     if (text != string.Empty)
                         text += Module1.xa<string>(2940763749u);
                     text += description;
@@ -1770,7 +1770,7 @@ internal class MapForm : ThemedControl
             {
                 foreach (PlacedShape shape in items.Where(x => x is PlacedShape))
                 {
-                    string description = Describer.LGe(shape);
+                    string description = Describer.DescribePlacedShape(shape);
                     if (text != string.Empty)
                         text += Module1.wr<string>(3463742125u);
                     text += description;
@@ -1782,7 +1782,7 @@ internal class MapForm : ThemedControl
                 {
                     if ((int)chartArea.Placement != Module1.wr<int>(2373059199u))
                     {
-                        string description = Describer.Q9(chartArea);
+                        string description = Describer.DescribeChartArea(chartArea);
                         if (text != string.Empty)
                             text += Module1.xa<string>(2940763749u);
                         text += description;
@@ -1793,7 +1793,7 @@ internal class MapForm : ThemedControl
             {
                 foreach (LabeledShape shape in items.Where(x => x is LabeledShape))
                 {
-                    string description = Describer.pRb(shape);
+                    string description = Describer.DescribeLabeledShape(shape);
                     if (text != string.Empty)
                         text += Module1.ws<string>(1430374789u);
                     text += description;
@@ -1803,7 +1803,7 @@ internal class MapForm : ThemedControl
             {
                 foreach (Glyph glyph in items.Where(x => x is Glyph))
                 {
-                    string description = Describer.s4B(glyph);
+                    string description = Describer.DescribeGlyph(glyph);
                     if (text != string.Empty)
                         text += Module1.wp<string>(2758334288u);
                     text += description;
@@ -1813,7 +1813,7 @@ internal class MapForm : ThemedControl
             {
                 foreach (Shape shape in items.Where(x => x is Shape))
                 {
-                    string description = Describer.zSB(shape);
+                    string description = Describer.DescribeShape(shape);
                     if (text != string.Empty)
                         text += Module1.xa<string>(2940763749u);
                     text += description;
@@ -1823,7 +1823,7 @@ internal class MapForm : ThemedControl
             {
                 if (this.renderer.IsNodeVisible(node, this.ledger.GetLinkedItems()))
                 {
-                    string description = Describer.fqb(node);
+                    string description = Describer.DescribeNode(node);
                     if (text != string.Empty)
                         text += Module1.ws<string>(1430374789u);
                     text += description;
@@ -1836,7 +1836,7 @@ internal class MapForm : ThemedControl
             {
                 if (area.IntersectsWith(location.GetBounds()))
                 {
-                    string description = Describer.J7d(location);
+                    string description = Describer.DescribeNamedLocation(location);
                     if (text != string.Empty)
                         text += Module1.xa<string>(2940763749u);
                     text += description;
@@ -1849,7 +1849,7 @@ internal class MapForm : ThemedControl
             {
                 if (area.Contains(session.Location))
                 {
-                    string description = Describer.h9c(session);
+                    string description = Describer.DescribeSession(session);
                     if (text != string.Empty)
                         text += Module1.xa<string>(2940763749u);
                     text += description;
@@ -1860,7 +1860,7 @@ internal class MapForm : ThemedControl
         {
             foreach (Facility facility in items.Where(x => x is Facility))
             {
-                string description = Describer.bYD(facility);
+                string description = Describer.DescribeOrder(facility);
                 if (!string.IsNullOrEmpty(description))
                 {
                     if (text != string.Empty)
@@ -1872,7 +1872,7 @@ internal class MapForm : ThemedControl
             {
                 if (this.renderer.IsItemVisible(contract, area, Module1.xf<int>(887652438u) != 0, center))
                 {
-                    string description = Describer.J9D(contract);
+                    string description = Describer.DescribeContract(contract);
                     if (text != string.Empty)
                         text += Module1.wp<string>(2758334288u);
                     text += description;
@@ -1885,7 +1885,7 @@ internal class MapForm : ThemedControl
             {
                 if (this.renderer.IsItemVisible(contract, area, Module1.wr<int>(4136959822u) != 0, center))
                 {
-                    string description = Describer.J9D(contract);
+                    string description = Describer.DescribeContract(contract);
                     if (text != string.Empty)
                         text += Module1.xf<string>(1922858447u);
                     text += description;
@@ -1896,7 +1896,7 @@ internal class MapForm : ThemedControl
         {
             foreach (Facility facility in items.Where(x => x is Facility))
             {
-                string description = Describer.clj(facility);
+                string description = Describer.DescribeContact(facility);
                 if (!string.IsNullOrEmpty(description))
                 {
                     if (text != string.Empty)
@@ -1908,7 +1908,7 @@ internal class MapForm : ThemedControl
             {
                 if (area.Contains(contract.Anchor))
                 {
-                    string description = Describer.J9D(contract);
+                    string description = Describer.DescribeContract(contract);
                     if (text != string.Empty)
                         text += Module1.xf<string>(1922858447u);
                     text += description;
