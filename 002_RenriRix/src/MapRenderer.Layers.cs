@@ -11,8 +11,9 @@ using System.Windows.Forms;
 /// data model). It holds the map style (Theme: colours and settings by map kind, layer switches
 /// in ElementKinds), says which kinds of item are shown, draws the tile underlay (Render) or the
 /// plain map (Draw), and over them the layers: the facilities and waypoints of the session's map
-/// data inside the view, the simulator sessions, the flight plan, the selected procedure route
-/// (Routes), the own tracks and trail, and the processing rings. Every position goes through the
+/// data inside the view, the simulator sessions, the flight plan, the links made in the link
+/// editor, the selected procedure route (Routes), the own tracks and trail, and the processing
+/// rings. Every position goes through the
 /// map control's projection (MapControl.WorldToScreen).
 /// </summary>
 internal class MapRenderer
@@ -22,7 +23,6 @@ internal class MapRenderer
     private const int HoverDistance = 8;
 
     private readonly AppContext appContext = AppContext.Instance;
-    private readonly FlightPlanController flightPlanController = FlightPlanController.Instance;
     private readonly MapControl map;
     private readonly LinkEditor linkEditor;
     private ServiceClient client;
@@ -242,7 +242,7 @@ internal class MapRenderer
                 DrawSquare(graphics, map.WorldToScreen(session.Longitude, session.Latitude), NodeSize, Color.Yellow);
         }
 
-        List<RouteStep> legs = flightPlanController.FlightPlan?.Legs;
+        List<RouteStep> legs = FlightPlanController.Instance.FlightPlan?.Legs;
         if (legs != null)
         {
             List<MapItem> places = legs.Where(leg => leg.Place != null).Select(leg => leg.Place).ToList();
