@@ -659,6 +659,9 @@ internal static class EnumLabels
         return kind.ToString();
     }
 
+    // The map screen's map kind, for its log, by member name too.
+    public static string MapTypeLabel(MapStyleConfig.MapType kind) => kind.ToString();
+
     // The object describer's labels (runway surface, appearance, helipad style, area anchor, text
     // alignment, shape kind, edge kind, feed network and rules), named by member name too.
     public static string StatusLabel(System.Enum value) => value.ToString();

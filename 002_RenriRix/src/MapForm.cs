@@ -158,8 +158,8 @@ internal class MapForm : ThemedControl
 
             // Restores the last saved zoom and center. Map_ViewChanged and Map_Paint write them
             // back.
-            this.map.Resolution = AppContext2.GlobalFlags.p.mBe;
-            this.map.Center = new PointD(AppContext2.GlobalFlags.p.BdC, AppContext2.GlobalFlags.p.fVD);
+            this.map.Resolution = AppContext2.GlobalFlags.DisplaySettings.Weight;
+            this.map.Center = new PointD(AppContext2.GlobalFlags.DisplaySettings.Scale, AppContext2.GlobalFlags.DisplaySettings.Ratio);
 
             WindowButtonPainter.HideControl(this.loadingPanel);
 
@@ -267,7 +267,7 @@ internal class MapForm : ThemedControl
         this.lastResolution = Module1.xa<double>(4269531721u);
         this.lastResolutionTime = System.DateTime.MinValue;
         this.lastZoomValue = Module1.wr<double>(1299026729u);
-        if (AppContext2.GlobalFlags.p.cxA)
+        if (AppContext2.GlobalFlags.DisplaySettings.Landscape)
             this.ownTracks.Clear();
         else
             this.ownTracks.Add(new System.Collections.Generic.List<GeoMath2.GeoPoint>());
@@ -404,7 +404,7 @@ internal class MapForm : ThemedControl
     /// </summary>
     private void UpdateTimerInterval()
     {
-        this.positionTimer.Interval = Module1.wp<int>(2590095498u) / AppContext2.GlobalFlags.p.eT;
+        this.positionTimer.Interval = Module1.wp<int>(2590095498u) / AppContext2.GlobalFlags.DisplaySettings.RetryCount;
     }
 
     /// <summary>
@@ -537,7 +537,7 @@ internal class MapForm : ThemedControl
             // speed.
             if (this.lastPosition != null)
             {
-                if (AppContext2.GlobalFlags.p.cxA || this.style.ShowTraffic)
+                if (AppContext2.GlobalFlags.DisplaySettings.Landscape || this.style.ShowTraffic)
                 {
                     var distance = GeoMath2.HaversineDistance(this.lastPosition, position, (GeoMath2.DistanceUnit)Module1.xa<int>(2194525241u));
                     if (distance > JumpDistance || this.simClient.GetBool(Module1.xa<string>(4219101325u)))
@@ -551,7 +551,7 @@ internal class MapForm : ThemedControl
                             // cxA is set on this path, so ResetTracking drops every recorded
                             // segment and clears lastPosition. lastPosition is set again just
                             // below, and the ShowTraffic block opens a new segment.
-                            if (AppContext2.GlobalFlags.p.cxA)
+                            if (AppContext2.GlobalFlags.DisplaySettings.Landscape)
                                 this.ResetTracking();
                         }
                     }
@@ -734,8 +734,8 @@ internal class MapForm : ThemedControl
             if (!this.map.ShiftCenterIntoBounds())
                 return;
 
-            AppContext2.GlobalFlags.p.BdC = this.map.Center.X;
-            AppContext2.GlobalFlags.p.fVD = this.map.Center.Y;
+            AppContext2.GlobalFlags.DisplaySettings.Scale = this.map.Center.X;
+            AppContext2.GlobalFlags.DisplaySettings.Ratio = this.map.Center.Y;
             this.renderer.DrawLayers(e.Graphics, this.mouseWorldPosition, this.ownTracks, this.trail, this.processingItems, this.ledgerVisible);
 
             this.lastPaintTime = System.DateTime.Now;
@@ -850,7 +850,7 @@ internal class MapForm : ThemedControl
     /// </summary>
     private bool ButtonsFit()
     {
-        if (this.Width < AppContext2.GlobalFlags.p.ewf)
+        if (this.Width < AppContext2.GlobalFlags.DisplaySettings.Width)
             return Module1.wr<int>(4136959822u) != 0;
         var bottom = Module1.xf<int>(887652438u);
         foreach (object control in this.Controls)
@@ -894,7 +894,7 @@ internal class MapForm : ThemedControl
         }
         if (!hit && this.renderer.IsTypeVisible(typeof(NamedLocation), Module1.wr<int>(4136959822u) != 0))
         {
-            foreach (NamedLocation location in AppContext2.GlobalFlags.p.ewi)
+            foreach (NamedLocation location in AppContext2.GlobalFlags.DisplaySettings.Entries)
             {
                 // Named locations are matched by rectangle overlap with vH. The other sources are
                 // matched by point containment.
@@ -1206,7 +1206,7 @@ internal class MapForm : ThemedControl
         }
         if(this.renderer.IsTypeVisible(typeof(NamedLocation), Module1.wp<int>(3761960705u) != 0))
         {
-            foreach (NamedLocation location in AppContext2.GlobalFlags.p.ewi)
+            foreach (NamedLocation location in AppContext2.GlobalFlags.DisplaySettings.Entries)
             {
                 if (!area.IntersectsWith(location.GetBounds()))
                     continue;
@@ -1316,7 +1316,7 @@ internal class MapForm : ThemedControl
 
             if (this.renderer.IsTypeVisible(typeof(NamedLocation), Module1.xa<int>(3702629010u) != 0))
             {
-                foreach (NamedLocation location in AppContext2.GlobalFlags.p.ewi)
+                foreach (NamedLocation location in AppContext2.GlobalFlags.DisplaySettings.Entries)
                 {
                     if (area.IntersectsWith(location.GetBounds()))
                     {
@@ -1336,7 +1336,7 @@ internal class MapForm : ThemedControl
         if (this.renderer.IsTypeVisible(typeof(NamedLocation), Module1.wp<int>(3761960705u) != 0))
         {
             bool found = Module1.wp<int>(3761960705u) != 0;
-            foreach (NamedLocation location in AppContext2.GlobalFlags.p.ewi)
+            foreach (NamedLocation location in AppContext2.GlobalFlags.DisplaySettings.Entries)
             {
                 if (area.IntersectsWith(location.GetBounds()))
                 {
@@ -1669,19 +1669,19 @@ internal class MapForm : ThemedControl
         if ((int)result.DialogResult != Module1.ws<int>(1400952100u))
             return;
         var location = (NamedLocation)result.Payload;
-        AppContext2.GlobalFlags.p.ewi.Remove(location);
+        AppContext2.GlobalFlags.DisplaySettings.Entries.Remove(location);
         this.map.Invalidate();
     }
 
     private void AddProcessing(MapItem item)
     {
-        var form = new SettingsForm5() { Profile = item };
+        var form = new SettingsForm5() { DataSource = item };
         this.dialogs.AttachDialog(this, form, this.OnProcessingDialogClosed);
     }
 
     private void EditProcessing(ProcessingOptions options)
     {
-        var form = new SettingsForm5() { Settings = options };
+        var form = new SettingsForm5() { CurrentSettings = options };
         this.dialogs.AttachDialog(this, form, this.OnProcessingDialogClosed);
     }
 
@@ -1696,9 +1696,9 @@ internal class MapForm : ThemedControl
         {
             return;
         }
-        if (!this.processingItems.Contains(form.Settings))
+        if (!this.processingItems.Contains(form.CurrentSettings))
         { 
-            this.processingItems.Add(form.Settings);
+            this.processingItems.Add(form.CurrentSettings);
         }
 
         this.map.Invalidate();
@@ -1832,7 +1832,7 @@ internal class MapForm : ThemedControl
         }
         if (this.renderer.IsTypeVisible(typeof(NamedLocation), Module1.xf<int>(887652438u) != 0))
         {
-            foreach (NamedLocation location in AppContext2.GlobalFlags.p.ewi)
+            foreach (NamedLocation location in AppContext2.GlobalFlags.DisplaySettings.Entries)
             {
                 if (area.IntersectsWith(location.GetBounds()))
                 {
@@ -1962,7 +1962,7 @@ internal class MapForm : ThemedControl
     /// </summary>
     private void ArrangeButtons()
     {
-        if ((int)AppContext2.GlobalFlags.p.nnA == 0)
+        if ((int)AppContext2.GlobalFlags.DisplaySettings.Mode == 0)
         {
             WindowButtonPainter.RevealControl(this.secondaryMapButton);
             this.templateMapButton.Top = this.secondaryMapButton.Bottom;
@@ -2292,7 +2292,7 @@ internal class MapForm : ThemedControl
         if (System.Math.Abs(resolution - snapped) > Module1.wp<double>(1427254842u))
             this.map.Resolution = snapped;
         // Persisted so MapForm_Load can restore the same zoom.
-        AppContext2.GlobalFlags.p.mBe = this.map.Resolution;
+        AppContext2.GlobalFlags.DisplaySettings.Weight = this.map.Resolution;
         this.zoomSyncEnabled = Module1.wp<int>(2385525470u) != 0;
     }
 

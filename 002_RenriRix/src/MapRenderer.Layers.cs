@@ -68,6 +68,26 @@ internal class MapRenderer
     }
 
     /// <summary>
+    /// The own aircraft's symbol as the simulator reports it (source name, width, height, format;
+    /// MapRenderer.cs's other version takes the same four as Configure). MapForm passes it on only
+    /// when it changes; it is kept and the map redrawn. The symbol sheets are not in the tree, so
+    /// no aircraft image is drawn from it.
+    /// </summary>
+    public void SetImageSource(string source, int width, int height, string format)
+    {
+        imageSource = source;
+        imageWidth = width;
+        imageHeight = height;
+        imageFormat = format;
+        Refresh();
+    }
+
+    private string imageSource;
+    private int imageWidth;
+    private int imageHeight;
+    private string imageFormat;
+
+    /// <summary>
     /// Redraws the map with the current style.
     /// </summary>
     public void Refresh()

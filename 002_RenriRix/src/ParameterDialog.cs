@@ -202,6 +202,14 @@ internal class ParameterDialog : DialogBase
 		manualCheckBox.Checked = false;
 	}
 
+	/// <summary>
+	/// The facility and runway the start position belongs to (MapForm's runway and helipad
+	/// entries); when set, the hub is told of the new airport after the position is sent.
+	/// </summary>
+	public Facility ActivePreset { get; set; }
+
+	public GeoHelper.LocationInfo PresetImage { get; set; }
+
 	private readonly AppContext appContext = AppContext.Instance;
 
 	private readonly ServiceClient connectionMonitor = ServiceClient.GetInstance();
@@ -344,6 +352,10 @@ internal class ParameterDialog : DialogBase
 		// up.
 		connectionMonitor.ShowPosition(this, Model, Interval, StartValue, flag, LowerBound, UpperBound, StepValue, UseFit, SelectedItemIndex, 230.0);
 		appContext.Simulation.ResetTracking();
+		if (ActivePreset != null)
+		{
+			appContext.Simulation.RaiseAirportChanged(ActivePreset, PresetImage);
+		}
 		CloseWithResult(DialogResult.OK);
 	}
 
