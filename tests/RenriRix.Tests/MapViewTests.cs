@@ -4,8 +4,11 @@ using System.Drawing;
 using Xunit;
 
 /// <summary>
-/// The map screen's drawing, as MapForm paints it (MapForm itself stays out and nothing in the tree
-/// opens it): the renderer draws the facilities of the session's map data and the route it is
+/// The map screen's drawing, as MapForm paints it (MapForm is built but nothing in the tree opens it,
+/// and it cannot be made here: its layout first builds the LedgerView, whose layout sets a grid
+/// column's width from a hidden value, 1 under the stand-in, below the column's minimum width, and
+/// later gives the ledger and the form a font in a hidden graphics unit, 1 = Display, which GDI+
+/// refuses; so its own handlers are not tested): the renderer draws the facilities of the session's map data and the route it is
 /// given (the flight plan and the chosen procedure) where the map control's projection puts them,
 /// honours the facility layer switch of the style, and draws the links the link editor makes from
 /// two clicks. The tile underlay is not tested: the simulator tile's rows and columns and the online
