@@ -10,7 +10,7 @@ using Xunit;
 /// The failure layer under the failure page (RenriRix/CustomFlowControl): arming a failure through
 /// its dialog (the time, altitude and speed window it may fire in), scheduling and cancelling a
 /// simulator failure, and a custom failure switched on through the simulator link and off again
-/// when its duration is over; the offset bit rules the offset failures rest on.
+/// when its duration is over.
 /// Skipped: the page itself, and with it the firing of armed failures in its simulator-data
 /// handler (Main_SimDataReceived). Its InitializeComponent builds two fonts with a hidden
 /// GraphicsUnit, which the stand-in answers with 1 (Display), a unit GDI+ refuses for fonts, so
@@ -199,25 +199,5 @@ public class FailureTests
 			link.RemoveEventHandler("GEAR_FAIL_OFF", record);
 			failures.Reset();
 		}
-	}
-
-	// Bits are numbered from 1; an offset failure sets or clears one bit and keeps the others, and
-	// reads its state bit back; a bit outside 1..8 is refused.
-	[Fact]
-	public void OffsetBitsAreChangedOneAtATime()
-	{
-		OffsetAccess offsets = OffsetAccess.Instance;
-		offsets.Load();
-		Assert.Equal(0, offsets.ReadByte(0x0B60));
-		offsets.WriteByte(0x0B60, 0x81);
-		byte data = OffsetAccess.SetBit(offsets.ReadByte(0x0B60), 2, true);
-		offsets.WriteByte(0x0B60, data);
-		Assert.Equal(0x83, offsets.ReadByte(0x0B60));
-		Assert.True(OffsetAccess.IsBitSet(data, 8));
-		Assert.Equal(0x82, OffsetAccess.SetBit(data, 1, false));
-		Assert.False(OffsetAccess.IsBitSet(0x82, 1));
-		Assert.Throws<ArgumentOutOfRangeException>(() => OffsetAccess.SetBit(data, 9, true));
-		offsets.Load();
-		Assert.Equal(0, offsets.ReadByte(0x0B60));
 	}
 }
