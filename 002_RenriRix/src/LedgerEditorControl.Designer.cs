@@ -4,16 +4,16 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
 
     private readonly AppState appState;
     private readonly NLog.Logger logger;
-    private readonly DialogService dialogService;
-    private readonly ThemeHelper themeHelper;
-    private Ledger ledger;
+    private readonly ControlDialogRegistry dialogService;
+    private readonly WindowButtonPainter themeHelper;
+    private Archive ledger;
     private uint defaultCategoryId;
     private System.ComponentModel.IContainer components;
     private ActionButton addAccountButton;
     private EditBox filterBox;
     private GroupPanel transactionPanel;
     private ActionButton deleteTransactionButton;
-    private ItemListBox categoryList;
+    private ScrollableListBox categoryList;
     private CheckBoxControl excludeCheckBox;
     private CheckBoxControl todayCheckBox;
     private CaptionLabel modelCaption;
@@ -44,11 +44,11 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
     private CaptionLabel transactionIdCaption;
     private CaptionLabel propellerCaption;
     private CaptionLabel transactionTitleCaption;
-    private AccountListBox accountList;
+    private ScrollableListBox accountList;
     private GroupPanel accountPanel;
     private ActionButton addTransactionButton;
     private ActionButton deleteAccountButton;
-    private ItemListBox transactionList;
+    private ScrollableListBox transactionList;
     private CaptionLabel allTransactionsCaption;
     private CaptionLabel accountIdCaption;
     private EditBox accountNotesBox;
@@ -70,20 +70,20 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
     {
         appState = AppState.Instance;
         logger = NLog.LogManager.GetLogger("DoPriorityModule");
-        dialogService = DialogService.Instance;
+        dialogService = ControlDialogRegistry.Instance;
         InitializeComponent();
-        themeHelper = new ThemeHelper(this.DesignMode, string.Empty, false);
+        themeHelper = new WindowButtonPainter(this.DesignMode, string.Empty, false);
     }
 
     #endregion Constructors
 
     #region Methods
 
-    public void LoadLedger(uint categoryId, Ledger source)
+    public void LoadLedger(uint categoryId, Archive source)
     {
-        if (source.Categories.Count == 0)
+        if (source.Folders.Count == 0)
         {
-            source.Categories.Add(categoryId, new Category(categoryId));
+            source.Folders.Add(categoryId, new Folder(categoryId));
         }
         ledger = source;
         defaultCategoryId = categoryId;
@@ -98,7 +98,7 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
         }
         try
         {
-            appState.Theme.Changed += new System.Action(ApplyTheme);
+            appState.Simulation.ThemeChanged += new System.Action(ApplyTheme);
             ApplyTheme();
         }
         catch (System.Exception ex)
@@ -109,15 +109,15 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
 
     private void ApplyTheme()
     {
-        this.ForeColor = ThemeHelper.GetForeColor(this.DesignMode, this.Enabled);
-        this.BackColor = ThemeHelper.GetBackColor(this.DesignMode);
+        this.ForeColor = WindowButtonPainter.GetButtonColor(this.DesignMode, this.Enabled);
+        this.BackColor = WindowButtonPainter.GetBorderColor(this.DesignMode);
     }
 
     private void RefreshCategories()
     {
         try
         {
-            System.Collections.Generic.List<Category> categories = System.Linq.Enumerable.ToList(ledger.Categories.Values);
+            System.Collections.Generic.List<Folder> categories = System.Linq.Enumerable.ToList(ledger.Folders.Values);
             categories.Sort();
             categoryList.ClearItems();
             categoryList.AddItems(categories.ToArray());
@@ -134,18 +134,18 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
     
     private void SelectTransaction(uint transactionId)
     {
-        Transaction transaction = ledger.Transactions[transactionId];
-        Account account = ledger.Accounts[transaction.AccountId];
+        Sheet transaction = ledger.Sheets[transactionId];
+        Document account = ledger.Documents[transaction.Checksum];
         RefreshAccounts(null, account);
         RefreshTransactions(transaction);
     }
 
-    private void RefreshAccounts(string filter = null, Account selected = null)
+    private void RefreshAccounts(string filter = null, Document selected = null)
     {
         try
         {
-            var accounts = new System.Collections.Generic.List<Account>();
-            foreach (Account account in ledger.Accounts.Values)
+            var accounts = new System.Collections.Generic.List<Document>();
+            foreach (Document account in ledger.Documents.Values)
             {
                 if (string.IsNullOrEmpty(filter) || account.Name.Contains(filter))
                 {
@@ -187,44 +187,44 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
         }
         else
         {
-            Account account = (Account)accountList.SelectedItem;
+            Document account = (Document)accountList.SelectedItem;
             accountIdCaption.Text = account.Id.ToString("000");
             accountNameBox.Text = account.Name;
-            accountNotesBox.Text = account.Notes;
+            accountNotesBox.Text = account.Alias;
             RefreshTransactions();
-            deleteAccountButton.Enabled = account.TransactionIds.Count == 0;
+            deleteAccountButton.Enabled = account.ChildIds.Count == 0;
             accountPanel.Enabled = true;
         }
     }
 
     private void LookupButton_Click(object sender, System.EventArgs e)
     {
-        themeHelper.RestoreButton(lookupButton, false);
-        TransactionDraft draft = SelectionService.PickDraft();
+        themeHelper.SetItemState(lookupButton, false);
+        CardRecord draft = RfidReader.ReadCard();
         if (!ValidateDraft(draft, false))
         {
             return;
         }
-        bool exists = ledger.Transactions.ContainsKey(draft.Id);
+        bool exists = ledger.Sheets.ContainsKey(draft.Serial);
         if (exists)
         {
-            SelectTransaction(draft.Id);
-            dialogService.Show(this, "Aeromobile già selezionato", "Selezione Aeromobile", DialogIcon.None, DialogButtons.Ok, null);
+            SelectTransaction(draft.Serial);
+            dialogService.ShowDialog(this, "Aeromobile già selezionato", "Selezione Aeromobile", MessageIcon.None, MessageButtons.OK, null);
             return;
         }
-        dialogService.Show(this, "Aeromobile non presente nel database", "Errore", DialogIcon.None, DialogButtons.Ok, null);
+        dialogService.ShowDialog(this, "Aeromobile non presente nel database", "Errore", MessageIcon.None, MessageButtons.OK, null);
     }
 
     private void AddAccountButton_Click(object sender, System.EventArgs e)
     {
-        Ledger target = ledger;
-        Account account;
-        target.LastAccountId += 1;
-        account = new Account(ledger.LastAccountId);
-        ledger.Accounts.Add(account.Id, account);
-        Persistence.Save();
+        Archive target = ledger;
+        Document account;
+        target.RootId += 1;
+        account = new Document(ledger.RootId);
+        ledger.Documents.Add(account.Id, account);
+        StateFile.SaveState();
         RefreshAccounts(null, account);
-        themeHelper.RestoreButton(addAccountButton, false);
+        themeHelper.SetItemState(addAccountButton, false);
     }
 
     private void FilterBox_TextEdited(object sender, System.EventArgs e)
@@ -243,16 +243,16 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
         ShowSelectedAccount();
     }
 
-    private void RefreshTransactions(Transaction selected = null)
+    private void RefreshTransactions(Sheet selected = null)
     {
         try
         {
-            Account account = (Account)accountList.SelectedItem;
-            account.TransactionIds.Sort();
+            Document account = (Document)accountList.SelectedItem;
+            account.ChildIds.Sort();
             transactionList.ClearItems();
-            foreach (uint transactionId in account.TransactionIds)
+            foreach (uint transactionId in account.ChildIds)
             {
-                transactionList.AddItem(ledger.Transactions[transactionId]);
+                transactionList.AddItem(ledger.Sheets[transactionId]);
             }
 
             if (selected != null && transactionList.ContainsItem(selected))
@@ -281,7 +281,7 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
             transactionIdCaption.Text = "---";
             modelCaption.Text = "- ---";
             categoryList.SelectedIndex = -1;
-            dateBox.Text = Formatting.FormatDate(System.DateTime.Today, false);
+            dateBox.Text = Formatter.FormatDate(System.DateTime.Today, false);
             todayCheckBox.Checked = false;
             durationBox.Text = string.Empty;
             excludeCheckBox.Checked = false;
@@ -289,36 +289,36 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
         }
         else
         {
-            Transaction transaction = (Transaction)transactionList.SelectedItem;
-            Category category = ledger.Categories[transaction.CategoryId];
+            Sheet transaction = (Sheet)transactionList.SelectedItem;
+            Folder category = ledger.Folders[transaction.Length];
             transactionIdCaption.Text = transaction.Id.ToString("000");
-            modelCaption.Text = transaction.Model;
+            modelCaption.Text = transaction.Name;
             categoryList.SelectedItem = category;
-            if (transaction.Date == System.DateTime.MinValue)
+            if (transaction.Timestamp == System.DateTime.MinValue)
             {
                 todayCheckBox.Checked = true;
             }
             else
             {
                 todayCheckBox.Checked = false;
-                dateBox.Text = Formatting.FormatDate(transaction.Date, false);
+                dateBox.Text = Formatter.FormatDate(transaction.Timestamp, false);
             }
 
-            if (transaction.Duration == 0)
+            if (transaction.Level == 0)
             {
                 excludeCheckBox.Checked = true;
             }
             else
             {
                 excludeCheckBox.Checked = false;
-                durationBox.Text = Formatting.FormatNumber(transaction.Duration);
+                durationBox.Text = Formatter.FormatIntegerPlain(transaction.Level);
             }
 
-            firstAmountBox.Text = Formatting.FormatNumber(transaction.FirstAmount);
-            secondAmountBox.Text = Formatting.FormatNumber(transaction.SecondAmount);
-            thirdAmountBox.Text = Formatting.FormatNumber(transaction.ThirdAmount);
-            fourthAmountBox.Text = Formatting.FormatNumber(transaction.FourthAmount);
-            deleteTransactionButton.Enabled = transaction.EntryIds.Count == 0;
+            firstAmountBox.Text = Formatter.FormatIntegerPlain(transaction.Depth);
+            secondAmountBox.Text = Formatter.FormatIntegerPlain(transaction.Priority);
+            thirdAmountBox.Text = Formatter.FormatIntegerPlain(transaction.Weight);
+            fourthAmountBox.Text = Formatter.FormatIntegerPlain(transaction.Rank);
+            deleteTransactionButton.Enabled = transaction.ChildIds.Count == 0;
             transactionPanel.Enabled = true;
         }
         firstSuggestedCaption.Text = "NaN";
@@ -329,54 +329,54 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
 
     private void AccountNameBox_Validated(object sender, System.EventArgs e)
     {
-        Account account = (Account)accountList.SelectedItem;
+        Document account = (Document)accountList.SelectedItem;
         account.Name = accountNameBox.Text;
     }
 
     private void AccountNotesBox_Validated(object sender, System.EventArgs e)
     {
-        Account account = (Account)accountList.SelectedItem;
-        account.Notes = accountNotesBox.Text;
+        Document account = (Document)accountList.SelectedItem;
+        account.Alias = accountNotesBox.Text;
     }
 
     private void DeleteAccountButton_Click(object sender, System.EventArgs e)
     {
-        dialogService.Show(this, "Sei sicuro di voler eliminare la pista selezionata? Questa operazione è irreversibile!", "Sei sicuro?", DialogIcon.Question, DialogButtons.YesNo, OnDeleteAccountConfirmed);
+        dialogService.ShowDialog(this, "Sei sicuro di voler eliminare la pista selezionata? Questa operazione è irreversibile!", "Sei sicuro?", MessageIcon.Question, MessageButtons.YesNo, OnDeleteAccountConfirmed);
     }
 
     private void OnDeleteAccountConfirmed(DialogResultArgs args)
     {
-        if (args.Result == DialogService.Answer.No)
+        if (args.DialogResult == System.Windows.Forms.DialogResult.No)
         {
             return;
         }
-        Account account = (Account)accountList.SelectedItem;
-        foreach (uint transactionId in account.TransactionIds)
+        Document account = (Document)accountList.SelectedItem;
+        foreach (uint transactionId in account.ChildIds)
         {
-            ledger.Transactions.Remove(transactionId);
+            ledger.Sheets.Remove(transactionId);
             RemoveAllocations(transactionId);
         }
 
-        ledger.Accounts.Remove(account.Id);
-        Persistence.Save();
+        ledger.Documents.Remove(account.Id);
+        StateFile.SaveState();
         RefreshAccounts(filterBox.Text);
-        themeHelper.RestoreButton(deleteAccountButton, false);
+        themeHelper.SetItemState(deleteAccountButton, false);
     }
 
     private void AddTransactionButton_Click(object sender, System.EventArgs e)
     {
-        Account account = (Account)accountList.SelectedItem;
-        Transaction transaction;
-        ledger.LastTransactionId += 1;
-        transaction = new Transaction(ledger.LastTransactionId)
+        Document account = (Document)accountList.SelectedItem;
+        Sheet transaction;
+        ledger.NextId += 1;
+        transaction = new Sheet(ledger.NextId)
         {
-            CategoryId = defaultCategoryId
+            Length = defaultCategoryId
         };
-        account.TransactionIds.Add(transaction.Id);
-        ledger.Transactions.Add(transaction.Id, transaction);
-        Persistence.Save();
+        account.ChildIds.Add(transaction.Id);
+        ledger.Sheets.Add(transaction.Id, transaction);
+        StateFile.SaveState();
         RefreshTransactions(transaction);
-        themeHelper.RestoreButton(addTransactionButton, false);
+        themeHelper.SetItemState(addTransactionButton, false);
     }
 
     private void TransactionList_SelectionChanged(object sender, System.EventArgs e)
@@ -386,23 +386,23 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
 
     private void PickDateButton_Click(object sender, System.EventArgs e)
     {
-        System.DateTime date = Formatting.ParseDate(dateBox.Text, false);
-        pickDateButton.Mode = ActionButton.ButtonMode.Waiting;
-        DatePickerRequest request = new DatePickerRequest();
+        System.DateTime date = Formatter.ParseDate(dateBox.Text, false);
+        pickDateButton.State = ActionButton.ButtonVisualState.Busy;
+        CalendarDialog request = new CalendarDialog();
         request.SelectedDate = date;
-        dialogService.ShowRequest(this, request, OnDatePicked);
+        dialogService.AttachDialog(this, request, OnDatePicked);
     }
 
-    private void OnDatePicked(DialogRequest request)
+    private void OnDatePicked(DialogBase request)
     {
-        pickDateButton.Mode = ActionButton.ButtonMode.Normal;
-        DatePickerRequest picker = (DatePickerRequest)request;
-        if (picker.Result == DialogService.Answer.Cancel)
+        pickDateButton.State = ActionButton.ButtonVisualState.Normal;
+        CalendarDialog picker = (CalendarDialog)request;
+        if (picker.DialogResult == System.Windows.Forms.DialogResult.Cancel)
         {
             return;
         }
 
-        dateBox.Text = Formatting.FormatDate(picker.SelectedDate, false);
+        dateBox.Text = Formatter.FormatDate(picker.SelectedDate, false);
     }
 
     private void TodayCheckBox_CheckedChanged(object sender, System.EventArgs e)
@@ -411,7 +411,7 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
         pickDateButton.Enabled = dateBox.Enabled;
         if (todayCheckBox.Checked)
         {
-            dateBox.Text = Formatting.FormatDate(System.DateTime.Today, false);
+            dateBox.Text = Formatter.FormatDate(System.DateTime.Today, false);
         }
     }
 
@@ -433,120 +433,120 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
 
     private void DeleteTransactionButton_Click(object sender, System.EventArgs e)
     {
-        dialogService.Show(this, "Sei sicuro di voler eliminare la prestazione selezionata? Questa operazione è irreversibile!", "Sei sicuro?", DialogIcon.Question, DialogButtons.YesNo, OnDeleteTransactionConfirmed);
+        dialogService.ShowDialog(this, "Sei sicuro di voler eliminare la prestazione selezionata? Questa operazione è irreversibile!", "Sei sicuro?", MessageIcon.Question, MessageButtons.YesNo, OnDeleteTransactionConfirmed);
     }
 
     private void OnDeleteTransactionConfirmed(DialogResultArgs args)
     {
-        if (args.Result == DialogService.Answer.No)
+        if (args.DialogResult == System.Windows.Forms.DialogResult.No)
         {
             return;
         }
-        Account account = (Account)accountList.SelectedItem;
-        Transaction transaction = (Transaction)transactionList.SelectedItem;
-        account.TransactionIds.Remove(transaction.Id);
-        ledger.Transactions.Remove(transaction.Id);
+        Document account = (Document)accountList.SelectedItem;
+        Sheet transaction = (Sheet)transactionList.SelectedItem;
+        account.ChildIds.Remove(transaction.Id);
+        ledger.Sheets.Remove(transaction.Id);
         RemoveAllocations(transaction.Id);
-        Persistence.Save();
+        StateFile.SaveState();
         RefreshTransactions();
-        themeHelper.RestoreButton(deleteTransactionButton, false);
+        themeHelper.SetItemState(deleteTransactionButton, false);
     }
 
     private void RemoveAllocations(uint transactionId)
     {
-        System.Collections.Generic.List<Allocation> allocations = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(ledger.Allocations.Values, allocation => allocation.TransactionId == transactionId));
-        foreach (Allocation allocation in allocations)
+        System.Collections.Generic.List<ItemBase> allocations = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(ledger.Items.Values, allocation => allocation.Revision == transactionId));
+        foreach (ItemBase allocation in allocations)
         {
-            ledger.Allocations.Remove(allocation.Id);
+            ledger.Items.Remove(allocation.Id);
         }
     }
 
     private void PickTransactionButton_Click(object sender, System.EventArgs e)
     {
-        themeHelper.RestoreButton(pickTransactionButton, false);
-        TransactionDraft draft = SelectionService.PickDraft();
+        themeHelper.SetItemState(pickTransactionButton, false);
+        CardRecord draft = RfidReader.ReadCard();
         if (!ValidateDraft(draft, false))
         {
             return;
         }
-        Transaction transaction = (Transaction)transactionList.SelectedItem;
-        Category category;
-        if (draft.Id != transaction.Id)
+        Sheet transaction = (Sheet)transactionList.SelectedItem;
+        Folder category;
+        if (draft.Serial != transaction.Id)
         {
-            bool exists = ledger.Transactions.ContainsKey(draft.Id);
-            logger.Debug("Aeromobile scelto: {0} - Aeromobile richiesto: {1}", draft.Id, transaction.Id);
+            bool exists = ledger.Sheets.ContainsKey(draft.Serial);
+            logger.Debug("Aeromobile scelto: {0} - Aeromobile richiesto: {1}", draft.Serial, transaction.Id);
             if (exists)
             {
-                dialogService.Show(this, "Aeromobile selezionato diverso da quello richiesto" + System.Environment.NewLine + "Aeromobile selezionato già presente nel database", "Attenzione", DialogIcon.Warning, DialogButtons.YesNo, draft.Id, OnShowExistingConfirmed);
+                dialogService.ShowDialog(this, "Aeromobile selezionato diverso da quello richiesto" + System.Environment.NewLine + "Aeromobile selezionato già presente nel database", "Attenzione", MessageIcon.Warning, MessageButtons.YesNo, draft.Serial, OnShowExistingConfirmed);
                 return;
             }
-            dialogService.Show(this, "Aeromobile diverso da quello richiesto", "Attenzione", DialogIcon.None, DialogButtons.Ok, null);
+            dialogService.ShowDialog(this, "Aeromobile diverso da quello richiesto", "Attenzione", MessageIcon.None, MessageButtons.OK, null);
             return;
         }
-        if (ledger.Categories.ContainsKey(draft.CategoryId))
+        if (ledger.Folders.ContainsKey(draft.Sequence))
         {
-            category = ledger.Categories[draft.CategoryId];
+            category = ledger.Folders[draft.Sequence];
         }
         else
         {
-            logger.Debug("Blocco tariffario non preso: {0}", draft.CategoryId);
-            category = System.Linq.Enumerable.First(ledger.Categories).Value;
+            logger.Debug("Blocco tariffario non preso: {0}", draft.Sequence);
+            category = System.Linq.Enumerable.First(ledger.Folders).Value;
         }
-        modelCaption.Text = draft.Model;
+        modelCaption.Text = draft.Uid;
         categoryList.SelectedItem = category;
-        if (draft.Date == System.DateTime.MinValue)
+        if (draft.ExpiresOn == System.DateTime.MinValue)
         {
             todayCheckBox.Checked = true;
         }
         else
         {
             todayCheckBox.Checked = false;
-            dateBox.Text = Formatting.FormatDate(draft.Date, false);
+            dateBox.Text = Formatter.FormatDate(draft.ExpiresOn, false);
         }
-        if (draft.Duration == 0)
+        if (draft.Level == 0)
         {
             excludeCheckBox.Checked = true;
         }
         else
         {
             excludeCheckBox.Checked = false;
-            durationBox.Text = Formatting.FormatNumber(draft.Duration);
+            durationBox.Text = Formatter.FormatIntegerPlain(draft.Level);
         }
-        firstAmountBox.Text = Formatting.FormatNumber(draft.FirstAmount);
-        secondAmountBox.Text = Formatting.FormatNumber(draft.SecondAmount);
-        thirdAmountBox.Text = Formatting.FormatNumber(draft.ThirdAmount);
-        fourthAmountBox.Text = Formatting.FormatNumber(draft.FourthAmount);
-        firstSuggestedCaption.Text = Formatting.FormatNumber(draft.FirstSuggested);
-        secondSuggestedCaption.Text = Formatting.FormatNumber(draft.SecondSuggested);
-        thirdSuggestedCaption.Text = Formatting.FormatNumber(draft.ThirdSuggested);
-        fourthSuggestedCaption.Text = Formatting.FormatNumber(draft.FourthSuggested);
-        resetSuggestedButton.Enabled = draft.FirstSuggested + draft.SecondSuggested + draft.ThirdSuggested + draft.FourthSuggested > 0;
-        dialogService.Show(this, "Fare clic su \"Applica\" per salvare i dati inseriti", "Aeromobile Selezionato", DialogIcon.None, DialogButtons.Ok, null);
+        firstAmountBox.Text = Formatter.FormatIntegerPlain(draft.Quota);
+        secondAmountBox.Text = Formatter.FormatIntegerPlain(draft.Remaining);
+        thirdAmountBox.Text = Formatter.FormatIntegerPlain(draft.Used);
+        fourthAmountBox.Text = Formatter.FormatIntegerPlain(draft.Capacity);
+        firstSuggestedCaption.Text = Formatter.FormatIntegerPlain(draft.Region);
+        secondSuggestedCaption.Text = Formatter.FormatIntegerPlain(draft.Category);
+        thirdSuggestedCaption.Text = Formatter.FormatIntegerPlain(draft.Reserved);
+        fourthSuggestedCaption.Text = Formatter.FormatIntegerPlain(draft.Extra);
+        resetSuggestedButton.Enabled = draft.Region + draft.Category + draft.Reserved + draft.Extra > 0;
+        dialogService.ShowDialog(this, "Fare clic su \"Applica\" per salvare i dati inseriti", "Aeromobile Selezionato", MessageIcon.None, MessageButtons.OK, null);
     }
 
     private void OnShowExistingConfirmed(DialogResultArgs args)
     {
-        if (args.Result == DialogService.Answer.No)
+        if (args.DialogResult == System.Windows.Forms.DialogResult.No)
         {
             return;
         }
-        uint transactionId = (uint)args.Tag;
+        uint transactionId = (uint)args.Payload;
         SelectTransaction(transactionId);
     }
 
     private void EditTransactionButton_Click(object sender, System.EventArgs e)
     {
-        themeHelper.RestoreButton(editTransactionButton, false);
-        TransactionDraft draft = SelectionService.PickDraft();
+        themeHelper.SetItemState(editTransactionButton, false);
+        CardRecord draft = RfidReader.ReadCard();
         if (!ValidateDraft(draft, true))
         {
             return;
         }
-        Transaction transaction = (Transaction)transactionList.SelectedItem;
-        if (draft.IsCustom && draft.Id != transaction.Id)
+        Sheet transaction = (Sheet)transactionList.SelectedItem;
+        if (draft.IsValid && draft.Serial != transaction.Id)
         {
-            logger.Debug("Aeromobile scelto: {0} - Aeromobile modificato: {1}", draft.Id, transaction.Id);
-            dialogService.Show(this, "Aeromobile selezionato diverso da quello da modificare" + System.Environment.NewLine + "Aeromobile selezionato già presente nel database", "Attenzione", DialogIcon.Warning, DialogButtons.YesNo, draft, OnEditConfirmed);
+            logger.Debug("Aeromobile scelto: {0} - Aeromobile modificato: {1}", draft.Serial, transaction.Id);
+            dialogService.ShowDialog(this, "Aeromobile selezionato diverso da quello da modificare" + System.Environment.NewLine + "Aeromobile selezionato già presente nel database", "Attenzione", MessageIcon.Warning, MessageButtons.YesNo, draft, OnEditConfirmed);
             return;
         }
         SaveTransaction();
@@ -554,111 +554,111 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
 
     private void OnEditConfirmed(DialogResultArgs args)
     {
-        if (args.Result == DialogService.Answer.No)
+        if (args.DialogResult == System.Windows.Forms.DialogResult.No)
         {
             return;
         }
-        TransactionDraft draft = (TransactionDraft)args.Tag;
-        Transaction transaction = (Transaction)transactionList.SelectedItem;
-        string previousModel = transaction.Model;
+        CardRecord draft = (CardRecord)args.Payload;
+        Sheet transaction = (Sheet)transactionList.SelectedItem;
+        string previousModel = transaction.Name;
         SaveTransaction();
         if (string.IsNullOrEmpty(previousModel))
         {
             return;
         }
-        dialogService.Show(this, "Aeromobile modificato." + System.Environment.NewLine + "Da eliminare il vecchio modello?", "Modifica Aeromobile", DialogIcon.Question, DialogButtons.YesNo, previousModel, OnRemoveOldModelConfirmed);
+        dialogService.ShowDialog(this, "Aeromobile modificato." + System.Environment.NewLine + "Da eliminare il vecchio modello?", "Modifica Aeromobile", MessageIcon.Question, MessageButtons.YesNo, previousModel, OnRemoveOldModelConfirmed);
     }
 
     private void OnRemoveOldModelConfirmed(DialogResultArgs args)
     {
-        if (args.Result == DialogService.Answer.No)
+        if (args.DialogResult == System.Windows.Forms.DialogResult.No)
         {
             return;
         }
-        string model = (string)args.Tag;
-        appState.Archive.Ledger.DiscardedModels.Add(model);
+        string model = (string)args.Payload;
+        appState.Storage.BlockedUids.Add(model);
     }
 
     private void SaveTransaction()
     {
-        Account account = (Account)accountList.SelectedItem;
-        Transaction transaction = (Transaction)transactionList.SelectedItem;
-        Category category = (Category)categoryList.SelectedItem;
-        TransactionDraft draft = new TransactionDraft
+        Document account = (Document)accountList.SelectedItem;
+        Sheet transaction = (Sheet)transactionList.SelectedItem;
+        Folder category = (Folder)categoryList.SelectedItem;
+        CardRecord draft = new CardRecord
         {
-            Id = transaction.Id,
-            CategoryId = category.Id,
-            Date = todayCheckBox.Checked ? System.DateTime.MinValue : Formatting.ParseDate(dateBox.Text, false),
-            Duration = (ushort)(excludeCheckBox.Checked ? 0 : Formatting.ParseNumber(durationBox.Text)),
-            FirstAmount = Formatting.ParseNumber(firstAmountBox.Text),
-            SecondAmount = Formatting.ParseNumber(secondAmountBox.Text),
-            ThirdAmount = Formatting.ParseNumber(thirdAmountBox.Text),
-            FourthAmount = Formatting.ParseNumber(fourthAmountBox.Text),
-            FirstSuggested = Formatting.ParseNumber(firstSuggestedCaption.Text),
-            SecondSuggested = Formatting.ParseNumber(secondSuggestedCaption.Text),
-            ThirdSuggested = Formatting.ParseNumber(thirdSuggestedCaption.Text),
-            FourthSuggested = Formatting.ParseNumber(fourthSuggestedCaption.Text),
-            Name = account.Name,
-            Notes = account.Notes
+            Serial = transaction.Id,
+            Sequence = category.Id,
+            ExpiresOn = todayCheckBox.Checked ? System.DateTime.MinValue : Formatter.ParseDate(dateBox.Text, false),
+            Level = (ushort)(excludeCheckBox.Checked ? 0 : Formatter.ParseUnsignedShort(durationBox.Text)),
+            Quota = Formatter.ParseUnsignedShort(firstAmountBox.Text),
+            Remaining = Formatter.ParseUnsignedShort(secondAmountBox.Text),
+            Used = Formatter.ParseUnsignedShort(thirdAmountBox.Text),
+            Capacity = Formatter.ParseUnsignedShort(fourthAmountBox.Text),
+            Region = Formatter.ParseUnsignedShort(firstSuggestedCaption.Text),
+            Category = Formatter.ParseUnsignedShort(secondSuggestedCaption.Text),
+            Reserved = Formatter.ParseUnsignedShort(thirdSuggestedCaption.Text),
+            Extra = Formatter.ParseUnsignedShort(fourthSuggestedCaption.Text),
+            Holder = account.Name,
+            Notes = account.Alias
         };
-        if (draft.FirstSuggested > draft.FirstAmount)
+        if (draft.Region > draft.Quota)
         {
-            draft.FirstSuggested = draft.FirstAmount;
+            draft.Region = draft.Quota;
         }
-        if (draft.SecondSuggested > draft.SecondAmount)
+        if (draft.Category > draft.Remaining)
         {
-            draft.SecondSuggested = draft.SecondAmount;
+            draft.Category = draft.Remaining;
         }
-        if (draft.ThirdSuggested > draft.ThirdAmount)
+        if (draft.Reserved > draft.Used)
         {
-            draft.ThirdSuggested = draft.ThirdAmount;
+            draft.Reserved = draft.Used;
         }
-        if (draft.FourthSuggested > draft.FourthAmount)
+        if (draft.Extra > draft.Capacity)
         {
-            draft.FourthSuggested = draft.FourthAmount;
+            draft.Extra = draft.Capacity;
         }
-        bool submitted = SelectionService.Submit(draft);
+        bool submitted = RfidReader.WriteCard(draft);
         if (!submitted)
         {
             logger.Debug("Problema in aggiungiMezzoDevice: FUNZIONE RESTITUITA FALSE");
-            dialogService.Show(this, "Problema durante il salvataggio" + System.Environment.NewLine + "Contattare il supporto", "AGGIUNTA PRESTAZIONE", DialogIcon.None, DialogButtons.Ok, null);
+            dialogService.ShowDialog(this, "Problema durante il salvataggio" + System.Environment.NewLine + "Contattare il supporto", "AGGIUNTA PRESTAZIONE", MessageIcon.None, MessageButtons.OK, null);
             return;
         }
-        transaction.Model = draft.Model;
-        transaction.CategoryId = draft.CategoryId;
-        transaction.Date = draft.Date;
-        transaction.Duration = draft.Duration;
-        transaction.FirstAmount = draft.FirstAmount;
-        transaction.SecondAmount = draft.SecondAmount;
-        transaction.ThirdAmount = draft.ThirdAmount;
-        transaction.FourthAmount = draft.FourthAmount;
-        Ledger sharedLedger = appState.Ledger;
-        JournalEntry entry;
-        sharedLedger.LastEntryId += 1;
-        entry = new JournalEntry()
+        transaction.Name = draft.Uid;
+        transaction.Length = draft.Sequence;
+        transaction.Timestamp = draft.ExpiresOn;
+        transaction.Level = draft.Level;
+        transaction.Depth = draft.Quota;
+        transaction.Priority = draft.Remaining;
+        transaction.Weight = draft.Used;
+        transaction.Rank = draft.Capacity;
+        Archive sharedLedger = appState.Config;
+        TimedItem entry;
+        sharedLedger.NextSheetId += 1;
+        entry = new TimedItem()
         {
-            Id = appState.Ledger.LastEntryId,
-            CreatedUtc = System.DateTime.UtcNow,
-            TransactionId = transaction.Id,
-            Model = transaction.Model,
-            CategoryId = transaction.CategoryId,
-            Date = draft.Date,
-            Duration = draft.Duration,
-            FirstAmount = draft.FirstAmount,
-            SecondAmount = draft.SecondAmount,
-            ThirdAmount = draft.ThirdAmount,
-            FourthAmount = draft.FourthAmount,
-            FirstSuggested = draft.FirstSuggested,
-            SecondSuggested = draft.SecondSuggested,
-            ThirdSuggested = draft.ThirdSuggested,
-            FourthSuggested = draft.FourthSuggested
+            Id = appState.Config.NextSheetId,
+            Timestamp = System.DateTime.UtcNow,
+            Revision = transaction.Id,
+            Title = transaction.Name,
+            Length = transaction.Length,
+            Timestamp2 = draft.ExpiresOn,
+            Level = draft.Level,
+            Depth = draft.Quota,
+            Priority = draft.Remaining,
+            Weight = draft.Used,
+            Rank = draft.Capacity,
+            Code = draft.Region,
+            Mode = draft.Category,
+            Scale = draft.Reserved,
+            Offset = draft.Extra
         };
-        appState.Ledger.Allocations.Add(entry.Id, entry);
-        category.EntryIds.Add(entry.Id);
-        transaction.EntryIds.Add(entry.Id);
-        Persistence.Save();
-        modelCaption.Text = draft.Model;
-        dialogService.Show(this, "Prestazione salvata", "Aggiunta Prestazione", DialogIcon.None, DialogButtons.Ok, null);
+        appState.Config.Items.Add(entry.Id, entry);
+        category.ChildIds.Add(entry.Id);
+        transaction.ChildIds.Add(entry.Id);
+        StateFile.SaveState();
+        modelCaption.Text = draft.Uid;
+        dialogService.ShowDialog(this, "Prestazione salvata", "Aggiunta Prestazione", MessageIcon.None, MessageButtons.OK, null);
     }
 
     private void ResetSuggestedButton_Click(object sender, System.EventArgs e)
@@ -674,20 +674,20 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
         fourthSuggestedCaption.Text = "---";
     }
 
-    private bool ValidateDraft(TransactionDraft draft, bool allowDatabase = false)
+    private bool ValidateDraft(CardRecord draft, bool allowDatabase = false)
     {
         if (draft == null)
         {
             logger.Debug("Utente ha scelto di non cambiare aeromobile");
-            dialogService.Show(this, "Scelta modello annullata" + System.Environment.NewLine + "Verrà tenuto il modello precedente", "Aeromobili", DialogIcon.None, DialogButtons.Ok, null);
+            dialogService.ShowDialog(this, "Scelta modello annullata" + System.Environment.NewLine + "Verrà tenuto il modello precedente", "Aeromobili", MessageIcon.None, MessageButtons.OK, null);
             return false;
         }
-        if (allowDatabase || draft.IsCustom)
+        if (allowDatabase || draft.IsValid)
         {
             return true;
         }
         logger.Debug("Utente ha scelto aeromobile da database");
-        dialogService.Show(this, "Aeromobile selezionato dal database, non sarà possibile apportare modifiche", "Attenzione", DialogIcon.None, DialogButtons.Ok, null);
+        dialogService.ShowDialog(this, "Aeromobile selezionato dal database, non sarà possibile apportare modifiche", "Attenzione", MessageIcon.None, MessageButtons.OK, null);
         return false;
     }
 
@@ -709,7 +709,7 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
         selectedCaption = new CaptionLabel();
         transactionPanel = new GroupPanel();
         deleteTransactionButton = new ActionButton();
-        categoryList = new ItemListBox();
+        categoryList = new ScrollableListBox();
         excludeCheckBox = new CheckBoxControl();
         todayCheckBox = new CheckBoxControl();
         modelCaption = new CaptionLabel();
@@ -743,7 +743,7 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
         accountPanel = new GroupPanel();
         addTransactionButton = new ActionButton();
         deleteAccountButton = new ActionButton();
-        transactionList = new ItemListBox();
+        transactionList = new ScrollableListBox();
         allTransactionsCaption = new CaptionLabel();
         accountIdCaption = new CaptionLabel();
         accountNotesBox = new EditBox();
@@ -751,7 +751,7 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
         accountNameBox = new EditBox();
         nameCaption = new CaptionLabel();
         transactionsCaption = new CaptionLabel();
-        accountList = new AccountListBox();
+        accountList = new ScrollableListBox();
         pickDateButton = new ActionButton();
         dateBox = new EditBox();
         transactionPanel.SuspendLayout();
@@ -793,7 +793,7 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
         filterBox.Padding = new System.Windows.Forms.Padding(1);
         filterBox.Size = new System.Drawing.Size(273, 50);
         filterBox.TabIndex = 443;
-        filterBox.TextEdited += new System.EventHandler(FilterBox_TextEdited);
+        filterBox.InputTextChanged += new System.EventHandler(FilterBox_TextEdited);
         //
         //selectedCaption
         //
@@ -915,7 +915,7 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
         //
         //durationBox
         //
-        durationBox.Kind = EditBox.InputKind.Integer;
+        durationBox.Filter = EditBox.InputFilter.Integer;
         durationBox.Location = new System.Drawing.Point(320, 182);
         durationBox.MaxLength = 5;
         durationBox.Name = "durationBox";
@@ -1050,7 +1050,7 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
         //
         //fourthAmountBox
         //
-        fourthAmountBox.Kind = EditBox.InputKind.Decimal;
+        fourthAmountBox.Filter = EditBox.InputFilter.Decimal;
         fourthAmountBox.Location = new System.Drawing.Point(770, 330);
         fourthAmountBox.MaxLength = 10;
         fourthAmountBox.Name = "fourthAmountBox";
@@ -1069,7 +1069,7 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
         //
         //thirdAmountBox
         //
-        thirdAmountBox.Kind = EditBox.InputKind.Decimal;
+        thirdAmountBox.Filter = EditBox.InputFilter.Decimal;
         thirdAmountBox.Location = new System.Drawing.Point(866, 83);
         thirdAmountBox.MaxLength = 10;
         thirdAmountBox.Name = "thirdAmountBox";
@@ -1088,7 +1088,7 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
         //
         //secondAmountBox
         //
-        secondAmountBox.Kind = EditBox.InputKind.Decimal;
+        secondAmountBox.Filter = EditBox.InputFilter.Decimal;
         secondAmountBox.Location = new System.Drawing.Point(866, 287);
         secondAmountBox.MaxLength = 10;
         secondAmountBox.Name = "secondAmountBox";
@@ -1107,7 +1107,7 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
         //
         //firstAmountBox
         //
-        firstAmountBox.Kind = EditBox.InputKind.Decimal;
+        firstAmountBox.Filter = EditBox.InputFilter.Decimal;
         firstAmountBox.Location = new System.Drawing.Point(866, 115);
         firstAmountBox.MaxLength = 10;
         firstAmountBox.Name = "firstAmountBox";
@@ -1212,7 +1212,7 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
         transactionList.Name = "transactionList";
         transactionList.Size = new System.Drawing.Size(436, 72);
         transactionList.TabIndex = 36;
-        transactionList.SelectionChanged += new System.EventHandler(TransactionList_SelectionChanged);
+        transactionList.SelectedIndexChanged += new System.EventHandler(TransactionList_SelectionChanged);
         //
         //allTransactionsCaption
         //
@@ -1287,7 +1287,7 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
         accountList.Name = "accountList";
         accountList.Size = new System.Drawing.Size(1044, 329);
         accountList.TabIndex = 0;
-        accountList.SelectionChanged += new System.EventHandler(this.AccountList_SelectionChanged);
+        accountList.SelectedIndexChanged += new System.EventHandler(this.AccountList_SelectionChanged);
         //
         //pickDateButton
         //

@@ -8,7 +8,7 @@ internal class MessageDialog3 : DialogBase
 
 	private ThemedButton closeButton;
 
-	private LedgerEditor ledgerEditor;
+	private LedgerEditorControl ledgerEditor;
 
 	private readonly AppContext appContext = AppContext.Instance;
 
@@ -26,7 +26,7 @@ internal class MessageDialog3 : DialogBase
 				return;
 		}
 		uint keyDuration = licenseManager.GetKeyDuration(null);
-		ledgerEditor.LoadStore(keyDuration, appContext.Config);
+		ledgerEditor.LoadLedger(keyDuration, appContext.Config);
 	}
 
 	private void CloseButton_Click(object sender, EventArgs e)
@@ -63,7 +63,7 @@ internal class MessageDialog3 : DialogBase
 	private void InitializeComponent()
 	{
 		contentPanel = new ContentPanel();
-		ledgerEditor = new LedgerEditor();
+		ledgerEditor = new LedgerEditorControl();
 		closeButton = new ThemedButton();
 		contentPanel.SuspendLayout();
 		SuspendLayout();

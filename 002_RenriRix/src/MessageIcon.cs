@@ -12,5 +12,8 @@ internal enum MessageIcon {
     None = AbortOnly, Question = YesNo,
     // The recorder's names (VIA.4): its export notice asks Yes or No (its handler opens the file on
     // Yes), its error notices have the one button.
-    Information = YesNo, Error = AbortOnly
+    Information = YesNo, Error = AbortOnly,
+    // The card account editor's (LedgerEditorControl) warnings ask Yes or No (its handlers stop on
+    // No).
+    Warning = YesNo
 }

@@ -167,6 +167,16 @@ internal partial class ScrollableListBox : UserControl
         }
     }
 
+    /// <summary>
+    /// The card account editor's (LedgerEditorControl) switch for a single-line frame round the
+    /// list.
+    /// </summary>
+    public bool ShowBorder
+    {
+        get { return BorderStyle != BorderStyle.None; }
+        set { BorderStyle = value ? BorderStyle.FixedSingle : BorderStyle.None; }
+    }
+
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     [Browsable(false)]
     public int ContentHeight

@@ -1411,6 +1411,14 @@ internal class UserStorage
     public bool fee { get; set; }
 
     /// <summary>
+    /// Card uids taken out of use: the account editor (LedgerEditorControl) adds the old uid when a
+    /// card is rewritten with a new one, and the kiosk (CheckoutForm, out) refuses a card whose uid
+    /// is listed (its GlobalFlags.Configuration.BlockedUids).
+    /// </summary>
+    [SerializableMember(1460, ValueFormat.NotSpecified)]
+    public List<string> BlockedUids { get; set; } = new List<string>();
+
+    /// <summary>
     /// The facility browser's last key and its queue switches (MainForm2).
     /// </summary>
     [SerializableMember(1480, ValueFormat.NotSpecified)]
