@@ -48,7 +48,7 @@ internal class CheckoutForm : ThemedControl
 
     private readonly LicenseManager2 flightLegController = LicenseManager2.Instance;
 
-    private readonly NodeMonitor messageQueue = NodeMonitor.Instance;
+    private readonly ComputerMonitor messageQueue = ComputerMonitor.Instance;
 
     private readonly ControlDialogRegistry msgBox = ControlDialogRegistry.Instance;
 
@@ -329,7 +329,7 @@ internal class CheckoutForm : ThemedControl
 
         WindowButtonPainter.HideControl(stats);
 
-        if (AppContext2.GlobalFlags.Configuration.IsPending && Visible)
+        if (AppContext2.GlobalFlags.CacheSettings.Active && Visible)
         {
             assignmentHostController.Start();
         }
@@ -354,19 +354,19 @@ internal class CheckoutForm : ThemedControl
     /// </summary>
     private void UpdatePollerState()
     {
-        if (AppContext2.GlobalFlags.Configuration.IsPending && !LicenseValidator3.IsLicensed())
+        if (AppContext2.GlobalFlags.CacheSettings.Active && !LicenseValidator3.IsLicensed())
         {
-            ErrorReporter.Report(ErrorCode.NotLicensed, "SimConnect not running");
+            ErrorReporter.Report(ErrorCode.LicenseInvalid, "SimConnect not running");
         }
 
-        if (AppContext2.GlobalFlags.Configuration.IsPending)
+        if (AppContext2.GlobalFlags.CacheSettings.Active)
         {
             if (AppContext2.ActiveArchive == null)
             {
                 StateFile.LoadState(false);
             }
 
-            RfidReader.Port = AppContext2.GlobalFlags.Configuration.ReaderPort;
+            RfidReader.Port = AppContext2.GlobalFlags.CacheSettings.Level;
             WindowButtonPainter.RevealControl(logoutPanel);
             WindowButtonPainter.HideControl(panel1);
             WindowButtonPainter.HideControl(stats);
@@ -381,7 +381,7 @@ internal class CheckoutForm : ThemedControl
             assignmentHostController.Stop();
         }
 
-        AppContext2.AppHub.UpdateStatus(AppContext2.GlobalFlags.Configuration.IsPending, 0);
+        AppContext2.AppHub.SetLocked(AppContext2.GlobalFlags.CacheSettings.Active, 0);
     }
 
     /// <summary>
@@ -403,15 +403,15 @@ internal class CheckoutForm : ThemedControl
 
         // Checks run in order: blocked uid, invalid card, sequence mismatch, expiry. Only the
         // first failure is shown.
-        if (AppContext2.GlobalFlags.Configuration.BlockedUids.Contains(b.Uid))
+        if (AppContext2.GlobalFlags.BlockedUids.Contains(b.Uid))
         {
             msgBox.ShowDialog(this, "This flight has already been cancelled." + Environment.NewLine + "Please fly another flight.",
-                 "Flight has been cancelled", MessageIcon.Warning, MessageButtons.Close, null);
+                 "Flight has been cancelled", MessageIcon.OK, MessageButtons.Warning, null);
         }
         else if (!b.IsValid)
         {
             msgBox.ShowDialog(this, "This flight has been closed by operations." + Environment.NewLine + "Please fly another flight.",
-                "Flight is closed", MessageIcon.Warning, MessageButtons.Close, null);
+                "Flight is closed", MessageIcon.OK, MessageButtons.Warning, null);
         }
         else
         {
@@ -420,12 +420,12 @@ internal class CheckoutForm : ThemedControl
             if (b.Sequence != lastAirport)
             {
                 msgBox.ShowDialog(this, "This flight is originating from a non-existant airport." + Environment.NewLine +
-                    "Please fly another flight.", "Flight origin does not exist", MessageIcon.Warning, MessageButtons.Close, null);
+                    "Please fly another flight.", "Flight origin does not exist", MessageIcon.OK, MessageButtons.Warning, null);
             }
             else if (b.ExpiresOn > DateTime.MinValue && b.ExpiresOn < DateTime.Today)
             {
                 msgBox.ShowDialog(this, "This flight was not completed." + Environment.NewLine +
-                    "Please fly another flight.", "Flight was not completed", MessageIcon.Warning, MessageButtons.Dismiss, null);
+                    "Please fly another flight.", "Flight was not completed", MessageIcon.OK, MessageButtons.Warning, null);
             }
             else
             {
@@ -526,7 +526,7 @@ internal class CheckoutForm : ThemedControl
 
                 // With no slots configured this returns before panel1 is shown and before
                 // lastAssignFlight is set.
-                if (AppContext2.GlobalFlags.Configuration.MinuteOffsets.Count == 0)
+                if (AppContext2.GlobalFlags.CacheSettings.Steps.Count == 0)
                 {
                     return;
                 }
@@ -534,7 +534,7 @@ internal class CheckoutForm : ThemedControl
                 // Three or fewer slots fit in one row. Otherwise there are ceil(n/3) columns. For
                 // example, 7 slots give 3 columns and 3 rows, and 10 slots give 4 columns and 3
                 // rows, with the last row partly filled.
-                int availableFlightsCount = AppContext2.GlobalFlags.Configuration.MinuteOffsets.Count;
+                int availableFlightsCount = AppContext2.GlobalFlags.CacheSettings.Steps.Count;
                 int a;
                 if (availableFlightsCount <= 3)
                 {
@@ -561,7 +561,7 @@ internal class CheckoutForm : ThemedControl
                             break;
                         }
 
-                        MinuteOffset s = AppContext2.GlobalFlags.Configuration.MinuteOffsets[availableFlightIndex];
+                        MinuteOffset s = AppContext2.GlobalFlags.CacheSettings.Steps[availableFlightIndex];
 
                         int estimatedScore = CalculateScore(s.Minutes);
                         // A slot is enabled only when the points still owed plus Level cover its
@@ -613,7 +613,7 @@ internal class CheckoutForm : ThemedControl
 
                 WindowButtonPainter.RevealControl(panel1);
 
-                if (AppContext2.GlobalFlags.Configuration.ShowLabelEntry)
+                if (AppContext2.GlobalFlags.CacheSettings.Repeat)
                 {
                     WindowButtonPainter.RevealControl(softwareVersionLabel);
 
@@ -626,7 +626,7 @@ internal class CheckoutForm : ThemedControl
                     WindowButtonPainter.HideControl(labelTextBox);
                 }
 
-                if (AppContext2.GlobalFlags.Configuration.ShowLogoutButton)
+                if (AppContext2.GlobalFlags.CacheSettings.Shuffle)
                 {
                     WindowButtonPainter.RevealControl(stats);
                 }
@@ -680,12 +680,12 @@ internal class CheckoutForm : ThemedControl
     {
         int score = 0;
 
-        AppContext2.GlobalFlags.Configuration.TimeSlots.Sort();
+        AppContext2.GlobalFlags.CacheSettings.Ranges.Sort();
 
         // Walking from the last entry relies on Sort() placing the largest Minutes last.
-        for (int c = AppContext2.GlobalFlags.Configuration.TimeSlots.Count - 1; c >= 0; c -= 1)
+        for (int c = AppContext2.GlobalFlags.CacheSettings.Ranges.Count - 1; c >= 0; c -= 1)
         {
-            TimeSlot a = AppContext2.GlobalFlags.Configuration.TimeSlots[c];
+            TimeSlot a = AppContext2.GlobalFlags.CacheSettings.Ranges[c];
 
             if (a.Minutes <= b)
             {
@@ -851,33 +851,33 @@ internal class CheckoutForm : ThemedControl
 
             if (AppContext2.ActiveArchive.Folders.ContainsKey(i.Length))
             {
-                AppContext2.ActiveArchive.Folders[i.Length].ItemIds.Add(i.Id);
+                AppContext2.ActiveArchive.Folders[i.Length].ChildIds.Add(i.Id);
             }
 
-            if (AppContext2.ActiveArchive.Sheets.ContainsKey(i.Revision) && AppContext2.ActiveArchive.Sheets[i.Revision].Uid == i.Title)
+            if (AppContext2.ActiveArchive.Sheets.ContainsKey(i.Revision) && AppContext2.ActiveArchive.Sheets[i.Revision].Name == i.Title)
             {
-                AppContext2.ActiveArchive.Sheets[i.Revision].ItemIds.Add(i.Id);
+                AppContext2.ActiveArchive.Sheets[i.Revision].ChildIds.Add(i.Id);
             }
 
             StateFile.SaveState();
             // Cleared only on success, so a retry still has the label.
             labelTextBox.Text = string.Empty;
 
-            AppContext2.AppHub.UpdateStatus(true, b.Minutes);
+            AppContext2.AppHub.SetLocked(true, b.Minutes);
         }
         else
         {
             Log.Debug("Failed to write completed flights to server");
 
             msgBox.ShowDialog(this, "Your flight didn't upload to the server." + Environment.NewLine + "Click OK to try again", "Flight did not assign/work",
-                MessageIcon.Error, MessageButtons.RetryCancel, b, i, OnRetryDialogClosed);
+                MessageIcon.RetryCancel, MessageButtons.Error, b, i, OnRetryDialogClosed);
         }
     }
 
 
     private void OnRetryDialogClosed(IDialogResultSource b)
     {
-        if (b.DialogResult != MessageButtons.Retry)
+        if (b.DialogResult != DialogResult.Retry)
         {
             RfidReader.SetLight(false);
             return;
@@ -895,7 +895,7 @@ internal class CheckoutForm : ThemedControl
     /// </summary>
     private void stats_Click(object b, EventArgs i)
     {
-        if (AppContext2.GlobalFlags.Session.AutoLogout)
+        if (AppContext2.GlobalFlags.X5B.ShowWind)
         {
             Log.Debug("StatsButton_Click - auto logging user out");
 
@@ -903,8 +903,8 @@ internal class CheckoutForm : ThemedControl
                 this,
                 "Logging out of FlightControl now (you can log back in from the Settings screen).\r\nClick OK to continue.",
                 "Automatically logging out",
-                MessageIcon.Information,
-                MessageButtons.OK,
+                MessageIcon.OK,
+                MessageButtons.Information,
                 new ControlDialogRegistry.DialogClosedHandler(OnLogoutDialogClosed));
 
             return;
@@ -917,7 +917,7 @@ internal class CheckoutForm : ThemedControl
 
     private void OnLogoutDialogClosed(IDialogResultSource b)
     {
-        if (b.DialogResult != MessageButtons.OK)
+        if (b.DialogResult != DialogResult.OK)
         {
             return;
         }
@@ -935,7 +935,7 @@ internal class CheckoutForm : ThemedControl
     {
         PriorityItem error = new PriorityItem();
         error.Priority = PriorityItem.PriorityLevel.High;
-        messageQueue.BroadcastReport(error);
+        messageQueue.Broadcast(error);
 
         Application.Exit();
     }

@@ -69,7 +69,7 @@ internal class ComputerMonitor
 				Thread thread = new Thread(new ThreadStart(starter.Run));
 				ComputerMonitor.WorkerState threadData = new ComputerMonitor.WorkerState();
 				threadData.Thread = thread;
-				threadData.PendingResults = new List<RecordItem>();
+				threadData.PendingResults = new List<SerializedEntity>();
 				this._threads.TryAdd(starter.Computer, threadData);
 				thread.Start();
 			}
@@ -114,7 +114,7 @@ internal class ComputerMonitor
 	/// Records are queued only for computers whose Mode is nonzero. An unknown computer throws
 	/// KeyNotFoundException, which is swallowed, so the record is dropped.
 	/// </summary>
-	public void QueueResult(GraphicsComputer computer, RecordItem record)
+	public void QueueResult(GraphicsComputer computer, SerializedEntity record)
 	{
 		try
 		{
@@ -141,7 +141,7 @@ internal class ComputerMonitor
 		}
 	}
 
-	public void Broadcast(RecordItem record)
+	public void Broadcast(SerializedEntity record)
 	{
 		try
 		{
@@ -155,7 +155,7 @@ internal class ComputerMonitor
 				{
 					// Each computer gets its own clone, so one worker's send cannot affect the
 					// copy queued for another.
-					this.QueueResult(enumerator.Current, ObjectCloner.DeepClone<RecordItem>(record));
+					this.QueueResult(enumerator.Current, ObjectCloner.DeepClone<SerializedEntity>(record));
 				}
 			}
 		}
@@ -246,14 +246,14 @@ internal class ComputerMonitor
 						else
 						{
 							Event eventMessage = new Event();
-							eventMessage.Events = new List<RecordItem>();
+							eventMessage.Events = new List<SerializedEntity>();
 							// Only enabled events are sent, and as clones, so the client copy is
 							// separate from the configured list.
-							foreach (RecordItem eventMessage2 in handler.Computer.Events)
+							foreach (SerializedEntity eventMessage2 in handler.Computer.Events)
 							{
-								if (eventMessage2.Enabled)
+								if (eventMessage2.IsPending)
 								{
-									eventMessage.Events.Add(ObjectCloner.DeepClone<RecordItem>(eventMessage2));
+									eventMessage.Events.Add(ObjectCloner.DeepClone<SerializedEntity>(eventMessage2));
 								}
 							}
 							if ((int)this.network.Layout.Variables.GetPRFMode == Module.za<int>(1257801853u) || (int)this.network.Layout.Variables.GetPRFMode == Module.yx<int>(2924111976u) || (int)this.network.Layout.Variables.GetPRFMode == Module.za<int>(1830582890u))
@@ -284,7 +284,7 @@ internal class ComputerMonitor
 							// The snapshot and clear happen under the same lock QueueResult uses,
 							// so no record added in between is lost.
 							Monitor.Enter(threads, ref flag);
-							eventRequest.Events = ObjectCloner.DeepClone<List<RecordItem>>(threadData.PendingResults);
+							eventRequest.Events = ObjectCloner.DeepClone<List<SerializedEntity>>(threadData.PendingResults);
 							threadData.PendingResults.Clear();
 						}
 						finally
@@ -482,7 +482,7 @@ internal class ComputerMonitor
 			}
 		}
 
-		public List<RecordItem> PendingResults
+		public List<SerializedEntity> PendingResults
 		{
 			get
 			{
@@ -502,7 +502,7 @@ internal class ComputerMonitor
 
 		private string _version;
 
-		private List<RecordItem> _pendingResults;
+		private List<SerializedEntity> _pendingResults;
 	}
 
 	private sealed class WorkerStarter

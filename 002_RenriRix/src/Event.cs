@@ -16,7 +16,7 @@ internal class Event : SocketPayload
 	}
 
 	[SerializableMember(1)]
-	public List<RecordItem> Events { get; set; }
+	public List<SerializedEntity> Events { get; set; }
 
 	[SerializableMember(2)]
 	public Event.Priorities Priority { get; set; }

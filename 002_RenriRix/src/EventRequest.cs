@@ -9,5 +9,5 @@ using System.Collections.Generic;
 internal class EventRequest : SocketPayload
 {
 	[SerializableMember(1)]
-	public List<RecordItem> Events { get; set; }
+	public List<SerializedEntity> Events { get; set; }
 }

@@ -20,7 +20,7 @@ internal class GraphicsComputer
 
 	public GraphicsComputer()
 	{
-		this.Events = new List<RecordItem>();
+		this.Events = new List<SerializedEntity>();
 	}
 
 	[SerializableMember(1)]
@@ -39,5 +39,5 @@ internal class GraphicsComputer
 	public GraphicsComputer.Modes Mode { get; set; }
 
 	[SerializableMember(6)]
-	public List<RecordItem> Events { get; set; }
+	public List<SerializedEntity> Events { get; set; }
 }

@@ -158,18 +158,18 @@ internal static class Program
     if (appState.Storage.PowerSettings.Action != PowerSettings.PowerAction.None) {
       logger.Debug("Perform shutdown action");
 
-      var action = new PowerActionRecord();
+      var action = new PriorityItem();
       switch (appState.Storage.PowerSettings.Action) {
         case PowerSettings.PowerAction.Shutdown:
-          action.Action = PowerActionRecord.Actions.Shutdown;
+          action.Priority = PriorityItem.PriorityLevel.Low;
           break;
 
         case PowerSettings.PowerAction.Hibernate:
-          action.Action = PowerActionRecord.Actions.Hibernate;
+          action.Priority = PriorityItem.PriorityLevel.High;
           break;
 
         case PowerSettings.PowerAction.Suspend:
-          action.Action = PowerActionRecord.Actions.Suspend;
+          action.Priority = PriorityItem.PriorityLevel.Maximum;
           break;
       }
       shutdownManager.Broadcast(action);
