@@ -1412,7 +1412,7 @@ internal class UserStorage
 
     /// <summary>
     /// Card uids taken out of use: the account editor (LedgerEditorControl) adds the old uid when a
-    /// card is rewritten with a new one, and the kiosk (CheckoutForm, out) refuses a card whose uid
+    /// card is rewritten with a new one, and the kiosk (CheckoutForm) refuses a card whose uid
     /// is listed (its GlobalFlags.Configuration.BlockedUids).
     /// </summary>
     [SerializableMember(1460, ValueFormat.NotSpecified)]
