@@ -24,6 +24,8 @@ internal class CardPoller
 
     private bool busy;
 
+    private bool failing;
+
     public delegate void CardHandler(CardRecord card);
 
     public event CardHandler CardReceived;
@@ -76,6 +78,7 @@ internal class CardPoller
         try
         {
             CardRecord card = RfidReader.ReadCard();
+            failing = false;
             if (card == null)
             {
                 lastUid = null;
@@ -94,8 +97,13 @@ internal class CardPoller
         }
         catch (Exception ex)
         {
-            // Without the reader (or its MasterRD.dll) every read fails; the poller keeps going.
-            logger.Debug(ex, "Card read failed");
+            // Without the reader (or its MasterRD.dll) every read fails; the poller keeps going and
+            // logs only the first failure of a run.
+            if (!failing)
+            {
+                logger.Debug(ex, "Card read failed");
+            }
+            failing = true;
         }
         finally
         {
