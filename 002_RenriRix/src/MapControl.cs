@@ -110,13 +110,6 @@ internal class MapControl : UserControl
         }
     }
 
-    // The names MapRenderer/MapRenderer2 call these by.
-    public RectangleF TV => ViewBounds;
-    public double exn => Resolution;
-    public PointD mAc => Center;
-    public Point JxA(double longitude, double latitude) => WorldToScreen(longitude, latitude);
-    public PointD eio(int x, int y) => ScreenToWorld(x, y);
-
     private PointD Project(double longitude, double latitude)
     {
         PointD point = new PointD(longitude, latitude);
