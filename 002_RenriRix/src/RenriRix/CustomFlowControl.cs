@@ -2114,7 +2114,7 @@ namespace RenriRix {
 
 		private void lnkNotice_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			LinkOpener.Open(this, Module.aag<string>(1413728712u), null);
+			SupportHelper.OpenLink(this, Module.aag<string>(1413728712u), null);
 		}
 
 		#endregion
