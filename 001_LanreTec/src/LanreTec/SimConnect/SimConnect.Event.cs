@@ -730,9 +730,9 @@ namespace LanreTec.SimConnect
         public void RequestReservedKey(UInt32 EventID, String szKeyChoice1, String szKeyChoice2, String szKeyChoice3)
         {
             UInt32 x__EventID = (UInt32)EventID;
-            String x__szKeyChoice1 = (String)szKeyChoice1;
-            String x__szKeyChoice2 = (String)szKeyChoice2;
-            String x__szKeyChoice3 = (String)szKeyChoice3;
+            var x__szKeyChoice1 = new SParameterString(szKeyChoice1);
+            var x__szKeyChoice2 = new SParameterString(szKeyChoice2);
+            var x__szKeyChoice3 = new SParameterString(szKeyChoice3);
             var p__ = ParameterPack.Create(x__EventID, x__szKeyChoice1, x__szKeyChoice2, x__szKeyChoice3);
 
             this._AddOnProvider.Call(SimConnectFunction.RequestReservedKey, p__);
