@@ -193,7 +193,7 @@ internal sealed class ChunkedDataChannel : ClientDataChannel<byte[]>
             {
                 cachedLength += bytes.Length;
             }
-            if (data_bytes_length < data_bytes.Length)
+            if (data_bytes_length < data_bytes.Length || cachedLength + data_bytes_length >= data_length)
             {
                 if (cachedLength + data_bytes_length != data_length)
                     return;

@@ -170,8 +170,8 @@ namespace NetworkDataTools
 
                     this.lastOutOfBounce = outOfBounce;
 
-                    // Last package -> shorter than full length
-                    if (packetSize < protocol.Length)
+                    // Last package -> shorter than full length or reaching the announced size
+                    if (packetSize < protocol.Length || (Int64)this.lastPacket.Count * protocol.Length + packetSize >= currentProtocolSize)
                     {
                         // The sum uses Int64 so that adding many chunk lengths cannot overflow.
                         Int64 receivedBytes = packetSize;
