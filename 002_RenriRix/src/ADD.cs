@@ -570,13 +570,16 @@ internal class ADD : BridgeBase
             }
             else if (text == Module.tu<string>(3111748388u))
             {
-                // This guard replaces one specific value before the division below, so that the
+                // This guard replaces one specific value instead of the division below, so that the
                 // reciprocal is not taken of it.
                 if (value == Module.uu<float>(3364444982u))
                 {
                     value = Module.ua<float>(689981311u);
                 }
-                value = Module.ua<float>(3566073832u) / value;
+                else
+                {
+                    value = Module.ua<float>(3566073832u) / value;
+                }
             }
             else if (text == Module.uw<string>(3071600782u))
             {
