@@ -16,7 +16,7 @@ internal sealed class AUC
 
     public static uint sCc(uint b)
     {
-        return Convert(b, 455092300u, 10u);
+        return Convert(b, 26u, 10u);
     }
 
     /// <summary>
