@@ -186,6 +186,7 @@ internal class ActionAssignmentForm : BaseForm {
     }
 
     private void ShowGeneralConfig() {
+        if (DialogResult == DialogResult.OK) return;
         logger.Debug("SHOW LVar selection for '{0}'", StringFormatter.Describe(CurrentItem.Mode));
         // OK sits 10 px under the summary panel, and the form is resized to end 20 px under the
         // main panel.
@@ -236,8 +237,8 @@ internal class ActionAssignmentForm : BaseForm {
                 ,Phase.YesNo
                 );
             DialogResult dr2 = dycFirst.ShowDialog();
-            // Yes leaves through Bootstrapper.Exit; any other answer stays in the dialog.
-            if (dr2 == DialogResult.Yes)
+            // No leaves through Bootstrapper.Exit; any other answer stays in the dialog.
+            if (dr2 == DialogResult.No)
             {
                 Bootstrapper.Exit(this);
                 return;
@@ -266,6 +267,7 @@ internal class ActionAssignmentForm : BaseForm {
     }
 
     private void ShowAdvanced() {
+        if (DialogResult == DialogResult.OK) return;
         logger.Debug("SHOW ActionTexture selection for '{0}'", StringFormatter.Describe(CurrentItem.Mode));
         // Same layout as the general panel, but with a 30 px bottom margin.
         buttonOK.Top = advancedPanel.Top + advancedPanel.Height + 10;
@@ -295,6 +297,10 @@ internal class ActionAssignmentForm : BaseForm {
 
     protected override void Dispose(bool b)
     {
+        if (b)
+        {
+            appState.Connection.StateChanged -= OnConnectionChanged;
+        }
         if (b && components != null)
         {
             components.Dispose();

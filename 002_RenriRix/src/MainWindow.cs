@@ -231,6 +231,8 @@ internal class MainWindow : BaseForm
 
     private void PrepareNoSimInfo()
     {
+      if (this.DialogResult == DialogResult.OK)
+        return;
       // OK sits 10 px below the simulator list, and the form ends 20 px below the panel.
       this.logger.Debug("PrepareNoSimInfo: {0}", (object) EnumLabels.TierLabel(this.CurrentDocument.Header));
       this.okButton.Top = this.simulatorsControl.Top + this.simulatorsControl.Height + 10;
@@ -300,6 +302,8 @@ internal class MainWindow : BaseForm
 
     private void PrepareDirectoryForm()
     {
+      if (this.DialogResult == DialogResult.OK)
+        return;
       this.logger.Debug("PrepareSimWithDirPathForm: {0}", (object) EnumLabels.TierLabel(this.CurrentDocument.Header));
       // OK sits 15 px below the directory panel, and the form ends 10 px below the main panel.
       this.okButton.Top = this.directoryPanel.Top + this.directoryPanel.Height + 15;
