@@ -109,6 +109,8 @@ public class AlignedLabel : Control {
 			// Without rotation the text is laid out inside the padded rectangle. With rotation it
 			// is drawn at a point instead, so StringFormat aligns it around that point.
 			if (this.RotationAngle == Module1.pj<float>(2365775144u)) {
+				clientRectangle.Width -= this.Padding.Left;
+				clientRectangle.Height -= this.Padding.Top;
 				e.Graphics.DrawString(this.LabelText, this.Font, solidBrush, clientRectangle, stringFormat);
 			}
 			else {

@@ -145,6 +145,8 @@ public class RotatedLabel : Control
             // and an angle off by any fraction goes through the transform.
             if (RotationAngle == Module1.wp<float>(3761960705u))
             {
+                bounds.Width -= Padding.Left;
+                bounds.Height -= Padding.Top;
                 e.Graphics.DrawString(DisplayText, Font, brush, bounds, format);
             }
             else

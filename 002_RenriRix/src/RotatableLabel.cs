@@ -113,6 +113,8 @@ public class RotatableLabel : Control {
             // Only an angle of exactly zero lays text out in the rectangle, where it can wrap. Any
             // other angle draws at a point, with no wrapping or clipping to bounds.
             if (RotationAngle == 0f) {
+                bounds.Width = bounds.Width - Padding.Left;
+                bounds.Height = bounds.Height - Padding.Top;
                 e.Graphics.DrawString(LabelText, Font, brush, bounds, format);
             } else {
                 // MiddleCenter has no case below, so it keeps this starting point. The Center
