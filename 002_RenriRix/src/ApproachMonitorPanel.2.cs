@@ -51,7 +51,7 @@ internal partial class ApproachMonitorPanel : UserControl, IReportView
 			return;
 		}
 		this.airspeedChart.Series["Ind. Airspeed"].Points.AddXY((double)index, sample.AirspeedIndicated);
-		this.TrimToWindow(this.airspeedChart.Series["True Airspeed"].Points);
+		this.TrimToWindow(this.airspeedChart.Series["Ind. Airspeed"].Points);
 		this.airspeedChart.Series["True Airspeed"].Points.AddXY((double)index, sample.AirspeedTrue);
 		this.TrimToWindow(this.airspeedChart.Series["True Airspeed"].Points);
 		// Ten units of headroom above the highest plotted speed keep the top of the curve off the
@@ -277,7 +277,7 @@ internal partial class ApproachMonitorPanel : UserControl, IReportView
 			csvConfiguration.CultureInfo = CultureInfo.GetCultureInfo("ru-RU");
 			// Files written by OnSaveClicked start with an Excel separator line and then a title
 			// line before the header; these settings are what let such a file be read back.
-			csvConfiguration.ShouldSkipRecord = row => row[0].StartsWith("sep=");
+			csvConfiguration.ShouldSkipRecord = row => row[0].StartsWith("sep=") || row[0].StartsWith("Запись ЭСУР");
 			csvConfiguration.AllowComments = true;
 			csvConfiguration.HasHeaderRecord = true;
 			using (CsvReader csvReader = new CsvReader(new StreamReader(fileName), csvConfiguration))
@@ -374,8 +374,8 @@ internal partial class ApproachMonitorPanel : UserControl, IReportView
 			this.AppendSample(sample);
 		}
 		this.currentIndex = position;
-		this.positionScrollBar.Maximum = this.flightSamples.Count - this.sampleIntervalMs;
-		this.positionScrollBar.Value = this.currentIndex;
+		this.positionScrollBar.Maximum = Math.Max(this.flightSamples.Count - this.sampleIntervalMs, 0);
+		this.positionScrollBar.Value = start;
 		this.UpdateButtonStates();
 	}
 
