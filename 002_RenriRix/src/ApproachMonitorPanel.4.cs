@@ -19,7 +19,7 @@ internal partial class ApproachMonitorPanel : UserControl, IReportView
     }
 
     /// <summary>
-    /// The three panels move together in the same order in both directions, which keeps their
+    /// BringPanelsToFront moves the three panels in the reverse order of SendPanelsToBack, which keeps their
     /// relative stacking the same.
     /// </summary>
     public void SendPanelsToBack()
@@ -31,9 +31,9 @@ internal partial class ApproachMonitorPanel : UserControl, IReportView
 
     public void BringPanelsToFront()
     {
-        this.overlay.BringToFront();
-        this.backdropOne.BringToFront();
         this.backdropTwo.BringToFront();
+        this.backdropOne.BringToFront();
+        this.overlay.BringToFront();
     }
 
     /// <summary>
@@ -104,9 +104,9 @@ internal partial class ApproachMonitorPanel : UserControl, IReportView
             // Font for prominent header lines
             Font prominentFont = FontFactory.EXb(10, FontStyle.Regular);
 
-            // The first column is at least 220 units wide and grows to the widest of the date,
+            // The first column is at least 2.2 units wide and grows to the widest of the date,
             // flap and offset texts, which sets where the second column starts.
-            float firstColumnWidth = 220;
+            float firstColumnWidth = 2.2f;
             string title = "EXTENDED WARNING DISPLAY";
 
             e.Graphics.DrawString(title, prominentFont, System.Drawing.Brushes.Black, 8, 0.5f);
@@ -114,7 +114,7 @@ internal partial class ApproachMonitorPanel : UserControl, IReportView
             // Each row's Y position is the previous row's Y plus the measured height of the text
             // drawn on it, so rows follow the actual font height.
             float firstLineY = e.Graphics.MeasureString(title, prominentFont).Height;
-            e.Graphics.DrawString(this.dateLabel.Text, headerFont, System.Drawing.Brushes.Black, 220, firstLineY);
+            e.Graphics.DrawString(this.dateLabel.Text, headerFont, System.Drawing.Brushes.Black, 2.2f, firstLineY);
 
             float secondLineY = firstLineY + e.Graphics.MeasureString(this.dateLabel.Text, headerFont).Height;
             firstColumnWidth = Math.Max(firstColumnWidth, e.Graphics.MeasureString(this.dateLabel.Text, headerFont).Width);
@@ -248,7 +248,7 @@ internal partial class ApproachMonitorPanel : UserControl, IReportView
         // Print the label
         graphics.DrawString(label, font, System.Drawing.Brushes.Black, rect, format);
         // Subtract the height of the printed label and a bit of air from the drawable rectangle's height
-        rect.Height = rect.Height - graphics.MeasureString(label, font).Height - (float)(graphics.DpiY * 0.1);
+        rect.Height = rect.Height - graphics.MeasureString(label, font).Height - (graphics.PageUnit == System.Drawing.GraphicsUnit.Inch ? 0.1f : (float)(graphics.DpiY * 0.1));
 
         return rect;
     }
@@ -260,11 +260,12 @@ internal partial class ApproachMonitorPanel : UserControl, IReportView
             // block, so the scaling and black theme applied for paper never stay on the on-screen
             // chart, even when printing throws.
             chart.Serializer.Save(memoryStream);
+            memoryStream.Position = 0;
             try
             {
                 if (convertedUnit)
                 {
-                    this.ScaleForPrint(chart, graphics, rect);
+                    this.ScaleForPrint(chart, graphics, ref rect);
                 }
 
                 // The chart is switched to the "Black" theme only for the PrintPaint call; the
@@ -290,7 +291,7 @@ internal partial class ApproachMonitorPanel : UserControl, IReportView
     /// <summary>
     /// When printing a chart in "graphics units" instead of "display pixel", the chart has to be adjusted
     /// </summary>
-    private void ScaleForPrint(Chart chart, System.Drawing.Graphics graphics, Rectangle rect)
+    private void ScaleForPrint(Chart chart, System.Drawing.Graphics graphics, ref Rectangle rect)
     {
         // Each factor is cast to int before multiplying, so the scale is truncated to a whole
         // number: at 300 dpi, 300/131 gives 2 and 300/72 gives 4; below 131 dpi the width factor
@@ -325,9 +326,9 @@ internal partial class ApproachMonitorPanel : UserControl, IReportView
 
         foreach (ChartArea chartArea in chart.ChartAreas)
         {
-            // In the "White" theme the axis titles and Y labels are set to white, the same as the
-            // white back colour; the legend colours are chosen the other way round.
-            if (theme == "White")
+            // In the "White" theme the axis titles and Y labels are set to black, against the
+            // white back colour; the legend colours are chosen the same way.
+            if (theme == "Black")
             {
                 chartArea.BackSecondaryColor = Color.White;
                 chartArea.AxisX.TitleForeColor = Color.White;
@@ -373,10 +374,10 @@ internal partial class ApproachMonitorPanel : UserControl, IReportView
 
         foreach (Series series in chart.Series)
         {
-            if (theme == "White")
+            if (theme == "Black")
             {
                 series.LabelForeColor = Color.White;
-                // For the "White" theme FastLine series get a black shadow, except the engine
+                // For the "Black" theme FastLine series get a black shadow, except the engine
                 // level and airspeed series, which keep their current shadow colour.
                 if (series.ChartType.ToString() == "FastLine" && series != this.localizerChart.Series["graphEngineLevel"] && series != this.bottomChart.Series["graphAirSpeed"])
                 {
@@ -386,7 +387,7 @@ internal partial class ApproachMonitorPanel : UserControl, IReportView
             else
             {
                 series.LabelForeColor = Color.Black;
-                // For the "Black" theme Area series get a white shadow, except the thrust limit
+                // For the "White" theme Area series get a white shadow, except the thrust limit
                 // and G series.
                 if (series.ChartType.ToString() == "Area" && series != this.localizerChart.Series["graphThrustLimit"] && series != this.bottomChart.Series["graphG"])
                 {

@@ -42,9 +42,9 @@ internal static class PrintHelper
         };
 
         graphics.DrawString(text, font, System.Drawing.Brushes.Black, bounds, format);
-        // The gap below the text is multiplied by DpiY, so it is a fixed physical distance on any
-        // printer resolution rather than a fixed pixel count.
-        bounds.Height -= graphics.MeasureString(text, font).Height + (float)(graphics.DpiY * Module1.xa<double>(1348850249u));
+        // In pixel units the gap below the text is multiplied by DpiY, so it is the same physical
+        // distance as in inch units on any printer resolution rather than a fixed pixel count.
+        bounds.Height -= graphics.MeasureString(text, font).Height + (float)((graphics.PageUnit == System.Drawing.GraphicsUnit.Inch ? 1f : graphics.DpiY) * Module1.xa<double>(1348850249u));
         return bounds;
     }
 

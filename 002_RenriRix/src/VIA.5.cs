@@ -342,6 +342,7 @@ internal partial class VIA : ThemedControl
 		using (var mstream = new System.IO.MemoryStream())
 		{
 			chart.Serializer.Save(mstream);
+			mstream.Position = 0;
 			try
 			{
 				if (flag)
