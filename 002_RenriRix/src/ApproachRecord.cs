@@ -327,7 +327,7 @@ internal class ApproachRecord : MapObject
 		missedAltitude.iv = BitConverter.ToSingle(data, Module.zk<int>(2749506233u));
 		int offset = Module.zv<int>(977081641u);
 		int end = duA;
-		// Each block starts with a type and a length. Unknown types advance only past the header.
+		// Each block starts with a type and a length. Unknown types are skipped by their length.
 		// The loop ends once offset reaches or passes duA, even if a list overran it.
 		while (offset < end)
 		{
@@ -346,6 +346,9 @@ internal class ApproachRecord : MapObject
 				break;
 			case 2:
 				offset = ReadSecondaryList(data, offset);
+				break;
+			default:
+				offset = offset - Module.zp<int>(1632412311u) + blockLength;
 				break;
 			}
 		}
