@@ -255,7 +255,7 @@ internal class AuC : AVb
         labelOffset = Strings.InStr(byte_String, "-3A-30-31", Microsoft.VisualBasic.CompareMethod.Binary) / 3 - 51;
         guidOffset = Strings.InStr(byte_String, "-2A-2A-2A", Microsoft.VisualBasic.CompareMethod.Binary) / 3 + 4;
         altLabelOffset = Strings.InStr(byte_String, "-63-91-00", Microsoft.VisualBasic.CompareMethod.Binary) / 3 - 51;
-        nameOffset = Strings.InStr(byte_String, "9C-9E-00", Microsoft.VisualBasic.CompareMethod.Binary) / 9 + 4;
+        nameOffset = Strings.InStr(byte_String, "9C-9E-00", Microsoft.VisualBasic.CompareMethod.Binary) / 3 + 4;
     }
 
     private void ReadLabel(byte[] b)
@@ -289,7 +289,7 @@ internal class AuC : AVb
         position = nameOffset;
         // The length stored here includes one extra byte, which is subtracted before reading.
         int count = BitConverter.ToInt32(b, position) - 1;
-        position += -51;
+        position += 4;
         os = mF.Ey(b, position, count);
     }
 }
