@@ -193,17 +193,21 @@ internal class SettingsForm3 : DialogBase
    {
       // Keeps LowerBound <= UpperBound by copying the text across: lower 50 with upper 30 makes
       // upper 50.
-      ReadBounds();  if (LowerBound <= UpperBound) { return; }
+      int lower = (int)Math.Round(Formatter.ParseFlowUnit(lowerBoundBox.Text, DecimalPlaces));
+      int upper = (int)Math.Round(Formatter.ParseFlowUnit(upperBoundBox.Text, DecimalPlaces));
+      if (lower <= upper) { return; }
 
-      UpperBound = LowerBound;  upperBoundBox.Text = lowerBoundBox.Text;
+      upperBoundBox.Text = lowerBoundBox.Text;
    }
 
    void UpperBoundBox_Validated(object sender, System.EventArgs e)
    {
       // Mirror of the lower-bound rule: upper 10 with lower 40 brings lower down to 10.
-      ReadBounds();  if (UpperBound >= LowerBound) { return; }
+      int lower = (int)Math.Round(Formatter.ParseFlowUnit(lowerBoundBox.Text, DecimalPlaces));
+      int upper = (int)Math.Round(Formatter.ParseFlowUnit(upperBoundBox.Text, DecimalPlaces));
+      if (upper >= lower) { return; }
 
-      LowerBound = UpperBound;  lowerBoundBox.Text = upperBoundBox.Text;
+      lowerBoundBox.Text = upperBoundBox.Text;
    }
 
    void SettingsForm3_KeyDown(object sender, KeyEventArgs e)
@@ -219,7 +223,7 @@ internal class SettingsForm3 : DialogBase
       // If the positivity check has already rejected the text, no second warning is shown.
       InputValidators.ValidatePositiveDouble(sender, e);  if (e.Cancel) { return; }
 
-      double value = Formatter.ParseAngle(amountBox.Text);  if (!(value > 0.01)) { return; }
+      double value = Formatter.ParseAngle(amountBox.Text);  if (value >= 0.01) { return; }
 
       dialogs.ShowDialog(this, "the weight factor must be >= 0.010 to be effective...", "Caution!",
          MessageIcon.Warning, MessageButtons.OK, null);
