@@ -120,7 +120,7 @@ partial class BackupSettingsPanel: ThemedUserControl
         foreach (var r in appData.pvA.evf[currentMapTypeName])
         {
             var w = (TextBoxControl)profilePanel.Controls.Find(Module1.wv<string>(1555742295u) + r.Key, Module1.wv<int>(3986925552u) != 0)[Module1.wx<int>(907698502u)];
-            // Formatting with the current culture matches float.Parse in OnFloatTextChanged, which
+            // Formatting with the current culture matches float.TryParse in OnFloatTextChanged, which
             // also reads the current culture, so the text round-trips. Under a comma-decimal
             // culture 2.5 shows as "2,5" and parses back to 2.5.
             w.Text = r.Value.ToString(System.Globalization.CultureInfo.CurrentCulture);
@@ -306,10 +306,14 @@ partial class BackupSettingsPanel: ThemedUserControl
         var textBox = (TextBoxControl)sender;
         var key = textBox.Name.Substring(Module1.xc<int>(2666387500u));
 
-        // float.Parse throws on empty or non-numeric text, so a cleared or half-typed box stores
+        // float.TryParse fails on empty or non-numeric text, so a cleared or half-typed box stores
         // nothing for that key.
-        appData.pvA.evf[currentMapTypeName][key] = float.Parse(textBox.Text);
-        AppHost.AppSession.JSD();
+        float value;
+        if (float.TryParse(textBox.Text, out value))
+        {
+            appData.pvA.evf[currentMapTypeName][key] = value;
+            AppHost.AppSession.JSD();
+        }
     }
 
     private void OnTextChanged(object sender, System.EventArgs e)
@@ -769,6 +773,11 @@ partial class BackupSettingsPanel: ThemedUserControl
     private void OnEntryIdChanged(object sender, System.EventArgs e)
     {
         var entry = (ScheduleEntry)entryList.ALb;
+        if (entry == null)
+        {
+            return;
+        }
+
         entry.hT = (int)Converter.e5A(entryIdText.Text);
         RefreshEntryList(entry);
     }
@@ -776,6 +785,11 @@ partial class BackupSettingsPanel: ThemedUserControl
     private void OnEntryValueChanged(object sender, System.EventArgs e)
     {
         var entry = (ScheduleEntry)entryList.ALb;
+        if (entry == null)
+        {
+            return;
+        }
+
         entry.JYA = (int)Converter.ScA(entryValueText.Text);
         RefreshEntryList(entry);
     }
@@ -979,6 +993,11 @@ partial class BackupSettingsPanel: ThemedUserControl
         var oldName = (string)listSelection.ALb;
         var newName = profileNameText.Text;
         var rows = appData.jAA.Omb[oldName];
+        if (newName != oldName && appData.jAA.Omb.ContainsKey(newName))
+        {
+            return;
+        }
+
         // Removing before adding lets a rename to the unchanged name succeed; the same row list
         // object moves to the new key.
         appData.jAA.Omb.Remove(oldName);

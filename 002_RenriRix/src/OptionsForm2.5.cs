@@ -280,10 +280,14 @@ internal partial class OptionsForm2 : ThemedControl
     {
         FilteredTextBox box = (FilteredTextBox)sender;
         string key = box.Name.Substring(Module1.wp<int>(555532345u));
-        // float.Parse uses the current culture, matching the CurrentCulture formatting used when
-        // the box was filled. It throws FormatException on text it cannot read.
-        AppContext3.StyleSettings.Decimals[currentStyle][key] = float.Parse(box.Text);
-        AppContext2.AppHub.NotifyStyleChanged();
+        // float.TryParse uses the current culture, matching the CurrentCulture formatting used when
+        // the box was filled. Text it cannot read, such as an empty box, stores nothing.
+        float value;
+        if (float.TryParse(box.Text, out value))
+        {
+            AppContext3.StyleSettings.Decimals[currentStyle][key] = value;
+            AppContext2.AppHub.NotifyStyleChanged();
+        }
     }
 
     private void OnLabelTextEdited(object sender, EventArgs e)
@@ -931,6 +935,10 @@ internal partial class OptionsForm2 : ThemedControl
         string key = (string)keySource.SelectedItem;
         string newName = profileNameBox.Text;
         List<ScenarioEntry> entries = AppContext3.CategorySettings.Profiles[key];
+        if (newName != key && AppContext3.CategorySettings.Profiles.ContainsKey(newName))
+        {
+            return;
+        }
         // Removing before adding lets an unchanged name go back under the same key. The same entry
         // list object moves to the new name.
         AppContext3.CategorySettings.Profiles.Remove(key);
