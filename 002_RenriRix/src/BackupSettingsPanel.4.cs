@@ -387,7 +387,7 @@ internal partial class BackupSettingsPanel : ThemedUserControl
     {
         if (string.IsNullOrEmpty(primaryInput.Text))
         {
-            detailInput.Text = Module1.wx<string>(151813569u);
+            primaryInput.Text = Module1.wx<string>(151813569u);
         }
 
         var item = (KeyedRow)selection.ALb;
