@@ -565,9 +565,8 @@ internal partial class BackupSettingsPanel : ThemedUserControl
                     sOut0 += $"{row.IsA},";
                     sOut0 += $"{row.Jbd},";
 
-                    // The "hh" pattern gives a 12-hour clock with no AM/PM marker, while aEA above
-                    // uses 24-hour "HH".
-                    sOut0 += $"{row.sWA:yy-MM-dd hh:mm},";
+                    // The "HH" pattern gives a 24-hour clock, the same as aEA above.
+                    sOut0 += $"{row.sWA:yy-MM-dd HH:mm},";
 
                     sOut0 += $"{(int)Math.Round(elapsed.TotalMinutes)},";
 
