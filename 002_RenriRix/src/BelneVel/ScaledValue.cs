@@ -24,9 +24,9 @@ namespace BelneVel
 
         public int Raw
         {
-            // The cast applies to the amount before multiplying, so any fractional part is dropped
-            // before scaling.
-            get { return (int)amount * Module.aaf<int>(219128025u); }
+            // The amount is scaled first and then rounded, so any fractional part is kept
+            // through scaling.
+            get { return (int)Math.Round(amount * Module.aaf<int>(219128025u), MidpointRounding.ToEven); }
             set { amount = Math.Round(value / Module.aaf<double>(1524331825u), 3, MidpointRounding.ToEven); }
         }
 
