@@ -626,16 +626,16 @@ internal class BglFile : SceneryObject
                if (buffer.Length - next > Module1.uo<int>(225614093u))
                {
                   int nextType = BitConverter.ToInt16(buffer, next);
-                  if (nextType == Module1.um<int>(42067439u) || nextType == Module1.um<int>(835018922u))
+                  if ((nextType == Module1.um<int>(42067439u) || nextType == Module1.um<int>(835018922u)) && CanReadInt16(next + Module1.va<int>(2542778573u) + Module1.uo<int>(588727954u)))
                   {
                      next += Module1.va<int>(2542778573u);
                      int extraSize = BitConverter.ToInt16(buffer, next + Module1.uo<int>(588727954u));
                      next += extraSize;
-                     int followingType = BitConverter.ToInt16(buffer, next);
+                     int followingType = CanReadInt16(next) ? BitConverter.ToInt16(buffer, next) : int.MinValue;
                      // This stays at its default unless a further record of a listed type follows,
                      // in which case its own size is added.
                      int followingSize = Module1.uw<int>(3217746566u);
-                     if (followingType == Module1.va<int>(3742311913u) || followingType == Module1.uo<int>(3050833444u))
+                     if ((followingType == Module1.va<int>(3742311913u) || followingType == Module1.uo<int>(3050833444u)) && CanReadInt16(next + Module1.uo<int>(588727954u)))
                      {
                         followingSize = BitConverter.ToInt16(buffer, next + Module1.uo<int>(588727954u));
                      }
@@ -661,6 +661,11 @@ internal class BglFile : SceneryObject
             result = position;
          }
          return result;
+      }
+
+      private bool CanReadInt16(int offset)
+      {
+         return offset >= 0 && offset <= buffer.Length - sizeof(short);
       }
 
       private int LoadPaintKit(int position, int size)

@@ -563,9 +563,9 @@ internal class fSd : TXb
                         return offset + length;
                     }
 
-                    int followingType = BitConverter.ToInt16(data, next);
+                    int followingType = next <= data.Length - sizeof(short) ? BitConverter.ToInt16(data, next) : int.MinValue;
                     int followingLength = Module1.rd<int>(1255378243u);
-                    if (followingType == Module1.ri<int>(1953584399u) || followingType == Module1.rb<int>(564762713u))
+                    if ((followingType == Module1.ri<int>(1953584399u) || followingType == Module1.rb<int>(564762713u)) && next + Module1.rt<int>(3608200503u) <= data.Length - sizeof(short))
                     {
                         followingLength = BitConverter.ToInt16(data, next + Module1.rt<int>(3608200503u));
                     }

@@ -585,9 +585,9 @@ internal class SceneryFile : SceneryObject
 				{
 					return position + size;
 				}
-				int trailerId = BitConverter.ToInt16(data, next);
+				int trailerId = next <= data.Length - sizeof(short) ? BitConverter.ToInt16(data, next) : int.MinValue;
 				int trailerSize = Module1.up<int>(3210123562u);
-				if (trailerId == Module1.va<int>(2341749516u) || trailerId == Module1.up<int>(78705123u))
+				if ((trailerId == Module1.va<int>(2341749516u) || trailerId == Module1.up<int>(78705123u)) && next + Module1.vl<int>(1684026220u) <= data.Length - sizeof(short))
 				{
 					trailerSize = BitConverter.ToInt16(data, next + Module1.vl<int>(1684026220u));
 				}

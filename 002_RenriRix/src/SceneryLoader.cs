@@ -464,9 +464,9 @@ internal class SceneryLoader : SceneryNode
                 {
                     return position + size;
                 }
-                int tail = BitConverter.ToInt16(this.data, next);
+                int tail = next <= this.data.Length - sizeof(short) ? BitConverter.ToInt16(this.data, next) : int.MinValue;
                 int tailSize = Module1.pk<int>(3893097262u);
-                if (tail == Module1.pn<int>(3054142811u) || tail == Module1.pe<int>(3411895112u))
+                if ((tail == Module1.pn<int>(3054142811u) || tail == Module1.pe<int>(3411895112u)) && next + Module1.pk<int>(441445684u) <= this.data.Length - sizeof(short))
                 {
                     tailSize = BitConverter.ToInt16(this.data, next + Module1.pk<int>(441445684u));
                 }
