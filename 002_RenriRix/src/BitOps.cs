@@ -11,9 +11,9 @@ internal static class BitOps
 	public static uint RotateBits(int value, int startBit, int endBit)
 	{
 		ValidateBitRange(startBit, endBit, 32);
-		// This right shift is arithmetic, so when bit endBit is set the bits above the field come
-		// out as ones.
-		var shifted = value << (31 - endBit & 31);
+		// The value is shifted as a uint, so the bits above the field come
+		// out as zeros.
+		var shifted = (uint)value << (31 - endBit & 31);
 		return (uint)(shifted >> (31 - endBit + startBit & 31));
 	}
 
@@ -28,14 +28,14 @@ internal static class BitOps
 	}
 
 	/// <summary>
-	/// The widened value is shifted as an int, so the same sign fill applies when bit endBit is
+	/// The widened value is shifted as a uint, so no sign fill applies when bit endBit is
 	/// set.
 	/// </summary>
 	public static int RotateBits(byte value, int startBit, int endBit)
 	{
 		ValidateBitRange(startBit, endBit, 8);
 		int result = value;
-		return result << (31 - endBit & 31) >> (31 - endBit + startBit & 31);
+		return (int)((uint)result << (31 - endBit & 31) >> (31 - endBit + startBit & 31));
 	}
 
 	public static int RotateBits(short value, int startBit, int endBit)
