@@ -178,7 +178,7 @@ public class BorderedListBox : ListBox {
     {
         this.SuspendLayout();
         BackColor = Color.Black;
-        BorderStyle = (BorderStyle)Module.uv<int>( 99175882u );
+        BorderStyle = (System.Windows.Forms.BorderStyle)Module.uv<int>( 99175882u );
         ForeColor = Color.White;
         Click += new EventHandler( HandleClick );
         this.ResumeLayout( false );
