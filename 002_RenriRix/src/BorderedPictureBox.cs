@@ -40,7 +40,7 @@ public class BorderedPictureBox : PictureBox
 	[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 	[Browsable(false)]
 	[Obsolete("use DrawCustomBorder instead")]
-	public BorderStyle LegacyBorderStyle => BorderStyle;
+	public System.Windows.Forms.BorderStyle LegacyBorderStyle => BorderStyle;
 
 	[Browsable(true)]
 	[DefaultValue(false)]
