@@ -164,11 +164,11 @@ internal sealed class BoundsRecord : SceneryObject
     {
         string str = BitConverter.ToString(b);
         this.headerOffset = 4;
-        this.attributeOffset = Strings.InStr(str, "'A'", CompareMethod.Binary) / 5 + 4;
-        this.positionOffset = Strings.InStr(str, "'P'", CompareMethod.Text) / 5 + 4;
-        this.referenceOffset = Strings.InStr(str, "(y)", CompareMethod.Text) / 6 + 4;
-        this.guidOffset = Strings.InStr(str, "'V'", CompareMethod.Binary) / 5 + 13;
-        this.nameOffset = Strings.InStr(str, "(n)", CompareMethod.Text) / 4 + 13;
+        this.attributeOffset = Strings.InStr(str, "27-41-27", CompareMethod.Binary) / 3 + 4;
+        this.positionOffset = Strings.InStr(str, "27-50-27", CompareMethod.Text) / 3 + 4;
+        this.referenceOffset = Strings.InStr(str, "28-79-29", CompareMethod.Text) / 3 + 4;
+        this.guidOffset = Strings.InStr(str, "27-56-27", CompareMethod.Binary) / 3 + 13;
+        this.nameOffset = Strings.InStr(str, "28-6E-29", CompareMethod.Text) / 3 + 13;
     }
 
     private void ReadReference(byte[] b)
