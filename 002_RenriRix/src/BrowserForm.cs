@@ -93,9 +93,9 @@ internal class BrowserForm : DialogBase
         var str4 = str3.Replace("<BR>", "##");
         ScrapedText = string.Empty;
         var matches = Regex.Matches(str4, TextItemPattern, RegexOptions.IgnoreCase);
-        // Only every second match is read (indices 0, 2, 4, …). Index 0 never gets the group 1
+        // Every match is read. Indices 0 and 1 never get the group 1
         // number, and the last match only gets it when its index is below Count - 1.
-        for (var matchIndex = 0; matchIndex < matches.Count; matchIndex += 2)
+        for (var matchIndex = 0; matchIndex < matches.Count; matchIndex += 1)
         {
           if (matchIndex > 1 && matchIndex < matches.Count - 1)
             ScrapedText += matches[matchIndex].Groups[1].Value + " ";
