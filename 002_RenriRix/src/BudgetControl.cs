@@ -695,10 +695,10 @@ public partial class BudgetControl : UserControl, IBudgetView
     {
         ImageButton button = (ImageButton)sender;
         // The button name must be the input box name followed by a 17-character suffix. The zone
-        // key is that name with its first 12 characters removed, and "TOTAL" selects scaling of
+        // key is that name with its first 20 characters removed, and "TOTAL" selects scaling of
         // all zones.
         string inputName = button.Name.Substring(0, button.Name.Length - 17);
-        string zoneKey = inputName.Substring(12);
+        string zoneKey = inputName.Substring(20);
 
         TextInputBox txtDesiredFigureZone = (TextInputBox)categoryTable.Controls.Find(inputName, true)[0];
         double desiredValue = Formatter.ParseFlowUnit(txtDesiredFigureZone.Text, monthlyFactor);
