@@ -180,18 +180,28 @@ internal abstract class ImageLoaderBase
     {
         if (File.Exists(filePath))
         {
-            var bmp = new Bitmap(System.Drawing.Image.FromFile(filePath));
+            Bitmap bmp;
+            using (var source = System.Drawing.Image.FromFile(filePath))
+                bmp = new Bitmap(source);
 
             var pixel = bmp.GetPixel(0, 0);
 
             // Any alpha below 255, including semi-transparent, counts as a transparent background.
+            Bitmap loaded = bmp;
             if (pixel.A < 255)
                 bmp = BitmapExtensions.CropToContent(bmp, System.Drawing.Color.Transparent, 0);
             else
                 bmp = BitmapExtensions.CropToContent(bmp, System.Drawing.Color.White, 0);
+            if (!ReferenceEquals(bmp, loaded))
+                loaded.Dispose();
 
             if (bmp.Width > 50 || bmp.Height > 50)
+            {
+                Bitmap cropped = bmp;
                 bmp = BitmapExtensions.Resize(bmp, 50, 50);
+                if (!ReferenceEquals(bmp, cropped))
+                    cropped.Dispose();
+            }
 
             return bmp;
         }
@@ -362,7 +372,7 @@ internal abstract class CacheResolverBase
             LabeledShape shape = LookupNamedEntry(name, note, scope ?? facility.Key);
             result = (shape != null) ? ResolveLayoutEntry(shape) : null;
         }
-        else if (category.Substring(0, 1) == "20" || (type == "cW7" && subtype == "Lw8"))
+        else if (category.StartsWith("20", StringComparison.Ordinal) || (type == "cW7" && subtype == "Lw8"))
         {
             ChartArea2 entry = LookupEntry(name, note);
             result = (entry != null) ? ResolveEntry(entry) : null;
@@ -371,7 +381,7 @@ internal abstract class CacheResolverBase
         {
             // Substring(30) throws unless name has at least 30 characters.
             GeoMath2.GeoPoint position = GeoHelper.ComputeShiftedPosition(GeoHelper.FindLocationInfo(facility, name.Substring(30)));
-            result = GetOrAddValue(name, facility.Key, note, position.Latitude, position.Longitude);
+            result = GetOrAddValue(name, note, facility.Key, position.Latitude, position.Longitude);
         }
         else if (type == "POS" && subtype == "FIX")
         {
@@ -604,7 +614,7 @@ internal abstract class CacheResolverBase
             if (items == null)
             {
                 remaining = Cache.Events.Except(ProcessChildren(ref facility, default(TaggedEntry.PriorityLevel), Cache.Events)).ToList();
-                remaining = Cache.Events.Except(ProcessChildren(ref facility, (TaggedEntry.PriorityLevel)1, Cache.Events)).ToList();
+                remaining = remaining.Except(ProcessChildren(ref facility, (TaggedEntry.PriorityLevel)1, remaining)).ToList();
                 Cache.Events = remaining;
             }
             else
