@@ -153,9 +153,7 @@ class CED : uMb {
             if ( !list.Contains(itemOffset) ) {
                 list.Add(itemOffset);
                 if ( (int)block.oj == Module1.sn<int>(3585142019u) ) {
-                    // The stored position is the pair's own position plus the item offset, so item
-                    // offsets are relative to their table entry.
-                    h4C item = new h4C(did.H7A(fileBytes, itemOffset, itemLength), offset + itemOffset, this);
+                    h4C item = new h4C(did.H7A(fileBytes, itemOffset, itemLength), PcA + itemOffset, this);
                     crp.Add(item);
                 }
             }
