@@ -19,6 +19,8 @@ internal class DialPanel : PolarPlotControl
 
 	private Color cachedBackColor;
 
+	private int cachedWidth;
+
 	public DialPanel()
 	{
 		cachedBackColor = Color.Empty;
@@ -35,8 +37,9 @@ internal class DialPanel : PolarPlotControl
 			return;
 		}
 		// The bitmaps are built on the first paint and rebuilt only when BackColor differs from
-		// the color they were last tinted for. Later paints reuse them.
-		if (dialImage == null || cachedBackColor != BackColor)
+		// the color they were last tinted for, or Width differs from the width they were sized for.
+		// Later paints reuse them.
+		if (dialImage == null || cachedBackColor != BackColor || cachedWidth != Width)
 		{
 			Metafile metafile = new Metafile((Stream)new MemoryStream(LocalizedResources.Data032));
 			float num = (float)Width * Module1.xa<float>(136019716u);
@@ -53,6 +56,7 @@ internal class DialPanel : PolarPlotControl
 			// The color is recorded only after both images are built, so a throw above leaves the
 			// cache marked stale.
 			cachedBackColor = BackColor;
+			cachedWidth = Width;
 		}
 		Point point = new Point(Module1.xa<int>(3324337078u), Module1.xf<int>(3812473090u));
 		Point point2 = new Point(Module1.wp<int>(2527379555u), Module1.xa<int>(2170700227u));

@@ -16,6 +16,7 @@ internal class TiltIndicatorControl : ThemedControl
     private Bitmap rollImage;
     private Bitmap pitchImage;
     private Color cachedBackColor = Color.Empty;
+    private int cachedWidth;
 
     public TiltIndicatorControl()
     {
@@ -33,9 +34,9 @@ internal class TiltIndicatorControl : ThemedControl
     protected override void OnPaint(PaintEventArgs e)
     {
         base.OnPaint(e);
-        // Images are rebuilt on first paint or after BackColor changes, scaled from the metafiles
-        // to 7% and 10% of the width.
-        if (rollImage == null || cachedBackColor != BackColor)
+        // Images are rebuilt on first paint or after BackColor or Width changes, scaled from the
+        // metafiles to 7% and 10% of the width.
+        if (rollImage == null || cachedBackColor != BackColor || cachedWidth != Width)
         {
             Metafile metafile = new Metafile(new MemoryStream(ImageResources.A4B));
             float num = (float)Width * 0.07f;
@@ -48,6 +49,7 @@ internal class TiltIndicatorControl : ThemedControl
             pitchImage = new Bitmap(metafile2, (int)num3, (int)num4);
             pitchImage = BitmapTools.YV(pitchImage, eBe());
             cachedBackColor = BackColor;
+            cachedWidth = Width;
         }
         Point rollCenter = new Point(40, 40);
         Point rollPosition = new Point(20, 5);
