@@ -10,6 +10,7 @@ internal class ChargeForm : ThemedUserControl
 {
     #region nFields
     private Booking currentBooking;
+    private int[] countersBeforeCharge;
     private IContainer components;
     private ContainerPanel chargePanel;
     private LabelControl instructionLabel;
@@ -405,6 +406,7 @@ internal class ChargeForm : ThemedUserControl
         charge.BookingCode = currentBooking.Code;
         charge.LocationId = currentBooking.LocationId;
         charge.Minutes = item.Minutes;
+        countersBeforeCharge = new int[] { currentBooking.UsedToday, currentBooking.UsedThisWeek, currentBooking.UsedThisMonth, currentBooking.UsedThisYear, currentBooking.Credit };
         int remainingToday = currentBooking.DailyAllowance - currentBooking.UsedToday;
         int remainingWeek = currentBooking.WeeklyAllowance - currentBooking.UsedThisWeek;
         int remainingMonth = currentBooking.MonthlyAllowance - currentBooking.UsedThisMonth;
@@ -532,6 +534,13 @@ internal class ChargeForm : ThemedUserControl
     {
         if ((int)result.Result != Module1.wv<int>(521636815u))
         {
+            // The charge records a whole allowance where it used up the rest, so the counters are
+            // put back from their values before the charge, not by subtracting the charge.
+            currentBooking.UsedToday = (ushort)countersBeforeCharge[0];
+            currentBooking.UsedThisWeek = (ushort)countersBeforeCharge[1];
+            currentBooking.UsedThisMonth = (ushort)countersBeforeCharge[2];
+            currentBooking.UsedThisYear = (ushort)countersBeforeCharge[3];
+            currentBooking.Credit = (ushort)countersBeforeCharge[4];
             ReservationService.SetBusy(Module1.wv<int>(456381198u) != 0);
             return;
         }

@@ -14,6 +14,8 @@ internal class CheckoutForm : ThemedControl
 
     private CardRecord lastAssignFlight;
 
+    private ushort[] countsBeforeSlot;
+
     private IContainer components;
 
     private ContentPanel panel1;
@@ -726,6 +728,7 @@ internal class CheckoutForm : ThemedControl
 
         item.Count = slot.Minutes;
 
+        countsBeforeSlot = new ushort[] { lastAssignFlight.Region, lastAssignFlight.Category, lastAssignFlight.Reserved, lastAssignFlight.Extra, lastAssignFlight.Level };
         int flightsCompletedToday = lastAssignFlight.Quota - lastAssignFlight.Region;
         int flightsCompletedThisWeek = lastAssignFlight.Remaining - lastAssignFlight.Category;
         int flightsCompletedThisMonth = lastAssignFlight.Used - lastAssignFlight.Reserved;
@@ -879,6 +882,12 @@ internal class CheckoutForm : ThemedControl
     {
         if (b.DialogResult != DialogResult.Retry)
         {
+            // A cancelled write puts back what the slot took from the card.
+            lastAssignFlight.Region = countsBeforeSlot[0];
+            lastAssignFlight.Category = countsBeforeSlot[1];
+            lastAssignFlight.Reserved = countsBeforeSlot[2];
+            lastAssignFlight.Extra = countsBeforeSlot[3];
+            lastAssignFlight.Level = countsBeforeSlot[4];
             RfidReader.SetLight(false);
             return;
         }

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 internal class ShopForm : ThemedControl
 {
     private Order currentOrder;
+    private int[] countsBeforeEntry;
 
     private IContainer components;
 
@@ -389,6 +390,7 @@ internal class ShopForm : ThemedControl
         entry.SeA = currentOrder.HnB;
         entry.TGA = currentOrder.TGA;
         entry.KQA = item.kqA;
+        countsBeforeEntry = new int[] { currentOrder.kNb, currentOrder.eO, currentOrder.Avc, currentOrder.Q3A, currentOrder.zT };
         int headerParts = currentOrder.wi - currentOrder.kNb;
         int stripParts = currentOrder.EOB - currentOrder.eO;
         int galleyParts = currentOrder.Nn - currentOrder.Avc;
@@ -512,9 +514,15 @@ internal class ShopForm : ThemedControl
 
     private void OnSaveRetryAnswer(DialogEventArgs args)
     {
-        // Any answer other than Retry abandons the save and lowers the pending flag.
+        // Any answer other than Retry abandons the save, puts back the consumed amounts and lowers
+        // the pending flag.
         if (args.eoe != DialogService.veb.Retry)
         {
+            currentOrder.kNb = (ushort)countsBeforeEntry[0];
+            currentOrder.eO = (ushort)countsBeforeEntry[1];
+            currentOrder.Avc = (ushort)countsBeforeEntry[2];
+            currentOrder.Q3A = (ushort)countsBeforeEntry[3];
+            currentOrder.zT = (ushort)countsBeforeEntry[4];
             RuntimeFlags.FDe(false);
             return;
         }
