@@ -99,7 +99,7 @@ internal class CheckableDateTimePicker : DateTimePicker
             Refresh();
         }
     }
-    [DefaultValue(false)]
+    [DefaultValue(true)]
     [Browsable(true)]
     [Description("Stretch the image to fill the background")]
     [Category("Appearance")]
@@ -283,9 +283,9 @@ internal class CheckableDateTimePicker : DateTimePicker
                 comboState = ComboBoxState.Pressed;
                 Refresh();
             }
-            // Tested even when ShowCheckBox is false, so a click at that spot still toggles
+            // Tested only when ShowCheckBox is true, so a click at that spot toggles
             // Checked.
-            if (checkBoxRect.Contains(e.Location))
+            if (ShowCheckBox && checkBoxRect.Contains(e.Location))
             {
                 Checked = (Checked ? false : true);
             }
