@@ -302,7 +302,10 @@ internal class ChunkNode : TreeNode {
             childNode.Deserialize(ByteSlicer.ooA(b, dataStart, dataLength));
         }
 
-        bS.Add(childNode);
+        if (childNode != null)
+        {
+            bS.Add(childNode);
+        }
     }
 
     /// <summary>
