@@ -879,7 +879,7 @@ internal sealed class SceneryLightRecord : SceneryRecord
 		ArrayList points = new ArrayList();
 		for (int i = Constants.Resolve<int>(867761467u); i < pointCount; i += Constants.Load<int>(2581006291u))
 		{
-			SceneryRecord point = ObjectFactory.Create((SceneryObjectType)Constants.Lookup<int>(2695257925u), Constants.Resolve<string>(1821749079u) + i.ToString(Constants.Read<string>(3558707683u)), ByteSlicer.Slice(data, position, Constants.Resolve<int>(4090305555u)), position + position, this);
+			SceneryRecord point = ObjectFactory.Create((SceneryObjectType)Constants.Lookup<int>(2695257925u), Constants.Resolve<string>(1821749079u) + i.ToString(Constants.Read<string>(3558707683u)), ByteSlicer.Slice(data, position, Constants.Resolve<int>(4090305555u)), this.Offset + position, this);
 			points.Add(point);
 			position += Constants.Fetch<int>(3610221389u);
 		}
