@@ -127,7 +127,7 @@ internal class ClipboardInfoForm : PopupDialogBase
 		headerLabel.TabIndex = Module.aan<int>(3671283147u);
 		headerLabel.Text = Module.aam<string>(3798295504u);
 		infoBox.BackColor = Color.White;
-		infoBox.ForeColor = Color.White;
+		infoBox.ForeColor = Color.Black;
 		infoBox.Location = new Point(Module.aal<int>(1965346585u), Module.aal<int>(2563899484u));
 		infoBox.jZb = Module.aan<int>(3671283147u) != 0;
 		infoBox.Name = Module.aan<string>(3136176747u);
