@@ -73,7 +73,7 @@ internal sealed class ColorLineRecord : SceneryObject
         ArrayList p = new ArrayList();
         for (int q = Module1.xf<int>(887652438u); q < i; q += Module1.xf<int>(2291145673u))
         {
-            ScenerySlotPair r = new ScenerySlotPair(ByteSlices.Slice(data, o, Module1.xf<int>(1570778478u)), o + o, this);
+            ScenerySlotPair r = new ScenerySlotPair(ByteSlices.Slice(data, o, Module1.xf<int>(1570778478u)), this.index + o, this);
             p.Add(r);
             o += Module1.xf<int>(1570778478u);
         }

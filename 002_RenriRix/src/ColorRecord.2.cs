@@ -64,7 +64,7 @@ internal sealed class ColorRecord : SceneryBlock {
         for (int i = 0; i < numItems; i++) {
             SceneryBlock tmp = ObjectFactory.WEB(SceneryObjectType.ObjSUBPIECHARTDEFINITION, "Sub Chart Definition " + i.ToString(),
                     ByteReader.RsB(b, offSet, 2),
-                    offSet + offSet, this);
+                    objNumber + offSet, this);
             v.Add(tmp);
             offSet += 10;
         }
