@@ -178,7 +178,7 @@ public partial class ColorPicker : UserControl
 
         if (!txtSaturation.Focused)
         {
-            txtSaturation.Text = ColorFormat.eeD(colorWheel.ColorState.fnd * 359, 0, false);
+            txtSaturation.Text = ColorFormat.eeD(colorWheel.ColorState.fnd * 255, 0, false);
         }
 
         if (!txtValue.Focused)
