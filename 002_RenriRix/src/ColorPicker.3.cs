@@ -242,7 +242,7 @@ public partial class ColorPicker : UserControl
         if (updatingFields) return;
 
         // The field holds a percentage, so 75 gives an opacity of 0.75.
-        opacity = ColorFormat.B4c(txtOpacity.Text) / 100f;
+        opacity = Math.Min(1f, ColorFormat.B4c(txtOpacity.Text) / 100f);
 
         opacityBar.K6 = opacity;
 

@@ -224,7 +224,7 @@ public class ColorPicker : UserControl
 		if (updatingText) return;
 		// Typed as a percentage, so 40 becomes 0.4. This bypasses SelectedColor and updates the
 		// bar and the preview directly.
-		opacity = Formatter.ParseByte(opacityTextBox.Text) / 100f;
+		opacity = Math.Min(1f, Formatter.ParseByte(opacityTextBox.Text) / 100f);
 		opacityBar.t8B = opacity;
 		previewLabel.Refresh();
 	}
