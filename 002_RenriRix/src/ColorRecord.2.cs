@@ -101,7 +101,7 @@ internal sealed class ColorRecord : SceneryBlock {
                 kids.Add(v[segStart]);
                 kids.Add(v[nextStart]);
             }
-            offSet += 20;
+            offSet += 10;
         }
         // Flushes the final open chain, so at least one segment is always added.
         PathSegment j = new PathSegment(ByteReader.Xq, 0, this);
