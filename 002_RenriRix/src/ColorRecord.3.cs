@@ -101,6 +101,19 @@ internal class ColorRecord : BaseRecord
 		rS = (ElementKind)Module.wb<int>(744102617u);
 	}
 
+	private static Color ToKnownColor(Color color)
+	{
+		foreach (KnownColor known in System.Enum.GetValues(typeof(KnownColor)))
+		{
+			Color candidate = Color.FromKnownColor(known);
+			if (!candidate.IsSystemColor && candidate.ToArgb() == color.ToArgb())
+			{
+				return candidate;
+			}
+		}
+		return color;
+	}
+
 	public override void ReadFromBytes(byte[] data)
 	{
 		base.ReadFromBytes(data);
@@ -112,14 +125,14 @@ internal class ColorRecord : BaseRecord
 		secondaryBlue = data[Module.wa<int>(2753988284u)];
 		secondaryGreen = data[Module.wa<int>(894459083u)];
 		secondaryRed = data[Module.wa<int>(679943042u)];
-		Color color = Color.FromArgb(primaryRed, primaryGreen, primaryBlue);
+		Color color = ToKnownColor(Color.FromArgb(primaryRed, primaryGreen, primaryBlue));
 		// A name is kept only when the RGB value matches a known colour; otherwise the previous
 		// name stays.
 		if (color.IsNamedColor)
 		{
 			primaryColorName = color.Name;
 		}
-		color = Color.FromArgb(secondaryRed, secondaryGreen, secondaryBlue);
+		color = ToKnownColor(Color.FromArgb(secondaryRed, secondaryGreen, secondaryBlue));
 		if (color.IsNamedColor)
 		{
 			secondaryColorName = color.Name;
