@@ -237,10 +237,10 @@ internal class ColorWheel : Control {
 		double radius = this.GetRadius(this.WheelBounds);
 		double num = Math.Abs(point.X - pointF.X);
 		double num2 = Math.Abs(point.Y - pointF.Y);
-		// Atan gives only a first-quadrant angle from the absolute offsets. When dx is zero the
-		// division yields infinity and Atan returns a right angle, so straight-up and
-		// straight-down points still resolve.
-		double num3 = Math.Atan(num2 / num) / Module1.pe<double>(34604248u) * Module1.pe<double>(1723968911u);
+		// Atan2 gives only a first-quadrant angle from the absolute offsets. When dx is zero it
+		// returns a right angle, so straight-up and straight-down points still resolve, and the
+		// exact center yields zero.
+		double num3 = Math.Atan2(num2, num) / Module1.pe<double>(34604248u) * Module1.pe<double>(1723968911u);
 		double num4 = Math.Pow(Math.Pow(num, Module1.pe<double>(2354821472u)) + Math.Pow(num2, Module1.pn<double>(1870324214u)), Module1.pj<double>(812916943u));
 		double num5 = num4 / radius;
 		// Very near the center the distance is replaced by a fixed saturation, so tiny offsets do

@@ -277,10 +277,10 @@ internal class ColorWheel : Control
         double radius = GetRadius(WheelBounds);
         double x = Math.Abs(location.X - center.X);
         double y = Math.Abs(location.Y - center.Y);
-        // Atan gives 0-90 degrees for the first quadrant; the checks below mirror it into the
-        // other three. A click exactly on the centre gives 0/0 (NaN), but the distance check below
-        // still sets saturation to 0.
-        double angle = Math.Atan(y / x) / 3.1415926535897931 * 180.0;
+        // Atan2 gives 0-90 degrees for the first quadrant; the checks below mirror it into the
+        // other three. A click exactly on the centre gives 0, and the distance check below sets
+        // saturation to 0.
+        double angle = Math.Atan2(y, x) / 3.1415926535897931 * 180.0;
         double distance = Math.Pow(Math.Pow(x, 2.0) + Math.Pow(y, 2.0), 1.0 / 2.0);
         // A click outside the wheel but inside the control gives saturation above 1; for example,
         // a distance of 120 with a radius of 100 gives 1.2.
