@@ -842,11 +842,12 @@ internal class PackageReader : BaseRecord
                 EntryRecord entry = new EntryRecord(string.Empty, ByteSlice.Copy(data, offset - Module.za<int>(4145542960u), this.recordLength), this.TkA + offset - Module.aab<int>(1844656396u), this, this.recordKind);
                 this.frames.Add(entry);
             }
-            // An unknown kind is logged and the loop continues without the length-based advance.
+            // An unknown kind is logged and its body is skipped by the length-based advance.
             // Offset has already moved past the record header.
             if (unknown)
             {
                 this.logger.Debug<RecordKind>(Module.ya<string>(2520253640u), this.recordKind);
+                offset += this.recordLength - Module.zs<int>(56281570u);
                 continue;
             }
             // Advances past the record body. The header was already skipped, so its size is taken
