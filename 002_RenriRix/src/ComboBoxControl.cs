@@ -88,11 +88,11 @@ internal class ComboBoxControl : ComboBox
                 case 0x0F:
                     {
                         ApplyThemeColors();
-                        Graphics graphics = CreateGraphics();
+                        using Graphics graphics = CreateGraphics();
                         Color color = WindowButtonPainter.GetSuccessColor(designMode);
                         Color color2 = ((!hasFocus) ? WindowButtonPainter.GetButtonColor(designMode, Enabled) : color);
-                        graphics.FillRectangle(new SolidBrush(base.BackColor), base.ClientRectangle);
-                        graphics.DrawRectangle(new Pen(color2), new Rectangle(base.ClientRectangle.Left, base.ClientRectangle.Top, base.ClientRectangle.Width - 17, base.ClientRectangle.Height - 1));
+                        using (SolidBrush backBrush = new SolidBrush(base.BackColor)) graphics.FillRectangle(backBrush, base.ClientRectangle);
+                        using (Pen borderPen = new Pen(color2)) graphics.DrawRectangle(borderPen, new Rectangle(base.ClientRectangle.Left, base.ClientRectangle.Top, base.ClientRectangle.Width - 17, base.ClientRectangle.Height - 1));
                         if (base.SelectedItem != null)
                         {
                             StringFormat format = new StringFormat
@@ -100,13 +100,13 @@ internal class ComboBoxControl : ComboBox
                                 LineAlignment = StringAlignment.Center
                             };
                             Color brush = WindowButtonPainter.GetButtonColor(designMode, Enabled);
-                            graphics.DrawString(base.SelectedItem.ToString(), Font, new SolidBrush(brush), base.ClientRectangle, format);
+                            using (SolidBrush textBrush = new SolidBrush(brush)) graphics.DrawString(base.SelectedItem.ToString(), Font, textBrush, base.ClientRectangle, format);
                         }
                         // Arrow block is the rightmost 33 pixels of the control.
                         Rectangle rect = new Rectangle(Width - 33, 0, 33, Height);
                         Color color3 = WindowButtonPainter.GetButtonColor(designMode, Enabled);
-                        graphics.FillRectangle(new SolidBrush(color3), rect);
-                        GraphicsPath graphicsPath = new GraphicsPath();
+                        using (SolidBrush blockBrush = new SolidBrush(color3)) graphics.FillRectangle(blockBrush, rect);
+                        using GraphicsPath graphicsPath = new GraphicsPath();
                         PointF point = new PointF(Width - 20, (Height - 7) / 2);
                         PointF point2 = new PointF(Width - 14, (Height - 7) / 3);
                         PointF point3 = new PointF(Width - 8, (Height + 7) / 2);
@@ -117,7 +117,7 @@ internal class ComboBoxControl : ComboBox
                         // that differs from the block colour, so it never vanishes into its
                         // background.
                         Color color4 = ((!DroppedDown || !(color != color3)) ? base.BackColor : color);
-                        graphics.FillPath(new SolidBrush(color4), graphicsPath);
+                        using (SolidBrush arrowBrush = new SolidBrush(color4)) graphics.FillPath(arrowBrush, graphicsPath);
                         break;
                     }
                 // WM_CTLCOLORLISTBOX: sets the list colour from BackColor and returns a brush as
