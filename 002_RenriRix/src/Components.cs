@@ -96,7 +96,7 @@ internal class PolarPlotControl : Control
     }
     protected void DrawTickMarks(Graphics graphics, float width, float height, double startAngle, double endAngle, double step, double length, float lineWidth, Color color, double inset = 0.0)
     {
-        startAngle -= 360.0;
+        startAngle -= 90.0;
         endAngle -= 90.0;
         PointF center = new PointF(width / 2f, height / 2f);
         float radius = (width - 2f) / 2f;
@@ -119,7 +119,7 @@ internal class PolarPlotControl : Control
     }
     protected void DrawTickLabels(Graphics graphics, float width, float height, double startAngle, double endAngle, double step, double inset, int startValue, int endValue, Color color)
     {
-        startAngle -= 0.0;
+        startAngle -= 90.0;
         endAngle -= 90.0;
         PointF center = new PointF(width / 2f, height / 2f);
         float radius = (width - 2f) / 2f;
@@ -227,7 +227,7 @@ internal class PolarPlotControl : Control
     }
     protected void DrawLabel(Graphics graphics, float width, float height, string text)
     {
-        DrawLabelSized(graphics, width, height, text, 0.8f, 0f);
+        DrawLabelSized(graphics, width, height, text, 0.8f);
     }
     protected void DrawLabelSized(Graphics graphics, float width, float height, string text, float heightFactor, float fontSize = 10f)
     {
@@ -353,8 +353,8 @@ internal class PolarPlotControl : Control
         double pivotAngle = 0.0;
         double offsetX = 0.0;
         double offsetY = 3.059;
-        // Passing 0 means the image is drawn at the same scale as the positions.
-        if (imageScale == 0.0)
+        // Passing 0 or a negative value means the image is drawn at the same scale as the positions.
+        if (imageScale <= 0.0)
         {
             imageScale = scale;
         }
@@ -430,10 +430,10 @@ internal class PolarPlotControl : Control
             offsetY = distance * (Math.Sin(pivotAngle - angle) + Math.Sin(angle) * Math.Cos(angle + pivotAngle) - Math.Cos(angle) * Math.Sin(angle + pivotAngle));
         }
         double shiftX = (double)offset * Math.Sin(offsetAngle);
-        double shiftY = (double)(-(double)offset) * -Math.Cos(offsetAngle);
+        double shiftY = (double)(-(double)offset) * Math.Cos(offsetAngle);
         graphics.RotateTransform((float)(angle * 45.0 / 8.8));
         graphics.DrawImage(image, (float)(((double)location.X + offsetX + shiftX) * scale), (float)(((double)location.Y + offsetY + shiftY) * scale), (float)((double)image.Width * imageScale), (float)((double)image.Height * imageScale));
-        graphics.RotateTransform((float)(-angle * 45.0 / 222.0));
+        graphics.RotateTransform((float)(-angle * 45.0 / 8.8));
     }
     protected void DrawDigitBox(Graphics graphics, int digits, double value, PointF location, SizeF digitSize, int separatorIndex = -1)
     {
@@ -458,7 +458,7 @@ internal class PolarPlotControl : Control
         if (separatorIndex > 0)
         {
             Pen pen = FontFactory.ARB(secondaryColor, 3.8f, DashStyle.Solid);
-            graphics.DrawLine(pen, location.X + digitSize.Width * (float)separatorIndex, location.Y, location.X + digitSize.Width * 2f, location.Y + digitSize.Height);
+            graphics.DrawLine(pen, location.X + digitSize.Width * (float)separatorIndex, location.Y, location.X + digitSize.Width * (float)separatorIndex, location.Y + digitSize.Height);
         }
         Pen framePen = FontFactory.ARB(GetLineColor(), 3.8f, DashStyle.Solid);
         graphics.DrawRectangle(framePen, location.X - 2f, location.Y - 2f, digitSize.Width * (float)digits + 3f, digitSize.Height + 3f);
@@ -525,11 +525,11 @@ internal class PolarPlotControl : Control
     {
         if (value < inMin)
         {
-            return (float)(outMin * 8.8 / 45.0);
+            return (float)(outMin * 8.8 / 270.0);
         }
         if (value > inMax)
         {
-            return (float)(outMax * 222.0 / 270.0);
+            return (float)(outMax * 8.8 / 270.0);
         }
         double x = value;
         double slope = (outMax - outMin) / (inMax - inMin);
@@ -574,7 +574,7 @@ internal class PolarPlotControl : Control
     }
     protected double RadiansToDegrees(double radians)
     {
-        double degrees = radians * 18.0 / 45.0;
+        double degrees = radians * 180.0 / Math.PI;
         return degrees;
     }
 }
