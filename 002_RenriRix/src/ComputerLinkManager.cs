@@ -73,9 +73,18 @@ internal class ComputerLinkManager
         foreach (ComputerInfo item in context.ft.d3b.dM.PU)
         {
             ComputerInfo computer = item;
-            // Computers that already have a worker are skipped, so Start can be called again to
-            // add only new ones.
-            if (states.ContainsKey(computer)) continue;
+            // Computers that already have a running worker are skipped, and a worker that Stop
+            // ended is started again with its kept state, so Start can be called again to resume
+            // and to add new ones.
+            ComputerState existing;
+            if (states.TryGetValue(computer, out existing))
+            {
+                if (existing.WorkerThread != null && existing.WorkerThread.IsAlive) continue;
+                Thread restarted = new Thread(() => PollComputer(computer));
+                existing.WorkerThread = restarted;
+                restarted.Start();
+                continue;
+            }
             Thread thread = new Thread(() => PollComputer(computer));
             ComputerState state =
                 new ComputerState {WorkerThread = thread, PendingResults = new List<wzA>()};
@@ -89,8 +98,11 @@ internal class ComputerLinkManager
         logger.Debug(Module.sv<string>(1681757515u));
         // With finishFirst set, workers keep going after the stop request until one extra cycle
         // has completed.
-        finishOnStop = finishFirst;
-        stopRequested = Module.sv<int>(3842921987u) != 0;
+        lock (this)
+        {
+            finishOnStop = finishFirst;
+            stopRequested = Module.sv<int>(3842921987u) != 0;
+        }
         if (states == null) return;
         // The thread list is taken from a separate value, so entries can be added or removed while
         // the threads are joined.
@@ -330,10 +342,13 @@ internal class ComputerLinkManager
         catch (Exception ex)
         {
             logger.Error(ex, Module.ta<string>(1160967428u));
-            // On an unexpected error the computer's state is dropped and Start recreates a worker
-            // for it; any queued results are lost.
+            // On an unexpected error the computer's state is dropped and, unless a stop was
+            // requested, Start recreates a worker for it; any queued results are lost.
             states.TryRemove(graphicsComputer, out state);
-            Start();
+            lock (this)
+            {
+                if (!stopRequested) Start();
+            }
         }
     }
     private void HandleResponse(ComputerInfo graphicsComputer, byte[] data)

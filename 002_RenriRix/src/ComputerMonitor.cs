@@ -62,6 +62,13 @@ internal class ComputerMonitor
 			ComputerMonitor.WorkerStarter starter = new ComputerMonitor.WorkerStarter();
 			starter.owner = this;
 			starter.Computer = computer;
+			// A worker that Stop ended is started again with the state it kept.
+			ComputerMonitor.WorkerState existing;
+			if (this._threads.TryGetValue(starter.Computer, out existing) && !existing.Thread.IsAlive)
+			{
+				existing.Thread = new Thread(new ThreadStart(starter.Run));
+				existing.Thread.Start();
+			}
 			// Computers that already have a worker are skipped, so calling Start again only starts
 			// threads for entries that were removed or are new.
 			if (!this._threads.ContainsKey(starter.Computer))
