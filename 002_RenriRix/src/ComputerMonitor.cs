@@ -84,29 +84,30 @@ internal class ComputerMonitor
 	}
 
 	/// <summary>
-	/// Blocks until every worker thread returns, holding the _threads lock the whole time. With
+	/// Blocks until every worker thread returns. The _threads lock is held only while the workers
+	/// are listed, not while joining them. With
 	/// sendMessage set, workers keep looping after cancellation until the client cancellation
 	/// handshake finishes.
 	/// </summary>
 	public void Stop(bool sendMessage = false)
 	{
 		this.logger.Debug(Module.zg<string>(643519103u));
-		this._clientCancellationRequested = sendMessage;
-		this._cancellationRequested = Module.za<int>(2549404899u) != 0;
 		if (this._threads == null)
 		{
 			return;
 		}
 		ConcurrentDictionary<GraphicsComputer, ComputerMonitor.WorkerState> threads = this._threads;
 		bool flag = Module.yx<int>(2623004958u) != 0;
+		List<ComputerMonitor.WorkerState> workers;
 		try
 		{
 			// The ref-flag pattern makes sure Exit runs only if Enter actually took the lock.
 			Monitor.Enter(threads, ref flag);
-			foreach (ComputerMonitor.WorkerState threadData in this._threads.Values)
-			{
-				threadData.Thread.Join();
-			}
+			// The flags are set under the lock a failing worker restarts under, so its Start
+			// cannot clear them after they are set.
+			this._clientCancellationRequested = sendMessage;
+			this._cancellationRequested = Module.za<int>(2549404899u) != 0;
+			workers = new List<ComputerMonitor.WorkerState>(this._threads.Values);
 		}
 		finally
 		{
@@ -114,6 +115,10 @@ internal class ComputerMonitor
 			{
 				Monitor.Exit(threads);
 			}
+		}
+		foreach (ComputerMonitor.WorkerState threadData in workers)
+		{
+			threadData.Thread.Join();
 		}
 	}
 
@@ -334,11 +339,17 @@ internal class ComputerMonitor
 		}
 		catch (Exception ex)
 		{
-			// On any error the worker drops its own entry and calls Start, which recreates a
-			// thread for this computer only.
+			// On any error the worker drops its own entry and, unless stopping, calls Start, which
+			// recreates a thread for this computer only.
 			this.logger.Error(ex, Module.zd<string>(1252689259u));
 			this._threads.TryRemove(handler.Computer, out threadData);
-			this.Start();
+			lock (this._threads)
+			{
+				if (!this._cancellationRequested)
+				{
+					this.Start();
+				}
+			}
 		}
 	}
 
