@@ -282,7 +282,7 @@ internal partial class ConfigurationForm : BaseForm
         // show them.
         AppContext.QVA.YJ.eqp[num].xD = ProfileStore.Z6B("BGB");
         AppContext.QVA.YJ.eqp[num].SN = ProfileStore.Z6B("DGB");
-        AppContext.QVA.YJ.eqp[num].j3C = ProfileStore.Z6B("EGB");
+        AppContext.QVA.YJ.eqp[num].j3C = ProfileStore.Z6B("CGB");
         AppContext.QVA.YJ.eqp[num].gq = ProfileStore.Z6B("EGB");
         AppContext.QVA.YJ.eqp[num].lqc = ProfileStore.Z6B("FGB");
         AppContext.QVA.YJ.eqp[num].GJc = ProfileStore.Z6B("GGB");
