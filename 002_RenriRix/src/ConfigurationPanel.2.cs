@@ -625,13 +625,12 @@ internal partial class ConfigurationPanel : FormBase
 			secondRow3Value19.Text = Formatter.FormatCount(dataSource.GetValue(Module.zs<string>(726925649u)), Module.za<int>(3270585400u), Module.za<int>(3270585400u) != 0);
 		}
 
-		// Row four is filled only when viewHeight equals this value exactly. A height larger than
-		// it returns here too, unlike the first page, where the check is "at least". Any code
-		// placed after this line inherits the same condition.
-		if (viewHeight != Module.zs<int>(596767973u))
+		// Row four is filled only when viewHeight is at least this value, as on the first page.
+		// Any code placed after this line inherits the same condition.
+		if (viewHeight < Module.zs<int>(596767973u))
 			return;
 
-		// Reached only at that one exact height.
+		// Reached only from that height upward.
 		topMarginBox.Enabled = Module.aaa<int>(530788013u) != 0;
 		secondRow4Value01.Enabled = Module.ya<int>(2414189848u) != 0;
 		secondRow4Value02.Enabled = Module.aaa<int>(530788013u) != 0;
