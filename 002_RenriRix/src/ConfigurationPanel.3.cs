@@ -289,9 +289,9 @@ internal partial class ConfigurationPanel : FormBase
             if (request.V6b)
             {
                 course = AngleMath.pQb(Math.Atan2(request.epw.cfm, request.epw.cfl));
-                // A negative course is moved by 180 degrees through Ibc.
+                // A negative course is moved by 360 degrees through Ibc.
                 if (course < 0)
-                    course = Geometry.Ibc(course, 180);
+                    course = Geometry.Ibc(course, 360);
             }
             else
                 valid = false;
