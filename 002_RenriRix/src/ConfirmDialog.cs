@@ -150,7 +150,7 @@ internal class ConfirmDialog : BaseForm {
         cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
         cancelButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
         cancelButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F);
-        cancelButton.Location = new System.Drawing.Point(15, 473);
+        cancelButton.Location = new System.Drawing.Point(275, 473);
         cancelButton.Name = "btnCancelConfirm";
         cancelButton.Size = new System.Drawing.Size(248, 90);
         cancelButton.TabIndex = 2;
