@@ -167,7 +167,7 @@ internal class ContentSorter
 			if (item.CC == EW.FFb)
 			{
 				this.visibleItems.Add(item);
-				this.modelItems.Add((imA)item);
+				this.objectItems.Add((pn)item);
 			}
 		}
 	}
