@@ -145,10 +145,20 @@ internal class CoordinateEditor : UserControl
 			cmbOutputMinutesLesser.AddItems(new object[] { "", "" });
 			cmbOutputMinutesGreater.AddItems(new object[] { "", "" });
 			SetOutputValues();
-			// Hemisphere pickers are reset to the first item after SetOutputValues, so any
-			// hemisphere it wrote into them is overwritten here.
+			// Hemisphere pickers are reset to the first item after SetOutputValues, then any
+			// hemisphere already held in them is put back.
+			var latHemisphere = cmbOutputMinutesGreater.Value;
+			var lonHemisphere = cmbOutputMinutesLesser.Value;
 			cmbOutputMinutesGreater.SelectionIndex = 0;
 			cmbOutputMinutesLesser.SelectionIndex = 0;
+			if (latHemisphere != null)
+			{
+				cmbOutputMinutesGreater.Value = latHemisphere;
+			}
+			if (lonHemisphere != null)
+			{
+				cmbOutputMinutesLesser.Value = lonHemisphere;
+			}
 			// The handler is never detached here, so the application event keeps a reference to
 			// this control.
 			gb.Events.LanguageChanged += OnLanguageChanged;
