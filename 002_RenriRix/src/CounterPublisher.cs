@@ -204,8 +204,8 @@ class CounterPublisher : gv
 				for (int i = 0; i < 100; i++)
 				{
 						DB.brj("GENERAL_ENG_THROTTLE_LEVER_POSITION:1", this.initialPrimaryLevel);
-						DB.brj("GENERAL_ENG_THROTTLE_LEVER_POSITION:2", 0);
-						DB.brj("Generic_Cockpit_Helicopter_Tail_Rotor_Target", this.initialSecondaryLevel);
+						DB.brj("GENERAL_ENG_THROTTLE_LEVER_POSITION:2", this.initialSecondaryLevel);
+						DB.brj("Generic_Cockpit_Helicopter_Tail_Rotor_Target", 0);
 						DB.brj("Generic_Cockpit_Scene_Lighting_Target_1", 0);
 						DB.brj("toppelevator", 0);
 						DB.brj("tailfindef", 0);
