@@ -229,7 +229,7 @@ internal partial class Csb : Lnd
             return;
         var layout = (j3c) eventArgs.Tag;
         layout.Ad = eventArgs.MyB;
-        RefreshPresets();
+        StorePreset(false, layout);
     }
 
     private void DeletePreset(j3c layout)
