@@ -790,7 +790,7 @@ internal sealed class DBd
                 string route = CiA(Module.abj<int>(708741108u) != 0);
                 // If the first leg starts a kind-0 procedure, its name leads the route. Otherwise
                 // a fixed prefix is used.
-                if (System.Linq.Enumerable.First<diD>((IEnumerable<diD>)flightPlans.cNC.gH).eov != null && (int)System.Linq.Enumerable.First<diD>((IEnumerable<diD>)flightPlans.cNC.gH).eov.yR == 0)
+                if (flightPlans.cNC.gH.Count > 0 && System.Linq.Enumerable.First<diD>((IEnumerable<diD>)flightPlans.cNC.gH).eov != null && (int)System.Linq.Enumerable.First<diD>((IEnumerable<diD>)flightPlans.cNC.gH).eov.yR == 0)
                 {
                     route = string.Concat(System.Linq.Enumerable.First<diD>((IEnumerable<diD>)flightPlans.cNC.gH).eov.fbx, Module.abk<string>(3585646580u), route);
                 }
@@ -800,9 +800,9 @@ internal sealed class DBd
                 }
                 bool hasArrivalProcedure = (byte)Module.abj<int>(3660039906u) != 0;
                 string content;
-                // Only ncb is checked on entry here, not Oab, so this code reads the first and
-                // last legs directly.
-                if (flightPlans.cNC.gH[flightPlans.cNC.gH.Count - Module.abi<int>(3981150965u)].eov != null)
+                // Only ncb is checked on entry here, not Oab, so the first and last legs are
+                // read only when the route has legs.
+                if (flightPlans.cNC.gH.Count > 0 && flightPlans.cNC.gH[flightPlans.cNC.gH.Count - Module.abi<int>(3981150965u)].eov != null)
                 {
                     // The backward walk stops at the first leg without a procedure. Only the
                     // trailing block of procedure legs is searched for the arrival procedure, and
@@ -1177,9 +1177,9 @@ internal sealed class DBd
                 {
                     return;
                 }
-                // The name is inserted into the pattern exactly as given. The matched entry is
+                // The name is inserted into the pattern escaped, so it matches literally. The matched entry is
                 // replaced by the insertion slot, so the new entry takes the old one's place.
-                System.Text.RegularExpressions.Regex entryPattern = new System.Text.RegularExpressions.Regex(string.Concat(Module.abk<string>(2376594753u), name, Module.abj<string>(2123609842u)));
+                System.Text.RegularExpressions.Regex entryPattern = new System.Text.RegularExpressions.Regex(string.Concat(Module.abk<string>(2376594753u), System.Text.RegularExpressions.Regex.Escape(name), Module.abj<string>(2123609842u)));
                 content = entryPattern.Replace(content, Module.abj<string>(2430514340u));
             }
             else

@@ -370,7 +370,7 @@ internal static partial class ProjectExporter
 				return;
 			}
 			string text = BuildEntryText(true);
-			if (project.ene.emy.First().dFd != null && project.ene.emy.First().dFd.Cu == Vz.EntryKind.Departure)
+			if (project.ene.emy.Count > 0 && project.ene.emy.First().dFd != null && project.ene.emy.First().dFd.Cu == Vz.EntryKind.Departure)
 			{
 				text = project.ene.emy.First().dFd.exl + "," + text;
 			}
@@ -379,7 +379,7 @@ internal static partial class ProjectExporter
 				text = "Search for Line," + text;
 			}
 			bool flag = false;
-			if (project.ene.emy[project.ene.emy.Count - 1].dFd != null)
+			if (project.ene.emy.Count > 0 && project.ene.emy[project.ene.emy.Count - 1].dFd != null)
 			{
 				// The search walks back from the last entry through a trailing run of procedure
 				// entries and stops at the first Arrival. The condition num > 0 means index 0 is

@@ -743,12 +743,12 @@ internal static class ReportExporter
             }
             // Create route text
             string routeText = BuildRouteNames(true);
-            // First() throws on an empty route list, because only CheckRouteLoaded guards this
-            // method. That exception ends in the general catch below.
-            RouteItem firstItem = objects.DEB.uIA.First();
+            // Only CheckRouteLoaded guards this method, so the route list may be empty (a direct
+            // flight); the first and last items are read only when there are items.
+            RouteItem firstItem = objects.DEB.uIA.FirstOrDefault();
             // The route text starts with the SID name when the first item belongs to a SID, and
             // with a fixed marker otherwise.
-            if (firstItem.zob != null && firstItem.zob.Ci == Markers.MarkerRole.Sid)
+            if (firstItem != null && firstItem.zob != null && firstItem.zob.Ci == Markers.MarkerRole.Sid)
             {
                 routeText = firstItem.zob.xBb + Module1.wi<string>(1475718191u) + routeText;
             }
@@ -757,7 +757,7 @@ internal static class ReportExporter
                 routeText = Module1.wi<string>(2285603097u) + routeText;
             }
             bool hasStar = false;
-            if (objects.DEB.uIA[objects.DEB.uIA.Count - 1].zob != null)
+            if (objects.DEB.uIA.Count > 0 && objects.DEB.uIA[objects.DEB.uIA.Count - 1].zob != null)
             {
                 // This walks back from the end only while items belong to a procedure and stops at
                 // the first item outside one. So only a STAR in the closing procedure block is

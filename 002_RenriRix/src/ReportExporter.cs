@@ -856,9 +856,9 @@ internal static class ReportExporter
         try
         {
             var route = BuildLabelList(true);
-            // First() throws on an empty plan. SaveProjectReport checks only HasBothMarkers, so an
-            // empty step list ends in the generic catch and the error dialog.
-            if (planController.FlightPlan.Legs.First().Segment != null && planController.FlightPlan.Legs.First().Segment.Kind == TaggedEntry.PriorityLevel.Departure)
+            // SaveProjectReport checks only HasBothMarkers, so the plan may have no steps (a direct
+            // flight); the first and last steps are read only when there are steps.
+            if (planController.FlightPlan.Legs.Count > 0 && planController.FlightPlan.Legs.First().Segment != null && planController.FlightPlan.Legs.First().Segment.Kind == TaggedEntry.PriorityLevel.Departure)
             {
                 // Example: departure segment "D1" and labels "A UL1..B" give "D1..A UL1..B".
                 // Without a departure segment the result is "DIRECT A UL1..B", and with no arrival
@@ -869,7 +869,7 @@ internal static class ReportExporter
                 route = "DIRECT " + route;
             }
             var noArrival = true;
-            if (planController.FlightPlan.Legs[planController.FlightPlan.Legs.Count - 1].Segment != null)
+            if (planController.FlightPlan.Legs.Count > 0 && planController.FlightPlan.Legs[planController.FlightPlan.Legs.Count - 1].Segment != null)
             {
                 // The scan walks back from the last step while steps still belong to a segment and
                 // stops at the first free-route step. The first arrival segment it meets is
