@@ -369,7 +369,6 @@ internal partial class DZC : Fc
             return;
         }
         D4A.Enabled = false;
-        bfu(false);
         if (p.Q6.x2.tLA)
         {
             if (p.Q6.x2.bi > 0)
@@ -382,6 +381,9 @@ internal partial class DZC : Fc
             }
         }
         h4B.bmq((hPb.Sy)1);
+        // Called after bmq has reset the counts, so an earlier completed load is not taken for
+        // this one.
+        bfu(false);
         c.caz(D4A, false);
     }
 

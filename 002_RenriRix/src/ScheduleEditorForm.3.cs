@@ -415,7 +415,6 @@ internal partial class ScheduleEditorForm : ThemedControl {
 		string report = AppContext2.AppHub.Tracker.FormatReport(ParseResult.ReportMode.Brief);
 		if (!string.IsNullOrEmpty(report)) {
 			this.refreshButton2.Enabled = false;
-			this.SetEnabledState(false);
 			if (AppContext2.GlobalFlags.PB.HasSnow) {
 				if (AppContext2.GlobalFlags.PB.WindSpeed > 0) {
 					// These placeholders stay until SetMetrics supplies real values.
@@ -426,6 +425,11 @@ internal partial class ScheduleEditorForm : ThemedControl {
 				}
 			}
 			this.navigator.RequestNearbyStations(MetarDownloader.RequestType.Nearest);
+			// Checked after the request has reset the counts, so an earlier completed batch is not
+			// taken for this one; a request that already reported its error is left as it is.
+			if (this.navigator.IsFetching) {
+				this.SetEnabledState(false);
+			}
 			this.SetActiveSelection(ActionKind.Third, null);
 			this.ChangeTracker.SetItemState(this.refreshButton2, false);
 		}
