@@ -434,6 +434,7 @@ internal partial class DZC : Fc
     private SgB Msb;
     private dRB XGB;
     private neB xuB;
+    private string CZdBase;
 
 
     /// <summary>
@@ -729,9 +730,13 @@ internal partial class DZC : Fc
         this.wp.Text = Bhd.B5C();
         this.W9.Text = Bhd.yxb();
         this.RjB.Text = Bhd.cei();
-        // += appends to the current text, so each call to up, including the one from xi, adds the
-        // suffix again.
-        this.CZd.Text += Bhd.psb();
+        // The designer text is kept on the first call, so each call to up, including the one from
+        // xi, sets the suffix on that base text.
+        if (this.CZdBase == null)
+        {
+            this.CZdBase = this.CZd.Text;
+        }
+        this.CZd.Text = this.CZdBase + Bhd.psb();
         // The unit setting picks the O4 and NtA for bdw, NKA and ZQ. Any value other than the two
         // handled leaves them unchanged.
         o4B.xD unitSetting = p.Q6.I1b.KNA[Module.aah<string>(2323963419u)];
