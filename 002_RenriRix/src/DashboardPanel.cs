@@ -240,10 +240,10 @@ internal class DashboardPanel : BasePanel
 	private void PresetButton_Click(object sender, EventArgs e)
 	{
 		ActionButton button = (ActionButton)sender;
-		// The preset slot is the fourth character of the button's Name parsed as an integer, less
-		// one, so it indexes dE from 0. A Name whose fourth character is not a digit makes
+		// The preset slot is the sixth character of the button's Tag parsed as an integer, less
+		// one, so it indexes dE from 0. A Tag whose sixth character is not a digit makes
 		// int.Parse throw here.
-		int num = int.Parse(button.Name.Substring(3, 1)) - 1;
+		int num = int.Parse(((string)button.Tag).Substring(5, 1)) - 1;
 		this.gateway.Ezc(AppState.vhB.ebb.dE[num].kJb, AppState.vhB.ebb.dE[num].ews, AppState.vhB.ebb.dE[num].KFc, AppState.vhB.ebb.dE[num].qv, AppState.vhB.ebb.dE[num].kmA, AppState.vhB.ebb.dE[num].C1C);
 		this.worker.wbA(button, false);
 	}
