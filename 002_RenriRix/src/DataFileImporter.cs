@@ -221,7 +221,7 @@ internal partial class DataFileImporter : ImporterBase
 
 										// secondLine is only read when onlyRunways is false, and
 										// this test relies on that to avoid dereferencing null.
-										if (!onlyRunways && !string.IsNullOrWhiteSpace(secondLine.Substring(107, 5)))
+										if (!onlyRunways && !string.IsNullOrWhiteSpace(secondLine.Substring(114, 5)))
 										{
 											airport.TransitionAltitude = int.Parse(secondLine.Substring(114, 5),
 																				   NumberStyles.Integer,
