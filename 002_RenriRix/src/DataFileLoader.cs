@@ -133,7 +133,7 @@ internal class DataFileLoader : CacheResolverBase
 							try
 							{
 								string text = array[0];
-								if (text != "cDAMAGEFACTORPERSQUAREINCH" && text != "DAMAGEFACTORPERSQUAREINCH" && text != "SKINTHICKNESSINCH" && text != "SPEEDLIMIT" && text != "INCH" && text != "PERSQUAREINCH" && text != "HINGEINCREASEFACTOR" && text != "NumberOfGeneratorChangeOvers" && text != "NumberOfGeneratorSinglePhaseFails")
+								if (text != "cDAMAGEFACTORPERSQUAREINCH" && text != "DAMAGEFACTORPERSQUAREINCH" && text != "FAILUREGROUP" && text != "ASSIGNFAILURE" && text != "CorrodedHingeMomentModifier" && text != "SKINTHICKNESSINCH" && text != "SPEEDLIMIT" && text != "INCH" && text != "PERSQUAREINCH" && text != "HINGEINCREASEFACTOR" && text != "NumberOfGeneratorChangeOvers" && text != "NumberOfGeneratorSinglePhaseFails")
 								{
 									continue;
 								}
