@@ -104,7 +104,7 @@ internal static class DataFiles
             var length = (int)(info.Length / 4);
             var values = new int[length];
             using (var stream = new System.IO.FileStream(AppDomain.CurrentDomain.BaseDirectory + "WindFactors.ini",
-                System.IO.FileMode.Open))
+                System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
             {
                 using (var reader = new System.IO.BinaryReader(stream))
                 {
@@ -148,7 +148,7 @@ internal static class DataFiles
         {
             var serializer = SerializerFactory.CreateModel();
             using (var stream = new System.IO.FileStream(AppDomain.CurrentDomain.BaseDirectory + "locGsData.TelmerexCommClient.binary",
-                System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.Read))
+                System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
             {
                 return serializer.Deserialize<ProjectData>(stream);
             }
