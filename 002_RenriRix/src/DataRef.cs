@@ -22,6 +22,8 @@ public class SdkConnection : IDisposable, ISDKCallback
 
     ISDK api;
 
+    private DuplexChannelFactory<ISDK> channelFactory;
+
     int nextID = 0;
     
     Dictionary<int, ArmedFailure> armedFailures = new Dictionary<int, ArmedFailure>();
@@ -110,6 +112,10 @@ public class SdkConnection : IDisposable, ISDKCallback
     public void Dispose()
     {
         disposed = true;
+        lock (connectionLock)
+        {
+            channelFactory?.Abort();
+        }
     }
 
     /// <summary>
@@ -128,10 +134,14 @@ public class SdkConnection : IDisposable, ISDKCallback
         binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
         binding.ReaderQuotas.MaxBytesPerRead = int.MaxValue;
 
+        // A factory left from an earlier connection is aborted, which also aborts its channel.
+        channelFactory?.Abort();
+
         var cf = new DuplexChannelFactory<ISDK>(
             this,
             binding,
             new EndpointAddress(connectionURL));
+        channelFactory = cf;
 
         api = cf.CreateChannel();
 
@@ -251,8 +261,13 @@ public class SdkConnection : IDisposable, ISDKCallback
         {
             foreach (var kvp in dict)
             {
-                // An update for an id not in datarefs throws KeyNotFoundException here.
-                datarefs[kvp.Key].dataChanged(kvp.Value);
+                // An update for an id not in datarefs is skipped.
+                DataRef dref;
+                lock (datarefs)
+                {
+                    datarefs.TryGetValue(kvp.Key, out dref);
+                }
+                dref?.dataChanged(kvp.Value);
             }
         }
     }
@@ -355,17 +370,12 @@ public class SdkConnection : IDisposable, ISDKCallback
         try
         {
             DataRef dref;
-            // The check is made outside the lock, so two threads can both miss and the second Add
-            // throws; the catch below turns that into null.
-            if (refDict.ContainsKey(key))
+            // The lookup and the add are made under one lock, so a key gets a single DataRef.
+            lock (refDict)
             {
-                dref = refDict[key];
-            }
-            else
-            {
-                dref = new DataRef(key, this);
-                lock (refDict)
+                if (!refDict.TryGetValue(key, out dref))
                 {
+                    dref = new DataRef(key, this);
                     refDict.Add(key, dref);
                 }
             }
@@ -393,15 +403,11 @@ public class SdkConnection : IDisposable, ISDKCallback
         try
         {
             DataRef dref;
-            if (refDict.ContainsKey(key))
+            lock (refDict)
             {
-                dref = refDict[key];
-            }
-            else
-            {
-                dref = new DataRef(key, this);
-                lock (refDict)
+                if (!refDict.TryGetValue(key, out dref))
                 {
+                    dref = new DataRef(key, this);
                     refDict.Add(key, dref);
                 }
             }
