@@ -138,9 +138,9 @@ static class Describer
 
         string featureInfo = DescribeFeatureEnd(feature.Title, feature.Style, heading, feature.Delta, feature.Caption, feature.Padding);
 
-        // The second end uses the first end's heading plus 1, normalized the same way. It is not
+        // The second end uses the first end's heading plus 180, normalized the same way. It is not
         // computed from Zeta again.
-        heading = (float)GeoMath2.AddNormalizedAngle(heading, 1);
+        heading = (float)GeoMath2.AddNormalizedAngle(heading, 180);
         featureInfo += DescribeFeatureEnd(feature.Label, feature.Style, heading, feature.Delta, feature.Footer, feature.Width);
 
         return featureInfo;
