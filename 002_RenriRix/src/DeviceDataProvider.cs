@@ -422,9 +422,9 @@ internal class DeviceDataProvider : SettingsReader
 				{
 					aircraft = new SettingsReader.TrafficAircraft();
 				}
-				// The timestamp is refreshed only when heading or speed changes. An aircraft whose
-				// values stay frozen for more than 15 s is dropped.
-				if (num4 == aircraft.Heading && num5 == aircraft.SpeedX && num7 == aircraft.SpeedY)
+				// The timestamp is refreshed only when position, heading or speed changes. An aircraft
+				// whose values stay frozen for more than 15 s is dropped.
+				if (num4 == aircraft.Heading && num5 == aircraft.SpeedX && num7 == aircraft.SpeedY && num == aircraft.Latitude && num2 == aircraft.Longitude)
 				{
 					if ((DateTime.Now - this.trafficUpdates[i]).TotalMilliseconds > 15000.0)
 					{
