@@ -117,10 +117,10 @@ internal class Distance
                     return this.Value / Formatter.ScaleE0b;
 
                 case DistanceUnit.Miles:
-                    return this.Value / Formatter.ScaleLGd;
+                    return this.Value * Formatter.ScaleLGd;
 
                 case DistanceUnit.Metres:
-                    return this.Value / Formatter.ScaleGyA;
+                    return this.Value * Formatter.ScaleGyA;
 
                 default:
                     throw new NotImplementedException();
