@@ -20,24 +20,24 @@ internal class DoubleTypeConverter : ITypeConverter
     }
 
     /// <summary>
-    /// An empty field becomes 0, boxed as int rather than double.
+    /// An empty field becomes 0, boxed as double.
     /// </summary>
     public object ConvertFromString(string text, IReaderRow row, MemberMapData propertyMapData)
     {
         // Number exists?
         if (string.IsNullOrEmpty(text))
-            return 0;
+            return 0.0;
 
         // Determine type
         if (text[0] == 'M')
         {
-            return int.Parse(text.Substring(1)); // Skip M
+            return (double)int.Parse(text.Substring(1)); // Skip M
         }
         else if (text[0] == '+')
         {
             // Integer division drops the fraction, so the part after the first digit adds only
             // whole hundreds, e.g. digits 250 add 2.
-            return int.Parse(text.Substring(1, 1)) + int.Parse(text.Substring(3, 3)) / 100;
+            return (double)(int.Parse(text.Substring(1, 1)) + int.Parse(text.Substring(3, 3)) / 100);
         }
         else if (text[0] == 'F')
         {
@@ -51,8 +51,8 @@ internal class DoubleTypeConverter : ITypeConverter
     public string ConvertToString(object value, IWriterRow row, MemberMapData propertyMapData)
     {
         double curVal = (double)value;
-        // Writes the M form, rounded to a whole number, which ConvertFromString reads back as an
-        // int.
+        // Writes the M form, rounded to a whole number, which ConvertFromString reads back as a
+        // whole-valued double.
         return "M" + System.Math.Round(curVal, 0);
     }
 }

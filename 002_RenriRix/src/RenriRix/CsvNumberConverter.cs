@@ -26,19 +26,19 @@ namespace RenriRix
 		}
 
 		/// <summary>
-		/// The first character of the cell picks the parsing rule. Each branch returns a different
-		/// boxed type (int or double), so callers must not assume one numeric type.
+		/// The first character of the cell picks the parsing rule. Every branch returns a boxed
+		/// double.
 		/// </summary>
 		public object ConvertFromString(string text, IReaderRow row, MemberMapData propertyMapData)
 		{
 			// Blank cells yield a lookup value instead of throwing.
 			if (string.IsNullOrEmpty(text))
 			{
-				return Module.zu<int>(2279875624u);
+				return (double)Module.zu<int>(2279875624u);
 			}
 			if (text[Module.zw<int>(1750054961u)] == Module.aaa<int>(2679214110u))
 			{
-				return int.Parse(text.Substring(Module.zz<int>(1625522034u)));
+				return (double)int.Parse(text.Substring(Module.zz<int>(1625522034u)));
 			}
 			if (text[Module.zz<int>(4076720648u)] == Module.zu<int>(2100122007u))
 			{
@@ -46,7 +46,7 @@ namespace RenriRix
 				string fractionPart = text.Substring(Module.zv<int>(4171483140u), Module.zz<int>(3398218687u));
 				// Both parts are parsed as integers; int.Parse throws on any non-digit inside
 				// either substring.
-				return int.Parse(wholePart) + int.Parse(fractionPart) / Module.zw<int>(3676699129u);
+				return (double)(int.Parse(wholePart) + int.Parse(fractionPart) / Module.zw<int>(3676699129u));
 			}
 			if (text[Module.zz<int>(4076720648u)] == Module.zu<int>(2205047010u))
 			{
