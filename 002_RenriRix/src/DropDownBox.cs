@@ -238,8 +238,8 @@ public class DropDownBox : UserControl
     {
         Rectangle bounds = this.GetAnchorBounds();
         Rectangle workingArea = Screen.GetWorkingArea(bounds);
-        // Example: working-area height 1040 and anchor top 700 gives 340.
-        return workingArea.Height - bounds.Top;
+        // Example: working-area bottom 1040 and anchor top 700 gives 340.
+        return workingArea.Bottom - bounds.Top;
     }
 
     protected virtual int GetContentHeight()
