@@ -132,7 +132,7 @@ using System.Windows.Forms;
             }
             else if (pressure > 1035.0)
             {
-                this.pressureValue = 900.0;
+                this.pressureValue = 1035.0;
             }
             else
             {
