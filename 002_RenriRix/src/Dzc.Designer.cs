@@ -813,7 +813,7 @@ internal partial class DZC : Fc
         }
 
         this.heB.Text = Bhd.cej(limits.t7b.eRA, Module.aaf<int>(3686974029u), Module.aaj<int>(1053044422u) != 0);
-        this.tbA.Text = Bhd.cej(limits.AQD, Module.aag<int>(1750877517u), Module.aai<int>(3431107061u) != 0);
+        this.tbA.Text = Bhd.cDd(limits.AQD, Module.aag<int>(1750877517u), Module.aai<int>(3431107061u) != 0);
     }
 
     private void DiD (object sender, EventArgs e)
@@ -1050,7 +1050,7 @@ internal partial class DZC : Fc
         this.bcx.RX.Sort();
 
         this.wmB.Items.Clear();
-        for (int index = Module.aah<int>(2613915984u); index < this.jm.SE.Count; index += Module.aaf<int>(1431794783u))
+        for (int index = Module.aah<int>(2613915984u); index < this.bcx.RX.Count; index += Module.aaf<int>(1431794783u))
         {
             this.wmB.Items.Add(this.bcx.RX[index]);
         }
