@@ -62,14 +62,14 @@ internal class E8C {
                         // Only "file" entries are taken, and entries whose value starts with
                         // ui_spn_ are skipped.
                         if (line.StartsWith("\"file\":") && !line.StartsWith("\"file\": \"ui_spn_")) {
-                            // Substring(8) drops the eight characters of "file": plus the space;
-                            // removing the closing quote and comma leaves the bare path, e.g.
-                            // "file": "abc", becomes abc.
-                            string scanFile = line.Substring(8).Replace("\",", "").Trim();
-                            // A value without a backslash is joined to the base path as is, with
-                            // no separator added.
+                            // Substring(9) drops the seven characters of "file": plus the space
+                            // and the opening quote; removing the closing quote and comma leaves
+                            // the bare path, e.g. "file": "abc", becomes abc.
+                            string scanFile = line.Substring(9).Replace("\",", "").Trim();
+                            // A value without a backslash is joined to the base path with a
+                            // backslash separator.
                             if (!scanFile.Contains(@"\")) {
-                                scanFile = basePath + scanFile;
+                                scanFile = basePath + @"\" + scanFile;
                             }
 
                             zwB(Ofb.AnA(scanFile));
@@ -78,7 +78,7 @@ internal class E8C {
                 }
             }
 
-            zwB(basePath + @"\ATCFLIGHTPLANSWITHEFCALL.PLN");
+            zwB(basePath + @"\ATCFLIGHTPLANSWITHEFCALL");
         }
         catch (Exception ex) {
             // An exception stops the scan of the list, but plans registered before it still count
@@ -183,9 +183,12 @@ internal class E8C {
                                 }
 
                                 plan.ab = plan.ab.TrimEnd(['"', ' ']);
-                                // Positions, nodes and labels belong to one plan and are cleared
-                                // here so nothing carries over from the previous plan.
+                                // Positions, nodes, labels, the open route and the pending type
+                                // belong to one plan and are cleared here so nothing carries over
+                                // from the previous plan.
                                 positions.Clear();
+                                currentRoute = null;
+                                pendingType = eF.UJA;
                                 nodes.Clear();
                                 labels.Clear();
                                 skipPlan = false;
@@ -287,7 +290,7 @@ internal class E8C {
                                 if (currentRoute.fiz == null) { currentRoute.fiz = []; }
                                 currentRoute.fiz.Add(routePoint);
 
-                                if (tokens[0] == "AGL/ALT" || tokens[0] == "AGL/ALT</DepartureLLAPosition>" || tokens[1] == "AGL/ALT>" || tokens[0] == "AGL/ALT</DestinationLLAPosition>") {
+                                if (tokens[0] == "AGL/ALT" || tokens[0] == "AGL/ALT</DepartureLLAPosition>" || tokens[1] == "AGL/ALT>" || tokens[0] == "AGL/ALT>" || tokens[0] == "AGL/ALT</DestinationLLAPosition>") {
                                     if (tokens[0] == "StartUpName>Empty" || tokens[0] == "StartUpName") {
                                         plan.fjh.Remove(currentRoute);
                                     }
@@ -350,7 +353,7 @@ internal class E8C {
                                         labels.Add(tokens[2], label);
                                     }
 
-                                    link.B8A = labels[tokens[6]];
+                                    link.B8A = labels[tokens[2]];
                                 }
 
                                 if (plan.fjg == null) { plan.fjg = []; }
@@ -370,7 +373,7 @@ internal class E8C {
                                     startn = 5;
                                 }
                                 else {
-                                    position.eD = ParsePositionType(tokens[1], tokens[3]);
+                                    position.eD = ParsePositionType(tokens[0], tokens[3]);
                                     startn = 6;
                                 }
 
