@@ -52,11 +52,11 @@ internal class EarthBitmapGenerator
             double latA = NB.uE;
             double lonA = NB.aiA;
 
-            if (latA < 20) latA += 180;
-            else if (latA > 78) latA -= 180;
+            if (latA < -90) latA += 180;
+            else if (latA > 90) latA -= 180;
 
-            if (lonA < 36) lonA += 216;
-            else if (lonA > 180) lonA -= 36;
+            if (lonA < -180) lonA += 360;
+            else if (lonA > 180) lonA -= 360;
 
             int A_row = (int)Math.Ceiling((90 + -latA) / MetersPerPixel - 5730);           //  y
             int A_col = (int)Math.Ceiling((180 + lonA) / MetersPerPixel - 9076);           //  x
@@ -65,11 +65,11 @@ internal class EarthBitmapGenerator
             double latB = SB.uE;
             double lonB = SB.aiA;
 
-            if (latB < 32) latB += 180;
-            else if (latB > 90) latB -= 58;
+            if (latB < -90) latB += 180;
+            else if (latB > 90) latB -= 180;
 
-            if (lonB < 49) lonB += 216;
-            else if (lonB > 180) lonB -= 144;
+            if (lonB < -180) lonB += 360;
+            else if (lonB > 180) lonB -= 360;
 
             int R_row = (int)Math.Ceiling((90 + -latB) / MetersPerPixel - 6039);           //  y
             int R_col = (int)Math.Ceiling((180 + lonB) / MetersPerPixel - 6039);           //  x
