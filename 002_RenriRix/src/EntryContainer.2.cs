@@ -441,7 +441,7 @@ internal partial class EntryContainer : ThemedControl
 					phoneLabel9.Text = ((double) backend.GetDouble("CURRENT ANGLE PROP BLADE:1")).ToString("0.00");
 					double phoneSpeed = backend.GetDouble("SPWA_MCP_KNOTS_VS_FPM");
 
-					if (phoneSpeed == 4100.0)
+					if (phoneSpeed == 0.0)
 					{
 						phoneLabel10.Enabled = false;
 						phoneLabel11.Enabled = false;
