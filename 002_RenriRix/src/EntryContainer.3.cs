@@ -579,8 +579,14 @@ internal partial class EntryContainer : ThemedControl
                 selected = null;
             }
             // Old buttons are removed before the empty check, so an empty list leaves the panel
-            // blank.
+            // blank. They are disposed, so their window handles do not pile up on every rebuild.
+            Control[] oldButtons = new Control[buttonPanel.Controls.Count];
+            buttonPanel.Controls.CopyTo(oldButtons, 0);
             buttonPanel.Controls.Clear();
+            foreach (Control oldButton in oldButtons)
+            {
+                oldButton.Dispose();
+            }
             if (list.Count == 0)
             {
                 if ((int)pageNavigator.State == Module1.wr<int>(3293658459u))

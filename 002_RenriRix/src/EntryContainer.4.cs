@@ -32,7 +32,13 @@ internal partial class EntryContainer : ThemedControl
 
             // Controls and styles are cleared before rebuilding; otherwise styles pile up on every
             // page change.
+            var oldControls = itemsLayout.Controls.Cast<Control>().ToList();
             itemsLayout.Controls.Clear();
+            foreach (var oldControl in oldControls)
+            {
+                toolTip.SetToolTip(oldControl, null);
+                oldControl.Dispose();
+            }
             itemsLayout.ColumnStyles.Clear();
             itemsLayout.RowStyles.Clear();
 
@@ -178,8 +184,8 @@ internal partial class EntryContainer : ThemedControl
 
         // Clamped so that Prev never moves before the first entry.
         pageOffset2 = Math.Max(pageOffset2 - pageSize, 0);
-        UpdatePerPage(navPoint);
         controlHelper.SetItemState(button, false);
+        UpdatePerPage(navPoint);
     }
 
     /// <summary>
@@ -194,8 +200,8 @@ internal partial class EntryContainer : ThemedControl
 
         // No upper clamp here. Next is only enabled while entries remain after the current page.
         pageOffset2 += pageSize;
-        UpdatePerPage(navPoint);
         controlHelper.SetItemState(button, false);
+        UpdatePerPage(navPoint);
     }
 
     /// <summary>
@@ -330,7 +336,7 @@ internal partial class EntryContainer : ThemedControl
                     Log.Debug("Sending {0} : {1} {2}", control.Title, val,
                         EnumLabels.StatusLabel(control.Priority));
 
-                    var offset = int.Parse(control.Title, NumberStyles.Integer | NumberStyles.HexNumber);
+                    var offset = int.Parse(control.Title, NumberStyles.HexNumber);
                     // Priority picks the width and signedness of the value written.
                     switch (control.Priority)
                     {
