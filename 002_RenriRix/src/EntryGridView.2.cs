@@ -121,11 +121,12 @@ internal partial class EntryGridView : ThemedUserControl {
             }
         }
         /// <summary>
-        /// Compares the ToString() text of this object with that of obj, so obj can be of any type.
+        /// Compares the ToString4() text of this object with that of obj (its ToString() text when it
+        /// is not a GridEntry), so obj can be of any type.
         /// A null obj throws NullReferenceException. The comparison kind is read from Module1.
         /// </summary>
         public int CompareTo(object obj) {
-            return string.Compare(ToString(), obj.ToString(), (System.StringComparison)Module1.qy<int>(508987764u));
+            return string.Compare(ToString4(), obj is GridEntry ? ((GridEntry)obj).ToString4() : obj.ToString(), (System.StringComparison)Module1.qy<int>(508987764u));
         }
         /// <summary>
         /// Joins Key and Value with a separator read from Module1. string.Concat treats a null part
