@@ -23,7 +23,7 @@ internal class EntryImporter {
 			return Module1.wr<int>(4136959822u);
 		var count = Module1.wp<int>(3761960705u);
 		foreach (ElementMeta meta in group.Members) {
-			var glyph = new Glyph{Code = meta.Title, Name = meta.Code };
+			var glyph = new Glyph{Code = meta.Code, Name = meta.Title };
 			// Known facilities supply position and elevation; otherwise the configuration's own
 			// coordinates and level are used.
 			if (Document.Metadata.ItemsById.ContainsKey(glyph.Code)) {
