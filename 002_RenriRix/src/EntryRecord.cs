@@ -601,11 +601,12 @@ internal class EntryRecord : BaseRecord
 			new PointElement((fWb)Module.aab<int>(3926266881u), (Bqb)Module.za<int>(3270585400u), this),
 			new PointElement((fWb)Module.zs<int>(797254663u), (Bqb)Module.za<int>(1155986461u), this)
 		};
-		// The slot is set outside the loop and only updated on a match, so an element whose
-		// subtype matches no branch is written into the last slot chosen.
+		// The slot is reset for each element and only updated on a match, so an element whose
+		// subtype matches no branch goes after the fixed slots.
 		int slot = Module.zs<int>(1459688400u);
 		foreach (BaseRecord current in base.UpB)
 		{
+			slot = -1;
 			// Every element is re-parented to this record, including ones that were read under
 			// another parent.
 			current.TWA = this;
@@ -625,7 +626,14 @@ internal class EntryRecord : BaseRecord
 				{
 					slot = Module.ya<int>(567654177u);
 				}
-				list[slot] = current;
+				if (slot < 0)
+				{
+					list.Add(current);
+				}
+				else
+				{
+					list[slot] = current;
+				}
 				break;
 			case 1:
 				elementType = ((ValueElement)current).evu;
@@ -637,7 +645,14 @@ internal class EntryRecord : BaseRecord
 				{
 					slot = Module.aab<int>(4140534050u);
 				}
-				list[slot] = current;
+				if (slot < 0)
+				{
+					list.Add(current);
+				}
+				else
+				{
+					list[slot] = current;
+				}
 				break;
 			case 2:
 				elementType = ((ValueElement)current).evu;
@@ -649,7 +664,14 @@ internal class EntryRecord : BaseRecord
 				{
 					slot = Module.aab<int>(4140534050u);
 				}
-				list[slot] = current;
+				if (slot < 0)
+				{
+					list.Add(current);
+				}
+				else
+				{
+					list[slot] = current;
+				}
 				break;
 			case 3:
 				elementType = ((TextElement)current).cCC;
@@ -681,7 +703,14 @@ internal class EntryRecord : BaseRecord
 				{
 					slot = Module.aab<int>(3874829592u);
 				}
-				list[slot] = current;
+				if (slot < 0)
+				{
+					list.Add(current);
+				}
+				else
+				{
+					list[slot] = current;
+				}
 				break;
 			}
 			case 10:
@@ -791,6 +820,11 @@ internal class EntryRecord : BaseRecord
 				i += Module.ya<int>(3392737795u);
 				this.chunkLength = BitConverter.ToInt32(b, i);
 				i += Module.aaa<int>(503377002u);
+				bool flag6 = this.chunkLength < Module.zs<int>(56281570u);
+				if (flag6)
+				{
+					break;
+				}
 				// A chunk that claims more bytes than remain moves the cursor near the end of the
 				// buffer, which ends the loop instead of reading past the data.
 				bool flag5 = this.chunkLength > b.Length - i + Module.aaa<int>(3139529253u);
