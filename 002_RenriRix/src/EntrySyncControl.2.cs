@@ -178,7 +178,9 @@ internal partial class EntrySyncControl : ThemedControl
             {
                 selectedKey = null;
             }
+            List<Control> oldGroupButtons = chartPanel.Controls.Cast<Control>().ToList();
             chartPanel.Controls.Clear();
+            oldGroupButtons.ForEach(c => c.Dispose());
 
             // With no groups the panel stays empty and the hide calls below are skipped.
             if (groups.Count == 0)
@@ -211,7 +213,7 @@ internal partial class EntrySyncControl : ThemedControl
             else
             {
                 groupPageCount = groups.Count;
-                firstGroupIndex = 1;
+                firstGroupIndex = 0;
             }
 
 
@@ -284,7 +286,7 @@ internal partial class EntrySyncControl : ThemedControl
                     SelectGroup(button);
                 }
 
-                y += buttonHeight + 35;
+                y += buttonHeight + 2;
                 ++count;
 
                 if (count == groupPageCount)
@@ -354,14 +356,14 @@ internal partial class EntrySyncControl : ThemedControl
     }
 
     /// <summary>
-    /// Moves back one page; firstGroupIndex is clamped to at least 1.
+    /// Moves back one page; firstGroupIndex is clamped to at least 0.
     /// </summary>
     private void OnGroupPageUp(object sender, EventArgs e) 
     {
         ThemedButton button = (ThemedButton)sender;
 
         //First, clear the current set of buttons
-        firstGroupIndex = Math.Max(firstGroupIndex - groupPageCount, 1);
+        firstGroupIndex = Math.Max(firstGroupIndex - groupPageCount, 0);
         BuildGroupButtons(currentKey);
 
         eventRouter.SetItemState(button, true);
@@ -527,7 +529,9 @@ internal partial class EntrySyncControl : ThemedControl
                 }
             }
 
+            List<Control> oldEntryButtons = detailLayout.Controls.Cast<Control>().ToList();
             detailLayout.Controls.Clear();
+            foreach (Control old in oldEntryButtons) { ownerDrawList.SetToolTip(old, null); old.Dispose(); }
             detailLayout.ColumnStyles.Clear();
             detailLayout.RowStyles.Clear();
 
