@@ -391,6 +391,7 @@ namespace Expository
                     // of this block.
                     string oldSoundFolder = string.Concat(AppFolders.GetDataFolder(), Module1.ValueU<string>(861119407u));
                     Dictionary<string, string> soundFolders = SimulatorCatalog.GetSoundFolders();
+                    bool keepOldFolder = soundFolders.Count == 0;
                     foreach (AircraftModelAndHost item in AircraftAndHost)
                     {
                         DisplaySettings display = item.Display;
@@ -455,6 +456,7 @@ namespace Expository
                             try
                             {
                                 string newFileName = FileNames.FromName(sound.Name);
+                                bool copied = false;
                                 // The search matches on the stored file name without its
                                 // extension, so a file with any extension that fits the pattern is
                                 // picked up.
@@ -475,16 +477,20 @@ namespace Expository
                                                 // exists at the target. A failed copy is logged and
                                                 // the loop moves on to the next folder.
                                                 File.Copy(file, target, true);
+                                                copied = true;
                                             }
                                             catch (Exception ex)
                                             {
+                                                keepOldFolder = true;
                                                 logger.Info(ex, Module1.ValueZ<string>(1649313569u), file);
                                             }
                                         }
                                     }
-                                    // The sound is renamed whenever at least one file matched,
-                                    // even if some or all of the copies failed.
-                                    sound.FileName = newFileName;
+                                    // The sound is renamed only if at least one copy succeeded.
+                                    if (copied)
+                                    {
+                                        sound.FileName = newFileName;
+                                    }
                                 }
                                 else
                                 {
@@ -506,8 +512,12 @@ namespace Expository
                         }
                     }
                     // The true argument deletes the old folder recursively. This line is reached
-                    // only if every profile above was processed without an uncaught exception.
-                    Directory.Delete(oldSoundFolder, true);
+                    // only if every profile above was processed without an uncaught exception,
+                    // and the folder is kept if any copy failed or no sound folder exists.
+                    if (!keepOldFolder)
+                    {
+                        Directory.Delete(oldSoundFolder, true);
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -646,9 +656,9 @@ namespace Expository
                     }
                 }
             }
-            if (version < Module1.ValueF<int>(3962240059u))
+            if (version < Module1.ValueF<int>(3962240059u) && DcsSettings != null)
             {
-                // This block reads and writes DcsSettings without a null check.
+                // This block reads and writes DcsSettings only when it is present.
                 LegacyMigration.Upgrade(DcsSettings);
                 if (DcsSettings.ExportPath == null)
                 {
