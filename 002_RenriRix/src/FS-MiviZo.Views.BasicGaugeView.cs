@@ -38,7 +38,17 @@ internal partial class EntryGridView : ThemedUserControl {
         // The grid is rebuilt from nothing on every call. Clearing the styles as well as the
         // controls keeps old row and column sizes from building up across redraws and page
         // changes.
+        Control[] oldControls = new Control[this.gridPanel.Controls.Count];
+        this.gridPanel.Controls.CopyTo(oldControls, 0);
         this.gridPanel.Controls.Clear();
+        if (this.IsHandleCreated)
+        {
+          this.BeginInvoke(new System.Action(() => this.DisposeGridControls(oldControls)));
+        }
+        else
+        {
+          this.DisposeGridControls(oldControls);
+        }
         this.gridPanel.ColumnStyles.Clear();
         this.gridPanel.RowStyles.Clear();
         if (list.Count == 0)
@@ -158,6 +168,14 @@ internal partial class EntryGridView : ThemedUserControl {
       catch (System.Exception ex)
       {
         Log.Error(ex, Module1.qr<string>(4240283142u));
+      }
+    }
+    private void DisposeGridControls(Control[] oldControls)
+    {
+      foreach (Control control in oldControls)
+      {
+        this.toolTip.SetToolTip(control, null);
+        control.Dispose();
       }
     }
     private void OnPreviousPageClick(object sender, System.EventArgs e)
