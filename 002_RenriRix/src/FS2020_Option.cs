@@ -74,7 +74,10 @@ internal partial class FS2020_Option : Fc
     {
         if (avo.GPA)
             return;
-        VLA.VG.ekp = int.Parse(avo.Text);
+        int _port;
+        if (!int.TryParse(avo.Text, out _port))
+            return;
+        VLA.VG.ekp = _port;
         p.b7B.Cid();
         ApplySim1Settings();
     }
@@ -192,7 +195,10 @@ internal partial class FS2020_Option : Fc
     {
         if (DqD.GPA)
             return;
-        VLA.VG.gLB = int.Parse(DqD.Text);
+        int _port;
+        if (!int.TryParse(DqD.Text, out _port))
+            return;
+        VLA.VG.gLB = _port;
         p.b7B.Cid();
         ApplySim2Settings();
     }
@@ -651,7 +657,10 @@ internal partial class FS2020_Option : Fc
     {
         if (awi.GPA)
             return;
-        VLA.VG.dE = int.Parse(awi.Text);
+        int _port;
+        if (!int.TryParse(awi.Text, out _port))
+            return;
+        VLA.VG.dE = _port;
         p.b7B.Cid();
         ApplySim8Settings();
     }
@@ -825,7 +834,10 @@ internal partial class FS2020_Option : Fc
     {
         if (DvC.GPA)
             return;
-        VLA.VG.bSB = int.Parse(DvC.Text);
+        int _port;
+        if (!int.TryParse(DvC.Text, out _port))
+            return;
+        VLA.VG.bSB = _port;
         p.b7B.Cid();
         Kt.mB();
     }
@@ -843,7 +855,10 @@ internal partial class FS2020_Option : Fc
     {
         if (FGB.GPA)
             return;
-        VLA.VG.X8b = int.Parse(FGB.Text);
+        int _port;
+        if (!int.TryParse(FGB.Text, out _port))
+            return;
+        VLA.VG.X8b = _port;
         p.b7B.Cid();
         ass.mB();
     }
