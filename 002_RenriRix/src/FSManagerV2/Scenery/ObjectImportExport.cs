@@ -50,6 +50,8 @@ namespace FSManagerV2.Scenery
                 return false;
             string textureFolder = string.Concat(airportPath, Module.uc<string>(3476920810u));
             DirectoryInfo di = new DirectoryInfo(textureFolder);
+            if (!di.Exists)
+                return false;
             if (di.GetFiles(Module.uk<string>(1803511488u)).Count() == 0)
                 return false;
             return true;
@@ -99,13 +101,22 @@ namespace FSManagerV2.Scenery
             RectangleF bounds = new RectangleF(Module.ua<float>(3104768767u), Module.ua<float>(2467980408u), Module.uk<float>(2924928016u), Module.uc<float>(1393847691u));
             this.map = new NavigationMap(bounds);
             List<MapObject> list = database.Map.GetAll(bounds);
+            List<KeyValuePair<Airport, List<Procedure>>> oldProcedures = new List<KeyValuePair<Airport, List<Procedure>>>();
             foreach (Airport airport in list.Where(o => o is Airport))
             {
+                oldProcedures.Add(new KeyValuePair<Airport, List<Procedure>>(airport, airport.Procedures));
                 // Cleared before loading so that AddProcedure starts new lists instead of adding
                 // to the old ones.
                 airport.Procedures = null;
             }
             Load(parent, path);
+            if (IsError)
+            {
+                // On failure the old procedures and the old map are kept.
+                foreach (KeyValuePair<Airport, List<Procedure>> pair in oldProcedures)
+                    pair.Key.Procedures = pair.Value;
+                return database;
+            }
             // Listed again after Load because airports now hold the newly read procedures.
             list = database.Map.GetAll(bounds);
             foreach (MapObject obj in list.Where(o => !(o is Waypoint)))
