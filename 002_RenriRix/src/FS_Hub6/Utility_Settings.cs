@@ -200,13 +200,13 @@ namespace FS_Hub6
         private void buttonImport_Click(object sender, EventArgs e)
         {
             // The text-box import passes null entries and takes overwrite from the check box,
-            // which is checked by default.
-            ImportSettings(textImportPath.Text, checkImportOverwrite.Checked, null);
+            // which is checked by default, and the backup from its own check box.
+            ImportSettings(textImportPath.Text, checkImportOverwrite.Checked, null, checkImportBackup.Checked);
         }
 
-        private void ImportSettings(string path, bool overwrite, List<SettingsPackage.Entry> entries = null)
+        private void ImportSettings(string path, bool overwrite, List<SettingsPackage.Entry> entries = null, bool backup = true)
         {
-            CommonResult result = UtilitySettingsExtensions.ImportSettings(this, path, overwrite, entries, true);
+            CommonResult result = UtilitySettingsExtensions.ImportSettings(this, path, overwrite, entries, backup);
             process_message(result, "import");
         }
 
