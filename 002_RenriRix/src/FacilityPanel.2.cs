@@ -49,7 +49,7 @@ internal partial class FacilityPanel : UserControl, IDisplayable
 				}
 			}
 
-			if (selected > 0 && selected <= lastCount)
+			if (selected > 0 && selected < selectionCombo.Items.Count)
 			{
 				selectionCombo.SelectedIndex = selected;
 			}
