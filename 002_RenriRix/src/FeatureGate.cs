@@ -292,8 +292,8 @@ internal class FeatureGate
 
         if (enabled)
         {
-            // Enabling writes the feature's ActiveValue, or 1000 when it has none (-1).
-            backend.IA(key, definitions[key].ActiveValue != -1 ? definitions[key].ActiveValue : 1000, true);
+            // Enabling writes the feature's ActiveValue, or 100 when it has none (-1).
+            backend.IA(key, definitions[key].ActiveValue != -1 ? definitions[key].ActiveValue : 100, true);
         }
         else
         {
