@@ -161,8 +161,8 @@ internal abstract class FeatureLoader
         string r = string.Empty;
         if (path.StartsWith(Path.DirectorySeparatorChar.ToString() + Path.DirectorySeparatorChar))
         {
-            r = path.Substring(2, path.IndexOf(Path.DirectorySeparatorChar, 2) + 
-                3 - 1);
+            r = path.Substring(0, path.IndexOf(Path.DirectorySeparatorChar, 2) +
+                1);
         }
         return r;
     }
@@ -364,6 +364,10 @@ internal abstract class FeatureLoader
                 else
                 {
                     Log.Debug("Airport {icao} is not the first of type, extending preexisting.", record.Label);
+                    if (features.ContainsKey(record.Label))
+                    {
+                        facility = features[record.Label];
+                    }
                 }
             }
             else
@@ -956,7 +960,7 @@ internal abstract class FeatureLoader
     private void MergeMarkings(Facility facility, SceneryRecord record, List<PointF> points)
     {
 
-        if (record.Groups == null || (record.Groups.Count == 0 && record.Lists == null || (record.Lists.Count == 0 && record.Markers == null || record.Markers.Count == 0)))
+        if (record.Groups == null || (record.Groups.Count == 0 && record.Lists == null) || record.Markers == null || record.Markers.Count == 0)
         {
             return;
         }
@@ -1107,7 +1111,7 @@ internal abstract class FeatureLoader
                                         binding.Style = Appearance.Unknown;
                                     }
                                 }
-                                if (Enum.IsDefined(typeof(Appearance), (int)marker.Role))
+                                else if (Enum.IsDefined(typeof(Appearance), (int)marker.Role))
                                 {
                                     binding.Style = (Appearance)marker.Role;
                                 }
@@ -1149,7 +1153,7 @@ internal abstract class FeatureLoader
                 {
                     double bearing = GeoMath2.InitialBearing(binding.Primary.X, binding.Primary.Y, binding.Secondary.X, binding.Secondary.Y);
                     bool forward = directions[marking];
-                    marking.Weight = forward ? bearing : GeoMath2.AddNormalizedAngle(bearing, 360.0);
+                    marking.Weight = forward ? bearing : GeoMath2.AddNormalizedAngle(bearing, 180.0);
                     break;
                 }
             }
@@ -1300,7 +1304,7 @@ internal abstract class FeatureLoader
                     boundary.Material = Appearance.Unknown;
                 }
             }
-            if (Enum.IsDefined(typeof(Appearance), (int)item.State))
+            else if (Enum.IsDefined(typeof(Appearance), (int)item.State))
             {
                 boundary.Material = (Appearance)item.State;
             }

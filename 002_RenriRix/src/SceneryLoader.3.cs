@@ -650,7 +650,7 @@ internal class SceneryLoader
 	{
 		// Unlike runways, taxi data is not merged. Once this check passes, the existing paths and
 		// hold shorts are cleared and rebuilt from this record alone.
-		if (record.TaxiPoints == null || (record.TaxiPoints.Count == 0 && record.TaxiNames == null) || (record.TaxiNames.Count == 0 && record.TaxiPaths == null) || record.TaxiPaths.Count == 0)
+		if (record.TaxiPoints == null || (record.TaxiPoints.Count == 0 && record.TaxiNames == null) || record.TaxiPaths == null || record.TaxiPaths.Count == 0)
 		{
 			return;
 		}
