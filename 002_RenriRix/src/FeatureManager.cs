@@ -144,9 +144,26 @@ class FeatureManager
 
     private void AttachClient()
     {
+        bool wasInitialized = this.initialized;
+        if (this.client != null)
+        {
+            if (wasInitialized == true)
+            {
+                this.Teardown();
+            }
+
+            this.client.Refreshed -= this.OnRefreshed;
+            this.client.MetricRecorded -= OnMetricRecorded;
+        }
+
         this.client = ServiceClient.GetInstance();
         this.client.Refreshed += this.OnRefreshed;
         this.client.MetricRecorded += OnMetricRecorded;
+
+        if (wasInitialized == true)
+        {
+            this.Initialize();
+        }
     }
 
     private void OnRefreshed()
@@ -424,14 +441,14 @@ class FeatureManager
         {
             if (entry.IsEnabled == true)
             {
-                this.client.TryInvokeEvent(entry.Key, 0);
+                this.client.TryInvokeEvent(entry.Key, 1);
             }
         }
     }
 
     private void OnMetricRecorded(string name, uint value)
     {
-        if (this.initialized == false || !name.StartsWith("Light"))
+        if (this.initialized == false || !this.Entries.ContainsKey(name))
         {
             return;
         }

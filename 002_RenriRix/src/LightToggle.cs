@@ -103,6 +103,11 @@ internal class LightToggle
 
     private void AttachClient()
     {
+        if (client != null)
+        {
+            client.Refreshed -= OnClientRefreshed;
+            client.MetricRecorded -= OnMetricRecorded;
+        }
         client = ServiceClient.GetInstance();
         client.Refreshed += OnClientRefreshed;
         client.MetricRecorded += OnMetricRecorded;

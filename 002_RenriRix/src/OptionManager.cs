@@ -138,6 +138,12 @@ class OptionManager
 
     private void AttachClient()
     {
+        if (this.client != null)
+        {
+            this.client.Refreshed -= this.OnRefreshed;
+            this.client.MetricRecorded -= OnMetricRecorded;
+        }
+
         this.client = ServiceClient.GetInstance();
         this.client.Refreshed += this.OnRefreshed;
         this.client.MetricRecorded += OnMetricRecorded;
@@ -268,16 +274,15 @@ class OptionManager
         {
             if (entry.IsEnabled == true)
             {
-                this.client.TryInvokeEvent(entry.Key, 0);
+                this.client.TryInvokeEvent(entry.Key, 1);
             }
         }
     }
 
     private void OnMetricRecorded(string name, uint value)
     {
-        // Ignored until initialized, and ignored for any name without the "ann" prefix. The prefix
-        // comparison uses the current culture and is case-sensitive.
-        if (this.initialized == false || !name.StartsWith("ann"))
+        // Ignored until initialized, and ignored for any name that is not an entry key.
+        if (this.initialized == false || !this.Entries.ContainsKey(name))
         {
             return;
         }

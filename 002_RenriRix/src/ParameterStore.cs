@@ -38,6 +38,11 @@ class ParameterStore
 
     private void Subscribe()
     {
+        if (serviceClient != null)
+        {
+            serviceClient.Refreshed -= OnRefreshed;
+            serviceClient.MetricRecorded -= OnMetricRecorded;
+        }
         serviceClient = ServiceClient.GetInstance();
         serviceClient.Refreshed += OnRefreshed;
         serviceClient.MetricRecorded += OnMetricRecorded;
