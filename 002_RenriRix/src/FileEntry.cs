@@ -41,7 +41,7 @@ internal class FileEntry : IComparable
 	{
 		get
 		{
-			if (this.file.Name.Substring(0x40, 0x0A).ToUpper() == "ENGINE")
+			if (this.file.Name.Length >= 0x40 + "ENGINE".Length && this.file.Name.Substring(0x40, "ENGINE".Length).ToUpper() == "ENGINE")
 			{
 				return "2";
 			}
