@@ -73,7 +73,7 @@ class FileIndexer
                         // the tag name, skipping the separator that follows it.
                         if (text4.Length > 15 && text4.Substring(0, 15) == "<LibraryPackage")
                         {
-                            text = text4.Substring(17).Trim();
+                            text = text4.Substring(16).Trim();
                         }
                         else if (text4.Length > 12 && text4.Substring(0, 11) == "<Reference ")
                         {
