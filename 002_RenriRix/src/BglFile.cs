@@ -367,8 +367,7 @@ internal class BglFile : SceneryObject
                offsets.Add(dataOffset);
                if ((int)section.Type == Module1.uo<int>(456686550u))
                {
-                  // The stored offset adds the index entry position to the data offset.
-                  AnimationFacility facility = new AnimationFacility(ReadBlock(dataOffset, dataSize), position + dataOffset, this);
+                  AnimationFacility facility = new AnimationFacility(ReadBlock(dataOffset, dataSize), Offset + dataOffset, this);
                   _animationFacilities.Add(facility);
                }
             }

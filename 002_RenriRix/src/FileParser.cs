@@ -265,7 +265,7 @@ internal class FileParser : SceneryObject
 					// without keeping anything.
 					if ((int)section.Type == Module1.wr<int>(342387365u))
 					{
-						SectionRecord record = new SectionRecord(ByteSlices.Slice(data, entryOffset, length), position + entryOffset, this);
+						SectionRecord record = new SectionRecord(ByteSlices.Slice(data, entryOffset, length), index + entryOffset, this);
 						SectionRecords.Add(record);
 					}
 				}

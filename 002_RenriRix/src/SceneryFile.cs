@@ -327,9 +327,7 @@ internal class SceneryFile : SceneryObject
 			if ((int)section.Kind == Module1.us<int>(2259729485u))
 			{
 				CheckRange(entryOffset, entrySize);
-				// The stored offset is position plus entryOffset. It is not a file offset taken
-				// from fOA.
-				qNb groupEntry = new qNb(DIb.bjb(data, entryOffset, entrySize), position + entryOffset, this);
+				qNb groupEntry = new qNb(DIb.bjb(data, entryOffset, entrySize), fOA + entryOffset, this);
 				groupEntryList.Add(groupEntry);
 			}
 		}

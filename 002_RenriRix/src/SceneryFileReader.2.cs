@@ -271,7 +271,7 @@ internal class SceneryFileReader : SceneryNode
 				list.Add(groupOffset);
 				if (record.Kind == (RecordKind)Module1.um<int>(1247030268u))
 				{
-					GroupEntry group = new GroupEntry(BufferSlicer.vUA(data, groupOffset, groupLength), position + groupOffset, this);
+					GroupEntry group = new GroupEntry(BufferSlicer.vUA(data, groupOffset, groupLength), skA + groupOffset, this);
 					groups.Add(group);
 				}
 			}

@@ -182,7 +182,7 @@ internal class SceneryFileReader : SceneryObject2 {
             if (!seen.Contains(entryOffset)) {
                 seen.Add(entryOffset);
                 if ((int)b.Kind == Module1.se<int>(3447026837u) && IsWithinData(entryOffset, length)) {
-                    FaceEntry item = new FaceEntry(ByteSlicer.Slice(data, entryOffset, length), position + entryOffset, this);
+                    FaceEntry item = new FaceEntry(ByteSlicer.Slice(data, entryOffset, length), Offset + entryOffset, this);
                     FaceEntries.Add(item);
                 }
             }

@@ -251,7 +251,7 @@ internal class SceneryFileReader : SceneryObject
                 list.Add(position);
                 if ((int)entry.CDe == Module1.uj<int>(3843729189u))
                 {
-                    ImageRef image = new ImageRef(ByteReader.ddh(data, position, size), offset + position, this);
+                    ImageRef image = new ImageRef(ByteReader.ddh(data, position, size), Z2 + position, this);
                     images.Add(image);
                 }
             }

@@ -318,9 +318,7 @@ internal class eBb : jc
                 seenOffsets.Add(recordOffset);
                 if ((int)section.XLb == Module1.pq<int>(1768195159u))
                 {
-                    // The stored position is the table slot plus the record offset, so the offsets
-                    // in this table are relative to their slot.
-                    Hk.Add(new ix(jx.TgB(data, recordOffset, recordLength), position + recordOffset, this));
+                    Hk.Add(new ix(jx.TgB(data, recordOffset, recordLength), Xu + recordOffset, this));
                 }
             }
             position += Module1.pw<int>(759408962u);
