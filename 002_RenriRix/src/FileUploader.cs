@@ -56,7 +56,7 @@ internal sealed class FileUploader
         try
         {
             var webRequest = (HttpWebRequest)ar.AsyncState;
-            using (var stream = webRequest.GetRequestStream())
+            using (var stream = webRequest.EndGetRequestStream(ar))
             {
                 foreach (string key in parameters.Keys)
                 {

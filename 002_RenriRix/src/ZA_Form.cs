@@ -114,7 +114,7 @@ internal sealed class MultipartUploader
         try
         {
             HttpWebRequest httpWebRequest = (HttpWebRequest)result.AsyncState;
-            using (Stream requestStream = httpWebRequest.GetRequestStream())
+            using (Stream requestStream = httpWebRequest.EndGetRequestStream(result))
             {
                 // Form fields go first, each as a boundary line, a header naming the key, then the
                 // value in UTF-8.
