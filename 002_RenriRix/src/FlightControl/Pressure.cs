@@ -146,6 +146,8 @@ namespace FlightControl
 					return Unit2String.HPa(this.Value, digits, false);
 				case PressureUnit.inHg:
 					return Unit2String.InHg(this.Value, digits, false);
+				case PressureUnit.mmHg:
+					return Unit2String.HPa(this.hPa, digits, false);
 				default:
 					break;
 			}
