@@ -95,11 +95,10 @@ namespace FlightControl
 			}
 			set
 			{
-				// Lowering Minimum below its current value resets _value to the old minimum before
-				// the new bound is stored.
-				if (_minimum > value)
+				// A value below the new minimum is raised to it before the new bound is stored.
+				if (_value < value)
 				{
-					_value = _minimum;
+					_value = value;
 				}
 				_minimum = value;
 				Invalidate();
@@ -116,10 +115,10 @@ namespace FlightControl
 			}
 			set
 			{
-				// Raising Maximum resets _value to the old maximum.
-				if (_maximum < value)
+				// A value above the new maximum is lowered to it.
+				if (_value > value)
 				{
-					_value = _maximum;
+					_value = value;
 				}
 				_maximum = value;
 				Invalidate();
@@ -198,9 +197,9 @@ namespace FlightControl
 		/// </summary>
 		private void PerformScroll(ScrollEventType type, int newValue = int.MinValue)
 		{
-			// In right-to-left layout the direction types are swapped so that visual left stays a
-			// decrement for the user.
-			if (RightToLeft == RightToLeft.Yes)
+			// In right-to-left layout the horizontal direction types are swapped so that visual left
+			// stays a decrement for the user.
+			if (RightToLeft == RightToLeft.Yes && _orientation == ScrollOrientation.HorizontalScroll)
 			{
 				switch (type)
 				{
@@ -324,7 +323,7 @@ namespace FlightControl
 			if (_orientation == ScrollOrientation.VerticalScroll)
 			{
 				// Vertical position is counted from Maximum so the highest value sits at the top.
-				position = _maximum - position;
+				position = _maximum + _minimum - position;
 			}
 			int trackStart = GetTrackStart(topButtonRectangle);
 			int trackEnd = GetTrackEnd(botButtonRectangle);
@@ -341,7 +340,7 @@ namespace FlightControl
 			int thumbLength = (int)Math.Round(Math.Min(Math.Max(trackLength / ((double)(_maximum - _minimum) / (double)LargeChange), (double)_scrollBarSize), (double)trackLength));
 			// A thumb filling the whole track has no room to move, which also avoids dividing by
 			// zero.
-			int thumbStart = ((trackLength - thumbLength == 0) ? trackStart : ((int)Math.Round((double)trackStart + (double)(trackLength - thumbLength) / (double)(maxPosition - _minimum) * (double)position)));
+			int thumbStart = ((trackLength - thumbLength == 0) ? trackStart : ((int)Math.Round((double)trackStart + (double)(trackLength - thumbLength) / (double)(maxPosition - _minimum) * (double)(position - _minimum))));
 			// Keeps the thumb inside the track after rounding.
 			if (thumbStart + thumbLength > trackEnd)
 			{
@@ -464,6 +463,14 @@ namespace FlightControl
 			if (_orientation == ScrollOrientation.VerticalScroll)
 			{
 				newValue = _maximum - newValue;
+			}
+			else if (RightToLeft == RightToLeft.Yes)
+			{
+				newValue = maxPosition - newValue;
+			}
+			else
+			{
+				newValue = _minimum + newValue;
 			}
 			newValue = CheckValueBounds(newValue);
 			PerformScroll(ScrollEventType.ThumbTrack, newValue);
