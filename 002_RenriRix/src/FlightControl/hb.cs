@@ -116,9 +116,12 @@ namespace FlightControl {
 		public void vEB() {
 			XJ.Debug(Module.aaf<string>(147097536u));
 			if (bvl != null) {
-				// Setting YC only asks gjA to stop; the thread is released here without a join, so
-				// it may still be running when bvp starts another.
+				// Setting YC asks gjA to stop; the thread is joined here, so it has finished before
+				// bvp starts another.
 				YC = true;
+				if (bvl != Thread.CurrentThread) {
+					bvl.Join();
+				}
 				bvl = null;
 			}
         }
