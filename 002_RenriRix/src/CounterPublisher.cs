@@ -93,9 +93,8 @@ class CounterPublisher : gv
 						step *= 5;
 				}
 				int total;
-				// This locks on this, while ResetCounters locks on pX; the two are not mutually
-				// exclusive.
-				lock (this)
+				// Locks pX, as ResetCounters does, so the two exclude each other.
+				lock (this.pX)
 				{
 						if (this.pX.ContainsKey(name))
 						{

@@ -35,9 +35,8 @@ namespace FlightControl {
 				step = Module.aag<int>(2212267582u);
 			}
 			int value;
-			// Locks this instance, but OnSimVariableChanged locks RIB, so the two paths do not
-			// exclude each other.
-			lock (this) {
+			// Locks RIB, as OnSimVariableChanged does, so the two paths exclude each other.
+			lock (RIB) {
 				if ( RIB.ContainsKey(variable)) {
 					// A step against the sign of the stored value first resets it to 0, so a
 					// reversal starts from zero.
