@@ -268,7 +268,7 @@ internal class FlightControlTrafficService : DataSourceBase
                         string lastProcess = (string)rbJson["lastProcess"];
                         if (lastProcess.Length == 12)
                         {
-                            item.LastProcessedInHours = int.Parse(lastProcess.Substring(0, 4));
+                            item.LastProcessedInHours = int.Parse(lastProcess.Substring(0, 2));
                             item.LastProcessedInMinutes = int.Parse(lastProcess.Substring(2));
                         }
 
