@@ -360,7 +360,7 @@ internal sealed class FlightLeg : IBinaryRecord
     this.recIdent.q = BitConverter.ToUInt32(data, 30);
     this.recRegion.q = (int) FieldCodec.cip(BitConverter.ToUInt32(data, 34), 6, 6);
     this.auxIdent.q = FieldCodec.cip(BitConverter.ToUInt32(data, 3), 0, 34);
-    this.theta = BitConverter.ToSingle(data, 62);
+    this.theta = BitConverter.ToSingle(data, 36);
     this.rho.q = BitConverter.ToSingle(data, 40);
     this.course = BitConverter.ToSingle(data, 44);
     // Distance and time are exclusive. The one not selected by the basis is zeroed, so stale
