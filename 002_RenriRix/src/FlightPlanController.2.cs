@@ -341,6 +341,11 @@ internal partial class FlightPlanController
 
   private void OnTimerElapsed(object sender, System.Timers.ElapsedEventArgs e)
   {
+    if (this.UiControl != null && this.UiControl.InvokeRequired)
+    {
+      this.UiControl.BeginInvoke(new System.Timers.ElapsedEventHandler(this.OnTimerElapsed), sender, e);
+      return;
+    }
     if (!this.localizer.IsConnected || !this.localizer.IsSet("PLANE PITCH DEGREES"))
     {
       if (this.localizer.IsConnected)
@@ -491,14 +496,14 @@ internal partial class FlightPlanController
     }
     if (!this.InsertLeg(position, point, previous, (string) null, (Procedure) null, -1))
       return;
-    // After the new point, the next two legs are checked. If both are airway fixes, the route
+    // The new point and the leg after it are checked. If both are airway fixes, the route
     // between them is filled in as well.
-    if (position < this.Plan.Legs.Count - 3)
+    if (position < this.Plan.Legs.Count - 1)
     {
-      previous = this.Plan.Legs[position + 1];
+      previous = this.Plan.Legs[position];
       if (previous.Item is Airway)
       {
-        LedgerLine next = this.Plan.Legs[position + 2];
+        LedgerLine next = this.Plan.Legs[position + 1];
         if (next.Item is Airway)
         {
           List<LedgerItem> list = this.routeFinder.FindRoute((Airway) previous.Item, (Airway) next.Item, this.SegmentKind, maxDistance);
@@ -506,17 +511,17 @@ internal partial class FlightPlanController
           {
             for (int index = 1; index < list.Count - 1; index += 1)
             {
-              if (!this.InsertLeg(position, list[index], previous, (string) null, (Procedure) null, 2))
+              if (!this.InsertLeg(position + 1, list[index], previous, (string) null, (Procedure) null, 2))
                 return;
-              previous = this.Plan.Legs[position];
+              previous = this.Plan.Legs[position + 1];
               position += 1;
             }
           }
         }
       }
     }
-    // The leg after the inserted point is relinked so its course and distance are measured from
-    // the new point.
+    // The leg after the inserted points is relinked so its course and distance are measured from
+    // the new point, or from the last fix routed after it.
     if (position < this.Plan.Legs.Count - 1)
       this.LinkWaypoints((Control) null, this.Plan.Legs[position], this.Plan.Legs[position + 1], (string) null);
     // Procedure legs are stripped and rebuilt so that they stay at both ends of the edited route.

@@ -852,12 +852,12 @@ internal class FlightPlanController
 			{
 				return;
 			}
-			if (position < FlightPlan.Legs.Count - 2)
+			if (position < FlightPlan.Legs.Count - 1)
 			{
-				previous = FlightPlan.Legs[position + 1];
+				previous = FlightPlan.Legs[position];
 				if (previous.Place is Node segmentStart)
 				{
-					RouteStep following = FlightPlan.Legs[position + 2];
+					RouteStep following = FlightPlan.Legs[position + 1];
 					if (following.Place is Node segmentEnd)
 					{
 						List<MapItem> path2 = graphRouter.Plan(segmentStart, segmentEnd, ProcedureKind, limit);
@@ -865,11 +865,11 @@ internal class FlightPlanController
 						{
 							for (int step2 = 1; step2 < path2.Count - 1; step2++)
 							{
-								if (!InsertStep(position, path2[step2], previous))
+								if (!InsertStep(position + 1, path2[step2], previous))
 								{
 									return;
 								}
-								previous = FlightPlan.Legs[position];
+								previous = FlightPlan.Legs[position + 1];
 								position++;
 							}
 						}
@@ -1483,13 +1483,18 @@ internal class FlightPlanController
 	}
 
 	/// <summary>
-	/// System.Timers.Timer raises Elapsed on a thread-pool thread every 2000 ms. This handler
-	/// therefore runs off the UI thread, concurrently with plan edits.
+	/// System.Timers.Timer raises Elapsed on a thread-pool thread every 2000 ms, so the tick is
+	/// reposted to the view, where plan edits run.
 	/// </summary>
 	private void OnLocationTimer(object sender, System.Timers.ElapsedEventArgs e)
 	{
 		try
 		{
+			if (ViewControl != null && ViewControl.InvokeRequired)
+			{
+				ViewControl.BeginInvoke(new System.Timers.ElapsedEventHandler(OnLocationTimer), sender, e);
+				return;
+			}
 			// While this service flag is set, the tick does nothing: no position is read and no
 			// progress is updated.
 			if (serviceClient.IsConnected && serviceClient.GetBool("MagvarlinesPublish"))
