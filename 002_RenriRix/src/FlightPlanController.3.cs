@@ -43,6 +43,7 @@ internal class FlightPlanController
     private ProgressDialog _progressDialog;
     private readonly RouteCalculator _routeCalculator;
     private bool _routeRetried;
+    private bool _routeFallbackTried;
     private bool _loadSimPlans;
     private Dictionary<Waypoint, double> _lastDistances;
     private AirwayLink.AirwayCriteria _airwayCriteria;
@@ -668,7 +669,7 @@ internal class FlightPlanController
         }
         if (nearestIndex == Plan.eqj.Count - 1)
             _lastLegReached = true;
-        PlanLeg lastLeg = null;
+        PlanLeg lastLeg = nearestIndex < Plan.eqj.Count ? Plan.eqj[nearestIndex] : null;
         routeDistance = distance;
         // Adds up the remaining leg lengths after the nearest fix, stopping at the first leg that
         // RouteService marks as ending the route. Example: 12 NM to the fix plus following legs of
@@ -1095,14 +1096,14 @@ internal class FlightPlanController
         }
         if (!InsertLeg(position, fix, previous, true, null, -1))
             return;
-        // Fills the gap between the next leg and the one after it. The new intermediate fixes go
+        // Fills the gap between the new fix and the next leg. The new intermediate fixes go
         // in before the next leg.
-        if (position < Plan.eqj.Count - 2)
+        if (position < Plan.eqj.Count - 1)
         {
-            previous = Plan.eqj[position + 1];
+            previous = Plan.eqj[position];
             if (previous.ljb is Airway)
             {
-                PlanLeg following = Plan.eqj[position + 2];
+                PlanLeg following = Plan.eqj[position + 1];
                 if (following.ljb is Airway)
                 {
                     List<Waypoint> path = _pathFinder.idA((Airway)previous.ljb, (Airway)following.ljb,
@@ -1111,9 +1112,9 @@ internal class FlightPlanController
                     {
                         for (int q = 1; q < path.Count - 1; q++)
                         {
-                            if (!InsertLeg(position, path[q], previous, true, null, -1))
+                            if (!InsertLeg(position + 1, path[q], previous, true, null, -1))
                                 return;
-                            previous = Plan.eqj[position];
+                            previous = Plan.eqj[position + 1];
                             position++;
                         }
                     }
@@ -1344,6 +1345,7 @@ internal class FlightPlanController
         EndProcedure = arrival;
         _routeCalculator.QFb = false;
         _routeRetried = false;
+        _routeFallbackTried = false;
         _routeCalculator.VbA(AirwayCriteria, _autoProceduresEnabled, false, departure, arrival);
     }
 
@@ -1359,8 +1361,8 @@ internal class FlightPlanController
 
     /// <summary>
     /// A cancelled run is dropped before marshalling. With auto procedures on, a missing route is
-    /// retried once with the retry flag, then once more without procedures. Only without auto
-    /// procedures does the user see the failure. A link cancelled during insertion clears all legs.
+    /// retried once with the retry flag, then once more without procedures. The user sees the
+    /// failure once no attempt is left. A link cancelled during insertion clears all legs.
     /// </summary>
     private void OnRouteCalculated(List<Waypoint> route, bool cancelled)
     {
@@ -1373,7 +1375,7 @@ internal class FlightPlanController
         }
         if (route == null)
         {
-            if (_autoProceduresEnabled)
+            if (_autoProceduresEnabled && !_routeFallbackTried)
             {
                 if (!_routeRetried)
                 {
@@ -1381,6 +1383,7 @@ internal class FlightPlanController
                     _routeCalculator.VbA(AirwayCriteria, true, true, null, null);
                     return;
                 }
+                _routeFallbackTried = true;
                 _routeCalculator.VbA(AirwayCriteria, false, false, null, null);
                 return;
             }
