@@ -1504,7 +1504,7 @@ internal class FlightPlanController
 			if (serviceClient.IsConnected)
 			{
 				Latitude = serviceClient.GetDouble("latitude");
-				Longitude = serviceClient.GetDouble("amagvar");
+				Longitude = serviceClient.GetDouble("longitude");
 			}
 			UpdateActivePoint();
 		}
