@@ -481,11 +481,19 @@ internal class FlightPlanManager
     }
 
     /// <summary>
-    /// Elapsed runs on a thread-pool thread, not the UI thread. Everything it reaches, through
-    /// UpdateHighlight, reads CurrentPlan.ely without marshalling.
+    /// Elapsed runs on a thread-pool thread, so the tick is re-queued on SyncControl before
+    /// UpdateHighlight reads CurrentPlan.ely. Without SyncControl the tick is skipped.
     /// </summary>
     private void OnTimerElapsed(object sender, ElapsedEventArgs e)
     {
+        if (SyncControl == null) return;
+
+        if (SyncControl.InvokeRequired)
+        {
+            Control control = SyncControl;
+            control.BeginInvoke(new ElapsedEventHandler(OnTimerElapsed), sender, e);
+            return;
+        }
         // When the feed reports this condition, the tick is skipped. The position and highlight
         // keep their last values.
         if (dataFeed.hIA && dataFeed.bpg(Module.xt<string>(4142338548u)))
@@ -1051,7 +1059,7 @@ internal class FlightPlanManager
             endReached = Module.xt<int>(798947424u) != 0;
         }
 
-        ElementNode a0 = null;
+        ElementNode a0 = num4 < CurrentPlan.ely.Count ? CurrentPlan.ely[(num4)] : null;
         num2 = num;
         // The remaining distance is the distance to the target plus the stored leg lengths of the
         // entries after it, up to the first entry that ItemFactory.bKB flags.
@@ -1097,8 +1105,7 @@ internal class FlightPlanManager
         double f3 = Module.xt<double>(3868118078u);
         try
         {
-            // This loop can run on the timer thread while the UI thread edits the list, which is
-            // why enumeration can fail here.
+            // Enumeration can fail here if the list is edited while the loop runs.
             foreach (ElementNode item in CurrentPlan.ely)
             {
                 f3 += item.Bd;
