@@ -528,7 +528,7 @@ internal class FlightStateControl : UserControl
 	{
 		Settings.SetFlaps = setFlapsCheckBox.Checked;
 		this.SettingsChanged?.Invoke();
-		if (setGearCheckBox.Checked)
+		if (setFlapsCheckBox.Checked)
 		{
 			flapsComboBox.Enabled = (Module1.xj<int>(1022817955u) != 0);
 			flapsTextBox.Enabled = (Module1.xr<int>(2631327582u) != 0);
