@@ -1329,7 +1329,7 @@ using Utility;
                                             if (!string.IsNullOrWhiteSpace(fields[12]))
                                             {
                                                 double value = 0.0;
-                                                double.TryParse(fields[13], out value);
+                                                double.TryParse(fields[12], out value);
                                                 leg.Distance = value / 10.0;
                                             }
                                             if (!string.IsNullOrWhiteSpace(fields[11]))
@@ -1341,7 +1341,7 @@ using Utility;
                                             if (!string.IsNullOrWhiteSpace(fields[12]))
                                             {
                                                 double value = 0.0;
-                                                double.TryParse(fields[13], out value);
+                                                double.TryParse(fields[12], out value);
                                                 leg.Radius = value / 10.0;
                                             }
                                             ReadLegConstraints(leg, fields);
