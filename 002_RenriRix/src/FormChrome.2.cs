@@ -177,10 +177,9 @@ internal class FormChrome
 		{
 			if (c.Msg == Win32Methods.CSD)
 			{
-				// LParam packs screen coordinates as 16-bit signed values, but the low word is
-				// masked without sign extension. On a monitor left of the primary, X = -10 comes
-				// out as 65526.
-				Point location = new Point(c.LParam.ToInt32() & 0xFFFF, c.LParam.ToInt32() >> 16);
+				// LParam packs screen coordinates as 16-bit signed values; the low word is read as
+				// a short, so on a monitor left of the primary X = -10 stays -10.
+				Point location = new Point((short)(c.LParam.ToInt32() & 0xFFFF), c.LParam.ToInt32() >> 16);
 				location = b.PointToClient(location);
 				// This check runs before the grip test, so on a window shorter than the title bar
 				// the whole area drags instead of resizing.
@@ -215,7 +214,7 @@ internal class FormChrome
 		{
 			if (c.Msg == Win32Methods.CSD)
 			{
-				Point location = new Point(c.LParam.ToInt32() & 0xFFFF, c.LParam.ToInt32() >> 16);
+				Point location = new Point((short)(c.LParam.ToInt32() & 0xFFFF), c.LParam.ToInt32() >> 16);
 				location = b.PointToClient(location);
 				if (location.X >= b.ClientSize.Width - sizeGripSize && location.Y >= b.ClientSize.Height - sizeGripSize)
 				{

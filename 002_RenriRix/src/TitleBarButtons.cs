@@ -218,7 +218,7 @@ internal class TitleBarButtons
                 // LParam packs the screen X in the low 16 bits and Y in the high 16 bits; the
                 // result is converted to client coordinates before being compared with the title
                 // bar height and the grip size.
-                Point f = new Point(c.LParam.ToInt32() & 0xFFFF, c.LParam.ToInt32() >> 16);
+                Point f = new Point((short)(c.LParam.ToInt32() & 0xFFFF), c.LParam.ToInt32() >> 16);
                 f = b.PointToClient(f);
 
                 // title bar
@@ -270,7 +270,7 @@ internal class TitleBarButtons
             {
                 // Same coordinate unpacking as in HandleNcHitTest, but there is no title bar test,
                 // so dragging from the top is not provided here.
-                Point d = new Point(c.LParam.ToInt32() & 0xFFFF, c.LParam.ToInt32() >> 16);
+                Point d = new Point((short)(c.LParam.ToInt32() & 0xFFFF), c.LParam.ToInt32() >> 16);
                 d = b.PointToClient(d);
                 {
                     // bottom right corner
