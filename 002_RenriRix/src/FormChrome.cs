@@ -220,7 +220,7 @@ internal class FormChrome
             if (message.Msg == Win32Methods.NativeValue03)
             {
                 // LParam holds screen coordinates: x in the low 16 bits, y in the high 16 bits.
-                Point pt = new Point(message.LParam.ToInt32() & 65535, message.LParam.ToInt32() >> 16);
+                Point pt = new Point(unchecked((short)(message.LParam.ToInt32() & 65535)), message.LParam.ToInt32() >> 16);
                 pt = control.PointToClient(pt);
                 // Reporting the caption code for the top strip makes Windows drag the borderless
                 // window as if by its title bar.
@@ -254,7 +254,7 @@ internal class FormChrome
         {
             if (message.Msg == Win32Methods.NativeValue03)
             {
-                Point pt = new Point(message.LParam.ToInt32() & 65535, message.LParam.ToInt32() >> 16);
+                Point pt = new Point(unchecked((short)(message.LParam.ToInt32() & 65535)), message.LParam.ToInt32() >> 16);
                 pt = control.PointToClient(pt);
                 if (pt.X >= control.ClientSize.Width - FormChrome.SizeGripSize && pt.Y >= control.ClientSize.Height - FormChrome.SizeGripSize)
                 {
