@@ -126,7 +126,7 @@ class GHA : Control
     protected void TextOnHoryn(Graphics g, float lenX, float lenY, double AnIter, double An,
         double sttl, double heightDrHorDegrees, int lr, int rot, Color colourLine)
     {
-        AnIter -= 90; An -= 0;
+        AnIter -= 90; An -= 90;
         PointF center = new PointF(lenX / 2, lenY / 2);
         float rText = (lenX - 1) / 2;
         // This must be at least 1, because the next line does integer division by it and would
@@ -607,13 +607,13 @@ class GHA : Control
         pointText.Y = pointText.X;
         foreach (ScaleMark i in marks)
         {
-            double ang2Grad = 360 - i.angle;
+            double ang2Grad = ToRadians(360 - i.angle);
             string markText = i.value.ToString();
             int textWidth = (int)(markText.Length * rImg.fontSizeUser * 0.7 / scl);
             int labelRadius = (int)(size - 1.1 * krest.Height - 3.8 * textWidth);
-            // Math.Cos and Math.Sin take the mark angle in radians.
-            deltaPointText.X = (int)((labelRadius * Math.Cos(i.angle) - 3.8 * textWidth + pointText.X) * scl);
-            deltaPointText.Y = (int)((-labelRadius * Math.Sin(i.angle) - 0.5 * FontSize + pointText.Y) * scl);
+            // Math.Cos and Math.Sin take radians, so the mark angle is converted first.
+            deltaPointText.X = (int)((labelRadius * Math.Cos(ToRadians(i.angle)) - 3.8 * textWidth + pointText.X) * scl);
+            deltaPointText.Y = (int)((-labelRadius * Math.Sin(ToRadians(i.angle)) - 0.5 * FontSize + pointText.Y) * scl);
             DrawRotatedImage(phe, krest, ang2Grad, center, pointText, scl, 2.7);
 
             if (WithText == true)
