@@ -48,6 +48,8 @@ namespace GarsaTia.FlightControl.Controls
                 isDesignMode = true;
             }
 
+            SetContent(  );
+
             // Do not watch the controller in the designer.
             if ( isDesignMode )
             {
@@ -123,6 +125,11 @@ namespace GarsaTia.FlightControl.Controls
             if ( disposing && ( components != null ) )
             {
                 components.Dispose(  );
+            }
+            if ( disposing && !isDesignMode )
+            {
+                myController.Styles.ThemeChanged -= HandleThemeChanged;
+                myController.Styles.StyleChanged -= HandleStyleChanged;
             }
             base.Dispose( disposing );
         }
