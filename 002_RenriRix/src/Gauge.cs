@@ -30,7 +30,7 @@ internal struct Gauge
 	{
 		get
 		{
-			return (int)amount * Module.xa<int>(3602138755u);
+			return (int)(amount * Module.xa<int>(3602138755u));
 		}
 		set
 		{
