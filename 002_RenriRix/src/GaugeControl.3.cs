@@ -91,10 +91,10 @@ internal class GaugeControl : BaseControl
 
         double temperature = temperatureValue;
 
-        // In this mode the temperature is only scaled by 1.8 with no offset added, e.g. 20 becomes
-        // 36.
-        if (secondaryText == "\x0081F")
-            temperature *= 1.8;
+        // In this mode the temperature is converted to Fahrenheit, e.g. 20 becomes
+        // 68.
+        if (secondaryText == "\x00b0F")
+            temperature = temperature * 1.8 + 32;
 
         size = new SizeF(10, 0.14F );
         point = new PointF(Width / 3.0F - size.Width * 0.83F / 2 - 5, Height * 0.78F);
@@ -103,7 +103,7 @@ internal class GaugeControl : BaseControl
         textSize = e.Graphics.MeasureString(secondaryText, font);
         e.Graphics.DrawString(secondaryText, font, brush, point.X + size.Width * 0.25F + 7, point.Y + size.Height / 2 - textSize.Height / 2 + 1);
 
-        if (secondaryText == "\x0081F")
+        if (secondaryText == "\x00b0F")
             e.Graphics.FillEllipse(brush, point.X + size.Width * 0.20F - 2, Height * 0.7E-1F + size.Height - 6, 2.0F, 3F);
 
         HoB(e.Graphics, Width, Height, "wind");
