@@ -152,8 +152,10 @@ class GaugeControl : PolarPlotControl
 
         Bitmap attitude = RenderAttitude( (int)Math.Round( Module1.xa<float>(3766779993u)*scale ) );
         e.Graphics.DrawImage(attitude, centerX - attitude.Width/Module1.ws<float>(2068073443u), Module1.wr<float>(4136959822u));
+        attitude.Dispose();
         Bitmap primaryTape = RenderPrimaryTape( (int)Math.Round( Module1.xf<float>(3980398862u)*scale ), Module1.xa<int>(3958691408u) );
         e.Graphics.DrawImage( primaryTape, Module1.xf<int>(887652438u), Module1.wr<int>(4136959822u) );
+        primaryTape.Dispose();
 
         string firstLabel;
         double firstValue;
@@ -192,6 +194,7 @@ class GaugeControl : PolarPlotControl
 
         Bitmap rightTape = RenderRightTape( (int)Math.Round( Module1.xa<float>(4164903354u) * scale ), Module1.ws<int>(505920880u) );
         e.Graphics.DrawImage( rightTape, Width - Module1.wp<int>(2491998613u), Module1.xa<int>(3702629010u) );
+        rightTape.Dispose();
         // When either rounded test matches, a fixed text replaces the numeric auxiliary readout.
         if ( Math.Round( auxiliaryValue ) == Module1.xa<double>(1860552863u) || Math.Round( auxiliaryValue*Module1.wr<double>(419117909u) ) == Module1.xf<double>(3699700215u) )
         {
@@ -220,6 +223,7 @@ class GaugeControl : PolarPlotControl
         int    stripHeight = (int)Math.Round( Module1.wr<float>(1507017753u) * scale );
         Bitmap bitmap = RenderVerticalRateStrip( stripHeight, stripWidth );
         e.Graphics.DrawImage(bitmap, stripX, stripY);
+        bitmap.Dispose();
         // The readout is rounded to a multiple of the step. A rate above the upper threshold is
         // written above the strip, and one below the lower threshold is written beneath it as a
         // magnitude without sign. Between the two thresholds no number is shown.
@@ -236,6 +240,7 @@ class GaugeControl : PolarPlotControl
         Bitmap headingTape = RenderHeadingTape( Module1.xa<int>(1500480452u), (int)Math.Round( Module1.wr<float>(2884968366u) * scale ) );
         e.Graphics.DrawImage( headingTape,
                              centerX - headingTape.Width/Module1.ws<float>(2068073443u), (float)( Height - Module1.xa<int>(1500480452u) ) );
+        headingTape.Dispose();
     }
 
     /// <summary>
@@ -324,6 +329,7 @@ class GaugeControl : PolarPlotControl
             // the counter, and the outline is drawn last so the digit image cannot cover it.
             graphics.FillPolygon( boxBrush, points );
             graphics.DrawImage( digits, Module1.xa<float>(3702629010u), height/Module1.xf<float>(1549653321u) - digits.Height/Module1.wr<float>(191279323u) );
+            digits.Dispose();
             graphics.DrawPolygon( FontFactory.ARB( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.xf<int>(887652438u) ), points );
         }
         return result;
@@ -390,6 +396,7 @@ class GaugeControl : PolarPlotControl
             SolidBrush boxBrush = FontFactory.ziB( GetLineColor() );
             graphics.FillPolygon( boxBrush, points );
             graphics.DrawImage( digits, Module1.xa<float>(3750293957u), height/Module1.xf<float>(1549653321u) - digits.Height/Module1.xf<float>(1549653321u) );
+            digits.Dispose();
             graphics.DrawPolygon( FontFactory.ARB( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.ws<int>(458507554u) ), points );
         }
         return result;
@@ -534,6 +541,7 @@ class GaugeControl : PolarPlotControl
             }
             // From here on, digits refers to the cropped image, so the box polygon below is sized
             // to the crop.
+            digits.Dispose();
             digits            = cropped;
             var points = new PointF[Module1.xf<int>(569712636u)];
             points[Module1.ws<int>(458507554u)] = new PointF( width/Module1.ws<float>(2068073443u), Module1.wr<float>(2031315259u) );
@@ -546,6 +554,7 @@ class GaugeControl : PolarPlotControl
             SolidBrush boxBrush = FontFactory.ziB( GetLineColor() );
             graphics.FillPolygon( boxBrush, points );
             graphics.DrawImage( digits, width/Module1.wr<float>(191279323u) - digits.Width/Module1.xf<float>(1549653321u), Module1.ws<float>(1778719973u) );
+            digits.Dispose();
             graphics.DrawPolygon( FontFactory.ARB( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.wp<int>(3761960705u) ), points );
         }
         return result;
