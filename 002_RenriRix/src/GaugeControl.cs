@@ -610,10 +610,10 @@ class GaugeControl : PolarPlotControl
                                     result.Height );
             // The counter splits the value at a power set by digit. upper holds the digits left of
             // the rolling column, lower holds the rolling part, and fraction says how far lower
-            // has moved toward the next row. upper comes from the rounded value while lower comes
-            // from the floored one, so just below a multiple of divisor they can disagree by one.
+            // has moved toward the next row. upper and lower both come from the floored value, so
+            // they agree just below a multiple of divisor.
             var divisor = (int)Math.Pow( Module1.ws<double>(3707521129u), digit );
-            var upper   = (int)Math.Floor( Math.Round( value )/divisor );
+            var upper   = (int)Math.Floor( value/divisor );
             var lower   = (int)Math.Floor( value - Math.Floor( value/divisor )*divisor );
             float fraction;
             // In the first branch the fraction is the part of the value below lower, so the column

@@ -174,7 +174,7 @@ internal class GaugePanel : ControlBase {
         // The first mark is a multiple of 10 and never below 0. The loop then covers 200 units in
         // steps of 5: long ticks at tens, labels at hundreds.
         int start = System.Math.Max(
-            (int)System.Math.Floor((value - 110) / 190.00000000) * 10, 0);
+            (int)System.Math.Floor((value - 110) / 10.00000000) * 10, 0);
         int end = start + 200;
         for (int mark = start; mark <= end; mark += 5) {
             float y = (float)(height / 2.00000000 - (mark - value) * pixelsPerUnit);
@@ -407,9 +407,8 @@ internal class GaugePanel : ControlBase {
         System.Drawing.SolidBrush background = new SolidBrush(v9B());
         boxGraphics.FillRectangle(background, 0, 0, bitmap.Width, bitmap.Height);
         int modulus = (int)System.Math.Pow(10, digits);
-        // Leading uses the rounded value while trailing uses the floored value, so the two are
-        // derived differently near a carry.
-        int leading = (int)System.Math.Floor(System.Math.Round(value) / modulus);
+        // Leading and trailing both use the floored value, so they agree near a carry.
+        int leading = (int)System.Math.Floor(value / modulus);
         // Trailing is the floored remainder within the modulus. With digits = 2 and a value of
         // 12345, modulus is 100, leading is 123 and trailing is 45.
         int trailing = (int)System.Math.Floor(value -
