@@ -613,7 +613,7 @@ internal sealed class GeoCalculator {
 
         // does the same if we're out of minutes
         if (min == 60) {
-            deg++;
+            deg += latOrLon < 0 ? -1 : 1;
             min = 0;
         }
 

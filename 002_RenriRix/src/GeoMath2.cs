@@ -123,7 +123,7 @@ internal static class GeoMath2 {
     public static void OffsetPoints(List<GeoPoint> points, Point offset) {
         if (offset.X == 0 && offset.Y == 0)
             return;
-        foreach (var point in ObjectCloner.DeepClone(points)) {
+        foreach (var point in points) {
             point.Latitude -= offset.Y;
             point.Longitude -= offset.X;
         }
@@ -625,7 +625,7 @@ internal static class GeoMath2 {
             seconds = Module1.wp<double>(4109045452u);
         }
         if (minutes == Module1.xa<int>(610937926u)) {
-            degrees += Module1.xa<int>(2025745891u);
+            degrees += value < 0 ? -Module1.xa<int>(2025745891u) : Module1.xa<int>(2025745891u);
             minutes = Module1.wp<int>(3761960705u);
         }
         // The same decimals feed Math.Round and the format string, so the printed digits match the
