@@ -50,7 +50,7 @@ static class GridInterpolation
 
             var row = (int)Math.Floor(wrappedLongitude);
             var column = (int)Math.Floor(latitude);
-            var index = row * 64 + column + 64;
+            var index = row * 128 + column + 64;
             int nextIndex;
             if (row < 64)
             {
