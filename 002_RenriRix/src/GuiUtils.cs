@@ -74,7 +74,7 @@ internal sealed class GuiUtils
         // Moves the origin to the image centre and then rotates about it. x and y are not used on
         // this path.
         var tfTra = new Matrix();
-        tfTra.Translate(image.Width / 2f, image.Height / 2f, MatrixOrder.Append);
+        tfTra.Translate(-image.Width / 2f, -image.Height / 2f, MatrixOrder.Append);
         tfTra.RotateAt(angle, new Point(0, 0), MatrixOrder.Append);
 
         var ptsOut = new GraphicsPath();

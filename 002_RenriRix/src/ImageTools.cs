@@ -61,7 +61,7 @@ static class ImageTools
         }
 
         var matrix = new Matrix();
-        matrix.Translate(bmp.Width / 2f, bmp.Height / 2f, MatrixOrder.Append);
+        matrix.Translate(-bmp.Width / 2f, -bmp.Height / 2f, MatrixOrder.Append);
         matrix.RotateAt(angle, new PointF(0f, 0f), MatrixOrder.Append);
         var graphicsPath = new GraphicsPath();
         // With three points, DrawImage maps them to the source's upper-left, upper-right and
