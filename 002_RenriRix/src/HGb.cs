@@ -305,11 +305,12 @@ class HGb
             {
                 double latitude = this.simConnection.NNb("AIRCRAFT_LATITUDE");
                 double longitude = this.simConnection.NNb("AIRCRAFT_LONGITUDE");
-                // A zero coordinate is treated as no position and ends the worker loop entirely,
-                // not just this pass.
+                // A zero coordinate is treated as no position and skips this pass; the loop waits
+                // and tries again.
                 if (latitude == 0.0 || longitude == 0.0)
                 {
-                    break;
+                    Thread.Sleep(HGb.LoopIntervalMs);
+                    continue;
                 }
                 double groundSpeed = this.simConnection.NNb("GROUND_VELOCITY");
                 
@@ -318,7 +319,7 @@ class HGb
                 if (groundSpeed > this.app.Q6.x2.els)
                 {
                     double secondsSinceUpdate = (DateTime.Now - this.lastUpdateTime).TotalSeconds;
-                    bool updateNeeded = secondsSinceUpdate >= this.app.Q6.x2.bi;
+                    bool updateNeeded = this.app.Q6.x2.bi > 0.0 && secondsSinceUpdate >= this.app.Q6.x2.bi;
                     // Stays at MaxValue when distance is not checked, so distanceRemaining clamps
                     // to zero in that case.
                     double distanceSinceUpdate = double.MaxValue;
