@@ -39,12 +39,15 @@ internal class CodeEncoder {
     private string text;
 
     public uint Code {
-        set => code = value;
+        set {
+            code = value;
+            text = null;
+        }
     }
 
     /// <summary>
-    /// The first non-empty result is cached, so setting Code after Text has been read does not
-    /// change Text. An empty result is recomputed on every read.
+    /// The first non-empty result is cached until Code is set again. An empty result is recomputed
+    /// on every read.
     /// </summary>
     public string Text {
         get {

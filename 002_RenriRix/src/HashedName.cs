@@ -12,11 +12,12 @@ internal class HashedName
 
     public uint Hash
     {
-        // Setting only the code does not clear any cached text. Text decoded earlier stays until
-        // Identifier is set again.
+        // Setting the code clears any cached text, so Identifier decodes the new code on its next
+        // read.
         set
         {
             hash = value;
+            text = null;
         }
     }
 
