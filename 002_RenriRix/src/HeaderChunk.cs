@@ -276,8 +276,8 @@ internal class HeaderChunk : TreeNode
     }
 
     /// <summary>
-    /// Integer division truncates before formatting. For example, capacity 12345 / 10 gives 1234,
-    /// shown as "1234.0", so the fraction digits are always zero.
+    /// Scaled fields are divided as doubles before formatting. For example, capacity 12345 / 10 gives 1234.5,
+    /// shown as "1234.5", so the fraction digits are kept.
     /// </summary>
     public override string ToDisplayString()
     {
@@ -290,20 +290,20 @@ internal class HeaderChunk : TreeNode
             minor.ToString("00"),
             depth.ToString("000"),
             height.ToString("00000"),
-            (capacity / 10).ToString("0000.0"),
-            (limit / 100).ToString("00.00"),
-            (extent / 10).ToString("0000.0"),
-            (alignment / 100).ToString("000.000"),
-            (span / 100).ToString("00.00"),
-            (attributes / 1000).ToString("000.000"),
-            (handle / 100).ToString("00.00"),
-            (marker / 100).ToString("000.000"),
-            (padding / 1000).ToString("00.00"),
-            (kind / 1000).ToString("00.00"),
-            (flags / 1000).ToString("00.000"),
-            (width / 100).ToString("00.00"),
-            (stride / 1000).ToString("000.000"),
-            (checksum / 100).ToString("00.000")
+            (capacity / 10.0).ToString("0000.0"),
+            (limit / 100.0).ToString("00.00"),
+            (extent / 10.0).ToString("0000.0"),
+            (alignment / 100.0).ToString("000.000"),
+            (span / 100.0).ToString("00.00"),
+            (attributes / 1000.0).ToString("000.000"),
+            (handle / 100.0).ToString("00.00"),
+            (marker / 100.0).ToString("000.000"),
+            (padding / 1000.0).ToString("00.00"),
+            (kind / 1000.0).ToString("00.00"),
+            (flags / 1000.0).ToString("00.000"),
+            (width / 100.0).ToString("00.00"),
+            (stride / 1000.0).ToString("000.000"),
+            (checksum / 100.0).ToString("00.000")
         });
     }
 }
