@@ -202,8 +202,8 @@ internal partial class IF_EZ_PM_Tab_A : GUD
     /// <summary>
     /// Copies zp into every control. When apply is set, the result is also sent through bqx.ajh.
     /// CXC is raised at the start and reset at the end so the handlers that check it ignore the
-    /// change events these writes fire. If any step throws, the reset is skipped and CXC keeps the
-    /// value set here.
+    /// change events these writes fire. The reset runs in a finally block, so it also happens when
+    /// a step throws.
     /// </summary>
     private void RefreshControls(bool apply = false)
     {
@@ -388,12 +388,15 @@ internal partial class IF_EZ_PM_Tab_A : GUD
             // This runs last because it reads the selector positions written above and may move
             // them.
             UpdateLayerSelectors();
-            CXC = Module1.sm<int>(3969410292u) != 0;
         }
         catch (Exception ex)
         {
             // Errors are logged and not rethrown, so one bad field does not crash the tab.
             Kd.Error(ex, Module1.sg<string>(3067757139u));
+        }
+        finally
+        {
+            CXC = Module1.sm<int>(3969410292u) != 0;
         }
     }
 
