@@ -98,9 +98,9 @@ internal class ImageSetLoader {
 	private ded LoadImageFile(string name, string path) {
 		this.logger.Debug(Module.ua<string>(3099407705u), path);
 		this.reportStatus(Module.ty<string>(4173301853u) + name);
-		Bitmap source = new Bitmap(path);
-		Bitmap original = cK.aTB(source, Module.tn<int>(2105109608u), Module.ty<int>(3163038584u));
 		Bitmap result = new Bitmap(Module.tn<int>(2116144778u), Module.to<int>(617957133u));
+		using (Bitmap source = new Bitmap(path))
+		using (Bitmap original = cK.aTB(source, Module.tn<int>(2105109608u), Module.ty<int>(3163038584u)))
 		using (Graphics graphics = Graphics.FromImage(result)) {
 			// The source window's left edge is half the width left after removing the crop width,
 			// so images narrower than that width give a negative left edge.

@@ -98,10 +98,10 @@ internal class PageLoader
         logger.Debug(Module1.ws<string>(2070706974u), path);
         report(Module1.wp<string>(1809430869u) + label);
 
-        Bitmap source = new Bitmap(path);
-        Bitmap scaled = ImageTools.ScaleToFit(source, Module1.xf<int>(568624115u), Module1.ws<int>(2248877741u));
         Bitmap result = new Bitmap(Module1.wp<int>(3353811600u), Module1.ws<int>(2248877741u), (PixelFormat)Module1.wr<int>(2265534118u));
 
+        using (Bitmap source = new Bitmap(path))
+        using (Bitmap scaled = ImageTools.ScaleToFit(source, Module1.xf<int>(568624115u), Module1.ws<int>(2248877741u)))
         using (Graphics graphics = Graphics.FromImage(result))
         {
             // Only the x origin of the source region depends on the scaled width. The other three
