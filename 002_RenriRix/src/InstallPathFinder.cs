@@ -1883,11 +1883,12 @@ internal static class InstallPathFinder {
 				// wins.
 				for (int index = lines.Length - 1; index >= 0; index--)
 				{
-					if (!string.IsNullOrEmpty(lines[index]) && Directory.Exists(lines[index]))
+					// Only the prefix is removed and the ends trimmed. The existence test
+					// runs on the stripped line.
+					string line = lines[index].Replace("SceneryArea=Scenery=", "").Trim();
+					if (!string.IsNullOrEmpty(line) && Directory.Exists(line))
 					{
-						// Only the prefix is removed and the ends trimmed. The existence test
-						// above runs on the line as read.
-						return lines[index].Replace("SceneryArea=Scenery=", "").Trim();
+						return line;
 					}
 				}
 			}
