@@ -139,7 +139,7 @@ internal struct Int128Value
 				// The constant is 2^64, the weight of the upper half.
 				return (double)b.hi * 1.8446744073709552E+19;
 			}
-			return -(~b.lo + ~b.hi * 1.8446744073709552E+19);
+			return -((~b.lo + 1) + ~b.hi * 1.8446744073709552E+19);
 		}
 		return (double)b.lo + (double)b.hi * 1.8446744073709552E+19;
 	}
