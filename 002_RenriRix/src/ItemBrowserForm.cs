@@ -1397,7 +1397,7 @@ internal class ItemBrowserForm : PageControlBase
                 selected = null;
             }
 
-            categoryPanel.Controls.Clear();
+            ClearAndDispose(categoryPanel.Controls);
             if (categories.Count == 0)
             {
                 return;
@@ -1654,7 +1654,7 @@ internal class ItemBrowserForm : PageControlBase
                 }
             }
 
-            itemTable.Controls.Clear();
+            ClearAndDispose(itemTable.Controls);
             itemTable.ColumnStyles.Clear();
             itemTable.RowStyles.Clear();
 
@@ -1756,6 +1756,29 @@ internal class ItemBrowserForm : PageControlBase
         catch (Exception exception)
         {
             logger.Error(exception, Module1.up<string>(4270330982u));
+        }
+    }
+
+    /// <summary>
+    /// Detaches all controls and disposes them once the current event has finished, since the
+    /// clicked button may be among them.
+    /// </summary>
+    private void ClearAndDispose(Control.ControlCollection controls)
+    {
+        List<Control> old = controls.Cast<Control>().ToList();
+        controls.Clear();
+        foreach (Control control in old)
+        {
+            toolTip.SetToolTip(control, null);
+        }
+
+        if (IsHandleCreated)
+        {
+            BeginInvoke(new Action(() => old.ForEach(c => c.Dispose())));
+        }
+        else
+        {
+            old.ForEach(c => c.Dispose());
         }
     }
 

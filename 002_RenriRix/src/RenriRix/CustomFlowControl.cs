@@ -1344,7 +1344,7 @@ namespace RenriRix {
 							categories.Add(item.Category);
 					}
 				}
-				pnlCategories.Controls.Clear();
+				ClearAndDispose(pnlCategories.Controls);
 				if (categories.Count == 0)
 					return;
 				Animator.FadeOut(lblHeader);
@@ -1504,7 +1504,7 @@ namespace RenriRix {
 							items.Add(kvp.Value);
 					}
 				}
-				tlpItems.Controls.Clear();
+				ClearAndDispose(tlpItems.Controls);
 				tlpItems.ColumnStyles.Clear();
 				tlpItems.RowStyles.Clear();
 				if (items.Count == 0)
@@ -1612,6 +1612,22 @@ namespace RenriRix {
 			{
 				logger.Error(ex, Module.aaf<string>(255873449u));
 			}
+		}
+
+		/// <summary>
+		/// Detaches all controls and disposes them once the current event has finished, since the
+		/// clicked button may be among them.
+		/// </summary>
+		private void ClearAndDispose(Control.ControlCollection controls)
+		{
+			List<Control> old = controls.Cast<Control>().ToList();
+			controls.Clear();
+			foreach (Control control in old)
+				toolTip.SetToolTip(control, null);
+			if (IsHandleCreated)
+				BeginInvoke(new Action(() => old.ForEach(c => c.Dispose())));
+			else
+				old.ForEach(c => c.Dispose());
 		}
 
 		/// <summary>
