@@ -38,7 +38,7 @@ internal partial class ItemContainer2 : FormBase
             Logger2.Debug("{0} <= limit {1} (first pt)", document.cRA, distance);
             distance = document.cRA;
         }
-        Logger2.Debug( "[{0}] {1}@{2}; {3} {4:000} {5:000000.0} {6:000000.0} {7:000000.0} {8:000.0} {9} {10} {11}",
+        Logger2.Debug( "[{0}] {1}@{2}; {3} {4:000} {5:000000.0} {6:000000.0} {7:000000.0} {8:000.0}",
                 AppContext.Iyb.KtB, sourceName, start, end, distance, height, isInitial, unitPrice, price );
 
         // The initial call always gets a major mark; later calls take it from the document's vLb
@@ -170,15 +170,15 @@ internal partial class ItemContainer2 : FormBase
                         sizeCombo.Items.Add(k.ToString());
                     }
                 }
-                // Index 0 is never restored; it falls back to 10, which assumes the list has at
-                // least 11 entries.
+                // Index 0 is never restored; it falls back to 10, or to the last entry when the
+                // list is shorter.
                 if( selectedIndex > 0 && selectedIndex <= startupMode )
                 {
                     sizeCombo.SelectedIndex = selectedIndex;
                 }
                 else
                 {
-                    sizeCombo.SelectedIndex = 10;
+                    sizeCombo.SelectedIndex = Math.Min(10, sizeCombo.Items.Count - 1);
                 }
             }
             Bindings.Ym(sizeCombo);
@@ -198,9 +198,11 @@ internal partial class ItemContainer2 : FormBase
 
     void OnPricePerUnitChanged(object sender, EventArgs e)
     {
-        // double.Parse throws on empty or non-numeric text, so a partly typed value raises from
-        // this handler.
-        document.AKd = double.Parse(pricePerUnitField.Text);
+        // Empty or non-numeric text, such as a partly typed value, leaves the stored value as it
+        // is.
+        double parsedValue;
+        if (!double.TryParse(pricePerUnitField.Text, out parsedValue)) return;
+        document.AKd = parsedValue;
         AppContext.Iyb.xUb();
     }
 
