@@ -266,10 +266,10 @@ internal class ItemRecord : IRecordNode
         Ho = BitConverter.ToSingle(data, 8);
         mode = "";
         int position = 12;
-        // Each keyword takes 4 bytes at the end, so a length of 24 left over marks the layout with
-        // four extra floats at offsets 12..24, e.g. 32 bytes with 2 keywords.
+        // Each keyword takes 4 bytes at the end, so a length of 36 left over marks the layout with
+        // four extra floats at offsets 12..24, e.g. 44 bytes with 2 keywords.
         int headerLength = data.Length - keywordCount * 4;
-        if (headerLength == 24)
+        if (headerLength == 36)
         {
             mode = "V";
             scaleX = BitConverter.ToSingle(data, 12);
