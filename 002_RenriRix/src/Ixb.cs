@@ -80,9 +80,8 @@ static class Ixb
         string text = System.Text.Encoding.ASCII.GetString(bytes, offset, count);
         if (text.EndsWith(Module.vg<string>(1833538405u)))
         {
-            // string.Remove returns a new string, and the result here is not assigned, so text
-            // itself is left as it was.
-            text.Remove(text.Length - Module.ve<int>(3999079837u));
+            // string.Remove returns a new string, so the result is assigned back to text.
+            text = text.Remove(text.Length - Module.ve<int>(3999079837u));
         }
         if (!text.EndsWith(Module.ve<string>(3509577372u)))
         {
