@@ -215,7 +215,7 @@ partial class J5b : UserControl, RzB
                 if (quadrant == b.wu)
                 {
                     plan.ebc.Clear();
-                    var segment = uWA.Xz();
+                    var segment = plan.Xz();
                     segment.tw.vlA = b.wu;
                     segment.S8b.vlA = this.bfq;
                     segment.BRC.vlA = 0;
