@@ -158,6 +158,7 @@ internal partial class JSD : n6B {
         }
 
         catch (Exception ex) {
+            this.REb = (0 == 1);
             this.Xf.Error(ex, "JSD.bad");
         }
     }
@@ -174,7 +175,7 @@ internal partial class JSD : n6B {
         int limit;
         // Items up to and including the first-leg selection are always unavailable for the second
         // leg, so the second leg cannot precede the first.
-        for (int index = 1; (index <= this.Cfb.L5); index = (index + 1)) {
+        for (int index = 0; (index <= this.Cfb.L5); index = (index + 1)) {
             available.Add((0 == 1));
         }
         while ((available.Count < this.C6.pO)) {
@@ -459,7 +460,7 @@ internal partial class JSD : n6B {
             for (int index = startIndex + 1; (index < this.TvA.afs.rbB.Count); index = (index + 1)) {
                 angle = hbb.tKB(this.TvA.afs.rbB[index].AiB.nMA, 0, 360);
                 this.TvA.afs.rbB[index].nkA.mZ = angle + offset;
-                this.TvA.afs.rbB[index].BvD.mZ = hbb.cVB(this.TvA.afs.rbB[index].nkA.mZ, 360);
+                this.TvA.afs.rbB[index].BvD.mZ = hbb.cVB(this.TvA.afs.rbB[index].nkA.mZ, 1);
             }
             this.bad((1 == 1));
             this.jw.Ts(this.m0b, (0 == 1));
