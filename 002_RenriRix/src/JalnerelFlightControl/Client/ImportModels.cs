@@ -44,7 +44,7 @@ namespace JalnerelFlightControl.Client
                 return DateTime.MinValue;
             }
             // pad front with 0
-            if(text.Length == 7)
+            if(text.Length == 6)
             {
                 text = "0" + text;
             }
