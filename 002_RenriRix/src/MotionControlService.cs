@@ -135,6 +135,7 @@ class MotionControlService
 
                 if (client.IsConnected)
                 {
+                    SetConnected(client.IsConnected);
                     // get profiles - refresh UI only if there is no active profile
                     if (string.IsNullOrEmpty(ActiveProfile))
                     {

@@ -148,6 +148,7 @@ namespace JalnerelFlightControl
                     // succeeded is polled in the same cycle.
                     if (Client.IsConnected)
                     {
+                        UpdateMlConnected(true);
                         var profiles = Client.GetProfileList();
 
                         if (ActiveProfile != profiles.ActiveProfile)
