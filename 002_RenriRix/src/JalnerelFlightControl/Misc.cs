@@ -233,19 +233,18 @@ namespace JalnerelFlightControl
             var wholeMemore = b.B0B();
             pData = Marshal.AllocHGlobal(16);
 
-            // The chunk count is ceil(length/48), for example 100 bytes gives 3. Each chunk writes
-            // only the first 16 bytes at offset block*48 into block 4+block, so it is not the
-            // mirror of ReadCard.
-            var chunks = (int)Math.Ceiling((double)wholeMemore.Length / 48.0);
+            // Three 16-byte chunks make 48 bytes in total. Chunk n is written at offset n*16 into
+            // block (n+1)*4, so the addresses 4, 8 and 12 mirror ReadCard.
+            var chunks = 3;
             for (int block = 0; block < chunks; block++)
 
             {
                 for (int i = 0; i < 16; i++)
                 {
                     // Past the end of the data, the block is padded with zeros.
-                    Marshal.WriteByte(pData, i, wholeMemore.Length > (block * 48) + i ? wholeMemore[(block * 48) + i] : (byte)0);
+                    Marshal.WriteByte(pData, i, wholeMemore.Length > (block * 16) + i ? wholeMemore[(block * 16) + i] : (byte)0);
                 }
-                c = rf_M1_write(icdev, (byte)((byte)block + 0x04), pData);
+                c = rf_M1_write(icdev, (byte)((block + 1) * 4), pData);
                 if (c != 0)
                 {
                     Marshal.FreeHGlobal(pData);
