@@ -344,9 +344,9 @@ internal class Jsd : pgB
 
 	private void InputBoxKeyDown(object c, KeyEventArgs l)
 	{
-		if (l.KeyCode == Keys.Return)
+		if (l.KeyCode == Keys.Return && okButton.Enabled)
 		{
-			kk(DialogResult.OK);
+			OkClick(c, l);
 		}
 	}
 

@@ -266,7 +266,7 @@ internal class NumericEntryDialog : DialogBase
 
     private void OnTextboxKeyPress(object o, KeyEventArgs e)
     {
-        if ((int)e.KeyCode == Module1.wr<int>(3600524879u))
+        if ((int)e.KeyCode == Module1.wr<int>(3600524879u) && bEnter.Enabled)
         {
             ApplySettings();
             CloseWithResult(DialogResult.OK);
