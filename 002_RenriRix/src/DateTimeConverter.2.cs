@@ -32,6 +32,6 @@ class DateTimeConverter : ITypeConverter
 
 	public string ConvertToString(object value, IWriterRow row, MemberMapData propertyMapData)
 	{
-			return ((DateTime) value).ToString("dd.MM.yyyy HH:mm:ss");
+			return ((DateTime) value).ToString("dd.MM.yyyy HH:mm:ss", propertyMapData.TypeConverterOptions.CultureInfo);
 	}
 }

@@ -30,11 +30,10 @@ internal class DateTimeConverter : ITypeConverter
     }
 
     /// <summary>
-    /// Writing uses the current thread culture, not the converter options culture used when
-    /// reading.
+    /// Writing uses the converter options culture, the same one reading uses.
     /// </summary>
     public string ConvertToString(object value, IWriterRow row, MemberMapData propertyMapData)
     {
-        return ((DateTime)value).ToString("");
+        return ((DateTime)value).ToString("", propertyMapData.TypeConverterOptions.CultureInfo);
     }
 }

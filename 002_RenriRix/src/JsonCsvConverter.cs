@@ -89,7 +89,8 @@ internal class DateTimeTextConverter : ITypeConverter
     public string ConvertToString(object value,
         IWriterRow row, MemberMapData propertyMapData)
     {
-        return ((DateTime)value).ToString(Module.sy<string>(2888824412u));
+        return ((DateTime)value).ToString(Module.sy<string>(2888824412u),
+            propertyMapData.TypeConverterOptions.CultureInfo);
     }
 
     #endregion

@@ -41,7 +41,7 @@ namespace RenriRix
 
 		public string ConvertToString(object value, IWriterRow row, MemberMapData propertyMapData)
 		{
-			return ((DateTime)value).ToString(Module.zz<string>(1259483119u));
+			return ((DateTime)value).ToString(Module.zz<string>(1259483119u), propertyMapData.TypeConverterOptions.CultureInfo);
 		}
 	}
 }
