@@ -261,7 +261,7 @@ class JsonWeatherProvider : ConnectionMonitor
                                 }
                             }
                             var flightPlan = pilot["flight_plan"];
-                            if (flightPlan.HasValues)
+                            if (flightPlan != null && flightPlan.HasValues)
                             {
                                 JObject fp = (JObject)flightPlan;
                                 ps.Price = (double)fp["altitude"];
