@@ -25,6 +25,7 @@ class KuConverter : ITypeConverter
 			{
 					case "Empty":
 							return BY.Ku.iSB;
+					case "Partially":
 					case "Entirely":
 							return BY.Ku.Partially;
 					default:
