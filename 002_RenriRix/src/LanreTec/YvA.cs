@@ -173,9 +173,9 @@ namespace LanreTec
                     switch (section.POB)
                     {
                         case VZb.TaxiPathStart:
-                            // The record is built at the entry position plus its stored offset, so
-                            // stored offsets are relative to the entry itself.
-                            ivb taxiPath = new ivb(hbA.epA(data, recordOffset, num3), num + recordOffset, this);
+                            // Stored offsets are absolute in data, as the check on seen offsets
+                            // above needs; the position adds fC as for every other record.
+                            ivb taxiPath = new ivb(hbA.epA(data, recordOffset, num3), fC + recordOffset, this);
                             cpv.Add(taxiPath);
                             break;
                     }
@@ -370,7 +370,8 @@ namespace LanreTec
                         return offset + num2;
                     }
 
-                    int num6 = BitConverter.ToInt16(data, num3);
+                    // A trailer that ends at or one byte before the file end has no tail.
+                    int num6 = data.Length - num3 > 1 ? BitConverter.ToInt16(data, num3) : 0;
                     int num7 = 0;
                     if (num6 == 17163 || num6 == 18822)
                     {
