@@ -235,6 +235,7 @@ internal class LedgerEditorControl : System.Windows.Forms.UserControl
 
     private void FilterTimer_Tick(object sender, System.EventArgs e)
     {
+        filterTimer.Enabled = false;
         RefreshAccounts(filterBox.Text);
     }
 
