@@ -139,7 +139,7 @@ internal class LinkEditor
     public void RemapEndpoints()
     {
         var stale = new List<SourcePair>();
-        foreach (var link in Links)
+        lock (Links) foreach (var link in Links)
         {
             var invalid = false;
             if (link.First is ServiceClient.Session firstSession)

@@ -122,9 +122,7 @@ internal class LinkTool
 	public void PruneLinks()
 	{
 		List<Link> staleLinks = new List<Link>();
-		// Enumerates without the lock, so Links must not be changed from elsewhere during this
-		// loop.
-		foreach (Link link in this.Links)
+		lock (this.Links) foreach (Link link in this.Links)
 		{
 			bool stale = Module1.qr<int>(1001712573u) != 0;
 			Diagram.DiagramNode sourceNode = link.Source as Diagram.DiagramNode;
