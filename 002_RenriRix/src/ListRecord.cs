@@ -145,7 +145,7 @@ internal class ListRecord : RecordBase
 		if (!mt.cKc)
 		{
 			int num = 28;
-			for (int end = bData.Length - num; num < end; num += 12)
+			for (int end = bData.Length; num + 12 <= end; num += 12)
 			{
 				ItemRecord item = new ItemRecord(string.Empty, ByteSlicer.OG(bData, num, 12), this.Se + num, this);
 				this.kz.Add(item);
