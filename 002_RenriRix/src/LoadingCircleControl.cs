@@ -297,6 +297,7 @@ internal partial class LoadingCircleControl : Control
 
             if (!ForeColor.Equals(fg)) {
                 ForeColor = fg;
+                UpdateColors();
             }
         } else {
             BackColor = Color.Black;
