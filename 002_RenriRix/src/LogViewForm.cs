@@ -77,6 +77,11 @@ internal class LogViewForm : FormBase
 
     protected override void Dispose(bool disposing)
     {
+        if (disposing)
+        {
+            hub.MetarReceived -= new MetarDownloader.MetarReceivedHandler(OnMessageReceived);
+            hub.RequestFailed -= new MetarDownloader.RequestFailedHandler(OnStatusChanged);
+        }
         if (disposing && components != null)
         {
             components.Dispose();

@@ -113,6 +113,13 @@ internal class OutputForm : DialogBase
 
 	protected override void Dispose(bool disposing)
 	{
+		if (disposing)
+		{
+			metarDownloader.MetarReceived -= OnMetarReceived;
+			metarDownloader.RequestFailed -= OnRequestFailed;
+			actionScheduler.ResultReceived -= OnResultReceived;
+			actionScheduler.Stopped -= OnSchedulerStopped;
+		}
 		// Components is null when the designer added none.
 		if (disposing && components != null)
 		{
