@@ -114,9 +114,9 @@ public abstract class ScrollBarBase : UserControl
         }
         set
         {
-            if (minimum > value)
+            if (currentValue < value)
             {
-                currentValue = minimum;
+                currentValue = value;
             }
             minimum = value;
             this.Invalidate();
@@ -133,9 +133,9 @@ public abstract class ScrollBarBase : UserControl
         }
         set
         {
-            if (maximum < value)
+            if (currentValue > value)
             {
-                currentValue = maximum;
+                currentValue = value;
             }
             maximum = value;
             this.Invalidate();
@@ -220,9 +220,9 @@ public abstract class ScrollBarBase : UserControl
 
     private void PerformScroll(ScrollEventType type, bool useWheelChange = false, int newValue = int.MinValue)
     {
-        // Right-to-left swaps every directional type before the new value is computed, so the
-        // ScrollEventArgs carry the swapped type.
-        if (this.RightToLeft == RightToLeft.Yes)
+        // Right-to-left on a horizontal bar swaps every directional type before the new value is
+        // computed, so the ScrollEventArgs carry the swapped type.
+        if (this.RightToLeft == RightToLeft.Yes && orientation == ScrollOrientation.HorizontalScroll)
         {
             switch (type)
             {
@@ -611,6 +611,11 @@ public abstract class ScrollBarBase : UserControl
         // Inverse of the mapping in GetThumbRectangle. Example: start 17, length 200, thumb 18, x
         // 117 gives position 108 and (108 - 17) / (182 / 100) = 50.
         int newValue = (int)Math.Round((thumbPosition - start) / ((double)(length - thumbSize) / (maximum - minimum)) + minimum);
+        if (this.RightToLeft == RightToLeft.Yes && orientation == ScrollOrientation.HorizontalScroll)
+        {
+            newValue = minimum + maximum - newValue;
+        }
+
         newValue = ClampValue(newValue);
         PerformScroll(ScrollEventType.ThumbTrack, false, newValue);
     }
