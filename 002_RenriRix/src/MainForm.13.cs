@@ -1775,9 +1775,9 @@ internal class MainForm : Form
         eXC.U3(hGl, eXC.AfC, 0, eXC.MT(gYD));
         Thread.Sleep(95);
 
-        // If the last double click is more than 400 ms old, a raw message sequence is sent and
+        // If the last double click is less than 400 ms old, a raw message sequence is sent and
         // none of the control-specific handling below runs.
-        if ((DateTime.Now - this.lastDoubleClick).TotalMilliseconds > 400)
+        if ((DateTime.Now - this.lastDoubleClick).TotalMilliseconds < 400)
         {
             eXC.U3(hGl, eXC.V6B, 1, eXC.MT(this.lastDoubleClickPoint));
             Thread.Sleep(55);
