@@ -107,7 +107,7 @@ internal class MainForm : BaseForm {
   }
 
   private void OnImportConfigClick(object sender, EventArgs e) {
-    SaveFileDialog dialog = new SaveFileDialog();
+    OpenFileDialog dialog = new OpenFileDialog();
     dialog.Title = "Import/Load FCU Configuration";
     dialog.Filter = @"FlightControlUnit MCDU Config|*.fcucfg";
     dialog.InitialDirectory = services.PIb.Xe.Dnb;
@@ -471,7 +471,7 @@ internal class MainForm : BaseForm {
     this.simBriefInput.OkA = System.Windows.Forms.CharacterCasing.Upper;
     this.simBriefInput.ForeColor = System.Drawing.Color.White;
     this.simBriefInput.Location = new System.Drawing.Point(190, 70);
-    this.simBriefInput.DZ = 10;
+    this.simBriefInput.DZ = 14;
     this.simBriefInput.Name = "simBriefInput";
     this.simBriefInput.Padding = new System.Windows.Forms.Padding(1);
     this.simBriefInput.DGB = '\0';
