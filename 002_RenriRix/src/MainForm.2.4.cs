@@ -272,6 +272,11 @@ internal partial class MainForm : ThemedControl
 
         model.nJ.Remove(c);
 
+        if (pageOffset >= model.nJ.Count)
+        {
+            pageOffset = Math.Max(pageOffset - StartupCode, 0);
+        }
+
         RebuildItemGrid();
     }
 

@@ -895,6 +895,10 @@ internal partial class MainForm2 : ThemedControl
         NamedItem item = (NamedItem)result.Payload;
         archive.Load(item.Code);
         options.Items.Remove(item);
+        if (pageOffset >= options.Items.Count)
+        {
+            pageOffset = Math.Max(pageOffset - PageSize, Global.ValueE<int>(887652438u));
+        }
         RebuildTiles();
     }
 
