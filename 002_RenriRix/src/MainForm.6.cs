@@ -1073,6 +1073,7 @@ internal partial class MainForm : BaseForm
         if (flag)
         {
             ControlHelper.cgm(this.primaryButton);
+            ControlHelper.UfA(this.secondaryButton);
             // Second binding value: primaryButton and exportButton sit side by side and
             // navigationService.ash is called. Otherwise only primaryButton is shown and
             // actionService.anq is called.
@@ -1150,6 +1151,8 @@ internal partial class MainForm : BaseForm
         // they were.
         if (flag)
         {
+            this.detailField.Validating -= new System.ComponentModel.CancelEventHandler(hm.fNA);
+            this.detailField.Validating -= new System.ComponentModel.CancelEventHandler(hm.ArD);
             this.detailField.Validating += new System.ComponentModel.CancelEventHandler(hm.fNA);
             this.detailField.lCb = (QueryBox.jHd)Module1.FetchInt<int>(3298562272u);
             this.detailField.q6b = Module1.FetchAlt<int>(4113243470u);
@@ -1162,6 +1165,8 @@ internal partial class MainForm : BaseForm
             bool flag2 = (int)selectedMode == Module1.FetchHidden<int>(2467288996u);
             if (flag2)
             {
+                this.detailField.Validating -= new System.ComponentModel.CancelEventHandler(hm.fNA);
+                this.detailField.Validating -= new System.ComponentModel.CancelEventHandler(hm.ArD);
                 this.detailField.Validating += new System.ComponentModel.CancelEventHandler(hm.ArD);
                 this.detailField.lCb = (QueryBox.jHd)Module1.FetchHidden<int>(2224719092u);
                 this.detailField.q6b = Module1.FetchExtra<int>(292087497u);
