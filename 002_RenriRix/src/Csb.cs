@@ -972,7 +972,7 @@ internal partial class Csb : Lnd
     {
         var button = (un) c;
         var station = int.Parse(button.Name.Substring(Module1.wv<int>(1105881954u)));
-        var weight = _payloadWeights[station] -
+        var weight = _payloadWeights[station] +
                      Math.Max(Module1.wu<double>(460849218u), GetPayloadStep(station, Module1.xa<int>(2766497972u) != 0) / Ggd.oIb(Module1.xa<double>(2686590338u)));
         SetPayloadWeight(station, weight);
         SendPayloadStation(station);

@@ -271,6 +271,11 @@ internal partial class MainForm : ThemedControl
 
     private void HandleReset()
     {
+        if (InvokeRequired)
+        {
+            BeginInvoke(new Action(HandleReset));
+            return;
+        }
         ApplyLayoutMode();
     }
 
@@ -860,7 +865,7 @@ internal partial class MainForm : ThemedControl
         var button = (ActionButton)sender;
         // The station index is the button name after its first 15 characters.
         int stationIndex = int.Parse(button.Name.Substring(15));
-        double weight = currentWeights[stationIndex] - Math.Max(0d, GetStepDirection(stationIndex, false) / NumberHelper.GetStepDivisor(10d));
+        double weight = currentWeights[stationIndex] + Math.Max(0d, GetStepDirection(stationIndex, false) / NumberHelper.GetStepDivisor(10d));
         SetWeight(stationIndex, weight);
         PushWeight(stationIndex);
         presenter.ClearFocus(button, false);
