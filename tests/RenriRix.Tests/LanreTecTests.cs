@@ -220,6 +220,23 @@ public class LanreTecTests : IDisposable
 		}
 	}
 
+	// A payload that fills its last chunk exactly (32 bytes in 16-byte chunks) is delivered too.
+	[Fact]
+	public void LargeDataFillingItsLastChunkIsRebuilt()
+	{
+		using (var session = new Session(Config(sim.Port)))
+		{
+			var channel = new ChunkedDataChannel(session, "LanreTecTests.FullChunks", 16, 20);
+			byte[] received = null;
+			channel.MessageRecv += bytes => received = bytes;
+			channel.SetDataPeriod(SIMCONNECT_CLIENT_DATA_PERIOD.ON_SET);
+			byte[] sent = Enumerable.Range(0, 32).Select(i => (byte)(i + 1)).ToArray();
+			channel.Transmit(sent);
+			Assert.True(session.Until(() => received != null));
+			Assert.Equal(sent, received);
+		}
+	}
+
 	[Fact]
 	public void LVarBridgeConnectsAndReceivesNamesAndValues()
 	{
