@@ -105,4 +105,13 @@ public class DataFilesTests : IDisposable
 		Assert.Equal(3f, alpha.Zoom);
 		Assert.NotEmpty(reports);
 	}
+
+	// The packed fields of the scenery records (BitOps): a field whose top bit is set comes back
+	// as its own value, e.g. bits 4 to 7 of 0x80 or of the byte 0xF0, not sign-filled.
+	[Fact]
+	public void PackedFieldsWithTheirTopBitSetKeepTheirValue()
+	{
+		Assert.Equal(8u, BitOps.RotateBits(0x80, 4, 7));
+		Assert.Equal(15, BitOps.RotateBits((byte)0xF0, 4, 7));
+	}
 }
