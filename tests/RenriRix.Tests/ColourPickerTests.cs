@@ -118,6 +118,19 @@ public class ColourPickerTests
 	}
 
 	[Fact]
+	public void OpacityTypedAboveAHundredPercentIsFullOpacity()
+	{
+		using (var dialog = OpenWith(Color.Blue))
+		{
+			// The opacity box takes three digits, so 150 can be typed: it reads as 100 percent.
+			var box = (FilteredTextBox)typeof(ColorPicker).GetField("opacityTextBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+			box.Text = "150";
+			Call(dialog, "OpacityTextChanged", box, EventArgs.Empty);
+			Assert.Equal(255, PressOk(dialog).A);
+		}
+	}
+
+	[Fact]
 	public void PaletteSwatchIsTheColourTheDialogReturns()
 	{
 		using (var dialog = OpenWith(Color.Blue))
