@@ -271,6 +271,16 @@ public class ScreenJobsTestsB
 	}
 
 	[Fact]
+	public void RemoveAndCancelSitSideBySide()
+	{
+		using (var dialog = new ConfirmDialog())
+		{
+			// Once Remove is offered, the Cancel button beside it must leave it free to press.
+			Assert.False(Get<Button>(dialog, "okButton").Bounds.IntersectsWith(Get<Button>(dialog, "cancelButton").Bounds));
+		}
+	}
+
+	[Fact]
 	public void ListShowsItsScrollBarOnlyWhenItemsOverflowAndReportsSelection()
 	{
 		using (var form = new Form { Size = new Size(400, 400) })
