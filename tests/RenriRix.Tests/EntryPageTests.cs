@@ -100,6 +100,23 @@ public class EntryPageTests
 	}
 
 	[Fact]
+	public void TheSpeedAndPressureGaugePaintsWithItsLabel()
+	{
+		Start();
+		WithPage(page =>
+		{
+			// Step six's gauge ends its paint with a label letter drawn in the default label font.
+			var gauge = Field<DualScaleGauge>(page, "stepSixPanel");
+			gauge.Size = new System.Drawing.Size(200, 200);
+			using (var bitmap = new System.Drawing.Bitmap(200, 200))
+			using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+			{
+				typeof(DualScaleGauge).GetMethod("OnPaint", Flags).Invoke(gauge, new object[] { new PaintEventArgs(graphics, new System.Drawing.Rectangle(0, 0, 200, 200)) });
+			}
+		});
+	}
+
+	[Fact]
 	public void LoadingAttachesTheInputChecksToTheBoxes()
 	{
 		Start();
