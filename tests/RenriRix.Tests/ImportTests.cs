@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 [Collection("AppContext")]
@@ -258,5 +259,32 @@ public class ImportTests : IDisposable
 		var old = new ResolverCache();
 		new DataFileLoader(old, NewSession(), entries, s => { }).ParseRecordFile(path, ref cancel);
 		Assert.Empty(old.LayoutEntries);
+	}
+
+	// The failure group, assigned failure and corroded hinge records of the same file load as
+	// their branches make them: the first two as points, the last as a placed shape.
+	[Fact]
+	public void SummaryRecordFileLoadsFailureGroupAssignedFailureAndCorrodedHingeRecords()
+	{
+		string path = Path.Combine(dir, "failures.txt");
+		File.WriteAllLines(path, new[]
+		{
+			"header",
+			"4000000",
+			"columns",
+			"FAILUREGROUP;10;x;4;x;20;x;GRP;x;15;2;Desc;More",
+			"ASSIGNFAILURE;11;x;4;x;21;x;ASG;x;15;2;Desc;More",
+			"CorrodedHingeMomentModifier;12;x;5;x;22;7;HNG;x;15;2;x;Desc",
+		});
+		var cache = new ResolverCache();
+		bool cancel = false;
+		new DataFileLoader(cache, NewSession(), new Dictionary<string, LabelItem>(), s => { }).ParseRecordFile(path, ref cancel);
+
+		Assert.Equal(new[] { "ASG", "GRP" }, cache.Entries.Values.Select(p => p.Name).OrderBy(n => n));
+		PlacedShape hinge = Assert.Single(cache.NodeGroups).Value;
+		Assert.Equal(PlacedShape.ShapeKind.First, hinge.Kind);
+		Assert.Equal(12, hinge.Ev);
+		Assert.Equal(5, hinge.StrokeWidth);
+		Assert.Equal(7f, hinge.Scale);
 	}
 }
