@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -47,6 +48,8 @@ public class NetworkWcfTests
 				sdk.Connect(Url(port));
 				Assert.True(sdk.IsConnected);
 				Assert.Equal(1200.0, WaitFor(() => sdk.GetDataRef("sim/altitude"), v => v != null));
+				// an update for an id the connection holds no dataref for is passed over; later ones apply
+				sdk.UpdateDataRefValue(new Dictionary<int, object> { { 999, 5.0 } });
 				host.SetValue("sim/altitude", 1300.0);
 				Assert.Equal(1300.0, WaitFor(() => sdk.GetDataRef("sim/altitude"), v => 1300.0.Equals(v)));
 				Assert.True(sdk.SetDataRef("sim/altitude", 50.0));
