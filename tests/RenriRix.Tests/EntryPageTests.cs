@@ -139,4 +139,29 @@ public class EntryPageTests
 			Assert.True(Refused(angle, "north"));
 		});
 	}
+
+	// A register entry pressed on the page (its title the offset in hex) writes its value at
+	// that offset of the simulator's offset area.
+	[Fact]
+	public void ARegisterEntryWritesItsValueAtItsHexOffset()
+	{
+		Start();
+		DeviceDriver.SimulatorRunning = true;
+		try
+		{
+			WithPage(page =>
+			{
+				System.Array.Clear(DeviceDriver.Memory, 0x0BC8, 4);
+				var entry = new EntryContainer.EntryItem { Status = ScenarioEntry.EntryCategory.Delta, Title = "0BC8", Priority = ScenarioEntry.EntryStatus.Completed, Source = "1234" };
+				entry.Options = new ThemedButton { Tag = entry };
+				typeof(EntryContainer).GetMethod("OnControlButtonClicked", Flags).Invoke(page, new object[] { entry.Options, System.EventArgs.Empty });
+				Assert.Equal(1234, System.BitConverter.ToInt32(DeviceDriver.Memory, 0x0BC8));
+			});
+		}
+		finally
+		{
+			DeviceConnector.Instance.Stop();
+			DeviceDriver.SimulatorRunning = false;
+		}
+	}
 }
