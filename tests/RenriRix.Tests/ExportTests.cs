@@ -133,6 +133,18 @@ public class ExportTests : IDisposable
 		Assert.Equal(4, OpenDialogs().Count);
 	}
 
+	// The FPL save needs both airports only: a plan with no legs between them (a direct flight)
+	// is written too. (The file's template is a hidden value, so only the file is checked.)
+	[Fact]
+	public void FplSaveOfADirectFlightWritesTheFile()
+	{
+		SetPlan(withLegs: false);
+		planner.FlightPlan.Mode = "ABC";
+		AppContext.Instance.Simulation.Settings.Gbe.U1b = dir;
+		ReportExporter.SaveProjectReport(null);
+		Assert.True(File.Exists(Path.Combine(dir, "ABC_LFPG_EGLL.fpl")));
+	}
+
 	[Fact]
 	public void SimpleListWritesDirectAndAirwayEntries()
 	{
