@@ -287,4 +287,15 @@ public class ImportTests : IDisposable
 		Assert.Equal(5, hinge.StrokeWidth);
 		Assert.Equal(7f, hinge.Scale);
 	}
+
+	// A scenery configuration read from a network share: the root that missing scenery paths are
+	// remapped onto is the share's host prefix, separators included; a local configuration has
+	// none.
+	[Fact]
+	public void NetworkConfigurationGivesItsHostPrefixAsRoot()
+	{
+		string sep = Path.DirectorySeparatorChar.ToString();
+		Assert.Equal(sep + sep + "fs-pc" + sep, FeatureLoader.GetRootFolder(sep + sep + "fs-pc" + sep + "fsx" + sep + "scenery.cfg"));
+		Assert.Equal(string.Empty, FeatureLoader.GetRootFolder(Path.Combine(dir, "scenery.cfg")));
+	}
 }
