@@ -114,6 +114,41 @@ public class LinksTests3
 		}
 	}
 
+	// The lights helper on the simulator variable link: a state the link reports for a light marks
+	// that light on and tells the page once, also after the link was re-resolved; the lights marked
+	// on are sent the on value again when they are re-applied.
+	[Fact]
+	public void LightStatesFollowTheLinkAndAreReappliedAsOn()
+	{
+		var hub = new SimulationHub { Settings = new ExtendedEntry(true) { IsEnabled = true, Description = "127.0.0.1", Header = InstallPathFinder.SearchCategory.Category3 } };
+		AppContext.Instance.Simulation = hub;
+		ServiceClient link = ServiceClient.GetInstance();
+		var lights = (FeatureManager)Activator.CreateInstance(typeof(FeatureManager), true);
+		var sent = new System.Collections.Generic.List<object>();
+		ServiceClient.EventCallback record = (id, value) => { sent.Add(value); return true; };
+		int changes = 0;
+		Action onChanged = () => changes++;
+		link.AddEventHandler("beacon", record);
+		try
+		{
+			lights.Initialize();
+			hub.RaiseClientChanged();
+			lights.Changed += onChanged;
+			typeof(ServiceClient).GetMethod("RaiseMetric", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(link, new object[] { "beacon", 1u });
+			Assert.True(lights.Entries["beacon"].IsEnabled);
+			Assert.Equal(1, changes);
+
+			lights.ReapplyEnabled();
+			Assert.Equal(new object[] { 1 }, sent.ToArray());
+		}
+		finally
+		{
+			lights.Changed -= onChanged;
+			link.RemoveEventHandler("beacon", record);
+			lights.Teardown();
+		}
+	}
+
 	// The plug-in link with the manual host setting: messages reach the peer in their fixed
 	// packet; unmapped commands and values and an oversized message are refused; a reply under a
 	// foreign header is skipped and the loop goes on; after Disconnect the next packet ends it.
