@@ -46,6 +46,25 @@ public class MapTests
 		Assert.Throws<NotSupportedException>(() => MercatorProjection.ProjectRegion(bounds, ProjectionKind.Geodesic));
 	}
 
+	[Fact]
+	public void OffsetPointsMovesTheCallersPointsInEveryOverload()
+	{
+		var array = new[] { new GeoMath2.GeoPoint(50, 8) };
+		var list = new List<GeoMath2.GeoPoint> { new GeoMath2.GeoPoint(50, 8) };
+		GeoMath2.OffsetPoints(array, new Point(2, 1));
+		GeoMath2.OffsetPoints(list, new Point(2, 1));
+		Assert.Equal(new[] { 49.0, 6.0 }, new[] { array[0].Latitude, array[0].Longitude });
+		Assert.Equal(new[] { 49.0, 6.0 }, new[] { list[0].Latitude, list[0].Longitude });
+	}
+
+	[Fact]
+	public void Int128ValueConvertsNegativeValuesToDouble()
+	{
+		Assert.Equal(-1.0, Int128Value.ToDouble(new Int128Value(-1L)));
+		Assert.Equal(-12345.0, Int128Value.ToDouble(new Int128Value(-12345L)));
+		Assert.Equal(12345.0, Int128Value.ToDouble(new Int128Value(12345L)));
+	}
+
 	/// <summary>
 	/// The procedure panel's filter, as ProcedurePanel (MapForm) and FlightPlanController call it:
 	/// the runway end is looked up by the name chosen in the list, then the airport's procedures
