@@ -129,6 +129,20 @@ public class LedgerEditorTests : IDisposable
 		Assert.False(Get<GroupPanel>("accountPanel").Enabled);
 	}
 
+	// Typing starts the filter timer; its tick filters once and stops it, so the list is not rebuilt
+	// (and the selection reset) every interval afterwards.
+	[Fact]
+	public void TheFilterTimerFiltersOnceAfterTyping()
+	{
+		AddAccount("Rossi");
+		Timer timer = Get<Timer>("filterTimer");
+		Get<EditBox>("filterBox").Text = "Ross";
+		Call("FilterBox_TextEdited");
+		Assert.True(timer.Enabled);
+		Call("FilterTimer_Tick");
+		Assert.False(timer.Enabled);
+	}
+
 	[Fact]
 	public void DeletingRemovesCardsAndTheirEntriesOnlyWhenConfirmed()
 	{
