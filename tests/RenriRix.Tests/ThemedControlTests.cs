@@ -119,6 +119,27 @@ public class ThemedControlTests
 		}
 	}
 
+	// A new Minimum or Maximum moves the value only when it falls outside the new range.
+	[Fact]
+	public void ScrollBarRangeChangesMoveTheValueOnlyWhenItFallsOutside()
+	{
+		using (var bar = new WheelBar { Minimum = 0, Maximum = 100 })
+		{
+			bar.Value = 50;
+			bar.Maximum = 200;
+			Assert.Equal(50, bar.Value);
+			bar.Maximum = 30;
+			Assert.Equal(30, bar.Value);
+			bar.Minimum = -10;
+			Assert.Equal(30, bar.Value);
+			bar.Minimum = 20;
+			Assert.Equal(30, bar.Value);
+			bar.Value = 20;
+			bar.Minimum = 25;
+			Assert.Equal(25, bar.Value);
+		}
+	}
+
 	class CountingDialog : DialogBase
 	{
 		public int Activations;
