@@ -172,6 +172,21 @@ public class DialogsTests2
 		}
 	}
 
+	// A closed weather view lets go of the shared downloader: its handlers leave with it.
+	[Fact]
+	public void ClosedWeatherViewNoLongerListensToTheDownloader()
+	{
+		MetarDownloader downloader = MetarDownloader.Instance;
+		var view = new LogViewForm();
+		Call(view, "OnFormLoad");
+		view.Dispose();
+		foreach (string name in new[] { "MetarReceived", "RequestFailed" })
+		{
+			var handlers = (Delegate)typeof(MetarDownloader).GetField(name, Flags).GetValue(downloader);
+			Assert.DoesNotContain(view, (handlers?.GetInvocationList() ?? new Delegate[0]).Select(d => d.Target));
+		}
+	}
+
 	// The downloads complete on the window thread, as in the program: its messages are pumped while waiting.
 	private static bool Pump(WaitHandle done)
 	{
