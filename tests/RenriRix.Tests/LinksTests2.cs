@@ -76,15 +76,18 @@ public class LinksTests2
     { ""cid"": 2001, ""callsign"": ""EDDF_TWR"", ""name"": ""Cleo"", ""pilot_rating"": 5, ""flight_plan"": {}, ""last_updated"": ""x"" },
     { ""cid"": 2002, ""callsign"": ""AFR7"", ""name"": ""Dan"", ""pilot_rating"": 1, ""last_updated"": { ""z"": ""2024-05-01T11:00:00"" },
       ""flight_plan"": { ""altitude"": 35000, ""flight_rules"": ""I"", ""aircraft"": ""A320"", ""deptime"": ""2024-05-01T09:00:00"", ""remarks"": [ ""A"", ""B"" ] } },
-    { ""cid"": 2003, ""callsign"": ""NOPLAN"", ""name"": ""Eve"", ""pilot_rating"": 1 }
+    { ""cid"": 2003, ""callsign"": ""NOPLAN"", ""name"": ""Eve"", ""pilot_rating"": 1 },
+    { ""cid"": 2004, ""callsign"": ""EDDM_TWR"", ""name"": ""Flo"", ""pilot_rating"": 5, ""last_updated"": ""x"" }
   ] } }";
 
 	const string Stations = @"[ { ""callsign"": ""EDDF_TWR"", ""cid"": 7, ""name"": ""Tower"", ""frequency"": [ ""118.1"", ""122.8"" ], ""last_updated"": ""2024-05-01T10:00:00"" },
+  { ""callsign"": ""EDDM_TWR"", ""cid"": 8, ""name"": ""Tower"", ""frequency"": [ ""118.7"" ], ""last_updated"": ""2024-05-01T10:00:00"" },
   { ""callsign"": ""BROKEN"", ""cid"": ""x"" } ]";
 
 	// The feed is fetched from the address in the settings and the station list from its address;
 	// a flight entry lacking a field is dropped while the rest are published, a controller entry
-	// without a plan takes its station's frequencies, and a pilot entry without a plan is dropped.
+	// with an empty plan or no plan member takes its station's frequencies, and a pilot entry without
+	// a plan or update time is dropped.
 	// Bad replies publish nothing: an empty object, text that is not JSON, a server error.
 	[Fact]
 	public void TrafficFeedIsFetchedParsedAndBadRepliesPublishNothing()
@@ -117,7 +120,7 @@ public class LinksTests2
 				feed.Start();
 				Assert.True(WaitUntil(() => published == 2 && server.Served == 4));
 				var list = feed.Contracts;
-				Assert.Equal(new[] { "DLH12", "EDDF_TWR", "AFR7" }, list.Select(c => c.Name).ToArray());
+				Assert.Equal(new[] { "DLH12", "EDDF_TWR", "AFR7", "EDDM_TWR" }, list.Select(c => c.Name).ToArray());
 				TradeContract flight = list[0];
 				Assert.Equal("ID-1001", flight.Symbol);
 				Assert.Equal(0, flight.Side);
@@ -136,6 +139,7 @@ public class LinksTests2
 				Assert.Equal("A320", pilot.Tag);
 				Assert.Equal("A" + Environment.NewLine + "B", pilot.Code);
 				Assert.Equal(new DateTime(2024, 5, 1, 11, 0, 0), pilot.OpenedAt);
+				Assert.Equal("118.7", list[3].Code);
 
 				// bad replies: nothing is published, the last list stays
 				int served = server.Served;
