@@ -176,14 +176,25 @@ public class DialogsTests2
 	[Fact]
 	public void ClosedWeatherViewNoLongerListensToTheDownloader()
 	{
-		MetarDownloader downloader = MetarDownloader.Instance;
-		var view = new LogViewForm();
-		Call(view, "OnFormLoad");
-		view.Dispose();
-		foreach (string name in new[] { "MetarReceived", "RequestFailed" })
+		// The downloader listens to the hub it is made under: one made here is let go again, so a
+		// later test makes its own.
+		FieldInfo single = typeof(MetarDownloader).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static);
+		object before = single.GetValue(null);
+		try
 		{
-			var handlers = (Delegate)typeof(MetarDownloader).GetField(name, Flags).GetValue(downloader);
-			Assert.DoesNotContain(view, (handlers?.GetInvocationList() ?? new Delegate[0]).Select(d => d.Target));
+			MetarDownloader downloader = MetarDownloader.Instance;
+			var view = new LogViewForm();
+			Call(view, "OnFormLoad");
+			view.Dispose();
+			foreach (string name in new[] { "MetarReceived", "RequestFailed" })
+			{
+				var handlers = (Delegate)typeof(MetarDownloader).GetField(name, Flags).GetValue(downloader);
+				Assert.DoesNotContain(view, (handlers?.GetInvocationList() ?? new Delegate[0]).Select(d => d.Target));
+			}
+		}
+		finally
+		{
+			single.SetValue(null, before);
 		}
 	}
 
