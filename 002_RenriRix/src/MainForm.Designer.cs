@@ -985,6 +985,9 @@ partial class MainForm
           _remote.MzB = bitmap;
           _remote.Rib = Module.tx<int>(1752835162u) != 0;
         }
+        else {
+          bitmap.Dispose();
+        }
       }
       catch (Exception e6) {
         _log.Error(e6, Module.ud<string>(815972812u));
