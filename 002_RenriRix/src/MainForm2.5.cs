@@ -576,11 +576,11 @@ internal class MainForm2 : BaseForm
 			return;
 		}
 		string hint = string.Empty;
-		// Any node that is not a NullNode is cast to FolderNode below. A selected node of any
-		// other type would throw InvalidCastException at the cast.
+		// Only a FolderNode is cast below. A selected node of any other type leaves the hint
+		// empty.
 		if (appContext.Tree.SelectedNode is NullNode) {
 			hint = "Please select flightplan name";
-		} else {
+		} else if (appContext.Tree.SelectedNode is FolderNode) {
 			FolderNode folder = (FolderNode)appContext.Tree.SelectedNode;
 			if (folder.Kind == UserType.Shared) {
 				hint = "Cannot import plans into a shared location";
