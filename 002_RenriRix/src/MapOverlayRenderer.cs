@@ -405,19 +405,19 @@ internal partial class MapOverlayRenderer
 		// These defaults act as fallbacks when there is no segment before or after ln, steering
 		// the choice to the other side.
 		GeoMath2.GeoPoint startPoint = null;
-		double distance3 = 10;
+		double distance3 = double.MaxValue;
 		double angle = 360;
 		if (ln > 0)
 		{
-			double di = GeoMath2.HaversineDistance(yList[ln - 1], xList[ln - 1], yList[ln], xList[ln], GeoMath2.DistanceUnit.GDd);
+			double di = GeoMath2.HaversineDistance(yList[ln - 1], xList[ln - 1], yList[ln], xList[ln], GeoMath2.DistanceUnit.BlD);
 			angle = GeoMath2.InitialBearing(yList[ln - 1], xList[ln - 1], yList[ln], xList[ln]);
-			startPoint = GeoMath2.DestinationPoint(yList[ln - 1], xList[ln - 1], angle, di / 2, GeoMath2.DistanceUnit.fj);
+			startPoint = GeoMath2.DestinationPoint(yList[ln - 1], xList[ln - 1], angle, di / 2, GeoMath2.DistanceUnit.BlD);
 			distance3 = GeoMath2.HaversineDistance(startPoint.Latitude, startPoint.Longitude, center.Latitude, center.Longitude, GeoMath2.DistanceUnit.BlD);
 		}
 		GeoMath2.GeoPoint targetPoint = null;
 		double distance4 = 180;
 		double angle4 = 0;
-		if (ln < yList.Length - 2)
+		if (ln < yList.Length - 1)
 		{
 			double dd = GeoMath2.HaversineDistance(yList[ln], xList[ln], yList[ln + 1], xList[ln + 1], GeoMath2.DistanceUnit.BlD);
 			angle4 = GeoMath2.InitialBearing(yList[ln], xList[ln], yList[ln + 1], xList[ln + 1]);
@@ -963,6 +963,7 @@ internal partial class MapOverlayRenderer
 	public void DrawBitmap(Graphics g, double latitude, double longitude, Bitmap source, double heading, bool center = false)
 	{
 		var point = owner.WorldToScreen(longitude, latitude);
+		var original = source;
 		source = ImageTools.Rotate(source, (float)heading, 0, 0, false);
 		if (center)
 		{
@@ -970,6 +971,10 @@ internal partial class MapOverlayRenderer
 			point.Y = point.Y - (source.Height / 2);
 		}
 		g.DrawImage(source, point.X, point.Y);
+		if (!ReferenceEquals(source, original))
+		{
+			source.Dispose();
+		}
 	}
 	/// <summary>
 	/// Roundness is in pixels: the cross arms reach Roundness each way and the circle has diameter
