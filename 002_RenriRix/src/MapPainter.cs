@@ -328,7 +328,7 @@ internal class MapPainter : IDisposable
         points[1] = GeoMath.YHA(points[0].DH, points[0].Kb, bearing, width / 2.0 - innerWidth / 2.0, GeoMath.ProjectionKind.Spherical);
         bearing -= 90.0;
         points[2] = GeoMath.YHA(points[1].DH, points[1].Kb, bearing, length / 2.0 - innerLength / 2.0, GeoMath.ProjectionKind.Spherical);
-        bearing += 120.0;
+        bearing += 90.0;
         points[3] = GeoMath.YHA(points[2].DH, points[2].Kb, bearing, innerWidth, GeoMath.ProjectionKind.Spherical);
         bearing += 90.0;
         points[4] = GeoMath.YHA(points[3].DH, points[3].Kb, bearing, length / 2.0 - innerLength / 3.0, GeoMath.ProjectionKind.Spherical);
