@@ -811,6 +811,10 @@ internal class MapRenderer
                 // longitude 3.2 gives column (3.2 + 0.7) / 0.4 = 9.
                 int row = (int)((lat + 0.5f) / 0.4);
                 int column = (int)((lon + 0.7f) / 0.4);
+                if (row < 0 || column < 0)
+                {
+                    continue;
+                }
                 byte value = appConfig.saB.w6b.iSB[row][column];
                 // The byte value 255 marks a cell without elevation, and such cells are skipped.
                 if (value != 255)
@@ -1165,9 +1169,13 @@ internal class MapRenderer
         MapData.EHc nearest = null;
         // The traffic values are enumerated without a lock. ConcurrentDictionary enumeration
         // tolerates concurrent updates but does not give a fixed snapshot.
+        if (traffic == null)
+        {
+            return label;
+        }
         foreach (MapData.EHc aircraft in traffic.Values)
         {
-            if (mapControl.TV.Contains(aircraft.KF))
+            if (aircraft != null && mapControl.TV.Contains(aircraft.KF))
             {
                 double distance = CoordinateFormatter.ZG(label.Lj, label.Hz, aircraft.Lj, aircraft.Hz, (ProjectionKind)1);
                 if (distance < 39998.0 && distance < nearestDistance)
@@ -1505,11 +1513,12 @@ internal class MapRenderer
         {
             return new LookupResult(key, appConfig.saB.w6b.Goc[key]);
         }
-        if (!key.Contains("$"))
+        int dot = name.IndexOf(".", StringComparison.Ordinal);
+        if (!key.Contains("$") || dot < 0)
         {
             return null;
         }
-        key = name.Substring(0, name.IndexOf(".", StringComparison.Ordinal));
+        key = name.Substring(0, dot);
         return FindNamedElement(key);
     }
 
@@ -1520,7 +1529,12 @@ internal class MapRenderer
     {
         // The name must contain "$"; the key is the text before the first one. When the key is not
         // an airport, QE can map it to another airport key for a second try.
-        string key = name.Substring(0, name.IndexOf("$", StringComparison.Ordinal));
+        int index = name.IndexOf("$", StringComparison.Ordinal);
+        if (index < 0)
+        {
+            return null;
+        }
+        string key = name.Substring(0, index);
         if (appConfig.ojB.dEA.Fnb.ContainsKey(key))
         {
             return new LookupResult(key, appConfig.ojB.dEA.Fnb[key]);
@@ -1941,12 +1955,11 @@ internal class MapRenderer
                 text = prefix + "-" + text;
             }
         }
-        // Shortens long texts. A text containing "ATIS" is cut before ":AT", so it must also
-        // contain ":AT" or Substring throws. A text containing "-Request" keeps only what follows
-        // its last dash.
+        // Shortens long texts. A text containing "ATIS" and ":AT" is cut before ":AT". A text
+        // containing "-Request" keeps only what follows its last dash.
         if (text.Length > 3)
         {
-            if (text.Contains("ATIS"))
+            if (text.Contains("ATIS") && text.Contains(":AT"))
             {
                 text = text.Substring(0, text.IndexOf(":AT", StringComparison.Ordinal)).TrimEnd();
             }
@@ -2463,7 +2476,7 @@ internal class MapRenderer
         double bearing = CoordinateFormatter.IT(line.cy.Lj, line.cy.Hz, line.enm.Lj, line.enm.Hz);
         if (bearing < 0.0)
         {
-            bearing = CoordinateFormatter.WE(bearing, 3.0);
+            bearing = CoordinateFormatter.WE(bearing, 360.0);
         }
         string text = JLb.aHd(bearing, 0, true) + "摛" + JLb.cey(distance, 1, true);
         Point start = mapControl.JxA(line.cy.Hz, line.cy.Lj);
