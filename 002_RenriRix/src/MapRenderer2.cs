@@ -367,7 +367,7 @@ internal class MapRenderer2 : IDisposable
         if ((longitude1 < 0.0 && longitude2 > 0.0) || (longitude1 > 179.9999999 && longitude2 < 179.9999999))
         {
             double sum = Math.Abs(longitude1) + Math.Abs(longitude2);
-            if (sum > 7000.0)
+            if (sum > 180.0)
             {
                 return true;
             }
@@ -457,7 +457,7 @@ internal class MapRenderer2 : IDisposable
             }
             CoordinateFormatter.GeoPoint previousMiddle = null;
             double previousHeading = 0.0;
-            double previousDistance = 0.0;
+            double previousDistance = double.MaxValue;
             // The segment before the chosen vertex only exists when the index is above 0.
             if (nearestIndex > 0)
             {
@@ -789,10 +789,9 @@ internal class MapRenderer2 : IDisposable
             largeSweep = (sweep > 179.0);
         }
         double heading = startHeading;
-        // The step is sweep/59, but only 34 steps are taken, so the intermediate points cover
-        // about 34/59 of the sweep before the jump to the end point. For example, a sweep of 59°
-        // gives 1° steps ending 34° from the start.
-        double stepAngle = sweep / 59.0;
+        // The step is sweep/34 and 34 steps are taken, so the intermediate points reach the end
+        // heading. For example, a sweep of 34° gives 1° steps ending 34° from the start.
+        double stepAngle = sweep / 34.0;
         if (!largeSweep)
         {
             for (int j = 0; j < 34; j++)
@@ -851,7 +850,7 @@ internal class MapRenderer2 : IDisposable
     }
 
     /// <summary>
-    /// This repeats BuildArcPoints with its own step counts (sweep/89 with 68 steps, or sweep/361
+    /// This repeats BuildArcPoints with its own step counts (sweep/68 with 68 steps, or sweep/361
     /// with 102 steps) and then draws the result. Changes to one method do not reach the other.
     /// </summary>
     public void DrawArcPath(Graphics graphics, double centerLatitude, double centerLongitude, double startLatitude, double startLongitude, double endLatitude, double endLongitude, bool clockwise, Color color, float width = 1f, DashStyle dashStyle = DashStyle.Solid)
@@ -886,7 +885,7 @@ internal class MapRenderer2 : IDisposable
             largeSweep = (sweep > 180.0);
         }
         double heading = startHeading;
-        double stepAngle = sweep / 89.0;
+        double stepAngle = sweep / 68.0;
         if (!largeSweep)
         {
             for (int j = 0; j < 68; j++)
