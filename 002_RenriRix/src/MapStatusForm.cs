@@ -309,7 +309,9 @@ internal class MapStatusForm : ThemedControl
                                     // The heading decides which of the feature's two names is
                                     // shown: Title inside the window around Zeta, Label outside
                                     // it.
-                                    if (heading >= metrics.Zeta - Module1.wr<float>(3884651216u) && heading <= metrics.Zeta + Module1.xf<float>(925444372u))
+                                    double headingOffset = heading - metrics.Zeta;
+                                    headingOffset = ((headingOffset % 360.0) + 540.0) % 360.0 - 180.0;
+                                    if (headingOffset >= -Module1.wr<float>(3884651216u) && headingOffset <= Module1.xf<float>(925444372u))
                                     {
                                         this.positionLabel.Text += metrics.Title;
                                     }
