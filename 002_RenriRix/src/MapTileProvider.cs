@@ -9,10 +9,12 @@ internal class MapTileProvider : TileSourceBase
 {
     private readonly ColorScheme colorScheme;
     public TileRenderer renderer = TileRenderer.Instance;
+    private string ownPath;
 
     /// <summary>
-    /// Each provider adds a handler to the single shared renderer and never removes it, so every
-    /// provider gets every TileReady event and the file-exists check skips tiles already saved.
+    /// Each provider adds a handler to the single shared renderer and removes it once its own tile
+    /// is cached or rendered; while subscribed it gets every TileReady event and the file-exists
+    /// check skips tiles already saved.
     /// </summary>
     public MapTileProvider(int b, int c, int d, int e, int f, MapView g, ColorScheme j)
     {
@@ -37,6 +39,7 @@ internal class MapTileProvider : TileSourceBase
             string text = fGB.eUb() + string.Format("ElevationMap\\{0}\\{1}\\{2}.png", aet, aer, aes);
             if (File.Exists(text))
             {
+                renderer.TileReady -= OnTileReady;
                 return new Bitmap(text);
             }
             StartDownload(text);
@@ -56,6 +59,9 @@ internal class MapTileProvider : TileSourceBase
 
     private void StartDownload(string b)
     {
+        ownPath = b;
+        renderer.TileReady -= OnTileReady;
+        renderer.TileReady += OnTileReady;
         var worker = new DownloadWorker();
         worker.owner = this;
         worker.filePath = b;
@@ -71,6 +77,10 @@ internal class MapTileProvider : TileSourceBase
 
     private void OnTileReady(string b, Bitmap c)
     {
+        if (b == ownPath)
+        {
+            renderer.TileReady -= OnTileReady;
+        }
         if (c == null)
         {
             return;
