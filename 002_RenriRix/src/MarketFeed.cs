@@ -785,17 +785,18 @@ internal class MarketFeed
     private void ReceiveLoop()
     {
         logger.Debug(Module.um<string>(1632302699u));
+        TcpClient tcp = client;
         listening = Module.ve<int>(2022811928u) != 0;
         try
         {
             // Setup
             byte[] buffer = new byte[Module.va<int>(1752651992u)];
-            NetworkStream stream = client.GetStream();
+            NetworkStream stream = tcp.GetStream();
             int bytesRead = Module.ut<int>(3158231611u);
-            byte[] chunk = new byte[client.ReceiveBufferSize];
+            byte[] chunk = new byte[tcp.ReceiveBufferSize];
 
             // Read
-            while (!appContext.State.IsClosing && client.Connected)
+            while (!appContext.State.IsClosing && tcp.Connected)
             {
                 try
                 {
@@ -804,6 +805,7 @@ internal class MarketFeed
                 }
                 catch (Exception)
                 {
+                    bytesRead = 0;
                 }
                 // Detect has incoming packet has command
                 if (bytesRead > Module.ut<int>(335721195u))
@@ -888,7 +890,7 @@ internal class MarketFeed
         {
             logger.Debug(ex, Module.uk<string>(3610891558u));
         }
-        listening = Module.um<int>(2884196060u) != 0;
+        if (tcp == client) listening = Module.um<int>(2884196060u) != 0;
     }
 
 
@@ -907,6 +909,7 @@ internal class MarketFeed
                 if (connecting) { return; }
                 connecting = Module.um<int>(2770161342u) != 0;
                 client = new TcpClient();
+                listening = false;
                 client.SendTimeout = Module.ut<int>(2010971975u);
                 client.ReceiveTimeout = Module.ut<int>(2010971975u);
 
@@ -938,6 +941,7 @@ internal class MarketFeed
             if (!listening)
             {
                 Thread receiver = new Thread(ReceiveLoop);
+                listening = true;
                 receiver.Start();
             }
 

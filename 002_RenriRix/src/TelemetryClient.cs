@@ -746,16 +746,17 @@ internal class TelemetryClient
 	private void ReadWorker()
 	{
 		this.logger.Debug("ThreadWorker Start");
+		TcpClient tcp = this.tcpClient;
 		// Send checks isReaderRunning to decide whether to start another reader. This assignment
 		// and the one on exit bracket the worker's lifetime.
 		this.isReaderRunning = (Module1.ws<int>(3943356771U) != 0);
 		try
 		{
 			byte[] buffer = new byte[Module1.xf<int>(887652438U)];
-			NetworkStream stream = this.tcpClient.GetStream();
+			NetworkStream stream = tcp.GetStream();
 			int bytesRead = Module1.wr<int>(82619536U);
-			byte[] chunk = new byte[this.tcpClient.ReceiveBufferSize];
-			while (!this.appContext.Simulation.IsShuttingDown && this.tcpClient.Connected)
+			byte[] chunk = new byte[tcp.ReceiveBufferSize];
+			while (!this.appContext.Simulation.IsShuttingDown && tcp.Connected)
 			{
 				try
 				{
@@ -878,7 +879,8 @@ internal class TelemetryClient
 		{
 			this.logger.Debug(ex2, "ThreadWorker failed");
 		}
-		this.isReaderRunning = (Module1.xf<int>(887652438U) != 0);
+		if (tcp == this.tcpClient)
+			this.isReaderRunning = (Module1.xf<int>(887652438U) != 0);
 	}
 
 	private void Send(string command)
@@ -908,6 +910,7 @@ internal class TelemetryClient
 					SendTimeout = Module1.ws<int>(3727489415U),
 					ReceiveTimeout = Module1.wr<int>(3569135111U)
 				};
+				this.isReaderRunning = (Module1.xf<int>(887652438U) != 0);
 				IAsyncResult asyncResult = this.tcpClient.BeginConnect(this.appContext.Simulation.Settings.Gbe.JQb, this.appContext.Simulation.Settings.Gbe.euz, null, null);
 				// Wait for the connect in short slices, pumping messages between them, so the UI
 				// thread stays responsive for the whole wait.
@@ -934,6 +937,7 @@ internal class TelemetryClient
 				if (readerStopped)
 				{
 					System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.ReadWorker));
+					this.isReaderRunning = (Module1.ws<int>(3943356771U) != 0);
 					thread.Start();
 				}
 				NetworkStream stream = this.tcpClient.GetStream();
