@@ -174,7 +174,7 @@ internal static class MathUtil
 		var j = Math.Min(value, other) * 1E-09;
 		var k = value - other;
 		if (k < 0) k = -k;
-		return k < j;
+		return k <= Math.Abs(j);
 	}
 
 	public static bool NearlyEqual(this float value, float other)
@@ -182,7 +182,7 @@ internal static class MathUtil
 		var j = Math.Min(value, other) * 1E-06F;
 		var k = value - other;
 		if (k < 0) k = -k;
-		return k < j;
+		return k <= Math.Abs(j);
 	}
 
 	#endregion
