@@ -32,7 +32,7 @@ internal static class MathUtil
         // For c between 0 and 1000 exclusive, the steepness d is chosen so the curve passes
         // through c / 1000 at b = 9. c = 500 makes d zero, so every b gives 0.5. c outside that
         // range takes the log of a value that is zero or less.
-        double d = 10 * System.Math.Log(1000.0 / c - 1);
+        double d = System.Math.Log(1000.0 / c - 1);
         // The curve is always centred at b = 10, where the result is 0.5.
         double e = (1 + System.Math.Exp(-d * (b - 10)));
         return 1.0 / e;
