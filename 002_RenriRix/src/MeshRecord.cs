@@ -288,7 +288,7 @@ using System;
                     this.tags = this.tags + text + "\0";
                     offset += 6;
                 }
-                this.tags = this.tags.Substring(2, this.tags.Length - 4);
+                this.tags = this.tags.Substring(0, this.tags.Length - 1);
             }
         }
 
