@@ -131,6 +131,8 @@ internal class MessageDialog : BaseForm, IDialogResultSource {
             case MessageIcon.NoOk:
                 leftButton.Text = "No";
                 rightButton.Text = "OK";
+                // Escape answers No, so only the OK button itself answers OK.
+                CancelButton = leftButton;
                 return;
             default:
                 throw new NotImplementedException();
@@ -147,13 +149,14 @@ internal class MessageDialog : BaseForm, IDialogResultSource {
     }
 
     private void LeftButton_Click(object b, System.EventArgs i) {
-        // The left button returns Retry for RetryCancel and No for YesNo. AbortOnly and NoOk both
-        // get OK.
+        // The left button returns Retry for RetryCancel and No for YesNo and NoOk. AbortOnly
+        // gets OK.
         switch (messageIcon) {
             case MessageIcon.RetryCancel:
                 DialogResult = DialogResult.Retry;
                 break;
             case MessageIcon.YesNo:
+            case MessageIcon.NoOk:
                 DialogResult = DialogResult.No;
                 break;
             default:
@@ -164,8 +167,9 @@ internal class MessageDialog : BaseForm, IDialogResultSource {
     }
 
     private void RightButton_Click(object b, System.EventArgs i) {
-        // Only YesNo returns Yes. Every other layout gets Cancel from the right button.
-        DialogResult = ((messageIcon == MessageIcon.YesNo) ? DialogResult.Yes : DialogResult.Cancel);
+        // Only YesNo returns Yes, and NoOk returns OK for a click of the button itself. Every other
+        // layout, and the title bar's close for NoOk, gets Cancel from the right button.
+        DialogResult = ((messageIcon == MessageIcon.YesNo) ? DialogResult.Yes : (messageIcon == MessageIcon.NoOk && b == rightButton) ? DialogResult.OK : DialogResult.Cancel);
         this.Close();
     }
  
