@@ -176,7 +176,7 @@ class MetarClient
 	}
 
 	/// <summary>
-	/// A failed or cancelled download is only logged, and no RequestFailed event is raised for it.
+	/// A failed or cancelled download is logged, and a RequestFailed event is raised for it.
 	/// </summary>
 	private void OnMirrorListDownloaded(object sender, System.Net.DownloadStringCompletedEventArgs e)
 	{
@@ -191,6 +191,7 @@ class MetarClient
 			{
 				logger.Debug(Module1.pn<string>(2044378798u));
 			}
+			this.RequestFailed?.Invoke(state.Request);
 			return;
 		}
 		try
