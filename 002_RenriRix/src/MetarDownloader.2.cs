@@ -133,8 +133,7 @@ internal class MetarDownloader
     }
 
     /// <summary>
-    /// A failed or cancelled list download is only logged, so no RequestFailed event is raised for
-    /// it.
+    /// A failed or cancelled list download is logged and raises RequestFailed for the request.
     /// </summary>
     private void SourceListDownloaded(object sender, DownloadStringCompletedEventArgs args)
     {
@@ -146,6 +145,10 @@ internal class MetarDownloader
                 this.logger.Debug(args.Error, Module1.yw<string>(2005360009u));
             else
                 this.logger.Debug(Module1.za<string>(285536068u));
+            if (RequestFailed != null)
+            {
+                RequestFailed(state.Request);
+            }
             return;
         }
 

@@ -108,14 +108,14 @@ internal class MetarDownloader {
   // Downloads all the Uri strings to use when requesting metar data
   private void OnSourcesDownloaded(object sender, DownloadStringCompletedEventArgs e) {
     DownloadState state = (DownloadState)e.UserState;
-    // On error or cancel only a debug line is logged, and the pending request raises neither
-    // event.
+    // On error or cancel a debug line is logged and the pending request raises RequestFailed.
     if ((e.Cancelled) || (e.Error != null)) {
       if (e.Error != null) {
         logger.Debug(e.Error, "Metar source download error");
       } else {
         logger.Debug("Metar source download cancelled. atempting download again.");
       }
+      RequestFailed?.Invoke(state.Request);
     } else {
       try {
         if (sources == null) {

@@ -181,6 +181,7 @@ internal class MetarFetcher
 			{
 				logger.Debug(Module1.wy<string>(2093832951u));
 			}
+			FetchFailed?.Invoke(state.Request);
 		}
 		else
 		{
