@@ -192,6 +192,10 @@ internal class MetarService
         catch (Exception ex)
         {
             logger.Info(ex, Module1.qa<string>(2675040332u));
+            if (!isDisabled)
+            {
+                refreshTimer.Enabled = true;
+            }
         }
     }
 

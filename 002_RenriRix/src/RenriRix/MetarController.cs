@@ -533,6 +533,10 @@ namespace RenriRix
             catch (Exception ex)
             {
                 logger.Info(ex, @"Ошибка получения состояния реальных аэропортов");
+                if (!stopped)
+                {
+                    timer.Enabled = true;
+                }
             }
         }
 
