@@ -185,9 +185,9 @@ internal sealed class MetricsRecordB : RecordBase {
     /// <param name="f">rootrecord</param>
     public MetricsRecordB(byte[] d, int e, RecordBase f) {
         this.Parent = f; this.Position = e; this.Type = RecordType.MetricsB;
-        // The guard admits any block over 41 bytes, while ParseData reads up to index 161; a block
-        // shorter than 162 bytes throws ArgumentException from BitConverter.
-        if (d.Length > 41) this.ParseData(d);
+        // The guard admits only blocks over 161 bytes, since ParseData reads up to index 161; a
+        // shorter block leaves the fields at their defaults.
+        if (d.Length > 161) this.ParseData(d);
     }
 
     #endregion
