@@ -224,7 +224,7 @@ internal abstract class ModelBuilderBase
                 result = null;
             }
         }
-        else if (type.Substring(0, 1) == "var:" || datasource == "simconnect" && dataevent == "clientdata")
+        else if (type != null && type.StartsWith("var:") || datasource == "simconnect" && dataevent == "clientdata")
         {
             ValueKey simDat = this.FindValueKey(sim, misc);
             if (simDat != null)
@@ -378,9 +378,9 @@ internal abstract class ModelBuilderBase
                     {
                         Logger.Debug("No Output for pamenu {0} in panelname {1} detected", resultPanel, panel.Name);
                     }
-                    else if (resultPanel.Pattern.Substring(resultPanel.Pattern.Length - 1) == "(>)")
+                    else if (resultPanel.Pattern.EndsWith("(>)"))
                     {
-                        string tester = resultPanel.Pattern.Substring(0, resultPanel.Pattern.Length - 1);
+                        string tester = resultPanel.Pattern.Substring(0, resultPanel.Pattern.Length - 3);
                         foreach (ReferenceInfo section in panel.References)
                         {
                             if (section.PrimaryName.StartsWith(tester) || section.SecondaryName.StartsWith(tester))
@@ -535,8 +535,8 @@ internal abstract class ModelBuilderBase
     }
 
     /// <summary>
-    /// With no external data the pending records are replaced by those not used in knob chains. The
-    /// second assignment is computed from the full list again, so the knob result is overwritten.
+    /// With no external data the pending records are replaced by those not used in knob or switch
+    /// chains. The second assignment is computed from the knob result, so both exclusions apply.
     /// </summary>
     protected void RebuildRecords(BuildContext panel, List<RecordEntry> externalData = null)
     {
@@ -547,13 +547,13 @@ internal abstract class ModelBuilderBase
             if (externalData == null)
             {
                 filteredList = this.Cache.PendingRecords.Except(this.BuildRecordChains(ref panel, WorkItem.WorkItemKind.Knob, this.Cache.PendingRecords)).ToList();
-                filteredList = this.Cache.PendingRecords.Except(this.BuildRecordChains(ref panel, WorkItem.WorkItemKind.Switch, this.Cache.PendingRecords)).ToList();
+                filteredList = filteredList.Except(this.BuildRecordChains(ref panel, WorkItem.WorkItemKind.Switch, this.Cache.PendingRecords)).ToList();
                 this.Cache.PendingRecords = filteredList;
             }
             else
             {
                 filteredList = externalData.Except(this.BuildRecordChains(ref panel, WorkItem.WorkItemKind.Knob, externalData)).ToList();
-                filteredList = externalData.Except(this.BuildRecordChains(ref panel, WorkItem.WorkItemKind.Switch, externalData)).ToList();
+                filteredList = filteredList.Except(this.BuildRecordChains(ref panel, WorkItem.WorkItemKind.Switch, externalData)).ToList();
             }
 
             foreach (RecordEntry item in filteredList)
