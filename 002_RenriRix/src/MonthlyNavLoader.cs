@@ -183,7 +183,7 @@ internal class PackageScanner2(DocumentProperties b,
             else
             {
                 Log.Debug(Module1.xa<string>(914823033u), text2);
-                return;
+                continue;
             }
 
             var xmlDocument = new System.Xml.XmlDocument();
@@ -387,12 +387,15 @@ internal class PackageScanner2(DocumentProperties b,
 
                                     var path = Path.Combine(Path.GetDirectoryName(fileInfo.FullName), text9,
                                         Module1.wp<string>(3497900226u));
-                                    y5A.Thumbnail = LoadScaledImage(path);
-                                    // Every new key from this file is added with the same
-                                    // ChartSettings instance, so the thumbnail set by a later
-                                    // section also replaces the thumbnail seen through earlier
-                                    // keys of the same file.
-                                    Context.ElementsByKey.Add(text7, y5A);
+                                    // Every new key from this file gets its own copy of the
+                                    // ChartSettings, so each section keeps its own thumbnail.
+                                    var settings = new ChartSettings
+                                    {
+                                        Scores = y5A.Scores, Revision = y5A.Revision, Scale = y5A.Scale,
+                                        Opacity = y5A.Opacity, Labels = y5A.Labels,
+                                        Thumbnail = LoadScaledImage(path)
+                                    };
+                                    Context.ElementsByKey.Add(text7, settings);
                                 }
                             }
                             catch (Exception ex)
