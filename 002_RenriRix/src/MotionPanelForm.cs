@@ -384,13 +384,15 @@ internal class MotionPanelForm : FormBase
                 string driveNumber = (i + 1).ToString();
                 // Controls are found by name: lamp "DriveN", status "DriveNStatus" and quantity
                 // "DriveNQuant", with N from 1 to 6. The lamp search is not recursive, so the lamp
-                // must be a direct child of enginesGroup. The labels may be nested deeper. Each
-                // control must exist, or indexing the empty result with [0] throws.
-                StatusLamp driveLamp = (StatusLamp)this.enginesGroup.Controls.Find("Drive" + driveNumber, false)[0];
-                FieldLabel statusLabel = (FieldLabel)this.enginesGroup.Controls.Find("Drive" + driveNumber + "Status", true)[0];
-                FieldLabel quantityLabel = (FieldLabel)this.enginesGroup.Controls.Find("Drive" + driveNumber + "Quant", true)[0];
-                driveLamp.uiA = this.GetDriveColor(driveStatusInformation.State);
-                statusLabel.Text = TextFormatter.feb(driveStatusInformation.State);
+                // must be a direct child of enginesGroup. The labels may be nested deeper. A control
+                // that does not exist is skipped.
+                Control[] lampMatches = this.enginesGroup.Controls.Find("Drive" + driveNumber, false);
+                Control[] statusMatches = this.enginesGroup.Controls.Find("Drive" + driveNumber + "Status", true);
+                Control[] quantityMatches = this.enginesGroup.Controls.Find("Drive" + driveNumber + "Quant", true);
+                if (lampMatches.Length > 0)
+                {
+                    ((StatusLamp)lampMatches[0]).uiA = this.GetDriveColor(driveStatusInformation.State);
+                }
                 // Builds the tooltip as "code:text" pairs joined by ";". For example, errors (12,
                 // "Overheat") and (7, "Stall") give "12:Overheat;7:Stall". With no errors the
                 // string stays empty, which clears any earlier tooltip.
@@ -411,10 +413,18 @@ internal class MotionPanelForm : FormBase
                         driveError.ErrorString
                     });
                 }
-                this.toolTip.SetToolTip(statusLabel, errorText);
-                // The label has two lines: temperature with 0 decimals, then torque with 3
-                // decimals.
-                quantityLabel.Text = ColorFormat.ytb(driveStatusInformation.Temperature, 0, true) + "\n" + ColorFormat.KFc(driveStatusInformation.Torque, 3, false);
+                if (statusMatches.Length > 0)
+                {
+                    FieldLabel statusLabel = (FieldLabel)statusMatches[0];
+                    statusLabel.Text = TextFormatter.feb(driveStatusInformation.State);
+                    this.toolTip.SetToolTip(statusLabel, errorText);
+                }
+                if (quantityMatches.Length > 0)
+                {
+                    // The label has two lines: temperature with 0 decimals, then torque with 3
+                    // decimals.
+                    ((FieldLabel)quantityMatches[0]).Text = ColorFormat.ytb(driveStatusInformation.Temperature, 0, true) + "\n" + ColorFormat.KFc(driveStatusInformation.Torque, 3, false);
+                }
             }
         }
         else
@@ -432,14 +442,24 @@ internal class MotionPanelForm : FormBase
             for (int k = 0; k < 6; k++)
             {
                 string driveNumber = (k + 1).ToString();
-                StatusLamp driveLamp = (StatusLamp)this.enginesGroup.Controls.Find("Drive" + driveNumber, false)[0];
-                FieldLabel statusLabel = (FieldLabel)this.enginesGroup.Controls.Find("Drive" + driveNumber + "Status", true)[0];
-                FieldLabel quantityLabel = (FieldLabel)this.enginesGroup.Controls.Find("Drive" + driveNumber + "Quant", true)[0];
-                driveLamp.uiA = StatusLamp.LampColor.White;
-                statusLabel.Text = TextFormatter.feb(0);
-                this.toolTip.SetToolTip(statusLabel, string.Empty);
-                // Torque is formatted with 0 decimals here, not the 3 used while connected.
-                quantityLabel.Text = ColorFormat.ytb(0.0, 0, true) + "\n" + ColorFormat.KFc(0.0, 0, true);
+                Control[] lampMatches = this.enginesGroup.Controls.Find("Drive" + driveNumber, false);
+                Control[] statusMatches = this.enginesGroup.Controls.Find("Drive" + driveNumber + "Status", true);
+                Control[] quantityMatches = this.enginesGroup.Controls.Find("Drive" + driveNumber + "Quant", true);
+                if (lampMatches.Length > 0)
+                {
+                    ((StatusLamp)lampMatches[0]).uiA = StatusLamp.LampColor.White;
+                }
+                if (statusMatches.Length > 0)
+                {
+                    FieldLabel statusLabel = (FieldLabel)statusMatches[0];
+                    statusLabel.Text = TextFormatter.feb(0);
+                    this.toolTip.SetToolTip(statusLabel, string.Empty);
+                }
+                if (quantityMatches.Length > 0)
+                {
+                    // Torque is formatted with 0 decimals here, not the 3 used while connected.
+                    ((FieldLabel)quantityMatches[0]).Text = ColorFormat.ytb(0.0, 0, true) + "\n" + ColorFormat.KFc(0.0, 0, true);
+                }
             }
         }
         this.UpdateSimStateButtons();
