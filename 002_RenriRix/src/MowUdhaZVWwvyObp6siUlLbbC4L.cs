@@ -585,9 +585,8 @@ internal class bNB : onA
             int num2 = 0;
             while (num2 < CJA)
             {
-                // Each note reads 4 bytes but advances only 2, so neighbouring reads overlap. The
-                // last read needs 2 bytes beyond the final slot.
-                string attendanceS = C4d.Age(b, startindex, 4);
+                // Each note reads 2 bytes and advances 2, so every read stays within its own slot.
+                string attendanceS = C4d.Age(b, startindex, 2);
                 GZA = GZA + attendanceS + '\t';
                 num2++;
                 startindex += 2;
@@ -601,7 +600,7 @@ internal class bNB : onA
     public void kE()
     {
         // XkB combines type, the three-digit value of yhb and VeA, for example "X-012-3".
-        XkB = string.Format("{0}-{1:000}-{2}", Ekb, yhb, VeA);
+        XkB = string.Format("{0}-{1:000}-{2}", Ekb, (int)yhb, VeA);
     }
 }
 
@@ -882,12 +881,12 @@ internal static class C4d
     }
 
     /// <summary>
-    /// Reads d bytes from offset c as ASCII and strips one trailing marker character. A different
+    /// Reads d bytes from offset c as Latin-1 and strips one trailing marker character. A different
     /// trailing marker hands the text to SNb.cmt with "/" and 2.
     /// </summary>
     public static string Age(byte[] b, int c, int d)
     {
-        string text = Encoding.ASCII.GetString(b, c, d);
+        string text = Encoding.GetEncoding(28591).GetString(b, c, d);
         
         if (text.EndsWith("Ã"))
         {
