@@ -502,7 +502,7 @@ internal class MulticastSyncClient : IDisposable
                 using(var memoryStream = new MemoryStream(packet))
                 using (var binaryReader = new BinaryReader(memoryStream))
                 {
-                    var header = BinaryReaderExtensions.ReadString(binaryReader, Encoding.ASCII, 4);
+                    var header = BinaryReaderExtensions.ReadNullTerminated(binaryReader, Encoding.ASCII);
                     if(header != "VarResp" && header != "ElemResp")
                     {
                         _Logger.Debug("DataRef group name {0}", Encoding.ASCII.GetString(packet));
@@ -628,7 +628,8 @@ internal class MulticastSyncClient : IDisposable
                          && _ReceivedDataRefs[Library1.AirVarServer_GroupName]
                              .ContainsKey(Library1.AirVarServer_PluginBuildNo))
                 {
-                    if (_ReceivedDataRefs["AirVarServer"].ContainsKey(Library1.SimApi_PluginBuildNo))
+                    if (_ReceivedDataRefs.ContainsKey(Library1.SimApi_GroupName)
+                        && _ReceivedDataRefs[Library1.SimApi_GroupName].ContainsKey(Library1.SimApi_PluginBuildNo))
                     {
                         var simApiVersion = (int)(float)_ReceivedDataRefs[Library1.SimApi_GroupName][Library1.SimApi_PluginBuildNo];
                         if (simApiVersion > 0)
