@@ -302,7 +302,8 @@ class NavDistancePanel : PanelBase
                                 // Heading inside the band around the runway heading means facing
                                 // the primary direction; any other heading, including the reverse,
                                 // shows the secondary designator.
-                                if (heading >= runway.Heading - Module1.xa<float>(1210086022u) && heading <= runway.Heading + Module1.wl<float>(3379298715u))
+                                double headingDelta = ((heading - runway.Heading) % 360.0 + 540.0) % 360.0 - 180.0;
+                                if (headingDelta >= -Module1.xa<float>(1210086022u) && headingDelta <= Module1.wl<float>(3379298715u))
                                 {
                                     positionLabel.Text += runway.PrimaryDesignator;
                                 }
