@@ -144,7 +144,7 @@ public class ColorListBox : ListBox
             // here.
             SelectedIndex = request.FSb[0];
         }
-        raiseSelectionEvents = 0 != 0;
+        raiseSelectionEvents = 0 != 1;
         if (SelectionChanged != null)
         {
             // A single SelectionChanged is raised with the result object as the sender, not this
@@ -605,7 +605,7 @@ internal class TextInputBox : UserControl
                 return;
             }
         }
-        if (inputFilter == InputFilter2.Digits && char.IsLetterOrDigit(e.KeyChar))
+        if (inputFilter == InputFilter2.Digits && char.IsDigit(e.KeyChar))
         {
             return;
         }
