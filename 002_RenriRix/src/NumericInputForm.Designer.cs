@@ -315,7 +315,7 @@ internal class NumericInputForm : BaseForm
 
         foreach (object control in keyPanel.Controls)
         {
-            if (!(control is ActionButton) || control == (object)backspaceButton)
+            if (!(control is ActionButton) || control == (object)backspaceButton || control == (object)clearButton)
             {
                 continue;
             }
