@@ -65,11 +65,15 @@ class O5B : JrB
     }
 
     /// <summary>
-    /// Assumes a list is selected; with none, the cast gives null and Add throws.
+    /// Does nothing until a list is selected.
     /// </summary>
     private void AddButtonClicked(object sender, EventArgs e)
     {
         nTA selected = (nTA)listComboBox.SelectedItem;
+        if (selected == null)
+        {
+            return;
+        }
         // The name goes into the list before OfB.caj is told, so that call sees the list already
         // updated.
         selected.esu.Add(pendingName);
