@@ -441,13 +441,14 @@ internal sealed class ObjectGroup : SceneryObject2
 			new JointObject((PartSide)Module1.sf<int>(2681215870u), (LayerKind)Module1.sf<int>(1209750659u), this),
 			new JointObject((PartSide)Module1.sm<int>(4105081230u), (LayerKind)Module1.sm<int>(4105081230u), this)
 		};
-		// num is not reset between items, so a part or joint whose side matches none of the
-		// branches overwrites the slot chosen for the previous item.
+		// num is reset for each item, so a part or joint whose side matches none of the
+		// branches is appended after the slotted children.
 		int num = Module1.sf<int>(1871630270u);
 		foreach (SceneryObject2 item in Ce)
 		{
 			// Every child is re-parented here, including those added before SortChildren ran.
 			item.Qc = this;
+			num = -1;
 			bool flag = Module1.se<int>(754903369u) != 0;
 			SceneryObjectType tz = item.Tz;
 			// The switch works on the type relative to a base value, so cases 0 to 12 are
@@ -466,7 +467,14 @@ internal sealed class ObjectGroup : SceneryObject2
 				{
 					num = Module1.sm<int>(2078410891u);
 				}
-				list[num] = item;
+				if (num >= 0)
+				{
+					list[num] = item;
+				}
+				else
+				{
+					flag = true;
+				}
 				break;
 			}
 			case 1:
@@ -481,7 +489,14 @@ internal sealed class ObjectGroup : SceneryObject2
 				{
 					num = Module1.se<int>(2793459053u);
 				}
-				list[num] = item;
+				if (num >= 0)
+				{
+					list[num] = item;
+				}
+				else
+				{
+					flag = true;
+				}
 				break;
 			}
 			case 2:
@@ -496,7 +511,14 @@ internal sealed class ObjectGroup : SceneryObject2
 				{
 					num = Module1.sf<int>(4170911218u);
 				}
-				list[num] = item;
+				if (num >= 0)
+				{
+					list[num] = item;
+				}
+				else
+				{
+					flag = true;
+				}
 				break;
 			}
 			case 3:
@@ -532,7 +554,14 @@ internal sealed class ObjectGroup : SceneryObject2
 				{
 					num = Module1.sn<int>(1738474942u);
 				}
-				list[num] = item;
+				if (num >= 0)
+				{
+					list[num] = item;
+				}
+				else
+				{
+					flag = true;
+				}
 				break;
 			}
 			case 5:
@@ -672,12 +701,12 @@ internal sealed class ObjectGroup : SceneryObject2
 			i += Module1.sn<int>(1182380778u);
 			chunkLength = BitConverter.ToInt32(data, i);
 			i += Module1.sf<int>(1448607333u);
-			// A length that runs past the end of the data moves i to near the end and continues,
+			// A length that runs past the end of the data moves i to near the end and stops,
 			// so one bad chunk ends the walk without throwing.
 			if (chunkLength > data.Length - i + Module1.sm<int>(2194828107u))
 			{
 				i = data.Length - Module1.sd<int>(1005293112u);
-				continue;
+				break;
 			}
 			// The slice starts before i, so each child gets its own chunk header along with its
 			// body.
