@@ -565,12 +565,11 @@ internal class ObjectNode : IComparable, IDisposable
         else
         {
             double num = 1.7976931348623157E+308;
-            // This is the smallest positive double, not the most negative, so a maximum that stays
-            // below zero is never picked up; with no matching child the sums stay at these initial
-            // values.
-            double num2 = 4.9E-324;
+            // This is the most negative double, so any child value can become the maximum; with no
+            // matching child the extremes stay at these initial values.
+            double num2 = -1.7976931348623157E+308;
             double num3 = 1.7976931348623157E+308;
-            double num4 = 4.9E-324;
+            double num4 = -1.7976931348623157E+308;
             using (List<ObjectNode>.Enumerator enumerator = Children.GetEnumerator())
             {
                 while (enumerator.MoveNext())
@@ -596,6 +595,10 @@ internal class ObjectNode : IComparable, IDisposable
                         }
                     }
                 }
+            }
+            if (num > num2)
+            {
+                return Corners;
             }
             // Midpoint of the box; for example children spanning x from 2 to 8 give a centre x of
             // 5.
