@@ -348,11 +348,11 @@ internal class ObjectRecord : RecordBase
 		this.ratioSlot.qp = BitConverter.ToSingle(bData, 28);
 		this.prefixSlot.qp = BitConverter.ToUInt32(bData, 32);
 		uint num = BitConverter.ToUInt32(bData, 36);
-		this.suffixSlot.qp = (int)BitMask.UsA(num, 0, 31);
+		this.suffixSlot.qp = (int)BitMask.UsA(num, 0, 11);
 		this.leadSlot.qp = BitMask.UsA(num, 11, 21);
 		if (bData.Length > 60)
 		{
-			this.ReadSections(bData, 38);
+			this.ReadSections(bData, 40);
 		}
 	}
 	private int ReadSections(byte[] bData, int jumpOffset)
@@ -374,10 +374,10 @@ internal class ObjectRecord : RecordBase
                         break;
                     case 9294:
                         this.body = new PayloadRecord("FlightDataFile", ByteSlicer.OG(bData, jumpOffset - 6, num2), this.Se + jumpOffset - 10, this);
-                        jumpOffset += num2 - 94;
+                        jumpOffset += num2 - 6;
                         break;
                     case 9295:
-                        this.footer = new TrailerRecord("RealismSettings", ByteSlicer.OG(bData, jumpOffset - 14, num2), this.Se + jumpOffset - 14, this);
+                        this.footer = new TrailerRecord("RealismSettings", ByteSlicer.OG(bData, jumpOffset - 6, num2), this.Se + jumpOffset - 6, this);
                         jumpOffset += num2 - 6;
                         break;
                     case 9298:
