@@ -176,8 +176,7 @@ internal class OdbcRateMonitor
     string? lastDestinationDetail = null;
     List<CustomPoint>? lastPoints = null;
 
-    // Declared outside the loop, so a value found in an earlier poll carries over when the file
-    // stops providing it.
+    // Declared outside the loop and cleared at the start of each poll that reads the file.
     string? origin = null;
     string? originDetail = null;
     string? destination = null;
@@ -202,6 +201,10 @@ internal class OdbcRateMonitor
         if (!string.IsNullOrEmpty(planPath) && System.IO.File.Exists(planPath))
         {
           List<CustomPoint> points = new List<CustomPoint>();
+          origin = null;
+          originDetail = null;
+          destination = null;
+          destinationDetail = null;
           var ini = new IniFile(planPath);
           var originKey = ini.ReadValue(Module1.xa<string>(1026986550u) , Module1.ws<string>(1741043578u) , Module1.xa<int>(2025745891u)  != 0);
           if (!string.IsNullOrEmpty(originKey))
