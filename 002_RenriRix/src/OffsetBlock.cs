@@ -41,8 +41,8 @@ internal class OffsetBlock : RecordBase {
         this.Parent = parent;
         this.Offset = offset;
         this.RecordType = RecordKind.Offset;
-        // Payloads of length 0 or 1 are left unparsed, so both text ids keep their defaults.
-        if (data.Length > 1)
+        // Payloads shorter than 12 bytes are left unparsed, so both text ids keep their defaults.
+        if (data.Length >= 12)
         {
             this.ParsePayload(data);
         }
