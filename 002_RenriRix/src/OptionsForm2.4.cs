@@ -118,7 +118,7 @@ internal partial class OptionsForm2 : ThemedControl
 			return;
 		}
 		text = Environment.GetFolderPath((Environment.SpecialFolder)Module1.xa<int>(517642122u)) + Module1.ws<string>(786581730u);
-		if (!File.Exists(text + Module1.wr<string>(3964164842u)))
+		if (File.Exists(text + Module1.wr<string>(3964164842u)))
 		{
 			if (string.IsNullOrEmpty(currentProfile.ThirdPartyOptions.SecondaryName))
 			{
