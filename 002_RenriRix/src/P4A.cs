@@ -1391,7 +1391,7 @@ internal abstract class P4A : IDisposable
     }
 
     /// <summary>
-    /// Reads the cache without taking the datas lock, and any exception during the read is
+    /// Reads the cache under the datas lock, and any exception during the read is
     /// swallowed. If the id is not cached, the data callback is asked with a null value and its
     /// result is returned without being cached.
     /// </summary>
@@ -1399,9 +1399,12 @@ internal abstract class P4A : IDisposable
     {
         try
         {
-            if (datas.ContainsKey(dataId))
+            lock (datas)
             {
-                return datas[dataId];
+                if (datas.ContainsKey(dataId))
+                {
+                    return datas[dataId];
+                }
             }
         }
         catch (Exception)
