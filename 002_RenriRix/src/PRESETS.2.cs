@@ -229,16 +229,16 @@ internal class CaptionGroupBox : GroupBox {
 
         // The frame starts half a title height down, so its top line runs through the middle of
         // the caption. For example, a title 18 px high puts the top at y=9 and shortens the height
-        // by 6+1.
-        Rectangle gbRect = new Rectangle(ClientRectangle.X, ClientRectangle.Y + (int) (titleSz.Height/2.0), ClientRectangle.Width - 1, ClientRectangle.Height - (int) (titleSz.Height/3.0) - 1);
+        // by 9+1.
+        Rectangle gbRect = new Rectangle(ClientRectangle.X, ClientRectangle.Y + (int) (titleSz.Height/2.0), ClientRectangle.Width - 1, ClientRectangle.Height - (int) (titleSz.Height/2.0) - 1);
 
         e.Graphics.Clear(base.BackColor);
         var flags = ColorPalette.aVC(ContentAlignment.TopLeft, ShowKeyboardCues, RightToLeft);
         var textColor = Enabled || !showText ? base.ForeColor : ColorPalette.heB(designMode);
         TextRenderer.DrawText(e.Graphics, this.Text, this.Font, new Point(TextIndent, 0), textColor, flags);
 
-        Bitmap scopeIcon = IconSet.k;
-        scopeIcon = BitmapScaler.B1(scopeIcon, base.ForeColor);
+        Bitmap baseIcon = IconSet.k;
+        Bitmap scopeIcon = BitmapScaler.B1(baseIcon, base.ForeColor);
 
         e.Graphics.DrawLine(pen, gbRect.X, gbRect.Y, gbRect.X, gbRect.Y + gbRect.Height);
         // The right edge is pulled in by half the icon width, so the icon drawn later sits over
@@ -253,14 +253,24 @@ internal class CaptionGroupBox : GroupBox {
 
         // Painted handlers run before the icon is drawn, so they cannot paint over it.
         Painted?.Invoke(this, e);
+        pen.Dispose();
+        brush.Dispose();
 
         if (!IsIconVisible()) {
+            if (scopeIcon != baseIcon) {
+                scopeIcon.Dispose();
+            }
             return;
         }
 
         // Background is filled first so the frame lines under the icon are hidden.
-        e.Graphics.FillRectangle(new SolidBrush(base.BackColor), ClientRectangle.Width - scopeIcon.Width, 0, scopeIcon.Width, scopeIcon.Height);
+        using (SolidBrush backBrush = new SolidBrush(base.BackColor)) {
+            e.Graphics.FillRectangle(backBrush, ClientRectangle.Width - scopeIcon.Width, 0, scopeIcon.Width, scopeIcon.Height);
+        }
         e.Graphics.DrawImage(scopeIcon, ClientRectangle.Width - scopeIcon.Width, 0, scopeIcon.Width, scopeIcon.Height);
+        if (scopeIcon != baseIcon) {
+            scopeIcon.Dispose();
+        }
     }
 
     private void HandleMouseMove(object sender, MouseEventArgs e) {
