@@ -1191,10 +1191,15 @@ internal class PageEditorForm : FormBase2
     }
 
     /// <summary>
-    /// Runs on both ticking and unticking. Any name other than the three compared ends as Previous.
+    /// Only a box being ticked counts; unticking is ignored. Any name other than the three compared
+    /// ends as Previous.
     /// </summary>
     private void actionKind_CheckedChanged(object sender, EventArgs e) {
         CheckBoxControl option = (CheckBoxControl)sender;
+        if (!option.Checked) {
+            return;
+        }
+
         ActionItem action = (ActionItem)option.Parent.Tag;
 
         if (option.Name == Module.um<string>(3268777133u)) {
