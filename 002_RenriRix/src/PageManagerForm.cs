@@ -565,7 +565,7 @@ internal class PageManagerForm : PageBaseForm
 		this.checkBoxReloadFlightPlan.TabStop = true;
 		this.checkBoxReloadFlightPlan.Text = "Reload Flight Plan";
 		this.checkBoxReloadFlightPlan.UseVisualStyleBackColor = true;
-		this.textBoxPilotId.BackColor = Color.White;
+		this.textBoxPilotId.BackColor = Color.Black;
 		this.textBoxPilotId.CharacterCasing = CharacterCasing.Upper;
 		this.textBoxPilotId.ForeColor = Color.White;
 		this.textBoxPilotId.Location = new Point(16, 96);
