@@ -136,8 +136,8 @@ internal class PageSearchDialog : FormBase
                 return;
             }
 
-            // The three source catalogs are an else-if chain, so only the first checked catalog
-            // with a non-null list is searched. Pages come before recent, and recent before
+            // Every checked catalog with a non-null list is searched until the cap is reached.
+            // Pages come before recent, and recent before
             // categories.
             if (chkPages.Checked && pageCatalog.e2b != null)
             {
@@ -156,7 +156,7 @@ internal class PageSearchDialog : FormBase
                     }
                 }
             }
-            else if (chkRecent.Checked && recentCatalog.e2b != null)
+            if (!limitReached && chkRecent.Checked && recentCatalog.e2b != null)
             {
                 foreach (SourceEntry entry in recentCatalog.e2b)
                 {
@@ -171,7 +171,7 @@ internal class PageSearchDialog : FormBase
                     }
                 }
             }
-            else if (chkCategories.Checked && categoryCatalog.e2b != null)
+            if (!limitReached && chkCategories.Checked && categoryCatalog.e2b != null)
             {
                 foreach (SourceEntry entry in categoryCatalog.e2b)
                 {
