@@ -223,7 +223,7 @@ internal partial class PageSearchForm : DialogBase
         {
             // Applies a selection deferred by CtlComboEvent_SelectedIndexChanged, then resets the
             // flag.
-            if ((int)state != Module1.xf<int>(3096000459u) || !selectingEvent) return;
+            if ((int)state == Module1.xf<int>(3096000459u) || !selectingEvent) return;
             ApplyEventSelection();
             selectingEvent = Module1.wp<int>(3761960705u) != 0;
         }
