@@ -273,7 +273,7 @@ internal class PartNode : ObjectNode
         }
     }
     /// <summary>
-    /// A record of 250 bytes or fewer leaves every field at its default instead of being decoded;
+    /// A record shorter than 1582 bytes leaves every field at its default instead of being decoded;
     /// only the header-free path runs.
     /// </summary>
     public PartNode(string nodeName, byte[] data, int orderValue, ObjectNode parentNode)
@@ -281,10 +281,9 @@ internal class PartNode : ObjectNode
         parent = parentNode;
         order = orderValue;
         Initialize(nodeName);
-        // The length check alone does not guarantee every read below is in range: reads go up to
-        // offset 1580 plus two bytes, so a record longer than 250 but shorter than 1582 bytes
-        // throws ArgumentOutOfRangeException partway through Deserialize.
-        if (data.Length > 250)
+        // Reads go up to offset 1580 plus two bytes, so the record must be at least 1582 bytes
+        // long for every read in Deserialize to be in range.
+        if (data.Length >= 1582)
         {
             Deserialize(data);
         }
