@@ -102,8 +102,8 @@ internal partial class PointSearchForm : ThemedForm
                 messageService.Show(this, Module1.sb<string>(2732494013u), Module1.sl<string>(2745008472u), MessageIcon.Information, MessageButtons.Ok, null);
                 return;
             }
-            // Because these branches are chained with else, only the first checked source whose
-            // entries are loaded is searched.
+            // Each checked source whose entries are loaded is searched in turn, and later sources
+            // are skipped once the cap has been reached.
             if (firstSourceCheckBox.Checked && firstSource.Entries != null)
             {
                 foreach (TrafficEntry entry in firstSource.Entries)
@@ -119,7 +119,7 @@ internal partial class PointSearchForm : ThemedForm
                     }
                 }
             }
-            else if (secondSourceCheckBox.Checked && secondSource.Entries != null)
+            if (!limitReached && secondSourceCheckBox.Checked && secondSource.Entries != null)
             {
                 foreach (TrafficEntry entry in secondSource.Entries)
                 {
@@ -134,7 +134,7 @@ internal partial class PointSearchForm : ThemedForm
                     }
                 }
             }
-            else if (thirdSourceCheckBox.Checked && thirdSource.Entries != null)
+            if (!limitReached && thirdSourceCheckBox.Checked && thirdSource.Entries != null)
             {
                 foreach (TrafficEntry entry in thirdSource.Entries)
                 {

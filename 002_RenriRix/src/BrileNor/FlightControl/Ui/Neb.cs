@@ -84,8 +84,8 @@ namespace BrileNor.FlightControl.Ui
                     return;
                 }
 
-                // The ICAO, IATA and FAA sources are exclusive in this chain: only the first
-                // checked box whose list is not null is searched, even when several are checked.
+                // Each checked ICAO, IATA and FAA source whose list is not null is searched in
+                // turn, and later sources are skipped once the cap has been reached.
                 if (this.icaoCheckBox.Checked && this.coreData.u4b != null)// ICAO
                 {
                     foreach (q7A s in this.coreData.u4b)
@@ -105,7 +105,7 @@ namespace BrileNor.FlightControl.Ui
                         }
                     }
                 }
-                else if (this.iataCheckBox.Checked && this.waypointDatabase.u4b != null)// IATA
+                if (!flag && this.iataCheckBox.Checked && this.waypointDatabase.u4b != null)// IATA
                 {
                     foreach (q7A s in this.waypointDatabase.u4b)
                     {
@@ -122,7 +122,7 @@ namespace BrileNor.FlightControl.Ui
                         }
                     }
                 }
-                else if (this.faaCheckBox.Checked && this.airportFixDatabase.u4b != null)// faa
+                if (!flag && this.faaCheckBox.Checked && this.airportFixDatabase.u4b != null)// faa
                 {
                     foreach (q7A s in this.airportFixDatabase.u4b)
                     {
