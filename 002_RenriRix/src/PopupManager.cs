@@ -125,6 +125,8 @@ class PopupManager
     public void ShowAt(Control owner, Point location, List<InlinePopup.InlineItem> items, PopupBase.ItemClosedHandler closedHandler)
     {
         Control host = FindHost(owner);
+        if (host == null)
+            return;
         if (!openPopups.ContainsKey(host))
             openPopups.Add(host, new List<PopupBase>());
 
