@@ -129,7 +129,7 @@ internal class Position
 			switch (this.Unit)
 			{
 			case Position.MeasureUnit.Base:
-				return this.Value / Formatter.ScaleFUc;
+				return this.Value / Formatter.ScaleKPc;
 			case Position.MeasureUnit.Alternate:
 				return this.Value / Formatter.ScaleZEB;
 			case Position.MeasureUnit.Third:
@@ -155,10 +155,15 @@ internal class Position
 		{
 			displayUnit = Position.MeasureUnit.Alternate;
 		}
-		// Only Alternate, Third and Fourth have a formatter here, so a value held in Base reaches
-		// the throw below.
+		// Only Alternate, Third and Fourth have a formatter here, so a value held in Base is
+		// converted to Alternate and formatted as such.
 		switch (this.Unit)
 		{
+		case Position.MeasureUnit.Base:
+		{
+			string result = Formatter.FormatExtendedUnit(this.AsAlternate, (int)displayUnit, true);
+			return result;
+		}
 		case Position.MeasureUnit.Alternate:
 		{
 			string result = Formatter.FormatExtendedUnit(this.Value, (int)displayUnit, true);
