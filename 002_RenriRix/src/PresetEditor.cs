@@ -50,7 +50,7 @@ internal partial class PresetEditor : UserControl, IPresetHost {
             return;
         }
         // Each settings group is deep-cloned, so later edits to this preset never change the
-        // source preset. The copied settings are not reloaded into the controls here.
+        // source preset. The copied settings are then reloaded into the controls.
         Preset source = (Preset)copySourceComboBox.SelectedItem;
         preset.Display = Utils.DeepClone<DisplaySettings>(source.Display);
         preset.Simulation = Utils.DeepClone<SimulationSettings>(source.Simulation);
@@ -58,6 +58,7 @@ internal partial class PresetEditor : UserControl, IPresetHost {
         preset.Scenario = Utils.DeepClone<ScenarioSettings>(source.Scenario);
         preset.Source = Utils.DeepClone<SourceSettings>(source.Source);
         preset.Extras = Utils.DeepClone<ExtraSettings>(source.Extras);
+        LoadPreset(preset);
     }
 
     private void unloadButton_Click(object sender, EventArgs e) {
