@@ -116,8 +116,8 @@ internal class GaugeView : ViewBase
         {
             return;
         }
-        // The dialog stays hidden while handlers, theme and position are set, then shows only if
-        // no step throws. After an exception it stays hidden and the error is only logged.
+        // The dialog stays hidden while handlers, theme and position are set, then shows. After an
+        // exception the error is logged and the dialog is shown as well.
         this.Visible = false;
         try
         {
@@ -146,6 +146,7 @@ internal class GaugeView : ViewBase
         catch (Exception l)
         {
             this.logger.Error(l, "WindCalculatorForm_Load");
+            this.Visible = true;
         }
     }
     private void OnSettingsChanged()
@@ -344,6 +345,9 @@ internal class GaugeView : ViewBase
         if ((int)j.QBb == 1 && j.hHA != null)
         {
             this.profile = j.hHA;
+            this.record = null;
+            this.headingLabel.Text = "--";
+            this.UpdateSelection();
             this.RequestRecord();
         }
     }
@@ -426,6 +430,13 @@ internal class GaugeView : ViewBase
         if (b && this.components != null)
         {
             this.components.Dispose();
+        }
+        if (b && !this.DesignMode)
+        {
+            this.events.IKb.gi -= new Action(this.OnRedraw);
+            this.events.IKb.stB -= new Action(this.OnSettingsChanged);
+            this.events.IKb.ZfA -= new Action(this.OnUnitsChanged);
+            this.events.IKb.ZuB -= new Action(this.ApplyTheme);
         }
         base.Dispose(b);
     }

@@ -162,6 +162,7 @@ class PresetForm:DialogBase
         catch (Exception u)
         {
             log.Error(u, "Error during load");
+            Visible = true;
         }
     }
 
@@ -247,9 +248,10 @@ class PresetForm:DialogBase
             int centerRadius = 5;
             i.Graphics.FillEllipse(centerBrush, center.X - centerRadius, center.Y - centerRadius, centerRadius*2, centerRadius*2);
 
-            Bitmap aircraftIcon = IconRenderer.BuildTrayIcon(flapsIndex, navLock, headingLock, nextWaypoint, 0, 0, (float) aircraftTrack);
-
-            i.Graphics.DrawImage(aircraftIcon, DiagramSize/2 - aircraftIcon.Width/2, DiagramSize/2 - aircraftIcon.Height/2);
+            using (Bitmap aircraftIcon = IconRenderer.BuildTrayIcon(flapsIndex, navLock, headingLock, nextWaypoint, 0, 0, (float) aircraftTrack))
+            {
+                i.Graphics.DrawImage(aircraftIcon, DiagramSize/2 - aircraftIcon.Width/2, DiagramSize/2 - aircraftIcon.Height/2);
+            }
 
             labelTrackHeading.Text = Formatter.FormatArea(aircraftTrack, 0, true);
 
@@ -264,7 +266,10 @@ class PresetForm:DialogBase
 
                 double targetHeading = GeoHelper.GetHeading(currentImage, (Helipad) null);
 
-                targetIcon = ImageTools.Rotate(targetIcon, (float) targetHeading, 0, 0, true);
+                Bitmap sourceIcon = targetIcon;
+                targetIcon = ImageTools.Rotate(sourceIcon, (float) targetHeading, 0, 0, true);
+                if (targetIcon != sourceIcon)
+                    sourceIcon.Dispose();
 
                 // The runway icon sits one ring inside the outer edge, 288 px from centre, in the
                 // runway's heading direction.
@@ -275,6 +280,7 @@ class PresetForm:DialogBase
                 targetPoint.Y -= targetIcon.Height/2;
 
                 i.Graphics.DrawImage(targetIcon, targetPoint);
+                targetIcon.Dispose();
 
                 double targetOffset = GeoMath.CrossTrackDistance(secondValue, firstValue, targetHeading);
                 labelTargetOffset.Text = Formatter.FormatPrimaryUnit(targetOffset, 0, true);
@@ -390,9 +396,11 @@ class PresetForm:DialogBase
         var searchForm = (PageSearchForm) b;
         if (searchForm.DialogResult == DialogResult.OK && searchForm.SelectedPage != null)
         {
-            // The runway is not cleared here. It changes only when a runway is picked from the
-            // following list.
+            // The previous airport's runway is cleared; a runway is picked from the following list.
             currentProfile = searchForm.SelectedPage;
+            currentImage = null;
+            labelTargetHeading.Text = "-";
+            UpdateTargetLabels();
             ShowRunwaySelection();
         }
     }
@@ -475,6 +483,14 @@ class PresetForm:DialogBase
     {
         if (b && components != null)
             components.Dispose();
+
+        if (b && !DesignMode)
+        {
+            appContext.Simulation.DataUpdated -= OnDataUpdated;
+            appContext.Simulation.Connected -= OnConnected;
+            appContext.Simulation.UnitsChanged -= OnUnitsChanged;
+            appContext.Simulation.ThemeChanged -= ApplyTheme;
+        }
 
         base.Dispose(b);
     }
