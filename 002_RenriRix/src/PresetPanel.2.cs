@@ -958,13 +958,13 @@ internal partial class PresetPanel : UserControl, IDisplayable
         if (userSettings.ewx)
         {
             // Headings are rounded to whole numbers before they are written.
-            targetHeading = (uint)Math.Round(targetHeading, 0);
+            targetHeading = (uint)Math.Round((targetHeading % 360 + 360) % 360, 0);
 
             scriptHost.Lx("heading = {0}", targetHeading);
         }
         if (userSettings.lhA)
         {
-            currentHeading = (uint)Math.Round(currentHeading, 0);
+            currentHeading = (uint)Math.Round((currentHeading % 360 + 360) % 360, 0);
             if (userSettings.OIB)
             {
                 scriptHost.Lx("heading_bug = {0}", currentHeading);
