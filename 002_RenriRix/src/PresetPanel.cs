@@ -434,13 +434,15 @@ internal partial class PresetPanel : System.Windows.Forms.UserControl, IDisplaya
         }
     }
     /// <summary>
-    /// Only QGB is cleared; WE and X0 keep their values.
+    /// QGB is cleared, together with WE.eoh and X0.
     /// </summary>
     private void OnSiteCleared() {
         ControlHelper.ZMB(sitePanel);
         ControlHelper.ZMB(sectionPanelB);
         ControlHelper.ZMB(resizePanel);
         appContext.ekj.QGB = null;
+        appContext.ekj.WE.eoh = null;
+        appContext.ekj.X0 = null;
     }
     /// <summary>
     /// b is the column, c the column count from ShowSiteLayout, d the button name. e only decides
@@ -724,13 +726,24 @@ internal partial class PresetPanel : System.Windows.Forms.UserControl, IDisplaya
         d.DrawString(e, h, System.Drawing.Brushes.Black, (System.Drawing.RectangleF)j, f);
         // The thumbnail uses the four values that PollMonitorValues keeps current.
         System.Drawing.Bitmap k = ThumbnailRenderer.TBB((ThumbnailRenderer.ThumbnailSource)Module.vc<int>(454477545u), IconName, IconWidth, IconHeight, CurrentKey);
+        System.Drawing.Bitmap l = k;
         k = ImageEffects.byl(k, (int)(c.Width * Module.vs<double>(609714962u)), Module.vs<int>(3659968511u));
+        if (l != null && l != k) {
+            l.Dispose();
+        }
         // The same m serves as the left offset and as the bottom inset of the thumbnail.
         int m = (c.Width - k.Width) / Module.vm<int>(3770774688u);
         d.DrawImage((System.Drawing.Image)k, m, c.Height - k.Height - m);
         d.Flush();
+        d.Dispose();
+        f.Dispose();
+        k.Dispose();
         // A new bitmap replaces the button image on every render.
+        System.Drawing.Image n = bulkButton.Image;
         bulkButton.Image = (System.Drawing.Image)c;
+        if (n != null && n != c) {
+            n.Dispose();
+        }
     }
     /// <summary>
     /// Each preset marks its button through FVb, then passes rTA values, some scaled by fixed
