@@ -744,7 +744,7 @@ internal static class ProfileImporter
                         else if (fields[Module1.xa<int>(3702629010u)] == Module1.wp<string>(1265952709u))
                         {
                             // User-coordinate lines become WeightedPlace legs with generated
-                            // labels. They add no airway entry.
+                            // labels. In newer versions they add an empty airway entry.
                             WeightedPlace place = new WeightedPlace()
                             {
                                 Ev = double.Parse(fields[Module1.xa<int>(2194525241u)], Context.Simulation.NumberFormat),
@@ -756,6 +756,7 @@ internal static class ProfileImporter
                                 Place = place
                             };
                             Planner.FlightPlan.Legs.Add(routeStep);
+                            airways?.Add(string.Empty);
                             userPointIndex += Module1.ws<int>(3943356771u);
                             isFirstAirport = Module1.wr<int>(4136959822u) != 0;
                         }
@@ -2041,7 +2042,7 @@ internal static class ProfileImporter
                             }
                             routeText = routeText + pointName + Module1.xf<string>(852909344u);
                         }
-                        ParseCoordinateText(owner, routeText, Module1.xf<int>(2291145673u) != 0, null, Module1.wr<int>(3293658459u) != 0);
+                        ParseCoordinateText(owner, routeText, Module1.xf<int>(2291145673u) != 0, null, Module1.ws<int>(458507554u) != 0);
                         found = Module1.wr<int>(3293658459u) != 0;
                         break;
                     }
