@@ -993,7 +993,7 @@ internal partial class ConfigurationPanel : FormBase
                 // used in every path that hides them.
                 bottomPanel2.Height = 406;
 
-                if (appSettings.eyn == IJD.Dzd)
+                if (appSettings.eyn == IJD.Yyd)
                 {
                     Bindings.Ym(leftButton);
                     Bindings.Ym(alarmStateA);
@@ -1018,7 +1018,7 @@ internal partial class ConfigurationPanel : FormBase
                     alarmStateB.Left = 6;
                     alarmStateB.Width = bottomPanel2.Width - 13;
 
-                    if (appSettings.eyn == IJD.ezd)
+                    if (appSettings.eyn == IJD.gzd)
                     {
                         secondConnector.Mw();
                     }
