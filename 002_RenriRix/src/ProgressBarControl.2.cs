@@ -66,12 +66,13 @@ public class ProgressBarControl : UserControl
         {
             if (value < CC.rz<int>(3037442559u))
             {
-                minimum = CC.sd<int>(4091143215u);
+                value = CC.sd<int>(4091143215u);
             }
             if (value > maximum)
             {
-                minimum = value;
+                maximum = value;
             }
+            minimum = value;
             if (currentValue < minimum)
             {
                 currentValue = minimum;
