@@ -1022,7 +1022,7 @@ internal class ProjectSettings
 				}
 			}
 		}
-		bool flag54 = this.Version < dkd.xd<int>(3518160685u);
+		bool flag54 = this.Version < dkd.xd<int>(3518160685u) && this.SimulatorInfo != null;
 		if (flag54)
 		{
 			zn.utb(this.SimulatorInfo);
