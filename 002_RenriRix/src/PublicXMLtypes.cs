@@ -223,8 +223,9 @@ struct BitmapBytes {
         if (value.Data == null)
             return null;
 
-        using (var ms = new System.IO.MemoryStream(value.Data)) {
-            return new Bitmap(ms);
+        using (var ms = new System.IO.MemoryStream(value.Data))
+        using (var decoded = new Bitmap(ms)) {
+            return new Bitmap(decoded);
         }
     }
 }
