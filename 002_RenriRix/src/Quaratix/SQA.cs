@@ -33,12 +33,11 @@ namespace Quaratix
                 StringBuilder bearingString = new StringBuilder();
                 double longi = degrees;
 
-                // Negative values are prefixed "N", while the parser below accepts only "E" or
-                // "W", so negative output does not parse back.
+                // Negative values are prefixed "W" and others "E", matching the parser below.
                 if (longi < 0)
                 {
                     longi = -longi;
-                    bearingString.Append("N");
+                    bearingString.Append("W");
                 }
                 else
                 {
@@ -109,12 +108,12 @@ namespace Quaratix
                 // input, negatives yield negative longi.
                 double longi = value * 180D / 0x100000000ul;
 
-                // Up to 180 maps to 180 - longi; above that maps to 180 - longi too, written as
-                // -(longi - 180).
-                if (longi <= 180)
+                // Non-negative longi maps to 180 - longi; negative longi maps to 180 - longi
+                // wrapped by 360, written as -(longi + 180).
+                if (longi >= 0)
                     degrees = 180 - longi;
                 else
-                    degrees = -(longi - 360 + 180);
+                    degrees = -(longi + 180);
             }
         }
 
