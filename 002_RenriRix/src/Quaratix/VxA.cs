@@ -169,7 +169,7 @@ namespace Quaratix
                 {
                     // The length field includes 24 header bytes; 30 gives a 6-byte name.
                     int nLength = BitConverter.ToInt32(pbaBuffer, 50) - 24;
-                    extraName = nLength > 0 ? EbB.daw(pbaBuffer, 36, nLength) : string.Empty;
+                    extraName = nLength > 0 ? EbB.daw(pbaBuffer, 48 + 24, nLength) : string.Empty;
                     // The display name becomes the primary code, the separator character, then the
                     // extra name.
                     name = primaryCode.rSA + "并" + extraName;
