@@ -59,8 +59,8 @@ namespace Quaratix
                 int LineIndex = 1;
                 FGBLinePoints.Add(FGBPoints[0]);
                 FGBLinePoints.Add(FGBPoints[1]);
-                // The segment table starts after nPoints * 8 bytes plus 56 from offset 36.
-                nStart = 36 + nPoints * 8;
+                // The segment table starts after nPoints * 56 bytes plus 56 from offset 36.
+                nStart = 36 + nPoints * 56;
                 nStart += 56;
 
                 int i1 = 0;
