@@ -134,7 +134,7 @@ namespace Quaratix
             NqA rgPower = new NqA();
             
             // Each flag is one bit of this 16-bit word, bit 0 upward.
-            UInt16 usPower = BitConverter.ToUInt16(pbaBuffer, 10);
+            UInt16 usPower = pbaBuffer.Length >= 12 ? BitConverter.ToUInt16(pbaBuffer, 10) : (UInt16)0;
 
             emx = rgPower.niA(usPower, 0);
             aVd = rgPower.niA(usPower, 1);
