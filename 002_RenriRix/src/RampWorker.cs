@@ -20,7 +20,7 @@ internal class RampWorker : WorkerBase
             try
             {
                 // Holding keeps autopilot, autothrottle and vertical speed at zero for ten
-                // seconds, then calls bui; each of these passes breaks out of the loop.
+                // seconds, then calls bui and ends the worker.
                 if (holding)
                 {
                     DeviceIO.ZN("autopilot_on", 0);
@@ -30,9 +30,11 @@ internal class RampWorker : WorkerBase
                     {
                         holding = false;
                         bui();
+                        return;
                     }
-                    break;
                 }
+                else
+                {
                 TimeSpan timeSpan = DateTime.Now - LTb;
                 switch (amC)
                 {
@@ -113,6 +115,7 @@ internal class RampWorker : WorkerBase
                         }
                         break;
                     }
+                }
                 }
             }
             catch (Exception ex)
