@@ -20,6 +20,8 @@ internal class ComboBoxControl : ComboBox
     private bool raiseSelectionChanged;
     private bool hasFocus;
     private IContainer components;
+    private IntPtr backBrush;
+    private Color backBrushColor;
 
     public event EventHandler SelectionChanged;
 
@@ -126,8 +128,14 @@ internal class ComboBoxControl : ComboBox
                     {
                         ApplyThemeColors();
                         Win32Methods.SetBkColor(m.WParam, ColorTranslator.ToWin32(base.BackColor));
-                        IntPtr brush = Win32Methods.CreateSolidBrush(ColorTranslator.ToWin32(base.BackColor));
-                        m.Result = brush;
+                        if (backBrush == IntPtr.Zero || backBrushColor != base.BackColor)
+                        {
+                            if (backBrush != IntPtr.Zero)
+                                Win32Methods.DeleteObject(backBrush);
+                            backBrush = Win32Methods.CreateSolidBrush(ColorTranslator.ToWin32(base.BackColor));
+                            backBrushColor = base.BackColor;
+                        }
+                        m.Result = backBrush;
                         break;
                     }
             }
@@ -242,6 +250,11 @@ internal class ComboBoxControl : ComboBox
         if (disposing && components != null)
         {
             components.Dispose();
+        }
+        if (backBrush != IntPtr.Zero)
+        {
+            Win32Methods.DeleteObject(backBrush);
+            backBrush = IntPtr.Zero;
         }
         base.Dispose(disposing);
     }

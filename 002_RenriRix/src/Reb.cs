@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using NLog;
 
@@ -31,6 +32,11 @@ class Reb: ComboBox {
     bool _doFire;
     bool _isFocused;
     IContainer _components;
+    IntPtr _bgBrush;
+    Color _bgBrushColor;
+
+    [DllImport("gdi32.dll")]
+    private static extern bool DeleteObject(IntPtr hObject);
 
     public Reb() {
         _appSettings = ov.qF;
@@ -100,8 +106,13 @@ class Reb: ComboBox {
                 // Answers the colour query for the static part so it uses the theme background;
                 // Windows uses the returned brush handle.
                 hVB.SetBkColor(m.WParam, ColorTranslator.ToWin32(base.BackColor));
-                var brush = hVB.CreateSolidBrush(ColorTranslator.ToWin32(base.BackColor));
-                m.Result = brush;
+                if (_bgBrush == IntPtr.Zero || _bgBrushColor != base.BackColor) {
+                    if (_bgBrush != IntPtr.Zero)
+                        DeleteObject(_bgBrush);
+                    _bgBrush = hVB.CreateSolidBrush(ColorTranslator.ToWin32(base.BackColor));
+                    _bgBrushColor = base.BackColor;
+                }
+                m.Result = _bgBrush;
             }
         }
         catch (Exception ex) {
@@ -183,6 +194,10 @@ class Reb: ComboBox {
     protected override void Dispose(bool disposing) {
         if (disposing && _components != null)
             _components.Dispose();
+        if (_bgBrush != IntPtr.Zero) {
+            DeleteObject(_bgBrush);
+            _bgBrush = IntPtr.Zero;
+        }
         base.Dispose(disposing);
     }
 

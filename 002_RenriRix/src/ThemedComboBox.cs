@@ -33,6 +33,8 @@ internal partial class ThemedComboBox : ComboBox
 	private bool hasFocus;
 	private List<bool> enabledItemFlags;
 	private IContainer components;
+	private nint backBrush;
+	private Color backBrushColor;
 
 	[Browsable(false)]
 	[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -100,11 +102,18 @@ internal partial class ThemedComboBox : ComboBox
 			switch (b.Msg)
 			{
 				// 308 is WM_CTLCOLORLISTBOX. The list text colour and the returned brush both use
-				// BackColor. Each such message creates a new brush handle.
+				// BackColor. The brush is made again only when BackColor changes.
 				case 308:
 					ApplyThemeColors();
 					Win32Methods.SetTextColor(b.WParam, ColorTranslator.ToWin32(BackColor));
-					b.Result = Win32Methods.CreateSolidBrush(ColorTranslator.ToWin32(BackColor));
+					if (backBrush == 0 || backBrushColor != BackColor)
+					{
+						if (backBrush != 0)
+							Win32Methods.DeleteObject(backBrush);
+						backBrush = Win32Methods.CreateSolidBrush(ColorTranslator.ToWin32(BackColor));
+						backBrushColor = BackColor;
+					}
+					b.Result = backBrush;
 					break;
 				// 36 is WM_GETMINMAXINFO. Its LParam is passed to PaintNonClientBorder as if it
 				// were a window handle.
@@ -334,6 +343,11 @@ internal partial class ThemedComboBox : ComboBox
 		if (b && components != null)
 		{
 			components.Dispose();
+		}
+		if (backBrush != 0)
+		{
+			Win32Methods.DeleteObject(backBrush);
+			backBrush = 0;
 		}
 		base.Dispose(b);
 	}
