@@ -1071,6 +1071,16 @@ internal class LedgerView : UserControl
 
     protected override void Dispose(bool disposing)
     {
+        if (disposing && !DesignMode)
+        {
+            context.Simulation.ClientChanged -= OnClientChanged;
+            context.Simulation.DataSourceChanged -= OnModeChanged;
+            context.Simulation.RouteChanged -= OnRouteChanged;
+            context.Simulation.ThemeChanged -= OnThemeChanged;
+            context.Simulation.ColorsChanged -= OnColorsChanged;
+            controller.Changed -= RefreshRoute;
+            controller.StatusChanged -= UpdateStatus;
+        }
         if (disposing && components != null)
         {
             components.Dispose();

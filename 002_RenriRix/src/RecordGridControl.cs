@@ -910,9 +910,18 @@ internal class RecordGridControl : UserControl {
   }
 
   /// <summary>
-  /// Disposes the designer components container along with the control.
+  /// Disposes the designer components container along with the control, and detaches the
+  /// session and controller handlers added in OnControlLoad.
   /// </summary>
   protected override void Dispose(bool disposing) {
+    if ( disposing && !this.DesignMode ) {
+      this.appHost.Session.ItemsChanged -= new SessionEvents.ItemsChangedHandler(this.OnItemsChanged);
+      this.appHost.Session.StateChanged -= new SessionEvents.StateChangedHandler(this.OnStateChanged);
+      this.appHost.Session.SelectionChanged -= new SessionEvents.SelectionHandler(this.OnSelectionChanged);
+      this.appHost.Session.DisplayChanged -= new SessionEvents.DisplayChangedHandler(this.OnDisplayChanged);
+      this.controller.PlanChanged -= new FlightPlanController.PlanUpdatedHandler(this.LoadPlan);
+      this.controller.SuggestionChanged -= new FlightPlanController.RouteChangedHandler(this.UpdateSuggestion);
+    }
     if ( disposing && ( this.components != null ) )
       this.components.Dispose();
     base.Dispose(disposing);
