@@ -15,14 +15,13 @@ static class RegistryAccess
     {
         try
         {
-            // A missing key makes GetValue return null, so the caller gets null or, for a value
-            // type, the failed cast's default(T), never the fallback; the fallback comes back only
-            // when the value name is missing.
-            return (T)Microsoft.Win32.Registry.GetValue(cEventNameID, cFullParentLogs, pExceptionLog);
+            // A missing key makes GetValue return null, so the fallback is returned in that case too.
+            object value = Microsoft.Win32.Registry.GetValue(cEventNameID, cFullParentLogs, pExceptionLog);
+            return value == null ? pExceptionLog : (T)value;
         }
         catch (Exception)
         {
-            return default(T);
+            return pExceptionLog;
         }
     }
     /// <summary>
@@ -36,7 +35,7 @@ static class RegistryAccess
     {
         try
         {
-            // With no backslash i is -1 and Substring throws, which ends in default(T). For
+            // With no backslash i is -1 and Substring throws, which ends in the fallback. For
             // example, "HKEY_CURRENT_USER\Software\X" splits into "HKEY_CURRENT_USER" and
             // "Software\X".
             int i = cEventNameID.IndexOf("\\");
@@ -63,20 +62,20 @@ static class RegistryAccess
                 case "HKEY_PERFORMANCE_DATA":
                     _cCenterEvent = RegistryHive.PerformanceData;
                     break;
-                // Root names match case-sensitively, so "hkey_local_machine" gets default(T).
+                // Root names match case-sensitively, so "hkey_local_machine" gets the fallback.
                 default:
-                    return default(T);
+                    return pExceptionLog;
             }
 
             Microsoft.Win32.RegistryKey rk = Microsoft.Win32.RegistryKey.OpenBaseKey(_cCenterEvent, RegistryView.Default);
-            // A missing subkey gives null, so default(T) is returned instead of the fallback.
+            // A missing subkey gives null, so the fallback is returned.
             rk = rk.OpenSubKey(cEventNameID);
             if(rk != null)
             {
                 object result = rk.GetValue(cFullParentLogs, pExceptionLog);
                 rk.Close();
                 // The stored type must unbox to T exactly; a DWORD reads as int, and a mismatch
-                // ends in default(T).
+                // ends in the fallback.
                 return (T)result;
             }
         }
@@ -84,6 +83,6 @@ static class RegistryAccess
         {
         }
 
-        return default(T);
+        return pExceptionLog;
     }
 }
