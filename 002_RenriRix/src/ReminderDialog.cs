@@ -107,9 +107,9 @@ internal class ReminderDialog : DialogFormBase {
                 cruiseCheckBox.Checked = true;
                 cruiseTextBox.Text = ReminderFormatter.FormatValue(Result.CruiseValue, 0, false);
             }
-            // Holding is shown only for negative values, while DoneButton_Click stores -1 when
-            // unchecked, so -1 and any other negative stored value both fall in this branch.
-            if (Result.HoldValue < 0) {                                                             // If holding
+            // Holding is shown only for values above -1, since DoneButton_Click stores -1 when
+            // unchecked.
+            if (Result.HoldValue > -1) {                                                            // If holding
                 holdCheckBox.Checked = true;
                 holdTextBox.Text = ReminderFormatter.FormatValue(Result.HoldValue, 0, false);
             }
@@ -117,9 +117,9 @@ internal class ReminderDialog : DialogFormBase {
                 landCheckBox.Checked= true;
                 landTextBox.Text = ReminderFormatter.FormatValue(Result.LandValue, 0, false);
             }
-            // The unchecked marker is -1, so only values strictly below -1 tick this box; -1
+            // The unchecked marker is -1, so only values above -1 tick this box; -1
             // itself loads as unchecked.
-            if (Result.SetDownValue < -1 ) {                                                        // If set
+            if (Result.SetDownValue > -1 ) {                                                        // If set
                 setDownCheckBox.Checked = true;
                 setDownTextBox.Text = ReminderFormatter.FormatValue(Result.SetDownValue, 0, false);
             }
