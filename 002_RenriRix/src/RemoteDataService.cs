@@ -126,11 +126,13 @@ class RemoteDataService : Vub
 							while ((item = stringReader.ReadLine()) != null)
 							{
 									// Keeps every line that starts with the 13-character prefix
-									// <li><a href=" and stores the rest of the line. Any trailing
-									// quote or markup after the URL stays in the stored text.
+									// <li><a href=" and stores the URL that follows it, up to
+									// its closing quote.
 									if (item.StartsWith("<li><a href=\""))
 									{
-											linkUrls.Add(item.Substring(13));
+											string url = item.Substring(13);
+											int quoteIndex = url.IndexOf('"');
+											linkUrls.Add(quoteIndex >= 0 ? url.Substring(0, quoteIndex) : url);
 
 									}
 							}
