@@ -82,7 +82,8 @@ namespace RenriRix
                 
                 foreach (ManagementObject queryObj in searcher.Get())
                 {
-                    MACaddresses.Add( queryObj["defaultIPGateway"].ToString(), queryObj["Description"].ToString());
+                    if (queryObj["MACAddress"] == null) continue;
+                    MACaddresses.Add( queryObj["MACAddress"].ToString(), queryObj["Description"].ToString());
                     
                 }
 
@@ -108,17 +109,16 @@ namespace RenriRix
             try
             {
                 ManagementClass objMC = new ManagementClass("Win32_NetworkAdapterConfiguration");
-                ManagementBaseObject objParams = objMC.GetMethodParameters("EnableStatic");
-                objParams["IPAddress"] = new string[] { IP };
-                objParams["SubnetMask"] = new string[] { subnetmask };
-                objParams["Description"] = interfaceDesc;
-                objParams["DatabasePath"] = @"%SystemRoot%\System32\drivers\etc";
-                objParams["DefaultIPGateway"] = null;
-                objParams["DNSServerSearchOrder"] = null;
-                objParams["WINSSecondaryServer"] = null;
-                ManagementBaseObject objSetIP = objMC.InvokeMethod("EnableStatic", objParams, null);
-                if ((uint)(objSetIP.Properties["ReturnValue"].Value) == 0)
-                    return true;
+                foreach (ManagementObject objMO in objMC.GetInstances())
+                {
+                    if (interfaceDesc != (objMO["Description"] as string)) continue;
+                    ManagementBaseObject objParams = objMO.GetMethodParameters("EnableStatic");
+                    objParams["IPAddress"] = new string[] { IP };
+                    objParams["SubnetMask"] = new string[] { subnetmask };
+                    ManagementBaseObject objSetIP = objMO.InvokeMethod("EnableStatic", objParams, null);
+                    if ((uint)(objSetIP.Properties["ReturnValue"].Value) == 0)
+                        return true;
+                }
 
             }
             catch (Exception e)
@@ -161,9 +161,9 @@ namespace RenriRix
                 client.ReceiveTimeout = 3000;
                 client.BeginConnect(ip,port, new AsyncCallback((IAsyncResult re) =>
                 {
+                    TcpClient tcpCli = re.AsyncState as TcpClient;
                     try
                     {
-                        TcpClient tcpCli = re.AsyncState as TcpClient;
 
                         if (tcpCli.Client == null)
                         {
@@ -182,6 +182,8 @@ namespace RenriRix
                     }
                     catch (Exception er)
                     { DataMessage(null); }
+                    finally
+                    { tcpCli.Close(); }
                     
                 }), client);
 
