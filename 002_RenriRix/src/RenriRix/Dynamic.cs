@@ -256,7 +256,7 @@ namespace RenriRix
 
 		private void select_atc_vs_Click(object sender, EventArgs e)
 		{
-			ak.Bb(Module.abg<string>(3989848383u), uint.Parse(APC.Text));
+			ak.Bb(Module.abg<string>(3989848383u), (uint)int.Parse(APC.Text));
 			k.bzd((EJA)sender, false);
 		}
 
