@@ -809,12 +809,12 @@ namespace RenriRix
             var mode = bhk.j1.GgD.Ao.exx;
             if ((int)mode == 0)
             {
-                // When the two values match, the branch uses a leg from If.HDd(), not
+                // When the two values match, the branch adds a single leg from
                 // flightPlan.HDd(), and adds no marker.
                 if (t2 == values.H6A)
                 {
                     flightPlan.kS.Clear();
-                    leg = If.HDd();
+                    leg = flightPlan.HDd();
                     leg.Go.Li = values.H6A;
                     leg.bL.Bn = TEA - Module1.xc<double>(838518623u);
                     leg.NPB.Li = Module1.yb<double>(69057099u);
