@@ -98,9 +98,8 @@ namespace RenriRix
 		}
 
 		/// <summary>
-		/// Only signals the worker and drops the reference; it does not wait. The old thread may
-		/// keep running until it next checks stopRequested, and Start may launch a new one
-		/// meanwhile.
+		/// Signals the worker and, unless called from the worker itself, waits until it next
+		/// checks stopRequested and ends, then drops the reference.
 		/// </summary>
 		public void Stop()
 		{
@@ -108,6 +107,10 @@ namespace RenriRix
 			if (this.workerThread != null)
 			{
 				this.stopRequested = Module.zv<int>(1391484681u) != 0;
+				if (this.workerThread != Thread.CurrentThread)
+				{
+					this.workerThread.Join();
+				}
 				this.workerThread = null;
 			}
 		}
