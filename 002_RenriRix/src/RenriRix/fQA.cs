@@ -578,9 +578,9 @@ namespace RenriRix
 		private void ayq(object sender, EventArgs e)
 		{
 			neB button = (neB)sender;
-			// The key is the button name after its first 13 characters. This only works if every
-			// colour button's name keeps a prefix of that fixed length.
-			string key = button.Name.Substring(13);
+			// The key is the button name without the "clsecol" prefix used when Akc looks the
+			// button up.
+			string key = button.Name.Substring("clsecol".Length);
 			ColorDialog colorDialog = new ColorDialog();
 			colorDialog.Color = this.asu.vW.EeA[this.asv][key];
 			if (colorDialog.ShowDialog() == DialogResult.OK)
