@@ -101,9 +101,9 @@ namespace RenriRix
             // modulo 1000, and the value modulo 100. The casts to int drop the fraction first.
             var num2 = uRb((int)this.primaryValue, 0, 65535.0, 0f, 200f);
             efr(e.Graphics, Width, Height, num2, Jp.ya.C);
-            var num3 = uRb((int)this.primaryValue % 1000, 0, 100.0, 16f, 14f);
+            var num3 = uRb((int)this.primaryValue % 1000, 0, 1000.0, 16f, 14f);
             efr(e.Graphics, Width, Height, num3, Jp.ya.E);
-            var num4 = uRb((int)this.primaryValue % 100, 0, 1000.0, 20f, 50f);
+            var num4 = uRb((int)this.primaryValue % 100, 0, 100.0, 20f, 50f);
             efr(e.Graphics, Width, Height, num4, Jp.ya.S);
             lLA(e.Graphics, Width, Height);
         }
@@ -115,7 +115,7 @@ namespace RenriRix
             {
                 this.primaryValue = 0.0;
             }
-            else if (mainValue > 6.553599999999e+80)
+            else if (mainValue > 65535.0)
             {
                 this.primaryValue = 65535.0;
             }
