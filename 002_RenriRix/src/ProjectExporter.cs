@@ -532,9 +532,9 @@ internal static partial class ProjectExporter
 				streamWriter.WriteLine("descentdistance=" + GetEntryValue(Vz.EntryKind.Arrival));
 				streamWriter.WriteLine("departuretime=" + GetEntryValue(Vz.EntryKind.Approach));
 				int num = 1;
-				// Each pair of adjacent named points outside any procedure, where the earlier one
+				// Each pair of adjacent named points outside any procedure, where the later one
 				// has a label, produces one numbered userwaypoint group starting at 1. A pair
-				// involving an unnamed point sets the first warning flag. A pair whose earlier
+				// involving an unnamed point sets the first warning flag. A pair whose later
 				// point has no label sets the second.
 				for (int i = 1; i < project.ene.emy.Count; i++)
 				{
@@ -549,14 +549,14 @@ internal static partial class ProjectExporter
 					{
 						continue;
 					}
-					if (previous.a9d == null)
+					if (entry.a9d == null)
 					{
 						flag2 = true;
 						continue;
 					}
 					NamedPoint point = (NamedPoint)entry.Jsb;
 					NamedPoint previousPoint = (NamedPoint)previous.Jsb;
-					streamWriter.WriteLine("userwaypoint." + num + "ri=" + previous.a9d.fB);
+					streamWriter.WriteLine("userwaypoint." + num + "ri=" + entry.a9d.fB);
 					streamWriter.WriteLine("userwaypoint." + num + "W@NJBfwxjW=d=" + previousPoint.exu);
 					streamWriter.WriteLine("userwaypoint." + num + "airwayname=" + point.exu);
 					num++;

@@ -925,7 +925,7 @@ internal static class ReportExporter
                     RouteItem prevItem = objects.DEB.uIA[i - 1];
 
                     // A leg is written only between two consecutive fixes that are both outside
-                    // procedures. The previous item's airway names the leg, and one that has no
+                    // procedures. The current item's airway names the leg, and one that has no
                     // airway counts as a direct leg.
                     if (!(currentItem.CGC is FixInfo) || !(prevItem.CGC is FixInfo))
                     {
@@ -933,11 +933,11 @@ internal static class ReportExporter
                     }
                     else if (prevItem.zob == null && currentItem.zob == null)
                     {
-                        if (prevItem.UVA != null)
+                        if (currentItem.UVA != null)
                         {
                             FixInfo currentFix = (FixInfo)currentItem.CGC;
                             FixInfo prevFix = (FixInfo)prevItem.CGC;
-                            file.WriteLine(string.Concat(Module1.wi<string>(510869975u), counter, Module1.ww<string>(3321570845u), prevItem.UVA.be));
+                            file.WriteLine(string.Concat(Module1.wi<string>(510869975u), counter, Module1.ww<string>(3321570845u), currentItem.UVA.be));
                             file.WriteLine(string.Concat(Module1.wi<string>(510869975u), counter, Module1.we<string>(2991661642u), prevFix.xBb));
                             file.WriteLine(string.Concat(Module1.wl<string>(1875620424u), counter, Module1.wn<string>(580369820u), currentFix.xBb));
                             counter += 1;
@@ -1321,6 +1321,7 @@ internal static class ReportExporter
         catch (IOException e)
         {
             log.Info(e, Module1.wi<string>(511568436u));
+            dialogs.R2(invokerControl, Module1.wl<string>(3779665939u), Module1.wn<string>(826789027u), oa.Ok, nYb.Error, null);
         }
         catch (Exception e)
         {

@@ -1052,14 +1052,14 @@ internal static class ReportExporter
                     }
                     else if (previous.Segment == null && step.Segment == null)
                     {
-                        // The airway comes from the earlier step of the pair. Two free-route nodes
-                        // where the earlier one has no link set flag2 instead. number starts at 1
+                        // The airway comes from the later step of the pair. Two free-route nodes
+                        // where the later one has no link set flag2 instead. number starts at 1
                         // and rises only when an airway is written.
-                        if (previous.Link != null)
+                        if (step.Link != null)
                         {
                             var node = (Node)step.Place;
                             var previousNode = (Node)previous.Place;
-                            writer.WriteLine("    <Airway number=\"" + number.ToString() + "\" name=\"" + previous.Link.Label);
+                            writer.WriteLine("    <Airway number=\"" + number.ToString() + "\" name=\"" + step.Link.Label);
                             writer.WriteLine("    <Airway number=\"" + number.ToString() + "\" ident=\"" + previousNode.Name);
                             writer.WriteLine("    <AirwayEntry number=\"" + number.ToString() + "\" ident=\"" + node.Name);
                             number += 1;
@@ -1437,6 +1437,7 @@ internal static class ReportExporter
         catch (IOException exc)
         {
             logger.Info(exc, "FileIOExceptionMessage");
+            dialogs.ShowDialog(control, app.Simulation.Settings.Tag.nnc, app.Simulation.Settings.Tag.kWb, MessageIcon.OK, MessageButtons.Error, null);
         }
         catch (Exception exc)
         {
