@@ -65,8 +65,8 @@ internal class ReportSettings
 		this.TitleFont = FontNames.v4;
 		this.BodyFont = ThemeNames.v4;
 		this.FooterFont = CultureNames.v4;
-		// ItemKinds is set to the shared static list, not to a copy. Changing it on one instance
-		// changes it for every instance built with defaults.
+		// ItemKinds is set to a copy of the static default list, so changing it on one instance
+		// does not change it for other instances.
 		this.ItemKinds = this.GetItemKinds();
 		this.IsCompact = (Module1.ql<int>(2968224020u) != 0);
 		this.IsReadOnly = (Module1.qb<int>(1471632742u) != 0);
@@ -82,11 +82,11 @@ internal class ReportSettings
 	}
 
 	/// <summary>
-	/// Every call returns the same static instance, DefaultItemKinds.
+	/// Every call returns a new copy of the static list DefaultItemKinds.
 	/// </summary>
 	public List<ItemKind> GetItemKinds()
 	{
-		return ReportSettings.DefaultItemKinds;
+		return new List<ItemKind>(ReportSettings.DefaultItemKinds);
 	}
 
 	/// <summary>
@@ -586,7 +586,7 @@ internal class ReportSettings
 	private string footer;
 
 	/// <summary>
-	/// This static list is shared by all instances through GetItemKinds.
+	/// GetItemKinds hands each instance its own copy of this static list.
 	/// </summary>
 	private static readonly List<ItemKind> DefaultItemKinds = new List<ItemKind>
 	{
