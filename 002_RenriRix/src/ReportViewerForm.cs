@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -11,6 +12,7 @@ internal class ReportViewerForm : DialogBase
     public static readonly int PageSize = 0x16;
     private int _counter;
     private int _linesPerPage;
+    private readonly Stack<int> _pageStarts = new Stack<int>();
     private IContainer components;
     private HtmlLabelPanel txtLabel;
     private ThemedButton upButton;
@@ -143,10 +145,8 @@ internal class ReportViewerForm : DialogBase
 
     private void UpButton_Click(object sender, EventArgs e)
     {
-        _counter -= PageSize;
-        // Snaps back to a multiple of PageSize, since Down steps by _linesPerPage. Example: 47 -
-        // 22 = 25, 25 / 22 ≈ 1.14, which rounds to 1, giving 22.
-        _counter = (int)(Math.Round(_counter / (double)PageSize) * PageSize);
+        // Returns to the start of the previous page, as recorded by Down.
+        _counter = _pageStarts.Count > 0 ? _pageStarts.Pop() : 0;
 
         UpdateLog();
         ControlHelper.DisableButton(upButton, false);
@@ -155,6 +155,7 @@ internal class ReportViewerForm : DialogBase
     private void DownButton_Click(object sender, EventArgs e)
     {
         // Steps by the lines actually shown, which can exceed PageSize.
+        _pageStarts.Push(_counter);
         _counter += _linesPerPage;
 
         UpdateLog();
