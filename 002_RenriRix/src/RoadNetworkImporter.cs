@@ -198,10 +198,10 @@ internal class RoadNetworkImporter : ImporterBase
                                     roadEntry.ewh = durLon;
                                     roadEntry.Q = durNavAid;
                                     // Range from the file is divided by 25 with integer division.
-                                    // Column 5 is parsed again below and multiplied by 25000 for
+                                    // Column 6 is parsed below and multiplied by 25000 for
                                     // bS.
                                     roadEntry.Ce = durVRange / 25;
-                                    roadEntry.bS = int.Parse(item[5], NumberStyles.AllowTrailingSign, AppState.btA.kdc) * 25000;
+                                    roadEntry.bS = int.Parse(item[6], NumberStyles.AllowTrailingSign, AppState.btA.kdc) * 25000;
                                     roadEntry.YO = durWayPointID;
                                     roadEntry.ewj = RoadEntry.ConnectionKind.Other;
                                     // Name starts at column 9 here, but at column 8 for NDB rows.
