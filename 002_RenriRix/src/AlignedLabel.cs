@@ -96,21 +96,18 @@ public class AlignedLabel : Control {
 			if (((int)this.TextAlignment & Module1.pf<int>(3990812482u)) != 0) {
 				stringFormat.LineAlignment = (StringAlignment)Module1.pn<int>(3417675651u);
 			}
-			// Right and bottom padding are taken off the size after Left and Top have shifted the
-			// origin. The text rectangle shrinks by all four sides without moving past the right
-			// edge.
+			// All four paddings are taken off the size after Left and Top have shifted the origin,
+			// so the rectangle ends at the padded right and bottom edges.
 			System.Drawing.Rectangle clientRectangle = this.ClientRectangle;
 			clientRectangle.X += this.Padding.Left;
 			clientRectangle.Y += this.Padding.Top;
-			clientRectangle.Width -= this.Padding.Right;
-			clientRectangle.Height -= this.Padding.Bottom;
+			clientRectangle.Width -= this.Padding.Horizontal;
+			clientRectangle.Height -= this.Padding.Vertical;
 			Color fg = ActionRunner.GLA(this.DesignMode, this.Enabled);
 			SolidBrush solidBrush = PaintFactory.Lbd(fg);
 			// Without rotation the text is laid out inside the padded rectangle. With rotation it
 			// is drawn at a point instead, so StringFormat aligns it around that point.
 			if (this.RotationAngle == Module1.pj<float>(2365775144u)) {
-				clientRectangle.Width -= this.Padding.Left;
-				clientRectangle.Height -= this.Padding.Top;
 				e.Graphics.DrawString(this.LabelText, this.Font, solidBrush, clientRectangle, stringFormat);
 			}
 			else {

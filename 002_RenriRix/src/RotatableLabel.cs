@@ -106,15 +106,13 @@ public class RotatableLabel : Control {
             Rectangle bounds = ClientRectangle;
             bounds.X = bounds.X + Padding.Left;
             bounds.Y = bounds.Y + Padding.Top;
-            bounds.Width = bounds.Width - Padding.Right;
-            bounds.Height = bounds.Height - Padding.Bottom;
+            bounds.Width = bounds.Width - Padding.Horizontal;
+            bounds.Height = bounds.Height - Padding.Vertical;
             Color foreColor = ControlToggles.NaB(DesignMode, Enabled);
             SolidBrush brush = apB.VVA(foreColor);
             // Only an angle of exactly zero lays text out in the rectangle, where it can wrap. Any
             // other angle draws at a point, with no wrapping or clipping to bounds.
             if (RotationAngle == 0f) {
-                bounds.Width = bounds.Width - Padding.Left;
-                bounds.Height = bounds.Height - Padding.Top;
                 e.Graphics.DrawString(LabelText, Font, brush, bounds, format);
             } else {
                 // MiddleCenter has no case below, so it keeps this starting point. The Center
