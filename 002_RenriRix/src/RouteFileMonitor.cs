@@ -91,8 +91,7 @@ internal class RouteFileMonitor
     private void WatchLoop()
     {
         // The last* values persist across passes and hold what was last reported; the current
-        // names are also declared outside the loop, so once set they keep their value on later
-        // passes.
+        // names are declared outside the loop but emptied before each parse of the file.
         string lastCountryName = null, lastStateName = null, lastEntityName = null, lastAirportName = null;
         List<JMA.RouteEntry> lastEntries = null;
         string countryName = null, stateName = null, entityName = null, airportName = null;
@@ -112,6 +111,7 @@ internal class RouteFileMonitor
                 if (!string.IsNullOrEmpty(filePath) &&
                     File.Exists(filePath))
                 {
+                    countryName = null; stateName = null; entityName = null; airportName = null;
                     List<JMA.RouteEntry> entries;
                     using (FileStream fs = File.OpenRead(filePath))
                     using (StreamReader sr = new StreamReader(fs,
