@@ -1071,7 +1071,7 @@ internal class LedgerView : UserControl
 
     protected override void Dispose(bool disposing)
     {
-        if (disposing && !DesignMode)
+        if (disposing && !DesignMode && context.Simulation != null)
         {
             context.Simulation.ClientChanged -= OnClientChanged;
             context.Simulation.DataSourceChanged -= OnModeChanged;

@@ -943,8 +943,17 @@ internal class RouteListControl : UserControl
     /// <param name="disposing">true, если управляемый ресурс должен быть удален.</param>
     protected override void Dispose(bool disposing)
     {
-        // Event subscriptions added in Load on appSession and routeController are not removed
+        // Event subscriptions added in Load on appSession and routeController are removed
         // here.
+        if (disposing && !DesignMode)
+        {
+            appSession.egn.sXB -= new Action(UpdateCursors);
+            appSession.egn.XqB -= new Action(OnDataChanged);
+            appSession.egn.vp -= new Action(OnAppearanceChanged);
+            appSession.egn.mTb -= new Action(OnPaletteChanged);
+            routeController.xcb -= new Action(RefreshRoute);
+            routeController.BnB -= new Action(RefreshProgress);
+        }
         if (disposing && components != null)
         {
             components.Dispose();
