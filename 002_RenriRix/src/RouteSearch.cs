@@ -145,6 +145,11 @@ internal class RouteSearch
 			// it is no closer than the current place.
 			if (!found)
 			{
+				if (list.Count == 0)
+				{
+					this.path = null;
+					return;
+				}
 				RouteSearch.SearchNode best = list[Module1.wr<int>(4136959822u)];
 				for (int i = Module1.wp<int>(2385525470u); i < list.Count; i += Module1.xa<int>(2025745891u))
 				{
