@@ -257,7 +257,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 		case ModeOptions.ModeKind.Disabled: {
 			if (scaledRow == cell.Column) {
 				result.Brackets.Clear();
-				sample = this.document.GetPrimaryBracket();
+				sample = result.GetPrimaryBracket();
 				sample.Position.AsFourth = cell.Column;
 				sample.Value.Amount = elevation - 0.5;
 				sample.Total.Secondary = 1.0;
@@ -428,7 +428,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 			// Checked after the request has reset the counts, so an earlier completed batch is not
 			// taken for this one; a request that already reported its error is left as it is.
 			if (this.navigator.IsFetching) {
-				this.SetEnabledState(false);
+				this.SetEnabledState(true);
 			}
 			this.SetActiveSelection(ActionKind.Third, null);
 			this.ChangeTracker.SetItemState(this.refreshButton2, false);
