@@ -187,6 +187,10 @@ internal partial class ScheduleEditorForm : ThemedControl
             Exception e = ex;
             this.Log.Error(e, "MsA");
         }
+        finally
+        {
+            this.isRefreshing = false;
+        }
     }
 
     /// <summary>
