@@ -227,7 +227,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         else
         {
             documentStartBox.Text = Formatter.FormatRatioRounded(forecast.Premium.Primary, 0, 0 != 0, 1);
-            documentEndBox.Text = Formatter.FormatRatioRounded(forecast.Weight, 0, 0 != 0, 1);
+            documentEndBox.Text = Formatter.FormatArea(forecast.Weight, 0, 0 != 0);
         }
     }
 
@@ -579,14 +579,14 @@ internal partial class ScheduleEditorForm : ThemedControl
                 case "EN ROUTE":
                     pageKindSelector.SelectedIndex = 0;
                     break;
-                case "LOITER":
+                case "DIVE":
                     pageKindSelector.SelectedIndex = 3;
                     break;
                 case "SID/STAR":
                 case "LEVEL":
                     pageKindSelector.SelectedIndex = 1;
                     break;
-                case "DIVE":
+                case "TOUCHDOWN":
                     pageKindSelector.SelectedIndex = 4;
                     break;
                 default:
