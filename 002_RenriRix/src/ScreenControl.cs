@@ -12,9 +12,10 @@ internal class ScreenControl : UserControl
     internal Logger logger = LogManager.GetLogger(Module1.tv<string>(1890418405));
     public ScreenControl()
     {
-        // Subscribes in the constructor and is never unsubscribed, so the shared app object keeps
-        // every screen reachable and ApplyTheme runs on disposed screens too.
+        // Subscribes in the constructor and unsubscribes when the screen is disposed, so the
+        // shared app object does not keep disposed screens reachable.
         this.app.Al.U6 += new Action(this.ApplyTheme);
+        this.Disposed += (s, e) => this.app.Al.U6 -= new Action(this.ApplyTheme);
     }
 
     private void ApplyTheme()

@@ -4,6 +4,7 @@ internal class ThemedUserControl : System.Windows.Forms.UserControl {
     public ThemedUserControl() {
         // Colours are only applied when the theme changes, not here at construction.
         themeContext.Simulation.ThemeChanged += new System.Action(OnThemeChanged);
+        Disposed += (s, e) => themeContext.Simulation.ThemeChanged -= new System.Action(OnThemeChanged);
     }
 
     private void OnThemeChanged() {
