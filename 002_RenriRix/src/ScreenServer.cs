@@ -293,11 +293,11 @@ internal class ScreenServer
                             int headerLength = 0;
                             if (ProtocolVersion == 0)
                             {
-                                headerLength = 13;
+                                headerLength = 18;
                             }
                             else
                             {
-                                headerLength = 16;
+                                headerLength = 27;
                             }
                             byte[] packet;
                             lock (Frame)
@@ -333,8 +333,8 @@ internal class ScreenServer
 
                         if (SendText && PendingText != null)
                         {
-                            byte[] packet = new byte[PendingText.Length + 7];
                             byte[] text = System.Text.Encoding.ASCII.GetBytes(PendingText);
+                            byte[] packet = new byte[text.Length + 12];
 
                             using (System.IO.MemoryStream packetStream = new System.IO.MemoryStream(packet))
                             {
