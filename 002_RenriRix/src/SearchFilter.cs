@@ -182,7 +182,7 @@ internal partial class SearchFilter : FilterBase
 		if (radioOff.Checked)
             settingsHolder.Js.B8b = (EVc.H1B)Module1.rv<int>(3395441726u);
 		else if (radioOn.Checked)
-            settingsHolder.Js.B8b = (EVc.H1B)Module1.rp<int>(3855025689u);
+            settingsHolder.Js.B8b = (EVc.H1B)Module1.sa<int>(3205684375u);
 		else
 			return;
 		AppState.caB.uWB();
