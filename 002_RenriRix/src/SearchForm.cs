@@ -100,8 +100,8 @@ internal class SearchForm :
 				return;
 			}
 
-			// This is an else-if chain, so only the first checked source that has data is
-			// searched.
+			// Every checked source that has data is searched in turn, until the limit is
+			// reached.
 			if (primarySourceCheck.Checked && primarySource.z3b != null) {
 				foreach (SourceMember member in primarySource.z3b) {
 					// Both sides are lowercased, so the prefix match ignores case. An empty query
@@ -115,7 +115,8 @@ internal class SearchForm :
 						}
 					}
 				}
-			} else if (secondarySourceCheck.Checked && secondarySource.z3b != null) {
+			}
+			if (!limitReached && secondarySourceCheck.Checked && secondarySource.z3b != null) {
 				foreach (SourceMember member in secondarySource.z3b) {
 					if (member.euq.ToLower().StartsWith(query)) {
 						results.Add(new ResultItem(member));
@@ -126,7 +127,8 @@ internal class SearchForm :
 						}
 					}
 				}
-			} else if (tertiarySourceCheck.Checked && tertiarySource.z3b != null) {
+			}
+			if (!limitReached && tertiarySourceCheck.Checked && tertiarySource.z3b != null) {
 				foreach (SourceMember member in tertiarySource.z3b) {
 					if (member.euq.ToLower().StartsWith(query)) {
 						results.Add(new ResultItem(member));
