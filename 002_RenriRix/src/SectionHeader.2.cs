@@ -118,9 +118,9 @@ internal class SectionHeader : RecordBase
         offsetValue = recordOffset;
         recordType = ElementKind.lAB;
         hasFlag = false;
-        // Buffers of 8 bytes or fewer skip parsing, which leaves the fields at their defaults.
+        // Buffers of 20 bytes or fewer skip parsing, which leaves the fields at their defaults.
         // Parse reads up to byte 20, so it needs at least 21 bytes.
-        if (data.Length > 8)
+        if (data.Length > 20)
         {
             Parse(data);
         }
