@@ -98,6 +98,10 @@ internal sealed class SectionRecord : SceneryObject
                         this.Children.Add(item);
                         this.position += count;
                     }
+                    else
+                    {
+                        this.position = this.DataLength;
+                    }
                 }
                 else
                 {
@@ -110,6 +114,10 @@ internal sealed class SectionRecord : SceneryObject
                 {
                     // LoadEntries reads its own count and advances position itself.
                     this.LoadEntries(source);
+                }
+                else
+                {
+                    this.position = this.DataLength;
                 }
             }
             else
