@@ -32,9 +32,9 @@ internal sealed class SectionTextRecord : RecordBase {
         base.ParseData(d);
         // Offsets are written as one-based position minus one, so 24 - 1 reads from zero-based
         // index 23.
-        this.PrimaryText = BinaryText.GetString(d, 24 - 1, 30);
+        this.PrimaryText = BinaryText.GetString(d, 24 - 1, Math.Min(30, d.Length - (24 - 1)));
         // The second section runs from index 54 to four bytes before the end; a 60-byte block
         // gives a length of 2.
-        this.SecondaryText = BinaryText.GetString(d, 54, d.Length - 54 - 4);
+        if (d.Length > 54 + 4) { this.SecondaryText = BinaryText.GetString(d, 54, d.Length - 54 - 4); }
     }
 }
