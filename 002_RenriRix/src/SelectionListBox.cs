@@ -346,6 +346,7 @@ public class SelectionListBox : ListBox
 		}
 
 		selectionTracking = true;
+		lastSelectedIndex = this.SelectedIndex;
 		// The sender passed on here is the dialog, not this list.
 		SelectionChanged?.Invoke(sender, EventArgs.Empty);
 	}
@@ -564,7 +565,7 @@ public class SelectionListBox : ListBox
 
 		public int this[int index]
 		{
-			get { return IndexOfSelected(index); }
+			get { return indices[index]; }
 		}
 
 		bool ICollection.IsSynchronized
