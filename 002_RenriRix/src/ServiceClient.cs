@@ -1430,15 +1430,18 @@ internal abstract class ServiceClient : IDisposable
   }
 
   /// <summary>
-  /// The read takes no lock. An exception caused by a concurrent write is swallowed, and the lookup
-  /// then falls through to the data handler.
+  /// The read takes the same lock that SetData writes under. An exception is swallowed, and the
+  /// lookup then falls through to the data handler.
   /// </summary>
   public object GetValue(string dataId)
   {
     try
     {
-      if (this.DataStore.ContainsKey(dataId))
-        return this.DataStore[dataId];
+      lock (this.DataStore)
+      {
+        if (this.DataStore.ContainsKey(dataId))
+          return this.DataStore[dataId];
+      }
     }
     catch (Exception ex)
     {
