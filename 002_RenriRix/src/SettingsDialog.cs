@@ -192,8 +192,8 @@ internal class SettingsDialog : BaseForm
         // value until OK parses the box.
         minimumLevelBox.Text = Formatter.hND(Math.Max(this.MinimumLevel, Module1.re<double>(849311650u)), Module1.rg<int>(2951641569u), Module1.rm<int>(106970207u) != 0);
         targetBox.Text = Formatter.EaD(this.Target, Module1.re<int>(4230823357u), Module1.rg<int>(2951641569u) != 0, Module1.rk<int>(1120687710u));
-        // Both limits are shown with their sign flipped. OK reads the boxes back without flipping,
-        // so the stored sign differs from the one loaded unless the caller accounts for it.
+        // Both limits are shown with their sign flipped. OK flips them back when reading the
+        // boxes, so the stored sign matches the one loaded.
         upperLimitBox.Text = Formatter.Fgd(-this.UpperLimit, Module1.ri<int>(2892308864u), Module1.re<int>(4230823357u) != 0);
         lowerLimitBox.Text = Formatter.Fgd(-LowerLimit, Module1.rk<int>(3762804008u), Module1.ri<int>(2892308864u) != 0);
         useDefaultsCheckBox.Checked = UseDefaults;
@@ -207,8 +207,8 @@ internal class SettingsDialog : BaseForm
         Amount = Formatter.FnC(amountBox.Text);
         MinimumLevel = Formatter.ujA(minimumLevelBox.Text);
         Target = (int)Formatter.Wf(targetBox.Text);
-        UpperLimit = Formatter.FnC(upperLimitBox.Text);
-        LowerLimit = Formatter.FnC(lowerLimitBox.Text);
+        UpperLimit = -Formatter.FnC(upperLimitBox.Text);
+        LowerLimit = -Formatter.FnC(lowerLimitBox.Text);
         UseDefaults = useDefaultsCheckBox.Checked;
         if (!absoluteAmountCheckBox.Checked)
         {
