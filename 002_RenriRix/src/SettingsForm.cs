@@ -465,7 +465,7 @@ internal partial class SettingsForm : ThemedControl {
     private void OnAmountEdited(object sender, EventArgs e) {
         var button = (ThemedButton) sender;
         var inputName = button.Name.Substring(0, button.Name.Length - 4);
-        var key = inputName.Substring(12);
+        var key = inputName.Substring(11);
         var input = (FilteredTextBox) rowsTable.Controls.Find(inputName, true)[0];
         var value = Formatter.ParseFlowUnit(input.Text, this.exchangeRate);
         // Total scales every tank in proportion to its capacity. Example: 300 requested of 600
@@ -702,7 +702,7 @@ internal partial class SettingsForm : ThemedControl {
                 var number = station.ToString();
                 var nameLabel = (ThemedLabel) rowListHost.HostedControls.Find("lbl" + number, true)[0];
                 nameLabel.Text = this.ledger.GetString("FUELSYSTEMTANKEXTERNAL" + number + "NAME");
-                var quantityInput = (FilteredTextBox) rowListHost.HostedControls.Find("txtQuant" + number, true)[0];
+                var quantityInput = (FilteredTextBox) rowListHost.HostedControls.Find("txtQuantity" + number, true)[0];
                 var quantity = this.ledger.GetDouble("FUELSYSTEMTANKEXTERNAL" + number + "QUANTITY");
                 this.levels[station] = quantity;
                 this.levels[0] += quantity;
@@ -710,7 +710,7 @@ internal partial class SettingsForm : ThemedControl {
                     quantityInput.Text = Formatter.FormatTemperatureUnit(quantity, 0, false);
                 }
             }
-            var totalQuantityInput = (FilteredTextBox) rowListHost.HostedControls.Find("txtQuantTotal", true)[0];
+            var totalQuantityInput = (FilteredTextBox) rowListHost.HostedControls.Find("txtQuantity0", true)[0];
             if (!this.host.IsFocusHighlighted(totalQuantityInput)) {
                 totalQuantityInput.Text = Formatter.FormatTemperatureUnit(this.levels[0], 0, false);
             }
