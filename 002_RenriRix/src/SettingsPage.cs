@@ -44,8 +44,8 @@ internal partial class SettingsPage : ThemedUserControl {
 		// The status is restored before the answer is checked, so cancelling also leaves the busy
 		// state.
 		StatusBox.hhA = ListSelector.ikc.yc;
-		// Only result 1 removes the entry; any other dialog answer leaves the list as it was.
-		if ((int)c.FEb != 1) {
+		// Only result 6 (Yes) removes the entry; any other dialog answer leaves the list as it was.
+		if ((int)c.FEb != 6) {
 			return;
 		}
 		string key = (string)SelectedKeyHolder.TRb;
@@ -148,7 +148,7 @@ internal partial class SettingsPage : ThemedUserControl {
 				{
 					ValueLabel.Text = "Branch";
 					if (!SuppressReset) {
-						ErrorText.Text = "1";
+						ErrorText.Text = "8";
 						value.r2b = "8";
 						value.exl = ListEntry.ValueKind.kXd;
 					}
@@ -203,14 +203,14 @@ internal partial class SettingsPage : ThemedUserControl {
 		else {
 			P4Button.Enabled = true;
 			P4Text.Enabled = true;
-			P4Text.Text = "Registers";
+			P4Text.Text = value.p4;
 			// The tjA sort mode follows this checkbox. tzA is editable only in mode iy, which
 			// OnValueKindChanged also checks before it revalidates tzA.
 			if (ChkTjA.Checked) {
 				value.tjA = ListEntry.SortMode.iy;
 				TzaButton.Enabled = true;
 				TzaText.Enabled = true;
-				TzaText.Text = "1";
+				TzaText.Text = value.tzA;
 			}
 			else {
 				value.tjA = ListEntry.SortMode.bL;
@@ -679,9 +679,9 @@ internal partial class SettingsPage : ThemedUserControl {
 			return;
 		}
 		LayoutBox box = (LayoutBox)c;
-		// Strips a six-character prefix, so these controls' names must start with exactly six
-		// characters before the key.
-		string key = box.Name.Substring(6);
+		// Strips the two-character "B_" prefix used when loading, so these controls' names must
+		// start with exactly two characters before the key.
+		string key = box.Name.Substring(2);
 		Context.ekq.ezn.N0B[key] = box.Checked;
 	}
 
