@@ -166,8 +166,8 @@ class ShapeRecord : RecordBase
         this.m_style = (Style)value;
         value = BitFieldDecoder.AiA(data[0x18], 1, 7);
         this.m_shade = (Shade)value;
-        // This mask tests a single byte, so a bit at 0x200000 lies outside its 8 bits.
-        this.m_hasShade = this.m_flags.GetBit(data[0x1c], 0x200000);
+        // This mask tests the 32-bit flags word at 0x1c.
+        this.m_hasShade = (BitConverter.ToInt32(data, 0x1c) & 0x200000) != 0;
         this.m_firstCount = data[0x20];
         this.m_secondCount = data[0x24];
         this.m_thirdCount = data[0x28];
