@@ -589,7 +589,7 @@ internal class CheckoutForm : ThemedControl
                         // style per column.
                         if (rowIndex == 0)
                         {
-                            flightStatusPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute,
+                            flightStatusPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent,
                                 33.33F));
                         }
 
@@ -743,7 +743,7 @@ internal class CheckoutForm : ThemedControl
                 remaining -= flightsCompletedToday;
 
                 lastAssignFlight.Region = lastAssignFlight.Quota;
-                item.Code = lastAssignFlight.Quota;
+                item.Code = (ushort)flightsCompletedToday;
             }
             else
             {
@@ -761,7 +761,7 @@ internal class CheckoutForm : ThemedControl
                 remaining -= flightsCompletedThisWeek;
 
                 lastAssignFlight.Category = lastAssignFlight.Remaining;
-                item.Mode = lastAssignFlight.Remaining;
+                item.Mode = (ushort)flightsCompletedThisWeek;
             }
             else
             {
@@ -779,7 +779,7 @@ internal class CheckoutForm : ThemedControl
                 remaining -= flightsCompletedThisMonth;
 
                 lastAssignFlight.Reserved = lastAssignFlight.Used;
-                item.Scale = lastAssignFlight.Used;
+                item.Scale = (ushort)flightsCompletedThisMonth;
             }
             else
             {
@@ -797,7 +797,7 @@ internal class CheckoutForm : ThemedControl
                 remaining -= flightsCompletedThisYear;
 
                 lastAssignFlight.Extra = lastAssignFlight.Capacity;
-                item.Offset = lastAssignFlight.Capacity;
+                item.Offset = (ushort)flightsCompletedThisYear;
             }
             else
             {

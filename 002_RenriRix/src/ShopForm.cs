@@ -285,7 +285,7 @@ internal class ShopForm : ThemedControl
                         button.Click += ItemButton_Click;
                         if (row == 0)
                         {
-                            itemTable.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 16.66f));
+                            itemTable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 16.66f));
                         }
                         itemTable.Controls.Add(button, column, row);
                         index++;
@@ -339,9 +339,10 @@ internal class ShopForm : ThemedControl
             thousandsText = ((thousands > 1) ? (DateTimeText.gS(thousands) + "000 POUNDS") : "1000 POUND");
         }
         string restText = string.Empty;
-        if (amount > 0)
+        int hundreds = amount / 100;
+        if (hundreds > 0)
         {
-            restText = ((amount > 1) ? (DateTimeText.gS(amount) + "00 POUNDS") : "100 POUND");
+            restText = ((hundreds > 1) ? (DateTimeText.gS(hundreds) + "00 POUNDS") : "100 POUND");
         }
         string result = thousandsText;
         if (!string.IsNullOrEmpty(restText) && !string.IsNullOrEmpty(result))
@@ -404,7 +405,7 @@ internal class ShopForm : ThemedControl
             {
                 remaining -= headerParts;
                 currentOrder.kNb = currentOrder.wi;
-                entry.kNb = currentOrder.wi;
+                entry.kNb = (ushort)headerParts;
             }
             else
             {
@@ -419,7 +420,7 @@ internal class ShopForm : ThemedControl
             {
                 remaining -= stripParts;
                 currentOrder.eO = currentOrder.EOB;
-                entry.eO = currentOrder.EOB;
+                entry.eO = (ushort)stripParts;
             }
             else
             {
@@ -434,7 +435,7 @@ internal class ShopForm : ThemedControl
             {
                 remaining -= galleyParts;
                 currentOrder.Avc = currentOrder.Nn;
-                entry.Avc = currentOrder.Nn;
+                entry.Avc = (ushort)galleyParts;
             }
             else
             {
@@ -449,7 +450,7 @@ internal class ShopForm : ThemedControl
             {
                 remaining -= areaParts;
                 currentOrder.Q3A = currentOrder.MbB;
-                entry.Q3A = currentOrder.MbB;
+                entry.Q3A = (ushort)areaParts;
             }
             else
             {
@@ -462,7 +463,10 @@ internal class ShopForm : ThemedControl
         // on the button means zT should hold at least this amount.
         if (remaining > 0)
         {
-            currentOrder.zT -= (ushort)remaining;
+            if (currentOrder.zT < ushort.MaxValue)
+            {
+                currentOrder.zT -= (ushort)remaining;
+            }
             entry.Fpc = (ushort)remaining;
         }
         currentOrder.UEA = DateTime.Today;
