@@ -7,6 +7,7 @@ internal class ShortCode
 		set
 		{
 			this.number = value;
+			this.code = null;
 		}
 	}
 
