@@ -371,7 +371,7 @@ internal class SimBridge : BridgeBase
     }
 
     /// <summary>
-    /// "SVCS:" names carry saved-flight info and go to SaveVariableReceived. Only "VARIABLE_DEF_"
+    /// "SVCS_" names carry saved-flight info and go to SaveVariableReceived. Only "VARIABLE_DEF_"
     /// areas go through the per-variable conversion, and any other name is ignored.
     /// </summary>
     private void OnDataDefined(String pEventName, uint pClientId, ISimConnectDynamic pData)
@@ -384,7 +384,7 @@ internal class SimBridge : BridgeBase
         // update activity
         mSimConnectLastActivity = DateTime.Now;
 
-        if (pEventName.StartsWith("SVCS:"))
+        if (pEventName.StartsWith("SVCS_"))
         {
             SaveVariableReceived((int)pClientId, pData);
             return;
@@ -532,7 +532,7 @@ internal class SimBridge : BridgeBase
 
             for (int i = 0; i < mMaxObservedVariable; i++)
             {
-                SimClient.RequestPeriodicData("VARIABLE_REQUEST_" + i, SIMCONNECT_PERIOD.ONCE, 0);
+                SimClient.RequestPeriodicData("VARIABLE_DEF_" + i, SIMCONNECT_PERIOD.ONCE, 0);
             }
         }
         else
@@ -602,7 +602,7 @@ internal class SimBridge : BridgeBase
             // These fields arrive as double and are truncated into int, so 1234.9 becomes 1234.
             vSaveObj.Weight = (int)(double)pData.GetValue(SimWareStrings.SvcsInfo_WeightBytes);
             vSaveObj.Distance = (int)(double)pData.GetValue(SimWareStrings.SvcsInfo_Distance);
-            vSaveObj.Latitude = (double)pData.GetValue(SimWareStrings.SvcsInfo_ZuluDay);
+            vSaveObj.Latitude = (double)pData.GetValue(SimWareStrings.SvcsInfo_Latitude);
             vSaveObj.Longitude = (double)pData.GetValue(SimWareStrings.SvcsInfo_Longitude);
             vSaveObj.CruiseAltitude = (int)(double)pData.GetValue(SimWareStrings.SvcsInfo_CruiseAltitude);
             vSaveObj.GroundAltitude = (int)(double)pData.GetValue(SimWareStrings.SvcsInfo_GroundAltitude);
