@@ -1140,15 +1140,19 @@ internal partial class SimConnectClient : IDisposable
             }
 
             SimDataDefinition inputValue = null;
+            var known = new List<object>();
 
             foreach (var entry in values)
             {
-                inputValue = AddDataDefinition(definitionName, entry.Key);
+                var added = AddDataDefinition(definitionName, entry.Key);
+                if (added == null) continue;
+                inputValue = added;
+                known.Add(entry.Value);
             }
 
             if (inputValue != null)
             {
-                simConnect.SetDataOnSimObject(inputValue.DefineId, objectId, SIMCONNECT_DATA_SET_FLAG.DEFAULT, values.Values.ToArray());
+                simConnect.SetDataOnSimObject(inputValue.DefineId, objectId, SIMCONNECT_DATA_SET_FLAG.DEFAULT, known.ToArray());
             }
 
             // Only the default definition name is temporary. It is cleared in the simulator and

@@ -973,15 +973,19 @@ internal partial class SimConnectClient : IDisposable
             // after the write.
             var nextItem = anotherObjectName ?? "AutoReleased";
             DataDefinition request = null;
+            var known = new List<object>();
             foreach (var item in valueList)
             {
                 // Datums are added in dictionary order and SetDataOnSimObject receives Values in
                 // that same order, so the two must stay aligned; a key already in a named group
                 // keeps its earlier position instead. An empty valueList leaves request null and
                 // the write throws, which ends in Disconnect.
-                request = AddDatumDefinition(nextItem, item.Key);
+                var added = AddDatumDefinition(nextItem, item.Key);
+                if (added == null) continue;
+                request = added;
+                known.Add(item.Value);
             }
-            Sc.SetDataOnSimObject(request.DefineId, anotherObjectId, SIMCONNECT_DATA_SET_FLAG.DEFAULT, valueList.Values.ToArray());
+            Sc.SetDataOnSimObject(request.DefineId, anotherObjectId, SIMCONNECT_DATA_SET_FLAG.DEFAULT, known.ToArray());
             if (nextItem == "AutoReleased")
             {
                 // The AutoReleased definition is cleared and unmapped, but its RequestDictionary

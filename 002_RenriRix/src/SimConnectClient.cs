@@ -1298,11 +1298,15 @@ partial class SimConnectClient : IDisposable
                 groupName = "tempDefinition";
 
             DataDefinition group = null;
-            // group ends up as the result for the last key. If that key is unknown, group is null
-            // and nothing is written.
+            var values = new List<object>();
+            // Unknown keys are skipped together with their values. If no key is known, group is
+            // null and nothing is written.
             foreach (var simvar in data)
             {
-                group = AddDatum(groupName, simvar.Key);
+                var added = AddDatum(groupName, simvar.Key);
+                if (added == null) continue;
+                group = added;
+                values.Add(simvar.Value);
             }
 
             // The values are sent in the dictionary's enumeration order. They must line up with
@@ -1312,7 +1316,7 @@ partial class SimConnectClient : IDisposable
                     group.DefineId,
                     objectId,
                     0,
-                    data.Values.ToArray());
+                    values.ToArray());
 
             // Only remove temporary data definitions
             if (groupName != "tempDefinition")
