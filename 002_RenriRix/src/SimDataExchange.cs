@@ -850,8 +850,8 @@ partial class SimDataExchange
                 {
                     members.Add(part.Trim());
                 }
-                // When the counts differ the loop is skipped, so whether Members is replaced
-                // depends only on the change flag carried over from earlier steps.
+                // When the counts differ the loop is skipped and the member list counts as
+                // changed.
                 if (members.Count == flight.Members.Count)
                 {
                     for (int index = Module1.pt<int>(3225089119); index < members.Count; index++)
@@ -864,6 +864,8 @@ partial class SimDataExchange
                         changed = Module1.px<int>(3308417143) != 0;
                     }
                 }
+                else
+                    changed = Module1.pv<int>(3390559554) != 0;
                 // Members is replaced whenever changed is already set, which can also result from
                 // an earlier flight in the same reply.
                 if (changed) flight.Members = members;
