@@ -622,7 +622,7 @@ internal partial class SimLink
 				logger.Debug("World Traffic Connection Error");
 			}
 
-			this.refreshTimer.Enabled = false;
+			this.refreshTimer.Enabled = true;
 
 			return;
 		}
@@ -761,7 +761,7 @@ internal partial class SimLink
 
 		if (this.stopped == false)
 		{
-			this.refreshTimer.Enabled = false;
+			this.refreshTimer.Enabled = true;
 		}
 	}
 
