@@ -27,11 +27,11 @@ internal class SlewMover : AutoPilotBase
                     {
                         holding = false;
                         Finish();
+                        return;
                     }
-                    break;
                 }
                 var elapsed = DateTime.Now - LegStart;
-                switch (State)
+                if (!holding) switch (State)
                 {
                     case MoveState.FinalLeg:
                     case MoveState.Leg:
