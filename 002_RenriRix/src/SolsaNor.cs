@@ -160,7 +160,7 @@ internal class Angle
 				// minutes from the first field after the second separator.
 				value = value.Substring(1);
 				double wholeDegrees = double.Parse(TextParser.GetField(value, Module.sa<string>(1306800934u), 0), NumberFormatInfo.InvariantInfo);
-				double minutes = double.Parse(TextParser.GetField(value, Module.sd<string>(2526974209u), 0), NumberFormatInfo.InvariantInfo);
+				double minutes = double.Parse(TextParser.GetField(value, Module.sd<string>(2526974209u), 1), NumberFormatInfo.InvariantInfo);
 				degrees = (double)sign * (wholeDegrees + minutes / 60.0);
 				return;
 			}
