@@ -687,6 +687,22 @@ internal class SpatialIndex
 
 	public void Remove(ISpatialItem b)
 	{
+		ReportSource source = b as ReportSource;
+		LabelItem label = b as LabelItem;
+		if (source != null)
+		{
+			this.ItemsByName.Remove(source.Name);
+			Dictionary<string, List<ReportSource>> dictionary;
+			List<ReportSource> list;
+			if (!string.IsNullOrEmpty(source.Category) && !string.IsNullOrEmpty(source.Subcategory) && this.ItemsByCategory.TryGetValue(source.Category, out dictionary) && dictionary.TryGetValue(source.Subcategory, out list))
+			{
+				list.Remove(source);
+			}
+		}
+		else if (label != null)
+		{
+			this.LabelsByName.Remove(label.Code);
+		}
 		this.tree.Remove(b);
 	}
 

@@ -98,10 +98,25 @@ internal class SpatialIndex
 	}
 
 	/// <summary>
-	/// Removes only from the tree; items, groups and markers still hold the object.
+	/// Removes the object from the tree and from items, groups and markers.
 	/// </summary>
 	public void RemoveObject(GH b)
 	{
+		if (b is aJC)
+		{
+			aJC c = (aJC)b;
+			items.Remove(c.ieA);
+			Dictionary<string, List<aJC>> dictionary;
+			List<aJC> list;
+			if (!string.IsNullOrEmpty(c.C5) && !string.IsNullOrEmpty(c.AR) && itemsByGroup.TryGetValue(c.C5, out dictionary) && dictionary.TryGetValue(c.AR, out list))
+			{
+				list.Remove(c);
+			}
+		}
+		else if (b is Cdc)
+		{
+			markers.Remove(((Cdc)b).ieA);
+		}
 		tree.dzw(b);
 	}
 }
