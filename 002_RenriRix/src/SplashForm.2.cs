@@ -209,6 +209,11 @@ internal class SplashForm : Form
 
 	private void AdvanceProgress()
 	{
+		if (InvokeRequired)
+		{
+			Invoke(new Action(AdvanceProgress));
+			return;
+		}
 		// Any open pause is closed first, so a step that arrives without EndPause still has its
 		// paused time excluded.
 		StopPause();
