@@ -272,7 +272,7 @@ internal class SplashForm : Form
         }
         // Stores a rate of progress per fade-in tick. If tickCount is zero this divides by zero
         // and yields infinity.
-        appState.VvA.e9d.GJB = 1400.0 / tickCount;
+        appState.VvA.e9d.GJB = 1.0 / tickCount;
     }
 
     private void OnTimerElapsed(object sender, ElapsedEventArgs e)
