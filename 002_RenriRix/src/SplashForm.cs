@@ -188,6 +188,12 @@ internal class SplashForm : Form
 
     private void RefreshSplashWindow()
     {
+        // Refreshes run on the splash thread, which owns the form and the timer tick.
+        if (InvokeRequired)
+        {
+            Invoke(new MethodInvoker(RefreshSplashWindow));
+            return;
+        }
         // Any refresh ends a pause first, so the paused span is counted before this refresh is
         // timed.
         ResumeProgress();
