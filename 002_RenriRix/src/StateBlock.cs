@@ -61,24 +61,24 @@ internal class StateBlock : RecordBase {
     }
 
     /// <summary>
-    /// True when any flag is set or Kind is above zero, so a block built with the Choice
-    /// constructor and no flags returns false.
+    /// True when no flag is set and Kind is zero, so a block built with the Choice
+    /// constructor and no flags returns true.
     /// </summary>
     public bool IsEmpty {
         get {
-            return this.IsFlagged || this.IsLocked || this.IsHidden || (int)this.Kind > 0;
+            return !(this.IsFlagged || this.IsLocked || this.IsHidden || (int)this.Kind > 0);
         }
     }
 
     private readonly BitFlags bits = new BitFlags();
     /// <summary>
-    /// Builds a block with no payload; Initialize runs after Category is set and resets it to None.
+    /// Builds a block with no payload; Initialize runs before Category is set.
     /// </summary>
     public StateBlock(Choice category, RecordBase parent) {
         this.Parent = parent;
+        this.Initialize();
         this.Category = category;
         this.Kind = StateKind.None;
-        this.Initialize();
     }
 
     public StateBlock(string name, byte[] data, int offset, RecordBase parent) {
