@@ -322,10 +322,10 @@ internal class StatusPublisher
 
             string txtResult = DateTime.UtcNow.ToString("R");
 
-            const string contentTypeString = "Content-Type: text/plain\r\n\r\n";
+            const string contentTypeString = "Content-Type: text/plain\r\n";
             const string lf = "\r\n";
-            string headers = "HTTP/1.1 200 OK" + lf + txtResult + lf + contentTypeString +
-                             txtResult + lf + "Connection: close" + lf +
+            string headers = "HTTP/1.1 200 OK" + lf + "Date: " + txtResult + lf + contentTypeString +
+                             "Last-Modified: " + txtResult + lf + "Connection: close" + lf +
                              "Content-Length: " + Encoding.UTF8.GetByteCount(txt) + lf +
                              lf;
             byte[] response = Encoding.UTF8.GetBytes(headers + txt);
