@@ -267,7 +267,7 @@ internal class StatusReporter
 				body = Module1.wx<string>(2414912737u);
 			}
 			string timestamp = DateTime.UtcNow.ToString(Module1.wx<string>(525611739u));
-			string header = Module1.wq<string>(754328714u) + timestamp + Module1.xc<string>(3077864895u) + timestamp + Module1.wq<string>(2026541759u) + body.Length + Module1.xa<string>(479822662u);
+			string header = Module1.wq<string>(754328714u) + timestamp + Module1.xc<string>(3077864895u) + timestamp + Module1.wq<string>(2026541759u) + Encoding.UTF8.GetByteCount(body) + Module1.xa<string>(479822662u);
 			byte[] bytes = Encoding.UTF8.GetBytes(header + body);
 			TagSource.jnB(client, bytes, (TagSource.ProtocolKind)Module1.wv<int>(456381198u));
 		}
