@@ -405,10 +405,9 @@ internal class MetricsReporter
                 ",V,,,,,,,," +
                 time +
                 ",SPAD,N," +
-                report.Length +
+                Encoding.UTF8.GetByteCount(report) +
                 ",V*";
-            // The length field is report.Length in UTF-16 chars. For non-ASCII text the UTF-8
-            // bytes sent are more than that.
+            // The length field is the UTF-8 byte count of the report, as sent.
             byte[] buffer;
             buffer = Encoding.UTF8.GetBytes(header + report);
             // передаем получателю буфер 

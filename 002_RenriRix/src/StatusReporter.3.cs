@@ -300,12 +300,11 @@ internal class StatusReporter
                         dataToWrite = CDB.CTC;
                     }
                     var HttpDateString = DateTime.UtcNow.ToString(CDB.mTB);
-                    // The length header uses the character count of the body, which matches the
-                    // byte count only when the body is ASCII.
+                    // The length header uses the UTF-8 byte count of the body.
                     string _response = TDB.qSB + TDB.ySB +
                         TDB.QUB + HttpDateString + TDB.VUB +
                         TDB.YUB + HttpDateString + TDB.KUB +
-                        TDB.cVB + dataToWrite.Length + TDB.oVB;
+                        TDB.cVB + Encoding.UTF8.GetByteCount(dataToWrite) + TDB.oVB;
                     byte[] _responseAsByteArray = Encoding.UTF8.GetBytes(_response + dataToWrite);
                     NetworkHelper.WriteWithFraming(client, _responseAsByteArray, NetworkHelper.FrameMode.None);
                 }
