@@ -109,7 +109,7 @@ internal sealed class StringTableRecord : SceneryObject
 				}
 			};
 			this.Entries.Add(fileRecord);
-			num += 6;
+			num += 55;
 			num2 += 1;
 		}
 	}
@@ -153,7 +153,7 @@ internal sealed class StringTableRecord : SceneryObject
 				{
 					array[num2] = string.Empty;
 				}
-				array[num2] += NumericText.DecodeAsciiLine(b, num + num3 + num4, 481);
+				array[num2] += (char)b[num + num3 + num4];
 				num4 += 1;
 			}
 			num2 += 1;
