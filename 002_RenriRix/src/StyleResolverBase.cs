@@ -211,7 +211,7 @@ internal abstract class StyleResolverBase {
 			// The coordinates come from a lookup on the name minus its first 11 characters, so
 			// such names must be at least 11 characters long.
 			afC.SpanInfo span = ResolverUtil.izb(ResolverUtil.S8b(context, name.Substring(11)));
-			style = this.FindOrCreateStyle(name, context.kk, suffix, span.bk, span.mb);
+			style = this.FindOrCreateStyle(name, suffix, context.kk, span.bk, span.mb);
 		}
 		else if (sourceType == "VarString" && sourceKind == "SwitchOpcodeOnValue")
 		{
