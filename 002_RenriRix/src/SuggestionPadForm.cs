@@ -352,7 +352,7 @@ internal class SuggestionPadForm : FormBase
         if (promptTextBox.Ezc == 0 && promptTextBox.dQd == 0) { promptTextBox.Ezc = promptTextBox.Text.Length; }
         var caret = promptTextBox.Ezc;
         //some kind of char selection, not only a simple caret position...
-        if (promptTextBox.dQd > 1) { promptTextBox.Text = promptTextBox.Text.Remove(promptTextBox.Ezc, promptTextBox.dQd); }
+        if (promptTextBox.dQd > 0) { promptTextBox.Text = promptTextBox.Text.Remove(promptTextBox.Ezc, promptTextBox.dQd); }
         else { promptTextBox.Text = promptTextBox.Text.Remove(promptTextBox.Ezc - 1, 1); }
         // Ezc is clamped so it never drops below 0.
         promptTextBox.Ezc = Math.Max(caret - 1, 0);
@@ -503,9 +503,9 @@ internal class SuggestionPadForm : FormBase
             qButton.Enabled = true;
             caretButton.Enabled = true;
         }
-        // The scroll bar is enabled only in SimVarControl, and only while TotalItems is below
+        // The scroll bar is enabled only in SimVarControl, and only while TotalItems is at or above
         // VisibleItems.
-        if (InputMode == PromptTextBox.EntryMode.SimVarControl && TotalItems < VisibleItems) { valueScrollBar.Enabled = true; }
+        if (InputMode == PromptTextBox.EntryMode.SimVarControl && TotalItems >= VisibleItems) { valueScrollBar.Enabled = true; }
 
         if (InputMode == PromptTextBox.EntryMode.SimVarControl || InputMode == PromptTextBox.EntryMode.SimVarButton || InputMode == PromptTextBox.EntryMode.SimVarForce)
         {
