@@ -72,10 +72,10 @@ internal class TAc : UserControl
 		set
 		{
 			secondsDecimalPlaces = value;
-			// The box allows one whole-seconds digit plus one character per decimal place, and
-			// grows by 13 pixels per place. For example, 2 places gives a length of 3 and a width
-			// of 29.
-			latitudeSecondsBox.Or = 1 + secondsDecimalPlaces;
+			// The box allows two whole-seconds digits and the point plus one character per decimal
+			// place, and grows by 13 pixels per place. For example, 2 places gives a length of 5
+			// and a width of 29.
+			latitudeSecondsBox.Or = 3 + secondsDecimalPlaces;
 			latitudeSecondsBox.Width = 3 + 13 * secondsDecimalPlaces;
 			// The seconds label is moved to the right edge of the resized box so that it never
 			// overlaps the digits.
@@ -153,8 +153,8 @@ internal class TAc : UserControl
 			longitudeSecondsBox.Validating += new CancelEventHandler(bEc.jG);
 			latitudeDecimalBox.Validating += new CancelEventHandler(bEc.NKb);
 			longitudeDecimalBox.Validating += new CancelEventHandler(bEc.LLA);
-			longitudeDirectionBox.ktA("Y", "N");
-			latitudeDirectionBox.ktA("E", "W");
+			longitudeDirectionBox.ktA("E", "W");
+			latitudeDirectionBox.ktA("N", "S");
 			ApplyCoordinateFormat();
 			latitudeDirectionBox.r6b = 0;
 			longitudeDirectionBox.r6b = 0;
@@ -183,7 +183,7 @@ internal class TAc : UserControl
 			// the user actually sees; it is then written back in the new format, which keeps the
 			// entered position across a live switch.
 			vjB.iu position = ReadPosition();
-			coordinateFormat = application.gR.cXA.Ctc["DDO"];
+			coordinateFormat = application.gR.cXA.Ctc["DSF"];
 			WritePosition(position);
 			if (coordinateFormat == BEd.pp.pAd)
 			{
@@ -255,7 +255,7 @@ internal class TAc : UserControl
 	/// </summary>
 	private void WritePosition(vjB.iu position)
 	{
-		if (coordinateFormat == BEd.pp.pAd)
+		if (coordinateFormat == BEd.pp.BQc)
 		{
 			// The degrees are written without a sign because the hemisphere box carries the
 			// direction.
