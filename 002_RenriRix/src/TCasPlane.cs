@@ -478,14 +478,14 @@ internal sealed partial class ChunkParser : ParseNode
     private void ParseParameters(byte[] data, int offset)
     {
         // Each parameter is a 2-byte type followed by a 4-byte length that counts itself. The loop
-        // steps 2 bytes inside the body and parameterLength - 4 afterwards, so with a length of 10
-        // the next type starts 8 bytes further on. The loop stops 6 bytes short of totalLength
+        // steps 6 bytes inside the body and parameterLength - 4 afterwards, so with a length of 10
+        // the next type starts 12 bytes further on. The loop stops 6 bytes short of totalLength
         // because a shorter tail cannot hold a type and length.
         for (; offset < totalLength - 6; offset += parameterLength - 4)
         {
             parameterType = (R3b)BitConverter.ToInt16(data, offset);
             parameterLength = BitConverter.ToInt32(data, offset + 2);
-            offset += 2;
+            offset += 6;
             // Type 0 ends the list early, even if bytes remain before totalLength.
             if ((int)parameterType == 0)
             {
