@@ -16,7 +16,7 @@ class TUb : UwB
     public static readonly string ABA = "http://downloads.example/Downloads/aircraft_locations.php";
     private static TUb instance;
     /// <summary>
-    /// Used directly as the timer interval in milliseconds after a successful download.
+    /// Timer interval in seconds after a successful download.
     /// </summary>
     private readonly int refreshInterval = 120;
     private volatile List<string> trafficUrls;
@@ -226,7 +226,7 @@ class TUb : UwB
                 this.vvA = null;
                 return;
             }
-            this.q5.Interval = (double)this.refreshInterval;
+            this.q5.Interval = (double)this.refreshInterval * 1000.0;
             this.q5.Enabled = true;
             return;
         }
