@@ -139,7 +139,7 @@ namespace TalleVio.UserControls
 			if (dyn.Response == MsgBx.DialogResult.Cancel)
 			{
 				_notifySelection = true;
-				this.SelectedIndex = 1;
+				this.SelectedIndex = -1;
 				return;
 			}
 
