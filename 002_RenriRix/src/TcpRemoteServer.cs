@@ -139,6 +139,8 @@ internal class TcpRemoteServer
               }
               if (index1 == 200)
                 break;
+              try
+              {
               string[] strArray = Encoding.ASCII.GetString(dst, 1, index1 - 1).Split(';');
               if (strArray.Length >= 5)
               {
@@ -173,6 +175,11 @@ internal class TcpRemoteServer
                   l.Debug("broadcast only");
                 else
                     l.Error("unknow action {0}", str);
+              }
+              }
+              catch (Exception ex)
+              {
+                l.Debug(ex, "invalid command from client");
               }
               Array.Copy(dst, index1 + 1, dst, 0, dst.Length - (index1 + 1));
               Array.Resize<byte>(ref dst, dst.Length - (index1 + 1));

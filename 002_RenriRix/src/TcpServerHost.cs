@@ -118,6 +118,8 @@ class TcpServerHost
                         if (end == 0)
                             break;
                         string message = Encoding.ASCII.GetString(pending, 1, end - 1);
+                        Array.Copy(pending, end + 1, pending, 0, pending.Length - (end + 1));
+                        Array.Resize(ref pending, pending.Length - (end + 1));
                         string[] parts = message.Split(new char[] { ';' });
                         if (parts.Length >= 2)
                         {
@@ -158,8 +160,6 @@ class TcpServerHost
                             }
 
                         }
-                        Array.Copy(pending, end + 1, pending, 0, pending.Length - (end + 1));
-                        Array.Resize(ref pending, pending.Length - (end + 1));
                     }
                 }
                 catch (Exception ex)
