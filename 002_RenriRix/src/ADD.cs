@@ -24,6 +24,7 @@ internal class ADD : BridgeBase
     private readonly List<string> cycleEvents;
 
     private readonly Dictionary<int, DateTime> trafficUpdateTimes;
+    private readonly Dictionary<int, BridgeBase.AircraftData> staleTraffic = new Dictionary<int, BridgeBase.AircraftData>();
 
     private int cycleIndex;
 
@@ -391,7 +392,7 @@ internal class ADD : BridgeBase
             else
             {
                 nwb.TryGetValue(i, out aircraft);
-                if (aircraft == null)
+                if (aircraft == null && !staleTraffic.TryGetValue(i, out aircraft))
                 {
                     aircraft = new BridgeBase.AircraftData();
                 }
@@ -400,7 +401,8 @@ internal class ADD : BridgeBase
                     double totalMilliseconds = (DateTime.Now - trafficUpdateTimes[i]).TotalMilliseconds;
                     if (totalMilliseconds > Module.uu<double>(3986704390u))
                     {
-                        nwb.TryRemove(i, out aircraft);
+                        nwb.TryRemove(i, out _);
+                        staleTraffic[i] = aircraft;
                     }
                 }
                 else
@@ -422,6 +424,7 @@ internal class ADD : BridgeBase
                     {
                         nwb.TryAdd(i, aircraft);
                     }
+                    staleTraffic.Remove(i);
                     trafficUpdateTimes[i] = DateTime.Now;
                 }
             }

@@ -46,6 +46,7 @@ class TelemetryBridge: ServiceClient {
     /// stale traffic.
     /// </summary>
     private readonly Dictionary<int, DateTime> lastSessionUpdate;
+    private readonly Dictionary<int, ServiceClient.Session> staleSessions = new Dictionary<int, ServiceClient.Session>( );
     private string lastReport;
     private double lastBaseValue;
 
@@ -387,13 +388,13 @@ class TelemetryBridge: ServiceClient {
     private void UpdateTimeZone() {
         double localLongitude = GetDouble(Wh.QAz);
         double planeLongitude = GetDouble("PLANE LONGITUDE");
-        // The difference is wrapped into about ±135 degrees, then each 15 degrees counts as one
+        // The difference is wrapped into about ±180 degrees, then each 15 degrees counts as one
         // hour. Example: local 170 and plane -170 give 340, which wraps to -20, so -round(-1.33) =
         // 1 hour = 60 minutes.
         double difference = localLongitude-planeLongitude;
-        if(difference>135.0) {
+        if(difference>180.0) {
             difference -= 360.0;
-        } else if(difference<-135.0) {
+        } else if(difference<-180.0) {
             difference += 360.0;
         }
         // Math.Round rounds halves to even: 22.5° gives 2 hours, but 37.5° also gives 2.
@@ -419,7 +420,7 @@ class TelemetryBridge: ServiceClient {
             } else {
                 ServiceClient.Session session;
                 sessions.TryGetValue(index, out session);
-                if(session==null) {
+                if(session==null && !staleSessions.TryGetValue(index, out session)) {
                     session = new ServiceClient.Session( );
                 }
                 // Unchanged angle, elapsed and duration count as no update. The slot is removed
@@ -428,6 +429,7 @@ class TelemetryBridge: ServiceClient {
                 if(angle==session.Angle && elapsed==session.Elapsed && duration==session.Duration) {
                     if(((DateTime.Now)-lastSessionUpdate[index]).TotalMilliseconds>SessionTimeout) {
                         sessions.TryRemove(index, out _);
+                        staleSessions[index] = session;
                     }
                 } else {
                     // An existing session is edited in place. Only a new one is added below.
@@ -453,6 +455,7 @@ class TelemetryBridge: ServiceClient {
                     if(!sessions.ContainsKey(index)) {
                         sessions.TryAdd(index, session);
                     }
+                    staleSessions.Remove(index);
                     lastSessionUpdate[index] = DateTime.Now;
                 }
             }
@@ -646,7 +649,7 @@ class TelemetryBridge: ServiceClient {
                         break;
                     case "<rad":
                         if(value is int) {
-                            value = (int) value*3600;
+                            value = (int) value*0.017453292519943295;
                         } else if(value is double) {
                             // Degrees to radians (π/180).
                             value = ((double) value)*0.017453292519943295;
@@ -883,13 +886,13 @@ class TelemetryBridge: ServiceClient {
                 report.Base.Primary = GetDouble("");
             }
 
-            // Up to three cloud layers. A layer is added only when both its kind and its cover are
-            // non-zero.
+            // Up to three cloud layers. A layer is added only when its cover is non-zero and, for
+            // older plugins, its kind is non-zero.
             for(int index = 0; index<3; index++) {
                 string suffix = (index+1).ToString( );
                 int kind = GetInt(""+suffix);
                 double cover = GetDouble(""+suffix);
-                if(kind!=0 && cover!=0.0) {
+                if((kind!=0 || client.ReplyLevel>=24010100) && cover!=0.0) {
                     Annotation2 segment = new Annotation2( );
                     ParameterHelpers.ResetDisplayOptions(segment);
                     segment.Memo = string.Empty;
