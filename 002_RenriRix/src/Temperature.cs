@@ -37,7 +37,7 @@ internal class Temperature {
           return RawValue;
 
         case TemperatureUnit.Fahrenheit:
-          return (RawValue - 273.15) * (9 / 5f);
+          return (RawValue - 32) * (5 / 9f);
 
         default:
           // A unit value outside the enum, for example one cast from an int, throws here.
@@ -55,7 +55,7 @@ internal class Temperature {
     get {
       switch (Unit) {
         case TemperatureUnit.Celsius:
-          return RawValue * (5 / 9f) + 273.15;
+          return RawValue * (9 / 5f) + 32;
 
         case TemperatureUnit.Fahrenheit:
           return RawValue;
