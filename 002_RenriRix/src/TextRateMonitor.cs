@@ -90,7 +90,7 @@ internal class TextRateMonitor
     string? lastDestinationDetail = null;
     List<CustomPoint>? lastPoints = null;
 
-    // Declared outside the loop, so values from an earlier poll carry over. Below they are
+    // Declared outside the loop and cleared at the start of each poll. Below they are
     // assigned only while still empty, so the first one found is kept.
     string? origin = null;
     string? originDetail = null;
@@ -99,6 +99,10 @@ internal class TextRateMonitor
 
     while (!stopRequested)
     {
+      origin = null;
+      originDetail = null;
+      destination = null;
+      destinationDetail = null;
       try
       {
         if (resetRequested)
