@@ -624,8 +624,8 @@ internal class TextRecordImporter : CacheResolverBase
             // starts.
             string previousLine = null;
             List<OrderedItem> items = new List<OrderedItem>();
-            int lastSequence = 0;
-            bool newItem = false;
+            int lastSequence = -1;
+            bool newItem = true;
             string currentFacilityKey = null;
             OrderedItem item = null;
 
