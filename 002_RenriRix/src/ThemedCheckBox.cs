@@ -102,8 +102,8 @@ class ThemedCheckBox : System.Windows.Forms.CheckBox
         var image = LocalizedResources.Image009;
         image = ImageTools.TintImage(image, base.ForeColor);
         // The mark is tinted to the current fore colour and stretched to 15x13 inside the square,
-        // offset 4px right and 2px down.
-        e.Graphics.DrawImage(image, x + 4, y + 2, 15, 13);
+        // offset 1px right and 2px down.
+        e.Graphics.DrawImage(image, x + 1, y + 2, 15, 13);
 
     }
 
