@@ -9,7 +9,7 @@ internal class ThemedControl : UserControl
         private readonly bool isActive;
         private readonly string displayTitle = null;
         internal AppHub AppHost = AppHub.xc;
-        internal NLog.Logger Log = NLog.LogManager.GetLogger(null);
+        internal NLog.Logger Log = NLog.LogManager.GetLogger(typeof(ThemedControl).FullName);
         public ThemedControl()
         {
             // Subscribes at construction so every screen repaints on theme change; nothing here
