@@ -22,6 +22,7 @@ internal class ThemedControl : UserControl
 		// Colours are set only when ThemeChanged fires; the constructor itself does not apply the
 		// current theme.
 		Theme.Simulation.ThemeChanged += ApplyTheme;
+		Disposed += (s, e) => Theme.Simulation.ThemeChanged -= ApplyTheme;
 	}
 
 	private void ApplyTheme()
