@@ -135,6 +135,11 @@ public class ThemedDataGridView : System.Windows.Forms.DataGridView
     }
     protected override void Dispose(bool disposing)
     {
+        if (disposing && !isDesignMode)
+        {
+            appContext.Simulation.ahC -= new System.Action(OnDisplayModeChanged);
+            appContext.Simulation.ydA -= new System.Action(OnColorSchemeChanged);
+        }
         if (disposing && components != null)
         {
             components.Dispose();
