@@ -81,6 +81,10 @@ public class ThemedGridView : DataGridView {
 	}
 
 	protected override void Dispose(bool disposing) {
+		if (disposing && !isDesignMode) {
+			host.ejh.bDb -= OnSelection;
+			host.ejh.IPB -= OnDisplayChanged;
+		}
 		
 		if (disposing && null != components) { 
 			components.Dispose(); 
