@@ -65,7 +65,13 @@ internal class ThemedTabControl : TabControl {
     }
 
     protected override void Dispose(bool disposing) {
-        if (disposing) components?.Dispose();
+        if (disposing) {
+            components?.Dispose();
+            if (!designMode) {
+                config.Bjb.W9A -= OnThemeChanged;
+                config.Bjb.mFB -= OnColorsChanged;
+            }
+        }
         base.Dispose(disposing);
     }
 

@@ -24,6 +24,11 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
     private bool isRightButtonHovered;
     protected override void Dispose(bool disposing)
     {
+        if (disposing && !isDesignMode)
+        {
+            appContext.Simulation.ahC -= new System.Action(OnDisplayModeChanged);
+            appContext.Simulation.ydA -= new System.Action(OnColorSchemeChanged);
+        }
         if (disposing && components != null)
         {
             components.Dispose();
