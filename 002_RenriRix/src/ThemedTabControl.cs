@@ -113,7 +113,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
         {
             System.Drawing.Point point = Win32Methods.GetClientPointFromLParam(this, ref m);
             System.Drawing.Rectangle helpRect = GetHelpButtonRect();
-            bool hovered = helpRect.Contains(point);
+            bool hovered = ShouldShowHelpButton() && helpRect.Contains(point);
             if (hovered != isHelpHovered)
             {
                 isHelpHovered = hovered;
@@ -139,7 +139,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
         if (m.Msg == Win32Methods.fGc)
         {
             System.Drawing.Point point = Win32Methods.GetClientPointFromLParam(this, ref m);
-            if (GetHelpButtonRect().Contains(point))
+            if (ShouldShowHelpButton() && SelectedPage != null && GetHelpButtonRect().Contains(point))
             {
                 SupportHelper.OpenLink(this, "q7mL5PT43xmqR, 2tQ4G0KI15h - g7o5447M[gVlO6Aa]", SelectedPage.Caption);
             }
@@ -298,7 +298,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
         Win32Methods.GetClientRect(upDownHook.Handle, ref upDownRect);
         upDownRect.X = this.ClientRectangle.Width - upDownRect.Width;
         int top = (upDownRect.Height - 15) / 2;
-        int left = upDownRect.Width - 5 - 5;
+        int left = upDownRect.Width - 20 - 8;
         System.Drawing.Rectangle buttonRect = new System.Drawing.Rectangle(left, top, 15, 15);
         if (inControlCoordinates)
         {
