@@ -9,9 +9,10 @@ internal class ThemedUserControl : UserControl
 
     public ThemedUserControl()
     {
-        // The handler is attached on every construction and never detached here, so the shared
-        // host keeps each screen alive and themed for as long as it lives.
+        // The handler is attached on every construction and detached when the control is disposed,
+        // so the shared host keeps each screen themed only until it is disposed.
         Host.hFA.zDB += ApplyTheme;
+        Disposed += (s, e) => Host.hFA.zDB -= ApplyTheme;
     }
     void ApplyTheme()
     {
