@@ -72,6 +72,8 @@ internal class CachedTile : MapTileBase
 
 	public TileRenderer Renderer = TileRenderer.Instance;
 
+	private string renderPath;
+
 	public CachedTile(int tileX, int tileY, int zoom, int offsetX, int offsetY, MapControl owner, MapRenderer renderer)
 	{
 		TileX = tileX;
@@ -81,7 +83,6 @@ internal class CachedTile : MapTileBase
 		OffsetY = offsetY;
 		Owner = owner;
 		mapRenderer = renderer;
-		Renderer.TileRendered += OnTileRendered;
 	}
 
 	protected override Bitmap CreateSourceBitmap()
@@ -122,6 +123,8 @@ internal class CachedTile : MapTileBase
 		if (Renderer.PendingCount < Environment.ProcessorCount)
 		{
 			pendingFiles.Add(job.FilePath);
+			renderPath = job.FilePath;
+			Renderer.TileRendered += OnTileRendered;
 			// The tile's screen offset is passed as the screen position to render.
 			new Thread(job.Run).Start();
 		}
@@ -132,6 +135,11 @@ internal class CachedTile : MapTileBase
 	/// </summary>
 	private void OnTileRendered(string filePath, Bitmap tile)
 	{
+		if (filePath != renderPath)
+		{
+			return;
+		}
+		Renderer.TileRendered -= OnTileRendered;
 		if (tile == null)
 		{
 			return;
@@ -143,8 +151,8 @@ internal class CachedTile : MapTileBase
 		}
 		try
 		{
-			// Every subscribed tile handles each result. The first one writes the file, and the
-			// rest find that it already exists.
+			// Only the tile that requested this file handles its result. An existing file is
+			// left as it is.
 			if (!File.Exists(filePath))
 			{
 				using (MemoryStream memoryStream = new MemoryStream())
