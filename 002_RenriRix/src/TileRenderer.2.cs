@@ -117,7 +117,8 @@ internal class TileRenderer
 
 
 
-            var bitmap = new Bitmap(rectangle.Width, rectangle.Height, PixelFormat.Format24bppRgb);
+            using (var bitmap = new Bitmap(rectangle.Width, rectangle.Height, PixelFormat.Format24bppRgb))
+            {
 
             var bitmapData = bitmap.LockBits(rectangle, ImageLockMode.ReadWrite, bitmap.PixelFormat);
             var scan = bitmapData.Scan0;
@@ -173,6 +174,7 @@ internal class TileRenderer
                 }
             }
             return result;
+            }
         }
         catch (OutOfMemoryException exception)
         {
