@@ -66,16 +66,16 @@ public class PanelsTests : IDisposable
 			// All three source boxes start checked.
 			Get<RadioButton>(dialog, "optSources").Checked = true;
 
-			// Pages come first in the chain: the recent list is not searched while Pages is checked.
+			// Every checked catalog is searched: the recent list's match comes in with the pages'.
 			Search(dialog, "Li");
-			Assert.Equal(new[] { "LIMA", "Lisbon Tower" }, Results(dialog));
+			Assert.Equal(new[] { "Lido", "LIMA", "Lisbon Tower" }, Results(dialog));
 
 			Search(dialog, "L");
-			Assert.Equal(new[] { "LIMA", "Lisbon Tower", "london Radar" }, Results(dialog));
+			Assert.Equal(new[] { "Lido", "LIMA", "Lisbon Tower", "london Radar" }, Results(dialog));
 
 			// The first result is selected, which enables Go (Point stays off: not a map point).
 			ListBox results = Get<ListBox>(dialog, "lbResults");
-			results.SelectedIndex = 2;
+			results.SelectedIndex = 3;
 			Assert.True(Get<Button>(dialog, "btnGo").Enabled);
 			Assert.False(Get<Button>(dialog, "btnPoint").Enabled);
 			dialog.GetType().GetMethod("btnGo_Click", Flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
