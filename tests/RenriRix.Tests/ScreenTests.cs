@@ -90,6 +90,18 @@ public class ScreenTests
 			Assert.Equal(PageModel.PageChange.ItemSelected, page.State);
 			Assert.Equal(0, page.ItemIndex);
 			Assert.NotEqual(DateTime.MinValue, page.LastChange);
+
+			// An action item: ticking another kind, then unticking the old box, keeps the new kind.
+			((ComboBox)Get(form, "cmbItemType")).SelectedIndex = 3;
+			Call(form, "btnAddItem_Click");
+			var action = (ActionItem)page.Items[2];
+			Control items = (Control)Get(form, "pnlItems");
+			var previous = (CheckBox)items.Controls.Find(Module.va<string>(3317457452u), true).Single();
+			var next = (CheckBox)items.Controls.Find(Module.uk<string>(3831591594u), true).Single();
+			previous.Checked = true;
+			next.Checked = true;
+			previous.Checked = false;
+			Assert.Equal(ActionItem.ActionKind.Next, action.Kind);
 		}
 	}
 
