@@ -18,8 +18,8 @@ using Xunit;
 /// IniFileWriter only it calls, the conversions other than the identity ones (the Scale factors
 /// are never assigned), the bridge choice of ServiceClient.GetInstance (a hidden header value),
 /// the telemetry client's lines and reader (see its test), and everything after a licensed
-/// start of either bridge (the licence refuses, as it must). The multicast link's reply header
-/// can never match ("VarResp" read as 4 bytes): only its sending and skipping paths run.
+/// start of either bridge (the licence refuses, as it must). The multicast link's variable table
+/// is a resource not in the tree, so nothing is subscribed: only its sending and skipping paths run.
 /// </summary>
 [Collection("AppContext")]
 public class LinksTests3
