@@ -241,6 +241,12 @@ public class LinksTests3
 			Assert.Equal("12.0", GeoMath2.CoordinateAxis.Latitude.FormatDisplayValue(12));
 			Assert.Equal("-33.25", GeoMath2.CoordinateAxis.Longitude.FormatDisplayValue(-33.25));
 
+			// a value held in the base unit prints in the chosen extended unit
+			settings.AddBinding("clbspd", (ProfileSettings.BindingKey)0);
+			settings.AddBinding("cruspd", (ProfileSettings.BindingKey)1);
+			settings.AddBinding(context.cjh(), ProfileSettings.BindingKey.Kelvin);
+			Assert.EndsWith(" K", new Position { AsBase = 0 }.ToString());
+
 			settings.KeyBindings[context.Euc()] = ProfileSettings.BindingKey.Metric;
 			Assert.Throws<NotImplementedException>(() => GeoMath2.CoordinateAxis.Latitude.FormatDisplayValue(12.5));
 			settings.KeyBindings[context.HxC()] = ProfileSettings.BindingKey.Metric;
