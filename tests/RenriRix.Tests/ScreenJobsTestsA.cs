@@ -249,4 +249,18 @@ public class ScreenJobsTestsA : IDisposable
 			Assert.Empty(Application.OpenForms.OfType<MessageDialog>());
 		}
 	}
+
+	[Fact]
+	public void TargetDialogLeavesNoHubHandlersOnceClosed()
+	{
+		var form = new PresetForm();
+		Func<string, Delegate[]> handlers = name => ((Delegate)typeof(SimulationHub).GetField(name, Flags).GetValue(context.Simulation))?.GetInvocationList() ?? new Delegate[0];
+		Call(form, "OnFormLoad");
+		Assert.Contains(handlers("DataUpdated"), d => d.Target == form);
+		form.Dispose();
+		foreach (string name in new[] { "DataUpdated", "Connected", "UnitsChanged", "ThemeChanged" })
+		{
+			Assert.DoesNotContain(handlers(name), d => d.Target == form);
+		}
+	}
 }
