@@ -146,6 +146,26 @@ public class ExportTests : IDisposable
 	}
 
 	[Fact]
+	public void NamedPlnSaveNamesEachAirwayLegAfterTheAirwayIntoItsEnd()
+	{
+		SetPlan();
+		AppContext.Instance.Simulation.Settings.Gbe.evB = dir;
+		ReportExporter.SaveNamedReport(null, "named");
+		var lines = File.ReadAllLines(Path.Combine(dir, "named.pln"));
+		// B and C are both reached along UL1: A to B is leg 1, B to C leg 2.
+		Assert.Contains("    <Airway number=\"1\" ident=\"A", lines);
+		Assert.Contains("    <Airway number=\"2\" name=\"UL1", lines);
+	}
+
+	[Fact]
+	public void DetailedTextThatCannotBeWrittenIsToldToTheUser()
+	{
+		SetPlan();
+		ReportExporter.WriteDetailedText(null, Path.Combine(dir, "missing", "plan.pln"));
+		Assert.Single(OpenDialogs());
+	}
+
+	[Fact]
 	public void SimpleListWritesDirectAndAirwayEntries()
 	{
 		SetPlan();
