@@ -143,6 +143,9 @@ public class ScreensSettingsTests : IDisposable
 			Assert.Same(picker, OpenedPicker(host));
 			Call(picker, "doneButton_Click");
 			Assert.Equal(new[] { 2, 3 }, list.SelectedIndices.Cast<int>().OrderBy(i => i));
+			// The tracked list hands back the indices it holds, in the order they were added.
+			list.TrackedSelection.SelectIndex(3);
+			Assert.Equal(new[] { 0, 3 }, list.TrackedSelection.Cast<int>());
 		}
 	}
 
