@@ -390,12 +390,12 @@ internal partial class OptionsForm2 : ThemedControl
     }
 
     /// <summary>
-    /// No message appears when buttonPanel's value is strictly above helpPanel's. Equal values
+    /// No message appears when buttonPanel's value is strictly below helpPanel's. Equal values
     /// reach the dialog, for example 10 and 10.
     /// </summary>
     private void ValidateMinMaxOnClosing(object sender, CancelEventArgs e)
     {
-        if (buttonPanel.Value > helpPanel.Value)
+        if (buttonPanel.Value < helpPanel.Value)
         {
             return;
         }
