@@ -35,9 +35,9 @@ internal class DoubleTypeConverter : ITypeConverter
         }
         else if (text[0] == '+')
         {
-            // Integer division drops the fraction, so the part after the first digit adds only
-            // whole hundreds, e.g. digits 250 add 2.
-            return (double)(int.Parse(text.Substring(1, 1)) + int.Parse(text.Substring(3, 3)) / 100);
+            // The part after the first digit is divided by 100 with its fraction kept, e.g.
+            // digits 250 add 2.5.
+            return int.Parse(text.Substring(1, 1)) + int.Parse(text.Substring(3, 3)) / 100.0;
         }
         else if (text[0] == 'F')
         {

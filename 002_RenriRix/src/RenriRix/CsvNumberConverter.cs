@@ -46,7 +46,7 @@ namespace RenriRix
 				string fractionPart = text.Substring(Module.zv<int>(4171483140u), Module.zz<int>(3398218687u));
 				// Both parts are parsed as integers; int.Parse throws on any non-digit inside
 				// either substring.
-				return (double)(int.Parse(wholePart) + int.Parse(fractionPart) / Module.zw<int>(3676699129u));
+				return int.Parse(wholePart) + (double)int.Parse(fractionPart) / Module.zw<int>(3676699129u);
 			}
 			if (text[Module.zz<int>(4076720648u)] == Module.zu<int>(2205047010u))
 			{
