@@ -52,4 +52,27 @@ public class Settings2Tests
 			Assert.Equal(new[] { kept }, hub.Preferences.Transform.Items);
 		}
 	}
+
+	// The station rows show each external tank's quantity read from the link, and the Center row
+	// their sum.
+	[Fact]
+	public void StationRowsShowTheTankQuantitiesAndTheirSum()
+	{
+		AppContext context = AppContext.Instance;
+		context.Simulation = new SimulationHub { Settings = new ExtendedEntry(true) { Header = InstallPathFinder.SearchCategory.Category3 } };
+		context.Storage = new UserStorage { ExportSettings = new ProfileSettings() };
+		context.Storage.ExportSettings.AddBinding(context.cjr(), ProfileSettings.BindingKey.Millimeters);
+		context.Storage.ExportSettings.AddBinding(context.hyA(), ProfileSettings.BindingKey.Millimeters);
+		ServiceClient link = ServiceClient.GetInstance();
+		link.SetData("INITIAL_OPERATING_TANKS", 2);
+		link.SetData("FUELSYSTEMTANKEXTERNAL1QUANTITY", 150.0);
+		link.SetData("FUELSYSTEMTANKEXTERNAL2QUANTITY", 250.0);
+		using (var page = new SettingsForm())
+		{
+			Call(page, "BindLedger");
+			Assert.True((bool)page.GetType().GetMethod("RebuildRows", Flags).Invoke(page, null));
+			var rows = (ScrollingContainer)page.GetType().GetField("rowListHost", Flags).GetValue(page);
+			Assert.Equal(new[] { "400", "150", "250" }, new[] { "0", "1", "2" }.Select(n => rows.HostedControls.Find("txtQuantity" + n, true)[0].Text).ToArray());
+		}
+	}
 }
