@@ -772,7 +772,7 @@ internal class SceneryLoader
 							path.End = end;
 							// The name is set only when NameIndex is within the built name list.
 							// Otherwise the path is kept unnamed.
-							if (taxiNames.Count > item3.NameIndex)
+							if (taxiNames != null && taxiNames.Count > item3.NameIndex)
 							{
 								path.Name = taxiNames[item3.NameIndex];
 							}
@@ -850,7 +850,7 @@ internal class SceneryLoader
 			{
 				foreach (Parking item2 in airport.Parkings)
 				{
-					if (item2.Name == (Parking.ParkingName)item.Name || (!Enum.IsDefined(typeof(Frequency.FrequencyType), (int)item.Name) && item2.Name == 0))
+					if (item2.Name == (Parking.ParkingName)item.Name || (!Enum.IsDefined(typeof(Parking.ParkingName), (int)item.Name) && item2.Name == 0))
 					{
 						if (item2.Number == (short)item.Number)
 						{
