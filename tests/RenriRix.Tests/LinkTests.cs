@@ -157,8 +157,8 @@ public class LinkTests
 	}
 
 	// The remote-display server on the port from the settings: commands are read from
-	// ";<ver>;<cmd>;a;b;c\r" lines (short and unknown lines skipped), a frame and a text are served,
-	// and a client silent longer than the client timeout is dropped.
+	// ";<ver>;<cmd>;a;b;c\r" lines (short, unknown and bad-number lines skipped), a frame and a
+	// text are served, and a client silent longer than the client timeout is dropped.
 	[Fact]
 	public void RemoteDisplayReadsCommandsServesAFrameAndDropsASilentClient()
 	{
@@ -186,7 +186,7 @@ public class LinkTests
 			{
 				client.ReceiveTimeout = 5000;
 				NetworkStream s = client.GetStream();
-				byte[] req = Encoding.ASCII.GetBytes(";1;resize;9\r;1;bogus;1;2;3\r;1;userchange1;4;5;0\r;1;resize;640;480;0\r");
+				byte[] req = Encoding.ASCII.GetBytes(";1;resize;9\r;1;resize;x;480;0\r;1;bogus;1;2;3\r;1;userchange1;4;5;0\r;1;resize;640;480;0\r");
 				s.Write(req, 0, req.Length);
 				Assert.True(resized.WaitOne(5000), "resize not read");
 				Assert.Equal(640, width);
