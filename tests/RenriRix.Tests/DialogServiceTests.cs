@@ -51,6 +51,15 @@ public class DialogServiceTests
 			DialogService.MI.S0(owner, "text", "title", AlertKind.OK, AlertStyle.Error, null);
 			Click(OpenMessageDialog(), "leftButton");
 			Assert.Empty(Application.OpenForms.OfType<MessageDialog>());
+
+			// No/OK (the missing-assets warning opens the data folder on OK): each button answers its own text.
+			foreach (string button in new[] { "leftButton", "rightButton" })
+			{
+				var noOk = new MessageDialog("text", "title", MessageIcon.NoOk, MessageButtons.Warning);
+				noOk.Show(owner);
+				Click(noOk, button);
+				Assert.Equal(button == "leftButton" ? DialogResult.No : DialogResult.OK, noOk.DialogResult);
+			}
 		}
 	}
 
