@@ -229,7 +229,8 @@ public class LinkTests
 		}
 	}
 	// A METAR through a downloaded source list: the list (from the settings' list address) gives the
-	// servers, the report is asked per station; a "no data found" body and a failed request fail.
+	// servers, the report is asked per station; a "no data found" body, a failed request and a list
+	// that cannot be downloaded fail.
 	[Fact]
 	public void MetarIsDownloadedThroughTheSourceList()
 	{
@@ -240,6 +241,8 @@ public class LinkTests
 		// as read from a settings file (the settings upgrade stops on a hidden value)
 		ctx.Storage.ExportSettings = new ProfileSettings();
 		ctx.Storage.ExportSettings.ServerPath = "http://127.0.0.1:" + listPort + "/servers.txt";
+		// the other kind's list address, where nothing answers
+		ctx.Storage.ExportSettings.ServerName = "http://127.0.0.1:" + FreePort() + "/servers.txt";
 		// the list's entries get ":80/api/data/metar?ids={0}" added, so the report server is on port 80
 		using (var list = new HttpPeer(listPort, q => Tuple.Create(200, "# servers\nftp://127.0.0.1\nhttp://127.0.0.1\n")))
 		using (var reports = new HttpPeer(80, q =>
@@ -268,6 +271,10 @@ public class LinkTests
 				Assert.True(done.WaitOne(10000), "failed request not reported");
 				Assert.Equal("Periodic,Prefetch", string.Join(",", failed));
 				Assert.Single(list.Requests);
+				// a source list that cannot be downloaded fails the request as well
+				downloader.RequestMetar(MetarDownloader.RequestType.Nearest, EnvironmentSettings.SeasonKind.Autumn, "EDDF");
+				Assert.True(done.WaitOne(10000), "failed source list not reported");
+				Assert.Equal("Periodic,Prefetch,Nearest", string.Join(",", failed));
 			}
 			finally
 			{
