@@ -65,6 +65,14 @@ public class MapTests
 		Assert.Equal(12345.0, Int128Value.ToDouble(new Int128Value(12345L)));
 	}
 
+	[Fact]
+	public void VectorsEqualToThemselvesAtZeroAndBelow()
+	{
+		Assert.True(new Vector2(0, -2.5).IsEqualTo(new Vector2(0, -2.5)));
+		Assert.True(0f.NearlyEqual(0f));
+		Assert.False(new Vector2(1, -2.5).IsEqualTo(new Vector2(1, -2.6)));
+	}
+
 	/// <summary>
 	/// The procedure panel's filter, as ProcedurePanel (MapForm) and FlightPlanController call it:
 	/// the runway end is looked up by the name chosen in the list, then the airport's procedures
