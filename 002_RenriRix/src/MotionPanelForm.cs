@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using ImageResources = LocalizedResources;
@@ -386,12 +387,12 @@ internal class MotionPanelForm : FormBase
                 // "DriveNQuant", with N from 1 to 6. The lamp search is not recursive, so the lamp
                 // must be a direct child of enginesGroup. The labels may be nested deeper. A control
                 // that does not exist is skipped.
-                Control[] lampMatches = this.enginesGroup.Controls.Find("Drive" + driveNumber, false);
-                Control[] statusMatches = this.enginesGroup.Controls.Find("Drive" + driveNumber + "Status", true);
-                Control[] quantityMatches = this.enginesGroup.Controls.Find("Drive" + driveNumber + "Quant", true);
-                if (lampMatches.Length > 0)
+                StatusLamp driveLamp = (StatusLamp)this.enginesGroup.Controls.Find("Drive" + driveNumber, false).FirstOrDefault();
+                FieldLabel statusLabel = (FieldLabel)this.enginesGroup.Controls.Find("Drive" + driveNumber + "Status", true).FirstOrDefault();
+                FieldLabel quantityLabel = (FieldLabel)this.enginesGroup.Controls.Find("Drive" + driveNumber + "Quant", true).FirstOrDefault();
+                if (driveLamp != null)
                 {
-                    ((StatusLamp)lampMatches[0]).uiA = this.GetDriveColor(driveStatusInformation.State);
+                    driveLamp.uiA = this.GetDriveColor(driveStatusInformation.State);
                 }
                 // Builds the tooltip as "code:text" pairs joined by ";". For example, errors (12,
                 // "Overheat") and (7, "Stall") give "12:Overheat;7:Stall". With no errors the
@@ -413,17 +414,16 @@ internal class MotionPanelForm : FormBase
                         driveError.ErrorString
                     });
                 }
-                if (statusMatches.Length > 0)
+                if (statusLabel != null)
                 {
-                    FieldLabel statusLabel = (FieldLabel)statusMatches[0];
                     statusLabel.Text = TextFormatter.feb(driveStatusInformation.State);
                     this.toolTip.SetToolTip(statusLabel, errorText);
                 }
-                if (quantityMatches.Length > 0)
+                if (quantityLabel != null)
                 {
                     // The label has two lines: temperature with 0 decimals, then torque with 3
                     // decimals.
-                    ((FieldLabel)quantityMatches[0]).Text = ColorFormat.ytb(driveStatusInformation.Temperature, 0, true) + "\n" + ColorFormat.KFc(driveStatusInformation.Torque, 3, false);
+                    quantityLabel.Text = ColorFormat.ytb(driveStatusInformation.Temperature, 0, true) + "\n" + ColorFormat.KFc(driveStatusInformation.Torque, 3, false);
                 }
             }
         }
@@ -442,23 +442,22 @@ internal class MotionPanelForm : FormBase
             for (int k = 0; k < 6; k++)
             {
                 string driveNumber = (k + 1).ToString();
-                Control[] lampMatches = this.enginesGroup.Controls.Find("Drive" + driveNumber, false);
-                Control[] statusMatches = this.enginesGroup.Controls.Find("Drive" + driveNumber + "Status", true);
-                Control[] quantityMatches = this.enginesGroup.Controls.Find("Drive" + driveNumber + "Quant", true);
-                if (lampMatches.Length > 0)
+                StatusLamp driveLamp = (StatusLamp)this.enginesGroup.Controls.Find("Drive" + driveNumber, false).FirstOrDefault();
+                FieldLabel statusLabel = (FieldLabel)this.enginesGroup.Controls.Find("Drive" + driveNumber + "Status", true).FirstOrDefault();
+                FieldLabel quantityLabel = (FieldLabel)this.enginesGroup.Controls.Find("Drive" + driveNumber + "Quant", true).FirstOrDefault();
+                if (driveLamp != null)
                 {
-                    ((StatusLamp)lampMatches[0]).uiA = StatusLamp.LampColor.White;
+                    driveLamp.uiA = StatusLamp.LampColor.White;
                 }
-                if (statusMatches.Length > 0)
+                if (statusLabel != null)
                 {
-                    FieldLabel statusLabel = (FieldLabel)statusMatches[0];
                     statusLabel.Text = TextFormatter.feb(0);
                     this.toolTip.SetToolTip(statusLabel, string.Empty);
                 }
-                if (quantityMatches.Length > 0)
+                if (quantityLabel != null)
                 {
                     // Torque is formatted with 0 decimals here, not the 3 used while connected.
-                    ((FieldLabel)quantityMatches[0]).Text = ColorFormat.ytb(0.0, 0, true) + "\n" + ColorFormat.KFc(0.0, 0, true);
+                    quantityLabel.Text = ColorFormat.ytb(0.0, 0, true) + "\n" + ColorFormat.KFc(0.0, 0, true);
                 }
             }
         }
