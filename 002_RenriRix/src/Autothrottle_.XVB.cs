@@ -191,7 +191,7 @@ internal class SettingsForm3 : DialogBase
 
    void LowerBoundBox_Validated(object sender, System.EventArgs e)
    {
-      // Keeps LowerBound <= UpperBound by copying the text across: lower 50 with upper 30 makes
+      // Keeps the lower box <= the upper box by copying the text across: lower 50 with upper 30 makes
       // upper 50.
       int lower = (int)Math.Round(Formatter.ParseFlowUnit(lowerBoundBox.Text, DecimalPlaces));
       int upper = (int)Math.Round(Formatter.ParseFlowUnit(upperBoundBox.Text, DecimalPlaces));

@@ -93,7 +93,7 @@ internal class ComboBoxControl : ComboBox
                         using Graphics graphics = CreateGraphics();
                         Color color = WindowButtonPainter.GetSuccessColor(designMode);
                         Color color2 = ((!hasFocus) ? WindowButtonPainter.GetButtonColor(designMode, Enabled) : color);
-                        using (SolidBrush backBrush = new SolidBrush(base.BackColor)) graphics.FillRectangle(backBrush, base.ClientRectangle);
+                        using (SolidBrush fillBrush = new SolidBrush(base.BackColor)) graphics.FillRectangle(fillBrush, base.ClientRectangle);
                         using (Pen borderPen = new Pen(color2)) graphics.DrawRectangle(borderPen, new Rectangle(base.ClientRectangle.Left, base.ClientRectangle.Top, base.ClientRectangle.Width - 17, base.ClientRectangle.Height - 1));
                         if (base.SelectedItem != null)
                         {

@@ -77,14 +77,12 @@ internal class ComputerLinkManager
             // ended is started again with its kept state, so Start can be called again to resume
             // and to add new ones.
             ComputerState existing;
-            if (states.TryGetValue(computer, out existing))
+            if (states.TryGetValue(computer, out existing) && !existing.WorkerThread.IsAlive)
             {
-                if (existing.WorkerThread != null && existing.WorkerThread.IsAlive) continue;
-                Thread restarted = new Thread(() => PollComputer(computer));
-                existing.WorkerThread = restarted;
-                restarted.Start();
-                continue;
+                existing.WorkerThread = new Thread(() => PollComputer(computer));
+                existing.WorkerThread.Start();
             }
+            if (states.ContainsKey(computer)) continue;
             Thread thread = new Thread(() => PollComputer(computer));
             ComputerState state =
                 new ComputerState {WorkerThread = thread, PendingResults = new List<wzA>()};

@@ -70,7 +70,7 @@ internal class ComputerMonitor
 				existing.Thread.Start();
 			}
 			// Computers that already have a worker are skipped, so calling Start again only starts
-			// threads for entries that were removed or are new.
+			// threads for entries that were removed or are new, or whose worker has ended.
 			if (!this._threads.ContainsKey(starter.Computer))
 			{
 				Thread thread = new Thread(new ThreadStart(starter.Run));

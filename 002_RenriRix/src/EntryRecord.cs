@@ -626,14 +626,7 @@ internal class EntryRecord : BaseRecord
 				{
 					slot = Module.ya<int>(567654177u);
 				}
-				if (slot < 0)
-				{
-					list.Add(current);
-				}
-				else
-				{
-					list[slot] = current;
-				}
+				EntryRecord.PlaceInSlot(list, slot, current);
 				break;
 			case 1:
 				elementType = ((ValueElement)current).evu;
@@ -645,14 +638,7 @@ internal class EntryRecord : BaseRecord
 				{
 					slot = Module.aab<int>(4140534050u);
 				}
-				if (slot < 0)
-				{
-					list.Add(current);
-				}
-				else
-				{
-					list[slot] = current;
-				}
+				EntryRecord.PlaceInSlot(list, slot, current);
 				break;
 			case 2:
 				elementType = ((ValueElement)current).evu;
@@ -664,14 +650,7 @@ internal class EntryRecord : BaseRecord
 				{
 					slot = Module.aab<int>(4140534050u);
 				}
-				if (slot < 0)
-				{
-					list.Add(current);
-				}
-				else
-				{
-					list[slot] = current;
-				}
+				EntryRecord.PlaceInSlot(list, slot, current);
 				break;
 			case 3:
 				elementType = ((TextElement)current).cCC;
@@ -703,14 +682,7 @@ internal class EntryRecord : BaseRecord
 				{
 					slot = Module.aab<int>(3874829592u);
 				}
-				if (slot < 0)
-				{
-					list.Add(current);
-				}
-				else
-				{
-					list[slot] = current;
-				}
+				EntryRecord.PlaceInSlot(list, slot, current);
 				break;
 			}
 			case 10:
@@ -733,6 +705,21 @@ internal class EntryRecord : BaseRecord
 		// reflect the current Kind, including a placeholder that was not read from the file.
 		this.FirstValue.Wb = this.Kind;
 		this.SecondValue.Wb = this.Kind;
+	}
+
+	/// <summary>
+	/// An element whose subtype matched no slot (slot -1) goes after the fixed slots.
+	/// </summary>
+	private static void PlaceInSlot(List<BaseRecord> list, int slot, BaseRecord current)
+	{
+		if (slot < 0)
+		{
+			list.Add(current);
+		}
+		else
+		{
+			list[slot] = current;
+		}
 	}
 
 	/// <summary>

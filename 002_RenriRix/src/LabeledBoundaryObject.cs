@@ -122,7 +122,6 @@ internal sealed class LabeledBoundaryObject : SceneryBlock
 				{
 					int recordCount = BitConverter.ToInt16( data, position + Module1.ue<int>( 3178762163u ) );
 					position += Module1.um<int>( 840378546u );
-					System.Collections.Generic.Dictionary<int, int> texturedPositions = new System.Collections.Generic.Dictionary<int, int>();
 					// Reads fixed-size records, stopping at the declared count or when a full
 					// record would no longer fit.
 					for ( int i = Module1.ui<int>( 3965154810u ); i < recordCount && position >= 0 && position <= data.Length - Module1.ue<int>( 3496442553u ); position += Module1.um<int>( 3290014584u ), i += Module1.tg<int>( 4059238160u ) )
@@ -152,7 +151,6 @@ internal sealed class LabeledBoundaryObject : SceneryBlock
 								afb = frontCoords
 							};
 							eqz.Add( texturedObject );
-							texturedPositions[eqz.Count - 1] = position;
 							break;
 						}
 						case 1:
@@ -210,21 +208,6 @@ internal sealed class LabeledBoundaryObject : SceneryBlock
 							eqz.Add( block );
 							break;
 						}
-						}
-					}
-					// After all records are read, each textured child from this section gets the
-					// values read from its own record.
-					for ( int j = Module1.um<int>( 278923402u ); j < eqz.Count; j += Module1.ua<int>( 4257827986u ) )
-					{
-						int texturedPosition;
-						if ( (int)eqz[j].wm == Module1.ue<int>( 194900912u ) && texturedPositions.TryGetValue( j, out texturedPosition ) )
-						{
-							TexturedObject textured = (TexturedObject)(object)eqz[j];
-							cqk.qn = BitConverter.ToInt32( data, texturedPosition + Module1.ue<int>( 2436909631u ) );
-							cql.qn = BitConverter.ToInt32( data, texturedPosition + Module1.ua<int>( 1180431331u ) );
-							textured.wb = cqk.epl;
-							textured.Xf = cql.epm;
-							eqz[j] = textured;
 						}
 					}
 				}

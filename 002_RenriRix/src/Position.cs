@@ -155,8 +155,8 @@ internal class Position
 		{
 			displayUnit = Position.MeasureUnit.Alternate;
 		}
-		// Only Alternate, Third and Fourth have a formatter here, so a value held in Base is
-		// converted to Alternate and formatted as such.
+		// Base has no formatter of its own, so a value held in Base is converted to Alternate and
+		// formatted as such.
 		switch (this.Unit)
 		{
 		case Position.MeasureUnit.Base:

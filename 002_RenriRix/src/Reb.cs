@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using NLog;
 
@@ -34,9 +33,6 @@ class Reb: ComboBox {
     IContainer _components;
     IntPtr _bgBrush;
     Color _bgBrushColor;
-
-    [DllImport("gdi32.dll")]
-    private static extern bool DeleteObject(IntPtr hObject);
 
     public Reb() {
         _appSettings = ov.qF;
@@ -108,7 +104,7 @@ class Reb: ComboBox {
                 hVB.SetBkColor(m.WParam, ColorTranslator.ToWin32(base.BackColor));
                 if (_bgBrush == IntPtr.Zero || _bgBrushColor != base.BackColor) {
                     if (_bgBrush != IntPtr.Zero)
-                        DeleteObject(_bgBrush);
+                        Win32Methods.DeleteObject(_bgBrush);
                     _bgBrush = hVB.CreateSolidBrush(ColorTranslator.ToWin32(base.BackColor));
                     _bgBrushColor = base.BackColor;
                 }
@@ -195,7 +191,7 @@ class Reb: ComboBox {
         if (disposing && _components != null)
             _components.Dispose();
         if (_bgBrush != IntPtr.Zero) {
-            DeleteObject(_bgBrush);
+            Win32Methods.DeleteObject(_bgBrush);
             _bgBrush = IntPtr.Zero;
         }
         base.Dispose(disposing);

@@ -186,9 +186,6 @@ internal partial class ScheduleEditorForm : ThemedControl
         } catch (Exception ex) {
             Exception e = ex;
             this.Log.Error(e, "MsA");
-        }
-        finally
-        {
             this.isRefreshing = false;
         }
     }

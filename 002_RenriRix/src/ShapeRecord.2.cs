@@ -6,7 +6,6 @@ using System;
 /// </summary>
 class ShapeRecord : RecordBase
 {
-    private readonly BitFlags m_flags = new BitFlags();
     private readonly HashedName m_label = new HashedName(true);
     private readonly NameRef m_name = new NameRef();
     private readonly HashedName m_node = new HashedName(false);

@@ -976,10 +976,10 @@ internal partial class SimConnectClient : IDisposable
             var known = new List<object>();
             foreach (var item in valueList)
             {
-                // Datums are added in dictionary order and SetDataOnSimObject receives Values in
-                // that same order, so the two must stay aligned; a key already in a named group
-                // keeps its earlier position instead. An empty valueList leaves request null and
-                // the write throws, which ends in Disconnect.
+                // Datums are added in dictionary order and SetDataOnSimObject receives the values of
+                // the added keys in that same order, so the two must stay aligned; unknown keys are
+                // skipped, and a key already in a named group keeps its earlier position instead. If
+                // no key is added, request stays null and the write throws, which ends in Disconnect.
                 var added = AddDatumDefinition(nextItem, item.Key);
                 if (added == null) continue;
                 request = added;

@@ -747,8 +747,9 @@ internal class TelemetryClient
 	{
 		this.logger.Debug("ThreadWorker Start");
 		TcpClient tcp = this.tcpClient;
-		// Send checks isReaderRunning to decide whether to start another reader. This assignment
-		// and the one on exit bracket the worker's lifetime.
+		// Send checks isReaderRunning to decide whether to start another reader. Send sets it
+		// before starting this reader; the exit assignment clears it only while tcp is still the
+		// current client.
 		this.isReaderRunning = (Module1.ws<int>(3943356771U) != 0);
 		try
 		{

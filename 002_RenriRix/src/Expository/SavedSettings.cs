@@ -388,7 +388,7 @@ namespace Expository
                 try
                 {
                     // This is the folder the sounds are migrated out of. It is deleted at the end
-                    // of this block.
+                    // of this block, unless a copy failed or no sound folder exists.
                     string oldSoundFolder = string.Concat(AppFolders.GetDataFolder(), Module1.ValueU<string>(861119407u));
                     Dictionary<string, string> soundFolders = SimulatorCatalog.GetSoundFolders();
                     bool keepOldFolder = soundFolders.Count == 0;
