@@ -28,14 +28,14 @@ internal class EarthBitmapGenerator
     {
         // The count rises while a tile is being built and handed to listeners; a throw from a
         // listener skips the decrement below.
-        pendingCount++;
+        System.Threading.Interlocked.Increment(ref pendingCount);
 
         Bitmap tile = CreateTile(area, view, x, y);
 
         // Use callbacks to invoke the tile and draw it
         TileGenerated.Invoke(filePath, tile);
 
-        pendingCount--;
+        System.Threading.Interlocked.Decrement(ref pendingCount);
     }
 
     public static readonly double MetersPerPixel = (2.0 * Math.PI * 6378137.0) / (18939 * 256);
@@ -46,6 +46,7 @@ internal class EarthBitmapGenerator
     /// </summary>
     private Bitmap CreateTile(AQB area, G9d view, int x, int y)
     {
+        Bitmap bitmap = null;
         try
         {
             vEB NB = area.Guc(x, y);   // Left, Top = A
@@ -76,7 +77,7 @@ internal class EarthBitmapGenerator
 
             // Inclusive bounds give the +1, so columns 10 through 12 make a width of 3.
             Rectangle rect = new Rectangle(0, 0, R_col - A_col + 1, R_row - A_row + 1);
-            Bitmap bitmap = new Bitmap(rect.Width, rect.Height, PixelFormat.Format24bppRgb);
+            bitmap = new Bitmap(rect.Width, rect.Height, PixelFormat.Format24bppRgb);
             BitmapData bmpData = bitmap.LockBits(rect, ImageLockMode.ReadWrite, bitmap.PixelFormat);
 
             IntPtr ptr = bmpData.Scan0;
@@ -141,6 +142,10 @@ internal class EarthBitmapGenerator
             // Other exceptions are logged only at DEBUG level; otherwise they pass silently.
             if (view.aJc.W0B == EWHEDM.DEBUG)
                 logger.Error(ex, "생성 중 오류가 발생했습니다");
+        }
+        finally {
+            if (bitmap != null)
+                bitmap.Dispose();
         }
         return null;
     }

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Collections.Generic;
+using System.Threading;
 using NLog;
 
 
@@ -55,16 +56,17 @@ internal class TileRenderer
 	/// </summary>
 	public void RenderTile(MapControl map, MapRenderer renderer, string filePath, int x, int y)
 	{
-		pendingCount++;
+		Interlocked.Increment(ref pendingCount);
 		Bitmap bitmap = RenderBitmap(map, renderer, x, y);
 		// Every subscribed CachedTile receives every result, and the file path tells them which
 		// tile it belongs to.
 		this.TileRendered(filePath, bitmap);
-		pendingCount--;
+		Interlocked.Decrement(ref pendingCount);
 	}
 
 	private Bitmap RenderBitmap(MapControl map, MapRenderer renderer, int x, int y)
 	{
+		Bitmap bitmap = null;
 		try
 		{
 			// The tile spans 256 screen pixels from (x, y), so its opposite corner is at (x + 256,
@@ -102,7 +104,7 @@ internal class TileRenderer
 			int lastColumn = (int)Math.Ceiling((Module1.wp<double>(1660493480u) + right) / TileScale - Module1.xf<double>(3758001342u));
 			// Both ends are inclusive. For example, columns 10 to 13 give a width of 4.
 			Rectangle rect = new Rectangle(0, 0, lastColumn - firstColumn + 1, lastRow - firstRow + 1);
-			Bitmap bitmap = new Bitmap(rect.Width, rect.Height, PixelFormat.Format24bppRgb);
+			bitmap = new Bitmap(rect.Width, rect.Height, PixelFormat.Format24bppRgb);
 			BitmapData bitmapData = bitmap.LockBits(rect, ImageLockMode.ReadWrite, bitmap.PixelFormat);
 			IntPtr scan = bitmapData.Scan0;
 			int length = Math.Abs(bitmapData.Stride) * bitmap.Height;
@@ -172,6 +174,13 @@ internal class TileRenderer
 			if (renderer.Theme.MapKind == MapStyleConfig.MapType.HeightMap)
 			{
 				log.Error(ex, Module1.wp<string>(3445130816u));
+			}
+		}
+		finally
+		{
+			if (bitmap != null)
+			{
+				bitmap.Dispose();
 			}
 		}
 		return null;
