@@ -21,7 +21,7 @@ internal sealed class TileSystem
         {
             throw new ArgumentException("Zoom can't be negative.", "zoom");
         }
-        ProjectToPixels(new WorldPoint(lat, lon), zoom, out var x, out var y);
+        ProjectToPixels(new WorldPoint(lon, lat), zoom, out var x, out var y);
         // Divides pixel position by the 256-pixel tile size to get a tile index.
         return new Point((int)(x / 256), (int)(y / 256));
     }
@@ -32,7 +32,7 @@ internal sealed class TileSystem
         {
             throw new ArgumentException("Zoom can't be negative.", "zoom");
         }
-        return PixelToWorldPoint(-180 + x * 256, -85 + y * 256, zoom);
+        return PixelToWorldPoint(x * 256, y * 256, zoom);
     }
 
     public static double GetResolution(int zoom)
