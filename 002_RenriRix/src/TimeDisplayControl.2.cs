@@ -171,7 +171,7 @@ class TimeDisplayControl : UserControl
 
     private void ApplyDisplayMode()
     {
-        if (displayMode == appContext.pdb.jTA.Lpb["Lcducdudu"]) return;
+        if (displayMode == appContext.pdb.jTA.Lpb["Lcductrl"]) return;
         // Values have to be read before displayMode changes. ReadValues parses the boxes according
         // to the current mode, and WriteValues then redraws the same pair in the new mode.
         Conversions.ValuePair values = ReadValues();
