@@ -102,8 +102,8 @@ internal class TimeDisplayPanel : UserControl
             lonDecimalBox.Validating += ValidationHandlers.ValidateLongitude;
             #endregion Validating
 
-            lonHemisphereSelector.SetItems(new string[] { "North", "South" });
-            latHemisphereSelector.SetItems(new string[] { "East", "West" });
+            lonHemisphereSelector.SetItems(new string[] { "East", "West" });
+            latHemisphereSelector.SetItems(new string[] { "North", "South" });
 
             // Applied before subscribing, so the panel matches the current setting before any
             // change notice arrives.
@@ -389,7 +389,7 @@ internal class TimeDisplayPanel : UserControl
         latDecimalBox.Mode = InputBox.InputMode.Numeric;
         latDecimalBox.Location = new System.Drawing.Point(0, 0);
         latDecimalBox.Margin = new System.Windows.Forms.Padding(0);
-        latDecimalBox.MaxChars = 2;
+        latDecimalBox.MaxChars = 23;
         latDecimalBox.Name = "latDecimalBox";
         latDecimalBox.Padding = new System.Windows.Forms.Padding(3);
         latDecimalBox.Size = new System.Drawing.Size(85, 30);
