@@ -706,12 +706,12 @@ internal class TitleBarRenderer
                 }
             }
 
-            // Unlike PaintTitleBar, x moves past the help slot even when HelpTopic is empty. In
-            // that case the pin hit area is one slot further left than where the pin is drawn.
-            x = x - TitleBarRenderer.ButtonSize - TitleBarRenderer.ButtonSpacing;
-
+            // As in PaintTitleBar, x moves past the help slot only when HelpTopic is set, so the
+            // pin hit area lines up with where the pin is drawn.
             if (!String.IsNullOrEmpty(this.HelpTopic))
             {
+                x = x - TitleBarRenderer.ButtonSize - TitleBarRenderer.ButtonSpacing;
+
                 System.Drawing.Rectangle helpArea = new System.Drawing.Rectangle(x, TitleBarRenderer.Padding, TitleBarRenderer.ButtonSize, TitleBarRenderer.ButtonSize);
 
                 if (helpArea.Contains(args.Location))
@@ -1057,6 +1057,8 @@ internal class TitleBarRenderer
                 System.Drawing.Font textFont = GdiHelper.LxA(Module1.vr<System.Single>(2200067652U), (System.Drawing.FontStyle)Module1.vt<System.Int32>(1423211047U));
 
                 Int32 textWidth = TextRenderer.MeasureText(graphics, this.LeftText, textFont).Width;
+
+                graphics.Dispose();
 
                 x = x - textWidth - TitleBarRenderer.ButtonSpacing;
 
