@@ -389,7 +389,9 @@ internal class ToolbarPanel : UserControl, IDisplayable
 
     void CloseTaskButton_Click(object sender, EventArgs e)
     {
-        task.Close();
+        if (task != null) {
+            task.Close();
+        }
 
         chrome.FlashControl(closeTaskButton, Module.aan<int>(717051545u) != 0);
     }
