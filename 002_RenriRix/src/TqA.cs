@@ -104,8 +104,8 @@ class TqA
                     departureSuffix = null;
                     arrivalIcao = null;
                     arrivalSuffix = null;
-                    // Also clearing the new airport codes would be needed for them to be re-read;
-                    // here only newStations is cleared.
+                    // The new airport codes are cleared at the start of each file read; here only
+                    // newStations is cleared.
                     newStations = null;
                     this.reevaluateRequested = false;
                 }
@@ -119,6 +119,10 @@ class TqA
                         using (StreamReader streamReader = new StreamReader(fileStream, Encoding.UTF8, true, 2048))
                         {
                             newStations = new List<COC.AbB>();
+                            newDepartureIcao = null;
+                            newDepartureSuffix = null;
+                            newArrivalIcao = null;
+                            newArrivalSuffix = null;
                             string line;
                             while ((line = streamReader.ReadLine()) != null)
                             {
