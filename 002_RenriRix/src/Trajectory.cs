@@ -34,11 +34,11 @@ internal static class Trajectory
         double result;
         if (next > 90.0)
         {
-            result = 180.0;
+            result = 90.0;
         }
         else if (next < -90.0)
         {
-            result = -180.0;
+            result = -90.0;
         }
         else
         {
@@ -58,11 +58,11 @@ internal static class Trajectory
         double result;
         if (next > 180.0)
         {
-            result = 360.0;
+            result = next - 360.0;
         }
         else if (next < -180.0)
         {
-            result = 0.0;
+            result = next + 360.0;
         }
         else
         {
