@@ -524,9 +524,12 @@ internal class MapStatusForm : ThemedControl
         this.ramp.Completed += new Action(this.OnRampCompleted);
         this.ramp.StartRamp(this.rampMode, distance, this.gains.Tolerance, this.gains.Limit, this.turnAngle, this.turnDistance);
         // Set only after StartRamp returns, so an exception in StartRamp leaves rampRunning and
-        // the blink timer unchanged.
-        this.rampRunning = (Module1.ws<int>(3943356771u) != 0);
-        this.blinkTimer.Enabled = (Module1.ws<int>(3943356771u) != 0);
+        // the blink timer unchanged, and only if the ramp did not complete during the call.
+        if (this.ramp != null)
+        {
+            this.rampRunning = (Module1.ws<int>(3943356771u) != 0);
+            this.blinkTimer.Enabled = (Module1.ws<int>(3943356771u) != 0);
+        }
     }
 
     /// <summary>

@@ -445,9 +445,12 @@ internal class TrimIndicator : Fc {
         // still seen.
         hintRequest.hib += new a7B.Rib(OnHintCompleted);
         hintRequest.WF(hintMode, heading, trimSettings.TS, trimSettings.nMB, hintPitch, hintTarget);
-        // hintPending and the blink timer are set only after the request was issued.
-        hintPending = Module.aah<int>(2613915984u) != 0;
-        blinkTimer.Enabled = Module.aaj<int>(1471253540u) != 0;
+        // hintPending and the blink timer are set only after the request was issued, and only if
+        // it has not already completed during the call.
+        if (hintRequest != null) {
+            hintPending = Module.aah<int>(2613915984u) != 0;
+            blinkTimer.Enabled = Module.aaj<int>(1471253540u) != 0;
+        }
     }
 
     /// <summary>
