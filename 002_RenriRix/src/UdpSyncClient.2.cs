@@ -558,11 +558,11 @@ internal class UdpSyncClient
 
 			}
 
-			// The buffer is sized 1 + name.Length, smaller than the prefix, state and padding
-			// written into it; the fixed MemoryStream cannot grow past that size.
-			byte[] buffer = new byte[1 + name.Length];
+			// The MemoryStream grows to fit the prefix, state and padding; the bytes to send are
+			// copied out once the record is written.
+			byte[] buffer;
 
-			using (MemoryStream output = new MemoryStream(buffer))
+			using (MemoryStream output = new MemoryStream())
 
 			{
 
@@ -591,6 +591,10 @@ internal class UdpSyncClient
 				}
 
 				binaryWriter.Write(new byte[3]);
+
+				binaryWriter.Flush();
+
+				buffer = output.ToArray();
 
 			}
 

@@ -1185,7 +1185,7 @@ internal partial class UdpSyncClient : IDisposable
 
         try
         {
-            byte[] array = new byte[22];
+            byte[] array = new byte[Math.Max(22, 12 + Encoding.ASCII.GetByteCount(b))];
 
             using (MemoryStream output = new MemoryStream(array))
             {
