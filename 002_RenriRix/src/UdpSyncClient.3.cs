@@ -604,15 +604,16 @@ internal partial class UdpSyncClient : IDisposable
                 Log.Info("PIDETriggerRequest {0} not in data", dataref);
                 return false;
             }
-            // The packet is always 18 bytes: the protocol name followed by the token text.
-            byte[] arrBytes = new byte[18];
-            using (var ms = new System.IO.MemoryStream(arrBytes))
+            // The packet holds the protocol name followed by the token text.
+            byte[] arrBytes;
+            using (var ms = new System.IO.MemoryStream())
             {
                 using (var writer = new System.IO.BinaryWriter(ms))
                 {
                     PacketWriter.kp(writer, "_FSUIPC_WideFSUIPCProtocol", System.Text.Encoding.ASCII);
                     PacketWriter.mnB(writer, ld.Token, System.Text.Encoding.ASCII);
                 }
+                arrBytes = ms.ToArray();
             }
             this.sendClient.Send(arrBytes, arrBytes.Length);
             return true;
@@ -634,10 +635,9 @@ internal partial class UdpSyncClient : IDisposable
         if (sendClient == null) { return; }
         try
         {
-            // The buffer size is fixed. A write past 30 bytes throws inside the stream and ends in
-            // the catch below.
-            byte[] arr = new byte[30];
-            using (var ms = new System.IO.MemoryStream(arr))
+            // The buffer grows to fit every field written below.
+            byte[] arr;
+            using (var ms = new System.IO.MemoryStream())
             {
                 using (var w = new System.IO.BinaryWriter(ms))
                 {
@@ -652,6 +652,7 @@ internal partial class UdpSyncClient : IDisposable
                     w.Write((float)pitch);
                     w.Write((float)bank);
                 }
+                arr = ms.ToArray();
             }
             this.sendClient.Send(arr, arr.Length);
         }
@@ -674,8 +675,8 @@ internal partial class UdpSyncClient : IDisposable
             // The layout here is an int 6, an int 0, the ASCII bytes of "User", two int zeros and
             // then four doubles. Heading, pitch, onGround and altitude order follow what is
             // written below, not the parameter list.
-            byte[] arr = new byte[45];
-            using (var ms = new System.IO.MemoryStream(arr))
+            byte[] arr;
+            using (var ms = new System.IO.MemoryStream())
             {
                 using (var w = new System.IO.BinaryWriter(ms))
                 {
@@ -692,6 +693,7 @@ internal partial class UdpSyncClient : IDisposable
                     w.Write(amsl);
                     w.Write(bank);
                 }
+                arr = ms.ToArray();
             }
             this.sendClient.Send(arr, arr.Length);
         }
@@ -711,9 +713,9 @@ internal partial class UdpSyncClient : IDisposable
         if (sendClient == null) { return false; }
         try
         {
-            // Unused bytes of the 35-byte packet stay zero.
-            byte[] arrBytes = new byte[35];
-            using (var ms = new System.IO.MemoryStream(arrBytes))
+            // The packet grows to fit the protocol name, the int and the callback name.
+            byte[] arrBytes;
+            using (var ms = new System.IO.MemoryStream())
             {
                 using (var writer = new System.IO.BinaryWriter(ms))
                 {
@@ -723,6 +725,7 @@ internal partial class UdpSyncClient : IDisposable
                     writer.Write((int)action);
                     PacketWriter.mnB(writer, callbackName, System.Text.Encoding.ASCII);
                 }
+                arrBytes = ms.ToArray();
             }
             this.sendClient.Send(arrBytes, arrBytes.Length);
             return true;
