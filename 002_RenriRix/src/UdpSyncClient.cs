@@ -791,11 +791,10 @@ internal partial class UdpSyncClient : IDisposable
     {
         try
         {
-            // The packet size is fixed at 30 bytes, because Send uses the array length rather than
-            // the number of bytes written. A MemoryStream over a fixed array cannot grow, so
-            // writing past 30 bytes throws NotSupportedException. That exception is logged and
-            // nothing is sent.
-            byte[] array = new byte[30];
+            // The packet is at least 30 bytes, because Send uses the array length rather than the
+            // number of bytes written. The array is sized so that a longer address still fits, and
+            // any bytes after the address stay zero.
+            byte[] array = new byte[Math.Max(30, 24 + Encoding.ASCII.GetByteCount(b))];
 
             using (MemoryStream output = new MemoryStream(array))
             {
@@ -1049,7 +1048,7 @@ internal partial class UdpSyncClient : IDisposable
 
         try
         {
-            byte[] array = new byte[41];
+            byte[] array = new byte[54];
 
             using (MemoryStream output = new MemoryStream(array))
             {
@@ -1094,7 +1093,7 @@ internal partial class UdpSyncClient : IDisposable
 
         try
         {
-            byte[] array = new byte[37];
+            byte[] array = new byte[74];
 
             using (MemoryStream output = new MemoryStream(array))
             {
@@ -1142,7 +1141,7 @@ internal partial class UdpSyncClient : IDisposable
 
         try
         {
-            byte[] array = new byte[26];
+            byte[] array = new byte[48];
 
             using (MemoryStream output = new MemoryStream(array))
             {
@@ -1228,7 +1227,7 @@ internal partial class UdpSyncClient : IDisposable
 
         try
         {
-            byte[] array = new byte[10];
+            byte[] array = new byte[13 + Encoding.ASCII.GetByteCount(i)];
 
             using (MemoryStream output = new MemoryStream(array))
             {
@@ -1266,7 +1265,7 @@ internal partial class UdpSyncClient : IDisposable
 
         try
         {
-            byte[] array = new byte[47];
+            byte[] array = new byte[94];
 
             using (MemoryStream output = new MemoryStream(array))
             {
@@ -1311,8 +1310,33 @@ internal partial class UdpSyncClient : IDisposable
 
     public void Dispose()
     {
-        // This only calls ResetState. Sockets and threads are closed by Restart.
+        // ResetState runs first while the send socket is still open; threads and sockets are then
+        // closed.
         ResetState();
+
+        if (discoveryThread != null && discoveryThread.IsAlive)
+        {
+            discoveryThread.Abort();
+            discoveryThread.Join();
+        }
+
+        if (receiveThread != null && receiveThread.IsAlive)
+        {
+            receiveThread.Abort();
+            receiveThread.Join();
+        }
+
+        if (receiveClient != null)
+        {
+            receiveClient.Close();
+            receiveClient = null;
+        }
+
+        if (sendClient != null)
+        {
+            sendClient.Close();
+            sendClient = null;
+        }
     }
 
     public enum MessageKind
