@@ -309,8 +309,8 @@ internal sealed class UnitFormatter
 	}
 
 	/// <summary>
-	/// This does no unit conversion. The typed value is returned as entered, unlike ParseElevation
-	/// and ParseHeight.
+	/// The typed value is returned to internal units by reversing the ConvertAltitude division for
+	/// the second choice, like ParseElevation and ParseHeight.
 	/// </summary>
 	public static double ParseAltitude(string text)
 	{
@@ -320,6 +320,10 @@ internal sealed class UnitFormatter
 			// Null or empty text gives the empty-input value. Any other text goes through
 			// double.Parse with the current culture.
 			num = (string.IsNullOrEmpty(text) ? Module.aaz<double>(3860350019u) : double.Parse(text));
+			if (!string.IsNullOrEmpty(text) && (int)settings.UF.exg.ewy[Module.aaw<string>(3399530575u)] == Module.aax<int>(1912698588u))
+			{
+				num = num * Module.aax<double>(2666172697u);
+			}
 		}
 		catch (Exception exception)
 		{
