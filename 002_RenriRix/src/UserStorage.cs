@@ -450,6 +450,7 @@ internal class UserStorage
             {
                 string sourceDir = string.Concat(MapObjectRegistry.GetBaseDirectory(), Module1.wr<string>(707934326u));
                 Dictionary<InstallPathFinder.LauncherKind, string> launchers = InstallPathFinder.FindSecondaryLaunchers();
+                bool allCopied = launchers.Count != 0;
                 foreach (JobItem profile in Profiles)
                 {
                     MapStyleConfig styles = profile.Payload;
@@ -513,6 +514,7 @@ internal class UserStorage
                         try
                         {
                             string fileName = PathHelper.SanitizeFileName(item.Name);
+                            bool copied = false;
                             // Directory.GetFiles throws when sourceDir does not exist. That
                             // exception is caught per item, and the item is then neither renamed
                             // nor removed.
@@ -532,16 +534,20 @@ internal class UserStorage
                                             // that folder.
                                             string target = string.Concat(launcherDir, fileName, Path.GetExtension(file));
                                             File.Copy(file, target, Module1.wp<int>(2385525470u) != 0);
+                                            copied = true;
                                         }
                                         catch (Exception ex)
                                         {
                                             Log.Info(ex, Module1.xa<string>(1497985770u), file);
+                                            allCopied = false;
                                         }
                                     }
                                 }
-                                // Set once at least one file matched, even if every copy of it
-                                // failed.
-                                item.Code = fileName;
+                                // Set once at least one copy succeeded.
+                                if (copied)
+                                {
+                                    item.Code = fileName;
+                                }
                             }
                             else
                             {
@@ -558,7 +564,10 @@ internal class UserStorage
                         profile.Layout.Items.Remove(item);
                     }
                 }
-                Directory.Delete(sourceDir, Module1.ws<int>(3943356771u) != 0);
+                if (allCopied)
+                {
+                    Directory.Delete(sourceDir, Module1.ws<int>(3943356771u) != 0);
+                }
             }
             catch (Exception ex)
             {
@@ -704,7 +713,7 @@ internal class UserStorage
             }
         }
 
-        if (Version < Module1.ws<int>(3142844456u))
+        if (Version < Module1.ws<int>(3142844456u) && LegacyConfig != null)
         {
             SettingsStore.LoadSettings(LegacyConfig);
             if (LegacyConfig.LegacySimConnectHost == null)
