@@ -15,9 +15,8 @@ internal sealed class RegistryReader
 		}
 		catch (Exception)
 		{
-			// Any failure, including a cast mismatch, yields default(T0) rather than the caller's
-			// defaultValue.
-			result = default(T0);
+			// Any failure, including a cast mismatch, yields the caller's defaultValue.
+			result = defaultValue;
 		}
 		return result;
 	}

@@ -5,8 +5,8 @@ using Microsoft.Win32;
 internal static class RegistryReader
 {
 	/// <summary>
-	/// Any exception returns default(T), not defaultValue; a stored value of another type makes the
-	/// cast throw and lands there too.
+	/// Any exception returns defaultValue; a stored value of another type makes the cast throw and
+	/// lands there too.
 	/// </summary>
 	public static T GetRegistryValue<T>(string keyName, string valueName, T defaultValue = default)
 	{
@@ -16,7 +16,7 @@ internal static class RegistryReader
 		}
 		catch (System.Exception)
 		{
-			return default(T);
+			return defaultValue;
 		}
 	}
 }

@@ -9,8 +9,7 @@ using static GeoProjection;
 
 /// <summary>
 /// Reads a registry value cast to T0. Any failure, including a missing key that yields null for a
-/// value type or a stored value of another type, gives default(T0) rather than the caller's
-/// defaultValue.
+/// value type or a stored value of another type, gives the caller's defaultValue.
 /// </summary>
 static class RegistryReader
 {
@@ -24,7 +23,7 @@ static class RegistryReader
         }
         catch (Exception)
         {
-            return default(T0);
+            return defaultValue;
         }
     }
 }
