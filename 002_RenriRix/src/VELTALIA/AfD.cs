@@ -222,6 +222,14 @@ internal class AfD
                 {
                     list2 = new();
 
+                    title2 = null;
+
+                    atc2 = null;
+
+                    userBackup2 = null;
+
+                    atcBackup2 = null;
+
                     var planFile = new V0A(flightPlanPath);
                     var atcId = planFile.Pv(Module.abm<string>(3000160371u), Module.abk<string>(2600700800u), true);
 
