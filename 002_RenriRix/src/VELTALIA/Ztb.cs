@@ -289,11 +289,11 @@ namespace VELTALIA
           var latitude = simVariables.ZxA(Module.abk<string>(2025170899u));
           var longitude = simVariables.ZxA(Module.abm<string>(2773640707u));
 
-          // The loop stops entirely when position reads as the sentinel value, so only a new pD
-          // restarts it.
+          // The tick is skipped when position reads as the sentinel value, and the loop waits and
+          // tries again.
           if ((latitude == Module.abk<double>(1570952352u)) || (longitude == Module.abl<double>(3413536492u)))
           {
-            break;
+            goto WaitForNextTick;
           }
 
           var altitude = simVariables.ZxA(Module.abl<string>(2157071493u));
@@ -356,6 +356,7 @@ namespace VELTALIA
           logger.Error(exception, Module.abl<string>(2106389634u));
         }
 
+        WaitForNextTick:
         var waitStart = DateTime.Now;
 
         // Sleeping in short slices keeps eB from waiting a full interval before the thread sees
