@@ -374,6 +374,7 @@ internal class DzD : kzB
         durationBox.BMd = Module1.wl<int>(929519015u);
         durationBox.JCB = Module1.wv<int>(1031534605u);
         durationBox.oLB = Module1.wl<double>(4193055167u);
+        durationBox.Validated += new System.EventHandler(VerticalSpeedValidated);
         // 
         // durationUnitLabel
         // 

@@ -420,6 +420,7 @@ internal class SettingsForm5 : DialogBase
 		speedBox.DecimalPlaces = Module1.ri<int>(2725151310u);
 		speedBox.MinLength = Module1.rm<int>(1105120548u);
 		speedBox.Multiplier = Module1.rg<double>(2268397183u);
+		speedBox.Validated += OnDescentValueValidated;
 		speedUnitLabel.Location = new Point(Module1.rg<int>(181983184u), Module1.rk<int>(3459437603u));
 		speedUnitLabel.Name = Module1.ri<string>(3429834212u);
 		speedUnitLabel.Size = new Size(Module1.rm<int>(1079375027u), Module1.ri<int>(4141079635u));

@@ -412,6 +412,7 @@ internal class a5D : vHB
         speedBox.Ivd = Module1.ri<int>(908598926u);
         speedBox.fSC = Module1.ri<int>(1692055620u);
         speedBox.WvA = Module1.ri<double>(510720234u);
+        speedBox.Validated += new System.EventHandler(legBox_Validated);
         speedUnitLabel.Location = new System.Drawing.Point(Module1.rd<int>(496159617u), Module1.rt<int>(2143761285u));
         speedUnitLabel.Name = Module1.ri<string>(452302264u);
         speedUnitLabel.Size = new System.Drawing.Size(Module1.rb<int>(1749341654u), Module1.ra<int>(124766100u));

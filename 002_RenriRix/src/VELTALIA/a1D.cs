@@ -441,6 +441,7 @@ namespace VELTALIA
 			factorBox.fel = Module1.pr<int>(3997781963u);
 			factorBox.xkB = Module1.pg<int>(588699163u);
 			factorBox.mpA = Module1.pr<int>(825902997u);
+			factorBox.Validated += ValueValidated;
 			// factorUnitLabel
 			factorUnitLabel.Location = new Point(Module1.pg<int>(21213107u), Module1.po<int>(4153607224u));
 			factorUnitLabel.Name = Module1.pd<string>(1628263636u);
