@@ -169,7 +169,8 @@ internal partial class VIA : ThemedControl
 
     private void ReloadAndRefresh()
     {
-        // A new Flushed handler is added on each call.
+        // The previous Flushed handler is removed before a new one is added.
+        labelResolver.Flushed -= OnMetricsInvalidated;
         SubscribeMetrics();
         ResetData();
     }
