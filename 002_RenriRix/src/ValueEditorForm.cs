@@ -723,6 +723,11 @@ internal class ValueEditorForm : DialogBase
 
     protected override void Dispose(bool disposing)
     {
+        if (disposing)
+        {
+            _appContext.Simulation.UnitsChanged -= new Action(OnUnitsChanged);
+            _appContext.Simulation.ahC -= new Action(ApplyColors);
+        }
         if (disposing && components != null)
         {
             components.Dispose();
