@@ -109,7 +109,7 @@ internal struct Vector2
 
 	public bool IsNearlyParallel(Vector2 other) => CosineSimilarityTo(other).NearlyEqual(1);
 	public bool IsObtuseWith(Vector2 other) => CosineSimilarityTo(other) < 0;
-	public bool IsAcuteWith(Vector2 other) => CosineSimilarityTo(other) > 1;
+	public bool IsAcuteWith(Vector2 other) => CosineSimilarityTo(other) > 0;
 	public static Vector2 FromAngle(double angle) => new Vector2(Math.Cos(angle), Math.Sin(angle));
 
 	/// <summary>
