@@ -79,6 +79,10 @@ internal sealed class VectorRecord : RecordBase {
 
     public override void ParsePayload(byte[] b) {
         base.ParsePayload(b);
+        if (b.Length < 24)
+        {
+            return;
+        }
         // isSelected is only false during construction, so ParsePayload called from the
         // constructor always takes the text-id branch.
         if (!this.isSelected)
