@@ -374,6 +374,12 @@ internal class WidgetForm : FormBase
     /// </summary>
     private void WidgetForm_FormClosed(object sender, FormClosedEventArgs e)
     {
+        this.context.IEA.QBA -= RefreshWidget;
+        this.context.IEA.om -= OnSourceChanged;
+        this.context.IEA.Ay -= OnTick;
+        this.context.IEA.Vn -= OnRedraw;
+        this.context.IEA.esh -= ResetPosition;
+        this.context.IEA.L9b -= ResetSize;
         bool removeWidget = (int)e.CloseReason == Module.uk<Int32>(1286107474u);
         if (removeWidget)
         {
