@@ -540,6 +540,10 @@ internal class WidgetForm : FormBase
             this.info.GKB = selectedKind;
             base.Controls.Clear();
             this.CreateWidget();
+            this.imageName = null;
+            this.imageOption = null;
+            this.imageWidth = Module.um<Int32>(1166883404u);
+            this.imageHeight = Module.uk<Int32>(2734063248u);
         }
     }
 

@@ -406,6 +406,12 @@ internal class WidgetForm : BaseForm
 
     private void WidgetForm_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
     {
+        this.appContext.Simulation.DataUpdated -= new System.Action(UpdateGauge);
+        this.appContext.Simulation.ClientChanged -= new System.Action(this.OnClientChanged);
+        this.appContext.Simulation.ProfileChanged -= new System.Action(this.OnProfileChanged);
+        this.appContext.Simulation.UnitsChanged -= new System.Action(this.OnUnitsChanged);
+        this.appContext.Simulation.PositionReset -= new System.Action(this.OnPositionReset);
+        this.appContext.Simulation.SizeReset -= new System.Action(this.OnSizeReset);
         // Only one CloseReason removes this layout from storage. For any other reason the entry
         // stays saved.
         if (((((int)(e.CloseReason)) == Module1.xa<int>(2194525241u))))
@@ -593,6 +599,10 @@ internal class WidgetForm : BaseForm
         // gauge and resizes the form, and after load that new size is saved.
         this.Controls.Clear();
         this.CreateGauge();
+        this.lastIconName = null;
+        this.lastIconVariant = null;
+        this.lastIconFirstValue = Module1.xa<int>(2449472508u);
+        this.lastIconSecondValue = Module1.wr<int>(82619536u);
     }
 
     protected override void Dispose(bool disposing)
