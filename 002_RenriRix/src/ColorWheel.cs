@@ -242,7 +242,7 @@ internal class ColorWheel : Control {
 		// exact center yields zero.
 		double num3 = Math.Atan2(num2, num) / Module1.pe<double>(34604248u) * Module1.pe<double>(1723968911u);
 		double num4 = Math.Pow(Math.Pow(num, Module1.pe<double>(2354821472u)) + Math.Pow(num2, Module1.pn<double>(1870324214u)), Module1.pj<double>(812916943u));
-		double num5 = num4 / radius;
+		double num5 = Math.Min(num4 / radius, 1.0);
 		// Very near the center the distance is replaced by a fixed saturation, so tiny offsets do
 		// not produce unstable values.
 		if (num4 < Module1.pf<double>(487786600u)) {

@@ -206,10 +206,10 @@ internal class ColorWheel : Control
         if ((keyData & Keys.Shift) == Keys.Shift)
             step = 10;
 
-        if ((keyData & Keys.Right) == Keys.Right)
+        if ((keyData & Keys.KeyCode) == Keys.Right)
             hue += step;
 
-        if ((keyData & Keys.Left) == Keys.Left)
+        if ((keyData & Keys.KeyCode) == Keys.Left)
             hue -= step;
 
         // Wrap-around is not modular: 355 + 10 gives 0 rather than 5, and 3 - 5 gives 359 rather
@@ -282,9 +282,9 @@ internal class ColorWheel : Control
         // saturation to 0.
         double angle = Math.Atan2(y, x) / 3.1415926535897931 * 180.0;
         double distance = Math.Pow(Math.Pow(x, 2.0) + Math.Pow(y, 2.0), 1.0 / 2.0);
-        // A click outside the wheel but inside the control gives saturation above 1; for example,
-        // a distance of 120 with a radius of 100 gives 1.2.
-        double saturation = distance / radius;
+        // A click outside the wheel but inside the control is held at saturation 1; for example,
+        // a distance of 120 with a radius of 100 still gives 1.
+        double saturation = Math.Min(distance / radius, 1.0);
 
         // Clicks within 10 pixels of the centre snap to zero saturation, so pure grey is easy to
         // pick.
