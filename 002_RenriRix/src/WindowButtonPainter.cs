@@ -572,9 +572,9 @@ internal class WindowButtonPainter {
                     closeHandler(sender, new EventArgs());
                 }
             }
-            left = left - IconSize - IconSpacing;
             if (!string.IsNullOrEmpty(HelpUrl))
             {
+                left = left - IconSize - IconSpacing;
                 Rectangle helpBounds = new Rectangle(left, ButtonMargin, IconSize, IconSize);
                 if (helpBounds.Contains(e.Location))
                 {
@@ -602,7 +602,7 @@ internal class WindowButtonPainter {
 
     public void HandleCaptionClick(object sender, MouseEventArgs e, bool closeEnabled, EventHandler closeHandler, bool toggleEnabled, EventHandler toggleHandler, bool settingsEnabled, EventHandler settingsHandler, bool showSecondary, EventHandler secondaryHandler, bool noticeEnabled = false, EventHandler noticeHandler = null)
     {
-        if (e.Button != MouseButtons.Right || e.Y > TitleBarHeight)
+        if (e.Button != MouseButtons.Left || e.Y > TitleBarHeight)
             return;
 
 		HandleButtonClick(sender, e, closeHandler, closeEnabled, false, null);
@@ -797,9 +797,10 @@ internal class WindowButtonPainter {
             // context.Simulation.nM is false.
             if (showSecondary && !context.Simulation.nM)
             {
-                Graphics graphics = Graphics.FromHwnd(control.Handle);
                 Font textFont = FontFactory.ctD(8.25f, FontStyle.Bold);
-                int textWidth = TextRenderer.MeasureText(graphics, SecondaryText, textFont).Width;
+                int textWidth;
+                using (Graphics graphics = Graphics.FromHwnd(control.Handle))
+                    textWidth = TextRenderer.MeasureText(graphics, SecondaryText, textFont).Width;
                 left = left - textWidth - IconSpacing;
                 Rectangle textBounds = new Rectangle(left, ButtonMargin, textWidth, TitleBarHeight - ButtonMargin);
                 bool overText = textBounds.Contains(e.Location);
