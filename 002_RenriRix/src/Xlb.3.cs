@@ -478,14 +478,22 @@ internal partial class Xlb : Skb
     {
         // Editing a field rebuilds and re-sorts the list, then selects the same entry again, so
         // the edit stays tied to the same object even when it moves.
-        guB entry = (guB)rvA.SelectedItem;
+        guB? entry = (guB?)rvA.SelectedItem;
+        if (null == entry)
+        {
+            return;
+        }
         entry.hob = (int)cbA.Z4B(Ktb.Text);
         FillList_joyEntries_TabSettingsGeneral(entry);
     }
 
     private void Changed_textBox_joyEntrySecond_TabSettingsGeneral(object? d, EventArgs e)
     {
-        guB entry = (guB)rvA.SelectedItem;
+        guB? entry = (guB?)rvA.SelectedItem;
+        if (null == entry)
+        {
+            return;
+        }
         entry.evm = (int)cbA.LYB(Ffc.Text);
         FillList_joyEntries_TabSettingsGeneral(entry);
     }
@@ -871,13 +879,18 @@ internal partial class Xlb : Skb
     }
 
     /// <summary>
-    /// Unlike the loading loops, a key without a matching control is not caught here and throws.
+    /// A key without a matching control is skipped here.
     /// </summary>
     private void SetEnabled_optionDetails_TabSettingsGeneral()
     {
         foreach (KeyValuePair<string, bool> option in aoa.eky.uW.MLb)
         {
-            sl checkBox = (sl)uRb.Controls.Find(Module1.rp<string>(254617229u) + option.Key, true)[0];
+            Control[] found = uRb.Controls.Find(Module1.rp<string>(254617229u) + option.Key, true);
+            if (0 == found.Length)
+            {
+                continue;
+            }
+            sl checkBox = (sl)found[0];
             checkBox.Enabled = option.Value;
         }
     }
