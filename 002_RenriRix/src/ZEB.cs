@@ -106,10 +106,10 @@ static class ZEB
     public static Double Rr(PointF b, PointF c)
     {
         // Screen Y grows downward, so Atan2 of (dy, dx) gives 0 for due east and 90 for due down;
-        // subtracting 90 turns that into a heading with 0 pointing up the screen, e.g. a point
-        // straight below gives 90 - 90 = 0 before normalising.
+        // adding 90 turns that into a heading with 0 pointing up the screen, e.g. a point
+        // straight above gives -90 + 90 = 0 before normalising.
         Double angle = mF.WDc(Math.Atan2((Double)(c.Y - b.Y), (Double)(c.X - b.X)));
-        Double heading = angle - 90.0;
+        Double heading = angle + 90.0;
         return ZEB.F9B(heading);
     }
 
@@ -649,7 +649,7 @@ static class ZEB
     {
         // Bank angle is derived from b but capped by I2b, and the resulting rate is capped by MIB
         // before the radius is worked out from jsB.
-        var bankAngle = b/1.5 < I2b ? b/9.81 : I2b;
+        var bankAngle = b/1.5 < I2b ? b/1.5 : I2b;
         var turnRate = 680*Math.Tan(mF.dbt(bankAngle))/(3.1415926535897931*jsB);
         var limitedRate = turnRate < MIB ? turnRate : MIB;
         // Radius is jsB times 3600 over two pi times the rate, so a lower rate gives a larger
