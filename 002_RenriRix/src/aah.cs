@@ -206,6 +206,7 @@ internal class aah : ComboBox
             // differs from the button fill, so it stays visible.
             Color color2 = ((!DroppedDown || !(focusedBackColor != buttonFill)) ? BackColor : focusedBackColor);
             graphics.FillPath(new SolidBrush(color2), graphicsPath);
+            graphics.Dispose();
         }
         catch (Exception ex)
         {
