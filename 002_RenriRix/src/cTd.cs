@@ -661,9 +661,9 @@ internal static class cTd {
         foreach (ZmA leg in legs) {
             text = text + leg.bmb + "-";
         }
-        // The loop leaves a trailing "-" after every leg, and this cut removes the last two
-        // characters of the joined text.
-        return text.Substring(0, text.Length - 2);
+        // The loop leaves a trailing "-" after every leg, and this cut removes the last
+        // character of the joined text.
+        return text.Substring(0, text.Length - 1);
     }
 
     private static readonly cf config = cf.efs;
