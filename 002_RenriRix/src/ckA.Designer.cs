@@ -223,6 +223,7 @@ internal class ckA : xb
     {
         if (f.KeyCode == System.Windows.Forms.Keys.Enter)
         {
+            IMb();
             mBc(System.Windows.Forms.DialogResult.OK);
         }
     }
@@ -363,7 +364,7 @@ internal class ckA : xb
                     {
                         if (n.Length > b.Length)
                         {
-                            string o = j == j5d ? "w" : j.Text;
+                            string o = j == j5d ? "w" : (string)j.Tag;
                             string p;
                             if (f > 0)
                             {
@@ -945,7 +946,7 @@ internal class ckA : xb
         xlA.Name = "BtnPlus";
         xlA.Size = new System.Drawing.Size(23, 65);
         xlA.TabIndex = 6;
-        xlA.Tag = "minus";
+        xlA.Tag = "-";
         xlA.Text = "-";
         xlA.UseVisualStyleBackColor = true;
         xlA.Click += new System.EventHandler(this.VQA);
