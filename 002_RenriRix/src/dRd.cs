@@ -321,7 +321,7 @@ class dRd : Lnd
     private void CustomButton_Click(object sender, EventArgs e)
     {
         un button = (un)sender;
-        int index = int.Parse(button.Name.Substring(2, 1)) - 1;
+        int index = button == buttonGround ? 0 : button == buttonGroundAlt ? 1 : 2;
         simulator.hBA(eB.gR.d0C.rmB[index].Uh, eB.gR.d0C.rmB[index].FF, eB.gR.d0C.rmB[index].Bid, eB.gR.d0C.rmB[index].gv, eB.gR.d0C.rmB[index].vCA, eB.gR.d0C.rmB[index].eyh);
         buttonHighlighter.ti(button, false);
     }
