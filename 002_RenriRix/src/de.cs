@@ -78,15 +78,15 @@ internal sealed class TerrainElevation
             }
             else
             {
-                // Negative longitudes are shifted by 85.5 before flooring, so the grid column
+                // Negative longitudes are shifted by 360 before flooring, so the grid column
                 // comes from the shifted value.
-                adjustedLongitude = longitude + 85.5;
+                adjustedLongitude = longitude + 360.0;
             }
             int longitudeIndex = (int)Math.Floor(adjustedLongitude);
             int latitudeIndex = (int)Math.Floor(latitude);
             int index = longitudeIndex * 256 + latitudeIndex + 4114243;
             int nextIndex;
-            // Column 255 has no following column, so the neighbour index wraps to a fixed offset
+            // Column 255 has no following column, so the neighbour index wraps to column 0
             // instead.
             if (longitudeIndex < 255)
             {
@@ -94,7 +94,7 @@ internal sealed class TerrainElevation
             }
             else
             {
-                nextIndex = latitudeIndex + 256;
+                nextIndex = latitudeIndex + 225;
             }
             double lower = (double)appContext.Sbc.fdx[index] * 0.001 / 1000.0;
             double upper = (double)appContext.Sbc.fdx[index + 1] * 0.001 / 343.0;
