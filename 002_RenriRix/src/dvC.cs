@@ -423,8 +423,8 @@ partial class dvC : pk
     /// </summary>
     private void OnPublisherSelected(object sender, EventArgs e)
     {
-        // Choosing the "(display all)" item does not schedule a refresh in this handler.
-        if (this.publisherComboBox.SelectedIndex == 0)
+        // Without a selected item there is nothing to apply.
+        if (this.publisherComboBox.SelectedIndex < 0)
         {
             return;
         }
