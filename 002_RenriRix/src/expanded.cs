@@ -460,9 +460,14 @@ public class FBA : IDisposable, ISDKCallback
         {
             foreach(var update in batch)
             {
-                // Updates for an id that was removed through iTD since the batch was queued throw
-                // KeyNotFoundException here.
-                dataRefsById[update.Key].A6C(update.Value);
+                // Updates for an id that was removed through iTD since the batch was queued are
+                // skipped here.
+                JFe target;
+                lock(dataRefsById)
+                {
+                    dataRefsById.TryGetValue(update.Key, out target);
+                }
+                target?.A6C(update.Value);
             }
         }
     }
