@@ -450,9 +450,9 @@ internal partial class fQA : Fc {
             return;
         }
         xy checkBox = (xy)sender;
-        // The key is the control name with its first nine characters dropped, and it is written
+        // The key is the control name with its first eight characters dropped, and it is written
         // back into NkB under that key.
-        string key = checkBox.Name.Substring(9);
+        string key = checkBox.Name.Substring(8);
         p.Q6.vW.NkB[key] = checkBox.Checked;
         Odc();
     }
@@ -462,8 +462,8 @@ internal partial class fQA : Fc {
             return;
         }
         xy checkBox = (xy)sender;
-        // The key is the control name with its first thirteen characters dropped.
-        string key = checkBox.Name.Substring(13);
+        // The key is the control name with its first eleven characters dropped.
+        string key = checkBox.Name.Substring(11);
         p.Q6.vW.qZ[key] = checkBox.Checked;
     }
 
