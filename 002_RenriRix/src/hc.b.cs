@@ -132,7 +132,7 @@ internal class FileWatcher
         string nextSuffix = null;
         string prevName = null;
         string prevSuffix = null;
-        // Replaced each time the file is opened. The name fields above are kept across polls.
+        // Reset each time the file is opened, together with the name fields above.
         List<EntryBase> readEntries = null;
 
         // Each pass reads the whole file, then waits clc ms before the next pass.
@@ -153,6 +153,10 @@ internal class FileWatcher
                         using (StreamReader streamReader = new StreamReader(fileStream, Encoding.UTF8, false, 2080))
                         {
                             readEntries = new List<EntryBase>();
+                            nextName = null;
+                            nextSuffix = null;
+                            prevName = null;
+                            prevSuffix = null;
                             // пока есть информация
                             while ((line = streamReader.ReadLine()) != null)
                             {
@@ -168,7 +172,7 @@ internal class FileWatcher
                                     {
                                         if (fields[0] == "WPT")
                                         {
-                                            if (fields.Length < 5)
+                                            if (fields.Length < 6)
                                             {
                                                 log.Info("Строка данных объекта имеет неверный формат, пропускаем {0}", line);
                                             }
