@@ -129,9 +129,9 @@ internal class j8A : UserControl
     private void OnUnitsChanged()
     {
         UpdateUnitLabels();
-        // A unit change resets the fields because text formatted in the old units would be parsed
-        // in the new ones.
-        jjc(true);
+        // A unit change reloads the fields from Abb because text formatted in the old units would
+        // be parsed in the new ones.
+        jjc();
     }
 
     private void ApplyColors()
@@ -213,6 +213,8 @@ internal class j8A : UserControl
             checkCoupleAltMcduFcu.Checked = Abb.dhB;
             checkBaroStd.Checked = Abb.BgD;
             checkBaroStd.Enabled = true;
+            editAltitude.Enabled = !Abb.BgD;
+            labelBaroPressure.Enabled = !Abb.BgD;
             editAltitude.Text = HU.AlC(Abb.A0b, 100, false, true);
             checkBoxVsAvail.Checked = Abb.TEb;
             checkBoxAppr.Checked = Abb.CqA;
@@ -284,9 +286,9 @@ internal class j8A : UserControl
                         comboRadios.A8D(i.ToString());
                     }
                 }
-                // A previous index is kept only when it is above 1 and still within the new count;
-                // any other value, including 1, falls back to the first entry.
-                if (index > 1 && index <= radioCount)
+                // A previous index is kept only when it is still within the new count;
+                // any other value falls back to the first entry.
+                if (index > 0 && index < radioCount)
                 {
                     comboRadios.euu = index;
                 }
