@@ -616,7 +616,7 @@ internal class l4A
             {
                 // The runway is kept if any one of these four fields is non-zero. It is skipped
                 // only when all four truncate to zero.
-                if ((int)runwayData.Xfb == 0 || (int)runwayData.soA == 0 || (int)runwayData.etc == 0 || (int)runwayData.JvA == 0)
+                if ((int)runwayData.Xfb != 0 || (int)runwayData.soA != 0 || (int)runwayData.etc != 0 || (int)runwayData.JvA != 0)
                 {
                     // Runways more than 10000 in the distance unit chosen by mode 2 from the
                     // airport reference are dropped as misplaced. With no reference point, the
@@ -831,10 +831,9 @@ internal class l4A
         }
         private void LoadJetways(lN airport, b4d source, List<PointF> points)
         {
-            // The mixed && and || group so that this returns when Ib is null or empty, and
-            // otherwise throws on a null bZA or CMA. Such an exception is caught by the airport
-            // catch and stops the rest of that airport's load.
-            if (source.Ib == null || (source.Ib.Count == 0 && source.bZA == null || source.bZA.Count == 0 && source.CMA == null || source.CMA.Count == 0))
+            // This returns when Ib is null or empty. A null or empty bZA or CMA is handled by the
+            // checks below.
+            if (source.Ib == null || source.Ib.Count == 0)
             {
                 return;
             }
