@@ -177,7 +177,7 @@ public partial class msA : System.Windows.Forms.UserControl, xvb
 				fu.cel(centerButton);
 				// 155 + 5 + 90 + 415 + 5 = 670 px.
 				situationGroupBox.Height = 155 + 5 + 90 + 415 + 5;
-				if (currentSituation.Cg == asA.Asx)
+				if (currentSituation.Cg == asA.Asd)
 				{
 					fu.cel(leftButton);
 					fu.cel(rightButton);
@@ -199,7 +199,7 @@ public partial class msA : System.Windows.Forms.UserControl, xvb
 					// Subtracts a fixed 399 px (5 + 2 + 155 + 125 + 5 + 2 + 95 + 5 + 5). On a 1000
 					// px group box this gives 601 px.
 					centerButton.Width = situationGroupBox.Width - 5 - 2 - 155 - 125 - 5 - 2 - 95 - 5 - 5;
-					if (currentSituation.Cg == asA.Asg)
+					if (currentSituation.Cg == asA.AsE)
 					{
 						secondaryHandler.fq();
 					}
