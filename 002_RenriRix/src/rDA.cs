@@ -1022,6 +1022,9 @@ class rDA {
     ConcurrentDictionary<int, wRb.fs> c) {
     var d = Module.aaj<double>(3594774325u);
     wRb.fs e = null;
+    if (c == null) {
+      return b;
+    }
 
     foreach (var h in c.Values) {
       if (AV.err.Contains(h.pSb)) {
