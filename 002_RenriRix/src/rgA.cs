@@ -458,7 +458,7 @@ internal class rgA : AVb
         fiveDigitB = BitConverter.ToUInt16(b, 26);
         readingE.k9A = BitConverter.ToUInt16(b, 28);
         tenthsC = BitConverter.ToUInt16(b, 30);
-        scaledA = BitConverter.ToUInt16(b, 30);
+        scaledA = BitConverter.ToUInt16(b, 32);
         fourDigit = BitConverter.ToUInt16(b, 34);
         hundredthsC = BitConverter.ToUInt16(b, 36);
         tenthsD = BitConverter.ToUInt16(b, 38);
@@ -482,22 +482,22 @@ internal class rgA : AVb
         array[4] = fourDigit.ToString("0000");
         array[5] = decimalA.ToString("0000.0");
         array[6] = decimalB.ToString("0.00");
-        // These are integer divisions made before formatting. 125 / 10 gives 12, so "0.0" prints
-        // 12.0 and the fraction is lost.
+        // The fields with decimal places are divided in floating point before formatting, so
+        // 125 / 10.0 gives 12.5 and the fraction is kept.
         array[7] = (tenthsA / 10).ToString("0");
-        array[8] = (hundredthsA / 100).ToString("0.0");
-        array[9] = (tenthsB / 10).ToString("0.0");
-        array[10] = (thousandthsA / 1000).ToString("0.000");
-        array[11] = (hundredthsB / 100).ToString("0.000");
+        array[8] = (hundredthsA / 100.0).ToString("0.0");
+        array[9] = (tenthsB / 10.0).ToString("0.0");
+        array[10] = (thousandthsA / 1000.0).ToString("0.000");
+        array[11] = (hundredthsB / 100.0).ToString("0.000");
         array[12] = (tenthsC / 10).ToString("0");
-        array[13] = (scaledA / 1297).ToString("0.000");
-        array[14] = (hundredthsC / 100).ToString("0.0000");
-        array[15] = (hundredthsE / 100).ToString("0.0000");
-        array[16] = (tenthsD / 10).ToString("0.0");
+        array[13] = (scaledA / 1297.0).ToString("0.000");
+        array[14] = (hundredthsC / 100.0).ToString("0.0000");
+        array[15] = (hundredthsE / 100.0).ToString("0.0000");
+        array[16] = (tenthsD / 10.0).ToString("0.0");
         array[17] = (scaledB / 1297).ToString("0");
-        array[18] = (hundredthsD / 100).ToString("0.0000");
-        array[19] = (thousandthsB / 1000).ToString("0.0");
-        array[20] = (thousandthsC / 1000).ToString("0.0");
+        array[18] = (hundredthsD / 100.0).ToString("0.0000");
+        array[19] = (thousandthsB / 1000.0).ToString("0.0");
+        array[20] = (thousandthsC / 1000.0).ToString("0.0");
         return wBB.uIB(array);
     }
 }
