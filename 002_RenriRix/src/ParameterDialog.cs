@@ -312,9 +312,8 @@ internal class ParameterDialog : DialogBase
 		startTextBox.Text = Formatter.FormatArea(StartValue, 0, true);
 		stepTextBox.Text = Formatter.FormatPrimaryUnit(StepValue, 2, false);
 		intervalTextBox.Text = Formatter.FormatRatioRounded(Interval, 2, true, -1);
-		// Both bounds are shown negated, but UpdateButton_Click reads them back without negating,
-		// so opening the dialog and pressing Update flips their signs. Keep display and parse
-		// symmetric when changing either side.
+		// Both bounds are shown negated, and UpdateButton_Click negates them back on reading.
+		// Keep display and parse symmetric when changing either side.
 		lowerBoundTextBox.Text = Formatter.FormatArea(0.0 - LowerBound, 1, false);
 		upperBoundTextBox.Text = Formatter.FormatArea(0.0 - UpperBound, 2, true);
 		useFitCheckBox.Checked = UseFit;
@@ -326,8 +325,8 @@ internal class ParameterDialog : DialogBase
 		StartValue = Formatter.ParseArea(startTextBox.Text);
 		StepValue = Formatter.ParsePrimaryUnit(stepTextBox.Text);
 		Interval = (int)Formatter.ParseRatioBase(intervalTextBox.Text);
-		LowerBound = Formatter.ParseArea(lowerBoundTextBox.Text);
-		UpperBound = Formatter.ParseArea(upperBoundTextBox.Text);
+		LowerBound = -Formatter.ParseArea(lowerBoundTextBox.Text);
+		UpperBound = -Formatter.ParseArea(upperBoundTextBox.Text);
 		UseFit = useFitCheckBox.Checked;
 		// The shift is applied after parsing, so the value sent differs from the one shown unless
 		// the no-shift box is checked.

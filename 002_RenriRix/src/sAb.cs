@@ -215,8 +215,8 @@ class sAb : kzB
         // pressed without editing.
         speedBox.Text = Ggd.Zz(Math.Max(exq, 20.0), 0, false);
         headingBox.Text = Ggd.AKc(Ig, 0, false, 1);
-        // Pitch and bank are shown with their sign flipped, but on OK the typed text is stored
-        // without flipping back.
+        // Pitch and bank are shown with their sign flipped, and on OK the typed text is flipped
+        // back before it is stored.
         pitchBox.Text = Ggd.X9A(-gv, 0, false);
         bankBox.Text = Ggd.X9A(-V8b, 0, false);
         optionCheckBox.Checked = exr;
@@ -233,8 +233,8 @@ class sAb : kzB
         // The heading is truncated to a whole number before it is stored, which the comparison
         // with initialHeading depends on.
         Ig = (int)Ggd.DAd(headingBox.Text);
-        gv = Ggd.zNb(pitchBox.Text);
-        V8b = Ggd.zNb(bankBox.Text);
+        gv = -Ggd.zNb(pitchBox.Text);
+        V8b = -Ggd.zNb(bankBox.Text);
         exr = optionCheckBox.Checked;
 
         // The altitude box holds height above ground unless AGL is unchecked; then IQb.heD at the
