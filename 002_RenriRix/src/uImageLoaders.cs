@@ -83,7 +83,7 @@ internal class TileImageSource : BitmapSourceBase
                     {
                         // Argument order must match the placeholders in the template, where {0} is
                         // zoom, {1} x, {2} y and {3} the host letter.
-                        return string.Format(this.satelliteSubdomainUrl, "rtmcs"[num], base.Zoom, base.TileX, base.TileY);
+                        return string.Format(this.satelliteSubdomainUrl, base.Zoom, base.TileX, base.TileY, "rtmcs"[num]);
                     }
                     if (mapType != TransformInfo.MapType.HighResolution)
                     {
@@ -114,7 +114,7 @@ internal class TileImageSource : BitmapSourceBase
                     TransformInfo.MapType mapType = this.mapType;
                     if (mapType == TransformInfo.MapType.Satellite)
                     {
-                        return string.Format(this.satelliteDirectUrl, base.Zoom, base.TileX, base.TileY);
+                        return string.Format(this.satelliteDirectUrl, base.Zoom, base.TileX, base.TileY, this.BuildQuadKey((long)base.TileX, (long)base.TileY, base.Zoom));
                     }
                     if (mapType != TransformInfo.MapType.HighResolution)
                     {
