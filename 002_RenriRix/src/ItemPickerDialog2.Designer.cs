@@ -47,7 +47,7 @@ partial class ItemPickerDialog2 {
             // backButton
             // 
             this.backButton.Anchor = AnchorStyles.Left;
-            this.backButton.DialogResult = DialogResult.OK;
+            this.backButton.DialogResult = DialogResult.None;
             this.backButton.FlatStyle = FlatStyle.Flat;
             this.backButton.Font = new System.Drawing.Font("Arial Narrow", 22F);
             this.backButton.Location = new System.Drawing.Point(3, 3);

@@ -316,7 +316,7 @@ internal class vTb : SZb
         // previousButton
         // 
         this.previousButton.Anchor = (System.Windows.Forms.AnchorStyles)Module.abk<int>(3956532475u);
-        this.previousButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+        this.previousButton.DialogResult = System.Windows.Forms.DialogResult.None;
         this.previousButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
         this.previousButton.Font = new System.Drawing.Font(Module.abm<string>(1853972202u), Module.abj<float>(620848543u));
         this.previousButton.Location = new System.Drawing.Point(Module.abm<int>(7921018u), Module.abk<int>(4281418155u));
