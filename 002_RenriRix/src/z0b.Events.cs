@@ -55,18 +55,18 @@ internal partial class EditDialog
 				stallMarginBox.Text = Formatter.EaD(Result.gdc, 15, false, 0);
 			}
 
-			if (Result.iGb < 0) {
-				offsetCheckBox.Checked = false;
+			if (Result.iGb != 0) {
+				offsetCheckBox.Checked = true;
 				offsetBox.Text = Formatter.EaD(Result.iGb, 0, true, 1);
 			}
 
 			if (Result.jVb > 0) {
-				decreaseSpeedCheckBox.Checked = false;
+				decreaseSpeedCheckBox.Checked = true;
 				decreaseSpeedBox.Text = Formatter.EaD(Result.jVb, 1, true, 0);
 			}
 
-			if (Result.eA < 0) {
-				speedCheckBox.Checked = false;
+			if (Result.eA > -1) {
+				speedCheckBox.Checked = true;
 				speedBox.Text = Formatter.EaD(Result.eA, 1, true, 1);
 			}
 
