@@ -118,6 +118,11 @@ namespace LanreTec.LVarBridge
         {
             int ts = res.Value;
             m_subscriptions.Ts = ts;
+            if (omDataReceiver != null)
+            {
+                omDataReceiver.MessageRecv -= recvSubscription;
+                omDataReceiver.Dispose();
+            }
             omDataReceiver = new ChunkedDataChannel(m_simConnect, $"LVM_SEND_SENDCOUNTER{ts}", m_pageSize, m_clientId);
             omDataReceiver.MessageRecv += recvSubscription;
             omDataReceiver.StartPeriodic();
