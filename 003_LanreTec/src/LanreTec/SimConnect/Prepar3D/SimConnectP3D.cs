@@ -511,7 +511,7 @@ namespace LanreTec.SimConnect.Prepar3D
         public void SetClientData(UInt32 ClientDataID, UInt32 DefineID, SIMCONNECT_CLIENT_DATA_SET_FLAG_P3D Flags, UInt32 dwReserved, object pDataSet)
         {
             UInt32 Crc32, cbUnitSize;
-            var bytes = CopyArray.Copy(DefineID, SIMCONNECT_DATATYPE.INT32, pDataSet, out Crc32, out cbUnitSize);
+            var bytes = CopyArray.Copy(DefineID, SIMCONNECT_DATATYPE.INT32, pDataSet, out cbUnitSize, out Crc32);
             ExecuteMethod(SIMCONNECT_RECV_ID_P3D.SIMCONNECT_RECV_ID_SYNCHRONOUS_BLOCK, ClientDataID, DefineID, Flags, dwReserved, cbUnitSize, bytes);
         }
 
