@@ -412,7 +412,7 @@ internal partial class StructMarshaller
             return SerializeStructs(helpers, allValues, out count, out protoSize);
         }
 
-        var oneStructArray = (object[]) values;
+        var oneStructArray = values as object[] ?? values.Cast<object>().ToArray();
         if (helpers.Count == 1)
         {
             return SerializeStructs(helpers.Single(), oneStructArray, out count, out protoSize);
@@ -463,7 +463,7 @@ internal partial class StructMarshaller
         object[] specialValue = null;
 
         // The object[] field is set to null on the caller's instance before StructureToPtr and is
-        // not restored afterwards.
+        // restored afterwards.
         if (cache.dataField != null && cache.dataField.FieldType.IsAssignableFrom(typeof(object[])))
         {
             specialValue = (object[]) cache.dataField.GetValue(value);
@@ -475,6 +475,7 @@ internal partial class StructMarshaller
 
         if (specialValue != null)
         {
+            cache.dataField.SetValue(value, specialValue);
             // Elements go at the field's offset, packed at the size of the first element. The
             // types must all match.
             MarshalSpecialValue(pointer, cache.offset, specialValue);
