@@ -91,8 +91,8 @@ public enum FirewallProfileKind
 [TypeIdentifier("58fbcf7c-e7a9-467c-80b3-fc65e8fcca08", "NetFwTypeLib.NET_FW_IP_VERSION_")]
 public enum FirewallIpVersion
 {
-  Any = 0,
-  IPv4 = 1,
-  IPv6 = 2,
+  Any = 2,
+  IPv4 = 0,
+  IPv6 = 1,
   Max = 3
 }

@@ -35,7 +35,7 @@ public class FirewallOpenPort : IFirewallRule
 {
 	public string Name { get; set; }
 
-	public FirewallIpVersion IpVersion { get; set; }
+	public FirewallIpVersion IpVersion { get; set; } = FirewallIpVersion.Any;
 
 	public FirewallProtocol Protocol { get; set; }
 
