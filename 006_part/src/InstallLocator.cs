@@ -999,8 +999,7 @@ internal static class InstallLocator
 
 	/// <summary>
 	/// Returns the first snapshot file found, probing the line folders in priority order. Each
-	/// folder is joined to a file name with no separator, so a name without a leading backslash
-	/// attaches straight to the folder name.
+	/// folder is joined to a file name with a backslash separator.
 	/// </summary>
 	public static string FindExecutablePath(InstallLocator.ProductLine line = InstallLocator.ProductLine.Any)
 	{
@@ -1012,7 +1011,7 @@ internal static class InstallLocator
 
 			if (!string.IsNullOrEmpty(folder))
 			{
-				filePath = folder + "555-snapshot.ini";
+				filePath = folder + "\\555-snapshot.ini";
 
 				if (System.IO.File.Exists(filePath))
 				{
@@ -1024,7 +1023,7 @@ internal static class InstallLocator
 
 			if (!string.IsNullOrEmpty(folder))
 			{
-				filePath = folder + "User Profiles\\555-snapshot.ini";
+				filePath = folder + "\\User Profiles\\555-snapshot.ini";
 
 				if (System.IO.File.Exists(filePath))
 				{
@@ -1036,7 +1035,7 @@ internal static class InstallLocator
 
 			if (!string.IsNullOrEmpty(folder))
 			{
-				filePath = folder + "555-snapshot.ini";
+				filePath = folder + "\\555-snapshot.ini";
 
 				if (System.IO.File.Exists(filePath))
 				{
@@ -1048,7 +1047,7 @@ internal static class InstallLocator
 
 			if (!string.IsNullOrEmpty(folder))
 			{
-				filePath = folder + "Bingo555-snapshot.ini";
+				filePath = folder + "\\Bingo555-snapshot.ini";
 
 				if (System.IO.File.Exists(filePath))
 				{
@@ -1060,7 +1059,7 @@ internal static class InstallLocator
 
 			if (!string.IsNullOrEmpty(folder))
 			{
-				filePath = folder + "slewsnapshot.ini";
+				filePath = folder + "\\slewsnapshot.ini";
 
 				if (System.IO.File.Exists(filePath))
 				{
@@ -1072,7 +1071,7 @@ internal static class InstallLocator
 
 			if (!string.IsNullOrEmpty(folder))
 			{
-				filePath = folder + "FSXCle[__PF_MyData]\\555-snapshot.ini";
+				filePath = folder + "\\FSXCle[__PF_MyData]\\555-snapshot.ini";
 
 				if (System.IO.File.Exists(filePath))
 				{
@@ -1087,7 +1086,7 @@ internal static class InstallLocator
 
 			if (!string.IsNullOrEmpty(folder))
 			{
-				filePath = folder + "555-snapshot.ini";
+				filePath = folder + "\\555-snapshot.ini";
 
 				if (System.IO.File.Exists(filePath))
 				{
@@ -1102,7 +1101,7 @@ internal static class InstallLocator
 
 			if (!string.IsNullOrEmpty(folder))
 			{
-				filePath = folder + "FSXCle[__PF_MyData]\\555-snapshot.ini";
+				filePath = folder + "\\FSXCle[__PF_MyData]\\555-snapshot.ini";
 
 				if (System.IO.File.Exists(filePath))
 				{
@@ -1117,7 +1116,7 @@ internal static class InstallLocator
 
 			if (!string.IsNullOrEmpty(folder))
 			{
-				filePath = folder + "User Profiles\\555-snapshot.ini";
+				filePath = folder + "\\User Profiles\\555-snapshot.ini";
 
 				if (System.IO.File.Exists(filePath))
 				{
@@ -1129,7 +1128,7 @@ internal static class InstallLocator
 
 			if (!string.IsNullOrEmpty(folder))
 			{
-				filePath = folder + "Bingo555-snapshot.ini";
+				filePath = folder + "\\Bingo555-snapshot.ini";
 
 				if (System.IO.File.Exists(filePath))
 				{
@@ -1144,7 +1143,7 @@ internal static class InstallLocator
 
 			if (!string.IsNullOrEmpty(folder))
 			{
-				filePath = folder + "555-snapshot.ini";
+				filePath = folder + "\\555-snapshot.ini";
 
 				if (System.IO.File.Exists(filePath))
 				{
