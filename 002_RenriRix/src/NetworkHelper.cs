@@ -195,8 +195,11 @@ internal class NetworkHelper
 
     public static void SendUdpBytes(byte[] data, IPAddress address, int port)
     {
-        UdpClient client = new UdpClient();
-        client.Send(data, data.Length, address.ToString(), port);
+        using (UdpClient client = new UdpClient())
+        {
+            client.EnableBroadcast = true;
+            client.Send(data, data.Length, address.ToString(), port);
+        }
     }
 
     public static IPAddress ComputeBroadcastAddress(IPAddress address, IPAddress subnetMask)

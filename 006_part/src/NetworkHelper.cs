@@ -98,7 +98,12 @@ class NetworkHelper
 
             foreach (ManagementObject mo in moCollection)
             {
-                dict.Add(mo["IPAddress"].ToString(), mo["MacAddress"].ToString());
+                string[] addresses = mo["IPAddress"] as string[];
+                if (addresses == null || mo["MacAddress"] == null) continue;
+                foreach (string address in addresses)
+                {
+                    dict[address] = mo["MacAddress"].ToString();
+                }
             }
         }
         catch (Exception)
@@ -112,18 +117,18 @@ class NetworkHelper
         try
         {
             ManagementClass objMC = new ManagementClass("Win32_NetworkAdapterConfiguration");
-            ManagementBaseObject newIP = objMC.GetMethodParameters("EnableStatic");
-            newIP["SubnetMask"] = new String[] { SubnetMask };
-            newIP["IPAddress"] = new String[] { IPAddress };
-            newIP["MacAddress"] = macAddress;
-            newIP["GatewayCostMetric"] = new Int32[] { 1 };
-            newIP["DefaultIPGateway"] = null;
-            newIP["DNSServerSearchOrder"] = null;
-            newIP["DNSHostName"] = null;
-            ManagementBaseObject setIP = objMC.InvokeMethod("EnableStatic", newIP, null);
-            if (((UInt32)setIP.Properties["ReturnValue"].Value) == 0)
+            foreach (ManagementObject mo in objMC.GetInstances())
             {
-                return true;
+                object mac = mo["MACAddress"];
+                if (mac == null || !string.Equals(mac.ToString().Replace(":", "").Replace("-", ""), macAddress.Replace(":", "").Replace("-", ""), StringComparison.OrdinalIgnoreCase)) continue;
+                ManagementBaseObject newIP = mo.GetMethodParameters("EnableStatic");
+                newIP["SubnetMask"] = new String[] { SubnetMask };
+                newIP["IPAddress"] = new String[] { IPAddress };
+                ManagementBaseObject setIP = mo.InvokeMethod("EnableStatic", newIP, null);
+                if (((UInt32)setIP.Properties["ReturnValue"].Value) == 0)
+                {
+                    return true;
+                }
             }
         }
         catch (Exception) { }
@@ -165,8 +170,11 @@ class NetworkHelper
     }
     public static void SendUdpPacket(byte[] data, IPAddress ipAddress, int port)
     {
-        UdpClient client = new UdpClient();
-        client.Send(data, data.Length, ipAddress.ToString(), port);
+        using (UdpClient client = new UdpClient())
+        {
+            client.EnableBroadcast = true;
+            client.Send(data, data.Length, ipAddress.ToString(), port);
+        }
 
 
     }
