@@ -24,9 +24,9 @@ internal static class PathHelper {
 	}
 	public static string GetProgramFilesFolder() {
 		if(Environment.Is64BitOperatingSystem&&!Environment.Is64BitProcess) {
-			return Environment.GetEnvironmentVariable("PROGRAMDATA");
+			return Environment.GetEnvironmentVariable("ProgramW6432");
 		}else {
-			return Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+			return Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
 		}
 	}
 	public static void DeleteFiles(string folder,string searchPattern) {
