@@ -13,7 +13,7 @@ internal static class RegistryReader
         {
 
         }
-        return default(T);
+        return defaultValue;
     }
 
     public static T GetRegistryValueByPath<T>(string keyPath, string valueName, T defaultValue= default(T))
@@ -58,6 +58,6 @@ internal static class RegistryReader
         {
 
         }
-        return default(T);
+        return defaultValue;
     }
 }
