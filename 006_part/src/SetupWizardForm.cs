@@ -23,7 +23,7 @@ public partial class SetupWizardForm : Form
 
     private InstallLocator.InstallKind selectedKind;
 
-    private bool closing;
+    private volatile bool closing;
 
     private IContainer components;
 
@@ -371,7 +371,10 @@ public partial class SetupWizardForm : Form
             }
 
             // Selecting an entry here raises SelectedIndexChanged, which sets NextEnabled again.
-            productListBox.SelectedIndex = Module.bk<int>(1821726082u);
+            if (productListBox.Items.Count > 0)
+            {
+                productListBox.SelectedIndex = Module.bk<int>(1821726082u);
+            }
         }
         else
         {
@@ -876,7 +879,11 @@ public partial class SetupWizardForm : Form
     {
         while (!closing)
         {
-            Invoke(new MethodInvoker(ShowCheckingStatus));
+            if (!TryInvoke(new MethodInvoker(ShowCheckingStatus)))
+            {
+                break;
+            }
+
             bool reachable = (byte)Module.bm<int>(4235908694u) != 0;
             try
             {
@@ -890,12 +897,38 @@ public partial class SetupWizardForm : Form
 
             if (reachable)
             {
-                Invoke(new MethodInvoker(ShowAccessGranted));
+                TryInvoke(new MethodInvoker(ShowAccessGranted));
                 break;
             }
 
-            Invoke(new MethodInvoker(ShowAccessDenied));
+            if (!TryInvoke(new MethodInvoker(ShowAccessDenied)))
+            {
+                break;
+            }
+
             Thread.Sleep(Module.bn<int>(2999204546u));
+        }
+    }
+
+    private bool TryInvoke(MethodInvoker method)
+    {
+        if (closing || IsDisposed)
+        {
+            return false;
+        }
+
+        try
+        {
+            Invoke(method);
+            return true;
+        }
+        catch (ObjectDisposedException)
+        {
+            return false;
+        }
+        catch (InvalidOperationException)
+        {
+            return false;
         }
     }
 
