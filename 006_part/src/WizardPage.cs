@@ -163,6 +163,7 @@ public class WizardPage:Panel{
 				titleRect.Width=Width-titleRect.Left-TextPadding;
 				// Measured at the title width so a wrapping title pushes the description down.
 				int num2=(int)Math.Ceiling(e.Graphics.MeasureString(title,font4,titleRect.Width,sf).Height);
+				titleRect.Height=num2;
 				descRect.Location=titleRect.Location;
 				descRect.Y+=num2+TextPadding;
 				descRect.Size=new Size(Width-descRect.Left-TextPadding,Height-descRect.Y);
