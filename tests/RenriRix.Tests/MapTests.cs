@@ -57,6 +57,20 @@ public class MapTests
 		Assert.Equal(new[] { 49.0, 6.0 }, new[] { list[0].Latitude, list[0].Longitude });
 	}
 
+	/// <summary>
+	/// A scenery object's offset (TrackedObject.ReadWith): latitude stops at the pole, longitude
+	/// wraps across the date line. One unit of distance is 1/6 degree of latitude, and 60 / 57.29...
+	/// degrees of longitude at the equator.
+	/// </summary>
+	[Fact]
+	public void TrajectoryClampsLatitudeAndWrapsLongitude()
+	{
+		Assert.Equal(90.0, Trajectory.AdvanceClamped(89.5, 6));
+		Assert.Equal(-90.0, Trajectory.AdvanceClamped(-89.5, -6));
+		Assert.Equal(-179.0, Trajectory.AdvanceWithin(179.0, 2 * Trajectory.CosineScale / 60, 0), 9);
+		Assert.Equal(179.0, Trajectory.AdvanceWithin(-179.0, -2 * Trajectory.CosineScale / 60, 0), 9);
+	}
+
 	[Fact]
 	public void Int128ValueConvertsNegativeValuesToDouble()
 	{
