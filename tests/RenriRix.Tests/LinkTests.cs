@@ -372,9 +372,10 @@ public class LinkTests
 		// stopped: the port is closed
 		Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", port));
 	}
-	// The simulator plug-in link with the manual server setting: a mode packet reaches the peer,
-	// the peer's first reply makes the link active, a changed "aircraft loaded" value raises the
-	// status change; ids nobody asked for and packets too short for a value change nothing.
+	// The simulator plug-in link with the manual server setting: the subscription packets and a
+	// mode packet reach the peer, the peer's first reply makes the link active, a changed
+	// "aircraft loaded" value raises the status change; ids nobody asked for and packets too
+	// short for a value change nothing.
 	[Fact]
 	public void PluginLinkGoesActiveOnTheFirstReplyAndReportsChanges()
 	{
@@ -398,10 +399,23 @@ public class LinkTests
 				link.Restart();
 				Assert.True(link.SendStatus("AB", UdpSyncClient.MessageKind.Primary));
 				IPEndPoint from = null;
+				// The "aircraft loaded" subscription (id 0) comes first: its 14-character address
+				// does not fit a 30-byte packet, so the packet grows to hold it.
+				byte[] subscription = peer.Receive(ref from);
+				Assert.Equal(38, subscription.Length);
+				Assert.Equal("ADDCLIENTEVENT\0", Encoding.ASCII.GetString(subscription, 0, 15));
+				Assert.Equal(0, BitConverter.ToInt32(subscription, 19));
+				Assert.Equal("AircraftLoaded\0", Encoding.ASCII.GetString(subscription, 23, 15));
+				byte[] crashed = peer.Receive(ref from);
+				Assert.Equal("ADDCLIENTEVENT\0", Encoding.ASCII.GetString(crashed, 0, 15));
 				byte[] mode = peer.Receive(ref from);
 				Assert.Equal(22, mode.Length);
 				Assert.Equal("SETMODE\0", Encoding.ASCII.GetString(mode, 0, 8));
 				Assert.Equal(1, BitConverter.ToInt32(mode, 8));
+				// A name longer than the 22-byte packet holds still goes out, in a longer packet.
+				Assert.True(link.SendStatus("_EGLL_PDF.xml", UdpSyncClient.MessageKind.Secondary));
+				mode = peer.Receive(ref from);
+				Assert.Equal("_EGLL_PDF.xml", Encoding.ASCII.GetString(mode, 12, mode.Length - 12));
 
 				Func<int, float, byte[]> reply = (id, value) =>
 				{
