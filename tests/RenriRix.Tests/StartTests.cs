@@ -229,6 +229,20 @@ public class StartTests : IDisposable
 		}
 	}
 
+	// A widget window's pin without a help link is painted in the slot beside close (x 261 of
+	// 300): a left press there fires the pin handler.
+	[Fact]
+	public void TheWindowChromePinIsHitWhereItIsPainted()
+	{
+		using (var form = new Form { Size = new System.Drawing.Size(300, 200) })
+		{
+			var chrome = new WindowButtonPainter(false, null, true);
+			int pins = 0;
+			chrome.HandleButtonClick(form, new MouseEventArgs(MouseButtons.Left, 1, 265, 6, 0), null, true, false, (sender, e) => pins++);
+			Assert.Equal(1, pins);
+		}
+	}
+
 	private static UsageSnapshot Snapshot(string signed)
 	{
 		Assert.Contains("|", signed);
