@@ -117,6 +117,11 @@ public class ScreensSettingsTests : IDisposable
 			Assert.Equal(9, grid.Controls.Count);
 			Assert.False(((Control)Get(picker, "nextButton")).Enabled);
 			Assert.True(((Control)Get(picker, "backButton")).Enabled);
+			// Back turns the page and leaves the window that hosts the picker open.
+			typeof(Button).GetMethod("OnClick", Flags).Invoke(Get(picker, "backButton"), new object[] { EventArgs.Empty });
+			Assert.Equal(21, grid.Controls.Count);
+			Assert.Equal(DialogResult.None, host.DialogResult);
+			Call(picker, "nextButton_Click");
 			// One choice: the picker closes and the list selects it.
 			Pick(picker, "Item 23");
 			Assert.Equal(DialogResult.OK, picker.DialogResult);
