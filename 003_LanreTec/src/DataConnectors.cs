@@ -121,7 +121,7 @@ internal sealed class ChunkedDataChannel : ClientDataChannel<byte[]>
 
     public void StartPeriodic()
     {
-        SetDataPeriod(SIMCONNECT_CLIENT_DATA_PERIOD.ONCE);
+        SetDataPeriod(SIMCONNECT_CLIENT_DATA_PERIOD.ON_SET);
     }
 
     protected override void SendData(byte[] data)
