@@ -278,11 +278,19 @@ public class LanreTecTests : IDisposable
 			writer.Write(clientId);
 			writer.Write(0);
 			writer.Write(3.5);
-			new ChunkedDataChannel(gauge, "LVM_SEND_SENDCOUNTER30", 32, 20).Transmit(record.ToArray());
+			var counter = new ChunkedDataChannel(gauge, "LVM_SEND_SENDCOUNTER30", 32, 20);
+			counter.Transmit(record.ToArray());
 			gauge.SetClientData(gauge.IdManager.GetClientDataNameId("LVM_RECV_SIZE"), defineId, SIMCONNECT_CLIENT_DATA_SET_FLAG.DEFAULT, 0, new object[] { clientId, 30 });
 			Assert.True(session.Until(() => values != null));
 			Assert.Equal("L:GEAR", values.Single().Name);
 			Assert.Equal(3.5, values.Single().Value);
+			// Later values under the same counter keep arriving.
+			values = null;
+			record.Position = 8;
+			writer.Write(4.5);
+			counter.Transmit(record.ToArray());
+			Assert.True(session.Until(() => values != null));
+			Assert.Equal(4.5, values.Single().Value);
 			bridge.Dispose();
 		}
 	}
