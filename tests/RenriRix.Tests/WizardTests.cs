@@ -132,6 +132,10 @@ public class WizardTests
 				Application.ThreadException -= caught;
 				Assert.Null(loadFault);
 				Assert.Same(Get(form, "productPage"), pager.SelectedPage);
+				// An SDK folder with no install folder leaves the product list empty; the page still loads.
+				File.WriteAllText(Path.Combine(folder, "Content.xml"), "");
+				Run(form, "InitializeProductPage");
+				Assert.Empty(((ListBox)Get(form, "productListBox")).Items);
 				// The install probes are blank in this copy: the found product is put in the list here,
 				// in a list grown from the stand-in's 1-pixel size, in which Mono cannot select.
 				var products = (ListBox)Get(form, "productListBox");
