@@ -171,18 +171,18 @@ internal static class MathUtil
 
 	public static bool NearlyEqual(this double value, double other)
 	{
-		var j = Math.Min(Math.Abs(value), Math.Abs(other)) * 1E-09;
+		var j = Math.Min(value, other) * 1E-09;
 		var k = value - other;
 		if (k < 0) k = -k;
-		return k <= j;
+		return k <= Math.Abs(j);
 	}
 
 	public static bool NearlyEqual(this float value, float other)
 	{
-		var j = Math.Min(Math.Abs(value), Math.Abs(other)) * 1E-06F;
+		var j = Math.Min(value, other) * 1E-06F;
 		var k = value - other;
 		if (k < 0) k = -k;
-		return k <= j;
+		return k <= Math.Abs(j);
 	}
 
 	#endregion

@@ -91,10 +91,9 @@ internal class RouteFileMonitor
     private void WatchLoop()
     {
         // The last* values persist across passes and hold what was last reported; the current
-        // names are declared outside the loop but emptied before each parse of the file.
+        // names are declared fresh for each parse of the file.
         string lastCountryName = null, lastStateName = null, lastEntityName = null, lastAirportName = null;
         List<JMA.RouteEntry> lastEntries = null;
-        string countryName = null, stateName = null, entityName = null, airportName = null;
         while (!stopRequested)
         {
             try
@@ -111,7 +110,7 @@ internal class RouteFileMonitor
                 if (!string.IsNullOrEmpty(filePath) &&
                     File.Exists(filePath))
                 {
-                    countryName = null; stateName = null; entityName = null; airportName = null;
+                    string countryName = null, stateName = null, entityName = null, airportName = null;
                     List<JMA.RouteEntry> entries;
                     using (FileStream fs = File.OpenRead(filePath))
                     using (StreamReader sr = new StreamReader(fs,

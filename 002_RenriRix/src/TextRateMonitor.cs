@@ -90,19 +90,14 @@ internal class TextRateMonitor
     string? lastDestinationDetail = null;
     List<CustomPoint>? lastPoints = null;
 
-    // Declared outside the loop and cleared at the start of each poll. Below they are
-    // assigned only while still empty, so the first one found is kept.
-    string? origin = null;
-    string? originDetail = null;
-    string? destination = null;
-    string? destinationDetail = null;
-
     while (!stopRequested)
     {
-      origin = null;
-      originDetail = null;
-      destination = null;
-      destinationDetail = null;
+      // Fresh for each poll, so no value carries over from an earlier one. Below they are
+      // assigned only while still empty, so the first one found is kept.
+      string? origin = null;
+      string? originDetail = null;
+      string? destination = null;
+      string? destinationDetail = null;
       try
       {
         if (resetRequested)

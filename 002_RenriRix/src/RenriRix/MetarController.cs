@@ -523,20 +523,16 @@ namespace RenriRix
                     weatherMode = mode;
                     WeatherModeChanged?.Invoke(mode);
                 }
-                // Stop may have run while this reply was being handled. Re-arming only when not
-                // stopped keeps a late reply from restarting polling.
-                if (!stopped)
-                {
-                    timer.Enabled = true;
-                }
             }
             catch (Exception ex)
             {
                 logger.Info(ex, @"Ошибка получения состояния реальных аэропортов");
-                if (!stopped)
-                {
-                    timer.Enabled = true;
-                }
+            }
+            // Stop may have run while this reply was being handled. Re-arming only when not
+            // stopped keeps a late reply from restarting polling.
+            if (!stopped)
+            {
+                timer.Enabled = true;
             }
         }
 
