@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
-/// The small dialogs brought in for issue 9, each through its own handlers. Nothing in the built
+/// The small dialogs brought into the build, each through its own handlers. Nothing in the built
 /// program opens HelpForm, ImportIdsDialog, LogViewForm or WelcomeForm; ReminderEditorForm's only
 /// opener (EntrySyncControl.2.cs) is out.
 /// Skipped:

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
-/// The settings screens of issue 8 through their own handlers, with AppContext set up as the start
+/// The settings screens SettingsPanel and ValueEditorForm through their own handlers, with AppContext set up as the start
 /// leaves it (a hub, the stored settings with the unit choices).
 /// Built: the move-options editor SettingsPanel (SettingsPanel.Options.cs) and its host
 /// ValueEditorForm. Nothing the program opens shows either yet: ValueEditorForm is opened only by
