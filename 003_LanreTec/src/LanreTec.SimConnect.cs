@@ -552,17 +552,17 @@ using System.Threading.Tasks;
 		}
 
 		internal void Send<T0>(T0 command) {
-			ao<T0> header = new ao<T0>(Profile.ChannelId, command, NextPacketId());
+			PacketHeader<T0> header = new PacketHeader<T0>(Profile.ChannelId, command, NextPacketId());
 			pump.IB(header);
 		}
 
 		internal void Send<T0, T1>(T0 command, T1 body) {
-			ao<T0> header = new ao<T0>(Profile.ChannelId, command, NextPacketId());
+			PacketHeader<T0> header = new PacketHeader<T0>(Profile.ChannelId, command, NextPacketId());
 			pump.IB(header, body);
 		}
 
 		internal void Send<T0, T1>(T0 command, T1 body, byte[] payload) {
-			ao<T0> header = new ao<T0>(Profile.ChannelId, command, NextPacketId());
+			PacketHeader<T0> header = new PacketHeader<T0>(Profile.ChannelId, command, NextPacketId());
 			pump.IB(header, body, payload);
 		}
 

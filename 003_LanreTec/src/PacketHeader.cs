@@ -5,14 +5,14 @@ using System.IO;
 /// The header of an outgoing packet after its size: the protocol channel, the command id and the
 /// packet's running number.
 /// </summary>
-struct ao<T> {
+struct PacketHeader<T> {
 	readonly uint channel;
 
 	readonly T command;
 
 	readonly uint packetId;
 
-	public ao(uint channelId, T commandId, uint id) {
+	public PacketHeader(uint channelId, T commandId, uint id) {
 		channel = channelId;
 		command = commandId;
 		packetId = id;
