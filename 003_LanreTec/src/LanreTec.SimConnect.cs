@@ -553,17 +553,17 @@ using System.Threading.Tasks;
 
 		internal void Send<T0>(T0 command) {
 			PacketHeader<T0> header = new PacketHeader<T0>(Profile.ChannelId, command, NextPacketId());
-			pump.IB(header);
+			pump.QueuePacket(header);
 		}
 
 		internal void Send<T0, T1>(T0 command, T1 body) {
 			PacketHeader<T0> header = new PacketHeader<T0>(Profile.ChannelId, command, NextPacketId());
-			pump.IB(header, body);
+			pump.QueuePacket(header, body);
 		}
 
 		internal void Send<T0, T1>(T0 command, T1 body, byte[] payload) {
 			PacketHeader<T0> header = new PacketHeader<T0>(Profile.ChannelId, command, NextPacketId());
-			pump.IB(header, body, payload);
+			pump.QueuePacket(header, body, payload);
 		}
 
 		/// <summary>

@@ -6,7 +6,7 @@ sealed partial class StreamPump {
 	/// Frames one outgoing packet: its 4-byte size (counting itself), the header, the packed body
 	/// and any extra bytes, and queues it for the writer.
 	/// </summary>
-	public void IB<T>(PacketHeader<T> header, object body = null, byte[] payload = null) {
+	public void QueuePacket<T>(PacketHeader<T> header, object body = null, byte[] payload = null) {
 		using (MemoryStream memory = new MemoryStream()) {
 			using (BinaryWriter writer = new BinaryWriter(memory)) {
 				writer.Write(0);
