@@ -645,7 +645,7 @@ using System.Threading.Tasks;
 		/// through the pump, so it must come last.
 		/// </summary>
 		private void Initialize() {
-			nu();
+			ConnectTransport();
 			StartPump();
 			SendOpen();
 		}

@@ -39,7 +39,7 @@ partial class AddOnProvider
     /// IPv4 and IPv6 connect a TCP socket to Address (this machine when empty) and the port
     /// number in Port; any other protocol opens the named pipe.
     /// </summary>
-    void nu()
+    void ConnectTransport()
     {
         if (Config.Protocol == Protocol.IPv4 || Config.Protocol == Protocol.IPv6)
         {
