@@ -623,9 +623,9 @@ using System.Threading.Tasks;
 		/// other packet is queued for TryReceive before the callback fires.
 		/// </summary>
 		private void OnPacket(byte[] packet) {
-			SIMCONNECT_RECV header = this.TF<SIMCONNECT_RECV>(packet);
+			SIMCONNECT_RECV header = this.ReadPacketAs<SIMCONNECT_RECV>(packet);
 			if (header.dwID == (uint)SIMCONNECT_RECV_ID.QUERY_PERFORMANCE_COUNTER) {
-				RecordHeader reply = this.TF<RecordHeader>(packet);
+				RecordHeader reply = this.ReadPacketAs<RecordHeader>(packet);
 				timingReplies.Enqueue(reply);
 				timingSignal.Set();
 

@@ -55,7 +55,7 @@ partial class AddOnProvider
     /// <summary>
     /// Reads the start of a packet as T.
     /// </summary>
-    T TF<T>(byte[] packet)
+    T ReadPacketAs<T>(byte[] packet)
     {
         GCHandle handle = GCHandle.Alloc(packet, GCHandleType.Pinned);
         try
