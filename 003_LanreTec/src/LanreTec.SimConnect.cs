@@ -570,7 +570,7 @@ using System.Threading.Tasks;
 		/// Measures one round trip in seconds using the performance counter. With a frequency of
 		/// 10,000,000 ticks per second, end - start = 25,000 ticks gives timings[0] = 0.0025. The
 		/// slots are filled in this order: total time, time to send, two times taken from the
-		/// reply's counter values measured from start, and time from reply.hG to end. Slots beyond
+		/// reply's counter values measured from start, and time from reply.Stamp2 to end. Slots beyond
 		/// the array length are skipped. An empty array, or a missing counter frequency, returns
 		/// without sending anything.
 		/// </summary>
