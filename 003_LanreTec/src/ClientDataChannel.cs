@@ -12,7 +12,7 @@ internal abstract class ClientDataChannel<T> : IDisposable
     protected const uint SequenceId = SimConnect.SIMCONNECT_CLIENTDATAOFFSET_AUTO;
     protected const uint Ending = SimConnect.SIMCONNECT_CLIENTDATAOFFSET_AUTO;
     protected const uint DataSize = SimConnect.SIMCONNECT_CLIENTDATAOFFSET_AUTO;
-    protected const uint Rn = SimConnect.SIMCONNECT_UNUSED;
+    protected const uint Unused = SimConnect.SIMCONNECT_UNUSED;
     protected const uint DefineId = SimConnect.SIMCONNECT_UNUSED;
 
     private bool registered;

@@ -25,7 +25,7 @@ internal class HandshakeChannel : ClientDataChannel<HandshakeReply>
         ClientDataNameId = SimConnectRef.IdManager.GetClientDataNameId(ClientDataAreaName);
         List<ClientDataDefinitionEntry> definitions = new List<ClientDataDefinitionEntry>
         {
-            new ClientDataDefinitionEntry(SequenceId, SIMCONNECT_CLIENTDATATYPE.INT32, 0, Rn),//Version
+            new ClientDataDefinitionEntry(SequenceId, SIMCONNECT_CLIENTDATATYPE.INT32, 0, Unused),//Version
             new ClientDataDefinitionEntry(Ending, SIMCONNECT_CLIENTDATATYPE.INT32, 0, DefineId),//PacketSize
         };
 
@@ -112,7 +112,7 @@ internal sealed class ChunkedDataChannel : ClientDataChannel<byte[]>
             new ClientDataDefinitionEntry(SequenceId, SIMCONNECT_CLIENTDATATYPE.INT32, 0, DataSize),//Sequence
             new ClientDataDefinitionEntry(Ending, SIMCONNECT_CLIENTDATATYPE.INT32, 0, DataSize),//ChunkIndex
             new ClientDataDefinitionEntry(DataSize, SIMCONNECT_CLIENTDATATYPE.INT32, 0, DefineId),//DataLength
-            new ClientDataDefinitionEntry(Rn, SIMCONNECT_CLIENTDATATYPE.INT32, 0, SequenceId),//ChunkLength
+            new ClientDataDefinitionEntry(Unused, SIMCONNECT_CLIENTDATATYPE.INT32, 0, SequenceId),//ChunkLength
             new ClientDataDefinitionEntry(DataSize, m_packetSize, 0, DataSize),//Data
         };
 
