@@ -81,13 +81,13 @@ public class WizardPage:Panel{
 	protected override void OnPaint(PaintEventArgs e){
 		base.OnPaint(e);
 		int height;
-		Image image;
-		Font font;
-		Font font2;
+		Image headerImage;
+		Font headerFont;
+		Font headerTitleFont;
 		WizardPager wiz;
-		Image image2;
-		Font font3;
-		Font font4;
+		Image welcomeImage;
+		Font welcomeFont;
+		Font welcomeTitleFont;
 		WizardPager wiz2;
 		// Custom pages draw nothing beyond the base panel.
 		if(PageStyle==WizardPageStyle.Custom){
@@ -114,61 +114,61 @@ public class WizardPage:Panel{
 				height=(int)Math.Floor((HeaderAreaHeight-HeaderGlyphSize)/3.0);
 				logoRect.Location=new Point(Width-HeaderGlyphSize-height,height);
 				logoRect.Size=new Size(HeaderGlyphSize,HeaderGlyphSize);
-				image = null;
-				font = Font;
-				font2 = Font;
+				headerImage = null;
+				headerFont = Font;
+				headerTitleFont = Font;
 				wiz=Parent as WizardPager;
 				if(wiz!=null){
-					image = wiz.HeaderImage;
-					font = wiz.HeaderFont;
-					font2 = wiz.HeaderTitleFont;
+					headerImage = wiz.HeaderImage;
+					headerFont = wiz.HeaderFont;
+					headerTitleFont = wiz.HeaderTitleFont;
 				}
 				// With no header image, a focus rectangle marks the glyph slot.
-				if(image==null){
+				if(headerImage==null){
 					ControlPaint.DrawFocusRectangle(e.Graphics,logoRect);
 				}else{
-					e.Graphics.DrawImage(image,logoRect);
+					e.Graphics.DrawImage(headerImage,logoRect);
 				}
 				// A layout width of 0 means no wrapping, so this is the height of a single title
 				// line.
-				int num=(int)Math.Ceiling(e.Graphics.MeasureString(title,font2,0,sf).Height);
+				int titleHeight=(int)Math.Ceiling(e.Graphics.MeasureString(title,headerTitleFont,0,sf).Height);
 				titleRect.Location=new Point(TextPadding,TextPadding);
-				titleRect.Size=new Size(logoRect.Left-TextPadding,num);
+				titleRect.Size=new Size(logoRect.Left-TextPadding,titleHeight);
 				descRect.Location=titleRect.Location;
 				// TextPadding / 3 is integer division: 8 / 3 = 2 pixels between title and
 				// description.
-				descRect.Y+=num+TextPadding/3;
+				descRect.Y+=titleHeight+TextPadding/3;
 				descRect.Size=new Size(titleRect.Width,HeaderAreaHeight-descRect.Y);
-				e.Graphics.DrawString(title,font2,SystemBrushes.WindowText,titleRect,sf);
-				e.Graphics.DrawString(description,font,SystemBrushes.WindowText,descRect,sf);
+				e.Graphics.DrawString(title,headerTitleFont,SystemBrushes.WindowText,titleRect,sf);
+				e.Graphics.DrawString(description,headerFont,SystemBrushes.WindowText,descRect,sf);
 				break;
 			case WizardPageStyle.Welcome:
 			case WizardPageStyle.Complete:
 				e.Graphics.FillRectangle(SystemBrushes.Window,clientRectangle);
 				logoRect.Location=Point.Empty;
 				logoRect.Size=new Size(WelcomeGlyphWidth,Height);
-				image2 = null;
-				font3 = Font;
-				font4 = Font;
+				welcomeImage = null;
+				welcomeFont = Font;
+				welcomeTitleFont = Font;
 				wiz2=Parent as WizardPager;
 				if(wiz2!=null){
-					image2 = wiz2.WelcomeImage;
-					font3 = wiz2.WelcomeFont;
-					font4 = wiz2.WelcomeTitleFont;
+					welcomeImage = wiz2.WelcomeImage;
+					welcomeFont = wiz2.WelcomeFont;
+					welcomeTitleFont = wiz2.WelcomeTitleFont;
 				}
-				if(image2!=null){
-					e.Graphics.DrawImage(image2,logoRect);
+				if(welcomeImage!=null){
+					e.Graphics.DrawImage(welcomeImage,logoRect);
 				}
 				titleRect.Location=new Point(WelcomeGlyphWidth+TextPadding,TextPadding);
 				titleRect.Width=Width-titleRect.Left-TextPadding;
 				// Measured at the title width so a wrapping title pushes the description down.
-				int num2=(int)Math.Ceiling(e.Graphics.MeasureString(title,font4,titleRect.Width,sf).Height);
-				titleRect.Height=num2;
+				int welcomeTitleHeight=(int)Math.Ceiling(e.Graphics.MeasureString(title,welcomeTitleFont,titleRect.Width,sf).Height);
+				titleRect.Height=welcomeTitleHeight;
 				descRect.Location=titleRect.Location;
-				descRect.Y+=num2+TextPadding;
+				descRect.Y+=welcomeTitleHeight+TextPadding;
 				descRect.Size=new Size(Width-descRect.Left-TextPadding,Height-descRect.Y);
-				e.Graphics.DrawString(title,font4,SystemBrushes.WindowText,titleRect,sf);
-				e.Graphics.DrawString(description,font3,SystemBrushes.WindowText,descRect,sf);
+				e.Graphics.DrawString(title,welcomeTitleFont,SystemBrushes.WindowText,titleRect,sf);
+				e.Graphics.DrawString(description,welcomeFont,SystemBrushes.WindowText,descRect,sf);
 				break;
 		}
 	}
