@@ -221,9 +221,7 @@ namespace LanreTec.SimConnect
         {
             // Strings are wrapped in SParameterString so they are sent as fixed-size parameters
             // rather than managed references.
-            UInt32 x__EventID = (UInt32)EventID;
-            var x__EventName = new SParameterString(EventName);
-            var p__ = ParameterPack.Create(x__EventID, x__EventName);
+            var p__ = ParameterPack.Create(EventID, new SParameterString(EventName));
 
             this._AddOnProvider.Call(SimConnectFunction.MapClientEventToSimEvent, p__);
         }
@@ -252,12 +250,7 @@ namespace LanreTec.SimConnect
         /// <param name="Flags">A member of the SIMCONNECT_EVENT_FLAG enumeration type.</param>
         public void TransmitClientEvent(UInt32 ObjectID, UInt32 EventID, UInt32 dwData, UInt32 GroupID, SIMCONNECT_EVENT_FLAG Flags)
         {
-            UInt32 x__ObjectID = (UInt32)ObjectID;
-            UInt32 x__EventID = (UInt32)EventID;
-            UInt32 x__dwData = (UInt32)dwData;
-            UInt32 x__GroupID = (UInt32)GroupID;
-            SIMCONNECT_EVENT_FLAG x__Flags = (SIMCONNECT_EVENT_FLAG)Flags;
-            var p__ = ParameterPack.Create(x__ObjectID, x__EventID, x__dwData, x__GroupID, x__Flags);
+            var p__ = ParameterPack.Create(ObjectID, EventID, dwData, GroupID, Flags);
 
             this._AddOnProvider.Call(SimConnectFunction.TransmitClientEvent, p__);
         }
@@ -279,9 +272,7 @@ namespace LanreTec.SimConnect
         /// <param name="dwState">SIMCONNECT_STATE_ON or SIMCONNECT_STATE_OFF </param>
         public void SetSystemEventState(UInt32 EventID, SIMCONNECT_STATE dwState)
         {
-            UInt32 x__EventID = (UInt32)EventID;
-            SIMCONNECT_STATE x__dwState = (SIMCONNECT_STATE)dwState;
-            var p__ = ParameterPack.Create(x__EventID, x__dwState);
+            var p__ = ParameterPack.Create(EventID, dwState);
 
             this._AddOnProvider.Call(SimConnectFunction.SetSystemEventState, p__);
         }
@@ -299,12 +290,9 @@ namespace LanreTec.SimConnect
         /// <param name="bMaskable">TRUE if the event is to be maskable, FALSE if not. </param>
         public void AddClientEventToNotificationGroup(UInt32 GroupID, UInt32 EventID, [MarshalAs(UnmanagedType.U1)] Boolean bMaskable)
         {
-            UInt32 x__GroupID = (UInt32)GroupID;
-            UInt32 x__EventID = (UInt32)EventID;
             // The native side expects a 32-bit integer here, so true becomes 1 and false becomes
             // 0.
-            Int32 x__bMaskable = ((bMaskable == true) ? 1 : 0);
-            var p__ = ParameterPack.Create(x__GroupID, x__EventID, x__bMaskable);
+            var p__ = ParameterPack.Create(GroupID, EventID, ((bMaskable == true) ? 1 : 0));
 
             this._AddOnProvider.Call(SimConnectFunction.AddClientEventToNotificationGroup, p__);
         }
@@ -326,9 +314,7 @@ namespace LanreTec.SimConnect
         /// <param name="EventID">The ID of the event to be removed from the notification group.</param>
         public void RemoveClientEvent(UInt32 GroupID, UInt32 EventID)
         {
-            UInt32 x__GroupID = (UInt32)GroupID;
-            UInt32 x__EventID = (UInt32)EventID;
-            var p__ = ParameterPack.Create(x__GroupID, x__EventID);
+            var p__ = ParameterPack.Create(GroupID, EventID);
 
             this._AddOnProvider.Call(SimConnectFunction.RemoveClientEvent, p__);
         }
@@ -350,9 +336,7 @@ namespace LanreTec.SimConnect
         /// <param name="uPriority">The required priority, this can be one of the above defined priorities, or a value that the caller has chosen as its own priority value. </param>
         public void SetNotificationGroupPriority(UInt32 GroupID, UInt32 uPriority)
         {
-            UInt32 x__GroupID = (UInt32)GroupID;
-            UInt32 x__uPriority = (UInt32)uPriority;
-            var p__ = ParameterPack.Create(x__GroupID, x__uPriority);
+            var p__ = ParameterPack.Create(GroupID, uPriority);
 
             this._AddOnProvider.Call(SimConnectFunction.SetNotificationGroupPriority, p__);
         }
@@ -372,10 +356,8 @@ namespace LanreTec.SimConnect
         /// <param name="GroupID">The ID of the notification group.</param>
         public void ClearNotificationGroup(UInt32 GroupID)
         {
-            UInt32 x__GroupID = (UInt32)GroupID;
-
             // A single argument is passed directly, with no ParameterPack.
-            this._AddOnProvider.Call(SimConnectFunction.ClearNotificationGroup, x__GroupID);
+            this._AddOnProvider.Call(SimConnectFunction.ClearNotificationGroup, GroupID);
         }
 
         /// <param name="GroupID">The ID of the notification group.</param>
@@ -391,10 +373,7 @@ namespace LanreTec.SimConnect
         /// <param name="Flags">A member of the SIMCONNET_GROUP_FLAG enumeration type.</param>
         public void RequestNotificationGroup(UInt32 GroupID, UInt32 dwReserved, UInt32 Flags)
         {
-            UInt32 x__GroupID = (UInt32)GroupID;
-            UInt32 x__dwReserved = (UInt32)dwReserved;
-            UInt32 x__Flags = (UInt32)Flags;
-            var p__ = ParameterPack.Create(x__GroupID, x__dwReserved, x__Flags);
+            var p__ = ParameterPack.Create(GroupID, dwReserved, Flags);
 
             this._AddOnProvider.Call(SimConnectFunction.RequestNotificationGroup, p__);
         }
@@ -421,13 +400,7 @@ namespace LanreTec.SimConnect
             // this DefineID. Calling it twice adds the datum twice.
             this._RealCallbackProvider.IncMemberPos(DefineID, DatumID, DefinitionKind.DataDefinition, (int)DatumType, _SimType);
 
-            UInt32 x__DefineID      = (UInt32)DefineID;
-            var x__DatumName        = new SParameterString(DatumName);
-            var x__UnitsName        = new SParameterString(UnitsName);
-            SIMCONNECT_DATATYPE x__DatumType    = (SIMCONNECT_DATATYPE)DatumType;
-            float x__fEpsilon       = (float)fEpsilon;
-            UInt32 x__DatumID       = (UInt32)DatumID;
-            var p__ = ParameterPack.Create(x__DefineID, x__DatumName, x__UnitsName, x__DatumType, x__fEpsilon, x__DatumID);
+            var p__ = ParameterPack.Create(DefineID, new SParameterString(DatumName), new SParameterString(UnitsName), DatumType, fEpsilon, DatumID);
 
             this._AddOnProvider.Call(SimConnectFunction.AddToDataDefinition, p__);
         }
@@ -449,11 +422,9 @@ namespace LanreTec.SimConnect
         /// </summary>
         public void ClearDataDefinition(UInt32 DefineID)
         {
-            UInt32 x__DefineID = (UInt32)DefineID;
-
             // Only the native definition is cleared here. Nothing is removed from
             // _RealCallbackProvider in this method.
-            this._AddOnProvider.Call(SimConnectFunction.ClearDataDefinition, x__DefineID);
+            this._AddOnProvider.Call(SimConnectFunction.ClearDataDefinition, DefineID);
         }
 
         /// <summary>
@@ -489,15 +460,7 @@ namespace LanreTec.SimConnect
         /// <param name="limit">0 indicates infinite. This is number of times to repeat the origin interval combination.</param>
         public void RequestDataOnSimObject(UInt32 RequestID, UInt32 DefineID, UInt32 ObjectID, SIMCONNECT_PERIOD Period, SIMCONNECT_DATA_REQUEST_FLAG Flags, UInt32 origin, UInt32 interval, UInt32 limit)
         {
-            UInt32 x__RequestID = (UInt32)RequestID;
-            UInt32 x__DefineID = (UInt32)DefineID;
-            UInt32 x__ObjectID = (UInt32)ObjectID;
-            SIMCONNECT_PERIOD x__Period = (SIMCONNECT_PERIOD)Period;
-            SIMCONNECT_DATA_REQUEST_FLAG x__Flags = (SIMCONNECT_DATA_REQUEST_FLAG)Flags;
-            UInt32 x__origin = (UInt32)origin;
-            UInt32 x__interval = (UInt32)interval;
-            UInt32 x__limit = (UInt32)limit;
-            var p__ = ParameterPack.Create(x__RequestID, x__DefineID, x__ObjectID, x__Period, x__Flags, x__origin, x__interval, x__limit);
+            var p__ = ParameterPack.Create(RequestID, DefineID, ObjectID, Period, Flags, origin, interval, limit);
 
             this._AddOnProvider.Call(SimConnectFunction.RequestDataOnSimObject, p__);
         }
@@ -524,11 +487,7 @@ namespace LanreTec.SimConnect
         /// <param name="type">A member of the SIMCONNECT_SIMOBJECT_TYPE enumeration type.</param>
         public void RequestDataOnSimObjectType(UInt32 RequestID, UInt32 DefineID, UInt32 dwRadiusMeters, SIMCONNECT_SIMOBJECT_TYPE type)
         {
-            UInt32 x__RequestID = (UInt32)RequestID;
-            UInt32 x__DefineID = (UInt32)DefineID;
-            UInt32 x__dwRadiusMeters = (UInt32)dwRadiusMeters;
-            SIMCONNECT_SIMOBJECT_TYPE x__type = (SIMCONNECT_SIMOBJECT_TYPE)type;
-            var p__ = ParameterPack.Create(x__RequestID, x__DefineID, x__dwRadiusMeters, x__type);
+            var p__ = ParameterPack.Create(RequestID, DefineID, dwRadiusMeters, type);
 
             this._AddOnProvider.Call(SimConnectFunction.RequestDataOnSimObjectType, p__);
         }
@@ -601,17 +560,10 @@ namespace LanreTec.SimConnect
         /// <param name="bMaskable">When TRUE the event is maskable so that the simulation can choose to ignore it. When FALSE the event is non-maskable and the sim must consume and process it.</param>
         public void MapInputEventToClientEvent(UInt32 GroupID, String szInputDefinition, UInt32 DownEventID, UInt32 DownValue, UInt32 UpEventID, UInt32 UpValue, [MarshalAs(UnmanagedType.U1)] Boolean bMaskable)
         {
-            UInt32 x__GroupID = (UInt32)GroupID;
             // An empty string is wrapped as it is. The native side treats it as a request to
             // unmap.
-            var x__szInputDefinition = new SParameterString(szInputDefinition);
-            UInt32 x__DownEventID = (UInt32)DownEventID;
-            UInt32 x__DownValue = (UInt32)DownValue;
-            UInt32 x__UpEventID = (UInt32)UpEventID;
-            UInt32 x__UpValue = (UInt32)UpValue;
             // Converted to 1 or 0 as a 32-bit integer, as in AddClientEventToNotificationGroup.
-            Int32 x__bMaskable = ((bMaskable == true) ? 1 : 0);
-            var p__ = ParameterPack.Create(x__GroupID, x__szInputDefinition, x__DownEventID, x__DownValue, x__UpEventID, x__UpValue, x__bMaskable);
+            var p__ = ParameterPack.Create(GroupID, new SParameterString(szInputDefinition), DownEventID, DownValue, UpEventID, UpValue, ((bMaskable == true) ? 1 : 0));
 
             this._AddOnProvider.Call(SimConnectFunction.MapInputEventToClientEvent, p__);
         }
@@ -633,9 +585,7 @@ namespace LanreTec.SimConnect
         /// <param name="uPriority">The required priority, see SetNotificationGroupPriority for a list of priorities reserved by Prepar3D.</param>
         public void SetInputGroupPriority(UInt32 GroupID, UInt32 uPriority)
         {
-            UInt32 x__GroupID = (UInt32)GroupID;
-            UInt32 x__uPriority = (UInt32)uPriority;
-            var p__ = ParameterPack.Create(x__GroupID, x__uPriority);
+            var p__ = ParameterPack.Create(GroupID, uPriority);
 
             this._AddOnProvider.Call(SimConnectFunction.SetInputGroupPriority, p__);
         }
@@ -657,9 +607,7 @@ namespace LanreTec.SimConnect
         /// <param name="szInputDefinition">A string containing the device ID and input event.</param>
         public void RemoveInputEvent(UInt32 GroupID, String szInputDefinition)
         {
-            UInt32 x__GroupID = (UInt32)GroupID;
-            var x__szInputDefinition = new SParameterString(szInputDefinition);
-            var p__ = ParameterPack.Create(x__GroupID, x__szInputDefinition);
+            var p__ = ParameterPack.Create(GroupID, new SParameterString(szInputDefinition));
 
             this._AddOnProvider.Call(SimConnectFunction.RemoveInputEvent, p__);
         }
@@ -679,9 +627,7 @@ namespace LanreTec.SimConnect
         /// <param name="GroupID">The ID of the notification group.</param>
         public void ClearInputGroup(UInt32 GroupID)
         {
-            UInt32 x__GroupID = (UInt32)GroupID;
-
-            this._AddOnProvider.Call(SimConnectFunction.ClearInputGroup, x__GroupID);
+            this._AddOnProvider.Call(SimConnectFunction.ClearInputGroup, GroupID);
         }
 
         /// <summary>
@@ -701,9 +647,7 @@ namespace LanreTec.SimConnect
         /// <param name="dwState">A member of the SIMCONNECT_STATE enumeration type.</param>
         public void SetInputGroupState(UInt32 GroupID, UInt32 dwState)
         {
-            UInt32 x__GroupID = (UInt32)GroupID;
-            UInt32 x__dwState = (UInt32)dwState;
-            var p__ = ParameterPack.Create(x__GroupID, x__dwState);
+            var p__ = ParameterPack.Create(GroupID, dwState);
 
             this._AddOnProvider.Call(SimConnectFunction.SetInputGroupState, p__);
         }
@@ -729,11 +673,7 @@ namespace LanreTec.SimConnect
         /// <param name="szKeyChoice3">Alternative reserved key combination.</param>
         public void RequestReservedKey(UInt32 EventID, String szKeyChoice1, String szKeyChoice2, String szKeyChoice3)
         {
-            UInt32 x__EventID = (UInt32)EventID;
-            var x__szKeyChoice1 = new SParameterString(szKeyChoice1);
-            var x__szKeyChoice2 = new SParameterString(szKeyChoice2);
-            var x__szKeyChoice3 = new SParameterString(szKeyChoice3);
-            var p__ = ParameterPack.Create(x__EventID, x__szKeyChoice1, x__szKeyChoice2, x__szKeyChoice3);
+            var p__ = ParameterPack.Create(EventID, new SParameterString(szKeyChoice1), new SParameterString(szKeyChoice2), new SParameterString(szKeyChoice3));
 
             this._AddOnProvider.Call(SimConnectFunction.RequestReservedKey, p__);
         }
@@ -761,9 +701,7 @@ namespace LanreTec.SimConnect
         /// <param name="SystemEventName">A string containing the name of a Prepar3D system event to subscribe to.</param>
         public void SubscribeToSystemEvent(UInt32 EventID, String SystemEventName)
         {
-            UInt32 x__EventID = (UInt32)EventID;
-            var x__SystemEventName = new SParameterString(SystemEventName);
-            var p__ = ParameterPack.Create(x__EventID, x__SystemEventName);
+            var p__ = ParameterPack.Create(EventID, new SParameterString(SystemEventName));
 
             this._AddOnProvider.Call(SimConnectFunction.SubscribeToSystemEvent, p__);
         }
@@ -783,9 +721,7 @@ namespace LanreTec.SimConnect
         /// <param name="EventID">The ID of the event to unsubscribe.</param>
         public void UnsubscribeFromSystemEvent(UInt32 EventID)
         {
-            UInt32 x__EventID = (UInt32)EventID;
-
-            this._AddOnProvider.Call(SimConnectFunction.UnsubscribeFromSystemEvent, x__EventID);
+            this._AddOnProvider.Call(SimConnectFunction.UnsubscribeFromSystemEvent, EventID);
         }
 
         /// <summary>
@@ -809,11 +745,7 @@ namespace LanreTec.SimConnect
         /// <param name="alt">The altitude, measured in feet above mean sea level (for example, for an end point).</param>
         public void WeatherRequestInterpolatedObservation(UInt32 RequestID, float lat, float lon, float alt)
         {
-            UInt32 x__RequestID = (UInt32)RequestID;
-            float x__lat = (float)lat;
-            float x__lon = (float)lon;
-            float x__alt = (float)alt;
-            var p__ = ParameterPack.Create(x__RequestID, x__lat, x__lon, x__alt);
+            var p__ = ParameterPack.Create(RequestID, lat, lon, alt);
 
             this._AddOnProvider.Call(SimConnectFunction.WeatherRequestInterpolatedObservation, p__);
         }
@@ -835,11 +767,9 @@ namespace LanreTec.SimConnect
         /// <param name="szICAO">The ICAO ID of the weather station.</param>
         public void WeatherRequestObservationAtStation(UInt32 RequestID, String szICAO)
         {
-            UInt32 x__RequestID = (UInt32)RequestID;
             // ICAO codes use their own fixed-length wrapper, unlike plain names, which use
             // SParameterString.
-            var x__szICAO = new SParameterIcao(szICAO);
-            var p__ = ParameterPack.Create(x__RequestID, x__szICAO);
+            var p__ = ParameterPack.Create(RequestID, new SParameterIcao(szICAO));
 
             this._AddOnProvider.Call(SimConnectFunction.WeatherRequestObservationAtStation, p__);
         }
@@ -863,10 +793,7 @@ namespace LanreTec.SimConnect
         /// <param name="lon">A valid longitude.</param>
         public void WeatherRequestObservationAtNearestStation(UInt32 RequestID, float lat, float lon)
         {
-            UInt32 x__RequestID = (UInt32)RequestID;
-            float x__lat = (float)lat;
-            float x__lon = (float)lon;
-            var p__ = ParameterPack.Create(x__RequestID, x__lat, x__lon);
+            var p__ = ParameterPack.Create(RequestID, lat, lon);
 
             this._AddOnProvider.Call(SimConnectFunction.WeatherRequestObservationAtNearestStation, p__);
         }
@@ -896,13 +823,7 @@ namespace LanreTec.SimConnect
         /// <param name="alt">The altitude, measured in meters for the location of the weather station.</param>
         public void WeatherCreateStation(UInt32 RequestID, String szICAO, String szName, float lat, float lon, float alt)
         {
-            UInt32 x__RequestID = (UInt32)RequestID;
-            var x__szICAO = new SParameterIcao(szICAO);
-            var x__szName = new SParameterString(szName);
-            float x__lat = (float)lat;
-            float x__lon = (float)lon;
-            float x__alt = (float)alt;
-            var p__ = ParameterPack.Create(x__RequestID, x__szICAO, x__szName, x__lat, x__lon, x__alt);
+            var p__ = ParameterPack.Create(RequestID, new SParameterIcao(szICAO), new SParameterString(szName), lat, lon, alt);
 
             this._AddOnProvider.Call(SimConnectFunction.WeatherCreateStation, p__);
         }
@@ -924,9 +845,7 @@ namespace LanreTec.SimConnect
         /// <param name="szICAO">The ICAO identifier for the weather station to remove. No more than 8 characters.</param>
         public void WeatherRemoveStation(UInt32 RequestID, String szICAO)
         {
-            UInt32 x__RequestID = (UInt32)RequestID;
-            var x__szICAO = new SParameterIcao(szICAO);
-            var p__ = ParameterPack.Create(x__RequestID, x__szICAO);
+            var p__ = ParameterPack.Create(RequestID, new SParameterIcao(szICAO));
 
             this._AddOnProvider.Call(SimConnectFunction.WeatherRemoveStation, p__);
         }
@@ -942,10 +861,9 @@ namespace LanreTec.SimConnect
             // ASCII do not survive that encoding, and the text should stay within
             // MAX_METAR_LENGTH, including its terminator.
             byte[] buf = StringConverter.ToBytes(szMETAR, Encoding.ASCII);
-            UInt32 x__Seconds = (UInt32)Seconds;
             
             // Seconds is the only packed argument; the METAR bytes follow it.
-            this._AddOnProvider.Call(SimConnectFunction.WeatherSetObservation, x__Seconds, buf);
+            this._AddOnProvider.Call(SimConnectFunction.WeatherSetObservation, Seconds, buf);
         }
 
         /// <summary>
@@ -955,9 +873,7 @@ namespace LanreTec.SimConnect
         /// <param name="dwSeconds">The number of seconds that the metar would be valid for. Currently the weather manager does not implement support for this parameter so this value should always be 0.</param>
         public void WeatherSetModeServer(UInt32 dwPort, UInt32 dwSeconds)
         {
-            UInt32 x__dwPort = (UInt32)dwPort;
-            UInt32 x__dwSeconds = (UInt32)dwSeconds;
-            var p__ = ParameterPack.Create(x__dwPort, x__dwSeconds);
+            var p__ = ParameterPack.Create(dwPort, dwSeconds);
 
             this._AddOnProvider.Call(SimConnectFunction.WeatherSetModeServer, p__);
         }
@@ -968,9 +884,7 @@ namespace LanreTec.SimConnect
         /// <param name="szThemeName">The name of a weather theme.</param>
         public void WeatherSetModeTheme(String szThemeName)
         {
-            var x__szThemeName = new SParameterString(szThemeName);
-
-            this._AddOnProvider.Call(SimConnectFunction.WeatherSetModeTheme, x__szThemeName);
+            this._AddOnProvider.Call(SimConnectFunction.WeatherSetModeTheme, new SParameterString(szThemeName));
         }
 
         /// <summary>
@@ -998,9 +912,8 @@ namespace LanreTec.SimConnect
         public void WeatherSetDynamicUpdateRate(UInt32 dwRate)
         {
             // The value is unsigned, so only 0 and 1 lie inside the range the summary describes.
-            UInt32 x__dwRate = (UInt32)dwRate;
 
-            this._AddOnProvider.Call(SimConnectFunction.WeatherSetDynamicUpdateRate, x__dwRate);
+            this._AddOnProvider.Call(SimConnectFunction.WeatherSetDynamicUpdateRate, dwRate);
         }
 
         /// <summary>
@@ -1036,15 +949,7 @@ namespace LanreTec.SimConnect
         /// <param name="dwFlags">A member of the SIMCONNECT_WEATHER_CLOUD_STATE_FLAG enumeration type.</param>
         public void WeatherRequestCloudState(UInt32 RequestID, float minLat, float minLon, float minAlt, float maxLat, float maxLon, float maxAlt, UInt32 dwFlags)
         {
-            UInt32 x__RequestID = (UInt32)RequestID;
-            float x__minLat = (float)minLat;
-            float x__minLon = (float)minLon;
-            float x__minAlt = (float)minAlt;
-            float x__maxLat = (float)maxLat;
-            float x__maxLon = (float)maxLon;
-            float x__maxAlt = (float)maxAlt;
-            UInt32 x__dwFlags = (UInt32)dwFlags;
-            var p__ = ParameterPack.Create(x__RequestID, x__minLat, x__minLon, x__minAlt, x__maxLat, x__maxLon, x__maxAlt, x__dwFlags);
+            var p__ = ParameterPack.Create(RequestID, minLat, minLon, minAlt, maxLat, maxLon, maxAlt, dwFlags);
 
             this._AddOnProvider.Call(SimConnectFunction.WeatherRequestCloudState, p__);
         }
@@ -1090,23 +995,9 @@ namespace LanreTec.SimConnect
         /// <param name="sinkTransitionSize">Size of the sink layer transition. Valid values start at 1 and end with maxRadius. Values greater than 1 and less than maxRadius specify a ratio, smaller numbers transition slower, larger numbers transition faster.</param>
         public void WeatherCreateThermal(UInt32 RequestID, float lat, float lon, float alt, float radius, float height, float coreRate, float coreTurbulence, float sinkRate, float sinkTurbulence, float coreSize, float coreTransitionSize, float sinkLayerSize, float sinkTransitionSize)
         {
-            UInt32 x__RequestID = (UInt32)RequestID;
-            float x__lat = (float)lat;
-            float x__lon = (float)lon;
-            float x__alt = (float)alt;
-            float x__radius = (float)radius;
-            float x__height = (float)height;
-            float x__coreRate = (float)coreRate;
-            float x__coreTurbulence = (float)coreTurbulence;
-            float x__sinkRate = (float)sinkRate;
-            float x__sinkTurbulence = (float)sinkTurbulence;
-            float x__coreSize = (float)coreSize;
-            float x__coreTransitionSize = (float)coreTransitionSize;
-            float x__sinkLayerSize = (float)sinkLayerSize;
-            float x__sinkTransitionSize = (float)sinkTransitionSize;
             // The argument order must match the native signature exactly. Every argument is a
             // float except RequestID.
-            var p__ = ParameterPack.Create(x__RequestID, x__lat, x__lon, x__alt, x__radius, x__height, x__coreRate, x__coreTurbulence, x__sinkRate, x__sinkTurbulence, x__coreSize, x__coreTransitionSize, x__sinkLayerSize, x__sinkTransitionSize);
+            var p__ = ParameterPack.Create(RequestID, lat, lon, alt, radius, height, coreRate, coreTurbulence, sinkRate, sinkTurbulence, coreSize, coreTransitionSize, sinkLayerSize, sinkTransitionSize);
 
             this._AddOnProvider.Call(SimConnectFunction.WeatherCreateThermal, p__);
         }
@@ -1117,9 +1008,7 @@ namespace LanreTec.SimConnect
         /// <param name="ObjectID">The object ID to remove. This is contained in the members of the SIMCONNECT_RECV_ASSIGNED_OBJECT_ID structure returned from the call to SimConnect_WeatherCreateThermal.</param>
         public void WeatherRemoveThermal(UInt32 ObjectID)
         {
-            UInt32 x__ObjectID = (UInt32)ObjectID;
-
-            this._AddOnProvider.Call(SimConnectFunction.WeatherRemoveThermal, x__ObjectID);
+            this._AddOnProvider.Call(SimConnectFunction.WeatherRemoveThermal, ObjectID);
         }
 
         /// <summary>
@@ -1145,12 +1034,8 @@ namespace LanreTec.SimConnect
         /// <param name="RequestID">An ID for the request, used to identify which created aircraft this is a result for.</param>
         public void AICreateParkedATCAircraft(String szContainerTitle, String szTailNumber, String szAirportID, UInt32 RequestID)
         {
-            var x__szContainerTitle = new SParameterString(szContainerTitle);
             // Tail numbers have their own fixed-length wrapper.
-            var x__szTailNumber = new SParameterTailNumber(szTailNumber);
-            var x__szAirportID = new SParameterIcao(szAirportID);
-            UInt32 x__RequestID = (UInt32)RequestID;
-            var p__ = ParameterPack.Create(x__szContainerTitle, x__szTailNumber, x__szAirportID, x__RequestID);
+            var p__ = ParameterPack.Create(new SParameterString(szContainerTitle), new SParameterTailNumber(szTailNumber), new SParameterIcao(szAirportID), RequestID);
 
             this._AddOnProvider.Call(SimConnectFunction.AICreateParkedATCAircraft, p__);
         }
@@ -1186,17 +1071,10 @@ namespace LanreTec.SimConnect
         /// <param name="RequestID">An ID for the request, used to identify which created aircraft this is a result for.</param>
         public void AICreateEnrouteATCAircraft(String szContainerTitle, String szTailNumber, int iFlightNumber, String szFlightPlanPath, double dFlightPlanPosition, [MarshalAs(UnmanagedType.U1)] Boolean bTouchAndGo, UInt32 RequestID)
         {
-            var x__szContainerTitle = new SParameterString(szContainerTitle);
-            var x__szTailNumber = new SParameterTailNumber(szTailNumber);
-            int x__iFlightNumber = (int)iFlightNumber;
             // Flight plan paths use the path-sized wrapper.
-            var x__szFlightPlanPath = new SParameterPath(szFlightPlanPath);
-            double x__dFlightPlanPosition = (double)dFlightPlanPosition;
             // Unlike the maskable flags elsewhere, this bool is packed as Boolean and not
             // converted to an Int32 1 or 0.
-            Boolean x__bTouchAndGo = (Boolean)bTouchAndGo;
-            UInt32 x__RequestID = (UInt32)RequestID;
-            var p__ = ParameterPack.Create(x__szContainerTitle, x__szTailNumber, x__iFlightNumber, x__szFlightPlanPath, x__dFlightPlanPosition, x__bTouchAndGo, x__RequestID);
+            var p__ = ParameterPack.Create(new SParameterString(szContainerTitle), new SParameterTailNumber(szTailNumber), iFlightNumber, new SParameterPath(szFlightPlanPath), dFlightPlanPosition, bTouchAndGo, RequestID);
 
             this._AddOnProvider.Call(SimConnectFunction.AICreateEnrouteATCAircraft, p__);
         }
@@ -1224,11 +1102,8 @@ namespace LanreTec.SimConnect
         /// <param name="RequestID">An ID for the request, used to identify which created aircraft this is a result for.</param>
         public void AICreateNonATCAircraft(String szContainerTitle, String szTailNumber, SIMCONNECT_DATA_INITPOSITION InitPos, UInt32 RequestID)
         {
-            var x__szContainerTitle = new SParameterString(szContainerTitle);
-            var x__szTailNumber = new SParameterTailNumber(szTailNumber);
-            UInt32 x__RequestID = (UInt32)RequestID;
             // InitPos is packed by value as a struct.
-            var p__ = ParameterPack.Create(x__szContainerTitle, x__szTailNumber, InitPos, x__RequestID);
+            var p__ = ParameterPack.Create(new SParameterString(szContainerTitle), new SParameterTailNumber(szTailNumber), InitPos, RequestID);
 
             this._AddOnProvider.Call(SimConnectFunction.AICreateNonATCAircraft, p__);
         }
@@ -1254,9 +1129,7 @@ namespace LanreTec.SimConnect
         /// <param name="RequestID">An ID for the request, used to identify which created aircraft this is a result for.</param>
         public void AICreateSimulatedObject(String szContainerTitle, SIMCONNECT_DATA_INITPOSITION InitPos, UInt32 RequestID)
         {
-            var x__szContainerTitle = new SParameterString(szContainerTitle);
-            UInt32 x__RequestID = (UInt32)RequestID;
-            var p__ = ParameterPack.Create(x__szContainerTitle, InitPos, x__RequestID);
+            var p__ = ParameterPack.Create(new SParameterString(szContainerTitle), InitPos, RequestID);
 
             this._AddOnProvider.Call(SimConnectFunction.AICreateSimulatedObject, p__);
         }
@@ -1278,9 +1151,7 @@ namespace LanreTec.SimConnect
         /// <param name="RequestID">An ID for the request, used to identify which created aircraft this is a result for.</param>
         public void AIReleaseControl(UInt32 ObjectID, UInt32 RequestID)
         {
-            UInt32 x__ObjectID = (UInt32)ObjectID;
-            UInt32 x__RequestID = (UInt32)RequestID;
-            var p__ = ParameterPack.Create(x__ObjectID, x__RequestID);
+            var p__ = ParameterPack.Create(ObjectID, RequestID);
 
             this._AddOnProvider.Call(SimConnectFunction.AIReleaseControl, p__);
         }
@@ -1302,9 +1173,7 @@ namespace LanreTec.SimConnect
         /// <param name="RequestID">An ID for the request, used to identify which removal this is a result for.</param>
         public void AIRemoveObject(UInt32 ObjectID, UInt32 RequestID)
         {
-            UInt32 x__ObjectID = (UInt32)ObjectID;
-            UInt32 x__RequestID = (UInt32)RequestID;
-            var p__ = ParameterPack.Create(x__ObjectID, x__RequestID);
+            var p__ = ParameterPack.Create(ObjectID, RequestID);
 
             this._AddOnProvider.Call(SimConnectFunction.AIRemoveObject, p__);
         }
@@ -1328,10 +1197,7 @@ namespace LanreTec.SimConnect
         /// <param name="RequestID">An ID for the request, used to identify which removal this is a result for.</param>
         public void AISetAircraftFlightPlan(UInt32 ObjectID, String szFlightPlanPath, UInt32 RequestID)
         {
-            UInt32 x__ObjectID = (UInt32)ObjectID;
-            var x__szFlightPlanPath = new SParameterPath(szFlightPlanPath);
-            UInt32 x__RequestID = (UInt32)RequestID;
-            var p__ = ParameterPack.Create(x__ObjectID, x__szFlightPlanPath, x__RequestID);
+            var p__ = ParameterPack.Create(ObjectID, new SParameterPath(szFlightPlanPath), RequestID);
 
             this._AddOnProvider.Call(SimConnectFunction.AISetAircraftFlightPlan, p__);
         }
@@ -1353,9 +1219,7 @@ namespace LanreTec.SimConnect
         /// <param name="guidInstanceId">The unique ID of a mission action.</param>
         public void ExecuteMissionAction(Guid guidInstanceId)
         {
-            Guid x__guidInstanceId = (Guid)guidInstanceId;
-
-            this._AddOnProvider.Call(SimConnectFunction.ExecuteMissionAction, x__guidInstanceId);
+            this._AddOnProvider.Call(SimConnectFunction.ExecuteMissionAction, guidInstanceId);
         }
 
         /// <summary>
@@ -1374,9 +1238,7 @@ namespace LanreTec.SimConnect
         /// <param name="guidInstanceId">The unique identifier for the mission action, this should match the identifier of the custom action that was received in the SIMCONNECT_RECV_CUSTOM_ACTION structure.</param>
         public void CompleteCustomMissionAction(Guid guidInstanceId)
         {
-            Guid x__guidInstanceId = (Guid)guidInstanceId;
-
-            this._AddOnProvider.Call(SimConnectFunction.CompleteCustomMissionAction, x__guidInstanceId);
+            this._AddOnProvider.Call(SimConnectFunction.CompleteCustomMissionAction, guidInstanceId);
         }
 
         /// <summary>
@@ -1384,13 +1246,7 @@ namespace LanreTec.SimConnect
         /// </summary>
         public void CameraSetRelative6DOF(float fDeltaX, float fDeltaY, float fDeltaZ, float fPitchDeg, float fBankDeg, float fHeadingDeg)
         {
-            float x__fDeltaX = (float)fDeltaX;
-            float x__fDeltaY = (float)fDeltaY;
-            float x__fDeltaZ = (float)fDeltaZ;
-            float x__fPitchDeg = (float)fPitchDeg;
-            float x__fBankDeg = (float)fBankDeg;
-            float x__fHeadingDeg = (float)fHeadingDeg;
-            var p__ = ParameterPack.Create(x__fDeltaX, x__fDeltaY, x__fDeltaZ, x__fPitchDeg, x__fBankDeg, x__fHeadingDeg);
+            var p__ = ParameterPack.Create(fDeltaX, fDeltaY, fDeltaZ, fPitchDeg, fBankDeg, fHeadingDeg);
 
             this._AddOnProvider.Call(SimConnectFunction.CameraSetRelative6DOF, p__);
         }
@@ -1414,10 +1270,7 @@ namespace LanreTec.SimConnect
         /// <param name="dwData">A user defined value relating to the event ID.</param>
         public void MenuAddItem(string szMenuItem, UInt32 MenuEventID, UInt32 dwData)
         {
-            var x__szMenuItem = new SParameterString(szMenuItem);
-            UInt32 x__MenuEventID = (UInt32)MenuEventID;
-            UInt32 x__dwData = (UInt32)dwData;
-            var p__ = ParameterPack.Create(x__szMenuItem, x__MenuEventID, x__dwData);
+            var p__ = ParameterPack.Create(new SParameterString(szMenuItem), MenuEventID, dwData);
 
             this._AddOnProvider.Call(SimConnectFunction.MenuAddItem, p__);
         }
@@ -1437,9 +1290,7 @@ namespace LanreTec.SimConnect
         /// <param name="MenuEventID">The ID of the client event linked to the Prepar3D menu item to delete.</param>
         public void MenuDeleteItem(UInt32 MenuEventID)
         {
-            UInt32 x__MenuEventID = (UInt32)MenuEventID;
-
-            this._AddOnProvider.Call(SimConnectFunction.MenuDeleteItem, x__MenuEventID);
+            this._AddOnProvider.Call(SimConnectFunction.MenuDeleteItem, MenuEventID);
         }
 
         /// <summary>
@@ -1463,11 +1314,7 @@ namespace LanreTec.SimConnect
         /// <param name="dwData">A user defined value relating to the event ID.</param>
         public void MenuAddSubItem(UInt32 MenuEventID, String szMenuItem, UInt32 SubMenuEventID, UInt32 dwData)
         {
-            UInt32 x__MenuEventID = (UInt32)MenuEventID;
-            var x__szMenuItem = new SParameterString(szMenuItem);
-            UInt32 x__SubMenuEventID = (UInt32)SubMenuEventID;
-            UInt32 x__dwData = (UInt32)dwData;
-            var p__ = ParameterPack.Create(x__MenuEventID, x__szMenuItem, x__SubMenuEventID, x__dwData);
+            var p__ = ParameterPack.Create(MenuEventID, new SParameterString(szMenuItem), SubMenuEventID, dwData);
 
             this._AddOnProvider.Call(SimConnectFunction.MenuAddSubItem, p__);
         }
@@ -1489,9 +1336,7 @@ namespace LanreTec.SimConnect
         /// <param name="SubMenuEventID">The ID of the client event linked to the Prepar3D sub menu item to delete.</param>
         public void MenuDeleteSubItem(UInt32 MenuEventID, UInt32 SubMenuEventID)
         {
-            UInt32 x__MenuEventID = (UInt32)MenuEventID;
-            UInt32 x__SubMenuEventID = (UInt32)SubMenuEventID;
-            var p__ = ParameterPack.Create(x__MenuEventID, x__SubMenuEventID);
+            var p__ = ParameterPack.Create(MenuEventID, SubMenuEventID);
 
             this._AddOnProvider.Call(SimConnectFunction.MenuDeleteSubItem, p__);
         }
@@ -1513,9 +1358,7 @@ namespace LanreTec.SimConnect
         /// <param name="szState">The string that defines the system state to retrieve.</param>
         public void RequestSystemState(UInt32 RequestID, string szState)
         {
-            UInt32 x__RequestID = (UInt32)RequestID;
-            var x__szState = new SParameterString(szState);
-            var p__ = ParameterPack.Create(x__RequestID, x__szState);
+            var p__ = ParameterPack.Create(RequestID, new SParameterString(szState));
 
             this._AddOnProvider.Call(SimConnectFunction.RequestSystemState, p__);
         }
@@ -1529,13 +1372,9 @@ namespace LanreTec.SimConnect
         /// <param name="szString">A string to use for some of the system state values.</param>
         public void SetSystemState(string szState, UInt32 dwInteger, float fFloat, string szString)
         {
-            var x__szState = new SParameterString(szState);
-            UInt32 x__dwInteger = (UInt32)dwInteger;
-            float x__fFloat = (float)fFloat;
             // szString uses the path-sized wrapper, so file paths can be passed as the state
             // value.
-            var x__szString = new SParameterPath(szString);
-            var p__ = ParameterPack.Create(x__szState, x__dwInteger, x__fFloat, x__szString);
+            var p__ = ParameterPack.Create(new SParameterString(szState), dwInteger, fFloat, new SParameterPath(szString));
 
             this._AddOnProvider.Call(SimConnectFunction.SetSystemState, p__);
         }
@@ -1557,9 +1396,7 @@ namespace LanreTec.SimConnect
         /// <param name="ClientDataID">A client defined ID that represents the client data area.</param>
         public void MapClientDataNameToID(string szClientDataName, UInt32 ClientDataID)
         {
-            var x__szClientDataName = new SParameterString(szClientDataName);
-            UInt32 x__ClientDataID = (UInt32)ClientDataID;
-            var p__ = ParameterPack.Create(x__szClientDataName, x__ClientDataID);
+            var p__ = ParameterPack.Create(new SParameterString(szClientDataName), ClientDataID);
 
             this._AddOnProvider.Call(SimConnectFunction.MapClientDataNameToID, p__);
         }
@@ -1587,10 +1424,7 @@ namespace LanreTec.SimConnect
         /// <param name="Flags">0, or one of the members of the SIMCONNECT_CREATE_CLIENT_DATA_FLAG enumeration type.</param>
         public void CreateClientData(UInt32 ClientDataID, UInt32 dwSize, SIMCONNECT_CREATE_CLIENT_DATA_FLAG Flags)
         {
-            UInt32 x__ClientDataID = (UInt32)ClientDataID;
-            UInt32 x__dwSize = (UInt32)dwSize;
-            SIMCONNECT_CREATE_CLIENT_DATA_FLAG x__Flags = (SIMCONNECT_CREATE_CLIENT_DATA_FLAG)Flags;
-            var p__ = ParameterPack.Create(x__ClientDataID, x__dwSize, x__Flags);
+            var p__ = ParameterPack.Create(ClientDataID, dwSize, Flags);
 
             this._AddOnProvider.Call(SimConnectFunction.CreateClientData, p__);
         }
@@ -1664,13 +1498,8 @@ namespace LanreTec.SimConnect
                 this._RealCallbackProvider.IncMemberPos(DefineID, DatumID, DefinitionKind.ClientDataDefinition, type);
             }
 
-            UInt32 x__DefineID = (UInt32)DefineID;
-            UInt32 x__dwOffset = (UInt32)dwOffset;
             // Sent as a signed int, so type codes reach the native side as their negative values.
-            int x__dwSizeOrType = (int)dwSizeOrType;
-            float x__fEpsilon = (float)fEpsilon;
-            UInt32 x__DatumID = (UInt32)DatumID;
-            var p__ = ParameterPack.Create(x__DefineID, x__dwOffset, x__dwSizeOrType, x__fEpsilon, x__DatumID);
+            var p__ = ParameterPack.Create(DefineID, dwOffset, dwSizeOrType, fEpsilon, DatumID);
 
             this._AddOnProvider.Call(SimConnectFunction.AddToClientDataDefinition, p__);
         }
@@ -1690,11 +1519,9 @@ namespace LanreTec.SimConnect
         /// <param name="DefineID">The ID of the client defined data definition.</param>
         public void ClearClientDataDefinition(UInt32 DefineID)
         {
-            UInt32 x__DefineID = (UInt32)DefineID;
-
             // Only the native definition is cleared here. Nothing is removed from
             // _RealCallbackProvider in this method.
-            this._AddOnProvider.Call(SimConnectFunction.ClearClientDataDefinition, x__DefineID);
+            this._AddOnProvider.Call(SimConnectFunction.ClearClientDataDefinition, DefineID);
         }
 
         /// <summary>
@@ -1725,15 +1552,7 @@ namespace LanreTec.SimConnect
         /// <param name="limit">0 indicates infinite. This is number of times to repeat the origin interval combination.</param>
         public void RequestClientData(UInt32 ClientDataID, UInt32 RequestID, UInt32 DefineID, SIMCONNECT_CLIENT_DATA_PERIOD Period, SIMCONNECT_CLIENT_DATA_REQUEST_FLAG Flags, UInt32 origin, UInt32 interval, UInt32 limit)
         {
-            UInt32 x__ClientDataID = (UInt32)ClientDataID;
-            UInt32 x__RequestID = (UInt32)RequestID;
-            UInt32 x__DefineID = (UInt32)DefineID;
-            SIMCONNECT_CLIENT_DATA_PERIOD x__Period = (SIMCONNECT_CLIENT_DATA_PERIOD)Period;
-            SIMCONNECT_CLIENT_DATA_REQUEST_FLAG x__Flags = (SIMCONNECT_CLIENT_DATA_REQUEST_FLAG)Flags;
-            UInt32 x__origin = (UInt32)origin;
-            UInt32 x__interval = (UInt32)interval;
-            UInt32 x__limit = (UInt32)limit;
-            var p__ = ParameterPack.Create(x__ClientDataID, x__RequestID, x__DefineID, x__Period, x__Flags, x__origin, x__interval, x__limit);
+            var p__ = ParameterPack.Create(ClientDataID, RequestID, DefineID, Period, Flags, origin, interval, limit);
 
             this._AddOnProvider.Call(SimConnectFunction.RequestClientData, p__);
         }
@@ -1785,9 +1604,7 @@ namespace LanreTec.SimConnect
         /// <param name="szFileName">A null-terminated string of no more than MAX_PATH characters containing a valid Prepar3D flight filename (with the .FLT extension included).</param>
         public void FlightLoad(string szFileName)
         {
-            var x__szFileName = new SParameterPath(szFileName);
-
-            this._AddOnProvider.Call(SimConnectFunction.FlightLoad, x__szFileName);
+            this._AddOnProvider.Call(SimConnectFunction.FlightLoad, new SParameterPath(szFileName));
         }
 
         /// <summary>
@@ -1799,14 +1616,10 @@ namespace LanreTec.SimConnect
         /// <param name="Flags">At present this parameter must be 0.</param>
         public void FlightSave(String szFileName, String szTitle, String szDescription, UInt32 Flags)
         {
-            var x__szFileName = new SParameterPath(szFileName);
             // The title also uses the path-sized wrapper, so it has the same length limit as the
             // filename.
-            var x__szTitle = new SParameterPath(szTitle);
             // The description uses its own wrapper, which is longer than the path one.
-            var x__szDescription = new SParameterDescription(szDescription);
-            UInt32 x__Flags = (UInt32)Flags;
-            var p__ = ParameterPack.Create(x__szFileName, x__szTitle, x__szDescription, x__Flags);
+            var p__ = ParameterPack.Create(new SParameterPath(szFileName), new SParameterPath(szTitle), new SParameterDescription(szDescription), Flags);
 
             this._AddOnProvider.Call(SimConnectFunction.FlightSave, p__);
         }
@@ -1817,9 +1630,7 @@ namespace LanreTec.SimConnect
         /// <param name="szFileName">A null-terminated string of no more than MAX_PATH characters containing a valid flight plan filename (with the .PLN extension included).</param>
         public void FlightPlanLoad(string szFileName)
         {
-            var x__szFileName = new SParameterPath(szFileName);
-
-            this._AddOnProvider.Call(SimConnectFunction.FlightPlanLoad, x__szFileName);
+            this._AddOnProvider.Call(SimConnectFunction.FlightPlanLoad, new SParameterPath(szFileName));
         }
 
         /// <summary>
@@ -1860,9 +1671,7 @@ namespace LanreTec.SimConnect
         /// </summary>
         public void SubscribeToFacilities(SIMCONNECT_FACILITY_LIST_TYPE type, UInt32 RequestID)
         {
-            SIMCONNECT_FACILITY_LIST_TYPE x__type = (SIMCONNECT_FACILITY_LIST_TYPE)type;
-            UInt32 x__RequestID = (UInt32)RequestID;
-            var p__ = ParameterPack.Create(x__type, x__RequestID);
+            var p__ = ParameterPack.Create(type, RequestID);
 
             this._AddOnProvider.Call(SimConnectFunction.SubscribeToFacilities, p__);
         }
@@ -1875,9 +1684,7 @@ namespace LanreTec.SimConnect
         /// <param name="type">A member of the SIMCONNECT_FACILITY_LIST_TYPE enumeration type.</param>
         public void UnsubscribeToFacilities(SIMCONNECT_FACILITY_LIST_TYPE type)
         {
-            SIMCONNECT_FACILITY_LIST_TYPE x__type = (SIMCONNECT_FACILITY_LIST_TYPE)type;
-
-            this._AddOnProvider.Call(SimConnectFunction.UnsubscribeToFacilities, x__type);
+            this._AddOnProvider.Call(SimConnectFunction.UnsubscribeToFacilities, type);
         }
 
         /// <summary>
@@ -1892,9 +1699,7 @@ namespace LanreTec.SimConnect
         /// </summary>
         public void RequestFacilitiesList(SIMCONNECT_FACILITY_LIST_TYPE type, UInt32 RequestID)
         {
-            SIMCONNECT_FACILITY_LIST_TYPE x__type = (SIMCONNECT_FACILITY_LIST_TYPE)type;
-            UInt32 x__RequestID = (UInt32)RequestID;
-            var p__ = ParameterPack.Create(x__type, x__RequestID);
+            var p__ = ParameterPack.Create(type, RequestID);
 
             this._AddOnProvider.Call(SimConnectFunction.RequestFacilitiesList, p__);
         }
