@@ -221,9 +221,9 @@ namespace LanreTec.SimConnect
         {
             // Strings are wrapped in SParameterString so they are sent as fixed-size parameters
             // rather than managed references.
-            var p__ = ParameterPack.Create(EventID, new SParameterString(EventName));
+            var args = ParameterPack.Create(EventID, new SParameterString(EventName));
 
-            this._AddOnProvider.Call(SimConnectFunction.MapClientEventToSimEvent, p__);
+            this._AddOnProvider.Call(SimConnectFunction.MapClientEventToSimEvent, args);
         }
 
         /// <summary>
@@ -250,9 +250,9 @@ namespace LanreTec.SimConnect
         /// <param name="Flags">A member of the SIMCONNECT_EVENT_FLAG enumeration type.</param>
         public void TransmitClientEvent(UInt32 ObjectID, UInt32 EventID, UInt32 dwData, UInt32 GroupID, SIMCONNECT_EVENT_FLAG Flags)
         {
-            var p__ = ParameterPack.Create(ObjectID, EventID, dwData, GroupID, Flags);
+            var args = ParameterPack.Create(ObjectID, EventID, dwData, GroupID, Flags);
 
-            this._AddOnProvider.Call(SimConnectFunction.TransmitClientEvent, p__);
+            this._AddOnProvider.Call(SimConnectFunction.TransmitClientEvent, args);
         }
 
         /// <summary>
@@ -272,9 +272,9 @@ namespace LanreTec.SimConnect
         /// <param name="dwState">SIMCONNECT_STATE_ON or SIMCONNECT_STATE_OFF </param>
         public void SetSystemEventState(UInt32 EventID, SIMCONNECT_STATE dwState)
         {
-            var p__ = ParameterPack.Create(EventID, dwState);
+            var args = ParameterPack.Create(EventID, dwState);
 
-            this._AddOnProvider.Call(SimConnectFunction.SetSystemEventState, p__);
+            this._AddOnProvider.Call(SimConnectFunction.SetSystemEventState, args);
         }
 
         /// <param name="GroupID">The ID of the client group.</param>
@@ -292,9 +292,9 @@ namespace LanreTec.SimConnect
         {
             // The native side expects a 32-bit integer here, so true becomes 1 and false becomes
             // 0.
-            var p__ = ParameterPack.Create(GroupID, EventID, ((bMaskable == true) ? 1 : 0));
+            var args = ParameterPack.Create(GroupID, EventID, ((bMaskable == true) ? 1 : 0));
 
-            this._AddOnProvider.Call(SimConnectFunction.AddClientEventToNotificationGroup, p__);
+            this._AddOnProvider.Call(SimConnectFunction.AddClientEventToNotificationGroup, args);
         }
 
         /// <summary>
@@ -314,9 +314,9 @@ namespace LanreTec.SimConnect
         /// <param name="EventID">The ID of the event to be removed from the notification group.</param>
         public void RemoveClientEvent(UInt32 GroupID, UInt32 EventID)
         {
-            var p__ = ParameterPack.Create(GroupID, EventID);
+            var args = ParameterPack.Create(GroupID, EventID);
 
-            this._AddOnProvider.Call(SimConnectFunction.RemoveClientEvent, p__);
+            this._AddOnProvider.Call(SimConnectFunction.RemoveClientEvent, args);
         }
 
         /// <summary>
@@ -336,9 +336,9 @@ namespace LanreTec.SimConnect
         /// <param name="uPriority">The required priority, this can be one of the above defined priorities, or a value that the caller has chosen as its own priority value. </param>
         public void SetNotificationGroupPriority(UInt32 GroupID, UInt32 uPriority)
         {
-            var p__ = ParameterPack.Create(GroupID, uPriority);
+            var args = ParameterPack.Create(GroupID, uPriority);
 
-            this._AddOnProvider.Call(SimConnectFunction.SetNotificationGroupPriority, p__);
+            this._AddOnProvider.Call(SimConnectFunction.SetNotificationGroupPriority, args);
         }
 
         /// <summary>
@@ -373,9 +373,9 @@ namespace LanreTec.SimConnect
         /// <param name="Flags">A member of the SIMCONNET_GROUP_FLAG enumeration type.</param>
         public void RequestNotificationGroup(UInt32 GroupID, UInt32 dwReserved, UInt32 Flags)
         {
-            var p__ = ParameterPack.Create(GroupID, dwReserved, Flags);
+            var args = ParameterPack.Create(GroupID, dwReserved, Flags);
 
-            this._AddOnProvider.Call(SimConnectFunction.RequestNotificationGroup, p__);
+            this._AddOnProvider.Call(SimConnectFunction.RequestNotificationGroup, args);
         }
 
         /// <summary>
@@ -400,9 +400,9 @@ namespace LanreTec.SimConnect
             // this DefineID. Calling it twice adds the datum twice.
             this._RealCallbackProvider.IncMemberPos(DefineID, DatumID, DefinitionKind.DataDefinition, (int)DatumType, _SimType);
 
-            var p__ = ParameterPack.Create(DefineID, new SParameterString(DatumName), new SParameterString(UnitsName), DatumType, fEpsilon, DatumID);
+            var args = ParameterPack.Create(DefineID, new SParameterString(DatumName), new SParameterString(UnitsName), DatumType, fEpsilon, DatumID);
 
-            this._AddOnProvider.Call(SimConnectFunction.AddToDataDefinition, p__);
+            this._AddOnProvider.Call(SimConnectFunction.AddToDataDefinition, args);
         }
 
         /// <summary>
@@ -460,9 +460,9 @@ namespace LanreTec.SimConnect
         /// <param name="limit">0 indicates infinite. This is number of times to repeat the origin interval combination.</param>
         public void RequestDataOnSimObject(UInt32 RequestID, UInt32 DefineID, UInt32 ObjectID, SIMCONNECT_PERIOD Period, SIMCONNECT_DATA_REQUEST_FLAG Flags, UInt32 origin, UInt32 interval, UInt32 limit)
         {
-            var p__ = ParameterPack.Create(RequestID, DefineID, ObjectID, Period, Flags, origin, interval, limit);
+            var args = ParameterPack.Create(RequestID, DefineID, ObjectID, Period, Flags, origin, interval, limit);
 
-            this._AddOnProvider.Call(SimConnectFunction.RequestDataOnSimObject, p__);
+            this._AddOnProvider.Call(SimConnectFunction.RequestDataOnSimObject, args);
         }
 
         /// <summary>
@@ -487,9 +487,9 @@ namespace LanreTec.SimConnect
         /// <param name="type">A member of the SIMCONNECT_SIMOBJECT_TYPE enumeration type.</param>
         public void RequestDataOnSimObjectType(UInt32 RequestID, UInt32 DefineID, UInt32 dwRadiusMeters, SIMCONNECT_SIMOBJECT_TYPE type)
         {
-            var p__ = ParameterPack.Create(RequestID, DefineID, dwRadiusMeters, type);
+            var args = ParameterPack.Create(RequestID, DefineID, dwRadiusMeters, type);
 
-            this._AddOnProvider.Call(SimConnectFunction.RequestDataOnSimObjectType, p__);
+            this._AddOnProvider.Call(SimConnectFunction.RequestDataOnSimObjectType, args);
         }
 
         /// <summary>
@@ -528,10 +528,10 @@ namespace LanreTec.SimConnect
             // the bytes.
             bytes = this._RealCallbackProvider.ToBytesByDataDefine(DefineID, DefinitionKind.DataDefinition, pDataSet, out length, out fullLength);
 
-            var p__ = ParameterPack.Create(x__DefineID, x__ObjectID, x__Flags, length, fullLength);
+            var args = ParameterPack.Create(x__DefineID, x__ObjectID, x__Flags, length, fullLength);
 
             // The byte buffer travels beside the parameter pack and is not packed into it.
-            this._AddOnProvider.Call(SimConnectFunction.SetDataOnSimObject, p__, bytes);
+            this._AddOnProvider.Call(SimConnectFunction.SetDataOnSimObject, args, bytes);
         }
 
         /// <summary>
@@ -563,9 +563,9 @@ namespace LanreTec.SimConnect
             // An empty string is wrapped as it is. The native side treats it as a request to
             // unmap.
             // Converted to 1 or 0 as a 32-bit integer, as in AddClientEventToNotificationGroup.
-            var p__ = ParameterPack.Create(GroupID, new SParameterString(szInputDefinition), DownEventID, DownValue, UpEventID, UpValue, ((bMaskable == true) ? 1 : 0));
+            var args = ParameterPack.Create(GroupID, new SParameterString(szInputDefinition), DownEventID, DownValue, UpEventID, UpValue, ((bMaskable == true) ? 1 : 0));
 
-            this._AddOnProvider.Call(SimConnectFunction.MapInputEventToClientEvent, p__);
+            this._AddOnProvider.Call(SimConnectFunction.MapInputEventToClientEvent, args);
         }
 
         /// <summary>
@@ -585,9 +585,9 @@ namespace LanreTec.SimConnect
         /// <param name="uPriority">The required priority, see SetNotificationGroupPriority for a list of priorities reserved by Prepar3D.</param>
         public void SetInputGroupPriority(UInt32 GroupID, UInt32 uPriority)
         {
-            var p__ = ParameterPack.Create(GroupID, uPriority);
+            var args = ParameterPack.Create(GroupID, uPriority);
 
-            this._AddOnProvider.Call(SimConnectFunction.SetInputGroupPriority, p__);
+            this._AddOnProvider.Call(SimConnectFunction.SetInputGroupPriority, args);
         }
 
         /// <summary>
@@ -607,9 +607,9 @@ namespace LanreTec.SimConnect
         /// <param name="szInputDefinition">A string containing the device ID and input event.</param>
         public void RemoveInputEvent(UInt32 GroupID, String szInputDefinition)
         {
-            var p__ = ParameterPack.Create(GroupID, new SParameterString(szInputDefinition));
+            var args = ParameterPack.Create(GroupID, new SParameterString(szInputDefinition));
 
-            this._AddOnProvider.Call(SimConnectFunction.RemoveInputEvent, p__);
+            this._AddOnProvider.Call(SimConnectFunction.RemoveInputEvent, args);
         }
 
         /// <summary>
@@ -647,9 +647,9 @@ namespace LanreTec.SimConnect
         /// <param name="dwState">A member of the SIMCONNECT_STATE enumeration type.</param>
         public void SetInputGroupState(UInt32 GroupID, UInt32 dwState)
         {
-            var p__ = ParameterPack.Create(GroupID, dwState);
+            var args = ParameterPack.Create(GroupID, dwState);
 
-            this._AddOnProvider.Call(SimConnectFunction.SetInputGroupState, p__);
+            this._AddOnProvider.Call(SimConnectFunction.SetInputGroupState, args);
         }
 
         /// <summary>
@@ -673,9 +673,9 @@ namespace LanreTec.SimConnect
         /// <param name="szKeyChoice3">Alternative reserved key combination.</param>
         public void RequestReservedKey(UInt32 EventID, String szKeyChoice1, String szKeyChoice2, String szKeyChoice3)
         {
-            var p__ = ParameterPack.Create(EventID, new SParameterString(szKeyChoice1), new SParameterString(szKeyChoice2), new SParameterString(szKeyChoice3));
+            var args = ParameterPack.Create(EventID, new SParameterString(szKeyChoice1), new SParameterString(szKeyChoice2), new SParameterString(szKeyChoice3));
 
-            this._AddOnProvider.Call(SimConnectFunction.RequestReservedKey, p__);
+            this._AddOnProvider.Call(SimConnectFunction.RequestReservedKey, args);
         }
 
         /// <summary>
@@ -701,9 +701,9 @@ namespace LanreTec.SimConnect
         /// <param name="SystemEventName">A string containing the name of a Prepar3D system event to subscribe to.</param>
         public void SubscribeToSystemEvent(UInt32 EventID, String SystemEventName)
         {
-            var p__ = ParameterPack.Create(EventID, new SParameterString(SystemEventName));
+            var args = ParameterPack.Create(EventID, new SParameterString(SystemEventName));
 
-            this._AddOnProvider.Call(SimConnectFunction.SubscribeToSystemEvent, p__);
+            this._AddOnProvider.Call(SimConnectFunction.SubscribeToSystemEvent, args);
         }
 
         /// <summary>
@@ -745,9 +745,9 @@ namespace LanreTec.SimConnect
         /// <param name="alt">The altitude, measured in feet above mean sea level (for example, for an end point).</param>
         public void WeatherRequestInterpolatedObservation(UInt32 RequestID, float lat, float lon, float alt)
         {
-            var p__ = ParameterPack.Create(RequestID, lat, lon, alt);
+            var args = ParameterPack.Create(RequestID, lat, lon, alt);
 
-            this._AddOnProvider.Call(SimConnectFunction.WeatherRequestInterpolatedObservation, p__);
+            this._AddOnProvider.Call(SimConnectFunction.WeatherRequestInterpolatedObservation, args);
         }
 
         /// <summary>
@@ -769,9 +769,9 @@ namespace LanreTec.SimConnect
         {
             // ICAO codes use their own fixed-length wrapper, unlike plain names, which use
             // SParameterString.
-            var p__ = ParameterPack.Create(RequestID, new SParameterIcao(szICAO));
+            var args = ParameterPack.Create(RequestID, new SParameterIcao(szICAO));
 
-            this._AddOnProvider.Call(SimConnectFunction.WeatherRequestObservationAtStation, p__);
+            this._AddOnProvider.Call(SimConnectFunction.WeatherRequestObservationAtStation, args);
         }
 
         /// <summary>
@@ -793,9 +793,9 @@ namespace LanreTec.SimConnect
         /// <param name="lon">A valid longitude.</param>
         public void WeatherRequestObservationAtNearestStation(UInt32 RequestID, float lat, float lon)
         {
-            var p__ = ParameterPack.Create(RequestID, lat, lon);
+            var args = ParameterPack.Create(RequestID, lat, lon);
 
-            this._AddOnProvider.Call(SimConnectFunction.WeatherRequestObservationAtNearestStation, p__);
+            this._AddOnProvider.Call(SimConnectFunction.WeatherRequestObservationAtNearestStation, args);
         }
 
         /// <summary>
@@ -823,9 +823,9 @@ namespace LanreTec.SimConnect
         /// <param name="alt">The altitude, measured in meters for the location of the weather station.</param>
         public void WeatherCreateStation(UInt32 RequestID, String szICAO, String szName, float lat, float lon, float alt)
         {
-            var p__ = ParameterPack.Create(RequestID, new SParameterIcao(szICAO), new SParameterString(szName), lat, lon, alt);
+            var args = ParameterPack.Create(RequestID, new SParameterIcao(szICAO), new SParameterString(szName), lat, lon, alt);
 
-            this._AddOnProvider.Call(SimConnectFunction.WeatherCreateStation, p__);
+            this._AddOnProvider.Call(SimConnectFunction.WeatherCreateStation, args);
         }
 
         /// <summary>
@@ -845,9 +845,9 @@ namespace LanreTec.SimConnect
         /// <param name="szICAO">The ICAO identifier for the weather station to remove. No more than 8 characters.</param>
         public void WeatherRemoveStation(UInt32 RequestID, String szICAO)
         {
-            var p__ = ParameterPack.Create(RequestID, new SParameterIcao(szICAO));
+            var args = ParameterPack.Create(RequestID, new SParameterIcao(szICAO));
 
-            this._AddOnProvider.Call(SimConnectFunction.WeatherRemoveStation, p__);
+            this._AddOnProvider.Call(SimConnectFunction.WeatherRemoveStation, args);
         }
 
         /// <summary>
@@ -873,9 +873,9 @@ namespace LanreTec.SimConnect
         /// <param name="dwSeconds">The number of seconds that the metar would be valid for. Currently the weather manager does not implement support for this parameter so this value should always be 0.</param>
         public void WeatherSetModeServer(UInt32 dwPort, UInt32 dwSeconds)
         {
-            var p__ = ParameterPack.Create(dwPort, dwSeconds);
+            var args = ParameterPack.Create(dwPort, dwSeconds);
 
-            this._AddOnProvider.Call(SimConnectFunction.WeatherSetModeServer, p__);
+            this._AddOnProvider.Call(SimConnectFunction.WeatherSetModeServer, args);
         }
 
         /// <summary>
@@ -949,9 +949,9 @@ namespace LanreTec.SimConnect
         /// <param name="dwFlags">A member of the SIMCONNECT_WEATHER_CLOUD_STATE_FLAG enumeration type.</param>
         public void WeatherRequestCloudState(UInt32 RequestID, float minLat, float minLon, float minAlt, float maxLat, float maxLon, float maxAlt, UInt32 dwFlags)
         {
-            var p__ = ParameterPack.Create(RequestID, minLat, minLon, minAlt, maxLat, maxLon, maxAlt, dwFlags);
+            var args = ParameterPack.Create(RequestID, minLat, minLon, minAlt, maxLat, maxLon, maxAlt, dwFlags);
 
-            this._AddOnProvider.Call(SimConnectFunction.WeatherRequestCloudState, p__);
+            this._AddOnProvider.Call(SimConnectFunction.WeatherRequestCloudState, args);
         }
 
         /// <summary>
@@ -997,9 +997,9 @@ namespace LanreTec.SimConnect
         {
             // The argument order must match the native signature exactly. Every argument is a
             // float except RequestID.
-            var p__ = ParameterPack.Create(RequestID, lat, lon, alt, radius, height, coreRate, coreTurbulence, sinkRate, sinkTurbulence, coreSize, coreTransitionSize, sinkLayerSize, sinkTransitionSize);
+            var args = ParameterPack.Create(RequestID, lat, lon, alt, radius, height, coreRate, coreTurbulence, sinkRate, sinkTurbulence, coreSize, coreTransitionSize, sinkLayerSize, sinkTransitionSize);
 
-            this._AddOnProvider.Call(SimConnectFunction.WeatherCreateThermal, p__);
+            this._AddOnProvider.Call(SimConnectFunction.WeatherCreateThermal, args);
         }
 
         /// <summary>
@@ -1035,9 +1035,9 @@ namespace LanreTec.SimConnect
         public void AICreateParkedATCAircraft(String szContainerTitle, String szTailNumber, String szAirportID, UInt32 RequestID)
         {
             // Tail numbers have their own fixed-length wrapper.
-            var p__ = ParameterPack.Create(new SParameterString(szContainerTitle), new SParameterTailNumber(szTailNumber), new SParameterIcao(szAirportID), RequestID);
+            var args = ParameterPack.Create(new SParameterString(szContainerTitle), new SParameterTailNumber(szTailNumber), new SParameterIcao(szAirportID), RequestID);
 
-            this._AddOnProvider.Call(SimConnectFunction.AICreateParkedATCAircraft, p__);
+            this._AddOnProvider.Call(SimConnectFunction.AICreateParkedATCAircraft, args);
         }
 
         /// <summary>
@@ -1074,9 +1074,9 @@ namespace LanreTec.SimConnect
             // Flight plan paths use the path-sized wrapper.
             // Unlike the maskable flags elsewhere, this bool is packed as Boolean and not
             // converted to an Int32 1 or 0.
-            var p__ = ParameterPack.Create(new SParameterString(szContainerTitle), new SParameterTailNumber(szTailNumber), iFlightNumber, new SParameterPath(szFlightPlanPath), dFlightPlanPosition, bTouchAndGo, RequestID);
+            var args = ParameterPack.Create(new SParameterString(szContainerTitle), new SParameterTailNumber(szTailNumber), iFlightNumber, new SParameterPath(szFlightPlanPath), dFlightPlanPosition, bTouchAndGo, RequestID);
 
-            this._AddOnProvider.Call(SimConnectFunction.AICreateEnrouteATCAircraft, p__);
+            this._AddOnProvider.Call(SimConnectFunction.AICreateEnrouteATCAircraft, args);
         }
 
         /// <summary>
@@ -1103,9 +1103,9 @@ namespace LanreTec.SimConnect
         public void AICreateNonATCAircraft(String szContainerTitle, String szTailNumber, SIMCONNECT_DATA_INITPOSITION InitPos, UInt32 RequestID)
         {
             // InitPos is packed by value as a struct.
-            var p__ = ParameterPack.Create(new SParameterString(szContainerTitle), new SParameterTailNumber(szTailNumber), InitPos, RequestID);
+            var args = ParameterPack.Create(new SParameterString(szContainerTitle), new SParameterTailNumber(szTailNumber), InitPos, RequestID);
 
-            this._AddOnProvider.Call(SimConnectFunction.AICreateNonATCAircraft, p__);
+            this._AddOnProvider.Call(SimConnectFunction.AICreateNonATCAircraft, args);
         }
 
         /// <summary>
@@ -1129,9 +1129,9 @@ namespace LanreTec.SimConnect
         /// <param name="RequestID">An ID for the request, used to identify which created aircraft this is a result for.</param>
         public void AICreateSimulatedObject(String szContainerTitle, SIMCONNECT_DATA_INITPOSITION InitPos, UInt32 RequestID)
         {
-            var p__ = ParameterPack.Create(new SParameterString(szContainerTitle), InitPos, RequestID);
+            var args = ParameterPack.Create(new SParameterString(szContainerTitle), InitPos, RequestID);
 
-            this._AddOnProvider.Call(SimConnectFunction.AICreateSimulatedObject, p__);
+            this._AddOnProvider.Call(SimConnectFunction.AICreateSimulatedObject, args);
         }
 
         /// <summary>
@@ -1151,9 +1151,9 @@ namespace LanreTec.SimConnect
         /// <param name="RequestID">An ID for the request, used to identify which created aircraft this is a result for.</param>
         public void AIReleaseControl(UInt32 ObjectID, UInt32 RequestID)
         {
-            var p__ = ParameterPack.Create(ObjectID, RequestID);
+            var args = ParameterPack.Create(ObjectID, RequestID);
 
-            this._AddOnProvider.Call(SimConnectFunction.AIReleaseControl, p__);
+            this._AddOnProvider.Call(SimConnectFunction.AIReleaseControl, args);
         }
 
         /// <summary>
@@ -1173,9 +1173,9 @@ namespace LanreTec.SimConnect
         /// <param name="RequestID">An ID for the request, used to identify which removal this is a result for.</param>
         public void AIRemoveObject(UInt32 ObjectID, UInt32 RequestID)
         {
-            var p__ = ParameterPack.Create(ObjectID, RequestID);
+            var args = ParameterPack.Create(ObjectID, RequestID);
 
-            this._AddOnProvider.Call(SimConnectFunction.AIRemoveObject, p__);
+            this._AddOnProvider.Call(SimConnectFunction.AIRemoveObject, args);
         }
 
         /// <summary>
@@ -1197,9 +1197,9 @@ namespace LanreTec.SimConnect
         /// <param name="RequestID">An ID for the request, used to identify which removal this is a result for.</param>
         public void AISetAircraftFlightPlan(UInt32 ObjectID, String szFlightPlanPath, UInt32 RequestID)
         {
-            var p__ = ParameterPack.Create(ObjectID, new SParameterPath(szFlightPlanPath), RequestID);
+            var args = ParameterPack.Create(ObjectID, new SParameterPath(szFlightPlanPath), RequestID);
 
-            this._AddOnProvider.Call(SimConnectFunction.AISetAircraftFlightPlan, p__);
+            this._AddOnProvider.Call(SimConnectFunction.AISetAircraftFlightPlan, args);
         }
 
         /// <summary>
@@ -1246,9 +1246,9 @@ namespace LanreTec.SimConnect
         /// </summary>
         public void CameraSetRelative6DOF(float fDeltaX, float fDeltaY, float fDeltaZ, float fPitchDeg, float fBankDeg, float fHeadingDeg)
         {
-            var p__ = ParameterPack.Create(fDeltaX, fDeltaY, fDeltaZ, fPitchDeg, fBankDeg, fHeadingDeg);
+            var args = ParameterPack.Create(fDeltaX, fDeltaY, fDeltaZ, fPitchDeg, fBankDeg, fHeadingDeg);
 
-            this._AddOnProvider.Call(SimConnectFunction.CameraSetRelative6DOF, p__);
+            this._AddOnProvider.Call(SimConnectFunction.CameraSetRelative6DOF, args);
         }
 
         /// <summary>
@@ -1270,9 +1270,9 @@ namespace LanreTec.SimConnect
         /// <param name="dwData">A user defined value relating to the event ID.</param>
         public void MenuAddItem(string szMenuItem, UInt32 MenuEventID, UInt32 dwData)
         {
-            var p__ = ParameterPack.Create(new SParameterString(szMenuItem), MenuEventID, dwData);
+            var args = ParameterPack.Create(new SParameterString(szMenuItem), MenuEventID, dwData);
 
-            this._AddOnProvider.Call(SimConnectFunction.MenuAddItem, p__);
+            this._AddOnProvider.Call(SimConnectFunction.MenuAddItem, args);
         }
 
         /// <summary>
@@ -1314,9 +1314,9 @@ namespace LanreTec.SimConnect
         /// <param name="dwData">A user defined value relating to the event ID.</param>
         public void MenuAddSubItem(UInt32 MenuEventID, String szMenuItem, UInt32 SubMenuEventID, UInt32 dwData)
         {
-            var p__ = ParameterPack.Create(MenuEventID, new SParameterString(szMenuItem), SubMenuEventID, dwData);
+            var args = ParameterPack.Create(MenuEventID, new SParameterString(szMenuItem), SubMenuEventID, dwData);
 
-            this._AddOnProvider.Call(SimConnectFunction.MenuAddSubItem, p__);
+            this._AddOnProvider.Call(SimConnectFunction.MenuAddSubItem, args);
         }
 
         /// <summary>
@@ -1336,9 +1336,9 @@ namespace LanreTec.SimConnect
         /// <param name="SubMenuEventID">The ID of the client event linked to the Prepar3D sub menu item to delete.</param>
         public void MenuDeleteSubItem(UInt32 MenuEventID, UInt32 SubMenuEventID)
         {
-            var p__ = ParameterPack.Create(MenuEventID, SubMenuEventID);
+            var args = ParameterPack.Create(MenuEventID, SubMenuEventID);
 
-            this._AddOnProvider.Call(SimConnectFunction.MenuDeleteSubItem, p__);
+            this._AddOnProvider.Call(SimConnectFunction.MenuDeleteSubItem, args);
         }
 
         /// <summary>
@@ -1358,9 +1358,9 @@ namespace LanreTec.SimConnect
         /// <param name="szState">The string that defines the system state to retrieve.</param>
         public void RequestSystemState(UInt32 RequestID, string szState)
         {
-            var p__ = ParameterPack.Create(RequestID, new SParameterString(szState));
+            var args = ParameterPack.Create(RequestID, new SParameterString(szState));
 
-            this._AddOnProvider.Call(SimConnectFunction.RequestSystemState, p__);
+            this._AddOnProvider.Call(SimConnectFunction.RequestSystemState, args);
         }
 
         /// <summary>
@@ -1374,9 +1374,9 @@ namespace LanreTec.SimConnect
         {
             // szString uses the path-sized wrapper, so file paths can be passed as the state
             // value.
-            var p__ = ParameterPack.Create(new SParameterString(szState), dwInteger, fFloat, new SParameterPath(szString));
+            var args = ParameterPack.Create(new SParameterString(szState), dwInteger, fFloat, new SParameterPath(szString));
 
-            this._AddOnProvider.Call(SimConnectFunction.SetSystemState, p__);
+            this._AddOnProvider.Call(SimConnectFunction.SetSystemState, args);
         }
 
         /// <summary>
@@ -1396,9 +1396,9 @@ namespace LanreTec.SimConnect
         /// <param name="ClientDataID">A client defined ID that represents the client data area.</param>
         public void MapClientDataNameToID(string szClientDataName, UInt32 ClientDataID)
         {
-            var p__ = ParameterPack.Create(new SParameterString(szClientDataName), ClientDataID);
+            var args = ParameterPack.Create(new SParameterString(szClientDataName), ClientDataID);
 
-            this._AddOnProvider.Call(SimConnectFunction.MapClientDataNameToID, p__);
+            this._AddOnProvider.Call(SimConnectFunction.MapClientDataNameToID, args);
         }
 
         /// <summary>
@@ -1424,9 +1424,9 @@ namespace LanreTec.SimConnect
         /// <param name="Flags">0, or one of the members of the SIMCONNECT_CREATE_CLIENT_DATA_FLAG enumeration type.</param>
         public void CreateClientData(UInt32 ClientDataID, UInt32 dwSize, SIMCONNECT_CREATE_CLIENT_DATA_FLAG Flags)
         {
-            var p__ = ParameterPack.Create(ClientDataID, dwSize, Flags);
+            var args = ParameterPack.Create(ClientDataID, dwSize, Flags);
 
-            this._AddOnProvider.Call(SimConnectFunction.CreateClientData, p__);
+            this._AddOnProvider.Call(SimConnectFunction.CreateClientData, args);
         }
 
         /// <summary>
@@ -1499,9 +1499,9 @@ namespace LanreTec.SimConnect
             }
 
             // Sent as a signed int, so type codes reach the native side as their negative values.
-            var p__ = ParameterPack.Create(DefineID, dwOffset, dwSizeOrType, fEpsilon, DatumID);
+            var args = ParameterPack.Create(DefineID, dwOffset, dwSizeOrType, fEpsilon, DatumID);
 
-            this._AddOnProvider.Call(SimConnectFunction.AddToClientDataDefinition, p__);
+            this._AddOnProvider.Call(SimConnectFunction.AddToClientDataDefinition, args);
         }
 
         /// <summary>
@@ -1552,9 +1552,9 @@ namespace LanreTec.SimConnect
         /// <param name="limit">0 indicates infinite. This is number of times to repeat the origin interval combination.</param>
         public void RequestClientData(UInt32 ClientDataID, UInt32 RequestID, UInt32 DefineID, SIMCONNECT_CLIENT_DATA_PERIOD Period, SIMCONNECT_CLIENT_DATA_REQUEST_FLAG Flags, UInt32 origin, UInt32 interval, UInt32 limit)
         {
-            var p__ = ParameterPack.Create(ClientDataID, RequestID, DefineID, Period, Flags, origin, interval, limit);
+            var args = ParameterPack.Create(ClientDataID, RequestID, DefineID, Period, Flags, origin, interval, limit);
 
-            this._AddOnProvider.Call(SimConnectFunction.RequestClientData, p__);
+            this._AddOnProvider.Call(SimConnectFunction.RequestClientData, args);
         }
 
         /// <summary>
@@ -1591,11 +1591,11 @@ namespace LanreTec.SimConnect
             bytes = this._RealCallbackProvider.ToBytesByDataDefine(DefineID, DefinitionKind.ClientDataDefinition, pDataSet, out length, out fullLength);
             // The fullLength is the full size of this datadefine.
 
-            var p__ = ParameterPack.Create(x__ClientDataID, x__DefineID, x__Flags, x__dwReserved, fullLength);
+            var args = ParameterPack.Create(x__ClientDataID, x__DefineID, x__Flags, x__dwReserved, fullLength);
 
             // Only fullLength is packed, not length, so the whole definition size is written even
             // if pDataSet fills less of it.
-            this._AddOnProvider.Call(SimConnectFunction.SetClientData, p__, bytes);
+            this._AddOnProvider.Call(SimConnectFunction.SetClientData, args, bytes);
         }
 
         /// <summary>
@@ -1619,9 +1619,9 @@ namespace LanreTec.SimConnect
             // The title also uses the path-sized wrapper, so it has the same length limit as the
             // filename.
             // The description uses its own wrapper, which is longer than the path one.
-            var p__ = ParameterPack.Create(new SParameterPath(szFileName), new SParameterPath(szTitle), new SParameterDescription(szDescription), Flags);
+            var args = ParameterPack.Create(new SParameterPath(szFileName), new SParameterPath(szTitle), new SParameterDescription(szDescription), Flags);
 
-            this._AddOnProvider.Call(SimConnectFunction.FlightSave, p__);
+            this._AddOnProvider.Call(SimConnectFunction.FlightSave, args);
         }
 
         /// <summary>
@@ -1654,9 +1654,9 @@ namespace LanreTec.SimConnect
             bytes = this._RealCallbackProvider.ToBytes(pDataSet, out length, out fullLength);
 
             // The byte count sent is fullLength; the text itself travels in the separate buffer.
-            var p__ = ParameterPack.Create(type, fTimeSeconds, EventID, fullLength);
+            var args = ParameterPack.Create(type, fTimeSeconds, EventID, fullLength);
 
-            this._AddOnProvider.Call(SimConnectFunction.Text, p__, bytes);
+            this._AddOnProvider.Call(SimConnectFunction.Text, args, bytes);
         }
 
         /// <summary>
@@ -1671,9 +1671,9 @@ namespace LanreTec.SimConnect
         /// </summary>
         public void SubscribeToFacilities(SIMCONNECT_FACILITY_LIST_TYPE type, UInt32 RequestID)
         {
-            var p__ = ParameterPack.Create(type, RequestID);
+            var args = ParameterPack.Create(type, RequestID);
 
-            this._AddOnProvider.Call(SimConnectFunction.SubscribeToFacilities, p__);
+            this._AddOnProvider.Call(SimConnectFunction.SubscribeToFacilities, args);
         }
 
         /// <summary>
@@ -1699,9 +1699,9 @@ namespace LanreTec.SimConnect
         /// </summary>
         public void RequestFacilitiesList(SIMCONNECT_FACILITY_LIST_TYPE type, UInt32 RequestID)
         {
-            var p__ = ParameterPack.Create(type, RequestID);
+            var args = ParameterPack.Create(type, RequestID);
 
-            this._AddOnProvider.Call(SimConnectFunction.RequestFacilitiesList, p__);
+            this._AddOnProvider.Call(SimConnectFunction.RequestFacilitiesList, args);
         }
 
         /// <summary>
