@@ -514,10 +514,6 @@ namespace LanreTec.SimConnect
         /// <param name="pDataSet">The address of a data block to populate with the values to set.</param>
         public void SetDataOnSimObject(UInt32 DefineID, UInt32 ObjectID, SIMCONNECT_DATA_SET_FLAG Flags, object pDataSet)
         {
-            UInt32 x__DefineID = (UInt32)DefineID;
-            UInt32 x__ObjectID = (UInt32)ObjectID;
-            SIMCONNECT_DATA_SET_FLAG x__Flags = (SIMCONNECT_DATA_SET_FLAG)Flags;
-
             // Convert struct to byte[]
             byte[] bytes;
             UInt32 length;
@@ -528,7 +524,7 @@ namespace LanreTec.SimConnect
             // the bytes.
             bytes = this._RealCallbackProvider.ToBytesByDataDefine(DefineID, DefinitionKind.DataDefinition, pDataSet, out length, out fullLength);
 
-            var args = ParameterPack.Create(x__DefineID, x__ObjectID, x__Flags, length, fullLength);
+            var args = ParameterPack.Create(DefineID, ObjectID, Flags, length, fullLength);
 
             // The byte buffer travels beside the parameter pack and is not packed into it.
             this._AddOnProvider.Call(SimConnectFunction.SetDataOnSimObject, args, bytes);
@@ -1579,19 +1575,15 @@ namespace LanreTec.SimConnect
         /// <param name="pDataSet">The address of the data block in the client defines structure.</param>
         public void SetClientData(UInt32 ClientDataID, UInt32 DefineID, SIMCONNECT_CLIENT_DATA_SET_FLAG Flags, UInt32 dwReserved, object pDataSet)
         {
-            UInt32 x__ClientDataID = (UInt32)ClientDataID;
-            UInt32 x__DefineID = (UInt32)DefineID;
-            SIMCONNECT_CLIENT_DATA_SET_FLAG x__Flags = (SIMCONNECT_CLIENT_DATA_SET_FLAG)Flags;
             Byte[] bytes;
             UInt32 length;
             UInt32 fullLength;
-            UInt32 x__dwReserved = (UInt32)dwReserved;
 
             // Convert struct to byte[]
             bytes = this._RealCallbackProvider.ToBytesByDataDefine(DefineID, DefinitionKind.ClientDataDefinition, pDataSet, out length, out fullLength);
             // The fullLength is the full size of this datadefine.
 
-            var args = ParameterPack.Create(x__ClientDataID, x__DefineID, x__Flags, x__dwReserved, fullLength);
+            var args = ParameterPack.Create(ClientDataID, DefineID, Flags, dwReserved, fullLength);
 
             // Only fullLength is packed, not length, so the whole definition size is written even
             // if pDataSet fills less of it.
