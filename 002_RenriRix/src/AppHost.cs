@@ -1,5 +1,5 @@
 // AppHost is the name the flight plan controller, the grid and title bar copies and a few helpers
-// give the program's state singleton AppContext (maps/start.md): FlightPlanController.2 takes
+// give the program's state singleton AppContext: FlightPlanController.2 takes
 // AppHost.Instance and reads its runtime hub's DataSourceChanged, MainControl (ActiveFilter) and
 // ResetRequested (Reset) under the name Session, which is AppContext.Simulation; eji and K there are
 // Instance. The name is joined here, not a second class.
