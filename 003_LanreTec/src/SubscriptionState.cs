@@ -12,7 +12,7 @@ internal class SubscriptionState
         Variables = variables;
     }
 
-    public int Ts { get; set; }
+    public int SendCounter { get; set; }
 
     public List<VarSubscription> Variables { get; }
 }

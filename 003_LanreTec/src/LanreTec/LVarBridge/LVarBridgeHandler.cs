@@ -105,9 +105,9 @@ namespace LanreTec.LVarBridge
             if (IsDisposed)
                 return;
 
-            if (m_subscriptions.Ts > 20)
+            if (m_subscriptions.SendCounter > 20)
             {
-                tsBeholder.Transmit(m_subscriptions.Ts);
+                tsBeholder.Transmit(m_subscriptions.SendCounter);
             }
 
             connectionTester = Delays.Delay(0.5)
@@ -117,7 +117,7 @@ namespace LanreTec.LVarBridge
         private void onRecvPacketInfos(ClientDataNotification res)
         {
             int ts = res.Value;
-            m_subscriptions.Ts = ts;
+            m_subscriptions.SendCounter = ts;
             if (omDataReceiver != null)
             {
                 omDataReceiver.MessageRecv -= recvSubscription;
@@ -215,9 +215,9 @@ namespace LanreTec.LVarBridge
 
         private void setSubscriptions(List<VarSubscription> subscriptions)
         {
-            if (m_subscriptions.Ts > 20)
+            if (m_subscriptions.SendCounter > 20)
             {
-                tResetter.Transmit(m_subscriptions.Ts);
+                tResetter.Transmit(m_subscriptions.SendCounter);
             }
             transmitSubscriptions(subscriptions);
             m_subscriptions = new SubscriptionState(subscriptions);
@@ -299,9 +299,9 @@ namespace LanreTec.LVarBridge
         {
             IsDisposed = true;
 
-            if (m_subscriptions.Ts > 20)
+            if (m_subscriptions.SendCounter > 20)
             {
-                tResetter.Transmit(m_subscriptions.Ts);
+                tResetter.Transmit(m_subscriptions.SendCounter);
             }
 
             namesDataReceiver?.Dispose();
