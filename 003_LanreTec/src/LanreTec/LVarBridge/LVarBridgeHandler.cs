@@ -22,7 +22,7 @@ namespace LanreTec.LVarBridge
         private ChunkedDataChannel namesDataSender;
         private ChunkedDataChannel valueDataSender;
         private SimConnect.SimConnect m_simConnect;
-        private ClientDataSender namesRequester, tsBeholder;
+        private ClientDataSender namesRequester, sendCounterSender;
         private HandshakeChannel handshakeReceiver;
         private NotificationChannel dataPacketInfoReceiver;
         private Task connectionTester;
@@ -78,7 +78,7 @@ namespace LanreTec.LVarBridge
             namesDataSender = new ChunkedDataChannel(m_simConnect, "LVM_SEND_OMNAMES", m_pageSize, m_clientId);
             valueDataSender = new ChunkedDataChannel(m_simConnect, "LVM_SEND_OMLVARS", m_pageSize, m_clientId);
 
-            tsBeholder = new ClientDataSender(m_simConnect, "LVM_SEND_SENDCOUNTER");
+            sendCounterSender = new ClientDataSender(m_simConnect, "LVM_SEND_SENDCOUNTER");
             dataPacketInfoReceiver = new NotificationChannel(m_simConnect, "LVM_RECV_SIZE", m_clientId);
 
 
@@ -107,7 +107,7 @@ namespace LanreTec.LVarBridge
 
             if (m_subscriptions.SendCounter > 20)
             {
-                tsBeholder.Transmit(m_subscriptions.SendCounter);
+                sendCounterSender.Transmit(m_subscriptions.SendCounter);
             }
 
             connectionTester = Delays.Delay(0.5)
@@ -310,7 +310,7 @@ namespace LanreTec.LVarBridge
             valueDataSender?.Dispose();
             m_simConnect?.Dispose();
             namesRequester?.Dispose();
-            tsBeholder?.Dispose();
+            sendCounterSender?.Dispose();
             handshakeReceiver?.Dispose();
             dataPacketInfoReceiver?.Dispose();
         }
