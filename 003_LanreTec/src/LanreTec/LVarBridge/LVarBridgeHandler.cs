@@ -26,7 +26,7 @@ namespace LanreTec.LVarBridge
         private HandshakeChannel handshakeReceiver;
         private NotificationChannel dataPacketInfoReceiver;
         private Task connectionTester;
-        private ClientDataSender tResetter;
+        private ClientDataSender resetSender;
         public event Action<List<string>> RecvNames;
         public event Action<List<VarValue>> RecvValues;
         public event Action Connected;
@@ -217,7 +217,7 @@ namespace LanreTec.LVarBridge
         {
             if (m_subscriptions.SendCounter > 20)
             {
-                tResetter.Transmit(m_subscriptions.SendCounter);
+                resetSender.Transmit(m_subscriptions.SendCounter);
             }
             transmitSubscriptions(subscriptions);
             m_subscriptions = new SubscriptionState(subscriptions);
@@ -301,7 +301,7 @@ namespace LanreTec.LVarBridge
 
             if (m_subscriptions.SendCounter > 20)
             {
-                tResetter.Transmit(m_subscriptions.SendCounter);
+                resetSender.Transmit(m_subscriptions.SendCounter);
             }
 
             namesDataReceiver?.Dispose();

@@ -19,7 +19,7 @@ namespace LanreTec.LVarBridge
             handshakeReceiver = new HandshakeChannel(m_simConnect, "LVM_RECV_HANDSHAKE");
             handshakeReceiver.MessageRecv += onResponseInit;
             namesRequester = new ClientDataSender(m_simConnect, "LVM_SEND_REQUESTNAMES");
-            tResetter = new ClientDataSender(m_simConnect, "LVM_SEND_RESET");
+            resetSender = new ClientDataSender(m_simConnect, "LVM_SEND_RESET");
         }
 
         /// <summary>
