@@ -1,5 +1,5 @@
 /// <summary>
-/// Written from its callers: BudgetControl (BudgetControl.cs, BudgetControl.2.cs).
+/// Written from its callers: BudgetControl (BudgetControl.cs, BudgetControl.Designer.cs).
 /// ProgressBarControl under the name its callers use: they set the bar's full length as feh and
 /// its filled part as pt (a zone's capacity and its amount, truncated to whole numbers), in that
 /// order, as SettingsForm sets Maximum and Value.

@@ -1,5 +1,5 @@
 /// <summary>
-/// Written from its callers: BudgetControl (BudgetControl.cs, BudgetControl.2.cs).
+/// Written from its callers: BudgetControl (BudgetControl.cs, BudgetControl.Designer.cs).
 /// FilteredTextBox under the name its callers use; they set its character filter as InputFilter,
 /// from their own list of filters.
 /// </summary>
