@@ -1,5 +1,5 @@
 /// <summary>
-/// The other piece of SeriesLoader (AirCraftRouteTool.cs), declared nowhere in the first commit:
+/// The other piece of SeriesLoader (SeriesLoader.RoutesAndLookups.cs), declared nowhere in the first commit:
 /// the key markers and suffixes its lookups read by simple name. Their text is hidden, so each one
 /// is taken from the hidden-value holder SeriesKeys.
 /// </summary>

@@ -1,4 +1,4 @@
-// Stand-in for the hidden key markers and suffixes SeriesLoader (AirCraftRouteTool.cs) reads by
+// Stand-in for the hidden key markers and suffixes SeriesLoader (SeriesLoader.RoutesAndLookups.cs) reads by
 // name: like the other hidden-value holders it holds no data; each name answers its own key (the
 // member name) so the names stay distinct. No table, no decoding.
 
