@@ -553,11 +553,9 @@ internal class PolarPlotControl : Control
         {
             return outMax;
         }
-        double x = value;
         double slope = (outMax - outMin) / (inMax - inMin);
         double intercept = 0.5 * (outMax + outMin - slope * (inMax + inMin));
-        double result = slope * x + intercept;
-        return result;
+        return slope * value + intercept;
     }
     /// <summary>
     /// Converts a point from centre-origin, Y-up coordinates to control pixels. On a 200x100
@@ -565,12 +563,11 @@ internal class PolarPlotControl : Control
     /// </summary>
     protected Point FlipPoint(Point point)
     {
-        Point result = new Point
+        return new Point
         {
             X = point.X + Width / 2,
             Y = -point.Y + Height / 2
         };
-        return result;
     }
     protected double RadiansToDegrees(double radians)
     {
