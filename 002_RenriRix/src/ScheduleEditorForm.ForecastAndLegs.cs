@@ -25,7 +25,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             pageRangeStartBox.Text = string.Empty;
             pageRangeEndBox.Text = string.Empty;
 
-            pageEditButton.Enabled = 0 != 0;
+            pageEditButton.Enabled = false;
 
             return;
         }
@@ -68,10 +68,10 @@ internal partial class ScheduleEditorForm : ThemedControl
                 Log.Debug("unknown type:{0}, value:{1}", record.Code, record.Precision);
                 break;
         }
-        pageRangeStartBox.Text = Formatter.FormatRatioRounded(record.Total.Primary, 0, 0 != 0, 1);
-        pageRangeEndBox.Text = Formatter.FormatRatioRounded(record.Tax.Primary, 0, 0 != 0, 1);
+        pageRangeStartBox.Text = Formatter.FormatRatioRounded(record.Total.Primary, 0, false, 1);
+        pageRangeEndBox.Text = Formatter.FormatRatioRounded(record.Tax.Primary, 0, false, 1);
 
-        pageEditButton.Enabled = 1 != 0;
+        pageEditButton.Enabled = true;
     }
 
     private void OnRecordSelectionChanged(object sender, EventArgs e)
@@ -102,7 +102,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
         RefreshRecords(record);
 
-        ChangeTracker.SetItemState(addPageCommand, 0 != 0);
+        ChangeTracker.SetItemState(addPageCommand, false);
     }
 
     private void OnRemoveRecordClick(object sender, EventArgs e)
@@ -119,7 +119,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         filteredRecordBinder.RemoveItem(record);
         RefreshRecords(null);
 
-        ChangeTracker.SetItemState(removePageCommand, 0 != 0);
+        ChangeTracker.SetItemState(removePageCommand, false);
     }
 
     private void OnLogCaptionChanged(object sender, EventArgs e)
@@ -221,13 +221,13 @@ internal partial class ScheduleEditorForm : ThemedControl
         // the first edit.
         if (forecast == null)
         {
-            documentStartBox.Text = Formatter.FormatRatioRounded(0.0, 0, 0 != 0, 1);
-            documentEndBox.Text = Formatter.FormatArea(0.0, 0, 0 != 0);
+            documentStartBox.Text = Formatter.FormatRatioRounded(0.0, 0, false, 1);
+            documentEndBox.Text = Formatter.FormatArea(0.0, 0, false);
         }
         else
         {
-            documentStartBox.Text = Formatter.FormatRatioRounded(forecast.Premium.Primary, 0, 0 != 0, 1);
-            documentEndBox.Text = Formatter.FormatArea(forecast.Weight, 0, 0 != 0);
+            documentStartBox.Text = Formatter.FormatRatioRounded(forecast.Premium.Primary, 0, false, 1);
+            documentEndBox.Text = Formatter.FormatArea(forecast.Weight, 0, false);
         }
     }
 
@@ -260,7 +260,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         if (forecast == null)
         {
             notesCaption.SelectedIndex = 0;
-            viewModeCheck.Checked = 0 != 0;
+            viewModeCheck.Checked = false;
 
             return;
         }
@@ -301,14 +301,14 @@ internal partial class ScheduleEditorForm : ThemedControl
         // agree.
         if (notesCaption.SelectedIndex == 0)
         {
-            document.Forecast.IsSettled = 0 != 0;
-            viewModeCheck.Checked = 0 != 0;
+            document.Forecast.IsSettled = false;
+            viewModeCheck.Checked = false;
 
-            viewModeCheck.Enabled = 0 != 0;
+            viewModeCheck.Enabled = false;
         }
         else
         {
-            viewModeCheck.Enabled = 1 != 0;
+            viewModeCheck.Enabled = true;
         }
     }
 
@@ -324,9 +324,9 @@ internal partial class ScheduleEditorForm : ThemedControl
 
     private void OnSaveClick(object sender, EventArgs e)
     {
-        navigator.ApplyProfile(document, 8 != 0, 0 != 0);
+        navigator.ApplyProfile(document, true, false);
         
-        ChangeTracker.SetItemState(saveCommand, 0 != 0);
+        ChangeTracker.SetItemState(saveCommand, false);
     }
 
     private void ShowPrimaryLeg()
@@ -335,8 +335,8 @@ internal partial class ScheduleEditorForm : ThemedControl
         // here.
         var leg = document.GetPrimaryLeg();
 
-        startTimeBox.Text = Formatter.FormatPrimaryUnit(leg.StartTime.Value, 0, 0 != 0);
-        can.Text = Formatter.FormatPrimaryUnit(leg.EndTime.Value, 0, 0 != 0);
+        startTimeBox.Text = Formatter.FormatPrimaryUnit(leg.StartTime.Value, 0, false);
+        can.Text = Formatter.FormatPrimaryUnit(leg.EndTime.Value, 0, false);
 
         if (leg.LowRange.Enabled)
         {
@@ -352,19 +352,19 @@ internal partial class ScheduleEditorForm : ThemedControl
 
             // The displayed direction is the middle of the range, From plus half the span: 350 +
             // 15 for the example above. The span itself goes to the duration box.
-            cap.Text = Formatter.FormatArea(GeoMath2.AddNormalizedAngle(leg.LowRange.Min, span / 2.0), 0, 0 != 0);
-            durationBox.Text = Formatter.FormatArea(span, 0, 0 != 0);
+            cap.Text = Formatter.FormatArea(GeoMath2.AddNormalizedAngle(leg.LowRange.Min, span / 2.0), 0, false);
+            durationBox.Text = Formatter.FormatArea(span, 0, false);
         }
         else
         {
-            cap.Text = Formatter.FormatArea(leg.LowRange.Step, 0, 0 != 0);
+            cap.Text = Formatter.FormatArea(leg.LowRange.Step, 0, false);
             durationBox.Text = string.Empty;
         }
 
         var reading = document.GetDefaultTick(currentTime);
 
-        trackerOneBox.Text = Formatter.FormatOffsetScaled(reading.MinTemperature.Celsius, 0, 0 != 0);
-        trackerTwoBox.Text = Formatter.FormatOffsetScaled(reading.MaxTemperature.Celsius, 0, 0 != 0);
+        trackerOneBox.Text = Formatter.FormatOffsetScaled(reading.MinTemperature.Celsius, 0, false);
+        trackerTwoBox.Text = Formatter.FormatOffsetScaled(reading.MaxTemperature.Celsius, 0, false);
 
         // "SID/STAR" and "LEVEL" both show as index 1. Writing index 1 back always stores
         // "SID/STAR". An unknown value leaves the previous selection.
@@ -431,8 +431,8 @@ internal partial class ScheduleEditorForm : ThemedControl
         leg.EndTime.Value = 0.0;
 
         // Only the direction is set. IsVariable, DirectionFrom and DirectionTo are left unchanged.
-        cap.Text = Formatter.FormatArea(leg.LowRange.Step, 0, 0 != 0);
-        startTimeBox.Text = Formatter.FormatPrimaryUnit(leg.StartTime.Value, 0, 0 != 0);
+        cap.Text = Formatter.FormatArea(leg.LowRange.Step, 0, false);
+        startTimeBox.Text = Formatter.FormatPrimaryUnit(leg.StartTime.Value, 0, false);
         can.Text = string.Empty;
     }
 
@@ -558,7 +558,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
             pageKindSelector.SelectedIndex = -1;
 
-            itemEditButton.Enabled = 0 != 0;
+            itemEditButton.Enabled = false;
         }
         else
         {
@@ -566,9 +566,9 @@ internal partial class ScheduleEditorForm : ThemedControl
             // The + 1 undoes the offset from RefreshLegs: selector index 0 is leg 1.
             var reading = document.GetTickAt(pageSelector.SelectedIndex + 1, leg.Pressure.Primary);
 
-            itemStartBox.Text = Formatter.FormatPrimaryUnit(leg.StartTime.Value, 0, 0 != 0);
-            itemAmountBox.Text = Formatter.FormatArea(leg.LowRange.Step, 0, 0 != 0);
-            itemTrackerBox.Text = Formatter.FormatOffsetScaled(reading.MinTemperature.Celsius, 0, 0 != 0);
+            itemStartBox.Text = Formatter.FormatPrimaryUnit(leg.StartTime.Value, 0, false);
+            itemAmountBox.Text = Formatter.FormatArea(leg.LowRange.Step, 0, false);
+            itemTrackerBox.Text = Formatter.FormatOffsetScaled(reading.MinTemperature.Celsius, 0, false);
 
             // An unknown Summary is logged, and the selector keeps its previous index.
             switch (leg.Summary)
@@ -594,7 +594,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                     break;
             }
 
-            itemEditButton.Enabled = 1 != 0;
+            itemEditButton.Enabled = true;
         }
     }
 
@@ -648,8 +648,8 @@ internal partial class ScheduleEditorForm : ThemedControl
         leg.LowRange.Step = dialog.FirstValue;
         leg.StartTime.Value = dialog.SecondValue;
 
-        itemAmountBox.Text = Formatter.FormatArea(leg.LowRange.Step, 0, 0 != 0);
-        itemStartBox.Text = Formatter.FormatPrimaryUnit(leg.StartTime.Value, 0, 0 != 0);
+        itemAmountBox.Text = Formatter.FormatArea(leg.LowRange.Step, 0, false);
+        itemStartBox.Text = Formatter.FormatPrimaryUnit(leg.StartTime.Value, 0, false);
     }
 
     private void OnItemStartChanged(object sender, EventArgs e)
@@ -785,14 +785,14 @@ internal partial class ScheduleEditorForm : ThemedControl
 
             colorChoice.SelectedIndex = -1;
 
-            sectionEditButton.Enabled = 0 != 0;
+            sectionEditButton.Enabled = false;
         }
         else
         {
             var section = (Annotation2)detailSource.DataSource;
 
-            sectionStartBox.Text = Formatter.FormatRatioRounded(section.Total.Primary, 0, 0 != 0, 1);
-            sectionEndBox.Text = Formatter.FormatRatioRounded(section.Tax.Primary, 0, 0 != 0, 1);
+            sectionStartBox.Text = Formatter.FormatRatioRounded(section.Total.Primary, 0, false, 1);
+            sectionEndBox.Text = Formatter.FormatRatioRounded(section.Tax.Primary, 0, false, 1);
 
             // Precision 1 to 8 selects its category directly, so 3 gives index 2. Only outside
             // that range does Memo decide, and an unknown Memo leaves the previous selection in
@@ -937,7 +937,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                     break;
             }
 
-            sectionEditButton.Enabled = 1 != 0;
+            sectionEditButton.Enabled = true;
         }
     }
 
@@ -970,7 +970,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
         RefreshSections(section);
 
-        ChangeTracker.SetItemState(addSectionCommand, 0 != 0);
+        ChangeTracker.SetItemState(addSectionCommand, false);
     }
 
     private void OnRemoveSectionClick(object sender, EventArgs e)
@@ -982,7 +982,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         detailSource.RemoveItem(section);
         ShowSelectedSection();
 
-        ChangeTracker.SetItemState(removeSectionCommand, 0 != 0);
+        ChangeTracker.SetItemState(removeSectionCommand, false);
     }
 
     private void OnSectionStartChanged(object sender, EventArgs e)
