@@ -235,7 +235,7 @@ using System.Windows.Forms;
         private void HandleMenuAction(DialogBase b)
         {
             SelectionListControl selectionList;
-            selectionList = (SelectionListControl)(object)b;
+            selectionList = (SelectionListControl)b;
             // A null selection means the menu was dismissed without choosing.
             if (selectionList.SelectedEntry == null)
             {
@@ -273,7 +273,7 @@ using System.Windows.Forms;
         private void CompleteRename(DialogBase b)
         {
             InputDialog inputDialog;
-            inputDialog = (InputDialog)(object)b;
+            inputDialog = (InputDialog)b;
             if ((int)inputDialog.DialogResult == Module1.xf<int>(3254970360u))
             {
                 return;
@@ -339,7 +339,7 @@ using System.Windows.Forms;
             // The add button's state is reset whether the dialog was confirmed or cancelled.
             this.addButton.State = (ThemedButton.ButtonVisualState)Module1.xf<int>(887652438u);
             InputDialog inputDialog;
-            inputDialog = (InputDialog)(object)b;
+            inputDialog = (InputDialog)b;
             if ((int)inputDialog.DialogResult == Module1.wp<int>(101974455u))
             {
                 return;
