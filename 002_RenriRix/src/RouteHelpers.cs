@@ -35,8 +35,7 @@ internal static class RouteHelpers
     public static List<Node> FindMatchingNodes(TaggedEntry.PriorityLevel kind, Facility facility, GeoHelper.LocationInfo location)
     {
         List<TaggedEntry> entries = FindMatchingElements(kind, facility, location);
-        List<Node> nodes = GetConnectedNodes(entries.ToArray());
-        return nodes;
+        return GetConnectedNodes(entries.ToArray());
     }
     public static List<Envelope> CollectConnectors(TaggedEntry entry, Facility facility, GeoHelper.LocationInfo location)
     {
