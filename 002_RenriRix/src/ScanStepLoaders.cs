@@ -567,9 +567,8 @@ internal class ImageListLoader(DocumentProperties b, Action<string> i)
     {
         Log.Debug(Module1.wr<string>(3792307349u), b, i);
         Reporter(Module1.wp<string>(1809430869u) + i);
-        var relative = new Thumbnail
+        return new Thumbnail
             { Label = b, Name = i, Image = j };
-        return relative;
     }
 
     private Dictionary<string, string> LoadTranslations(string b)
