@@ -681,7 +681,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         // Pressure is snapped to the nearest 0.000001, so 2.3456789 becomes 2.345679; Math.Round
         // sends exact midpoints to the even neighbour. The list is then re-sorted with this period
         // kept selected.
-        period.Pressure.Primary = Math.Round(Formatter.ParseRatioBase(stepBox.Text) / (double)(0.000001)) * (double)(0.000001);
+        period.Pressure.Primary = Math.Round(Formatter.ParseRatioBase(stepBox.Text) / 0.000001) * 0.000001;
         RebuildItemGrid(period);
     }
 
