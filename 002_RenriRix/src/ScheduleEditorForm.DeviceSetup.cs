@@ -186,9 +186,9 @@ internal partial class ScheduleEditorForm : ThemedControl
         // Every call replaces the document with a fresh ParseResult, which the profile is
         // recalculated from at the end.
         document = new ParseResult();
-        // In mode 1 HRd is cleared, so the ApplyHostFlag call further down is never reached in
+        // In Enabled mode HRd is cleared, so the ApplyHostFlag call further down is never reached in
         // this mode.
-        if ((int)AppContext2.AppHub.Settings.Control.Mode == 1)
+        if (AppContext2.AppHub.Settings.Control.Mode == ModeOptions.ModeKind.Enabled)
         {
             AppContext2.GlobalFlags.PB.HasSnow = false;
             modeButton.Text = "Raw Data";
