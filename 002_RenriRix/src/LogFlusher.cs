@@ -5,7 +5,7 @@ using NLog;
 /// source is disposed. Nothing else shows what it ends; it writes out what the log still holds, so
 /// that the last lines of the session reach the log file before the process goes.
 /// </summary>
-internal static class CO
+internal static class LogFlusher
 {
     public static void cbv()
     {
