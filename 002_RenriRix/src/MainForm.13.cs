@@ -528,7 +528,7 @@ internal class MainForm : Form
         this.context.Simulation.IsShuttingDown = true;
         // dataSource is used with no null check; it is assigned during load.
         this.dataSource.Dispose();
-        LogFlusher.cbv();
+        LogFlusher.FlushRemaining();
     }
 
     private void OnAircraftUpdated()
