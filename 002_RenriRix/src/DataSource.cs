@@ -14,11 +14,11 @@ public class DataSource : IDisposable
 {
     private const string PressureName = "KOHLSMAN SETTING MB";
 
-    public delegate void EAA();
+    public delegate void PressureChangedHandler();
     public delegate void fa();
     public delegate void eRB(bool isSet);
 
-    public event EAA euz;
+    public event PressureChangedHandler euz;
     public event fa Ygb;
     public event eRB Fg;
 
@@ -266,7 +266,7 @@ public class DataSource : IDisposable
             this.values.TryGetValue(name, out old);
             this.values[name] = data.dwData[0];
         }
-        EAA handler = this.euz;
+        PressureChangedHandler handler = this.euz;
         if (name == PressureName && !object.Equals(old, data.dwData[0]) && this.euy && handler != null)
         {
             handler();

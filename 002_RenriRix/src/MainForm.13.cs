@@ -589,7 +589,7 @@ internal class MainForm : Form
     {
         if (this.InvokeRequired)
         {
-            this.BeginInvoke(new DataSource.EAA(this.OnPressureChanged));
+            this.BeginInvoke(new DataSource.PressureChangedHandler(this.OnPressureChanged));
             return;
         }
         this.log.Debug("Calling SimVarChanged()");
