@@ -15,11 +15,11 @@ public class DataSource : IDisposable
     private const string PressureName = "KOHLSMAN SETTING MB";
 
     public delegate void PressureChangedHandler();
-    public delegate void fa();
+    public delegate void VersionReceivedHandler();
     public delegate void eRB(bool isSet);
 
     public event PressureChangedHandler euz;
-    public event fa Ygb;
+    public event VersionReceivedHandler Ygb;
     public event eRB Fg;
 
     private static DataSource current;
@@ -240,7 +240,7 @@ public class DataSource : IDisposable
                 this.Define(name);
             }
         }
-        fa handler = this.Ygb;
+        VersionReceivedHandler handler = this.Ygb;
         if (this.euy && handler != null)
         {
             handler();

@@ -628,7 +628,7 @@ internal class MainForm : Form
     {
         if (this.InvokeRequired)
         {
-            this.BeginInvoke(new DataSource.fa(this.OnVersionReceived));
+            this.BeginInvoke(new DataSource.VersionReceivedHandler(this.OnVersionReceived));
             return;
         }
         this.log.Debug("Network Changed: {0} version {1}", this.dataSource.je, this.dataSource.E0);
