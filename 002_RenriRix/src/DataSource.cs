@@ -16,11 +16,11 @@ public class DataSource : IDisposable
 
     public delegate void PressureChangedHandler();
     public delegate void VersionReceivedHandler();
-    public delegate void eRB(bool isSet);
+    public delegate void ConnectionStatusHandler(bool isSet);
 
     public event PressureChangedHandler euz;
     public event VersionReceivedHandler Ygb;
-    public event eRB Fg;
+    public event ConnectionStatusHandler Fg;
 
     private static DataSource current;
 
@@ -275,7 +275,7 @@ public class DataSource : IDisposable
 
     private void RaiseStatus(bool isSet)
     {
-        eRB handler = this.Fg;
+        ConnectionStatusHandler handler = this.Fg;
         if (this.euy && handler != null)
         {
             handler(isSet);

@@ -655,7 +655,7 @@ internal class MainForm : Form
     {
         if (this.InvokeRequired)
         {
-            DataSource.eRB handler = new DataSource.eRB(this.OnConnectionStatus);
+            DataSource.ConnectionStatusHandler handler = new DataSource.ConnectionStatusHandler(this.OnConnectionStatus);
             object[] args = { isSet };
             this.BeginInvoke(handler, args);
             return;
