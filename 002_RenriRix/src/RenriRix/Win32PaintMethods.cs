@@ -7,7 +7,7 @@ namespace RenriRix
     /// <summary>
     /// The private constructor stops instances, so only the static members are used.
     /// </summary>
-    internal sealed class CwA
+    internal sealed class Win32PaintMethods
     {
         /// <summary>
         /// The const fields are fixed into callers when they are built. The static readonly fields
@@ -19,7 +19,7 @@ namespace RenriRix
 
         public const int eel = 312;
 
-        private CwA()
+        private Win32PaintMethods()
         {
         }
 
@@ -34,7 +34,7 @@ namespace RenriRix
         public static extern IntPtr RfB(IntPtr hWnd, IntPtr hDC);
 
         [DllImport("user32.dll", EntryPoint = "RedrawWindow")]
-        public static extern bool yrA(IntPtr hWnd, IntPtr updateRect, IntPtr updateRegion, CwA.owb flags);
+        public static extern bool yrA(IntPtr hWnd, IntPtr updateRect, IntPtr updateRegion, Win32PaintMethods.owb flags);
 
         /// <summary>
         /// This packs a point into one int as Y*1024+X. For example, (5, 3) gives 3077. It keeps
@@ -83,7 +83,7 @@ namespace RenriRix
         /// The struct is passed by reference because the call writes the message into it.
         /// </summary>
         [DllImport("user32.dll", EntryPoint = "PeekMessage", CharSet = CharSet.Auto)]
-        public static extern bool een([In] [Out] ref CwA.rO message, HandleRef hWnd, int filterMin, int filterMax, int removeFlags);
+        public static extern bool een([In] [Out] ref Win32PaintMethods.rO message, HandleRef hWnd, int filterMin, int filterMax, int removeFlags);
 
         [DllImport("user32.dll", EntryPoint = "ReleaseCapture")]
         public static extern bool Cbd();
