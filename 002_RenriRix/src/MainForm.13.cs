@@ -28,7 +28,7 @@ internal class MainForm : Form
     private Wdb page3;
     private yAB page4;
     private zu page5;
-    private SHb page6;
+    private A330Page page6;
     private ca page7;
     private Models page8;
     private bk page9;
@@ -159,7 +159,7 @@ internal class MainForm : Form
             this.page5.Dock = DockStyle.Fill;
             this.page5.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page5);
-            this.page6 = new SHb();
+            this.page6 = new A330Page();
             this.page6.Dock = DockStyle.Fill;
             this.page6.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page6);

@@ -73,7 +73,7 @@ internal class ToolWindow : Form
                     this.content = new zu();
                     break;
                 case 5:
-                    this.content = new global::SHb();
+                    this.content = new global::A330Page();
                     break;
                 case 6:
                     this.content = new ca();
