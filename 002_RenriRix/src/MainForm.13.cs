@@ -25,7 +25,7 @@ internal class MainForm : Form
     private FormBase2 currentPage;
     private bm page1;
     private tab page2;
-    private Wdb page3;
+    private DHCPage page3;
     private yAB page4;
     private zu page5;
     private A330Page page6;
@@ -147,7 +147,7 @@ internal class MainForm : Form
             this.page2.Dock = DockStyle.Fill;
             this.page2.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page2);
-            this.page3 = new Wdb();
+            this.page3 = new DHCPage();
             this.page3.Dock = DockStyle.Fill;
             this.page3.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page3);

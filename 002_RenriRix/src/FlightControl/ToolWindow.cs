@@ -64,7 +64,7 @@ internal class ToolWindow : Form
                     this.MinimumSize = new global::System.Drawing.Size(344, 439);
                     break;
                 case 2:
-                    this.content = new Wdb();
+                    this.content = new DHCPage();
                     break;
                 case 3:
                     this.content = new yAB();
