@@ -35,7 +35,7 @@ internal class MainForm : Form
     private tPB page10;
     private PageEditorForm page11;
     private fZc page12;
-    private ZmB page13;
+    private H145Page page13;
     private esb page14;
     private WindowPlacement shell;
     private StatusPresenter buttonHints;
@@ -187,7 +187,7 @@ internal class MainForm : Form
             this.page12.Dock = DockStyle.Fill;
             this.page12.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page12);
-            this.page13 = new ZmB();
+            this.page13 = new H145Page();
             this.page13.Dock = DockStyle.Fill;
             this.page13.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page13);

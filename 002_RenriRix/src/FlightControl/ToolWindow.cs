@@ -97,7 +97,7 @@ internal class ToolWindow : Form
                     this.content = new fZc();
                     break;
                 case 12:
-                    this.content = new ZmB();
+                    this.content = new H145Page();
                     break;
                 default:
                     throw new NotSupportedException();
