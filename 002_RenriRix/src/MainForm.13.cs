@@ -31,7 +31,7 @@ internal class MainForm : Form
     private A330Page page6;
     private ca page7;
     private Models page8;
-    private bk page9;
+    private CDB_420Page page9;
     private tPB page10;
     private PageEditorForm page11;
     private fZc page12;
@@ -171,7 +171,7 @@ internal class MainForm : Form
             this.page8.Dock = DockStyle.Fill;
             this.page8.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page8);
-            this.page9 = new bk();
+            this.page9 = new CDB_420Page();
             this.page9.Dock = DockStyle.Fill;
             this.page9.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page9);

@@ -82,7 +82,7 @@ internal class ToolWindow : Form
                     this.content = new Models();
                     break;
                 case 8:
-                    this.content = new bk();
+                    this.content = new CDB_420Page();
                     break;
                 case 9:
                     this.content = new tPB();
