@@ -23,7 +23,7 @@ internal class MainForm : Form
     private PerformanceCounter cpuCounter;
     private PerformanceCounter ramCounter;
     private FormBase2 currentPage;
-    private bm page1;
+    private StandardPage page1;
     private tab page2;
     private DHCPage page3;
     private yAB page4;
@@ -139,7 +139,7 @@ internal class MainForm : Form
             this.packages = VN.dhb();
             this.BuildButtonBar();
 
-            this.page1 = new bm();
+            this.page1 = new StandardPage();
             this.page1.Dock = DockStyle.Fill;
             this.page1.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page1);

@@ -53,7 +53,7 @@ internal class ToolWindow : Form
             switch ((int)this.windowSettings.Display - 1002)
             {
                 case 0:
-                    this.content = new bm();
+                    this.content = new StandardPage();
                     break;
                 case 1:
                     var fofo = new tab();
