@@ -29,7 +29,7 @@ internal class MainForm : Form
     private yAB page4;
     private zu page5;
     private A330Page page6;
-    private ca page7;
+    private A340_500Page page7;
     private Models page8;
     private CDB_420Page page9;
     private tPB page10;
@@ -163,7 +163,7 @@ internal class MainForm : Form
             this.page6.Dock = DockStyle.Fill;
             this.page6.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page6);
-            this.page7 = new ca();
+            this.page7 = new A340_500Page();
             this.page7.Dock = DockStyle.Fill;
             this.page7.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page7);

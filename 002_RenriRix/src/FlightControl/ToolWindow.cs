@@ -76,7 +76,7 @@ internal class ToolWindow : Form
                     this.content = new global::A330Page();
                     break;
                 case 6:
-                    this.content = new ca();
+                    this.content = new A340_500Page();
                     break;
                 case 7:
                     this.content = new Models();
