@@ -136,7 +136,7 @@ internal class MainForm : Form
             this.AttachDataSource();
             this.UpdateInfoLabels();
             ht.RIA("Starting up");
-            this.packages = VN.dhb();
+            this.packages = InstalledPackages.dhb();
             this.BuildButtonBar();
 
             this.page1 = new StandardPage();

@@ -7,7 +7,7 @@ using System.IO;
 /// The simulator's installed packages: the main window looks for its companion package among
 /// them when the simulator does not answer.
 /// </summary>
-internal static class VN
+internal static class InstalledPackages
 {
     /// <summary>
     /// Package folder name to full path, for every folder under Community and under each store
