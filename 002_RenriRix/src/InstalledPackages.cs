@@ -14,7 +14,7 @@ internal static class InstalledPackages
     /// folder of Official, in the packages folder that UserCfg.opt names (Microsoft Store and
     /// Steam installs). Empty when no UserCfg.opt is found; the first folder of a name wins.
     /// </summary>
-    public static Dictionary<string, string> dhb()
+    public static Dictionary<string, string> ListFolders()
     {
         var packages = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         string[] configs =

@@ -136,7 +136,7 @@ internal class MainForm : Form
             this.AttachDataSource();
             this.UpdateInfoLabels();
             ht.RIA("Starting up");
-            this.packages = InstalledPackages.dhb();
+            this.packages = InstalledPackages.ListFolders();
             this.BuildButtonBar();
 
             this.page1 = new StandardPage();
