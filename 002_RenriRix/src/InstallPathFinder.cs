@@ -1912,7 +1912,7 @@ internal static class InstallPathFinder {
 				return null;
 			}
 			// The reader opens the install path with ".FPE" appended by plain concatenation.
-			Vrb reader = new Vrb(installPath + ".FPE");
+			StringResourceModule reader = new StringResourceModule(installPath + ".FPE");
 			string folder = reader.AoC(0);
 			reader.n();
 			if (string.IsNullOrEmpty(folder))

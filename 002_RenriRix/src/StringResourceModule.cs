@@ -3,13 +3,13 @@ using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
-internal class Vrb
+internal class StringResourceModule
 {
     /// <summary>
     /// Throws Win32Exception with the last error when LoadLibrary fails, so an instance always
     /// holds a loaded module.
     /// </summary>
-    public Vrb(string b)
+    public StringResourceModule(string b)
     {
         libraryHandle = LoadLibrary(b);
         if (libraryHandle == IntPtr.Zero)
@@ -40,7 +40,7 @@ internal class Vrb
         GC.SuppressFinalize(this);
     }
 
-    ~Vrb()
+    ~StringResourceModule()
     {
         n();
     }
