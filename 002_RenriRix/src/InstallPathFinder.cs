@@ -1913,8 +1913,8 @@ internal static class InstallPathFinder {
 			}
 			// The reader opens the install path with ".FPE" appended by plain concatenation.
 			StringResourceModule reader = new StringResourceModule(installPath + ".FPE");
-			string folder = reader.AoC(0);
-			reader.n();
+			string folder = reader.ReadResourceString(0);
+			reader.ReleaseModule();
 			if (string.IsNullOrEmpty(folder))
 			{
 				return null;

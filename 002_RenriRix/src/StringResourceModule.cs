@@ -9,9 +9,9 @@ internal class StringResourceModule
     /// Throws Win32Exception with the last error when LoadLibrary fails, so an instance always
     /// holds a loaded module.
     /// </summary>
-    public StringResourceModule(string b)
+    public StringResourceModule(string libraryPath)
     {
-        libraryHandle = LoadLibrary(b);
+        libraryHandle = LoadLibrary(libraryPath);
         if (libraryHandle == IntPtr.Zero)
         {
             throw new Win32Exception();
@@ -19,12 +19,12 @@ internal class StringResourceModule
     }
 
     [HandleProcessCorruptedStateExceptions]
-    public string AoC(int b)
+    public string ReadResourceString(int id)
     {
         IntPtr intPtr;
         // A buffer size of 0 asks LoadString for a read-only pointer into the resource, and num is
         // its length in characters. A zero length or a missing string gives null.
-        int num = LoadString(libraryHandle, b, out intPtr, 0);
+        int num = LoadString(libraryHandle, id, out intPtr, 0);
         if (num == 0)
         {
             return null;
@@ -34,7 +34,7 @@ internal class StringResourceModule
     }
 
     [HandleProcessCorruptedStateExceptions]
-    public void n()
+    public void ReleaseModule()
     {
         FreeLibrary(libraryHandle);
         GC.SuppressFinalize(this);
@@ -42,7 +42,7 @@ internal class StringResourceModule
 
     ~StringResourceModule()
     {
-        n();
+        ReleaseModule();
     }
     
     [DllImport("kernel32", EntryPoint = "LoadLibrary", CharSet = CharSet.Auto)]
