@@ -1280,7 +1280,7 @@ internal class MainForm : Form
             }
 
             // Another instance asks this one to close
-            if (msg.Msg == eXC.hiA || msg.Msg == eXC.dWA)
+            if (msg.Msg == WindowMessages.hiA || msg.Msg == WindowMessages.dWA)
             {
                 if (!this.context.Simulation.IsShuttingDown)
                 {
@@ -1772,16 +1772,16 @@ internal class MainForm : Form
     /// </summary>
     private void ClickAt(Control QAA, IntPtr hGl, Point gYD)
     {
-        eXC.U3(hGl, eXC.AfC, 0, eXC.MT(gYD));
+        WindowMessages.U3(hGl, WindowMessages.AfC, 0, WindowMessages.MT(gYD));
         Thread.Sleep(95);
 
         // If the last double click is less than 400 ms old, a raw message sequence is sent and
         // none of the control-specific handling below runs.
         if ((DateTime.Now - this.lastDoubleClick).TotalMilliseconds < 400)
         {
-            eXC.U3(hGl, eXC.V6B, 1, eXC.MT(this.lastDoubleClickPoint));
+            WindowMessages.U3(hGl, WindowMessages.V6B, 1, WindowMessages.MT(this.lastDoubleClickPoint));
             Thread.Sleep(55);
-            eXC.U3(hGl, eXC.Ecd, 0, eXC.MT(gYD));
+            WindowMessages.U3(hGl, WindowMessages.Ecd, 0, WindowMessages.MT(gYD));
             return;
         }
 
@@ -1848,9 +1848,9 @@ internal class MainForm : Form
         }
         else if (QAA as ZoomImageView == null)
         {
-            eXC.U3(hGl, eXC.qo, 1, eXC.MT(this.lastDoubleClickPoint));
+            WindowMessages.U3(hGl, WindowMessages.qo, 1, WindowMessages.MT(this.lastDoubleClickPoint));
             Thread.Sleep(55);
-            eXC.U3(hGl, eXC.e7C, 0, eXC.MT(gYD));
+            WindowMessages.U3(hGl, WindowMessages.e7C, 0, WindowMessages.MT(gYD));
         }
     }
 

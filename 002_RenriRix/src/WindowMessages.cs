@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 /// The window messages the main window sends to replay a remote click on a control, and the two it
 /// answers by closing when Windows (or an installer through the Restart Manager) ends the session.
 /// </summary>
-internal static class eXC
+internal static class WindowMessages
 {
     public const int hiA = 0x0011; // WM_QUERYENDSESSION
     public const int dWA = 0x0016; // WM_ENDSESSION
