@@ -36,7 +36,7 @@ internal class MainForm : Form
     private PageEditorForm page11;
     private fZc page12;
     private H145Page page13;
-    private esb page14;
+    private Seaplane68Page page14;
     private WindowPlacement shell;
     private StatusPresenter buttonHints;
 
@@ -191,7 +191,7 @@ internal class MainForm : Form
             this.page13.Dock = DockStyle.Fill;
             this.page13.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page13);
-            this.page14 = new esb();
+            this.page14 = new Seaplane68Page();
             this.page14.Dock = DockStyle.Fill;
             this.page14.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page14);

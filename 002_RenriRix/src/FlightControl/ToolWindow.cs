@@ -91,7 +91,7 @@ internal class ToolWindow : Form
                     this.content = new PageEditorForm();
                     break;
                 case 13:
-                    this.content = new esb();
+                    this.content = new Seaplane68Page();
                     break;
                 case 11:
                     this.content = new fZc();
