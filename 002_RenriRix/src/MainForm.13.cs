@@ -34,7 +34,7 @@ internal class MainForm : Form
     private CDB_420Page page9;
     private tPB page10;
     private PageEditorForm page11;
-    private fZc page12;
+    private CustomPage page12;
     private H145Page page13;
     private Seaplane68Page page14;
     private WindowPlacement shell;
@@ -183,7 +183,7 @@ internal class MainForm : Form
             this.page11.Dock = DockStyle.Fill;
             this.page11.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page11);
-            this.page12 = new fZc();
+            this.page12 = new CustomPage();
             this.page12.Dock = DockStyle.Fill;
             this.page12.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page12);

@@ -94,7 +94,7 @@ internal class ToolWindow : Form
                     this.content = new Seaplane68Page();
                     break;
                 case 11:
-                    this.content = new fZc();
+                    this.content = new CustomPage();
                     break;
                 case 12:
                     this.content = new H145Page();
