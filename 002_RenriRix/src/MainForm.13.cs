@@ -32,7 +32,7 @@ internal class MainForm : Form
     private A340_500Page page7;
     private Models page8;
     private CDB_420Page page9;
-    private tPB page10;
+    private B747Page page10;
     private PageEditorForm page11;
     private CustomPage page12;
     private H145Page page13;
@@ -175,7 +175,7 @@ internal class MainForm : Form
             this.page9.Dock = DockStyle.Fill;
             this.page9.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page9);
-            this.page10 = new tPB();
+            this.page10 = new B747Page();
             this.page10.Dock = DockStyle.Fill;
             this.page10.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page10);

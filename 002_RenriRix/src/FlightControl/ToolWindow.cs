@@ -85,7 +85,7 @@ internal class ToolWindow : Form
                     this.content = new CDB_420Page();
                     break;
                 case 9:
-                    this.content = new tPB();
+                    this.content = new B747Page();
                     break;
                 case 10:
                     this.content = new PageEditorForm();
