@@ -26,7 +26,7 @@ internal class MainForm : Form
     private StandardPage page1;
     private tab page2;
     private DHCPage page3;
-    private yAB page4;
+    private A319Page page4;
     private zu page5;
     private A330Page page6;
     private A340_500Page page7;
@@ -151,7 +151,7 @@ internal class MainForm : Form
             this.page3.Dock = DockStyle.Fill;
             this.page3.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page3);
-            this.page4 = new yAB();
+            this.page4 = new A319Page();
             this.page4.Dock = DockStyle.Fill;
             this.page4.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page4);

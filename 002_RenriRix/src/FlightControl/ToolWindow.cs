@@ -67,7 +67,7 @@ internal class ToolWindow : Form
                     this.content = new DHCPage();
                     break;
                 case 3:
-                    this.content = new yAB();
+                    this.content = new A319Page();
                     break;
                 case 4:
                     this.content = new zu();
