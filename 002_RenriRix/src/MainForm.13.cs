@@ -27,7 +27,7 @@ internal class MainForm : Form
     private tab page2;
     private DHCPage page3;
     private A319Page page4;
-    private zu page5;
+    private A320Page page5;
     private A330Page page6;
     private A340_500Page page7;
     private Models page8;
@@ -155,7 +155,7 @@ internal class MainForm : Form
             this.page4.Dock = DockStyle.Fill;
             this.page4.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page4);
-            this.page5 = new zu();
+            this.page5 = new A320Page();
             this.page5.Dock = DockStyle.Fill;
             this.page5.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page5);

@@ -70,7 +70,7 @@ internal class ToolWindow : Form
                     this.content = new A319Page();
                     break;
                 case 4:
-                    this.content = new zu();
+                    this.content = new A320Page();
                     break;
                 case 5:
                     this.content = new global::A330Page();
