@@ -24,7 +24,7 @@ internal class MainForm : Form
     private PerformanceCounter ramCounter;
     private FormBase2 currentPage;
     private StandardPage page1;
-    private tab page2;
+    private BiplanePage page2;
     private DHCPage page3;
     private A319Page page4;
     private A320Page page5;
@@ -143,7 +143,7 @@ internal class MainForm : Form
             this.page1.Dock = DockStyle.Fill;
             this.page1.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page1);
-            this.page2 = new tab();
+            this.page2 = new BiplanePage();
             this.page2.Dock = DockStyle.Fill;
             this.page2.TabIndex = 0;
             this.pagePanel.Controls.Add(this.page2);
@@ -1592,9 +1592,9 @@ internal class MainForm : Form
             // Update shared image if change
             if (this.remoteDisplay.Frame == null || !fYB.h9b(screenshot, this.remoteDisplay.Frame))
             {
-                // JPEG is used on the tab page when the ery.oh.feo setting is non-zero; every
+                // JPEG is used on the Biplane page when the ery.oh.feo setting is non-zero; every
                 // other case uses PNG.
-                if (this.currentPage is tab && (int)this.context.Simulation.Settings.Control.Mode != 0)
+                if (this.currentPage is BiplanePage && (int)this.context.Simulation.Settings.Control.Mode != 0)
                 {
                     this.remoteDisplay.ImageFormat = ImageFormat.Jpeg;
                 }

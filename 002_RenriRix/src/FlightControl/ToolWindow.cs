@@ -56,7 +56,7 @@ internal class ToolWindow : Form
                     this.content = new StandardPage();
                     break;
                 case 1:
-                    var fofo = new tab();
+                    var fofo = new BiplanePage();
                     fofo.uYb();
                     this.content = fofo;
                     // This panel raises the form's minimum size to 344x439, below the 700x600 set
