@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 /// Image comparison for the remote display: the main window sends a new capture only when it
 /// differs from the one already shared.
 /// </summary>
-internal static class fYB
+internal static class BitmapComparer
 {
     /// <summary>
     /// True when both bitmaps have the same size, pixel format and pixel bytes.
