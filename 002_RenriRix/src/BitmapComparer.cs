@@ -11,7 +11,7 @@ internal static class BitmapComparer
     /// <summary>
     /// True when both bitmaps have the same size, pixel format and pixel bytes.
     /// </summary>
-    public static bool h9b(Bitmap first, Bitmap second)
+    public static bool HaveSamePixels(Bitmap first, Bitmap second)
     {
         if (first.Size != second.Size || first.PixelFormat != second.PixelFormat)
         {

@@ -1590,7 +1590,7 @@ internal class MainForm : Form
             }
 
             // Update shared image if change
-            if (this.remoteDisplay.Frame == null || !BitmapComparer.h9b(screenshot, this.remoteDisplay.Frame))
+            if (this.remoteDisplay.Frame == null || !BitmapComparer.HaveSamePixels(screenshot, this.remoteDisplay.Frame))
             {
                 // JPEG is used on the Biplane page when the ery.oh.feo setting is non-zero; every
                 // other case uses PNG.
