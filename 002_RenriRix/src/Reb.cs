@@ -54,7 +54,7 @@ class Reb: ComboBox {
             // The native paint runs first and the custom drawing then covers it completely.
             base.WndProc(ref m);
 
-            if (m.Msg == hVB.WM_PAINT) {
+            if (m.Msg == PaintingInterop.WM_PAINT) {
                 // dynamisch prüfen, da Settings live geändert werden
                 SetTheme();
 
@@ -97,15 +97,15 @@ class Reb: ComboBox {
                     gr.FillPath(new SolidBrush(bg), tr);
                 }
             }
-            else if (m.Msg == hVB.WM_CTLCOLORSTATIC) {
+            else if (m.Msg == PaintingInterop.WM_CTLCOLORSTATIC) {
                 SetTheme();
                 // Answers the colour query for the static part so it uses the theme background;
                 // Windows uses the returned brush handle.
-                hVB.SetBkColor(m.WParam, ColorTranslator.ToWin32(base.BackColor));
+                PaintingInterop.SetBkColor(m.WParam, ColorTranslator.ToWin32(base.BackColor));
                 if (_bgBrush == IntPtr.Zero || _bgBrushColor != base.BackColor) {
                     if (_bgBrush != IntPtr.Zero)
                         Win32Methods.DeleteObject(_bgBrush);
-                    _bgBrush = hVB.CreateSolidBrush(ColorTranslator.ToWin32(base.BackColor));
+                    _bgBrush = PaintingInterop.CreateSolidBrush(ColorTranslator.ToWin32(base.BackColor));
                     _bgBrushColor = base.BackColor;
                 }
                 m.Result = _bgBrush;

@@ -5,7 +5,7 @@ using System.Drawing;
 /// <summary>
 /// Win32 message constants and user32/gdi32 imports used for custom painting.
 /// </summary>
-static class hVB {
+static class PaintingInterop {
 
     public const int WM_PAINT = 0x000F;
     public const int WM_NCPAINT = 0x0085;
