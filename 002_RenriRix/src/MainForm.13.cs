@@ -135,7 +135,7 @@ internal class MainForm : Form
 
             this.AttachDataSource();
             this.UpdateInfoLabels();
-            ht.RIA("Starting up");
+            SessionNotes.RIA("Starting up");
             this.packages = InstalledPackages.ListFolders();
             this.BuildButtonBar();
 
@@ -553,7 +553,7 @@ internal class MainForm : Form
             {
                 this.log.Debug("Aircraft initial loaded type is {0}", acType);
                 this.aircraftType = acType;
-                ht.clC(this.aircraftType);
+                SessionNotes.clC(this.aircraftType);
                 this.context.Simulation.RaiseTitleChanged(this.aircraftType);
             }
 

@@ -5,7 +5,7 @@ using NLog;
 /// The main window's session notes: the last start-up step and the aircraft the simulator has
 /// loaded, kept and written to the log.
 /// </summary>
-internal static class ht
+internal static class SessionNotes
 {
     private static readonly Logger log = LogManager.GetCurrentClassLogger();
 
