@@ -383,7 +383,7 @@ internal partial class MetarUpdater
 
             for (int i = 0; i < box.Segments.Count; i++)
             {
-                Annotation2 cloud = box.Segments[i];
+                CloudLayerEntry cloud = box.Segments[i];
 
                 // After sorting, a layer whose base is less than 2 above the previous one is a
                 // duplicate. Only the last one found is removed, after the loop.
@@ -496,7 +496,7 @@ internal partial class MetarUpdater
             {
                 if (box.Segments.Count == 0)
                 {
-                    Annotation2 item = new Annotation2
+                    CloudLayerEntry item = new CloudLayerEntry
                     {
                         Total =
                         {
@@ -510,7 +510,7 @@ internal partial class MetarUpdater
 
                     ParameterHelpers.ResetDisplayOptions(item);
                     box.Segments.Add(item);
-                    item = new Annotation2
+                    item = new CloudLayerEntry
                     {
                         Total =
                         {
@@ -532,7 +532,7 @@ internal partial class MetarUpdater
                     double lowDistance = Math.Abs(box.Segments[0].Total.Primary - box.Brackets[1].Value.Primary);
                     double highDistance = Math.Abs(box.Segments[0].Total.Primary - box.Brackets[3].Value.Primary);
                     double baseAltitude = lowDistance < highDistance ? box.Brackets[3].Value.Primary : box.Brackets[1].Value.Primary;
-                    Annotation2 item = new Annotation2
+                    CloudLayerEntry item = new CloudLayerEntry
                     {
                         Total =
                         {

@@ -13,7 +13,7 @@ internal partial class OptionsForm : DialogBase {
     /// </summary>
     private static readonly int DefaultSpacing = Module1.wp<int>(30551937u);
 
-    private Annotation2 settings;
+    private CloudLayerEntry settings;
     private int baseValue;
     /// <summary>
     /// Subtracted from stored limits for display and added back when a typed value is parsed.
@@ -28,7 +28,7 @@ internal partial class OptionsForm : DialogBase {
         InitializeComponent();
     }
 
-    public Annotation2 Settings {
+    public CloudLayerEntry Settings {
         get {
             return settings;
         }

@@ -40,7 +40,7 @@ internal static class ParameterHelpers
     /// Overwrites every field, Precision included. FillMissingDefaults, by contrast, fills only
     /// empty text fields.
     /// </summary>
-    public static void ResetDisplayOptions(Annotation2 annotation)
+    public static void ResetDisplayOptions(CloudLayerEntry annotation)
     {
         annotation.Memo = Module1.wr<string>(2525053118u);
         annotation.Precision = Module1.xf<int>(887652438u);
@@ -52,7 +52,7 @@ internal static class ParameterHelpers
         annotation.Note = Module1.xf<string>(260394649u);
     }
 
-    public static void FillMissingDefaults(Annotation2 annotation)
+    public static void FillMissingDefaults(CloudLayerEntry annotation)
     {
         if (string.IsNullOrEmpty(annotation.Label))
         {
@@ -127,7 +127,7 @@ internal static class ParameterHelpers
     /// True while nothing of those was edited; false once one value differs, which is when the
     /// page locks the row and saves.
     /// </summary>
-    public static bool QQA(ForecastPeriod leg, Sample sample, SortableReading reading, Annotation2 segment, ForecastPeriod reference)
+    public static bool QQA(ForecastPeriod leg, Sample sample, SortableReading reading, CloudLayerEntry segment, ForecastPeriod reference)
     {
         ForecastPeriod legReset = new ForecastPeriod();
         CopyScenarioState(legReset, reference);
@@ -136,7 +136,7 @@ internal static class ParameterHelpers
         SortableReading readingReset = new SortableReading();
         readingReset.Rank.Amount = reading.Rank.Amount;
         UpdateCalculations(readingReset);
-        Annotation2 segmentReset = new Annotation2();
+        CloudLayerEntry segmentReset = new CloudLayerEntry();
         ResetDisplayOptions(segmentReset);
         return leg.StartTime.Value == legReset.StartTime.Value
             && leg.EndTime.Value == legReset.EndTime.Value

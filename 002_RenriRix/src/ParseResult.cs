@@ -56,7 +56,7 @@ internal class ParseResult
 
 	public List<Endpoints> Annotations;
 
-	public List<Annotation2> Segments;
+	public List<CloudLayerEntry> Segments;
 
 	public ReadingSet Grid;
 
@@ -121,7 +121,7 @@ internal class ParseResult
 		Legs = new List<ForecastPeriod>();
 		Brackets = new List<Sample>();
 		Annotations = new List<Endpoints>();
-		Segments = new List<Annotation2>();
+		Segments = new List<CloudLayerEntry>();
 		Grid = new ReadingSet();
 		Base = new Measure(Module1.xa<int>(2025745891u) != 0);
 		Base.Amount = Module1.wp<double>(955080867u);
@@ -555,13 +555,13 @@ internal class ParseResult
 				}
 				else if (RegexHelper.RegexMatch(Module1.wp<string>(3311652989u), token))
 				{
-					Annotation2 annotation = new Annotation2();
+					CloudLayerEntry annotation = new CloudLayerEntry();
 					annotation.Memo = token;
 					this.Segments.Add(annotation);
 				}
 				else if (RegexHelper.RegexMatch(Module1.wr<string>(1993268511u), token, ref captures))
 				{
-					Annotation2 annotation2 = new Annotation2();
+					CloudLayerEntry annotation2 = new CloudLayerEntry();
 					annotation2.Memo = captures[Module1.ws<int>(3943356771u)];
 					// The precision is read from a fixed slice of the capture, and only when the
 					// capture has the expected length. int.Parse throws on a non-digit there,
@@ -1106,7 +1106,7 @@ internal class ParseResult
 				endpointText += endpoints.Urls;
 				text = this.AppendPart(text, endpointText);
 			}
-			foreach (Annotation2 annotation in this.Segments)
+			foreach (CloudLayerEntry annotation in this.Segments)
 			{
 				string segmentText = string.Empty;
 				// These memo values print as they stand and are left out entirely in Compact mode.
@@ -1872,7 +1872,7 @@ internal class ParseResult
 				}
 			}
 			counter = Module1.xa<int>(3702629010u);
-			foreach (Annotation2 annotation in this.Segments)
+			foreach (CloudLayerEntry annotation in this.Segments)
 			{
 				string segmentText = string.Empty;
 				string memo = annotation.Memo;

@@ -30,7 +30,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             return;
         }
 
-        var record = (Annotation2)filteredRecordBinder.DataSource;
+        var record = (CloudLayerEntry)filteredRecordBinder.DataSource;
         // The precision bands match the values OnLogCaptionChanged writes (2, 4, 6, 8), so each
         // written value shows again under the same caption.
         switch (record.Code)
@@ -81,11 +81,11 @@ internal partial class ScheduleEditorForm : ThemedControl
 
     private void OnAddRecordClick(object sender, EventArgs e)
     {
-        Annotation2 record;
+        CloudLayerEntry record;
 
         // A new record starts with start 0 and end 60 and fixed default strings, then is listed
         // and selected through RefreshRecords.
-        record = new Annotation2();
+        record = new CloudLayerEntry();
 
         record.Total.Primary = 0.0;
         record.Tax.Primary = 60.0;
@@ -107,7 +107,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
     private void OnRemoveRecordClick(object sender, EventArgs e)
     {
-        var record = (Annotation2)filteredRecordBinder.DataSource;
+        var record = (CloudLayerEntry)filteredRecordBinder.DataSource;
 
         if (record == null)
         {
@@ -124,7 +124,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
     private void OnLogCaptionChanged(object sender, EventArgs e)
     {
-        var record = (Annotation2)filteredRecordBinder.DataSource;
+        var record = (CloudLayerEntry)filteredRecordBinder.DataSource;
 
         if (record == null)
         {
@@ -168,7 +168,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
     private void OnPageRangeStartChanged(object sender, EventArgs e)
     {
-        var record = (Annotation2)filteredRecordBinder.DataSource;
+        var record = (CloudLayerEntry)filteredRecordBinder.DataSource;
 
         if (record == null)
         {
@@ -192,7 +192,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
     private void OnPageRangeEndChanged(object sender, EventArgs e)
     {
-        var record = (Annotation2)filteredRecordBinder.DataSource;
+        var record = (CloudLayerEntry)filteredRecordBinder.DataSource;
 
         if (record == null)
         {
@@ -724,11 +724,11 @@ internal partial class ScheduleEditorForm : ThemedControl
         }
     }
 
-    private void RefreshSections(Annotation2 selection = null)
+    private void RefreshSections(CloudLayerEntry selection = null)
     {
         // Every segment whose Memo is OBSTACLE, RUNWAY or TRACK is dropped from the document
         // itself, not only from the list shown.
-        var removed = new List<Annotation2>();
+        var removed = new List<CloudLayerEntry>();
 
         foreach (var segment in document.Segments)
         {
@@ -789,7 +789,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         }
         else
         {
-            var section = (Annotation2)detailSource.DataSource;
+            var section = (CloudLayerEntry)detailSource.DataSource;
 
             sectionStartBox.Text = Formatter.FormatRatioRounded(section.Total.Primary, 0, false, 1);
             sectionEndBox.Text = Formatter.FormatRatioRounded(section.Tax.Primary, 0, false, 1);
@@ -949,7 +949,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     private void OnAddSectionClick(object sender, EventArgs e)
     {
         // Same defaults as a new record except Memo and Code.
-        var section = new Annotation2();
+        var section = new CloudLayerEntry();
 
         section.Total.Primary = 0.0;
         section.Tax.Primary = 60.0;
@@ -975,7 +975,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
     private void OnRemoveSectionClick(object sender, EventArgs e)
     {
-        var section = (Annotation2)detailSource.DataSource;
+        var section = (CloudLayerEntry)detailSource.DataSource;
 
         document.Segments.Remove(section);
 
@@ -987,7 +987,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
     private void OnSectionStartChanged(object sender, EventArgs e)
     {
-        var section = (Annotation2)detailSource.DataSource;
+        var section = (CloudLayerEntry)detailSource.DataSource;
 
         if (section == null)
         {
@@ -1010,7 +1010,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
     private void OnSectionEndChanged(object sender, EventArgs e)
     {
-        var section = (Annotation2)detailSource.DataSource;
+        var section = (CloudLayerEntry)detailSource.DataSource;
 
         if (section == null)
         {

@@ -114,7 +114,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             // The same suffix goes into the period's Summary and into Segments[1].Note, so both
             // follow the chosen mode. Segments needs at least two rows.
             period.Summary = ParameterHelpers.GetOrdinalSuffix(modeChoice.SelectedIndex);
-            Annotation2 segment = document.Segments[1];
+            CloudLayerEntry segment = document.Segments[1];
             segment.Note = ParameterHelpers.GetOrdinalSuffix(modeChoice.SelectedIndex);
 
             PropagateLockedRows();
@@ -195,7 +195,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         {
             int j = endLimit.SelectedIndex + 2;
             int step = navigator.DistanceSteps[j];
-            Annotation2 segment = document.Segments[1];
+            CloudLayerEntry segment = document.Segments[1];
             OptionsForm options = new OptionsForm(){Offset = document.Base.Primary,
                 Settings = segment,
                 BaseValue = step,
@@ -754,10 +754,10 @@ internal partial class ScheduleEditorForm : ThemedControl
         }
     }
 
-    private void RebuildRowGrid(Annotation2 selected = null)
+    private void RebuildRowGrid(CloudLayerEntry selected = null)
     {
-        List<Annotation2> removed = new List<Annotation2>();
-        foreach (Annotation2 segment in document.Segments)
+        List<CloudLayerEntry> removed = new List<CloudLayerEntry>();
+        foreach (CloudLayerEntry segment in document.Segments)
         {
             if (segment.Memo == "-1404557089" || segment.Memo == "-1817706654" || segment.Memo == "-1021169232")
             {
@@ -775,7 +775,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         LayoutRows();
 
         recordBinder.ClearItems();
-        foreach (Annotation2 segment in document.Segments)
+        foreach (CloudLayerEntry segment in document.Segments)
         {
             recordBinder.AddItem(segment);
         }
@@ -794,7 +794,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     {
         for (int index = 0; index < document.Segments.Count; index += 1)
         {
-            Annotation2 segment = document.Segments[index];
+            CloudLayerEntry segment = document.Segments[index];
 
             if (index + 1 < document.Segments.Count)
             {
@@ -836,7 +836,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             return;
         }
 
-        Annotation2 row = (Annotation2)recordBinder.DataSource;
+        CloudLayerEntry row = (CloudLayerEntry)recordBinder.DataSource;
 
         recordCostBox.Text = Formatter.FormatRatioRounded(row.Total.Primary, 0, false, 1);
 

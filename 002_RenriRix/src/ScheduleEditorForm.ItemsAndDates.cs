@@ -8,7 +8,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 {
     private void OnPriorityChanged(object sender, EventArgs e)
 	{
-		Annotation2 annotation = (Annotation2)detailSource.DataSource;
+		CloudLayerEntry annotation = (CloudLayerEntry)detailSource.DataSource;
 		// Nothing is written without a bound annotation. A selection equal to the sentinel value
 		// is also skipped.
 		if (annotation == null)
@@ -25,7 +25,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
 	private void OnLabelChanged(object sender, EventArgs e)
 	{
-		Annotation2 annotation = (Annotation2)detailSource.DataSource;
+		CloudLayerEntry annotation = (CloudLayerEntry)detailSource.DataSource;
 		if (annotation == null)
 		{
 			return;
@@ -65,7 +65,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
 	private void OnStyleChanged(object sender, EventArgs e)
 	{
-		Annotation2 annotation = (Annotation2)detailSource.DataSource;
+		CloudLayerEntry annotation = (CloudLayerEntry)detailSource.DataSource;
 		if (annotation == null)
 		{
 			return;
@@ -113,7 +113,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
 	private void OnWeightChanged(object sender, EventArgs e)
 	{
-		Annotation2 annotation = (Annotation2)detailSource.DataSource;
+		CloudLayerEntry annotation = (CloudLayerEntry)detailSource.DataSource;
 		if (annotation == null)
 		{
 			return;
@@ -159,7 +159,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
 	private void OnSizeChanged(object sender, EventArgs e)
 	{
-		Annotation2 annotation = (Annotation2)detailSource.DataSource;
+		CloudLayerEntry annotation = (CloudLayerEntry)detailSource.DataSource;
 		if (annotation == null)
 		{
 			return;
@@ -205,7 +205,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
 	private void OnColorChanged(object sender, EventArgs e)
 	{
-		Annotation2 annotation = (Annotation2)detailSource.DataSource;
+		CloudLayerEntry annotation = (CloudLayerEntry)detailSource.DataSource;
 		if (annotation == null)
 		{
 			return;

@@ -66,7 +66,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                 this.primaryIndex.SelectedIndex = stepIndex - 1;
             }
             ForecastPeriod primaryLeg = this.document.Legs[stepIndex];
-            Annotation2 segment = this.document.Segments[0];
+            CloudLayerEntry segment = this.document.Segments[0];
             if (!this.ChangeTracker.IsFocusHighlighted(this.primaryNameText))
             {
                 this.primaryNameText.Text = Formatter.FormatArea(primaryLeg.LowRange.Step, 0, false);
@@ -194,7 +194,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     /// Builds the glyph label for a segment. A Memo other than the five listed leaves the result
     /// empty; Code, Description and Tag are then ignored and an empty string is returned.
     /// </summary>
-    private string BuildDescription(Annotation2 segment, int distance)
+    private string BuildDescription(CloudLayerEntry segment, int distance)
     {
         string result = string.Empty;
         switch (segment.Memo)
@@ -678,7 +678,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             ForecastPeriod leg = this.document.Legs[index];
             Sample sample = this.document.Brackets[1];
             SortableReading reading = this.document.Grid.Readings[index];
-            Annotation2 segment = this.document.Segments[0];
+            CloudLayerEntry segment = this.document.Segments[0];
             ParameterHelpers.CopyScenarioState(leg, this.document.GetPrimaryLeg());
             ParameterHelpers.ResetSamplePosition(sample);
             ParameterHelpers.UpdateCalculations(reading);
@@ -708,7 +708,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             ForecastPeriod leg = this.document.Legs[index];
             Sample sample = this.document.Brackets[1];
             SortableReading reading = this.document.Grid.Readings[index];
-            Annotation2 segment = this.document.Segments[0];
+            CloudLayerEntry segment = this.document.Segments[0];
             sample.Value.Primary = (double)step;
             segment.Total.Primary = (double)step;
             // The segment window runs from the step distance to that distance plus
@@ -913,7 +913,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         {
             int index = this.primaryIndex.SelectedIndex + 1;
             int step = this.navigator.DistanceSteps[index];
-            Annotation2 segment = this.document.Segments[0];
+            CloudLayerEntry segment = this.document.Segments[0];
             OptionsForm optionsForm = new OptionsForm
             {
                 Offset = this.document.Base.Primary,
@@ -960,7 +960,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             ForecastPeriod leg = this.document.Legs[index];
             Sample sample = this.document.Brackets[2];
             SortableReading reading = this.document.Grid.Readings[index];
-            Annotation2 segment = this.document.Segments[1];
+            CloudLayerEntry segment = this.document.Segments[1];
             int primaryIndex = this.primaryIndex.SelectedIndex + 1;
             ForecastPeriod primaryLeg = this.document.Legs[primaryIndex];
             // The secondary row takes the state of the currently selected primary leg, not
@@ -994,7 +994,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             ForecastPeriod leg = this.document.Legs[index];
             Sample sample = this.document.Brackets[2];
             SortableReading reading = this.document.Grid.Readings[index];
-            Annotation2 segment = this.document.Segments[1];
+            CloudLayerEntry segment = this.document.Segments[1];
             sample.Value.Primary = (double)step;
             segment.Total.Primary = (double)step;
             segment.Tax.Primary = (double)step + MetarUpdater.StepMargin;

@@ -10,7 +10,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		// Starts from the highest Tax or Total over all segments. It stays at the seed value when
 		// the list is empty or no value exceeds it.
 		double j = Module1.wp<double>(4109045452u);
-		foreach (Annotation2 n in this.document.Segments)
+		foreach (CloudLayerEntry n in this.document.Segments)
 		{
 			if (n.Tax.Primary > j)
 			{
@@ -21,7 +21,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 				j = n.Total.Primary;
 			}
 		}
-		Annotation2 k = new Annotation2();
+		CloudLayerEntry k = new CloudLayerEntry();
 		k.Total.Primary = j;
 		// Tax is placed a fixed step above the shared starting value, which Total and Discount
 		// both take.
@@ -42,7 +42,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	private void OnRemoveRecord(object b, EventArgs i)
 	{
 		// The binder's current item is null when nothing is selected, and then nothing is removed.
-		Annotation2 j = (Annotation2)this.recordBinder.DataSource;
+		CloudLayerEntry j = (CloudLayerEntry)this.recordBinder.DataSource;
 		if (j == null)
 		{
 			return;
@@ -57,7 +57,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
 	private void OnRecordCostChanged(object b, EventArgs i)
 	{
-		Annotation2 j = (Annotation2)this.recordBinder.DataSource;
+		CloudLayerEntry j = (CloudLayerEntry)this.recordBinder.DataSource;
 		if (j == null)
 		{
 			return;
@@ -78,7 +78,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
 	private void OnRecordKindChanged(object b, EventArgs i)
 	{
-		Annotation2 j = (Annotation2)this.recordBinder.DataSource;
+		CloudLayerEntry j = (CloudLayerEntry)this.recordBinder.DataSource;
 		if (j == null)
 		{
 			return;
@@ -117,7 +117,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
 	private void OnRecordGroupChanged(object b, EventArgs i)
 	{
-		Annotation2 j = (Annotation2)this.recordBinder.DataSource;
+		CloudLayerEntry j = (CloudLayerEntry)this.recordBinder.DataSource;
 		if (j == null)
 		{
 			return;
@@ -145,7 +145,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
 	private void OnRecordRegionChanged(object b, EventArgs i)
 	{
-		Annotation2 j = (Annotation2)this.recordBinder.DataSource;
+		CloudLayerEntry j = (CloudLayerEntry)this.recordBinder.DataSource;
 		if (j == null)
 		{
 			return;
@@ -170,7 +170,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
 	private void OnRecordSourceChanged(object b, EventArgs i)
 	{
-		Annotation2 j = (Annotation2)this.recordBinder.DataSource;
+		CloudLayerEntry j = (CloudLayerEntry)this.recordBinder.DataSource;
 		if (j == null)
 		{
 			return;
@@ -201,7 +201,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
 	private void OnRecordStatusChanged(object b, EventArgs i)
 	{
-		Annotation2 j = (Annotation2)this.recordBinder.DataSource;
+		CloudLayerEntry j = (CloudLayerEntry)this.recordBinder.DataSource;
 		if (j == null)
 		{
 			return;
@@ -232,7 +232,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
 	private void OnRecordMethodChanged(object b, EventArgs i)
 	{
-		Annotation2 j = (Annotation2)this.recordBinder.DataSource;
+		CloudLayerEntry j = (CloudLayerEntry)this.recordBinder.DataSource;
 		if (j == null)
 		{
 			return;
@@ -263,7 +263,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
 	private void OnRecordTotalChanged(object b, EventArgs i)
 	{
-		Annotation2 j = (Annotation2)this.recordBinder.DataSource;
+		CloudLayerEntry j = (CloudLayerEntry)this.recordBinder.DataSource;
 		if (j == null)
 		{
 			return;
@@ -274,7 +274,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
 	private void OnRecordUnitChanged(object b, EventArgs i)
 	{
-		Annotation2 j = (Annotation2)this.recordBinder.DataSource;
+		CloudLayerEntry j = (CloudLayerEntry)this.recordBinder.DataSource;
 		if (j == null)
 		{
 			return;
@@ -1090,10 +1090,10 @@ internal partial class ScheduleEditorForm : ThemedControl
 	}
 
 	/// <param name="b">Point à mettre en évidence.</param>
-	private void RefreshRecords(Annotation2 b = null)
+	private void RefreshRecords(CloudLayerEntry b = null)
 	{
-		System.Collections.Generic.List<Annotation2> j = new System.Collections.Generic.List<Annotation2>();
-		foreach (Annotation2 k in document.Segments)
+		System.Collections.Generic.List<CloudLayerEntry> j = new System.Collections.Generic.List<CloudLayerEntry>();
+		foreach (CloudLayerEntry k in document.Segments)
 		{
 			// Any of these three Memo values marks a record for removal.
 			if (k.Memo == Module1.wp<string>(3019568561u) || k.Memo == Module1.wr<string>(4288953741u) || k.Memo == Module1.ws<string>(1316003643u))
@@ -1105,11 +1105,11 @@ internal partial class ScheduleEditorForm : ThemedControl
 		// only once. Segments is replaced by a new list here, and any code still holding the old
 		// list will not see the change. Records whose Memo matches one of the three values are
 		// removed from the document, not only hidden from the list.
-		this.document.Segments = System.Linq.Enumerable.ToList<Annotation2>(System.Linq.Enumerable.Except<Annotation2>(document.Segments, j));
-		// Sorts with the default comparer of Annotation2.
+		this.document.Segments = System.Linq.Enumerable.ToList<CloudLayerEntry>(System.Linq.Enumerable.Except<CloudLayerEntry>(document.Segments, j));
+		// Sorts with the default comparer of CloudLayerEntry.
 		document.Segments.Sort();
 		this.filteredRecordBinder.ClearItems();
-		foreach (Annotation2 n in document.Segments)
+		foreach (CloudLayerEntry n in document.Segments)
 		{
 			this.filteredRecordBinder.AddItem(n);
 		}

@@ -227,7 +227,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 		// path.
 		int scaledRow = (int)Math.Round(cell.Row / Formatter.ScaleEnc);
 		Sample sample;
-		Annotation2 annotation;
+		CloudLayerEntry annotation;
 		switch (AppContext2.AppHub.Settings.Control.Mode) {
 		case ModeOptions.ModeKind.Enabled: {
 			// If the station cannot be resolved, the method returns and nothing is scheduled.
@@ -241,7 +241,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 			sample.Value.Amount = elevation;
 			sample.Total.Amount = cell.Row;
 			result.Segments.Clear();
-			annotation = new Annotation2();
+			annotation = new CloudLayerEntry();
 			ParameterHelpers.ResetDisplayOptions(annotation);
 			// The top is elevation plus the row, and the second bound is 500 above that. For
 			// example, elevation 1000 and row 3000 give 4000 and 4500.
@@ -274,7 +274,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 				extra.Total.Secondary = 0.2;
 				result.Brackets.Add(extra);
 				result.Segments.Clear();
-				annotation = new Annotation2();
+				annotation = new CloudLayerEntry();
 				ParameterHelpers.ResetDisplayOptions(annotation);
 				annotation.Total.Amount = elevation + cell.Row;
 				annotation.Tax.Amount = annotation.Total.Amount + 1.0;

@@ -893,7 +893,7 @@ class TelemetryBridge: ServiceClient {
                 int kind = GetInt(""+suffix);
                 double cover = GetDouble(""+suffix);
                 if((kind!=0 || client.ReplyLevel>=24010100) && cover!=0.0) {
-                    Annotation2 segment = new Annotation2( );
+                    CloudLayerEntry segment = new CloudLayerEntry( );
                     ParameterHelpers.ResetDisplayOptions(segment);
                     segment.Memo = string.Empty;
                     // Older plugins: precision comes from the kind alone. Newer plugins: the kind
@@ -1120,7 +1120,7 @@ class TelemetryBridge: ServiceClient {
             // values do not remain in the simulator.
             for(int index = 0; index<3; index++) {
                 string suffix = (index+1).ToString( );
-                Annotation2 segment = report.Segments.Count>index ? report.Segments[index] : null;
+                CloudLayerEntry segment = report.Segments.Count>index ? report.Segments[index] : null;
                 if(segment!=null && segment.Memo!="" && segment.Memo!="" && segment.Memo!="") {
                     int precision = segment.Precision;
                     if(segment.Memo=="") {

@@ -1073,7 +1073,7 @@ namespace RenriRix
             {
                 foreach (XmlNode objectNode in viewNode.ChildNodes)
                 {
-                    var viewObject = new Annotation2();
+                    var viewObject = new CloudLayerEntry();
                     string typeText = objectNode.Attributes?.GetNamedItem(@"Type")?.InnerText;
                     int type;
                     if (int.TryParse(typeText, NumberStyles.Integer, core.Simulation.NumberFormat, out type))
@@ -1306,7 +1306,7 @@ namespace RenriRix
                 string smokes = string.Empty;
                 if (metar.Segments != null)
                 {
-                    foreach (Annotation2 viewObject in metar.Segments)
+                    foreach (CloudLayerEntry viewObject in metar.Segments)
                     {
                         // Objects are skipped when FH is one of the listed names, or when the two
                         // scA values differ by less than 0.01.

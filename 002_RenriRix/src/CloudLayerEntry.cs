@@ -5,7 +5,7 @@ using System;
 /// Sorts by Total read in the Primary unit, so entries stored in different units still compare on
 /// one scale.
 /// </summary>
-internal class Annotation2 : IComparable
+internal class CloudLayerEntry : IComparable
 {
 	private readonly AppContext context;
 
@@ -181,7 +181,7 @@ internal class Annotation2 : IComparable
 	/// All strings start empty rather than null. Total and Tax are signed and Discount is not, so
 	/// Discount cannot be combined with them through + or -.
 	/// </summary>
-	public Annotation2()
+	public CloudLayerEntry()
 	{
 		this.context = AppContext.Instance;
 		this.code = string.Empty;
@@ -219,10 +219,10 @@ internal class Annotation2 : IComparable
 	}
 
 	/// <summary>
-	/// obj must be a non-null Annotation2. Anything else throws from the cast or the member access.
+	/// obj must be a non-null CloudLayerEntry. Anything else throws from the cast or the member access.
 	/// </summary>
 	public int CompareTo(object obj)
 	{
-		return this.Total.Primary.CompareTo(((Annotation2)obj).Total.Primary);
+		return this.Total.Primary.CompareTo(((CloudLayerEntry)obj).Total.Primary);
 	}
 }
