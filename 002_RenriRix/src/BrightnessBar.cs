@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Written from its callers: ColorPicker (its opacity bar), ColorSlider and ColorTrackBar (their
-/// base), ColorPicker2 (its brightness slider).
+/// base), ColorWheelPicker (its brightness slider).
 /// A colour bar with a marker: t8B is the value from 0 to 1, picked with the mouse along the bar
 /// or stepped with the arrow keys, and mcb is raised whenever it changes.
 /// </summary>

@@ -46,7 +46,7 @@ public partial class ColorPicker
         this.label5 = new FieldLabel();
         this.label7 = new FieldLabel();
         this.txtHue = new ChannelBox();
-        this.colorWheel = new ColorPicker2();
+        this.colorWheel = new ColorWheelPicker();
         this.opacityBar = new BrightnessSlider();
         this.colorBlock = new PreviewPanel();
         this.colorSelector = new SwatchPalette();
@@ -361,7 +361,7 @@ public partial class ColorPicker
     private FieldLabel label4;
     private ChannelBox txtValue;
     private FieldLabel label5;
-    private ColorPicker2 colorWheel;
+    private ColorWheelPicker colorWheel;
     private SwatchPalette colorSelector;
     private ToolTip toolTip;
     private FieldLabel label7;

@@ -341,7 +341,7 @@ public class ColorPicker : UserControl
 		luminosityLabel = new ThemedLabel();
 		saturationLabel = new ThemedLabel();
 		hueTextBox = new FilteredTextBox();
-		colorWheel = new ColorPicker2();
+		colorWheel = new ColorWheelPicker();
 		opacityBar = new BrightnessBar();
 		previewLabel = new RotatedLabel();
 		swatchPalette = new SwatchPalette();
@@ -646,7 +646,7 @@ public class ColorPicker : UserControl
     /// </summary>
     private IContainer components;
     private ToolTip toolTip;
-    private ColorPicker2 colorWheel;
+    private ColorWheelPicker colorWheel;
     private BrightnessBar opacityBar;
     private ResetButton resetButton;
     private SwatchPalette swatchPalette;

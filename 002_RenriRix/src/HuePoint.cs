@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 
 /// <summary>
-/// Written from its callers: ColorWheel, ColorSlider, ColorTrackBar, ColorPicker2, ColorPicker.
+/// Written from its callers: ColorWheel, ColorSlider, ColorTrackBar, ColorWheelPicker, ColorPicker.
 /// A colour as hue (degrees, 0 to 360), saturation and brightness (0 to 1 each), the value the
 /// wheel and the brightness slider share.
 /// </summary>

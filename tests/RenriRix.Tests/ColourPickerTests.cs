@@ -6,7 +6,7 @@ using Xunit;
 
 /// <summary>
 /// The colour picker dialog (ColorPickerDialog hosting ColorPicker: the wheel+brightness panel
-/// ColorPicker2, the opacity bar, the palette). Only OptionsForm2 opens it, and OptionsForm2 is not
+/// ColorWheelPicker, the opacity bar, the palette). Only OptionsForm2 opens it, and OptionsForm2 is not
 /// in the build yet: nothing built opens the dialog. The dialog itself cannot be made under the
 /// neutral hidden values (its buttons' font takes a hidden GraphicsUnit that GDI+ refuses), so the
 /// tests make its ColorPicker, drive the controls through their own mouse handlers as a user

@@ -8,7 +8,7 @@ using ImageResources = LocalizedResources;
 /// A wheel for hue and saturation plus a slider for brightness; colorState is kept as the one
 /// shared value and ColorChanged fires after each change.
 /// </summary>
-public class ColorPicker2 : UserControl
+public class ColorWheelPicker : UserControl
 {
     #region Fields
 
@@ -24,7 +24,7 @@ public class ColorPicker2 : UserControl
 
     #region Constructors
 
-    public ColorPicker2()
+    public ColorWheelPicker()
     {
         InitializeComponent();
         wheel.SelectionChanged += OnWheelChanged;
