@@ -12,7 +12,7 @@ using Xunit;
 /// open it use it (the dialog attached over a form through ControlDialogRegistry, the result read
 /// back in the closed handler). AppContext gets the simulation hub the start makes.
 /// Skipped, because they stop on a stand-in hidden value: CalendarDialog, NumericEntryDialog,
-/// ConfirmDialog2, InfoDialog, AboutDialog, WidgetForm and TimeDisplayControl build designer fonts
+/// ThemeChoiceDialog, InfoDialog, AboutDialog, WidgetForm and TimeDisplayControl build designer fonts
 /// in a hidden GraphicsUnit (the stand-in 1 is Display, which GDI+ refuses), so they cannot be made.
 /// ToolWindow: Load picks its panel by the placement's kind (a ColorEntry the program takes from
 /// hidden values) minus 1002, so under the stand-in it throws and logs before placing anything.

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 /// Dialog that offers two themes and exposes the one picked through Choice. Each theme's button and
 /// picture share one click handler.
 /// </summary>
-internal class ConfirmDialog2 : BaseForm
+internal class ThemeChoiceDialog : BaseForm
 {
     private ProfileSettings.ThemeKind choice;
 
@@ -45,7 +45,7 @@ internal class ConfirmDialog2 : BaseForm
 
 
 
-    public ConfirmDialog2()
+    public ThemeChoiceDialog()
     {
         InitializeComponent();
         this.ForeColor = WindowButtonPainter.GetButtonColor(this.DesignMode, Module1.ws<int>(3943356771u) != 0);
@@ -54,8 +54,8 @@ internal class ConfirmDialog2 : BaseForm
         this.chromeRenderer = new WindowButtonPainter(this.DesignMode, this.ThemeName, (Module1.xf<int>(887652438u) != 0));
         
         this.Paint += new PaintEventHandler(this.chromeRenderer.PaintBackground);
-        this.Paint += new PaintEventHandler(this.ConfirmDialog2_Paint);
-        this.MouseDown += new MouseEventHandler(this.ConfirmDialog2_MouseDown);
+        this.Paint += new PaintEventHandler(this.ThemeChoiceDialog_Paint);
+        this.MouseDown += new MouseEventHandler(this.ThemeChoiceDialog_MouseDown);
         this.MouseMove += new MouseEventHandler(this.chromeRenderer.HandleMouseMove);
         this.MouseLeave += new EventHandler(this.chromeRenderer.HandleMouseLeave);
     }
@@ -63,14 +63,14 @@ internal class ConfirmDialog2 : BaseForm
 
 
 
-    private void ConfirmDialog2_Load(object sender, EventArgs e)
+    private void ThemeChoiceDialog_Load(object sender, EventArgs e)
     {
         this.Icon = LocalizedResources.Icon038;
     }
 
 
 
-    private void ConfirmDialog2_Shown(object sender, EventArgs e)
+    private void ThemeChoiceDialog_Shown(object sender, EventArgs e)
     {
         this.TopMost = Module1.xa<int>(2025745891u) != 0;
         // Two writes in a row. The second one decides whether the dialog stays above other
@@ -295,9 +295,9 @@ internal class ConfirmDialog2 : BaseForm
 
         this.Text = Module1.wp<string>(396729733u);
 
-        this.Load += new System.EventHandler(this.ConfirmDialog2_Load);
+        this.Load += new System.EventHandler(this.ThemeChoiceDialog_Load);
 
-        this.Shown += new System.EventHandler(this.ConfirmDialog2_Shown);
+        this.Shown += new System.EventHandler(this.ThemeChoiceDialog_Shown);
 
         this.contentPanel.ResumeLayout((Module1.ws<int>(458507554u) != 0));
 
@@ -310,14 +310,14 @@ internal class ConfirmDialog2 : BaseForm
 
 
 
-    private void ConfirmDialog2_Paint(object sender, PaintEventArgs e)
+    private void ThemeChoiceDialog_Paint(object sender, PaintEventArgs e)
     {
         this.chromeRenderer.PaintTitleBar(sender, e, this.Text, (Module1.wr<int>(3293658459u) != 0));
     }
 
 
 
-    private void ConfirmDialog2_MouseDown(object sender, MouseEventArgs e)
+    private void ThemeChoiceDialog_MouseDown(object sender, MouseEventArgs e)
     {
         // The chrome close button is wired to FirstChoice_Click, so closing from the title bar
         // also records the first theme.
