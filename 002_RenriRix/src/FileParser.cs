@@ -33,7 +33,7 @@ internal class FileParser : SceneryObject
 
 	public List<PackedHeaderRecord> PackedHeaders = new List<PackedHeaderRecord>();
 
-	public List<CountRecord2> Counts = new List<CountRecord2>();
+	public List<RawSectionEntry> Counts = new List<RawSectionEntry>();
 
 	public List<TrackRecord2> Tracks = new List<TrackRecord2>();
 

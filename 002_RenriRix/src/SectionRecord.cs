@@ -169,7 +169,7 @@ internal sealed class SectionRecord : SceneryObject
                         FirstCurve = this.StartBlock
                     });
                     // continue skips the fallback below, so only kinds other than 1 to 6 become
-                    // CountRecord2.
+                    // RawSectionEntry.
                     continue;
                 case 2:
                     this.Children.Add(new IndexPair(entry, this.position, this));
@@ -195,7 +195,7 @@ internal sealed class SectionRecord : SceneryObject
                     });
                     continue;
             }
-            this.Children.Add(new CountRecord2(entry, this.position, this));
+            this.Children.Add(new RawSectionEntry(entry, this.position, this));
         }
         // Once all entries are read, every LinkedPart child gets the final boundingBox latitude
         // and placement longitude. This makes earlier parts agree with the last kind 1 entry.

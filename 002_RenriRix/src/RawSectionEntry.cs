@@ -1,9 +1,9 @@
 /// <summary>
 /// Written from its callers: a SectionRecord entry of a kind with no part of its own (SectionRecord's fallback child). It keeps the raw bytes, version and length (SceneryObject.Load).
 /// </summary>
-internal sealed class CountRecord2 : SceneryObject
+internal sealed class RawSectionEntry : SceneryObject
 {
-	public CountRecord2(byte[] data, int position, SceneryObject parent)
+	public RawSectionEntry(byte[] data, int position, SceneryObject parent)
 	{
 		Parent = parent;
 		index = position;
