@@ -1,7 +1,7 @@
 /// <summary>
 /// Values run clockwise, so (d + 1) % 4 turns right: West 3 becomes North 0.
 /// </summary>
-internal enum Direction2
+internal enum CompassDirection
 {
     North = 0,
     East = 1,
