@@ -4,7 +4,7 @@ using System.Windows.Forms;
 /// The main window's A320 page (MainForm.13). Its content is not in the tree: the page shows empty,
 /// with the members the window calls.
 /// </summary>
-internal class A320Page : FormBase2
+internal class A320Page : MainWindowPage
 {
     public override bool ShowsToolbar {
         get { return false; }

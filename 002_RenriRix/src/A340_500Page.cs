@@ -4,7 +4,7 @@ using System.Windows.Forms;
 /// The main window's A340_500 page (MainForm.13). Its content is not in the tree: the page shows empty,
 /// with the members the window calls.
 /// </summary>
-internal class A340_500Page : FormBase2
+internal class A340_500Page : MainWindowPage
 {
     public override bool ShowsToolbar {
         get { return false; }

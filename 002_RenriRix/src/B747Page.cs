@@ -4,7 +4,7 @@ using System.Windows.Forms;
 /// The main window's B747 page (MainForm.13). Its content is not in the tree: the page shows empty,
 /// with the members the window calls.
 /// </summary>
-internal class B747Page : FormBase2
+internal class B747Page : MainWindowPage
 {
     public override bool ShowsToolbar {
         get { return false; }

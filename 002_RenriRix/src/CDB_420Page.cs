@@ -4,7 +4,7 @@ using System.Windows.Forms;
 /// The main window's CDB_420 page (MainForm.13). Its content is not in the tree: the page shows empty,
 /// with the members the window calls.
 /// </summary>
-internal class CDB_420Page : FormBase2
+internal class CDB_420Page : MainWindowPage
 {
     public override bool ShowsToolbar {
         get { return false; }

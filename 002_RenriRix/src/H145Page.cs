@@ -4,7 +4,7 @@ using System.Windows.Forms;
 /// The main window's H145 page (MainForm.13). Its content is not in the tree: the page shows empty,
 /// with the members the window calls.
 /// </summary>
-internal class H145Page : FormBase2
+internal class H145Page : MainWindowPage
 {
     public override bool ShowsToolbar {
         get { return false; }

@@ -22,7 +22,7 @@ internal class MainForm : Form
 
     private PerformanceCounter cpuCounter;
     private PerformanceCounter ramCounter;
-    private FormBase2 currentPage;
+    private MainWindowPage currentPage;
     private StandardPage page1;
     private BiplanePage page2;
     private DHCPage page3;

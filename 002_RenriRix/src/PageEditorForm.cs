@@ -9,7 +9,7 @@ using System.Windows.Forms;
 /// Editor panel for the session's custom pages and the page-sharing settings. The selected page is
 /// edited in place, so every change goes straight into the session data.
 /// </summary>
-internal class PageEditorForm : FormBase2
+internal class PageEditorForm : MainWindowPage
 {
     private DataSource dataSource;
     private PageStore pageStore;

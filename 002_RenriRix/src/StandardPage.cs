@@ -4,7 +4,7 @@ using System.Windows.Forms;
 /// The main window's Standard page (MainForm.13). Its content is not in the tree: the page shows empty,
 /// with the members the window calls.
 /// </summary>
-internal class StandardPage : FormBase2
+internal class StandardPage : MainWindowPage
 {
     public override bool ShowsToolbar {
         get { return false; }

@@ -223,7 +223,7 @@ internal class ToolWindow : Form
     {
         // Every hosted panel must implement VbA, or this cast throws on the first key press;
         // KeyPreview routes keys here before child controls see them.
-        FormBase2 d = (FormBase2)this.content;
+        MainWindowPage d = (MainWindowPage)this.content;
         d.OnKeyDown(c);
     }
 
@@ -299,7 +299,7 @@ internal class ToolWindow : Form
     private void MenuButton_Click(object b, EventArgs c)
     {
         // Like KeyDown, this assumes the hosted panel implements VbA.
-        FormBase2 d = (FormBase2)this.content;
+        MainWindowPage d = (MainWindowPage)this.content;
         SupportHelper.OpenLink(this, (new[] { 48, 59, 45, 29, 38, 50, 40, 38, 33, 25, 63, 78, 47, 54, 45 }.DK(89)), d.PanelTitle);
     }
 

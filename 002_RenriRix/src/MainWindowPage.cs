@@ -4,14 +4,14 @@ using System.Windows.Forms;
 /// A page of the main window. The window shows one page at a time, passes it every key and the
 /// screen-capture start and end, and asks it for its title and whether the new-window button applies.
 /// </summary>
-internal abstract class FormBase2 : UserControl
+internal abstract class MainWindowPage : UserControl
 {
     /// <summary>
     /// The page's log, named after the page class.
     /// </summary>
     protected readonly NLog.Logger Log;
 
-    protected FormBase2()
+    protected MainWindowPage()
     {
         Log = NLog.LogManager.GetLogger(GetType().Name);
     }
