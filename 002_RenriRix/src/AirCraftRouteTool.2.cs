@@ -7,21 +7,21 @@ internal static partial class SeriesLoader
 	/// <summary>
 	/// One point per pair in the same order; an empty set gives an empty array.
 	/// </summary>
-	public static GeoMath2.GeoPoint[] ToPointArray(CoordinateSet set)
+	public static SphericalGeoMath.GeoPoint[] ToPointArray(CoordinateSet set)
 	{
-		GeoMath2.GeoPoint[] waypoint = new GeoMath2.GeoPoint[set.Pairs.Count];
+		SphericalGeoMath.GeoPoint[] waypoint = new SphericalGeoMath.GeoPoint[set.Pairs.Count];
 
 		for (int i = 0; i < set.Pairs.Count; i += 1)
 		{
 			CoordinatePair wp = set.Pairs[i];
 
-			waypoint[i] = new GeoMath2.GeoPoint(((double)wp.X), ((double)wp.Y));
+			waypoint[i] = new SphericalGeoMath.GeoPoint(((double)wp.X), ((double)wp.Y));
 		}
 
 		return waypoint;
 	}
 
-	public static GeoMath2.GeoPoint[] ClusterToPoints(LayerGroup group)
+	public static SphericalGeoMath.GeoPoint[] ClusterToPoints(LayerGroup group)
 	{
 		// With no sections there is nothing to merge, so callers get null.
 		if (group.Sections.Count == 0)
@@ -66,11 +66,11 @@ internal static partial class SeriesLoader
 			}
 		}
 
-		GeoMath2.GeoPoint[] waypoint = new GeoMath2.GeoPoint[max.Count];
+		SphericalGeoMath.GeoPoint[] waypoint = new SphericalGeoMath.GeoPoint[max.Count];
 
 		for (int i = 0; i < max.Count; i += 1)
 		{
-			waypoint[i] = new GeoMath2.GeoPoint(((double)max[i].Ws) / 10000.0, ((double)max[i].VC) / 10000000.0);
+			waypoint[i] = new SphericalGeoMath.GeoPoint(((double)max[i].Ws) / 10000.0, ((double)max[i].VC) / 10000000.0);
 		}
 
 		return waypoint;

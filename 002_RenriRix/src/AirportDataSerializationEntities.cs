@@ -69,7 +69,7 @@ class Edge : MapItem
     /// </summary>
     public double GetLeft()
     {
-        GeoMath2.GeoPoint midPoint = GeoMath2.MidPoint(Start.Position, End.Position);
+        SphericalGeoMath.GeoPoint midPoint = SphericalGeoMath.MidPoint(Start.Position, End.Position);
         return midPoint.Latitude;
     }
 
@@ -82,7 +82,7 @@ class Edge : MapItem
 
     public double GetTop()
     {
-        GeoMath2.GeoPoint midPoint = GeoMath2.MidPoint(Start.Position, End.Position);
+        SphericalGeoMath.GeoPoint midPoint = SphericalGeoMath.MidPoint(Start.Position, End.Position);
         return midPoint.Longitude;
     }
 
@@ -97,8 +97,8 @@ class Edge : MapItem
 
     public RectangleF GetBounds()
     {
-        List<GeoMath2.GeoPoint> points = new List<GeoMath2.GeoPoint> { Start.Position, End.Position };
-        return GeoMath2.GetBounds(points);
+        List<SphericalGeoMath.GeoPoint> points = new List<SphericalGeoMath.GeoPoint> { Start.Position, End.Position };
+        return SphericalGeoMath.GetBounds(points);
     }
 
     internal enum EdgeKind
@@ -336,9 +336,9 @@ class Node : IComparable, MapItem
         return string.Compare(ToString(), obj.ToString(), (StringComparison)Module1.wp<int>(3761960705u));
     }
 
-    public GeoMath2.GeoPoint Position
+    public SphericalGeoMath.GeoPoint Position
     {
-        get { return new GeoMath2.GeoPoint(Latitude, Longitude); }
+        get { return new SphericalGeoMath.GeoPoint(Latitude, Longitude); }
     }
 
     public RectangleF GetBounds()

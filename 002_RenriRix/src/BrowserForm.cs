@@ -17,7 +17,7 @@ internal class BrowserForm : DialogBase
 
   public string ScrapedText { get; set; }
 
-  public List<GeoMath2.GeoPoint> DataPoints { get; set; }
+  public List<SphericalGeoMath.GeoPoint> DataPoints { get; set; }
 
   private static readonly string TextItemPattern = @"window\.globn\.map\.addItem\(globn\.letter_spaced_text_item\(\(new\s*OpenLayers\.LonLat\((-?[\d\.]+)\,(-?[\d\.]+)\),'(.*?)',.*?\)\);";
   private readonly FlightPlanController flightPlanController = FlightPlanController.Instance;
@@ -107,7 +107,7 @@ internal class BrowserForm : DialogBase
         var str5 = str1.Substring(str1.ToLower().IndexOf("added shapes", StringComparison.Ordinal) + 18);
         var str6 = str5.Substring(0, str5.ToLower().IndexOf("-->", StringComparison.OrdinalIgnoreCase));
         var str7 = str6.Replace("globn.addpoly", "<-->");
-        DataPoints = new List<GeoMath2.GeoPoint>();
+        DataPoints = new List<SphericalGeoMath.GeoPoint>();
         var strArray1 = str7.Split(new char[1] { ';' });
         // The first three and the last two ';'-separated segments are never parsed as points.
         for (var index = 3; index < strArray1.Length - 2; index += 1)
@@ -119,9 +119,9 @@ internal class BrowserForm : DialogBase
           var num = 0;
           if (strArray2.Length >= 1)
             num += 1;
-          var latitude = GeoMath2.ParseCoordinate(strArray2[num], appContext.Simulation.NumberFormat);
-          var longitude = GeoMath2.ParseCoordinate(strArray2[num + 1], appContext.Simulation.NumberFormat);
-          DataPoints.Add(new GeoMath2.GeoPoint(latitude, longitude));
+          var latitude = SphericalGeoMath.ParseCoordinate(strArray2[num], appContext.Simulation.NumberFormat);
+          var longitude = SphericalGeoMath.ParseCoordinate(strArray2[num + 1], appContext.Simulation.NumberFormat);
+          DataPoints.Add(new SphericalGeoMath.GeoPoint(latitude, longitude));
         }
         // The store button is enabled only when some text was scraped, even if DataPoints was
         // filled.

@@ -10,8 +10,8 @@ internal class ChartQuery
 
     public int Compare(MapItem first, MapItem second)
     {
-        double firstDistance = GeoMath2.HaversineDistance(LowerBound, UpperBound, first.Ev, first.bD, GeoMath2.DistanceUnit.NauticalMiles);
-        double secondDistance = GeoMath2.HaversineDistance(LowerBound, UpperBound, second.Ev, second.bD, GeoMath2.DistanceUnit.NauticalMiles);
+        double firstDistance = SphericalGeoMath.HaversineDistance(LowerBound, UpperBound, first.Ev, first.bD, SphericalGeoMath.DistanceUnit.NauticalMiles);
+        double secondDistance = SphericalGeoMath.HaversineDistance(LowerBound, UpperBound, second.Ev, second.bD, SphericalGeoMath.DistanceUnit.NauticalMiles);
         return firstDistance.CompareTo(secondDistance);
     }
 }

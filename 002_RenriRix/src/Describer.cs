@@ -119,7 +119,7 @@ static class Describer
 
 
         string sources = DescribeSources(facility);
-        return string.Format(LocalizedResources.Text045, facility, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, facility.Latitude, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, facility.Longitude, 20), Formatter.FormatRatioBase(elevation, 0, true, 1), rankText, sources, runwayText, featureText, helipadText);
+        return string.Format(LocalizedResources.Text045, facility, Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Latitude, facility.Latitude, 20), Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Longitude, facility.Longitude, 20), Formatter.FormatRatioBase(elevation, 0, true, 1), rankText, sources, runwayText, featureText, helipadText);
     }
 
     public static string DescribeRunway(Runway runway)
@@ -133,14 +133,14 @@ static class Describer
         // result is normalized. For example, 90 with a grid value of 5 gives 85 before
         // normalization.
         float heading = feature.Zeta;
-        heading = (float)GeoMath2.AddNormalizedAngle(heading, -GridInterpolation.Interpolate(feature.Alpha, feature.Beta, null));
+        heading = (float)SphericalGeoMath.AddNormalizedAngle(heading, -GridInterpolation.Interpolate(feature.Alpha, feature.Beta, null));
 
 
         string featureInfo = DescribeFeatureEnd(feature.Title, feature.Style, heading, feature.Delta, feature.Caption, feature.Padding);
 
         // The second end uses the first end's heading plus 180, normalized the same way. It is not
         // computed from Zeta again.
-        heading = (float)GeoMath2.AddNormalizedAngle(heading, 180);
+        heading = (float)SphericalGeoMath.AddNormalizedAngle(heading, 180);
         featureInfo += DescribeFeatureEnd(feature.Label, feature.Style, heading, feature.Delta, feature.Footer, feature.Width);
 
         return featureInfo;
@@ -166,7 +166,7 @@ static class Describer
         float heading = helipad.Elevation;
         // The grid value is looked up with PositionY as the first argument and PositionX as the
         // second, matching the latitude-then-longitude order used elsewhere.
-        heading = (float)GeoMath2.AddNormalizedAngle(heading, -GridInterpolation.Interpolate(helipad.PositionY, helipad.PositionX, null));
+        heading = (float)SphericalGeoMath.AddNormalizedAngle(heading, -GridInterpolation.Interpolate(helipad.PositionY, helipad.PositionX, null));
 
         return string.Format(LocalizedResources.Text053, EnumLabels.HelipadLabel(helipad.Style), Formatter.FormatScaledValue(helipad.Depth, 0, true), Formatter.FormatScaledValue(helipad.Heading, 0, true), Formatter.FormatArea(heading, 1, true));
     }
@@ -176,11 +176,11 @@ static class Describer
         float heading = placedShape.Scale;
         // Scale is corrected by the grid value at the shape's position, the same way as feature
         // headings.
-        heading = (float)GeoMath2.AddNormalizedAngle(heading, -GridInterpolation.Interpolate(placedShape.Ev, placedShape.bD, null));
+        heading = (float)SphericalGeoMath.AddNormalizedAngle(heading, -GridInterpolation.Interpolate(placedShape.Ev, placedShape.bD, null));
 
         string sources = DescribeSources(placedShape);
 
-        return string.Format(LocalizedResources.Text054, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, placedShape.Ev, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, placedShape.bD, 20), Formatter.FormatRatioBase(placedShape.StrokeWidth, 0, true, 1), Formatter.FormatArea(heading, 1, true), EnumLabels.QualityLabel(placedShape.Kind), sources);
+        return string.Format(LocalizedResources.Text054, Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Latitude, placedShape.Ev, 20), Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Longitude, placedShape.bD, 20), Formatter.FormatRatioBase(placedShape.StrokeWidth, 0, true, 1), Formatter.FormatArea(heading, 1, true), EnumLabels.QualityLabel(placedShape.Kind), sources);
     }
 
     public static string DescribeChartArea(ChartArea2 chartArea)
@@ -199,7 +199,7 @@ static class Describer
             double offset = GridInterpolation.Interpolate(chartArea.Ev, chartArea.bD, null);
 
             // Corner is multiplied by 1000 before FormatOffsetUnit, so 0.25 is passed as 250.
-            areaText = string.Format(LocalizedResources.Text066, chartArea, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, chartArea.Ev, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, chartArea.bD, 20), Formatter.FormatRatioBase(chartArea.Thickness, 0, true, 1), EnumLabels.SeverityLabel(chartArea.Placement), directionType, Formatter.FormatOffsetUnit(chartArea.Corner * 1000, 1, true), Formatter.FormatLength(chartArea.Stroke, 3, true), phoneticName, Formatter.FormatArea(offset, 2, true), sources);
+            areaText = string.Format(LocalizedResources.Text066, chartArea, Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Latitude, chartArea.Ev, 20), Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Longitude, chartArea.bD, 20), Formatter.FormatRatioBase(chartArea.Thickness, 0, true, 1), EnumLabels.SeverityLabel(chartArea.Placement), directionType, Formatter.FormatOffsetUnit(chartArea.Corner * 1000, 1, true), Formatter.FormatLength(chartArea.Stroke, 3, true), phoneticName, Formatter.FormatArea(offset, 2, true), sources);
 
         }
         else if (chartArea.Locked)
@@ -210,7 +210,7 @@ static class Describer
                 suffix += string.Empty;
             }
 
-            areaText = string.Format(LocalizedResources.Text067, chartArea, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, chartArea.Ev, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, chartArea.bD, 20), Formatter.FormatRatioBase(chartArea.Thickness, 0, true, 1), EnumLabels.SeverityLabel(chartArea.Placement) + suffix, Formatter.FormatOffsetUnit(chartArea.Corner * 1000, 1, true), Formatter.FormatLength(chartArea.Stroke, 3, true), phoneticName, sources);
+            areaText = string.Format(LocalizedResources.Text067, chartArea, Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Latitude, chartArea.Ev, 20), Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Longitude, chartArea.bD, 20), Formatter.FormatRatioBase(chartArea.Thickness, 0, true, 1), EnumLabels.SeverityLabel(chartArea.Placement) + suffix, Formatter.FormatOffsetUnit(chartArea.Corner * 1000, 1, true), Formatter.FormatLength(chartArea.Stroke, 3, true), phoneticName, sources);
         }
         return areaText;
     }
@@ -219,7 +219,7 @@ static class Describer
     public static string DescribeLabeledShape(LabeledShape labeledShape)
     {
         string sources = DescribeSources(labeledShape);
-        return string.Format(LocalizedResources.Text055, labeledShape, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, labeledShape.Ev, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, labeledShape.bD, 20), Formatter.FormatRatioBase(labeledShape.StrokeWidth, 0, true, 1), EnumLabels.RotationLabel(labeledShape.Alignment), Formatter.FormatOffsetUnit(labeledShape.Margin * 1000, 1, true), Formatter.FormatForce(labeledShape.Opacity, 3, true), PhoneticEncoder.ToPhonetic(labeledShape.Name).Replace("KR", "IC"), sources);
+        return string.Format(LocalizedResources.Text055, labeledShape, Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Latitude, labeledShape.Ev, 20), Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Longitude, labeledShape.bD, 20), Formatter.FormatRatioBase(labeledShape.StrokeWidth, 0, true, 1), EnumLabels.RotationLabel(labeledShape.Alignment), Formatter.FormatOffsetUnit(labeledShape.Margin * 1000, 1, true), Formatter.FormatForce(labeledShape.Opacity, 3, true), PhoneticEncoder.ToPhonetic(labeledShape.Name).Replace("KR", "IC"), sources);
     }
 
     /// <summary>
@@ -255,7 +255,7 @@ static class Describer
 
     public static string DescribeGlyph(Glyph glyph)
     {
-        return string.Format(LocalizedResources.Text069, glyph, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, glyph.Ev, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, glyph.bD, 20), Formatter.FormatRatioBase(glyph.Zoom, 0, true, 1));
+        return string.Format(LocalizedResources.Text069, glyph, Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Latitude, glyph.Ev, 20), Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Longitude, glyph.bD, 20), Formatter.FormatRatioBase(glyph.Zoom, 0, true, 1));
     }
 
     public static string DescribeNode(Node node)
@@ -302,7 +302,7 @@ static class Describer
             edgeText = string.Format(LocalizedResources.Text047, edgeText);
         }
 
-        return string.Format(LocalizedResources.Text068, node.Name, keyText, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, node.Latitude, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, node.Longitude, 20), edgeText);
+        return string.Format(LocalizedResources.Text068, node.Name, keyText, Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Latitude, node.Latitude, 20), Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Longitude, node.Longitude, 20), edgeText);
     }
 
     public static string DescribeEdge(Edge edge)
@@ -328,7 +328,7 @@ static class Describer
 
     public static string DescribeNamedLocation(NamedLocation location)
     {
-        return string.Format(LocalizedResources.Text061, location.Name, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, location.Ev, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, location.bD, 20));
+        return string.Format(LocalizedResources.Text061, location.Name, Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Latitude, location.Ev, 20), Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Longitude, location.bD, 20));
     }
 
     public static string DescribeSchedule(double latitude, double longitude, bool open_start, double each_flight_duration, double start_wait_time, double ground_wait_time, double ark_from_ltstart, double ark_from_ltend, double dep_from_egend, double turnaround, double takeoffalt)
@@ -336,7 +336,7 @@ static class Describer
         // An open start replaces the flight duration with fixed text. Otherwise the duration is
         // printed rounded.
         string open_start_str = open_start ? "오픈" : Formatter.FormatRatioRounded(each_flight_duration, 0, true, 1);
-        string scheduleText = string.Format(LocalizedResources.Text065, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, latitude, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, longitude, 20), open_start_str, Formatter.FormatPrimaryUnit(start_wait_time, 0, true), Formatter.FormatPrimaryUnit(ground_wait_time, 0, true), Formatter.FormatIdentityValue(ark_from_ltstart, 0, true), Formatter.FormatPrimaryUnit(ark_from_ltend, 0, true), Formatter.FormatArea(dep_from_egend, 0, true), Formatter.FormatArea(turnaround, 0, true), Formatter.FormatAlternateUnit(takeoffalt, 0, true));
+        string scheduleText = string.Format(LocalizedResources.Text065, Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Latitude, latitude, 20), Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Longitude, longitude, 20), open_start_str, Formatter.FormatPrimaryUnit(start_wait_time, 0, true), Formatter.FormatPrimaryUnit(ground_wait_time, 0, true), Formatter.FormatIdentityValue(ark_from_ltstart, 0, true), Formatter.FormatPrimaryUnit(ark_from_ltend, 0, true), Formatter.FormatArea(dep_from_egend, 0, true), Formatter.FormatArea(turnaround, 0, true), Formatter.FormatAlternateUnit(takeoffalt, 0, true));
 
         return scheduleText;
     }
@@ -380,7 +380,7 @@ static class Describer
         // A skipped session shows "-" instead of its speed.
         string speedText = session.IsSkipped ? "-" : Formatter.FormatRatioRounded(session.Speed, 0, true, 1);
 
-        return string.Format(LocalizedResources.Text044, nameText, session.Path, tagText, hostText, errorText, statusText, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, session.Latitude, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, session.Longitude, 20), speedText, Formatter.FormatPrimaryUnit(session.Offset, 0, true), Formatter.FormatArea(session.Angle, 0, true), Formatter.FormatArea(session.Scale, 0, true), Formatter.FormatAlternateUnit(session.Progress, 0, true));
+        return string.Format(LocalizedResources.Text044, nameText, session.Path, tagText, hostText, errorText, statusText, Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Latitude, session.Latitude, 20), Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Longitude, session.Longitude, 20), speedText, Formatter.FormatPrimaryUnit(session.Offset, 0, true), Formatter.FormatArea(session.Angle, 0, true), Formatter.FormatArea(session.Scale, 0, true), Formatter.FormatAlternateUnit(session.Progress, 0, true));
     }
 
     public static string DescribeContract(TradeContract contract)
@@ -433,7 +433,7 @@ static class Describer
 
         // The same grid correction as the headings: the interpolated value at the contract's
         // position is subtracted from Amount. Both the raw and the corrected Amount are printed.
-        double correctedAmount = GeoMath2.AddNormalizedAngle(contract.Amount, -GridInterpolation.Interpolate(contract.Latitude, contract.Longitude, null));
+        double correctedAmount = SphericalGeoMath.AddNormalizedAngle(contract.Amount, -GridInterpolation.Interpolate(contract.Latitude, contract.Longitude, null));
 
         // Direct contracts use their own template and return here, so the alias, duration, times,
         // timeout, mode and priority are never formatted for them.
@@ -452,7 +452,7 @@ static class Describer
                 priceText = priceText + " (" + contract.Venue + ")";
             }
 
-            return string.Format(LocalizedResources.Text057, contract.Name, contract.Symbol, hostText, priceText, protocolText, secretText, noteText, Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, contract.Latitude, 20), Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, contract.Longitude, 20), widthText, Formatter.FormatPrimaryUnit(contract.Height, 0, true), Formatter.FormatArea(contract.Amount, 0, true), Formatter.FormatArea(correctedAmount, 0, true), displayName);
+            return string.Format(LocalizedResources.Text057, contract.Name, contract.Symbol, hostText, priceText, protocolText, secretText, noteText, Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Latitude, contract.Latitude, 20), Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Longitude, contract.Longitude, 20), widthText, Formatter.FormatPrimaryUnit(contract.Height, 0, true), Formatter.FormatArea(contract.Amount, 0, true), Formatter.FormatArea(correctedAmount, 0, true), displayName);
         }
 
         string aliasText = "-";
@@ -507,8 +507,8 @@ static class Describer
         values[10] = aliasText;
         values[11] = EnumLabels.PolarityLabel(contract.Mode);
         values[12] = noteText;
-        values[13] = Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, contract.Latitude, 20);
-        values[14] = Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, contract.Longitude, 20);
+        values[13] = Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Latitude, contract.Latitude, 20);
+        values[14] = Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Longitude, contract.Longitude, 20);
         values[15] = widthText;
         values[16] = Formatter.FormatPrimaryUnit(contract.Height, 0, true);
         values[17] = Formatter.FormatArea(contract.Amount, 0, true);

@@ -13,7 +13,7 @@ internal static class DisplayFormatter
 
     public static string DCA(ElementItem element)
     {
-        GeoMath2.GeoPoint center = GeoMath2.MidPoint(element.Pkb.Latitude, element.Pkb.Longitude, element.CGe.Latitude, element.CGe.Longitude);
+        SphericalGeoMath.GeoPoint center = SphericalGeoMath.MidPoint(element.Pkb.Latitude, element.Pkb.Longitude, element.CGe.Latitude, element.CGe.Longitude);
         return Describe(element.Cb, center.Latitude, center.Longitude);
     }
 
@@ -25,7 +25,7 @@ internal static class DisplayFormatter
     private static string Describe(string name, double latitude, double longitude)
     {
         return "<b>" + WebUtility.HtmlEncode(name ?? string.Empty) + "</b><br/>"
-            + GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, latitude) + " "
-            + GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, longitude);
+            + SphericalGeoMath.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Latitude, latitude) + " "
+            + SphericalGeoMath.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Longitude, longitude);
     }
 }

@@ -18,7 +18,7 @@ internal class ElementItem
 
     public MatchKind dx { get; set; }
 
-    public GeoMath2.GeoPoint Pkb { get; set; }
+    public SphericalGeoMath.GeoPoint Pkb { get; set; }
 
-    public GeoMath2.GeoPoint CGe { get; set; }
+    public SphericalGeoMath.GeoPoint CGe { get; set; }
 }

@@ -276,14 +276,14 @@ internal partial class EntryContainer : ThemedControl
         double num = Formatter.ParseArea(presetValueBox.Text);
         double ei = backend.GetDouble(Module1.wp<string>(35123379u));
         // The target bearing is the current heading plus the chosen offset, normalized.
-        double num2 = GeoMath2.AddNormalizedAngle(ei, num);
+        double num2 = SphericalGeoMath.AddNormalizedAngle(ei, num);
         double p = Formatter.ParseOffsetUnit(angleInputBox.Text);
         double aU = backend.GetDouble(Module1.ws<string>(872226410u));
         double bc = backend.GetDouble(Module1.ws<string>(3226965523u));
         double d = backend.GetDouble(Module1.wp<string>(1239502667u));
         double alt = backend.GetDouble(Module1.wr<string>(1720061271u));
         // The new point lies at distance p along bearing num2 from (aU, bc).
-        GeoMath2.GeoPoint obj = GeoMath2.DestinationPoint(aU, bc, num2, p, (GeoMath2.DistanceUnit)Module1.wp<int>(1931967580u));
+        SphericalGeoMath.GeoPoint obj = SphericalGeoMath.DestinationPoint(aU, bc, num2, p, (SphericalGeoMath.DistanceUnit)Module1.wp<int>(1931967580u));
         ChartSettings y5A = null;
         // y5A stays null when no chart is selected or the name is not in the catalog, and Record
         // then receives null.
@@ -319,7 +319,7 @@ internal partial class EntryContainer : ThemedControl
                 // Angles below this bound are shifted by a fixed angle and normalized.
                 if (num3 < Module1.wp<double>(4109045452u))
                 {
-                    num3 = GeoMath2.AddNormalizedAngle(num3, Module1.wp<double>(446958967u));
+                    num3 = SphericalGeoMath.AddNormalizedAngle(num3, Module1.wp<double>(446958967u));
                 }
             }
             else
@@ -331,7 +331,7 @@ internal partial class EntryContainer : ThemedControl
         }
         else if (num == Module1.wr<double>(1299026729u))
         {
-            num3 = GeoMath2.AddNormalizedAngle(ei, Module1.ws<double>(225108669u));
+            num3 = SphericalGeoMath.AddNormalizedAngle(ei, Module1.ws<double>(225108669u));
         }
         else if (windSpeed > d)
         {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 internal class EntryEditorForm : DialogBase
 {
     private NamedLocation entry;
-    private GeoMath2.GeoPoint endpoint;
+    private SphericalGeoMath.GeoPoint endpoint;
     private IContainer components;
     private ContentPanel contentPanel;
     private ThemedButton cancelButton;
@@ -27,7 +27,7 @@ internal class EntryEditorForm : DialogBase
             entry = value;
         }
     }
-    public GeoMath2.GeoPoint Endpoint
+    public SphericalGeoMath.GeoPoint Endpoint
     {
         get
         {
@@ -54,12 +54,12 @@ internal class EntryEditorForm : DialogBase
         if (Entry != null)
         {
             nameTextBox.Text = Entry.Name;
-            positionControl.CurrentValue = new GeoMath2.GeoPoint(Entry.Ev, Entry.bD);
+            positionControl.CurrentValue = new SphericalGeoMath.GeoPoint(Entry.Ev, Entry.bD);
             okButton.Text = Module1.wp<string>(3716025592u);
         }
         else
         {
-            positionControl.CurrentValue = new GeoMath2.GeoPoint(Endpoint.Latitude, Endpoint.Longitude);
+            positionControl.CurrentValue = new SphericalGeoMath.GeoPoint(Endpoint.Latitude, Endpoint.Longitude);
             okButton.Text = Module1.wr<string>(2628728033u);
         }
     }
@@ -72,7 +72,7 @@ internal class EntryEditorForm : DialogBase
             Entry = new NamedLocation();
             isNew = Module1.wr<int>(3293658459u) != 0;
         }
-        GeoMath2.GeoPoint position = positionControl.CurrentValue;
+        SphericalGeoMath.GeoPoint position = positionControl.CurrentValue;
         Entry.Name = nameTextBox.Text;
         Entry.Ev = position.Latitude;
         Entry.bD = position.Longitude;

@@ -572,9 +572,9 @@ internal abstract class FeatureLoader
             // more files contribute to it.
             if (facility.Bounds != RectangleF.Empty)
             {
-                points.AddRange(GeoMath2.RectangleCorners(facility.Bounds));
+                points.AddRange(SphericalGeoMath.RectangleCorners(facility.Bounds));
             }
-            facility.Bounds = GeoMath2.GetBounds(points);
+            facility.Bounds = SphericalGeoMath.GetBounds(points);
             if (facility.SourceFiles == null)
             {
                 facility.SourceFiles = new List<LabelItem>();
@@ -612,7 +612,7 @@ internal abstract class FeatureLoader
             else
             {
                 // Fixes more than 200 statute miles from the facility position are dropped.
-                double distance = GeoMath2.HaversineDistance(facility.Latitude, facility.Longitude, item.ExtentY, item.ExtentZ, GeoMath2.DistanceUnit.Miles);
+                double distance = SphericalGeoMath.HaversineDistance(facility.Latitude, facility.Longitude, item.ExtentY, item.ExtentZ, SphericalGeoMath.DistanceUnit.Miles);
                 if (distance > 200.0)
                 {
                     Log.Debug(facility.Key + " " + item.FirstName + ": Is too far away, " + distance.ToString() + " mi.");
@@ -713,7 +713,7 @@ internal abstract class FeatureLoader
 
                     // Two adjusted positions per fix, one for each LocationInfo flag, are added to
                     // the bounds points.
-                    GeoMath2.GeoPoint position = GeoHelper.GetAdjustedPosition(new GeoHelper.LocationInfo(feature, false), true);
+                    SphericalGeoMath.GeoPoint position = GeoHelper.GetAdjustedPosition(new GeoHelper.LocationInfo(feature, false), true);
                     points.Add(new PointF((float)position.Longitude, (float)position.Latitude));
                     position = GeoHelper.GetAdjustedPosition(new GeoHelper.LocationInfo(feature, true), false);
                     points.Add(new PointF((float)position.Longitude, (float)position.Latitude));
@@ -819,7 +819,7 @@ internal abstract class FeatureLoader
                     feature.Height = (float)model.Lift;
                     if (this is ProjectScanner)
                     {
-                        feature.Right = GeoMath2.AddNormalizedAngle(feature.Zeta, 180.0);
+                        feature.Right = SphericalGeoMath.AddNormalizedAngle(feature.Zeta, 180.0);
                     }
                     else
                     {
@@ -1151,9 +1151,9 @@ internal abstract class FeatureLoader
             {
                 if (binding.Primary == marking.Source || binding.Secondary == marking.Source)
                 {
-                    double bearing = GeoMath2.InitialBearing(binding.Primary.X, binding.Primary.Y, binding.Secondary.X, binding.Secondary.Y);
+                    double bearing = SphericalGeoMath.InitialBearing(binding.Primary.X, binding.Primary.Y, binding.Secondary.X, binding.Secondary.Y);
                     bool forward = directions[marking];
-                    marking.Weight = forward ? bearing : GeoMath2.AddNormalizedAngle(bearing, 180.0);
+                    marking.Weight = forward ? bearing : SphericalGeoMath.AddNormalizedAngle(bearing, 180.0);
                     break;
                 }
             }

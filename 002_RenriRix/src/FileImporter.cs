@@ -85,7 +85,7 @@ internal class FileImporter : FeatureLoader
                                     {
                                         points.Add(new PointF((float)feature.Beta, (float)feature.Alpha));
                                     }
-                                    facility.Bounds = GeoMath2.GetBounds(points);
+                                    facility.Bounds = SphericalGeoMath.GetBounds(points);
                                     // Dictionary.Add throws on a key already stored. The per-line
                                     // handler logs it, and the repeated facility is not added.
                                     features.Add(facility.Key, facility);
@@ -120,7 +120,7 @@ internal class FileImporter : FeatureLoader
                             // The local grid correction is added to the integer heading, and the
                             // sum is normalized before matching. For example, 90 plus a correction
                             // of 2.5 gives 92.5.
-                            float heading = (float)GeoMath2.AddNormalizedAngle(int.Parse(fields[Module1.xf<int>(3254970360u)]) + correction, Module1.wr<double>(3486619525u));
+                            float heading = (float)SphericalGeoMath.AddNormalizedAngle(int.Parse(fields[Module1.xf<int>(3254970360u)]) + correction, Module1.wr<double>(3486619525u));
                             string opposite = string.Empty;
                             // A designator ending in one of the two suffixes is paired only with a
                             // stored entry ending in the other. Any other designator matches on
@@ -312,7 +312,7 @@ internal class FileImporter : FeatureLoader
                     {
                         points.Add(new PointF((float)feature.Beta, (float)feature.Alpha));
                     }
-                    facility.Bounds = GeoMath2.GetBounds(points);
+                    facility.Bounds = SphericalGeoMath.GetBounds(points);
                     features.Add(facility.Key, facility);
                 }
             }

@@ -925,7 +925,7 @@ internal class FlightPlanController
 			{
 				return true;
 			}
-			GeoMath2.GeoPoint origin = null;
+			SphericalGeoMath.GeoPoint origin = null;
 			if (FlightPlan.StartPlace.Feature != null)
 			{
 				origin = GeoHelper.GetAdjustedPosition(FlightPlan.StartPlace, false);
@@ -1538,8 +1538,8 @@ internal class FlightPlanController
 		if (FlightPlan.Legs == null || FlightPlan.Legs.Count == 0)
 		{
 			closest = FlightPlan.EndNode;
-			GeoMath2.GeoPoint destination = GetDestinationLocation(null);
-			closestDistance = GeoMath2.HaversineDistance(Latitude, Longitude, destination.Latitude, destination.Longitude, GeoMath2.DistanceUnit.NauticalMiles);
+			SphericalGeoMath.GeoPoint destination = GetDestinationLocation(null);
+			closestDistance = SphericalGeoMath.HaversineDistance(Latitude, Longitude, destination.Latitude, destination.Longitude, SphericalGeoMath.DistanceUnit.NauticalMiles);
 			remaining = closestDistance;
 			routeRemaining = ComputeRemainingDistance();
 			// With no legs, the direct distance to the destination is the fallback. For example,
@@ -1585,7 +1585,7 @@ internal class FlightPlanController
 			{
 				continue;
 			}
-			double value = GeoMath2.HaversineDistance(Latitude, Longitude, place.Ev, place.bD, GeoMath2.DistanceUnit.NauticalMiles);
+			double value = SphericalGeoMath.HaversineDistance(Latitude, Longitude, place.Ev, place.bD, SphericalGeoMath.DistanceUnit.NauticalMiles);
 			dictionary.Add(place, value);
 			// Getting closer to the first point by more than 0.1% since the last tick means the
 			// aircraft is still approaching the start, so tracking restarts. For example, 100 nm
@@ -1611,7 +1611,7 @@ internal class FlightPlanController
 			// leg is used instead, but only if the plan has more than one leg.
 			closestIndex = ((FlightPlan.Legs.Count > 1 && appContext.Storage.Settings.DetailLevel == RouteSharingMode.FromSecondPoint) ? 1 : 0);
 			closest = FlightPlan.Legs[closestIndex].Place;
-			closestDistance = GeoMath2.HaversineDistance(Latitude, Longitude, closest.Ev, closest.bD, GeoMath2.DistanceUnit.NauticalMiles);
+			closestDistance = SphericalGeoMath.HaversineDistance(Latitude, Longitude, closest.Ev, closest.bD, SphericalGeoMath.DistanceUnit.NauticalMiles);
 		}
 		// Once the last leg has been reached, a closest point earlier in the list is not shown as
 		// the next waypoint. Only the remaining route distance is reported.
@@ -1667,8 +1667,8 @@ internal class FlightPlanController
 					}
 					if (needsDestination)
 					{
-						GeoMath2.GeoPoint destination2 = GetDestinationLocation(null);
-						remaining += GeoMath2.HaversineDistance(step.Place.Ev, step.Place.bD, destination2.Latitude, destination2.Longitude, GeoMath2.DistanceUnit.NauticalMiles);
+						SphericalGeoMath.GeoPoint destination2 = GetDestinationLocation(null);
+						remaining += SphericalGeoMath.HaversineDistance(step.Place.Ev, step.Place.bD, destination2.Latitude, destination2.Longitude, SphericalGeoMath.DistanceUnit.NauticalMiles);
 					}
 				}
 			}
@@ -1702,8 +1702,8 @@ internal class FlightPlanController
 			TotalRemaining = remaining;
 			if (serviceClient.GetBool("MagAirportPublishWindow") && FlightPlan?.StartNode != null && FlightPlan.EndNode != null)
 			{
-				double toOrigin = GeoMath2.HaversineDistance(Latitude, Longitude, FlightPlan.StartNode.Latitude, FlightPlan.StartNode.Longitude, GeoMath2.DistanceUnit.NauticalMiles);
-				double toDestination = GeoMath2.HaversineDistance(Latitude, Longitude, FlightPlan.EndNode.Latitude, FlightPlan.EndNode.Longitude, GeoMath2.DistanceUnit.NauticalMiles);
+				double toOrigin = SphericalGeoMath.HaversineDistance(Latitude, Longitude, FlightPlan.StartNode.Latitude, FlightPlan.StartNode.Longitude, SphericalGeoMath.DistanceUnit.NauticalMiles);
+				double toDestination = SphericalGeoMath.HaversineDistance(Latitude, Longitude, FlightPlan.EndNode.Latitude, FlightPlan.EndNode.Longitude, SphericalGeoMath.DistanceUnit.NauticalMiles);
 				// IsReversed is true when the aircraft is nearer the destination than the origin.
 				// Outside the publish mode it is always false.
 				IsReversed = toDestination < toOrigin;
@@ -1751,15 +1751,15 @@ internal class FlightPlanController
 		}
 		if (needsDestination)
 		{
-			GeoMath2.GeoPoint destination = GetDestinationLocation(null);
-			distance += GeoMath2.HaversineDistance(last.Ev, last.bD, destination.Latitude, destination.Longitude, GeoMath2.DistanceUnit.NauticalMiles);
+			SphericalGeoMath.GeoPoint destination = GetDestinationLocation(null);
+			distance += SphericalGeoMath.HaversineDistance(last.Ev, last.bD, destination.Latitude, destination.Longitude, SphericalGeoMath.DistanceUnit.NauticalMiles);
 		}
 		return distance;
 	}
 
 	public event Action StatusChanged;
 
-	public GeoMath2.GeoPoint GetOriginLocation(Control owner)
+	public SphericalGeoMath.GeoPoint GetOriginLocation(Control owner)
 	{
 		if (owner != null)
 		{
@@ -1776,7 +1776,7 @@ internal class FlightPlanController
 		return GeoHelper.GetAdjustedPosition(FlightPlan.StartPlace, false);
 	}
 
-	public GeoMath2.GeoPoint GetDestinationLocation(Control owner)
+	public SphericalGeoMath.GeoPoint GetDestinationLocation(Control owner)
 	{
 		if (owner != null)
 		{
@@ -1904,8 +1904,8 @@ internal class FlightPlanController
 	/// </summary>
 	private RouteStep UpdateLegTiming(double fromLatitude, double fromLongitude, RouteStep step)
 	{
-		step.Distance = GeoMath2.InitialBearing(fromLatitude, fromLongitude, step.Place.Ev, step.Place.bD);
-		step.Time = GeoMath2.AddNormalizedAngle(step.Distance, -GridInterpolation.Interpolate(fromLatitude, fromLongitude, null));
+		step.Distance = SphericalGeoMath.InitialBearing(fromLatitude, fromLongitude, step.Place.Ev, step.Place.bD);
+		step.Time = SphericalGeoMath.AddNormalizedAngle(step.Distance, -GridInterpolation.Interpolate(fromLatitude, fromLongitude, null));
 		if (step.Distance < 0.0)
 		{
 			step.Distance += 360.0;
@@ -1914,7 +1914,7 @@ internal class FlightPlanController
 		{
 			step.Time += 360.0;
 		}
-		step.Cost = GeoMath2.HaversineDistance(fromLatitude, fromLongitude, step.Place.Ev, step.Place.bD, GeoMath2.DistanceUnit.NauticalMiles);
+		step.Cost = SphericalGeoMath.HaversineDistance(fromLatitude, fromLongitude, step.Place.Ev, step.Place.bD, SphericalGeoMath.DistanceUnit.NauticalMiles);
 		return step;
 	}
 

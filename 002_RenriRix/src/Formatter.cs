@@ -1449,13 +1449,13 @@ internal static class Formatter
 		}
 	}
 
-	public static string FormatDisplayValue(this GeoMath2.CoordinateAxis axis, double value, int precision = 20)
+	public static string FormatDisplayValue(this SphericalGeoMath.CoordinateAxis axis, double value, int precision = 20)
 	{
 		ProfileSettings.BindingKey format = Context.Storage.ExportSettings.KeyBindings[Context.Euc()];
 		if (format == ProfileSettings.BindingKey.DegreesMinutesSeconds)
 		{
 			// In the degrees-minutes-seconds branch the `precision` argument is ignored.
-			return GeoMath2.FormatCoordinate(axis, value, null, 3, false);
+			return SphericalGeoMath.FormatCoordinate(axis, value, null, 3, false);
 		}
 		if (format != ProfileSettings.BindingKey.DecimalDegrees)
 		{

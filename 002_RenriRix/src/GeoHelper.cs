@@ -216,7 +216,7 @@ static partial class GeoHelper
     {
         if (data.Feature != null)
         {
-            return data.IsFallback ? data.Feature.Zeta : GeoMath2.AddNormalizedAngle(data.Feature.Zeta, 180);
+            return data.IsFallback ? data.Feature.Zeta : SphericalGeoMath.AddNormalizedAngle(data.Feature.Zeta, 180);
         }
 
         if (helipad != null)
@@ -227,12 +227,12 @@ static partial class GeoHelper
         return 0.0;
     }
     
-    public static GeoMath2.GeoPoint GetCurrentPosition()
+    public static SphericalGeoMath.GeoPoint GetCurrentPosition()
     {
         return GeoHelper.GetPosition(context.Simulation.Runway, context.Simulation.Aircraft);
     }
     
-    public static GeoMath2.GeoPoint GetPosition(LocationInfo data, Helipad helipad = null)
+    public static SphericalGeoMath.GeoPoint GetPosition(LocationInfo data, Helipad helipad = null)
     {
         if (data.Feature != null)
         {
@@ -244,17 +244,17 @@ static partial class GeoHelper
             return GeoHelper.ToGeoPoint(helipad);
         }
 
-        return new GeoMath2.GeoPoint();
+        return new SphericalGeoMath.GeoPoint();
     }
 
-    public static GeoMath2.GeoPoint ToGeoPoint(Metrics b)
+    public static SphericalGeoMath.GeoPoint ToGeoPoint(Metrics b)
     {
-        return new GeoMath2.GeoPoint(b.Alpha, b.Beta);
+        return new SphericalGeoMath.GeoPoint(b.Alpha, b.Beta);
     }
 
-    public static GeoMath2.GeoPoint ToGeoPoint(Helipad a)
+    public static SphericalGeoMath.GeoPoint ToGeoPoint(Helipad a)
     {
-        return new GeoMath2.GeoPoint(a.PositionY, a.PositionX);
+        return new SphericalGeoMath.GeoPoint(a.PositionY, a.PositionX);
     }
 
     public static double GetCurrentEdgeDistance()
@@ -341,7 +341,7 @@ static partial class GeoHelper
         return value;
     }
 
-    public static GeoMath2.GeoPoint GetLimitPoint()
+    public static SphericalGeoMath.GeoPoint GetLimitPoint()
     {
         return GeoHelper.ComputeLimitPoint(context.Simulation.Runway);
     }
@@ -350,7 +350,7 @@ static partial class GeoHelper
     /// Null when there is no feature, or when neither branch's threshold and coordinate checks
     /// pass. Fallback features use Left and Top; the others use Radius and Angle.
     /// </summary>
-    public static GeoMath2.GeoPoint ComputeLimitPoint(LocationInfo target)
+    public static SphericalGeoMath.GeoPoint ComputeLimitPoint(LocationInfo target)
     {
         if (target.Feature == null) return null;
 
@@ -358,7 +358,7 @@ static partial class GeoHelper
         {
             if (target.Feature.Left > Module1.ws<double>(363988649u) || target.Feature.Top > Module1.wr<double>(1299026729u))
             {
-                return new GeoMath2.GeoPoint(target.Feature.Left, target.Feature.Top);
+                return new SphericalGeoMath.GeoPoint(target.Feature.Left, target.Feature.Top);
             }
         }
 
@@ -366,7 +366,7 @@ static partial class GeoHelper
         {
             if (target.Feature.Radius > Module1.wp<double>(4109045452u) || target.Feature.Angle > Module1.ws<double>(363988649u))
             {
-                return new GeoMath2.GeoPoint(target.Feature.Radius, target.Feature.Angle);
+                return new SphericalGeoMath.GeoPoint(target.Feature.Radius, target.Feature.Angle);
             }
         }
 
@@ -384,7 +384,7 @@ static partial class GeoHelper
         return pitch + max_d * Math.Sin(GeoMath.ToRadians(heading));
     }
 
-    public static GeoMath2.GeoPoint GetShiftedPosition()
+    public static SphericalGeoMath.GeoPoint GetShiftedPosition()
     {
         return GeoHelper.ComputeShiftedPosition(context.Simulation.Runway);
     }
@@ -394,25 +394,25 @@ static partial class GeoHelper
     /// Delta, then offsets each to either side of Zeta by a scaled Epsilon. The result lists
     /// ahead-minus, behind-minus, behind-plus, ahead-plus in that order.
     /// </summary>
-    public static GeoMath2.GeoPoint[] GetCornerPoints(Metrics topOfDescent)
+    public static SphericalGeoMath.GeoPoint[] GetCornerPoints(Metrics topOfDescent)
     {
-        GeoMath2.GeoPoint ahead = GeoMath2.DestinationPoint(
+        SphericalGeoMath.GeoPoint ahead = SphericalGeoMath.DestinationPoint(
             topOfDescent.Alpha, topOfDescent.Beta, topOfDescent.Zeta, topOfDescent.Delta / Module1.wr<float>(191279323u),
-            GeoMath2.DistanceUnit.Radians);
+            SphericalGeoMath.DistanceUnit.Radians);
 
-        GeoMath2.GeoPoint testBounds = GeoMath2.DestinationPoint(topOfDescent.Alpha, topOfDescent.Beta, topOfDescent.Zeta,
-                                   -topOfDescent.Delta / Module1.wp<float>(2949083998u), GeoMath2.DistanceUnit.Radians);
+        SphericalGeoMath.GeoPoint testBounds = SphericalGeoMath.DestinationPoint(topOfDescent.Alpha, topOfDescent.Beta, topOfDescent.Zeta,
+                                   -topOfDescent.Delta / Module1.wp<float>(2949083998u), SphericalGeoMath.DistanceUnit.Radians);
 
-        GeoMath2.GeoPoint aheadMinus = GeoMath2.DestinationPoint(ahead.Latitude, ahead.Longitude, topOfDescent.Zeta - Module1.xf<float>(925444372u), topOfDescent.Epsilon / Module1.wr<float>(191279323u), GeoMath2.DistanceUnit.Radians);
-        GeoMath2.GeoPoint behindMinus = GeoMath2.DestinationPoint(testBounds.Latitude, testBounds.Longitude, topOfDescent.Zeta - Module1.ws<float>(1469705964u), topOfDescent.Epsilon / Module1.xa<float>(1102357091u), GeoMath2.DistanceUnit.Radians);
+        SphericalGeoMath.GeoPoint aheadMinus = SphericalGeoMath.DestinationPoint(ahead.Latitude, ahead.Longitude, topOfDescent.Zeta - Module1.xf<float>(925444372u), topOfDescent.Epsilon / Module1.wr<float>(191279323u), SphericalGeoMath.DistanceUnit.Radians);
+        SphericalGeoMath.GeoPoint behindMinus = SphericalGeoMath.DestinationPoint(testBounds.Latitude, testBounds.Longitude, topOfDescent.Zeta - Module1.ws<float>(1469705964u), topOfDescent.Epsilon / Module1.xa<float>(1102357091u), SphericalGeoMath.DistanceUnit.Radians);
 
-        GeoMath2.GeoPoint aheadPlus = GeoMath2.DestinationPoint(ahead.Latitude, ahead.Longitude, topOfDescent.Zeta + Module1.wr<float>(3884651216u), topOfDescent.Epsilon / Module1.wp<float>(2949083998u), GeoMath2.DistanceUnit.Radians);
-        GeoMath2.GeoPoint behindPlus = GeoMath2.DestinationPoint(testBounds.Latitude, testBounds.Longitude, topOfDescent.Zeta + Module1.xa<float>(784629820u), topOfDescent.Epsilon / Module1.wp<float>(2949083998u), GeoMath2.DistanceUnit.Radians);
+        SphericalGeoMath.GeoPoint aheadPlus = SphericalGeoMath.DestinationPoint(ahead.Latitude, ahead.Longitude, topOfDescent.Zeta + Module1.wr<float>(3884651216u), topOfDescent.Epsilon / Module1.wp<float>(2949083998u), SphericalGeoMath.DistanceUnit.Radians);
+        SphericalGeoMath.GeoPoint behindPlus = SphericalGeoMath.DestinationPoint(testBounds.Latitude, testBounds.Longitude, topOfDescent.Zeta + Module1.xa<float>(784629820u), topOfDescent.Epsilon / Module1.wp<float>(2949083998u), SphericalGeoMath.DistanceUnit.Radians);
 
         return new[]{aheadMinus, behindMinus, behindPlus, aheadPlus};
     }
 
-    public static GeoMath2.GeoPoint ComputeShiftedPosition(LocationInfo target)
+    public static SphericalGeoMath.GeoPoint ComputeShiftedPosition(LocationInfo target)
     {
         var position = GeoHelper.GetPosition(target);
 
@@ -442,7 +442,7 @@ static partial class GeoHelper
         return ComputePosition(position.Latitude,  position.Longitude, distance, ground_altitude, true);
     }
 
-    public static GeoMath2.GeoPoint GetAdjustedPosition()
+    public static SphericalGeoMath.GeoPoint GetAdjustedPosition()
     {
         return GeoHelper.GetAdjustedPosition(context.Simulation.Runway, false);
     }
@@ -456,7 +456,7 @@ static partial class GeoHelper
     /// way ComputeOrbitPosition moves it along the heading to the far end. Without a feature, the
     /// same empty point as GetPosition.
     /// </summary>
-    public static GeoMath2.GeoPoint GetAdjustedPosition(LocationInfo target, bool use_start_point)
+    public static SphericalGeoMath.GeoPoint GetAdjustedPosition(LocationInfo target, bool use_start_point)
     {
         if (target.Feature == null)
         {
@@ -467,7 +467,7 @@ static partial class GeoHelper
         double startLongitude = target.IsFallback ? target.Feature.Lead : target.Feature.Reach;
         if (use_start_point && (startLatitude != Module1.xf<double>(3292211515u) || startLongitude != Module1.xf<double>(3292211515u)))
         {
-            return new GeoMath2.GeoPoint(startLatitude, startLongitude);
+            return new SphericalGeoMath.GeoPoint(startLatitude, startLongitude);
         }
 
         var position = GeoHelper.GetPosition(target);
@@ -475,12 +475,12 @@ static partial class GeoHelper
         return ComputePosition(position.Latitude, position.Longitude, distance, GeoHelper.GetHeading(target, null), true);
     }
 
-    public static GeoMath2.GeoPoint GetOrbitPosition()
+    public static SphericalGeoMath.GeoPoint GetOrbitPosition()
     {
         return GeoHelper.ComputeOrbitPosition(context.Simulation.Runway);
     }
 
-    public static GeoMath2.GeoPoint ComputeOrbitPosition(LocationInfo target)
+    public static SphericalGeoMath.GeoPoint ComputeOrbitPosition(LocationInfo target)
     {
         var position = GeoHelper.GetPosition(target);
 
@@ -495,25 +495,25 @@ static partial class GeoHelper
     /// With check_below_0 the angle is turned by a fixed amount and normalized before projecting.
     /// Without it, altitude is passed as the bearing unchanged.
     /// </summary>
-    public static GeoMath2.GeoPoint ComputePosition(double lat, double lon, double distance, double altitude, bool check_below_0 = true)
+    public static SphericalGeoMath.GeoPoint ComputePosition(double lat, double lon, double distance, double altitude, bool check_below_0 = true)
     {
         double count_alt = altitude;
         if (check_below_0)
         {
-            count_alt = GeoMath2.AddNormalizedAngle(altitude, Module1.xf<double>(1646375383u));
+            count_alt = SphericalGeoMath.AddNormalizedAngle(altitude, Module1.xf<double>(1646375383u));
         }
-        return GeoMath2.DestinationPoint(lat, lon, count_alt, distance, GeoMath2.DistanceUnit.Radians);
+        return SphericalGeoMath.DestinationPoint(lat, lon, count_alt, distance, SphericalGeoMath.DistanceUnit.Radians);
     }
 
-    public static GeoMath2.GeoPoint GetPointFromAngle(double lat, double lon, double distance, double altitude)
+    public static SphericalGeoMath.GeoPoint GetPointFromAngle(double lat, double lon, double distance, double altitude)
     {
-        var count_alt = GeoMath2.AddNormalizedAngle(altitude, Module1.xf<double>(795493052u));
-        return GeoMath2.DestinationPoint(lat, lon, count_alt, distance, GeoMath2.DistanceUnit.Radians);
+        var count_alt = SphericalGeoMath.AddNormalizedAngle(altitude, Module1.xf<double>(795493052u));
+        return SphericalGeoMath.DestinationPoint(lat, lon, count_alt, distance, SphericalGeoMath.DistanceUnit.Radians);
     }
 
-    public static GeoMath2.GeoPoint GetPointFromOffset(double lat, double lon, double distance, double altitude)
+    public static SphericalGeoMath.GeoPoint GetPointFromOffset(double lat, double lon, double distance, double altitude)
     {
-        return GeoMath2.DestinationPoint(lat, lon, altitude, distance, GeoMath2.DistanceUnit.Radians);
+        return SphericalGeoMath.DestinationPoint(lat, lon, altitude, distance, SphericalGeoMath.DistanceUnit.Radians);
     }
 
     /// <summary>

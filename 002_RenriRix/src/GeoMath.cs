@@ -62,7 +62,7 @@ internal static partial class GeoMath
     }
 
     /// <summary>
-    /// The raw Atan2 angle is adjusted step by step, and GeoMath2.NormalizeDegrees then fixes the
+    /// The raw Atan2 angle is adjusted step by step, and SphericalGeoMath.NormalizeDegrees then fixes the
     /// final range.
     /// </summary>
     public static double CompassBearing(System.Drawing.Point from, System.Drawing.Point to)
@@ -85,7 +85,7 @@ internal static partial class GeoMath
         }
 
         angle += Module1.wp<double>(2474560781u);
-        return GeoMath2.NormalizeDegrees(GeoMath.ToDegrees(angle));
+        return SphericalGeoMath.NormalizeDegrees(GeoMath.ToDegrees(angle));
     }
 
     public static double PixelsToUnits(double pixels, double scale)

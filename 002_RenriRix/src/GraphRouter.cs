@@ -130,7 +130,7 @@ internal class GraphRouter
 		this.startEntry = new GraphRouter.RouteNode(start)
 		{
 			Cost = Module1.xa<double>(4269531721u),
-			Estimate = GeoMath2.HaversineDistance(start.Ev, start.bD, destination.Ev, destination.bD, (GeoMath2.DistanceUnit)Module1.xa<int>(2025745891u))
+			Estimate = SphericalGeoMath.HaversineDistance(start.Ev, start.bD, destination.Ev, destination.bD, (SphericalGeoMath.DistanceUnit)Module1.xa<int>(2025745891u))
 		};
 		this.startEntry.Total = this.startEntry.Estimate;
 		this.openList.Add(this.startEntry);
@@ -214,10 +214,10 @@ internal class GraphRouter
 						{
 							continue;
 						}
-						double total = entry.Cost + GeoMath2.HaversineDistance(entry.Node.Ev, entry.Node.bD, neighbor.Ev, neighbor.bD, (GeoMath2.DistanceUnit)Module1.xa<int>(2025745891u)) + next.Estimate;
+						double total = entry.Cost + SphericalGeoMath.HaversineDistance(entry.Node.Ev, entry.Node.bD, neighbor.Ev, neighbor.bD, (SphericalGeoMath.DistanceUnit)Module1.xa<int>(2025745891u)) + next.Estimate;
 						if (total < next.Total)
 						{
-							next.Cost = entry.Cost + GeoMath2.HaversineDistance(entry.Node.Ev, entry.Node.bD, neighbor.Ev, neighbor.bD, (GeoMath2.DistanceUnit)Module1.wp<int>(2385525470u));
+							next.Cost = entry.Cost + SphericalGeoMath.HaversineDistance(entry.Node.Ev, entry.Node.bD, neighbor.Ev, neighbor.bD, (SphericalGeoMath.DistanceUnit)Module1.wp<int>(2385525470u));
 							next.Total = next.Cost + next.Estimate;
 							next.Parent = entry;
 						}
@@ -226,8 +226,8 @@ internal class GraphRouter
 					{
 						next = new GraphRouter.RouteNode(neighbor)
 						{
-							Cost = entry.Cost + GeoMath2.HaversineDistance(entry.Node.Ev, entry.Node.bD, neighbor.Ev, neighbor.bD, (GeoMath2.DistanceUnit)Module1.xa<int>(2025745891u)),
-							Estimate = GeoMath2.HaversineDistance(neighbor.Ev, neighbor.bD, this.destination.Ev, this.destination.bD, (GeoMath2.DistanceUnit)Module1.wp<int>(2385525470u))
+							Cost = entry.Cost + SphericalGeoMath.HaversineDistance(entry.Node.Ev, entry.Node.bD, neighbor.Ev, neighbor.bD, (SphericalGeoMath.DistanceUnit)Module1.xa<int>(2025745891u)),
+							Estimate = SphericalGeoMath.HaversineDistance(neighbor.Ev, neighbor.bD, this.destination.Ev, this.destination.bD, (SphericalGeoMath.DistanceUnit)Module1.wp<int>(2385525470u))
 						};
 						next.Total = next.Cost + next.Estimate;
 						next.Parent = entry;

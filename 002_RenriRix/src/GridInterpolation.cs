@@ -9,7 +9,7 @@ static class GridInterpolation
     private static readonly AppContext AppContext2 = AppContext.Instance;
     private static readonly NLog.Logger Logger2 = NLog.LogManager.GetLogger("Mathematics.TableFunction");
 
-    public static double Interpolate(GeoMath2.GeoPoint point, int[] table = null)
+    public static double Interpolate(SphericalGeoMath.GeoPoint point, int[] table = null)
     {
         return Interpolate(point.Latitude, point.Longitude, table);
     }

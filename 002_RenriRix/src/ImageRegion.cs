@@ -1,6 +1,6 @@
 using System.Drawing;
 using Newtonsoft.Json;
-using GeoPoint = GeoMath2.GeoPoint;
+using GeoPoint = SphericalGeoMath.GeoPoint;
 
 /// <summary>
 /// Map image placed by geographic corners. Only FilePath, the corners and Rotation go to JSON; the

@@ -669,7 +669,7 @@ internal class LedgerView : UserControl
         int index = legGrid.SelectedGridRows[0].Index;
         RouteStep step = controller.FlightPlan.Legs[index];
         // The map is centred on the selected leg's place.
-        GeoMath2.GeoPoint position = MapObjectRegistry.GetObjectPosition(step.Place);
+        SphericalGeoMath.GeoPoint position = MapObjectRegistry.GetObjectPosition(step.Place);
         context.Simulation.RaisePositionChanged(position, Module1.ws<int>(119611748u));
     }
 
@@ -677,7 +677,7 @@ internal class LedgerView : UserControl
     {
         int index = legGrid.SelectedGridRows[0].Index;
         RouteStep step = controller.FlightPlan.Legs[index];
-        GeoMath2.GeoPoint position = MapObjectRegistry.GetObjectPosition(step.Place);
+        SphericalGeoMath.GeoPoint position = MapObjectRegistry.GetObjectPosition(step.Place);
         ParameterDialog settings = new ParameterDialog
         {
             Model = position,
@@ -691,7 +691,7 @@ internal class LedgerView : UserControl
         // The heading points at the next leg's place. For the last leg it points at the
         // destination position when it has coordinates, otherwise at the destination facility.
         // With neither, the value read from the client is used.
-        GeoMath2.GeoPoint next = null;
+        SphericalGeoMath.GeoPoint next = null;
         if (index < controller.FlightPlan.Legs.Count - 1)
         {
             RouteStep nextStep = controller.FlightPlan.Legs[index + 1];
@@ -707,10 +707,10 @@ internal class LedgerView : UserControl
         }
         if (next != null)
         {
-            settings.StartValue = GeoMath2.InitialBearing(position.Latitude, position.Longitude, next.Latitude, next.Longitude);
+            settings.StartValue = SphericalGeoMath.InitialBearing(position.Latitude, position.Longitude, next.Latitude, next.Longitude);
             // The interpolated grid value at the leg's position is subtracted from the initial
             // bearing, and the result is normalized.
-            settings.StartValue = GeoMath2.AddNormalizedAngle(settings.StartValue, -GridInterpolation.Interpolate(position.Latitude, position.Longitude, null));
+            settings.StartValue = SphericalGeoMath.AddNormalizedAngle(settings.StartValue, -GridInterpolation.Interpolate(position.Latitude, position.Longitude, null));
         }
         else
         {

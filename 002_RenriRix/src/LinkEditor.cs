@@ -98,7 +98,7 @@ internal class LinkEditor
     /// and shows a cross cursor. A later call completes the link only when its point equals the
     /// previous one. Any other point becomes the new reference and the source stays pending.
     /// </summary>
-    public bool TryConnect(GeoMath2.GeoPoint position, RectangleF area, PointD point)
+    public bool TryConnect(SphericalGeoMath.GeoPoint position, RectangleF area, PointD point)
     {
         if (pendingItem == null)
         {
@@ -224,7 +224,7 @@ internal class LinkEditor
     /// beat contracts, and so on. This never returns null. When nothing is hit, a new place at the
     /// clicked coordinates is returned.
     /// </summary>
-    private MapItem FindItemAt(GeoMath2.GeoPoint position, RectangleF area)
+    private MapItem FindItemAt(SphericalGeoMath.GeoPoint position, RectangleF area)
     {
         if (renderer.IsTypeVisible(typeof(BoundsItem), false) && area.Contains(boundsItem.GetBounds()))
             return boundsItem;

@@ -380,7 +380,7 @@ internal abstract class CacheResolverBase
         else if (type == "GEO" && subtype == "REF")
         {
             // Substring(30) throws unless name has at least 30 characters.
-            GeoMath2.GeoPoint position = GeoHelper.ComputeShiftedPosition(GeoHelper.FindLocationInfo(facility, name.Substring(30)));
+            SphericalGeoMath.GeoPoint position = GeoHelper.ComputeShiftedPosition(GeoHelper.FindLocationInfo(facility, name.Substring(30)));
             result = GetOrAddValue(name, note, facility.Key, position.Latitude, position.Longitude);
         }
         else if (type == "POS" && subtype == "FIX")

@@ -130,7 +130,7 @@ internal partial class MainForm2 : ThemedControl
     /// the result. The editor opens read-only when the current edge distance is above the
     /// threshold. Any exception is only logged and no dialog appears.
     /// </summary>
-    private void QueueCaptureRequest(ValueEditorForm.ValueKind kind, double premium = 0, double price = 0, double rate = 0, double volume = 0, double strike = 0, double yieldValue = 0, GeoMath2.GeoPoint position = null, double notional = 0, NamedItem range = null, string caption = null)
+    private void QueueCaptureRequest(ValueEditorForm.ValueKind kind, double premium = 0, double price = 0, double rate = 0, double volume = 0, double strike = 0, double yieldValue = 0, SphericalGeoMath.GeoPoint position = null, double notional = 0, NamedItem range = null, string caption = null)
     {
         try
         {
@@ -214,8 +214,8 @@ internal partial class MainForm2 : ThemedControl
                 // Wide needs a non-null position and Custom needs a non-null range. Otherwise the
                 // property access throws and is only logged.
                 case ValueEditorForm.ValueKind.Wide:
-                    string latitudeText = Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, position.Latitude, Module1.xa<int>(3346142921u));
-                    string longitudeText = Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, position.Longitude, Module1.xf<int>(2550719163u));
+                    string latitudeText = Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Latitude, position.Latitude, Module1.xa<int>(3346142921u));
+                    string longitudeText = Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Longitude, position.Longitude, Module1.xf<int>(2550719163u));
                     string ratioText = Formatter.FormatRatioRounded(volume, Module1.wp<int>(3761960705u), Module1.wr<int>(3293658459u) != 0, Module1.xa<int>(2025745891u));
                     string areaText = Formatter.FormatArea(notional, Module1.xa<int>(3702629010u), Module1.xf<int>(2291145673u) != 0);
                     editor.Caption = latitudeText + " @ " + longitudeText + " @ " + ratioText + " @ " + areaText;
@@ -321,7 +321,7 @@ internal partial class MainForm2 : ThemedControl
     /// Only TextOnly uses the model carried by the editor. The other kinds read editorPanel.Options
     /// as it is at dispatch time, which may have changed since the editor was built.
     /// </summary>
-    private void RunActionByKind(SettingsPanel.OptionsModel model, ValueEditorForm.ValueKind kind, GeoMath2.GeoPoint position, double volume, double notional)
+    private void RunActionByKind(SettingsPanel.OptionsModel model, ValueEditorForm.ValueKind kind, SphericalGeoMath.GeoPoint position, double volume, double notional)
     {
         switch (kind)
         {
@@ -361,7 +361,7 @@ internal partial class MainForm2 : ThemedControl
         lateral *= Formatter.ScaleKod;
 
         double heading = GeoHelper.GetCurrentHeading();
-        GeoMath2.GeoPoint target;
+        SphericalGeoMath.GeoPoint target;
 
         if (forward == Module1.wp<double>(4109045452u) && lateral == Module1.xf<double>(3292211515u))
         {
@@ -369,7 +369,7 @@ internal partial class MainForm2 : ThemedControl
         }
         else
         {
-            GeoMath2.GeoPoint shifted = GeoHelper.GetShiftedPosition();
+            SphericalGeoMath.GeoPoint shifted = GeoHelper.GetShiftedPosition();
             target = GeoHelper.GetLimitPoint();
 
             // When a limit point exists, the heading is replaced by GetCurrentDefaultScale. The
@@ -378,7 +378,7 @@ internal partial class MainForm2 : ThemedControl
             if (target != null)
             {
                 heading = GeoHelper.GetCurrentDefaultScale();
-                double distance = GeoMath2.HaversineDistance(shifted, target, GeoMath2.DistanceUnit.Meters);
+                double distance = SphericalGeoMath.HaversineDistance(shifted, target, SphericalGeoMath.DistanceUnit.Meters);
                 target = GeoHelper.ComputePosition(target.Latitude, target.Longitude, distance, heading, Module1.wp<int>(2385525470u) != 0);
             }
             else
@@ -448,7 +448,7 @@ internal partial class MainForm2 : ThemedControl
     /// Unless keepMotion is set, the vertical speed is the negated model.Ratio and the model type
     /// comes from model.Count. A Ratio of 500 gives -500.
     /// </summary>
-    private void CaptureFrame(SettingsPanel.OptionsModel model, GeoMath2.GeoPoint position, double altitude, double heading, bool onGround, bool applyExtras = false, bool keepMotion = false)
+    private void CaptureFrame(SettingsPanel.OptionsModel model, SphericalGeoMath.GeoPoint position, double altitude, double heading, bool onGround, bool applyExtras = false, bool keepMotion = false)
     {
         string locationName = GeoHelper.GetCurrentLocationName();
         double currentY = GeoHelper.GetCurrentY();

@@ -60,7 +60,7 @@ internal partial class MainForm2 : ThemedControl
     private void OnExportChart(object sender, EventArgs e)
     {
         controlStateSetter.SetItemState(backButton, Global.ValueD<int>(3702629010u) != 0);
-        GeoMath2.GeoPoint position = GeoHelper.GetAdjustedPosition();
+        SphericalGeoMath.GeoPoint position = GeoHelper.GetAdjustedPosition();
         double heading = GeoHelper.GetCurrentHeading();
         // The current Y is scaled by ScaleEnc so the altitude is in the same unit as the other
         // values passed on.
@@ -457,7 +457,7 @@ internal partial class MainForm2 : ThemedControl
         string key = button.Name.Substring(Global.ValueA<int>(420699992u));
         double distance = options.Metrics[key] * Global.ValueE<double>(280123303u);
         double heading = GeoHelper.GetCurrentHeading();
-        GeoMath2.GeoPoint position = GeoHelper.GetCurrentPosition();
+        SphericalGeoMath.GeoPoint position = GeoHelper.GetCurrentPosition();
         if (AppContext2.GlobalFlags.Current.QueueRequests)
         {
             QueueCaptureRequest((ValueEditorForm.ValueKind)Global.ValueD<int>(1002159410u), Global.ValueA<double>(363988649u), Global.ValueA<double>(363988649u), Global.ValueB<double>(1299026729u), distance, Global.ValueD<double>(4269531721u), Global.ValueD<double>(4269531721u), position, heading, null, null);
@@ -498,7 +498,7 @@ internal partial class MainForm2 : ThemedControl
     /// </summary>
     private void OnComputeClicked(object sender, EventArgs e)
     {
-        GeoMath2.GeoPoint target;
+        SphericalGeoMath.GeoPoint target;
         double altitude = Formatter.ParseRatioBase(amountBox.Text);
         double targetHeading = Formatter.ParseArea(searchBox.Text);
         if (headerPanel2.Checked)
@@ -506,12 +506,12 @@ internal partial class MainForm2 : ThemedControl
             // The entered bearing is normalised after applying a fixed angle. It is then added to
             // the current heading, so the offset direction is relative to where the aircraft
             // points.
-            double bearing = GeoMath2.AddNormalizedAngle(Formatter.ParseArea(codeBox.Text), Global.ValueE<double>(1646375383u));
+            double bearing = SphericalGeoMath.AddNormalizedAngle(Formatter.ParseArea(codeBox.Text), Global.ValueE<double>(1646375383u));
             // The entered distance is converted with ScaleZEB before it is used as the offset for
             // GetPointFromOffset.
             double offset = Formatter.ParseOffsetUnit(nameBox.Text) * Formatter.ScaleZEB;
             double currentHeading = GeoHelper.GetCurrentHeading();
-            double direction = GeoMath2.AddNormalizedAngle(currentHeading, bearing);
+            double direction = SphericalGeoMath.AddNormalizedAngle(currentHeading, bearing);
             target = GeoHelper.GetShiftedPosition();
             target = GeoHelper.GetPointFromOffset(target.Latitude, target.Longitude, offset, direction);
         }
@@ -692,7 +692,7 @@ internal partial class MainForm2 : ThemedControl
             return;
         }
         controlStateSetter.SetItemState(closeButton, Global.ValueD<int>(3702629010u) != 0);
-        GeoMath2.GeoPoint position = new GeoMath2.GeoPoint(item.Minimum, item.Maximum);
+        SphericalGeoMath.GeoPoint position = new SphericalGeoMath.GeoPoint(item.Minimum, item.Maximum);
         // The elevation is scaled by ScaleEnc to match the unit of the altitude passed in the
         // other handlers.
         double elevation = GeoHelper.GetCurrentElevation() * Formatter.ScaleEnc;

@@ -601,7 +601,7 @@ internal partial class MainForm2 : ThemedControl
             searchBox.Text = Module1.wp<string>(2825911335u);
             codeBox.Text = Module1.wr<string>(3561882900u);
             nameBox.Text = Module1.xa<string>(991136024u);
-            activeProfile.CurrentValue = new GeoMath2.GeoPoint(facility.Latitude, facility.Longitude);
+            activeProfile.CurrentValue = new SphericalGeoMath.GeoPoint(facility.Latitude, facility.Longitude);
             remarksLabel.Text = string.Empty;
             commentLabel.Text = string.Empty;
             RefreshSpecPanels();
@@ -907,7 +907,7 @@ internal partial class MainForm2 : ThemedControl
         Helipad helipad = AppContext2.AppHub.Aircraft;
         // PositionY goes in the first GeoPoint argument, the same slot that Latitude takes in
         // ShowItem.
-        GeoMath2.GeoPoint position = new GeoMath2.GeoPoint(helipad.PositionY, helipad.PositionX);
+        SphericalGeoMath.GeoPoint position = new SphericalGeoMath.GeoPoint(helipad.PositionY, helipad.PositionX);
         double scaledWidth = helipad.Width * Formatter.ScaleEnc;
 
         // With QueueCaptures set, the move is queued and not run. Only otherwise does
@@ -948,7 +948,7 @@ internal partial class MainForm2 : ThemedControl
             if (edgeDistance > Module1.xf<double>(3292211515u))
             {
                 double offset = GeoHelper.GetCurrentOffset();
-                offset = GeoMath2.AddNormalizedAngle(offset, -variation);
+                offset = SphericalGeoMath.AddNormalizedAngle(offset, -variation);
                 rangeLabel.Text = Module1.wr<string>(3980952615u);
                 valueLabel.Text = Formatter.FormatArea(offset, Module1.xa<int>(3702629010u), Module1.wp<int>(2385525470u) != 0);
                 sizeLabel.Text = Formatter.FormatLength(edgeDistance, Module1.xa<int>(4016362696u), Module1.ws<int>(3943356771u) != 0);
@@ -957,7 +957,7 @@ internal partial class MainForm2 : ThemedControl
             else
             {
                 double heading = GeoHelper.GetCurrentHeading();
-                heading = GeoMath2.AddNormalizedAngle(heading, -variation);
+                heading = SphericalGeoMath.AddNormalizedAngle(heading, -variation);
                 rangeLabel.Text = Module1.wr<string>(816472808u);
                 valueLabel.Text = Formatter.FormatArea(heading, Module1.xf<int>(887652438u), Module1.wp<int>(2385525470u) != 0);
                 sizeLabel.Text = Module1.wp<string>(2806622275u);
@@ -1014,7 +1014,7 @@ internal partial class MainForm2 : ThemedControl
             UpdateButtonStates(helipad.Width);
 
             float elevation = helipad.Elevation;
-            elevation = (float)GeoMath2.AddNormalizedAngle(elevation, -GridInterpolation.Interpolate(AppContext2.AppHub.Airport.Latitude, AppContext2.AppHub.Airport.Longitude, null));
+            elevation = (float)SphericalGeoMath.AddNormalizedAngle(elevation, -GridInterpolation.Interpolate(AppContext2.AppHub.Airport.Latitude, AppContext2.AppHub.Airport.Longitude, null));
             extraLabel.Text = Module1.xf<string>(4181219836u);
             amountLabel.Text = Formatter.FormatArea(elevation, Module1.wr<int>(4136959822u), Module1.wr<int>(3293658459u) != 0);
         }

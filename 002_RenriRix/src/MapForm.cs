@@ -34,10 +34,10 @@ internal class MapForm : ThemedControl
     private double altitude;
     private PointD mouseWorldPosition; //地图鼠标位置
     private bool placeSettingsMode;
-    private GeoMath2.GeoPoint lastPosition;
+    private SphericalGeoMath.GeoPoint lastPosition;
     private System.DateTime lastPositionTime;
-    private System.Collections.Generic.List<System.Collections.Generic.List<GeoMath2.GeoPoint>> ownTracks; //自己的轨迹
-    private System.Collections.Generic.List<GeoMath2.GeoPoint> trail;
+    private System.Collections.Generic.List<System.Collections.Generic.List<SphericalGeoMath.GeoPoint>> ownTracks; //自己的轨迹
+    private System.Collections.Generic.List<SphericalGeoMath.GeoPoint> trail;
     private System.Collections.Generic.List<ProcessingOptions> processingItems;
     private int trailCounter;
     private bool linkEditMode;
@@ -152,8 +152,8 @@ internal class MapForm : ThemedControl
                 if ((int)license.LicenseKind == Module1.xa<int>(2194525241u) || (int)license.LicenseKind == Module1.wp<int>(1841256002u))
                     ErrorReporter.Report((ErrorCode)Module1.wp<int>(27024442u), Module1.wp<string>(2222110761u));
 
-            this.ownTracks = new System.Collections.Generic.List<System.Collections.Generic.List<GeoMath2.GeoPoint>>();
-            this.trail = new System.Collections.Generic.List<GeoMath2.GeoPoint>();
+            this.ownTracks = new System.Collections.Generic.List<System.Collections.Generic.List<SphericalGeoMath.GeoPoint>>();
+            this.trail = new System.Collections.Generic.List<SphericalGeoMath.GeoPoint>();
             this.processingItems = new System.Collections.Generic.List<ProcessingOptions>();
 
             // Restores the last saved zoom and center. Map_ViewChanged and Map_Paint write them
@@ -270,7 +270,7 @@ internal class MapForm : ThemedControl
         if (AppContext2.GlobalFlags.DisplaySettings.Landscape)
             this.ownTracks.Clear();
         else
-            this.ownTracks.Add(new System.Collections.Generic.List<GeoMath2.GeoPoint>());
+            this.ownTracks.Add(new System.Collections.Generic.List<SphericalGeoMath.GeoPoint>());
     }
 
     /// <summary>
@@ -333,7 +333,7 @@ internal class MapForm : ThemedControl
                 this.style.ElementKinds[Module1.ws<string>(3010058881u)] = (MapStyleConfig.ElementKind)Module1.xa<int>(4016362696u);
         }
 
-        this.OnPositionChanged(new GeoMath2.GeoPoint(item.Ev, item.bD), zoom);
+        this.OnPositionChanged(new SphericalGeoMath.GeoPoint(item.Ev, item.bD), zoom);
     }
 
     /// <summary>
@@ -341,7 +341,7 @@ internal class MapForm : ThemedControl
     /// map back to the aircraft. The map zooms only when zoom is above a threshold; otherwise the
     /// current resolution is kept.
     /// </summary>
-    private void OnPositionChanged(GeoMath2.GeoPoint position, int zoom)
+    private void OnPositionChanged(SphericalGeoMath.GeoPoint position, int zoom)
     {
         if (this.style.UseHeightShading)
         {
@@ -523,7 +523,7 @@ internal class MapForm : ThemedControl
         {
             double speed = this.simClient.GetDouble(Module1.xa<string>(1905844705u));
 
-            GeoMath2.GeoPoint position = new GeoMath2.GeoPoint
+            SphericalGeoMath.GeoPoint position = new SphericalGeoMath.GeoPoint
             {
                 Latitude = this.latitude,
                 Longitude = this.longitude,
@@ -539,7 +539,7 @@ internal class MapForm : ThemedControl
             {
                 if (AppContext2.GlobalFlags.DisplaySettings.Landscape || this.style.ShowTraffic)
                 {
-                    var distance = GeoMath2.HaversineDistance(this.lastPosition, position, (GeoMath2.DistanceUnit)Module1.xa<int>(2194525241u));
+                    var distance = SphericalGeoMath.HaversineDistance(this.lastPosition, position, (SphericalGeoMath.DistanceUnit)Module1.xa<int>(2194525241u));
                     if (distance > JumpDistance || this.simClient.GetBool(Module1.xa<string>(4219101325u)))
                     {
                         var elapsed = System.DateTime.Now - this.lastPositionTime;
@@ -594,7 +594,7 @@ internal class MapForm : ThemedControl
             if (this.style.ShowTraffic)
             {
                 if (this.ownTracks.Count == 0)
-                    this.ownTracks.Add(new System.Collections.Generic.List<GeoMath2.GeoPoint>());
+                    this.ownTracks.Add(new System.Collections.Generic.List<SphericalGeoMath.GeoPoint>());
 
                 this.ownTracks[this.ownTracks.Count - Module1.ws<int>(3943356771u)].Add(position);
             }
@@ -803,8 +803,8 @@ internal class MapForm : ThemedControl
             return;
 
         var world = this.map.ScreenToWorld(e.X, e.Y);
-        var point = new GeoMath2.GeoPoint(world.Y, world.X);
-        GeoMath2.NormalizePoint(point);
+        var point = new SphericalGeoMath.GeoPoint(world.Y, world.X);
+        SphericalGeoMath.NormalizePoint(point);
         this.ShowContextMenu(e, point);
     }
 
@@ -814,7 +814,7 @@ internal class MapForm : ThemedControl
             return;
 
         var world = this.map.ScreenToWorld(e.X, e.Y);
-        var point = new GeoMath2.GeoPoint(world.Y, world.X);
+        var point = new SphericalGeoMath.GeoPoint(world.Y, world.X);
         // In marker mode a click opens settings prefilled from the simulator. Slope takes the
         // negated reading.
         if (this.placeSettingsMode)
@@ -872,7 +872,7 @@ internal class MapForm : ThemedControl
     /// non-empty group gets HasSeparatorAfter. Every entry's Category picks its handler in
     /// OnContextMenuClosed.
     /// </summary>
-    private void ShowContextMenu(System.Windows.Forms.MouseEventArgs e, GeoMath2.GeoPoint point)
+    private void ShowContextMenu(System.Windows.Forms.MouseEventArgs e, SphericalGeoMath.GeoPoint point)
     {
         var area = this.GetHitArea(e);
         var items = AppContext2.woB.Metadata.Query(area);
@@ -1091,7 +1091,7 @@ internal class MapForm : ThemedControl
 
                             var settings = new ParameterDialog
                             {
-                                Model = new GeoMath2.GeoPoint(helipad.PositionY, helipad.PositionX),
+                                Model = new SphericalGeoMath.GeoPoint(helipad.PositionY, helipad.PositionX),
                                 StartValue = helipad.Elevation,
                                 StepValue = Module1.wp<double>(4109045452u),
                                 Interval = helipad.Width * Formatter.ScaleEnc,
@@ -1120,7 +1120,7 @@ internal class MapForm : ThemedControl
 
                         var settings = new ParameterDialog
                         {
-                            Model = new GeoMath2.GeoPoint(light.Minimum, light.Maximum),
+                            Model = new SphericalGeoMath.GeoPoint(light.Minimum, light.Maximum),
                             StartValue = light.Ratio,
                             StepValue = Module1.xa<double>(4269531721u),
                             Interval = GeoHelper.GetElevation(facility) * Formatter.ScaleEnc,
@@ -1145,7 +1145,7 @@ internal class MapForm : ThemedControl
 
                         var settings = new ParameterDialog
                         {
-                            Model = new GeoMath2.GeoPoint(marking.Source.X, marking.Source.Y),
+                            Model = new SphericalGeoMath.GeoPoint(marking.Source.X, marking.Source.Y),
                             StartValue = marking.Weight,
                             StepValue = Module1.wr<double>(1299026729u),
                             Interval = GeoHelper.GetElevation(facility) * Formatter.ScaleEnc,
@@ -1173,7 +1173,7 @@ internal class MapForm : ThemedControl
                     continue;
                 }
                 related.Add(chartArea);
-                entry = new SelectionListControl.Entry { Category = (SelectionListControl.EntryKind)Module1.ws<int>(1400952100u), Text = Module1.xf<string>(623863365u) + chartArea.Name, Tag = new GeoMath2.GeoPoint(chartArea.Ev, chartArea.bD) };
+                entry = new SelectionListControl.Entry { Category = (SelectionListControl.EntryKind)Module1.ws<int>(1400952100u), Text = Module1.xf<string>(623863365u) + chartArea.Name, Tag = new SphericalGeoMath.GeoPoint(chartArea.Ev, chartArea.bD) };
                 entries.Add(entry);
             }
         }
@@ -1182,7 +1182,7 @@ internal class MapForm : ThemedControl
             foreach (LabeledShape shape in items.Where(x => x is LabeledShape))
             {
                 related.Add(shape);
-                entry = new SelectionListControl.Entry { Category = (SelectionListControl.EntryKind)Module1.xa<int>(638771444u), Text = Module1.xa<string>(869765773u) + shape.Title, Tag = new GeoMath2.GeoPoint(shape.Ev, shape.bD) };
+                entry = new SelectionListControl.Entry { Category = (SelectionListControl.EntryKind)Module1.xa<int>(638771444u), Text = Module1.xa<string>(869765773u) + shape.Title, Tag = new SphericalGeoMath.GeoPoint(shape.Ev, shape.bD) };
                 entries.Add(entry);
             }
         }
@@ -1191,7 +1191,7 @@ internal class MapForm : ThemedControl
             foreach (PlacedShape shape in items.Where(x => x is PlacedShape))
             {
                 related.Add(shape);
-                entry = new SelectionListControl.Entry { Category = (SelectionListControl.EntryKind)Module1.xf<int>(1354556860u), Text = Module1.wr<string>(3314959251u) + EnumLabels.QualityLabel(shape.Kind).ToLower(), Tag = new GeoMath2.GeoPoint(shape.Ev, shape.bD) };
+                entry = new SelectionListControl.Entry { Category = (SelectionListControl.EntryKind)Module1.xf<int>(1354556860u), Text = Module1.wr<string>(3314959251u) + EnumLabels.QualityLabel(shape.Kind).ToLower(), Tag = new SphericalGeoMath.GeoPoint(shape.Ev, shape.bD) };
                 entries.Add(entry);
             }
         }
@@ -1200,7 +1200,7 @@ internal class MapForm : ThemedControl
             if(this.renderer.IsNodeVisible(node, this.ledger.GetLinkedItems()))
             {
                 related.Add(node);
-                entry = new SelectionListControl.Entry { Category = (SelectionListControl.EntryKind)Module1.wp<int>(3793483835u), Text = Module1.wp<string>(2036829793u) + node.Name, Tag = new GeoMath2.GeoPoint(node.Ev, node.bD) };
+                entry = new SelectionListControl.Entry { Category = (SelectionListControl.EntryKind)Module1.wp<int>(3793483835u), Text = Module1.wp<string>(2036829793u) + node.Name, Tag = new SphericalGeoMath.GeoPoint(node.Ev, node.bD) };
                 entries.Add(entry);
             }
         }
@@ -1211,7 +1211,7 @@ internal class MapForm : ThemedControl
                 if (!area.IntersectsWith(location.GetBounds()))
                     continue;
                 related.Add(location);
-                entry = new SelectionListControl.Entry { Category = (SelectionListControl.EntryKind)Module1.xa<int>(638771444u), Text = Module1.ws<string>(597236173u) + location.Name, Tag = new GeoMath2.GeoPoint(location.Ev, location.bD) };
+                entry = new SelectionListControl.Entry { Category = (SelectionListControl.EntryKind)Module1.xa<int>(638771444u), Text = Module1.ws<string>(597236173u) + location.Name, Tag = new SphericalGeoMath.GeoPoint(location.Ev, location.bD) };
                 entries.Add(entry);
             }
         }
@@ -1474,7 +1474,7 @@ internal class MapForm : ThemedControl
                 this.ShowProcedures((Facility)list.SelectedEntry.Tag);
                 break;
             case 4:
-                this.ShowSettingsAt((GeoMath2.GeoPoint)list.SelectedEntry.Tag);
+                this.ShowSettingsAt((SphericalGeoMath.GeoPoint)list.SelectedEntry.Tag);
                 break;
             case 5:
                 this.EditSettings((ParameterDialog)list.SelectedEntry.Tag);
@@ -1489,7 +1489,7 @@ internal class MapForm : ThemedControl
                 this.AddLedgerEntry((MapItem)list.SelectedEntry.Tag);
                 break;
             case 9:
-                this.AddEntryAt((GeoMath2.GeoPoint)list.SelectedEntry.Tag);
+                this.AddEntryAt((SphericalGeoMath.GeoPoint)list.SelectedEntry.Tag);
                 break;
             case 10:
                 this.EditEntry((NamedLocation)list.SelectedEntry.Tag);
@@ -1600,7 +1600,7 @@ internal class MapForm : ThemedControl
         this.map.Invalidate();
     }
 
-    private void ShowSettingsAt(GeoMath2.GeoPoint point)
+    private void ShowSettingsAt(SphericalGeoMath.GeoPoint point)
     {
         var settings = new ParameterDialog
         {
@@ -1630,7 +1630,7 @@ internal class MapForm : ThemedControl
         this.dialogs.AttachDialog(this, settings, this.OnSettingsDialogClosed);
     }
 
-    private void AddEntryAt(GeoMath2.GeoPoint point)
+    private void AddEntryAt(SphericalGeoMath.GeoPoint point)
     {
         var form = new EntryEditorForm();
         form.Endpoint = point;
@@ -1752,7 +1752,7 @@ internal class MapForm : ThemedControl
                 text += Module1.xa<string>(2940763749u);
             text += description;
         }
-        var center = new GeoMath2.GeoPoint(area.Y + area.Height / Module1.xa<float>(1102357091u), area.X + area.Width / Module1.ws<float>(2068073443u));
+        var center = new SphericalGeoMath.GeoPoint(area.Y + area.Height / Module1.xa<float>(1102357091u), area.X + area.Width / Module1.ws<float>(2068073443u));
         var items = AppContext2.woB.Metadata.Query(area);
         if (items.Count > Module1.xf<int>(887652438u))
         {
@@ -1942,8 +1942,8 @@ internal class MapForm : ThemedControl
     /// </summary>
     private System.Drawing.RectangleF GetHitArea(System.Windows.Forms.MouseEventArgs e)
     {
-        PointD lowerLeft = GeoMath2.NormalizeCoordinates(this.map.ScreenToWorld(e.X - Module1.xa<int>(1002159410u), e.Y + Module1.wp<int>(2428952353u)));
-        PointD upperRight = GeoMath2.NormalizeCoordinates(this.map.ScreenToWorld(e.X + Module1.xf<int>(4019804022u), e.Y - Module1.wr<int>(452237614u)));
+        PointD lowerLeft = SphericalGeoMath.NormalizeCoordinates(this.map.ScreenToWorld(e.X - Module1.xa<int>(1002159410u), e.Y + Module1.wp<int>(2428952353u)));
+        PointD upperRight = SphericalGeoMath.NormalizeCoordinates(this.map.ScreenToWorld(e.X + Module1.xf<int>(4019804022u), e.Y - Module1.wr<int>(452237614u)));
         return new System.Drawing.RectangleF((float)lowerLeft.X, (float)lowerLeft.Y, (float)(upperRight.X - lowerLeft.X), (float)(upperRight.Y - lowerLeft.Y));
     }
 

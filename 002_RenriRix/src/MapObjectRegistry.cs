@@ -266,7 +266,7 @@ static class MapObjectRegistry
         }
     }
 
-    public static List<MapItem> QueryObjectsInArea(double lat, double lon, double km, GeoMath2.DistanceUnit unit, Type type = null)
+    public static List<MapItem> QueryObjectsInArea(double lat, double lon, double km, SphericalGeoMath.DistanceUnit unit, Type type = null)
     {
         // When either coordinate equals this value the search is not limited to an area, and every
         // object of the type is returned.
@@ -275,9 +275,9 @@ static class MapObjectRegistry
             return GetAllObjects(type);
         }
 
-        GeoMath2.GeoPoint topLeft = GeoMath2.DestinationPoint(
+        SphericalGeoMath.GeoPoint topLeft = SphericalGeoMath.DestinationPoint(
             lat, lon, Module1.ws<double>(2796048104u), km, unit), 
-               bottomRight = GeoMath2.DestinationPoint(
+               bottomRight = SphericalGeoMath.DestinationPoint(
                    lat, lon, Module1.xf<double>(4120906242u), km, unit);
 
         // Min and Abs make the rectangle valid whichever way the corners fall. For example,
@@ -324,7 +324,7 @@ static class MapObjectRegistry
             // the inner loop, and the loop condition stops the outer one.
             for (int km = start_distance; airport == null && km <= distance; km += increment)
             {
-                var nearby = QueryObjectsInArea(lat, lon, km, (GeoMath2.DistanceUnit)Module1.wr<int>(2526492409u), typeof(Node));
+                var nearby = QueryObjectsInArea(lat, lon, km, (SphericalGeoMath.DistanceUnit)Module1.wr<int>(2526492409u), typeof(Node));
                 foreach (Node item in nearby)
                 {
                     if (item.Name == code)
@@ -343,7 +343,7 @@ static class MapObjectRegistry
     {
         MapItem result = null;
 
-        var nearby = QueryObjectsInArea(lat, lon, radius, (GeoMath2.DistanceUnit)Module1.xf<int>(3096000459u), type);
+        var nearby = QueryObjectsInArea(lat, lon, radius, (SphericalGeoMath.DistanceUnit)Module1.xf<int>(3096000459u), type);
         foreach (var item in nearby)
         {
             var ident = RouteHelpers.GetLabel(item, labelFormat);
@@ -535,19 +535,19 @@ static class MapObjectRegistry
         return false;
     }
 
-    public static GeoMath2.GeoPoint GetObjectPosition(MapItem target)
+    public static SphericalGeoMath.GeoPoint GetObjectPosition(MapItem target)
     {
-        GeoMath2.GeoPoint result;
+        SphericalGeoMath.GeoPoint result;
         // Facilities take latitude and longitude from their own fields. Every other item uses its
         // Y as latitude and X as longitude.
         var facility = target as Facility;
         if (facility != null)
         {
-            result = new GeoMath2.GeoPoint(facility.Ev, facility.bD);
+            result = new SphericalGeoMath.GeoPoint(facility.Ev, facility.bD);
         }
         else
         {
-            result = new GeoMath2.GeoPoint(target.Ev, target.bD);
+            result = new SphericalGeoMath.GeoPoint(target.Ev, target.bD);
         }
 
         return result;
@@ -559,8 +559,8 @@ static class MapObjectRegistry
     /// </summary>
     public static int CompareObjectDistance(MapItem left, MapItem right, double lat, double lon)
     {
-        var leftDistance = GeoMath2.HaversineDistance(left.Ev, left.bD, lat, lon, (GeoMath2.DistanceUnit)Module1.xa<int>(2194525241u));
-        var rightDistance = GeoMath2.HaversineDistance(right.Ev, right.bD, lat, lon, (GeoMath2.DistanceUnit)Module1.wp<int>(1931967580u));
+        var leftDistance = SphericalGeoMath.HaversineDistance(left.Ev, left.bD, lat, lon, (SphericalGeoMath.DistanceUnit)Module1.xa<int>(2194525241u));
+        var rightDistance = SphericalGeoMath.HaversineDistance(right.Ev, right.bD, lat, lon, (SphericalGeoMath.DistanceUnit)Module1.wp<int>(1931967580u));
         return leftDistance.CompareTo(rightDistance);
     }
 }

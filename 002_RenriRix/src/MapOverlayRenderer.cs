@@ -21,7 +21,7 @@ internal partial class MapOverlayRenderer
 	private readonly Logger Logger = LogManager.GetCurrentClassLogger();
 
 	/// <summary>
-	/// Step length for segmented lines, in the same GeoMath2.DistanceUnit.BlD unit that
+	/// Step length for segmented lines, in the same SphericalGeoMath.DistanceUnit.BlD unit that
 	/// DrawSegmentedLine measures its distance in.
 	/// </summary>
 	private static readonly double SegmentLength = 45;
@@ -152,7 +152,7 @@ internal partial class MapOverlayRenderer
 		DrawLabel(g, text, point, angle, fontSize, textColor, fontStyle, alignment, shape, shapeColor, withBorder);
 	}
 	/// <summary>
-	/// Builds seven points by walking from (y, x) with GeoMath2.DestinationPoint, each step turning
+	/// Builds seven points by walking from (y, x) with SphericalGeoMath.DestinationPoint, each step turning
 	/// relative to angle. d is half the diagonal: width 4 and height 3 give 2.5. w sets the stroke
 	/// as a share of the size, so width 10 gives width1 3.
 	/// </summary>
@@ -163,26 +163,26 @@ internal partial class MapOverlayRenderer
 		double height1 = height * w;
 		double d = Math.Sqrt(Math.Pow(width / 2, 2) + Math.Pow(height / 2, 2));
 
-		var l = new GeoMath2.GeoPoint[7];
+		var l = new SphericalGeoMath.GeoPoint[7];
 		//edges
-		l[0] = GeoMath2.DestinationPoint(y, x, angle - 90, d, GeoMath2.DistanceUnit.GDd);
+		l[0] = SphericalGeoMath.DestinationPoint(y, x, angle - 90, d, SphericalGeoMath.DistanceUnit.GDd);
 
 		double la = angle + 90;
-		l[1] = GeoMath2.DestinationPoint(l[0].Latitude, l[0].Longitude, la, width1 / 2, GeoMath2.DistanceUnit.GDd);
+		l[1] = SphericalGeoMath.DestinationPoint(l[0].Latitude, l[0].Longitude, la, width1 / 2, SphericalGeoMath.DistanceUnit.GDd);
 		la += 90;
 
-		l[2] = GeoMath2.DestinationPoint(l[1].Latitude, l[1].Longitude, la, height / 2 - height1 / 2, GeoMath2.DistanceUnit.GDd);
+		l[2] = SphericalGeoMath.DestinationPoint(l[1].Latitude, l[1].Longitude, la, height / 2 - height1 / 2, SphericalGeoMath.DistanceUnit.GDd);
 		la -= 180;
-		l[3] = GeoMath2.DestinationPoint(l[2].Latitude, l[2].Longitude, la, width - width1 * 2, GeoMath2.DistanceUnit.GDd);
+		l[3] = SphericalGeoMath.DestinationPoint(l[2].Latitude, l[2].Longitude, la, width - width1 * 2, SphericalGeoMath.DistanceUnit.GDd);
 
 		la -= 90;
-		l[4] = GeoMath2.DestinationPoint(l[3].Latitude, l[3].Longitude, la, height / 2 - height1 / 2, GeoMath2.DistanceUnit.GDd);
+		l[4] = SphericalGeoMath.DestinationPoint(l[3].Latitude, l[3].Longitude, la, height / 2 - height1 / 2, SphericalGeoMath.DistanceUnit.GDd);
 
 		la -= 90;
-		l[5] = GeoMath2.DestinationPoint(l[4].Latitude, l[4].Longitude, la, width1 / 2, GeoMath2.DistanceUnit.GDd);
+		l[5] = SphericalGeoMath.DestinationPoint(l[4].Latitude, l[4].Longitude, la, width1 / 2, SphericalGeoMath.DistanceUnit.GDd);
 
 		la = angle + 180;
-		l[6] = GeoMath2.DestinationPoint(l[5].Latitude, l[5].Longitude, la, height1, GeoMath2.DistanceUnit.GDd);
+		l[6] = SphericalGeoMath.DestinationPoint(l[5].Latitude, l[5].Longitude, la, height1, SphericalGeoMath.DistanceUnit.GDd);
 
 		//inner lines
 		la = angle + 90;
@@ -190,24 +190,24 @@ internal partial class MapOverlayRenderer
 		// Several entries computed above are replaced from here on. Each new point is walked from
 		// whichever point currently sits in the array, so the order of these assignments decides
 		// the final shape.
-		l[6] = GeoMath2.DestinationPoint(l[0].Latitude, l[0].Longitude, la, height1, GeoMath2.DistanceUnit.GDd);
-		l[1] = GeoMath2.DestinationPoint(l[6].Latitude, l[6].Longitude, la, width1, GeoMath2.DistanceUnit.GDd);
+		l[6] = SphericalGeoMath.DestinationPoint(l[0].Latitude, l[0].Longitude, la, height1, SphericalGeoMath.DistanceUnit.GDd);
+		l[1] = SphericalGeoMath.DestinationPoint(l[6].Latitude, l[6].Longitude, la, width1, SphericalGeoMath.DistanceUnit.GDd);
 		la += 90;
 
-		l[6] = GeoMath2.DestinationPoint(l[1].Latitude, l[1].Longitude, la, height / 2 - height1 / 2, GeoMath2.DistanceUnit.GDd);
+		l[6] = SphericalGeoMath.DestinationPoint(l[1].Latitude, l[1].Longitude, la, height / 2 - height1 / 2, SphericalGeoMath.DistanceUnit.GDd);
 		la -= 180;
 
-		l[3] = GeoMath2.DestinationPoint(l[2].Latitude, l[2].Longitude, la, height / 2 - height1 / 2, GeoMath2.DistanceUnit.GDd);
+		l[3] = SphericalGeoMath.DestinationPoint(l[2].Latitude, l[2].Longitude, la, height / 2 - height1 / 2, SphericalGeoMath.DistanceUnit.GDd);
 
 		l[2] = l[1];
 
 		l[5] = l[4];
 		la -= 90;
-		l[4] = GeoMath2.DestinationPoint(l[3].Latitude, l[3].Longitude, la, width1, GeoMath2.DistanceUnit.GDd);
+		l[4] = SphericalGeoMath.DestinationPoint(l[3].Latitude, l[3].Longitude, la, width1, SphericalGeoMath.DistanceUnit.GDd);
 		la -= 90;
-		l[3] = GeoMath2.DestinationPoint(l[2].Latitude, l[2].Longitude, la, height / 2, GeoMath2.DistanceUnit.GDd);
+		l[3] = SphericalGeoMath.DestinationPoint(l[2].Latitude, l[2].Longitude, la, height / 2, SphericalGeoMath.DistanceUnit.GDd);
 		la -= 90;
-		l[6] = GeoMath2.DestinationPoint(l[4].Latitude, l[4].Longitude, la, width, GeoMath2.DistanceUnit.GDd);
+		l[6] = SphericalGeoMath.DestinationPoint(l[4].Latitude, l[4].Longitude, la, width, SphericalGeoMath.DistanceUnit.GDd);
 		// The shape is filled, with an outline 3 px wide.
 		DrawShape(g, l, color, true, 3);
 	}
@@ -221,53 +221,53 @@ internal partial class MapOverlayRenderer
 		const double k = 0.7;
 		double width1 = width * k;
 		double height1 = height * 0.5;
-		var source = GeoMath2.DestinationPoint(y, x, angle - 90, width / 4, GeoMath2.DistanceUnit.GDd);
-		var l = new GeoMath2.GeoPoint[10];
+		var source = SphericalGeoMath.DestinationPoint(y, x, angle - 90, width / 4, SphericalGeoMath.DistanceUnit.GDd);
+		var l = new SphericalGeoMath.GeoPoint[10];
 		//edges
-		l[0] = GeoMath2.DestinationPoint(source.Latitude, source.Longitude, angle, height1 / 2, GeoMath2.DistanceUnit.GDd);
+		l[0] = SphericalGeoMath.DestinationPoint(source.Latitude, source.Longitude, angle, height1 / 2, SphericalGeoMath.DistanceUnit.GDd);
 
 		double ra = angle + 90;
-		l[1] = GeoMath2.DestinationPoint(l[0].Latitude, l[0].Longitude, ra, width / 2 - width1 / 2, GeoMath2.DistanceUnit.GDd);
+		l[1] = SphericalGeoMath.DestinationPoint(l[0].Latitude, l[0].Longitude, ra, width / 2 - width1 / 2, SphericalGeoMath.DistanceUnit.GDd);
 		ra += 90;
 
-		l[2] = GeoMath2.DestinationPoint(l[1].Latitude, l[1].Longitude, ra, height1, GeoMath2.DistanceUnit.GDd);
+		l[2] = SphericalGeoMath.DestinationPoint(l[1].Latitude, l[1].Longitude, ra, height1, SphericalGeoMath.DistanceUnit.GDd);
 		ra -= 180;
-		l[3] = GeoMath2.DestinationPoint(l[2].Latitude, l[2].Longitude, ra, width / 2 - width1 / 2, GeoMath2.DistanceUnit.GDd);
+		l[3] = SphericalGeoMath.DestinationPoint(l[2].Latitude, l[2].Longitude, ra, width / 2 - width1 / 2, SphericalGeoMath.DistanceUnit.GDd);
 
 		ra -= 90;
-		l[4] = GeoMath2.DestinationPoint(l[3].Latitude, l[3].Longitude, ra, width1, GeoMath2.DistanceUnit.GDd);
+		l[4] = SphericalGeoMath.DestinationPoint(l[3].Latitude, l[3].Longitude, ra, width1, SphericalGeoMath.DistanceUnit.GDd);
 
 		ra -= 90;
-		l[5] = GeoMath2.DestinationPoint(l[4].Latitude, l[4].Longitude, ra, width / 2 - width1 / 2, GeoMath2.DistanceUnit.GDd);
+		l[5] = SphericalGeoMath.DestinationPoint(l[4].Latitude, l[4].Longitude, ra, width / 2 - width1 / 2, SphericalGeoMath.DistanceUnit.GDd);
 
 		var footstep = angle + 180;
-		l[6] = GeoMath2.DestinationPoint(l[5].Latitude, l[5].Longitude, footstep, height / 2, GeoMath2.DistanceUnit.GDd);
+		l[6] = SphericalGeoMath.DestinationPoint(l[5].Latitude, l[5].Longitude, footstep, height / 2, SphericalGeoMath.DistanceUnit.GDd);
 
 		//inner lines
 		ra = angle + 90;
 
 		// From here the entries in l are overwritten in place. Each point is derived from the
 		// current contents of the array, so these lines cannot be reordered.
-		l[7] = GeoMath2.DestinationPoint(l[2].Latitude, l[2].Longitude, footstep, height, GeoMath2.DistanceUnit.GDd);
-		l[8] = GeoMath2.DestinationPoint(l[3].Latitude, l[3].Longitude, ra, width / 2 - width1 / 2, GeoMath2.DistanceUnit.GDd);
+		l[7] = SphericalGeoMath.DestinationPoint(l[2].Latitude, l[2].Longitude, footstep, height, SphericalGeoMath.DistanceUnit.GDd);
+		l[8] = SphericalGeoMath.DestinationPoint(l[3].Latitude, l[3].Longitude, ra, width / 2 - width1 / 2, SphericalGeoMath.DistanceUnit.GDd);
 		ra += 90;
 
-		l[9] = GeoMath2.DestinationPoint(l[7].Latitude, l[7].Longitude, ra, width1, GeoMath2.DistanceUnit.GDd);
+		l[9] = SphericalGeoMath.DestinationPoint(l[7].Latitude, l[7].Longitude, ra, width1, SphericalGeoMath.DistanceUnit.GDd);
 		ra -= 180;
 
-		l[9] = GeoMath2.DestinationPoint(l[8].Latitude, l[8].Longitude, ra, width / 2 - width1 / 2, GeoMath2.DistanceUnit.GDd);
+		l[9] = SphericalGeoMath.DestinationPoint(l[8].Latitude, l[8].Longitude, ra, width / 2 - width1 / 2, SphericalGeoMath.DistanceUnit.GDd);
 
-		l[6] = GeoMath2.DestinationPoint(l[5].Latitude, l[5].Longitude, ra, height / 2, GeoMath2.DistanceUnit.GDd);
+		l[6] = SphericalGeoMath.DestinationPoint(l[5].Latitude, l[5].Longitude, ra, height / 2, SphericalGeoMath.DistanceUnit.GDd);
 
-		var sourcNew = GeoMath2.DestinationPoint(source.Latitude, source.Longitude, angle - 90, width / 2 - width1, GeoMath2.DistanceUnit.GDd);
+		var sourcNew = SphericalGeoMath.DestinationPoint(source.Latitude, source.Longitude, angle - 90, width / 2 - width1, SphericalGeoMath.DistanceUnit.GDd);
 
-		l[0] = GeoMath2.DestinationPoint(sourcNew.Latitude, sourcNew.Longitude, angle, height / 16, GeoMath2.DistanceUnit.GDd);
-
-		ra -= 90;
-		l[1] = GeoMath2.DestinationPoint(l[9].Latitude, l[9].Longitude, ra, width1, GeoMath2.DistanceUnit.GDd);
+		l[0] = SphericalGeoMath.DestinationPoint(sourcNew.Latitude, sourcNew.Longitude, angle, height / 16, SphericalGeoMath.DistanceUnit.GDd);
 
 		ra -= 90;
-		l[2] = GeoMath2.DestinationPoint(l[3].Latitude, l[3].Longitude, ra, width / 2 - width1 / 2, GeoMath2.DistanceUnit.GDd);
+		l[1] = SphericalGeoMath.DestinationPoint(l[9].Latitude, l[9].Longitude, ra, width1, SphericalGeoMath.DistanceUnit.GDd);
+
+		ra -= 90;
+		l[2] = SphericalGeoMath.DestinationPoint(l[3].Latitude, l[3].Longitude, ra, width / 2 - width1 / 2, SphericalGeoMath.DistanceUnit.GDd);
 		ra += 90;
 
 		DrawShape(g, l, color, true, 1.4f);
@@ -277,11 +277,11 @@ internal partial class MapOverlayRenderer
 	/// </summary>
 	public void DrawSegmentedLine(Graphics g, double yBegin, double xBegin, double yEnd, double xEnd, Color pen, float penWidth = 1, DashStyle lineStyle = DashStyle.Solid)
 	{
-		var distance = GeoMath2.HaversineDistance(yBegin, xBegin, yEnd, xEnd, GeoMath2.DistanceUnit.BlD);
+		var distance = SphericalGeoMath.HaversineDistance(yBegin, xBegin, yEnd, xEnd, SphericalGeoMath.DistanceUnit.BlD);
 		DrawSegmentedLineTo(g, yBegin, xBegin, distance, yEnd, xEnd, pen, penWidth, lineStyle);
 	}
 	/// <summary>
-	/// distance must be in GeoMath2.DistanceUnit.BlD, the unit each step uses, and zero distance
+	/// distance must be in SphericalGeoMath.DistanceUnit.BlD, the unit each step uses, and zero distance
 	/// draws nothing. There are (int)(distance / SegmentLength) + 1 chords: distance 100 gives two
 	/// 45-unit chords and a last one of 10 that ends exactly on the end point.
 	/// </summary>
@@ -293,20 +293,20 @@ internal partial class MapOverlayRenderer
 		}
 
 		double ys = distance / SegmentLength;
-		var source = new GeoMath2.GeoPoint(yBegin, xBegin);
+		var source = new SphericalGeoMath.GeoPoint(yBegin, xBegin);
 		for (int i = 0; i < (int)ys + 1; i = i + 1)
 		{
-			GeoMath2.GeoPoint target;
+			SphericalGeoMath.GeoPoint target;
 			if (i == (int)ys)
 			{
-				target = new GeoMath2.GeoPoint(yEnd, xEnd);
+				target = new SphericalGeoMath.GeoPoint(yEnd, xEnd);
 			}
 			else
 			{
 				// The bearing is recomputed from each step's start, so the chords follow the great
 				// circle rather than a fixed initial heading.
-				double inAngle = GeoMath2.InitialBearing(source.Latitude, source.Longitude, yEnd, xEnd);
-				target = GeoMath2.DestinationPoint(source.Latitude, source.Longitude, inAngle, SegmentLength, GeoMath2.DistanceUnit.BlD);
+				double inAngle = SphericalGeoMath.InitialBearing(source.Latitude, source.Longitude, yEnd, xEnd);
+				target = SphericalGeoMath.DestinationPoint(source.Latitude, source.Longitude, inAngle, SegmentLength, SphericalGeoMath.DistanceUnit.BlD);
 			}
 
 			// A chord that jumps too far, such as across the ±180 longitude wrap, is skipped. It
@@ -343,7 +343,7 @@ internal partial class MapOverlayRenderer
 	/// One path for all the points keeps dash patterns continuous across vertices. Fewer than two
 	/// points give an empty path.
 	/// </summary>
-	public void DrawPolyline(Graphics g, List<GeoMath2.GeoPoint> list, Color color, float width = 1, DashStyle lineStyle = DashStyle.Solid)
+	public void DrawPolyline(Graphics g, List<SphericalGeoMath.GeoPoint> list, Color color, float width = 1, DashStyle lineStyle = DashStyle.Solid)
 	{
 		var p = new GraphicsPath();
 		for (int i = 1; i < list.Count; i++)
@@ -379,11 +379,11 @@ internal partial class MapOverlayRenderer
 		{
 			return;
 		}
-		double distance2 = GeoMath2.HaversineDistance(yList[0], xList[0], yList[yList.Length - 1], xList[xList.Length - 1], GeoMath2.DistanceUnit.BlD);
-		double angle3 = GeoMath2.InitialBearing(yList[0], xList[0], yList[yList.Length - 1], xList[xList.Length - 1]);
+		double distance2 = SphericalGeoMath.HaversineDistance(yList[0], xList[0], yList[yList.Length - 1], xList[xList.Length - 1], SphericalGeoMath.DistanceUnit.BlD);
+		double angle3 = SphericalGeoMath.InitialBearing(yList[0], xList[0], yList[yList.Length - 1], xList[xList.Length - 1]);
 		// This is the great-circle midpoint between the first and last points, used to choose
 		// which segment carries the label.
-		var center = GeoMath2.DestinationPoint(yList[0], xList[0], angle3, distance2 / 2, GeoMath2.DistanceUnit.BlD);
+		var center = SphericalGeoMath.DestinationPoint(yList[0], xList[0], angle3, distance2 / 2, SphericalGeoMath.DistanceUnit.BlD);
 		// ln ends at the index before the first point whose distance to the midpoint does not fall
 		// below the running minimum, which starts at 10. If every point gets closer, ln stays at
 		// the last index.
@@ -391,7 +391,7 @@ internal partial class MapOverlayRenderer
 		double maxLength = 10;
 		for (int i = 0; i < yList.Length; i = i + 1)
 		{
-			double dd = GeoMath2.HaversineDistance(yList[i], xList[i], center.Latitude, center.Longitude, GeoMath2.DistanceUnit.BlD);
+			double dd = SphericalGeoMath.HaversineDistance(yList[i], xList[i], center.Latitude, center.Longitude, SphericalGeoMath.DistanceUnit.BlD);
 			if (dd < maxLength)
 			{
 				maxLength = dd;
@@ -404,44 +404,44 @@ internal partial class MapOverlayRenderer
 		}
 		// These defaults act as fallbacks when there is no segment before or after ln, steering
 		// the choice to the other side.
-		GeoMath2.GeoPoint startPoint = null;
+		SphericalGeoMath.GeoPoint startPoint = null;
 		double distance3 = double.MaxValue;
 		double angle = 360;
 		if (ln > 0)
 		{
-			double di = GeoMath2.HaversineDistance(yList[ln - 1], xList[ln - 1], yList[ln], xList[ln], GeoMath2.DistanceUnit.BlD);
-			angle = GeoMath2.InitialBearing(yList[ln - 1], xList[ln - 1], yList[ln], xList[ln]);
-			startPoint = GeoMath2.DestinationPoint(yList[ln - 1], xList[ln - 1], angle, di / 2, GeoMath2.DistanceUnit.BlD);
-			distance3 = GeoMath2.HaversineDistance(startPoint.Latitude, startPoint.Longitude, center.Latitude, center.Longitude, GeoMath2.DistanceUnit.BlD);
+			double di = SphericalGeoMath.HaversineDistance(yList[ln - 1], xList[ln - 1], yList[ln], xList[ln], SphericalGeoMath.DistanceUnit.BlD);
+			angle = SphericalGeoMath.InitialBearing(yList[ln - 1], xList[ln - 1], yList[ln], xList[ln]);
+			startPoint = SphericalGeoMath.DestinationPoint(yList[ln - 1], xList[ln - 1], angle, di / 2, SphericalGeoMath.DistanceUnit.BlD);
+			distance3 = SphericalGeoMath.HaversineDistance(startPoint.Latitude, startPoint.Longitude, center.Latitude, center.Longitude, SphericalGeoMath.DistanceUnit.BlD);
 		}
-		GeoMath2.GeoPoint targetPoint = null;
+		SphericalGeoMath.GeoPoint targetPoint = null;
 		double distance4 = 180;
 		double angle4 = 0;
 		if (ln < yList.Length - 1)
 		{
-			double dd = GeoMath2.HaversineDistance(yList[ln], xList[ln], yList[ln + 1], xList[ln + 1], GeoMath2.DistanceUnit.BlD);
-			angle4 = GeoMath2.InitialBearing(yList[ln], xList[ln], yList[ln + 1], xList[ln + 1]);
-			targetPoint = GeoMath2.DestinationPoint(yList[ln], xList[ln], angle4, dd / 2, GeoMath2.DistanceUnit.BlD);
-			distance4 = GeoMath2.HaversineDistance(targetPoint.Latitude, targetPoint.Longitude, center.Latitude, center.Longitude, GeoMath2.DistanceUnit.BlD);
+			double dd = SphericalGeoMath.HaversineDistance(yList[ln], xList[ln], yList[ln + 1], xList[ln + 1], SphericalGeoMath.DistanceUnit.BlD);
+			angle4 = SphericalGeoMath.InitialBearing(yList[ln], xList[ln], yList[ln + 1], xList[ln + 1]);
+			targetPoint = SphericalGeoMath.DestinationPoint(yList[ln], xList[ln], angle4, dd / 2, SphericalGeoMath.DistanceUnit.BlD);
+			distance4 = SphericalGeoMath.HaversineDistance(targetPoint.Latitude, targetPoint.Longitude, center.Latitude, center.Longitude, SphericalGeoMath.DistanceUnit.BlD);
 		}
 		// The label goes on whichever neighbouring segment midpoint lies nearer the centre.
 		if (distance3 < distance4)
 		{
 			// Turns the segment bearing by 90 degrees, then flips any result strictly between 180
 			// and 360 by half a turn.
-			angle = GeoMath2.AddNormalizedAngle(angle, 90);
+			angle = SphericalGeoMath.AddNormalizedAngle(angle, 90);
 			if (angle > 180 && angle < 10 * 36)
 			{
-				angle = GeoMath2.AddNormalizedAngle(angle, 180);
+				angle = SphericalGeoMath.AddNormalizedAngle(angle, 180);
 			}
 			DrawLabelWithOffset(g, text, startPoint.Latitude, startPoint.Longitude, angle, font.Size, textColor.Value, font.Style, StringAlignment.Far, 0, 20, LabelAnchor.Above, Color.Empty, true);
 		}
 		else
 		{
-			angle4 = GeoMath2.AddNormalizedAngle(angle4, 90);
+			angle4 = SphericalGeoMath.AddNormalizedAngle(angle4, 90);
 			if (angle4 > 180 && angle4 < 10 * 36)
 			{
-				angle4 = GeoMath2.AddNormalizedAngle(angle4, 180);
+				angle4 = SphericalGeoMath.AddNormalizedAngle(angle4, 180);
 			}
 			DrawLabelWithOffset(g, text, targetPoint.Latitude, targetPoint.Longitude, angle4, font.Size, textColor.Value, font.Style, StringAlignment.Far, 20, 20, LabelAnchor.Below, Color.Empty, false);
 		}
@@ -478,13 +478,13 @@ internal partial class MapOverlayRenderer
 		sourcePoint.X += (int)Math.Round(d * Math.Cos(angle));
 		sourcePoint.Y += (int)Math.Round(d * Math.Sin(angle));
 		//starting point p0 of the first line
-		double angle2 = GeoMath.ToRadians(GeoMath2.AddNormalizedAngle(am, 3 * 0.8));
+		double angle2 = GeoMath.ToRadians(SphericalGeoMath.AddNormalizedAngle(am, 3 * 0.8));
 		var p0 = owner.WorldToScreen(xs, ys);
 		p0.X += (int)Math.Round(d * Math.Cos(angle2));
 		p0.Y += (int)Math.Round(d * Math.Sin(angle2));
 		//ending point 02
 		double delta = d / 15;
-		double angle3 = GeoMath.ToRadians(GeoMath2.AddNormalizedAngle(am, 5));
+		double angle3 = GeoMath.ToRadians(SphericalGeoMath.AddNormalizedAngle(am, 5));
 		var p2 = new Point(sourcePoint.X, sourcePoint.Y);
 		p2.X += (int)Math.Round(delta / 2 * Math.Cos(angle3));
 		p2.Y += (int)Math.Round(delta / 2 * Math.Sin(angle3));
@@ -501,7 +501,7 @@ internal partial class MapOverlayRenderer
 		p1.Y += (int)Math.Round((delta / 2 + delta) * Math.Sin(angle3));
 		g.DrawLine(line, p2, p1);
 		//---------------------------------------vertical lines----------------------------------------
-		double verticalLineAngle = GeoMath.ToRadians(GeoMath2.AddNormalizedAngle(am, 180 - 4 * 0.8));
+		double verticalLineAngle = GeoMath.ToRadians(SphericalGeoMath.AddNormalizedAngle(am, 180 - 4 * 0.8));
 		p2 = new Point(sourcePoint.X, sourcePoint.Y);
 		p2.X += (int)Math.Round(delta / 2 * Math.Cos(verticalLineAngle));
 		p2.Y += (int)Math.Round(delta / 2 * Math.Sin(verticalLineAngle));
@@ -532,13 +532,13 @@ internal partial class MapOverlayRenderer
 		sp.X += (int)Math.Round(d * Math.Cos(angle));
 		sp.Y += (int)Math.Round(d * Math.Sin(angle));
 		//starting point p0 of the first line
-		double angle2 = GeoMath.ToRadians(GeoMath2.AddNormalizedAngle(am, 15 * 0.8));
+		double angle2 = GeoMath.ToRadians(SphericalGeoMath.AddNormalizedAngle(am, 15 * 0.8));
 		var p0 = owner.WorldToScreen(xs, ys);
 		p0.X += (int)Math.Round(d * Math.Cos(angle2));
 		p0.Y += (int)Math.Round(d * Math.Sin(angle2));
 		//ending point 02
 		double le = d / 4.2;//workaround to define the p02 and p1
-		double angle3 = GeoMath.ToRadians(GeoMath2.AddNormalizedAngle(am, 5));
+		double angle3 = GeoMath.ToRadians(SphericalGeoMath.AddNormalizedAngle(am, 5));
 		var p2 = new Point(sp.X, sp.Y);
 		p2.X += (int)Math.Round(le * Math.Cos(angle3));
 		p2.Y += (int)Math.Round(le * Math.Sin(angle3));
@@ -547,7 +547,7 @@ internal partial class MapOverlayRenderer
 		p1.X += (int)Math.Round(le * Math.Cos(angle3));
 		p1.Y += (int)Math.Round(le * Math.Sin(angle3));
 		g.DrawLine(line, p2, p1);
-		double verticalLineAngle = GeoMath.ToRadians(GeoMath2.AddNormalizedAngle(am, 90 - 4 * 0.8));
+		double verticalLineAngle = GeoMath.ToRadians(SphericalGeoMath.AddNormalizedAngle(am, 90 - 4 * 0.8));
 		var p4 = new Point(sp.X, sp.Y);
 		p4.X += (int)Math.Round(le * Math.Cos(verticalLineAngle));
 		p4.Y += (int)Math.Round(le * Math.Sin(verticalLineAngle));
@@ -603,15 +603,15 @@ internal partial class MapOverlayRenderer
 	}
 
 	/// <summary>
-	/// distance is in GeoMath2.DistanceUnit.BlD. The corners come from walking north then west, and
+	/// distance is in SphericalGeoMath.DistanceUnit.BlD. The corners come from walking north then west, and
 	/// east then south, so the ellipse spans about 2 * distance each way.
 	/// </summary>
 	public void DrawMarker(Graphics g, double lat1, double long1, double distance, Color pen, float penWidth = 1, DashStyle lineStyle = DashStyle.Solid, bool filled = false, Color? fillColor = null, bool drawline = false)
 	{
-		GeoMath2.GeoPoint latLongLT = GeoMath2.DestinationPoint(lat1, long1, 0, distance, GeoMath2.DistanceUnit.BlD);
-		latLongLT = GeoMath2.DestinationPoint(latLongLT.Latitude, latLongLT.Longitude, -90, distance, GeoMath2.DistanceUnit.BlD);
-		GeoMath2.GeoPoint latLongRB = GeoMath2.DestinationPoint(lat1, long1, 90, distance, GeoMath2.DistanceUnit.BlD);
-		latLongRB = GeoMath2.DestinationPoint(latLongRB.Latitude, latLongRB.Longitude, 180, distance, GeoMath2.DistanceUnit.BlD);
+		SphericalGeoMath.GeoPoint latLongLT = SphericalGeoMath.DestinationPoint(lat1, long1, 0, distance, SphericalGeoMath.DistanceUnit.BlD);
+		latLongLT = SphericalGeoMath.DestinationPoint(latLongLT.Latitude, latLongLT.Longitude, -90, distance, SphericalGeoMath.DistanceUnit.BlD);
+		SphericalGeoMath.GeoPoint latLongRB = SphericalGeoMath.DestinationPoint(lat1, long1, 90, distance, SphericalGeoMath.DistanceUnit.BlD);
+		latLongRB = SphericalGeoMath.DestinationPoint(latLongRB.Latitude, latLongRB.Longitude, 180, distance, SphericalGeoMath.DistanceUnit.BlD);
 		DrawMarkerBetween(g, latLongLT.Latitude, latLongLT.Longitude, latLongRB.Latitude, latLongRB.Longitude, pen, penWidth, lineStyle, filled, fillColor, drawline);
 	}
 
@@ -671,13 +671,13 @@ internal partial class MapOverlayRenderer
 	/// toward (lat2, lon2) to the bearing toward (centerLat, centerLon). The list starts with
 	/// (lat2, lon2) and ends with (centerLat, centerLon).
 	/// </summary>
-	public List<GeoMath2.GeoPoint> BuildArcPoints(double lat1, double lon1, double lat2, double lon2, double centerLat, double centerLon, bool clockwise, Color color, float penWidth = 1, DashStyle lineStyle = DashStyle.Solid)
+	public List<SphericalGeoMath.GeoPoint> BuildArcPoints(double lat1, double lon1, double lat2, double lon2, double centerLat, double centerLon, bool clockwise, Color color, float penWidth = 1, DashStyle lineStyle = DashStyle.Solid)
 	{
-		var arcPointList = new List<GeoMath2.GeoPoint>() { new GeoMath2.GeoPoint(lat2, lon2) };
-		double distance = GeoMath2.HaversineDistance(lat1, lon1, lat2, lon2, GeoMath2.DistanceUnit.GDd);
+		var arcPointList = new List<SphericalGeoMath.GeoPoint>() { new SphericalGeoMath.GeoPoint(lat2, lon2) };
+		double distance = SphericalGeoMath.HaversineDistance(lat1, lon1, lat2, lon2, SphericalGeoMath.DistanceUnit.GDd);
 
-		double angle1 = GeoMath2.InitialBearing(lat1, lon1, lat2, lon2);
-		double angle2 = GeoMath2.InitialBearing(lat1, lon1, centerLat, centerLon);
+		double angle1 = SphericalGeoMath.InitialBearing(lat1, lon1, lat2, lon2);
+		double angle2 = SphericalGeoMath.InitialBearing(lat1, lon1, centerLat, centerLon);
 		double dif;
 		bool findBigAngle;
 		if (clockwise)
@@ -729,7 +729,7 @@ internal partial class MapOverlayRenderer
 					angle -= 360;
 				}
 
-				var temp = GeoMath2.DestinationPoint(lat1, lon1, angle, distance, GeoMath2.DistanceUnit.GDd);
+				var temp = SphericalGeoMath.DestinationPoint(lat1, lon1, angle, distance, SphericalGeoMath.DistanceUnit.GDd);
 				arcPointList.Add(temp);
 			}
 		}
@@ -757,11 +757,11 @@ internal partial class MapOverlayRenderer
 					angle -= 360;
 				}
 
-				var temp = GeoMath2.DestinationPoint(lat1, lon1, angle, distance, GeoMath2.DistanceUnit.GDd);
+				var temp = SphericalGeoMath.DestinationPoint(lat1, lon1, angle, distance, SphericalGeoMath.DistanceUnit.GDd);
 				arcPointList.Add(temp);
 			}
 		}
-		arcPointList.Add(new GeoMath2.GeoPoint(centerLat, centerLon));
+		arcPointList.Add(new SphericalGeoMath.GeoPoint(centerLat, centerLon));
 
 		return arcPointList;
 	}
@@ -771,11 +771,11 @@ internal partial class MapOverlayRenderer
 	/// </summary>
 	public void DrawArcPolyline(Graphics g, double lat1, double lon1, double lat2, double lon2, double centerLat, double centerLon, bool clockwise, Color color, float penWidth = 1, DashStyle lineStyle = DashStyle.Solid)
 	{
-		var arcPointList = new List<GeoMath2.GeoPoint>() { new GeoMath2.GeoPoint(lat2, lon2) };
-		double distance = GeoMath2.HaversineDistance(lat1, lon1, lat2, lon2, GeoMath2.DistanceUnit.GDd);
+		var arcPointList = new List<SphericalGeoMath.GeoPoint>() { new SphericalGeoMath.GeoPoint(lat2, lon2) };
+		double distance = SphericalGeoMath.HaversineDistance(lat1, lon1, lat2, lon2, SphericalGeoMath.DistanceUnit.GDd);
 
-		double angle1 = GeoMath2.InitialBearing(lat1, lon1, lat2, lon2);
-		double angle2 = GeoMath2.InitialBearing(lat1, lon1, centerLat, centerLon);
+		double angle1 = SphericalGeoMath.InitialBearing(lat1, lon1, lat2, lon2);
+		double angle2 = SphericalGeoMath.InitialBearing(lat1, lon1, centerLat, centerLon);
 		double dif;
 		bool findBigAngle;
 		if (clockwise)
@@ -823,7 +823,7 @@ internal partial class MapOverlayRenderer
 					angle -= 360;
 				}
 
-				var temp = GeoMath2.DestinationPoint(lat1, lon1, angle, distance, GeoMath2.DistanceUnit.GDd);
+				var temp = SphericalGeoMath.DestinationPoint(lat1, lon1, angle, distance, SphericalGeoMath.DistanceUnit.GDd);
 				arcPointList.Add(temp);
 			}
 		}
@@ -853,11 +853,11 @@ internal partial class MapOverlayRenderer
 					angle -= 360;
 				}
 
-				var temp = GeoMath2.DestinationPoint(lat1, lon1, angle, distance, GeoMath2.DistanceUnit.GDd);
+				var temp = SphericalGeoMath.DestinationPoint(lat1, lon1, angle, distance, SphericalGeoMath.DistanceUnit.GDd);
 				arcPointList.Add(temp);
 			}
 		}
-		arcPointList.Add(new GeoMath2.GeoPoint(centerLat, centerLon));
+		arcPointList.Add(new SphericalGeoMath.GeoPoint(centerLat, centerLon));
 
 		DrawPolyline(g, arcPointList, color, penWidth, lineStyle);
 	}
@@ -866,16 +866,16 @@ internal partial class MapOverlayRenderer
 	/// height is used as a bearing in degrees. Walks three legs, turning 90 degrees each time, so
 	/// the four points form three sides of a latZ-by-lonZ rectangle that DrawShape closes.
 	/// </summary>
-	public void DrawCurvedArrow(Graphics g, GeoMath2.GeoPoint p1, double latZ, double lonZ, double height, Color c, bool d = false, float w = 1)
+	public void DrawCurvedArrow(Graphics g, SphericalGeoMath.GeoPoint p1, double latZ, double lonZ, double height, Color c, bool d = false, float w = 1)
 	{
-		var pointList = new GeoMath2.GeoPoint[4];
+		var pointList = new SphericalGeoMath.GeoPoint[4];
 		pointList[0] = p1;
 		double ha = height + 90;
-		pointList[1] = GeoMath2.DestinationPoint(pointList[0].Latitude, pointList[0].Longitude, ha, latZ, GeoMath2.DistanceUnit.GDd);
+		pointList[1] = SphericalGeoMath.DestinationPoint(pointList[0].Latitude, pointList[0].Longitude, ha, latZ, SphericalGeoMath.DistanceUnit.GDd);
 		ha += 90;
-		pointList[2] = GeoMath2.DestinationPoint(pointList[1].Latitude, pointList[1].Longitude, ha, lonZ, GeoMath2.DistanceUnit.GDd);
+		pointList[2] = SphericalGeoMath.DestinationPoint(pointList[1].Latitude, pointList[1].Longitude, ha, lonZ, SphericalGeoMath.DistanceUnit.GDd);
 		ha += 90;
-		pointList[3] = GeoMath2.DestinationPoint(pointList[2].Latitude, pointList[2].Longitude, ha, latZ, GeoMath2.DistanceUnit.GDd);
+		pointList[3] = SphericalGeoMath.DestinationPoint(pointList[2].Latitude, pointList[2].Longitude, ha, latZ, SphericalGeoMath.DistanceUnit.GDd);
 		DrawShape(g, pointList, c, d, w);
 	}
 
@@ -900,7 +900,7 @@ internal partial class MapOverlayRenderer
 	/// d fills the shape, f overrides the fill colour, and whidthlines keeps the outline when
 	/// filled.
 	/// </summary>
-	public void DrawShape(Graphics g, GeoMath2.GeoPoint[] app, Color c, bool d = false, float w = 1, Color? f = null, bool whidthlines = false)
+	public void DrawShape(Graphics g, SphericalGeoMath.GeoPoint[] app, Color c, bool d = false, float w = 1, Color? f = null, bool whidthlines = false)
 	{
 		var pointList = new Point[app.Length];
 		for (int i = 0; i < app.Length; i++)
@@ -933,7 +933,7 @@ internal partial class MapOverlayRenderer
 			return;
 		}
 		//calculated the center with a center between coordinates -> bad but acceptable
-		var cs = GeoMath2.Centroid(vert, hori);
+		var cs = SphericalGeoMath.Centroid(vert, hori);
 		var sourcePoint = owner.WorldToScreen(cs.Longitude, cs.Latitude);
 		// The cast applies before the division, so a width of 25.6 shifts the text by 12 pixels.
 		sourcePoint.X -= (int)size.Width / 2;

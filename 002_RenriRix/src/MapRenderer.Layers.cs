@@ -158,7 +158,7 @@ internal class MapRenderer
     /// A contract is shown when its anchor lies in the area; with a point, when the point lies in
     /// the contract's bounds.
     /// </summary>
-    public bool IsItemVisible(TradeContract contract, RectangleF area, bool label, GeoMath2.GeoPoint point)
+    public bool IsItemVisible(TradeContract contract, RectangleF area, bool label, SphericalGeoMath.GeoPoint point)
     {
         if (!IsTypeVisible(contract.GetType(), label))
             return false;
@@ -222,12 +222,12 @@ internal class MapRenderer
     /// in view, simulator sessions, the flight plan (its waypoints named while the ledger shows),
     /// the links made in the link editor, the procedure route, the processing rings, and the name of the facility under the mouse.
     /// </summary>
-    public void DrawLayers(Graphics graphics, PointD mouse, List<List<GeoMath2.GeoPoint>> ownTracks, List<GeoMath2.GeoPoint> trail, List<ProcessingOptions> processingItems, bool ledgerVisible)
+    public void DrawLayers(Graphics graphics, PointD mouse, List<List<SphericalGeoMath.GeoPoint>> ownTracks, List<SphericalGeoMath.GeoPoint> trail, List<ProcessingOptions> processingItems, bool ledgerVisible)
     {
         graphics.SmoothingMode = SmoothingMode.AntiAlias;
         if (ownTracks != null)
         {
-            foreach (List<GeoMath2.GeoPoint> track in ownTracks)
+            foreach (List<SphericalGeoMath.GeoPoint> track in ownTracks)
                 DrawPath(graphics, track?.Select(p => map.WorldToScreen(p.Longitude, p.Latitude)), Color.Red, 2f);
         }
         DrawPath(graphics, trail?.Select(p => map.WorldToScreen(p.Longitude, p.Latitude)), Color.Orange, 1f);

@@ -233,42 +233,42 @@ internal class MapStatusForm : ThemedControl
                     WindowButtonPainter.HideControl(this.warningLabel);
                 }
                 double targetHeading = heading;
-                this.headingLabel.Text = GeoMath2.CompassShortName(targetHeading);
+                this.headingLabel.Text = SphericalGeoMath.CompassShortName(targetHeading);
                 this.headingValueLabel.Text = Formatter.FormatArea(targetHeading, Module1.xf<int>(887652438u), Module1.xf<int>(2291145673u) != 0);
                 // The previews read the box text, not gains, so they follow typed values that have
                 // not yet been validated.
-                targetHeading = GeoMath2.AddNormalizedAngle(heading, Formatter.ParseArea(this.leftAngleBox.Text));
+                targetHeading = SphericalGeoMath.AddNormalizedAngle(heading, Formatter.ParseArea(this.leftAngleBox.Text));
                 this.leftButton.Text = string.Concat(new string[]
                 {
                     Module1.xf<string>(51502639u),
-                    GeoMath2.CompassShortName(targetHeading),
+                    SphericalGeoMath.CompassShortName(targetHeading),
                     Environment.NewLine
                 });
                 this.leftHeadingLabel.Text = Formatter.FormatArea(targetHeading, Module1.wr<int>(4136959822u), Module1.xa<int>(2025745891u) != 0);
                 // Each button shows two compass names, the turn heading and that heading shifted
                 // by a fixed offset.
-                targetHeading = GeoMath2.AddNormalizedAngle(targetHeading, Module1.xa<double>(544360509u));
-                this.leftButton.Text = this.leftButton.Text + Module1.ws<string>(2436598809u) + GeoMath2.CompassShortName(targetHeading);
+                targetHeading = SphericalGeoMath.AddNormalizedAngle(targetHeading, Module1.xa<double>(544360509u));
+                this.leftButton.Text = this.leftButton.Text + Module1.ws<string>(2436598809u) + SphericalGeoMath.CompassShortName(targetHeading);
                 targetHeading = heading;
                 this.straightButton.Text = string.Concat(new string[]
                 {
                     Module1.ws<string>(854170213u),
-                    GeoMath2.CompassShortName(targetHeading),
+                    SphericalGeoMath.CompassShortName(targetHeading),
                     Environment.NewLine
                 });
                 this.straightHeadingLabel.Text = Formatter.FormatArea(targetHeading, Module1.wr<int>(4136959822u), Module1.ws<int>(3943356771u) != 0);
-                targetHeading = GeoMath2.AddNormalizedAngle(targetHeading, Module1.wr<double>(3486619525u));
-                this.straightButton.Text = this.straightButton.Text + Module1.wr<string>(3770274009u) + GeoMath2.CompassShortName(targetHeading);
-                targetHeading = GeoMath2.AddNormalizedAngle(heading, -Formatter.ParseArea(this.rightAngleBox.Text));
+                targetHeading = SphericalGeoMath.AddNormalizedAngle(targetHeading, Module1.wr<double>(3486619525u));
+                this.straightButton.Text = this.straightButton.Text + Module1.wr<string>(3770274009u) + SphericalGeoMath.CompassShortName(targetHeading);
+                targetHeading = SphericalGeoMath.AddNormalizedAngle(heading, -Formatter.ParseArea(this.rightAngleBox.Text));
                 this.rightButton.Text = string.Concat(new string[]
                 {
                     Module1.xf<string>(51502639u),
-                    GeoMath2.CompassShortName(targetHeading),
+                    SphericalGeoMath.CompassShortName(targetHeading),
                     Environment.NewLine
                 });
                 this.rightHeadingLabel.Text = Formatter.FormatArea(targetHeading, Module1.ws<int>(458507554u), Module1.xf<int>(2291145673u) != 0);
-                targetHeading = GeoMath2.AddNormalizedAngle(targetHeading, Module1.wp<double>(1660493480u));
-                this.rightButton.Text = this.rightButton.Text + Module1.wr<string>(3770274009u) + GeoMath2.CompassShortName(targetHeading);
+                targetHeading = SphericalGeoMath.AddNormalizedAngle(targetHeading, Module1.wp<double>(1660493480u));
+                this.rightButton.Text = this.rightButton.Text + Module1.wr<string>(3770274009u) + SphericalGeoMath.CompassShortName(targetHeading);
                 // X is longitude and Y is latitude in degrees, narrowed to float; the light test
                 // below uses the same axes.
                 RectangleF searchArea = new RectangleF((float)(longitude - Module1.wr<double>(242182117u)), (float)(latitude - Module1.xf<double>(4248364407u)), Module1.ws<float>(6587635u), Module1.xa<float>(1914019475u));
@@ -290,20 +290,20 @@ internal class MapStatusForm : ThemedControl
                             for (int i = 0; i < features.Length; i++)
                             {
                                 Metrics metrics = features[i];
-                                GeoMath2.GeoPoint start = GeoMath2.DestinationPoint(metrics.Alpha, metrics.Beta, (double)metrics.Zeta, (double)(metrics.Delta / Module1.ws<float>(2068073443u)), (GeoMath2.DistanceUnit)Module1.ws<int>(3943356771u));
-                                GeoMath2.GeoPoint corner1 = GeoMath2.DestinationPoint(start.Latitude, start.Longitude, GeoMath2.AddNormalizedAngle(metrics.Zeta, Module1.ws<double>(1393026335u)), (double)(metrics.Epsilon / Module1.xf<float>(1549653321u)), (GeoMath2.DistanceUnit)Module1.wr<int>(3293658459u));
-                                GeoMath2.GeoPoint corner2 = GeoMath2.DestinationPoint(corner1.Latitude, corner1.Longitude, GeoMath2.AddNormalizedAngle(metrics.Zeta, Module1.xa<double>(2312142836u)), (double)metrics.Epsilon, (GeoMath2.DistanceUnit)Module1.xf<int>(2291145673u));
-                                GeoMath2.GeoPoint corner4 = GeoMath2.DestinationPoint(corner1.Latitude, corner1.Longitude, GeoMath2.AddNormalizedAngle(metrics.Zeta, Module1.ws<double>(225108669u)), (double)metrics.Delta, (GeoMath2.DistanceUnit)Module1.ws<int>(3943356771u));
-                                GeoMath2.GeoPoint corner3 = GeoMath2.DestinationPoint(corner2.Latitude, corner2.Longitude, GeoMath2.AddNormalizedAngle(metrics.Zeta, Module1.xf<double>(1646375383u)), (double)metrics.Delta, (GeoMath2.DistanceUnit)Module1.wp<int>(2385525470u));
-                                GeoMath2.GeoPoint position = new GeoMath2.GeoPoint(latitude, longitude);
-                                GeoMath2.GeoPoint[] polygon = new GeoMath2.GeoPoint[Module1.xa<int>(288298111u)];
-                                polygon[Module1.xf<int>(887652438u)] = new GeoMath2.GeoPoint(corner1.Latitude, corner1.Longitude);
-                                polygon[Module1.wp<int>(2385525470u)] = new GeoMath2.GeoPoint(corner2.Latitude, corner2.Longitude);
-                                polygon[Module1.xa<int>(4016362696u)] = new GeoMath2.GeoPoint(corner3.Latitude, corner3.Longitude);
-                                polygon[Module1.ws<int>(2398735737u)] = new GeoMath2.GeoPoint(corner4.Latitude, corner4.Longitude);
+                                SphericalGeoMath.GeoPoint start = SphericalGeoMath.DestinationPoint(metrics.Alpha, metrics.Beta, (double)metrics.Zeta, (double)(metrics.Delta / Module1.ws<float>(2068073443u)), (SphericalGeoMath.DistanceUnit)Module1.ws<int>(3943356771u));
+                                SphericalGeoMath.GeoPoint corner1 = SphericalGeoMath.DestinationPoint(start.Latitude, start.Longitude, SphericalGeoMath.AddNormalizedAngle(metrics.Zeta, Module1.ws<double>(1393026335u)), (double)(metrics.Epsilon / Module1.xf<float>(1549653321u)), (SphericalGeoMath.DistanceUnit)Module1.wr<int>(3293658459u));
+                                SphericalGeoMath.GeoPoint corner2 = SphericalGeoMath.DestinationPoint(corner1.Latitude, corner1.Longitude, SphericalGeoMath.AddNormalizedAngle(metrics.Zeta, Module1.xa<double>(2312142836u)), (double)metrics.Epsilon, (SphericalGeoMath.DistanceUnit)Module1.xf<int>(2291145673u));
+                                SphericalGeoMath.GeoPoint corner4 = SphericalGeoMath.DestinationPoint(corner1.Latitude, corner1.Longitude, SphericalGeoMath.AddNormalizedAngle(metrics.Zeta, Module1.ws<double>(225108669u)), (double)metrics.Delta, (SphericalGeoMath.DistanceUnit)Module1.ws<int>(3943356771u));
+                                SphericalGeoMath.GeoPoint corner3 = SphericalGeoMath.DestinationPoint(corner2.Latitude, corner2.Longitude, SphericalGeoMath.AddNormalizedAngle(metrics.Zeta, Module1.xf<double>(1646375383u)), (double)metrics.Delta, (SphericalGeoMath.DistanceUnit)Module1.wp<int>(2385525470u));
+                                SphericalGeoMath.GeoPoint position = new SphericalGeoMath.GeoPoint(latitude, longitude);
+                                SphericalGeoMath.GeoPoint[] polygon = new SphericalGeoMath.GeoPoint[Module1.xa<int>(288298111u)];
+                                polygon[Module1.xf<int>(887652438u)] = new SphericalGeoMath.GeoPoint(corner1.Latitude, corner1.Longitude);
+                                polygon[Module1.wp<int>(2385525470u)] = new SphericalGeoMath.GeoPoint(corner2.Latitude, corner2.Longitude);
+                                polygon[Module1.xa<int>(4016362696u)] = new SphericalGeoMath.GeoPoint(corner3.Latitude, corner3.Longitude);
+                                polygon[Module1.ws<int>(2398735737u)] = new SphericalGeoMath.GeoPoint(corner4.Latitude, corner4.Longitude);
                                 // The first feature whose rectangle contains the aircraft wins;
                                 // later features are not tested.
-                                if (GeoMath2.IsInsidePolygon(position, polygon))
+                                if (SphericalGeoMath.IsInsidePolygon(position, polygon))
                                 {
                                     this.positionLabel.Text = Module1.xf<string>(1698453366u);
                                     // The heading decides which of the feature's two names is

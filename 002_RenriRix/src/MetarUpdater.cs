@@ -890,7 +890,7 @@ internal partial class MetarUpdater
 
             period.StartTime.AsMiles = fromStart + startStep * offset;
             period.EndTime.AsMiles = fromEnd + endStep * offset;
-            period.LowRange.Step = GeoMath2.NormalizeDegrees(fromDirection + directionStep * offset);
+            period.LowRange.Step = SphericalGeoMath.NormalizeDegrees(fromDirection + directionStep * offset);
             period.Summary = ParameterHelpers.GetOrdinalSuffix(fromSummary + (int)Math.Round(summaryStep * offset));
         }
     }
@@ -1028,7 +1028,7 @@ internal partial class MetarUpdater
                     var distance = 0.0;
                     if (!due && context.Storage.ScaleSettings.RainAmount > 0.0)
                     {
-                        distance = GeoMath2.HaversineDistance(lastLatitude, lastLongitude, latitude, longitude, GeoMath2.DistanceUnit.NauticalMiles);
+                        distance = SphericalGeoMath.HaversineDistance(lastLatitude, lastLongitude, latitude, longitude, SphericalGeoMath.DistanceUnit.NauticalMiles);
                         due = distance >= context.Storage.ScaleSettings.RainAmount;
                     }
 
@@ -1193,7 +1193,7 @@ internal partial class MetarUpdater
 
         // Searches a 100 nautical mile radius. DownloadError(true) is raised when it holds no
         // stations.
-        List<MapItem> stations = MapObjectRegistry.QueryObjectsInArea(latitude, longitude, 100.0, GeoMath2.DistanceUnit.NauticalMiles, typeof(Glyph));
+        List<MapItem> stations = MapObjectRegistry.QueryObjectsInArea(latitude, longitude, 100.0, SphericalGeoMath.DistanceUnit.NauticalMiles, typeof(Glyph));
 
         if (stations.Count > 0)
         {

@@ -440,7 +440,7 @@ internal class PageSearchDialog : FormBase
         {
             // An element is centred on a point computed from its two corner positions, at zoom 12.
             // Points use zoom 13.
-            GeoMath2.GeoPoint center = GeoMath2.MidPoint(element.Pkb.Latitude, element.Pkb.Longitude, element.CGe.Latitude, element.CGe.Longitude);
+            SphericalGeoMath.GeoPoint center = SphericalGeoMath.MidPoint(element.Pkb.Latitude, element.Pkb.Longitude, element.CGe.Latitude, element.CGe.Longitude);
             settings.B9B.JZ(center.Latitude, center.Longitude, 12);
         }
         else if (item.Payload is SourceEntry entry)

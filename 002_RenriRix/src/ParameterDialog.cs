@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 internal class ParameterDialog : DialogBase
 {
-	private GeoMath2.GeoPoint model;
+	private SphericalGeoMath.GeoPoint model;
 
 	private double startValue;
 
@@ -89,7 +89,7 @@ internal class ParameterDialog : DialogBase
 
 	private TimeDisplayControl modelSelector;
 
-	public GeoMath2.GeoPoint Model
+	public SphericalGeoMath.GeoPoint Model
 	{
 		get
 		{

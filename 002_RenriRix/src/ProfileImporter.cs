@@ -30,7 +30,7 @@ internal static class ProfileImporter
     /// coordinate per point. When its length does not match the derived point count it is ignored,
     /// and names are resolved by proximity search instead.
     /// </summary>
-    public static FlaggedLabel ParseCoordinateText(Control owner, string text, bool withAirways, List<GeoMath2.GeoPoint> positions = null, bool resetProcedures = true)
+    public static FlaggedLabel ParseCoordinateText(Control owner, string text, bool withAirways, List<SphericalGeoMath.GeoPoint> positions = null, bool resetProcedures = true)
     {
         try
         {
@@ -361,8 +361,8 @@ internal static class ProfileImporter
                 {
                     continue;
                 }
-                double latitude = GeoMath2.ParseCoordinate(coordinates[Module1.wr<int>(4136959822u)].Trim(), Context.Simulation.NumberFormat);
-                double longitude = GeoMath2.ParseCoordinate(coordinates[Module1.xa<int>(2025745891u)].Trim(), Context.Simulation.NumberFormat);
+                double latitude = SphericalGeoMath.ParseCoordinate(coordinates[Module1.wr<int>(4136959822u)].Trim(), Context.Simulation.NumberFormat);
+                double longitude = SphericalGeoMath.ParseCoordinate(coordinates[Module1.xa<int>(2025745891u)].Trim(), Context.Simulation.NumberFormat);
                 MapItem item = MapObjectRegistry.FindOrCreateObjectAt(latitude, longitude, itemType, name, userPointIndex, Module1.ws<double>(377711169u));
                 // A WeightedPlace result sets the warning. Later points never clear it, so one
                 // such point is enough to report it.
@@ -466,15 +466,15 @@ internal static class ProfileImporter
                 {
                     name = fields[Module1.wp<int>(3761960705u)].Trim();
                     itemType = RouteHelpers.GetTypeByLabel(fields[Module1.wp<int>(2385525470u)].Trim());
-                    latitude = GeoMath2.ParseCoordinate(fields[Module1.ws<int>(420699992u)].Trim(), Context.Simulation.NumberFormat);
-                    longitude = GeoMath2.ParseCoordinate(fields[Module1.xa<int>(2194525241u)].Trim(), Context.Simulation.NumberFormat);
+                    latitude = SphericalGeoMath.ParseCoordinate(fields[Module1.ws<int>(420699992u)].Trim(), Context.Simulation.NumberFormat);
+                    longitude = SphericalGeoMath.ParseCoordinate(fields[Module1.xa<int>(2194525241u)].Trim(), Context.Simulation.NumberFormat);
                 }
                 else if (fields.Length == Module1.ws<int>(835210922u) || fields.Length == Module1.ws<int>(835210922u) + Module1.xa<int>(2025745891u))
                 {
                     name = fields[Module1.xf<int>(3096000459u)].Trim();
                     itemType = RouteHelpers.GetTypeByLabel(fields[Module1.xf<int>(2534603165u)].Trim());
-                    latitude = GeoMath2.ParseCoordinate(fields[Module1.wr<int>(1836624256u)].Trim(), Context.Simulation.NumberFormat);
-                    longitude = GeoMath2.ParseCoordinate(fields[Module1.ws<int>(1400952100u)].Trim(), Context.Simulation.NumberFormat);
+                    latitude = SphericalGeoMath.ParseCoordinate(fields[Module1.wr<int>(1836624256u)].Trim(), Context.Simulation.NumberFormat);
+                    longitude = SphericalGeoMath.ParseCoordinate(fields[Module1.ws<int>(1400952100u)].Trim(), Context.Simulation.NumberFormat);
                 }
                 else
                 {
@@ -1692,7 +1692,7 @@ internal static class ProfileImporter
                             return new FlaggedLabel(Module1.ws<int>(3943356771u) != 0, Module1.xa<string>(3682051303u));
                         }
                         routeText = string.Empty;
-                        List<GeoMath2.GeoPoint> positions = new List<GeoMath2.GeoPoint>();
+                        List<SphericalGeoMath.GeoPoint> positions = new List<SphericalGeoMath.GeoPoint>();
                         bool started = Module1.xa<int>(3702629010u) != 0;
                         for (int index = Module1.xf<int>(887652438u); index < pointNodes.Count; index += Module1.ws<int>(3943356771u))
                         {
@@ -1722,7 +1722,7 @@ internal static class ProfileImporter
                             // simulation number format.
                             string latitudeText = pointNode.InnerText.Substring(Module1.xf<int>(295688522u), Module1.xa<int>(2194525241u)) + Module1.xa<string>(134324641u) + pointNode.InnerText.Substring(Module1.ws<int>(42624372u), Module1.xa<int>(638771444u));
                             string longitudeText = pointNode.InnerText.Substring(Module1.wr<int>(1947637089u), Module1.xa<int>(288298111u)) + Module1.ws<string>(1487202177u) + pointNode.InnerText.Substring(Module1.xa<int>(1586648369u), Module1.wp<int>(3793483835u));
-                            GeoMath2.GeoPoint point = new GeoMath2.GeoPoint()
+                            SphericalGeoMath.GeoPoint point = new SphericalGeoMath.GeoPoint()
                             {
                                 Latitude = double.Parse(latitudeText, Context.Simulation.NumberFormat),
                                 Longitude = double.Parse(longitudeText, Context.Simulation.NumberFormat)

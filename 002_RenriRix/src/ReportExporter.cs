@@ -99,7 +99,7 @@ internal static class ReportExporter
                 departureLabel = planController.FlightPlan.StartNode.Label;
                 // The position is "lat;lon;" followed by the altitude. The arrival and waypoint
                 // positions put a comma before the altitude instead.
-                departurePosition = GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, planController.FlightPlan.StartNode.Ev, app.Simulation.NumberFormat, 2, true) + ";" + GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, planController.FlightPlan.StartNode.bD, app.Simulation.NumberFormat, 2, true) + ";";
+                departurePosition = SphericalGeoMath.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Latitude, planController.FlightPlan.StartNode.Ev, app.Simulation.NumberFormat, 2, true) + ";" + SphericalGeoMath.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Longitude, planController.FlightPlan.StartNode.bD, app.Simulation.NumberFormat, 2, true) + ";";
                 // The runway name is filled only when StartPlace.Feature is present. Otherwise the altitude
                 // is "0" and the runway field stays empty.
                 if (planController.FlightPlan.StartPlace.Feature != null)
@@ -123,7 +123,7 @@ internal static class ReportExporter
             {
                 arrivalKey = planController.FlightPlan.EndNode.Key;
                 arrivalLabel = planController.FlightPlan.EndNode.Label;
-                arrivalPosition = GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, planController.FlightPlan.EndNode.Ev, app.Simulation.NumberFormat, 2, true) + ";" + GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, planController.FlightPlan.EndNode.bD, app.Simulation.NumberFormat, 2, true) + ",";
+                arrivalPosition = SphericalGeoMath.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Latitude, planController.FlightPlan.EndNode.Ev, app.Simulation.NumberFormat, 2, true) + ";" + SphericalGeoMath.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Longitude, planController.FlightPlan.EndNode.bD, app.Simulation.NumberFormat, 2, true) + ",";
                 if (planController.FlightPlan.EndPlace.Feature != null)
                 {
                     // Altitude
@@ -156,7 +156,7 @@ internal static class ReportExporter
                 {
                     hasNodes = true;
                 }
-                var position = GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, step.Place.Ev, app.Simulation.NumberFormat, 2, true) + ";" + GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, step.Place.bD, app.Simulation.NumberFormat, 2, true) + ",";
+                var position = SphericalGeoMath.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Latitude, step.Place.Ev, app.Simulation.NumberFormat, 2, true) + ";" + SphericalGeoMath.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Longitude, step.Place.bD, app.Simulation.NumberFormat, 2, true) + ",";
                 var label = RouteHelpers.GetLabel(step.Place, unnamedCounter);
                 var description = string.Empty;
                 // Labels starting with "///" count as unnamed. They advance the counter, so the
@@ -671,8 +671,8 @@ internal static class ReportExporter
     /// </summary>
     private static string FormatFlpCoordinates(double latitude, double longitude)
     {
-        return GeoMath2.HemisphereLetter(GeoMath2.CoordinateAxis.Latitude, latitude) + ",N," + Math.Abs(latitude).ToString("0.000000", app.Simulation.NumberFormat) + "," +
-                GeoMath2.HemisphereLetter(GeoMath2.CoordinateAxis.Longitude, longitude) + ",N," + Math.Abs(longitude).ToString("0.000000", app.Simulation.NumberFormat);
+        return SphericalGeoMath.HemisphereLetter(SphericalGeoMath.CoordinateAxis.Latitude, latitude) + ",N," + Math.Abs(latitude).ToString("0.000000", app.Simulation.NumberFormat) + "," +
+                SphericalGeoMath.HemisphereLetter(SphericalGeoMath.CoordinateAxis.Longitude, longitude) + ",N," + Math.Abs(longitude).ToString("0.000000", app.Simulation.NumberFormat);
     }//--FormatFlpCoordinates()
 
     /// <summary>
@@ -745,8 +745,8 @@ internal static class ReportExporter
     {
         // Latitude comes first, then longitude, with no separator; the fixed widths keep the parts
         // apart. Example: 48.8583, 2.2945 give letter + "4851498000" and letter + "00217670000".
-        var latitudeText = FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, latitude);
-        var longitudeText = FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, longitude);
+        var latitudeText = FormatCoordinate(SphericalGeoMath.CoordinateAxis.Latitude, latitude);
+        var longitudeText = FormatCoordinate(SphericalGeoMath.CoordinateAxis.Longitude, longitude);
         return latitudeText + longitudeText;
     }//--FormatCompactPosition
 
@@ -757,7 +757,7 @@ internal static class ReportExporter
     /// are written "51.498000", then "51498000", so the result is the letter followed by
     /// "4851498000".
     /// </summary>
-    public static string FormatCoordinate(GeoMath2.CoordinateAxis axis, double value)
+    public static string FormatCoordinate(SphericalGeoMath.CoordinateAxis axis, double value)
     {
         //--Degree part
         var degrees = (int)Math.Abs(value);
@@ -767,16 +767,16 @@ internal static class ReportExporter
         switch (axis)
         {
             //--Padding
-            case GeoMath2.CoordinateAxis.Latitude:
+            case SphericalGeoMath.CoordinateAxis.Latitude:
                 padding = "00";
                 break;
             // Any other axis value leaves the padding empty, and degrees are then written in the
             // general format.
-            case GeoMath2.CoordinateAxis.Longitude:
+            case SphericalGeoMath.CoordinateAxis.Longitude:
                 padding = "000";
                 break;
         }
-        var result = GeoMath2.HemisphereLetter(axis, value);
+        var result = SphericalGeoMath.HemisphereLetter(axis, value);
         result += degrees.ToString(padding, app.Simulation.NumberFormat);
         result += minutes.ToString("00.000000", app.Simulation.NumberFormat).Replace(app.Simulation.NumberFormat.NumberDecimalSeparator, "");
         return result;

@@ -160,15 +160,15 @@ internal static class RouteHelpers
         double bearing;
         if (next != null)
         {
-            bearing = GeoMath2.InitialBearing(current.Content.Latitude, current.Content.Longitude, next.Latitude, next.Longitude);
+            bearing = SphericalGeoMath.InitialBearing(current.Content.Latitude, current.Content.Longitude, next.Latitude, next.Longitude);
         }
         else if (kind == TaggedEntry.PriorityLevel.Departure)
         {
-            bearing = previous != null ? GeoMath2.InitialBearing(previous.Latitude, previous.Longitude, current.Content.Latitude, current.Content.Longitude) : GeoMath2.InitialBearing(metrics.Alpha, metrics.Beta, current.Content.Latitude, current.Content.Longitude);
+            bearing = previous != null ? SphericalGeoMath.InitialBearing(previous.Latitude, previous.Longitude, current.Content.Latitude, current.Content.Longitude) : SphericalGeoMath.InitialBearing(metrics.Alpha, metrics.Beta, current.Content.Latitude, current.Content.Longitude);
         }
         else
         {
-            bearing = GeoMath2.InitialBearing(current.Content.Latitude, current.Content.Longitude, metrics.Alpha, metrics.Beta);
+            bearing = SphericalGeoMath.InitialBearing(current.Content.Latitude, current.Content.Longitude, metrics.Alpha, metrics.Beta);
         }
         // A bearing of -45 becomes 315.
         if (bearing < 0)
@@ -501,25 +501,25 @@ internal class PathFinder
     {
         try
         {
-            GeoMath2.GeoPoint start;
+            SphericalGeoMath.GeoPoint start;
             if (CurrentScenario.FlightPlan.StartPlace.Feature != null)
             {
                 start = GeoHelper.ComputeOrbitPosition(CurrentScenario.FlightPlan.StartPlace);
             }
             else
             {
-                start = new GeoMath2.GeoPoint(CurrentScenario.FlightPlan.StartNode.Latitude, CurrentScenario.FlightPlan.StartNode.Longitude);
+                start = new SphericalGeoMath.GeoPoint(CurrentScenario.FlightPlan.StartNode.Latitude, CurrentScenario.FlightPlan.StartNode.Longitude);
             }
-            GeoMath2.GeoPoint finish;
+            SphericalGeoMath.GeoPoint finish;
             if (CurrentScenario.FlightPlan.EndPlace.Feature != null)
             {
                 finish = GeoHelper.ComputeShiftedPosition(CurrentScenario.FlightPlan.EndPlace);
             }
             else
             {
-                finish = new GeoMath2.GeoPoint(CurrentScenario.FlightPlan.EndNode.Latitude, CurrentScenario.FlightPlan.EndNode.Longitude);
+                finish = new SphericalGeoMath.GeoPoint(CurrentScenario.FlightPlan.EndNode.Latitude, CurrentScenario.FlightPlan.EndNode.Longitude);
             }
-            directDistance = GeoMath2.HaversineDistance(start.Latitude, start.Longitude, finish.Latitude, finish.Longitude, GeoMath2.DistanceUnit.Kilometers);
+            directDistance = SphericalGeoMath.HaversineDistance(start.Latitude, start.Longitude, finish.Latitude, finish.Longitude, SphericalGeoMath.DistanceUnit.Kilometers);
             if (CurrentScenario.FlightPlan.StartNode == CurrentScenario.FlightPlan.EndNode)
             {
                 isRoundTrip = true;
@@ -866,7 +866,7 @@ internal class PathFinder
         double length = 0;
         for (int index = 0; index < path.Count - 1; index++)
         {
-            length += GeoMath2.HaversineDistance(path[index].Ev, path[index].bD, path[index + 1].Ev, path[index + 1].bD, GeoMath2.DistanceUnit.Kilometers);
+            length += SphericalGeoMath.HaversineDistance(path[index].Ev, path[index].bD, path[index + 1].Ev, path[index + 1].bD, SphericalGeoMath.DistanceUnit.Kilometers);
         }
         return length;
     }
@@ -875,7 +875,7 @@ internal class PathFinder
     /// The start radius is GetX/10 for a located end and 1 otherwise. It grows by 1 until objects
     /// are found, and null is returned once it passes 301.
     /// </summary>
-    private List<MapItem> FindNearbyObjects(GeoMath2.GeoPoint point, bool isStart)
+    private List<MapItem> FindNearbyObjects(SphericalGeoMath.GeoPoint point, bool isStart)
     {
         GeoHelper.LocationInfo location = null;
 
@@ -917,21 +917,21 @@ internal class PathFinder
         return items;
     }
 
-    private List<MapItem> FindObjectsAround(GeoMath2.GeoPoint point, GeoHelper.LocationInfo location, double distance, bool isStart)
+    private List<MapItem> FindObjectsAround(SphericalGeoMath.GeoPoint point, GeoHelper.LocationInfo location, double distance, bool isStart)
     {
         List<MapItem> result = new List<MapItem>();
         // The search centre is moved `distance` nautical miles along the heading at the start, or
         // against it at the finish. It therefore moves further out as the radius grows.
-        GeoMath2.GeoPoint center = (location == null) ?
+        SphericalGeoMath.GeoPoint center = (location == null) ?
             point
-            : GeoMath2.DestinationPoint(point, isStart ? GeoHelper.GetHeading(location, null) : GeoMath2.AddNormalizedAngle(GeoHelper.GetHeading(location, null), 180), distance, GeoMath2.DistanceUnit.NauticalMiles);
+            : SphericalGeoMath.DestinationPoint(point, isStart ? GeoHelper.GetHeading(location, null) : SphericalGeoMath.AddNormalizedAngle(GeoHelper.GetHeading(location, null), 180), distance, SphericalGeoMath.DistanceUnit.NauticalMiles);
         // Rings grow in steps of 5, and the first ring with any hit is returned. The result is
         // capped at 100 objects.
         for (double radius = 0; radius <= distance; radius += 5)
         {
-            List<MapItem> nodes = MapObjectRegistry.QueryObjectsInArea(center.Latitude, center.Longitude, radius, GeoMath2.DistanceUnit.Meters, typeof(Node));
-            List<MapItem> areas = MapObjectRegistry.QueryObjectsInArea(center.Latitude, center.Longitude, radius, GeoMath2.DistanceUnit.NauticalMiles, typeof(ChartArea2));
-            List<MapItem> shapes = MapObjectRegistry.QueryObjectsInArea(center.Latitude, center.Longitude, radius, GeoMath2.DistanceUnit.Feet, typeof(LabeledShape));
+            List<MapItem> nodes = MapObjectRegistry.QueryObjectsInArea(center.Latitude, center.Longitude, radius, SphericalGeoMath.DistanceUnit.Meters, typeof(Node));
+            List<MapItem> areas = MapObjectRegistry.QueryObjectsInArea(center.Latitude, center.Longitude, radius, SphericalGeoMath.DistanceUnit.NauticalMiles, typeof(ChartArea2));
+            List<MapItem> shapes = MapObjectRegistry.QueryObjectsInArea(center.Latitude, center.Longitude, radius, SphericalGeoMath.DistanceUnit.Feet, typeof(LabeledShape));
             List<MapItem> found = nodes;
             found.AddRange(areas);
             found.AddRange(shapes);
@@ -962,13 +962,13 @@ internal class PathFinder
     /// </summary>
     private Node FindLinkedWaypoint(Node from, Node to)
     {
-        double directLength = GeoMath2.HaversineDistance(from.Latitude, from.Longitude, to.Latitude, to.Longitude, GeoMath2.DistanceUnit.NauticalMiles);
+        double directLength = SphericalGeoMath.HaversineDistance(from.Latitude, from.Longitude, to.Latitude, to.Longitude, SphericalGeoMath.DistanceUnit.NauticalMiles);
         for (int radius = 1; radius <= 100; radius += 1)
         {
-            List<MapItem> candidates = MapObjectRegistry.QueryObjectsInArea(from.Latitude, from.Longitude, radius, GeoMath2.DistanceUnit.Miles, typeof(Node));
+            List<MapItem> candidates = MapObjectRegistry.QueryObjectsInArea(from.Latitude, from.Longitude, radius, SphericalGeoMath.DistanceUnit.Miles, typeof(Node));
             foreach (Node candidate in candidates)
             {
-                double remaining = GeoMath2.HaversineDistance(candidate.Latitude, candidate.Longitude, to.Latitude, to.Longitude, GeoMath2.DistanceUnit.NauticalMiles);
+                double remaining = SphericalGeoMath.HaversineDistance(candidate.Latitude, candidate.Longitude, to.Latitude, to.Longitude, SphericalGeoMath.DistanceUnit.NauticalMiles);
                 if (remaining >= directLength)
                 {
                     continue;
@@ -995,14 +995,14 @@ internal class PathFinder
         // are not marked visited, so they are checked again at every larger radius.
         for (int radius = 1; radius <= 2000; radius += 1)
         {
-            List<MapItem> candidates = MapObjectRegistry.QueryObjectsInArea(latitude, longitude, radius, GeoMath2.DistanceUnit.Meters, typeof(Node));
+            List<MapItem> candidates = MapObjectRegistry.QueryObjectsInArea(latitude, longitude, radius, SphericalGeoMath.DistanceUnit.Meters, typeof(Node));
             foreach (Node candidate in candidates)
             {
                 if (!visited.Contains(candidate))
                 {
                     if (minDistance > 0)
                     {
-                        double distance = GeoMath2.HaversineDistance(latitude, longitude, candidate.Latitude, candidate.Longitude, GeoMath2.DistanceUnit.Miles);
+                        double distance = SphericalGeoMath.HaversineDistance(latitude, longitude, candidate.Latitude, candidate.Longitude, SphericalGeoMath.DistanceUnit.Miles);
                         if (distance < minDistance)
                         {
                             continue;
@@ -1036,7 +1036,7 @@ internal class PathFinder
         {
             MapItem other = items[index];
             Type otherType = other.GetType();
-            double distance = GeoMath2.HaversineDistance(item.Ev, item.bD, other.Ev, other.bD, GeoMath2.DistanceUnit.Meters);
+            double distance = SphericalGeoMath.HaversineDistance(item.Ev, item.bD, other.Ev, other.bD, SphericalGeoMath.DistanceUnit.Meters);
             if (distance < 60000)
             {
                 if (CurrentScenario.ProcedureKind == Edge.EdgeKind.WPoint)

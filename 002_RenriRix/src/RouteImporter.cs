@@ -151,7 +151,7 @@ class RouteImporter
 			float scale = Module1.ws<float>(458507554u);
 			Boundary boundary = null;
 			Appearance appearance = (Appearance)Module1.wp<int>(4034756073u);
-			List<GeoMath2.GeoPoint> points = new List<GeoMath2.GeoPoint>();
+			List<SphericalGeoMath.GeoPoint> points = new List<SphericalGeoMath.GeoPoint>();
 			Dictionary<int, Point2D> nodes = new Dictionary<int, Point2D>();
 			Dictionary<string, LabelInfo2> labels = new Dictionary<string, LabelInfo2>();
 			using (FileStream fileStream = File.OpenRead(dataPath))
@@ -264,20 +264,20 @@ class RouteImporter
 										// coordinates: the midpoint becomes the position, the
 										// haversine distance the length, and the initial bearing
 										// from start to end, normalised, the heading.
-										GeoMath2.GeoPoint start = new GeoMath2.GeoPoint(double.Parse(fields[Module1.wp<int>(2748371782u)], Config.Simulation.NumberFormat), double.Parse(fields[Module1.xf<int>(4019804022u)], Config.Simulation.NumberFormat));
-										GeoMath2.GeoPoint end = new GeoMath2.GeoPoint(double.Parse(fields[Module1.xa<int>(3573482680u)], Config.Simulation.NumberFormat), double.Parse(fields[Module1.ws<int>(1256583112u)], Config.Simulation.NumberFormat));
-										GeoMath2.GeoPoint middle = GeoMath2.MidPoint(start, end);
+										SphericalGeoMath.GeoPoint start = new SphericalGeoMath.GeoPoint(double.Parse(fields[Module1.wp<int>(2748371782u)], Config.Simulation.NumberFormat), double.Parse(fields[Module1.xf<int>(4019804022u)], Config.Simulation.NumberFormat));
+										SphericalGeoMath.GeoPoint end = new SphericalGeoMath.GeoPoint(double.Parse(fields[Module1.xa<int>(3573482680u)], Config.Simulation.NumberFormat), double.Parse(fields[Module1.ws<int>(1256583112u)], Config.Simulation.NumberFormat));
+										SphericalGeoMath.GeoPoint middle = SphericalGeoMath.MidPoint(start, end);
 										feature.Alpha = middle.Latitude;
 										feature.Beta = middle.Longitude;
-										feature.Delta = (float)GeoMath2.HaversineDistance(start, end, (GeoMath2.DistanceUnit)Module1.wr<int>(3293658459u));
-										feature.Zeta = (float)GeoMath2.NormalizeDegrees(GeoMath2.InitialBearing(start, end));
+										feature.Delta = (float)SphericalGeoMath.HaversineDistance(start, end, (SphericalGeoMath.DistanceUnit)Module1.wr<int>(3293658459u));
+										feature.Zeta = (float)SphericalGeoMath.NormalizeDegrees(SphericalGeoMath.InitialBearing(start, end));
 										double startExtension = double.Parse(fields[Module1.xa<int>(2086310552u)], Config.Simulation.NumberFormat);
 										// An extension is applied only when it is above the
 										// threshold. The start extension is projected from the
 										// start along the heading.
 										if (startExtension > Module1.ws<double>(363988649u))
 										{
-											GeoMath2.GeoPoint sweep = GeoMath2.DestinationPoint(start, feature.Zeta, startExtension, (GeoMath2.DistanceUnit)Module1.wr<int>(3293658459u));
+											SphericalGeoMath.GeoPoint sweep = SphericalGeoMath.DestinationPoint(start, feature.Zeta, startExtension, (SphericalGeoMath.DistanceUnit)Module1.wr<int>(3293658459u));
 											feature.Sweep = sweep.Latitude;
 											feature.Lead = sweep.Longitude;
 											feature.Weight = feature.Zeta;
@@ -288,8 +288,8 @@ class RouteImporter
 											// The end extension is projected from the end along
 											// the reverse heading, and that reverse heading is
 											// stored with it.
-											double reverse = GeoMath2.AddNormalizedAngle(feature.Zeta, Module1.xf<double>(1646375383u));
-											GeoMath2.GeoPoint gap = GeoMath2.DestinationPoint(end, reverse, endExtension, (GeoMath2.DistanceUnit)Module1.ws<int>(3943356771u));
+											double reverse = SphericalGeoMath.AddNormalizedAngle(feature.Zeta, Module1.xf<double>(1646375383u));
+											SphericalGeoMath.GeoPoint gap = SphericalGeoMath.DestinationPoint(end, reverse, endExtension, (SphericalGeoMath.DistanceUnit)Module1.ws<int>(3943356771u));
 											feature.Gap = gap.Latitude;
 											feature.Reach = gap.Longitude;
 											feature.Density = (float)reverse;
@@ -322,13 +322,13 @@ class RouteImporter
 											Title = fields[Module1.wr<int>(2526492409u)],
 											Label = fields[Module1.wp<int>(3793483835u)]
 										};
-										GeoMath2.GeoPoint start = new GeoMath2.GeoPoint(double.Parse(fields[Module1.wp<int>(1841256002u)], Config.Simulation.NumberFormat), double.Parse(fields[Module1.ws<int>(2756535324u)], Config.Simulation.NumberFormat));
-										GeoMath2.GeoPoint end = new GeoMath2.GeoPoint(double.Parse(fields[Module1.ws<int>(119611748u)], Config.Simulation.NumberFormat), double.Parse(fields[Module1.wr<int>(455725366u)], Config.Simulation.NumberFormat));
-										GeoMath2.GeoPoint middle = GeoMath2.MidPoint(start, end);
+										SphericalGeoMath.GeoPoint start = new SphericalGeoMath.GeoPoint(double.Parse(fields[Module1.wp<int>(1841256002u)], Config.Simulation.NumberFormat), double.Parse(fields[Module1.ws<int>(2756535324u)], Config.Simulation.NumberFormat));
+										SphericalGeoMath.GeoPoint end = new SphericalGeoMath.GeoPoint(double.Parse(fields[Module1.ws<int>(119611748u)], Config.Simulation.NumberFormat), double.Parse(fields[Module1.wr<int>(455725366u)], Config.Simulation.NumberFormat));
+										SphericalGeoMath.GeoPoint middle = SphericalGeoMath.MidPoint(start, end);
 										feature.Alpha = middle.Latitude;
 										feature.Beta = middle.Longitude;
-										feature.Delta = (float)GeoMath2.HaversineDistance(start, end, (GeoMath2.DistanceUnit)Module1.xf<int>(2291145673u));
-										feature.Zeta = (float)GeoMath2.NormalizeDegrees(GeoMath2.InitialBearing(start, end));
+										feature.Delta = (float)SphericalGeoMath.HaversineDistance(start, end, (SphericalGeoMath.DistanceUnit)Module1.xf<int>(2291145673u));
+										feature.Zeta = (float)SphericalGeoMath.NormalizeDegrees(SphericalGeoMath.InitialBearing(start, end));
 										feature.Gamma = scale;
 										if (facility.Features == null)
 										{
@@ -624,9 +624,9 @@ class RouteImporter
 	/// <summary>
 	/// Adds both adjusted ends of a feature to the point set, once per direction flag.
 	/// </summary>
-	private void AddFeatureEnds(List<GeoMath2.GeoPoint> points, Metrics feature)
+	private void AddFeatureEnds(List<SphericalGeoMath.GeoPoint> points, Metrics feature)
 	{
-		GeoMath2.GeoPoint end = GeoHelper.GetAdjustedPosition(new GeoHelper.LocationInfo(feature, Module1.ws<int>(3943356771u) != 0), Module1.xa<int>(2025745891u) != 0);
+		SphericalGeoMath.GeoPoint end = GeoHelper.GetAdjustedPosition(new GeoHelper.LocationInfo(feature, Module1.ws<int>(3943356771u) != 0), Module1.xa<int>(2025745891u) != 0);
 		AddUniquePoint(points, end.Latitude, end.Longitude);
 		end = GeoHelper.GetAdjustedPosition(new GeoHelper.LocationInfo(feature, Module1.ws<int>(458507554u) != 0), Module1.wr<int>(3293658459u) != 0);
 		AddUniquePoint(points, end.Latitude, end.Longitude);
@@ -637,23 +637,23 @@ class RouteImporter
 	/// equality, so 51.0000001 and 51.0 count as different points. The scan is linear, so the cost
 	/// grows with the square of the point count.
 	/// </summary>
-	private void AddUniquePoint(List<GeoMath2.GeoPoint> points, double latitude, double longitude)
+	private void AddUniquePoint(List<SphericalGeoMath.GeoPoint> points, double latitude, double longitude)
 	{
-		foreach (GeoMath2.GeoPoint current in points)
+		foreach (SphericalGeoMath.GeoPoint current in points)
 		{
 			if (current.Latitude == latitude && current.Longitude == longitude)
 			{
 				return;
 			}
 		}
-		points.Add(new GeoMath2.GeoPoint(latitude, longitude));
+		points.Add(new SphericalGeoMath.GeoPoint(latitude, longitude));
 	}
 
 	/// <summary>
 	/// Derives bounds and position from the collected points, records the source file, tidies the
 	/// label and adds the facility to the document.
 	/// </summary>
-	private void FinishFacility(Facility facility, List<GeoMath2.GeoPoint> points, LabelItem source)
+	private void FinishFacility(Facility facility, List<SphericalGeoMath.GeoPoint> points, LabelItem source)
 	{
 		if (facility == null)
 		{
@@ -666,23 +666,23 @@ class RouteImporter
 			log.Info(Module1.wp<string>(2271034700u));
 			return;
 		}
-		facility.Bounds = GeoMath2.GetBounds(points);
+		facility.Bounds = SphericalGeoMath.GetBounds(points);
 		// The centre depends on how many points there are. It is the point itself, the midpoint of
 		// the two points, or the midpoint of the bounding box's corners.
-		GeoMath2.GeoPoint center;
+		SphericalGeoMath.GeoPoint center;
 		if (points.Count == Module1.ws<int>(3943356771u))
 		{
 			center = points[Module1.xa<int>(3702629010u)];
 		}
 		else if (points.Count == Module1.xf<int>(3254970360u))
 		{
-			center = GeoMath2.MidPoint(points[Module1.wp<int>(3761960705u)], points[Module1.wr<int>(3293658459u)]);
+			center = SphericalGeoMath.MidPoint(points[Module1.wp<int>(3761960705u)], points[Module1.wr<int>(3293658459u)]);
 		}
 		else
 		{
-			GeoMath2.GeoPoint topLeft = new GeoMath2.GeoPoint(facility.Bounds.Top, (double)facility.Bounds.Left);
-			GeoMath2.GeoPoint bottomRight = new GeoMath2.GeoPoint(facility.Bounds.Bottom, (double)facility.Bounds.Right);
-			center = GeoMath2.MidPoint(topLeft, bottomRight);
+			SphericalGeoMath.GeoPoint topLeft = new SphericalGeoMath.GeoPoint(facility.Bounds.Top, (double)facility.Bounds.Left);
+			SphericalGeoMath.GeoPoint bottomRight = new SphericalGeoMath.GeoPoint(facility.Bounds.Bottom, (double)facility.Bounds.Right);
+			center = SphericalGeoMath.MidPoint(topLeft, bottomRight);
 		}
 		// If the midpoint computation gives an infinite coordinate, a stored point is used as the
 		// position instead.

@@ -84,7 +84,7 @@ internal class RouteSearch
 		this.path = new List<RouteSearch.SearchNode>();
 		this.destinationEntry = new RouteSearch.SearchNode(destination);
 		RouteSearch.SearchNode startNode = new RouteSearch.SearchNode(start);
-		startNode.Estimate = GeoMath2.HaversineDistance(start.Ev, start.bD, destination.Ev, (double)destination.bD, (GeoMath2.DistanceUnit)Module1.wr<int>(3293658459u));
+		startNode.Estimate = SphericalGeoMath.HaversineDistance(start.Ev, start.bD, destination.Ev, (double)destination.bD, (SphericalGeoMath.DistanceUnit)Module1.wr<int>(3293658459u));
 		RouteSearch.SearchNode first = startNode;
 		this.visited = new Dictionary<MapItem, RouteSearch.SearchNode>
 		{
@@ -172,9 +172,9 @@ internal class RouteSearch
 		// nodes, chart areas and labelled shapes.
 		for (int i = Module1.wp<int>(2385525470u); i <= Module1.wr<int>(116901825u); i += Module1.wr<int>(3293658459u))
 		{
-			List<MapItem> nodes = MapObjectRegistry.QueryObjectsInArea(entry.Place.Ev, entry.Place.bD, (double)i, (GeoMath2.DistanceUnit)Module1.xf<int>(3096000459u), typeof(Node));
-			List<MapItem> areas = MapObjectRegistry.QueryObjectsInArea(entry.Place.Ev, entry.Place.bD, (double)i, (GeoMath2.DistanceUnit)Module1.xf<int>(3096000459u), typeof(ChartArea2));
-			List<MapItem> shapes = MapObjectRegistry.QueryObjectsInArea(entry.Place.Ev, entry.Place.bD, (double)i, (GeoMath2.DistanceUnit)Module1.wr<int>(2526492409u), typeof(LabeledShape));
+			List<MapItem> nodes = MapObjectRegistry.QueryObjectsInArea(entry.Place.Ev, entry.Place.bD, (double)i, (SphericalGeoMath.DistanceUnit)Module1.xf<int>(3096000459u), typeof(Node));
+			List<MapItem> areas = MapObjectRegistry.QueryObjectsInArea(entry.Place.Ev, entry.Place.bD, (double)i, (SphericalGeoMath.DistanceUnit)Module1.xf<int>(3096000459u), typeof(ChartArea2));
+			List<MapItem> shapes = MapObjectRegistry.QueryObjectsInArea(entry.Place.Ev, entry.Place.bD, (double)i, (SphericalGeoMath.DistanceUnit)Module1.wr<int>(2526492409u), typeof(LabeledShape));
 			List<MapItem> candidates = new List<MapItem>();
 			candidates.AddRange(nodes);
 			candidates.AddRange(areas);
@@ -186,8 +186,8 @@ internal class RouteSearch
 				if (!seen.Contains(item))
 				{
 					RouteSearch.SearchNode searchNode = new RouteSearch.SearchNode(item);
-					searchNode.Estimate = GeoMath2.HaversineDistance(item.Ev, (double)item.bD, this.destination.Ev, (double)this.destination.bD, (GeoMath2.DistanceUnit)Module1.wp<int>(2385525470u));
-					searchNode.Priority = GeoMath2.HaversineDistance(item.Ev, (double)item.bD, entry.Place.Ev, (double)entry.Place.bD, (GeoMath2.DistanceUnit)Module1.wr<int>(3293658459u));
+					searchNode.Estimate = SphericalGeoMath.HaversineDistance(item.Ev, (double)item.bD, this.destination.Ev, (double)this.destination.bD, (SphericalGeoMath.DistanceUnit)Module1.wp<int>(2385525470u));
+					searchNode.Priority = SphericalGeoMath.HaversineDistance(item.Ev, (double)item.bD, entry.Place.Ev, (double)entry.Place.bD, (SphericalGeoMath.DistanceUnit)Module1.wr<int>(3293658459u));
 					RouteSearch.SearchNode candidate = searchNode;
 					if (!this.visited.ContainsKey(item))
 					{
@@ -199,7 +199,7 @@ internal class RouteSearch
 						while (j < result.Count)
 						{
 							RouteSearch.SearchNode existing = result[j];
-							double gap = GeoMath2.HaversineDistance(item.Ev, (double)item.bD, existing.Place.Ev, (double)existing.Place.bD, (GeoMath2.DistanceUnit)Module1.xf<int>(3096000459u));
+							double gap = SphericalGeoMath.HaversineDistance(item.Ev, (double)item.bD, existing.Place.Ev, (double)existing.Place.bD, (SphericalGeoMath.DistanceUnit)Module1.xf<int>(3096000459u));
 							if (gap < Module1.xf<double>(1129418482u))
 							{
 								Type type = candidate.Place.GetType();

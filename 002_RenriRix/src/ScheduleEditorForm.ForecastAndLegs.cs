@@ -352,7 +352,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
             // The displayed direction is the middle of the range, From plus half the span: 350 +
             // 15 for the example above. The span itself goes to the duration box.
-            cap.Text = Formatter.FormatArea(GeoMath2.AddNormalizedAngle(leg.LowRange.Min, span / 2.0), 0, false);
+            cap.Text = Formatter.FormatArea(SphericalGeoMath.AddNormalizedAngle(leg.LowRange.Min, span / 2.0), 0, false);
             durationBox.Text = Formatter.FormatArea(span, 0, false);
         }
         else
@@ -464,8 +464,8 @@ internal partial class ScheduleEditorForm : ThemedControl
 
         // This is the inverse of the display in ShowPrimaryLeg: a spread of 30 around direction 10
         // puts From at 10 - 15 and To at 10 + 15.
-        leg.LowRange.Min = GeoMath2.AddNormalizedAngle(leg.LowRange.Step, -spread  / 2.0);
-        leg.LowRange.Max = GeoMath2.AddNormalizedAngle(leg.LowRange.Step, spread / 2.0);
+        leg.LowRange.Min = SphericalGeoMath.AddNormalizedAngle(leg.LowRange.Step, -spread  / 2.0);
+        leg.LowRange.Max = SphericalGeoMath.AddNormalizedAngle(leg.LowRange.Step, spread / 2.0);
         // An empty or unparsable spread that parses to zero or less turns the variable range off,
         // but From and To are still written.
         leg.LowRange.Enabled = spread > 0.0;

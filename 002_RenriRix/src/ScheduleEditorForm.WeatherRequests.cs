@@ -178,7 +178,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         this.offsetSelector.SelectedIndex = 0;
         this.amountBox.Text = Formatter.FormatAlternateUnit(0.0, 0, false);
         this.noRepeatOption.Checked = true;
-        this.buttonLayout.CurrentValue = new GeoMath2.GeoPoint();
+        this.buttonLayout.CurrentValue = new SphericalGeoMath.GeoPoint();
         this.costBox.Text = Formatter.FormatArea(0.0, 0, false);
         this.rateBox.Text = Formatter.FormatOffsetUnit(0.0, 0, false);
         this.weightBox.Text = Formatter.FormatScaleUnit(0.0, 0, false);
@@ -236,7 +236,7 @@ internal partial class ScheduleEditorForm : ThemedControl
           default:
             throw new InvalidOperationException();
         }
-        this.buttonLayout.CurrentValue = new GeoMath2.GeoPoint(qL.Latitude, qL.Longitude);
+        this.buttonLayout.CurrentValue = new SphericalGeoMath.GeoPoint(qL.Latitude, qL.Longitude);
         this.costBox.Text = Formatter.FormatArea((double) qL.CloudCover, 0, false);
         this.rateBox.Text = Formatter.FormatOffsetUnit((double) qL.Altitude, 0, false);
         this.weightBox.Text = Formatter.FormatScaledValue((double) qL.Offset, 0, false);

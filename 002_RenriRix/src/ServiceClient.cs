@@ -91,7 +91,7 @@ internal abstract class ServiceClient : IDisposable
 
   public abstract void SetCoordinates(double x, double y, double z);
 
-  protected abstract void StoreSample(GeoMath2.GeoPoint position, double value1, double value2, bool flag1, double value3, double value4, double value5, bool flag2, int count, double limit = -1.7976931348623157E+308);
+  protected abstract void StoreSample(SphericalGeoMath.GeoPoint position, double value1, double value2, bool flag1, double value3, double value4, double value5, bool flag2, int count, double limit = -1.7976931348623157E+308);
 
   public abstract void RegisterFile(string fileName);
 
@@ -1243,7 +1243,7 @@ internal abstract class ServiceClient : IDisposable
       // The list is created outside the lock. Every add and trim happens under the list's own
       // lock, so any reader of Samples must take that same lock.
       if (session.Samples == null)
-        session.Samples = new List<GeoMath2.GeoPoint>();
+        session.Samples = new List<SphericalGeoMath.GeoPoint>();
       lock (session.Samples)
       {
         // Trimming removes Count minus TrailLength points, which leaves exactly TrailLength. It
@@ -1255,13 +1255,13 @@ internal abstract class ServiceClient : IDisposable
         // therefore means fewer calls per stored point.
         if (session.SampleCounter < AppState.Simulation.Map.Options.TrailInterval)
           return;
-        session.Samples.Add(new GeoMath2.GeoPoint(session.Latitude, session.Longitude));
+        session.Samples.Add(new SphericalGeoMath.GeoPoint(session.Latitude, session.Longitude));
         session.SampleCounter = Module1.wr<int>(4136959822U);
       }
     }
     else
     {
-      session.Samples = (List<GeoMath2.GeoPoint>) null;
+      session.Samples = (List<SphericalGeoMath.GeoPoint>) null;
       session.SampleCounter = Module1.wr<int>(4136959822U);
     }
   }
@@ -1695,7 +1695,7 @@ internal abstract class ServiceClient : IDisposable
   /// </summary>
   public void ShowPosition(
     Control owner,
-    GeoMath2.GeoPoint position,
+    SphericalGeoMath.GeoPoint position,
     double value1,
     double value2,
     bool flag1,
@@ -1827,7 +1827,7 @@ internal abstract class ServiceClient : IDisposable
     private double elapsed;
     private double duration;
     private PointF location;
-    private List<GeoMath2.GeoPoint> samples;
+    private List<SphericalGeoMath.GeoPoint> samples;
     private int sampleCounter;
 
     public ServiceClient.SessionKind Kind
@@ -2010,7 +2010,7 @@ internal abstract class ServiceClient : IDisposable
       set => this.location = value;
     }
 
-    public List<GeoMath2.GeoPoint> Samples
+    public List<SphericalGeoMath.GeoPoint> Samples
     {
       get => this.samples;
       set => this.samples = value;

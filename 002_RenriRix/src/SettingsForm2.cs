@@ -241,7 +241,7 @@ internal class SettingsForm2 : DialogBase
 	/// <summary>
 	/// points defaults to null for typed input; only the browser path supplies scraped points.
 	/// </summary>
-	private void ImportCoordinates(string text, bool primaryFormat, List<GeoMath2.GeoPoint> points = null)
+	private void ImportCoordinates(string text, bool primaryFormat, List<SphericalGeoMath.GeoPoint> points = null)
 	{
 		FlaggedLabel result = ProfileImporter.ParseCoordinateText(this, text, primaryFormat, points, true);
 		this.ShowImportResult(result, Module1.wr<string>(1981875488u));

@@ -1077,7 +1077,7 @@ class SimVariableBridge : ServiceClient
     /// The init position is written only when the sensor flag is set or the aircraft is on the
     /// ground. Its pitch is negated, but the values sent below keep the original sign.
     /// </summary>
-    protected override void StoreSample(GeoMath2.GeoPoint position, double altitude, double heading, bool onGround, double pitch, double bank, double speed, bool alternate, int level, double reserved = double.MinValue)
+    protected override void StoreSample(SphericalGeoMath.GeoPoint position, double altitude, double heading, bool onGround, double pitch, double bank, double speed, bool alternate, int level, double reserved = double.MinValue)
     {
         Log.Debug(Module1.wr<string>(1648008941u), position.Latitude, position.Longitude, altitude, heading, onGround, pitch, bank, speed, alternate, level, reserved);
 

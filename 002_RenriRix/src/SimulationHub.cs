@@ -330,7 +330,7 @@ internal class SimulationHub
     /// <summary>
     /// Uses the same int.MinValue default for zoomFactor as RaiseDatabaseObjectSelected.
     /// </summary>
-    public void RaisePositionChanged(GeoMath2.GeoPoint position, int zoomFactor = int.MinValue)
+    public void RaisePositionChanged(SphericalGeoMath.GeoPoint position, int zoomFactor = int.MinValue)
     {
         PositionChanged?.Invoke(position, zoomFactor);
     }
@@ -802,7 +802,7 @@ internal class SimulationHub
 
     public delegate void TitleChangedHandler(string title);
 
-    public delegate void PositionHandler(GeoMath2.GeoPoint position, int zoomFactor);
+    public delegate void PositionHandler(SphericalGeoMath.GeoPoint position, int zoomFactor);
 
     public delegate void DatabaseObjectHandler(MapItem databaseObject, int zoomFactor);
 

@@ -441,7 +441,7 @@ class TelemetryBridge: ServiceClient {
                     session.Acceleration = session.Speed;
                     session.Angle = angle;
                     // Heading corrected by the grid value interpolated at the traffic position.
-                    session.Scale = GeoMath2.AddNormalizedAngle(angle, -GridInterpolation.Interpolate(latitude, longitude, null));
+                    session.Scale = SphericalGeoMath.AddNormalizedAngle(angle, -GridInterpolation.Interpolate(latitude, longitude, null));
                     session.Elapsed = elapsed;
                     session.Duration = duration;
                     // Example: elapsed -3 and duration 2 give (3 + 2) × 2 = 10.
@@ -980,7 +980,7 @@ class TelemetryBridge: ServiceClient {
                 ForecastPeriod period = new ForecastPeriod( );
                 ParameterHelpers.CopyScenarioState(period, null);
                 period.Pressure.Primary = GetDouble(""+suffix);
-                period.LowRange.Step = GeoMath2.NormalizeDegrees(GetDouble(""+suffix));
+                period.LowRange.Step = SphericalGeoMath.NormalizeDegrees(GetDouble(""+suffix));
                 period.StartTime.AsMiles = GetDouble(""+suffix);
                 // The end value read here is a duration. It becomes an absolute time below: start
                 // 1000 and duration 500 give 1500. Apply subtracts the start again.
@@ -1324,7 +1324,7 @@ class TelemetryBridge: ServiceClient {
     public override void SetCoordinates(double x, double y, double z) {
         client.SendTransform((int)DefaultChannel, x, y, GetDouble(""), z, GetDouble(""), GetDouble(""));
     }
-    protected override void StoreSample(GeoMath2.GeoPoint position, double altitude, double heading, bool onGround, double pitch, double bank, double speed, bool paused, int rate, double extra = double.MinValue) {
+    protected override void StoreSample(SphericalGeoMath.GeoPoint position, double altitude, double heading, bool onGround, double pitch, double bank, double speed, bool paused, int rate, double extra = double.MinValue) {
         Log.Debug("", position.Latitude, position.Longitude, altitude, heading, onGround, pitch, bank, speed, paused, rate, extra);
         double height = altitude/Formatter.ScaleEnc;
         // On the ground, a positive height is clamped to 0.
@@ -1333,7 +1333,7 @@ class TelemetryBridge: ServiceClient {
         }
         double latitude = GetDouble("");
         double longitude = GetDouble("");
-        double distance = GeoMath2.HaversineDistance(latitude, longitude, position.Latitude, position.Longitude, GeoMath2.DistanceUnit.Kilometers);
+        double distance = SphericalGeoMath.HaversineDistance(latitude, longitude, position.Latitude, position.Longitude, SphericalGeoMath.DistanceUnit.Kilometers);
         // Sends a plain position instead of a motion vector when the setting forces it, when on
         // the ground more than 1 km from the current simulator position, or when the plugin is
         // older than 24010100.
@@ -1483,7 +1483,7 @@ class TelemetryBridge: ServiceClient {
             return;
         }
         // Destination at distance 0 and bearing 0 gives the current position.
-        GeoMath2.GeoPoint point = GeoMath2.DestinationPoint(GetDouble(Wh.PEB), GetDouble(Wh.REB), 0.0, 0.0, GeoMath2.DistanceUnit.NauticalMiles);
+        SphericalGeoMath.GeoPoint point = SphericalGeoMath.DestinationPoint(GetDouble(Wh.PEB), GetDouble(Wh.REB), 0.0, 0.0, SphericalGeoMath.DistanceUnit.NauticalMiles);
         Log.Debug<string, double, double>("TelemetryBridge.Pause(), {0}, {1}, {2}", stationId, point.Latitude, point.Longitude);
         client.SendDetailed(1, stationId, point.Latitude, point.Longitude, 0.0, 0.0, 30.0);
     }

@@ -676,19 +676,19 @@ internal class TelemetryClient
 
 	private string FormatPosition(double latitude, double longitude)
 	{
-		string latitudeText = this.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, latitude);
-		string longitudeText = this.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, longitude);
+		string latitudeText = this.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Latitude, latitude);
+		string longitudeText = this.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Longitude, longitude);
 		return Module1.xa<string>(2234045256U) + latitudeText + Module1.xf<string>(250389368U) + longitudeText;
 	}
 
-	public string FormatCoordinate(GeoMath2.CoordinateAxis axis, double value)
+	public string FormatCoordinate(SphericalGeoMath.CoordinateAxis axis, double value)
 	{
 		// Sign is carried by the hemisphere letter, not by a minus, so degrees, minutes and
 		// seconds are built from the absolute value and the minutes are truncated.
 		int degrees = (int)Math.Abs(value);
 		int minutes = (int)((Math.Abs(value) - (double)degrees) * Module1.ws<double>(1030660981U));
 		double seconds = ((Math.Abs(value) - (double)degrees) * Module1.xf<double>(3144374527U) - (double)minutes) * Module1.ws<double>(1030660981U);
-		bool isLatitude = axis == GeoMath2.CoordinateAxis.Latitude;
+		bool isLatitude = axis == SphericalGeoMath.CoordinateAxis.Latitude;
 		string format;
 		if (isLatitude)
 		{
@@ -696,7 +696,7 @@ internal class TelemetryClient
 		}
 		else
 		{
-			bool isLongitude = axis == GeoMath2.CoordinateAxis.Longitude;
+			bool isLongitude = axis == SphericalGeoMath.CoordinateAxis.Longitude;
 			if (isLongitude)
 			{
 				format = Module1.wr<string>(3367191897U);
@@ -706,7 +706,7 @@ internal class TelemetryClient
 				format = string.Empty;
 			}
 		}
-		string text = GeoMath2.HemisphereLetter(axis, value);
+		string text = SphericalGeoMath.HemisphereLetter(axis, value);
 		text += degrees.ToString(format, this.appContext.Simulation.NumberFormat);
 		text += minutes.ToString(Module1.xf<string>(2401485672U), this.appContext.Simulation.NumberFormat);
 		// The decimal separator of appContext.Simulation.NumberFormat is removed, leaving the fractional

@@ -24,7 +24,7 @@ using System.Windows.Forms;
                 return;
             }
             // The rotation is negated so the card turns opposite to the value.
-            var num = GeoMath2.NormalizeDegrees(-this.rotation);
+            var num = SphericalGeoMath.NormalizeDegrees(-this.rotation);
             this.DrawCircleMarker(pePainte.Graphics, this.Width, this.Height, false);
             Color lineColor = this.GetLineColor();
             Color color = this.GetTextColor();

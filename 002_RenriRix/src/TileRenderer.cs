@@ -83,16 +83,16 @@ internal class TileRenderer
 			// with each other.
 			if (topOutside || bottomOutside)
 			{
-				top = GeoMath2.NormalizeLatitude(top);
-				bottom = GeoMath2.NormalizeLatitude(bottom);
+				top = SphericalGeoMath.NormalizeLatitude(top);
+				bottom = SphericalGeoMath.NormalizeLatitude(bottom);
 			}
 			AdjustLatitudes(ref top, ref bottom);
 			bool leftOutside = IsLongitudeOutOfRange(left);
 			bool rightOutside = IsLongitudeOutOfRange(right);
 			if (leftOutside || rightOutside)
 			{
-				left = GeoMath2.NormalizeLongitude(left);
-				right = GeoMath2.NormalizeLongitude(right);
+				left = SphericalGeoMath.NormalizeLongitude(left);
+				right = SphericalGeoMath.NormalizeLongitude(right);
 			}
 			AdjustLongitudes(ref left, ref right);
 			// Turns the world extent into inclusive row and column indexes of the source bitmap.

@@ -96,7 +96,7 @@ internal class TimeDisplayControl : UserControl
 	[EditorBrowsable(EditorBrowsableState.Never)]
 	[Browsable(false)]
 	[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-	public GeoMath2.GeoPoint CurrentValue
+	public SphericalGeoMath.GeoPoint CurrentValue
 	{
 		get
 		{
@@ -175,7 +175,7 @@ internal class TimeDisplayControl : UserControl
 		// The order matters. The point is read with the old format's boxes before coordinateFormat
 		// changes, then written with the new one. Reading after the switch would parse the hidden,
 		// stale boxes.
-		GeoMath2.GeoPoint point = ReadCoordinates();
+		SphericalGeoMath.GeoPoint point = ReadCoordinates();
 		coordinateFormat = appContext.Storage.ExportSettings.KeyBindings[Module1.ws<string>(1037819891u)];
 		WriteCoordinates(point);
 		if (coordinateFormat == (ProfileSettings.BindingKey)Module1.wr<int>(3964925268u))
@@ -225,7 +225,7 @@ internal class TimeDisplayControl : UserControl
 	/// <summary>
 	/// Only the boxes for the current format are parsed. The other set may hold outdated text.
 	/// </summary>
-	private GeoMath2.GeoPoint ReadCoordinates()
+	private SphericalGeoMath.GeoPoint ReadCoordinates()
 	{
 		double latitude;
 		double longitude;
@@ -233,18 +233,18 @@ internal class TimeDisplayControl : UserControl
 		{
 			// Casting to int drops any fractional part typed into the degrees or minutes boxes.
 			// The hemisphere is read from the list's DataSource as a string.
-			latitude = GeoMath2.ToDecimalDegrees((int)Formatter.ParseArea(latitudeDegreesBox.Text), (string)latitudeHemisphereList.DataSource, (int)Formatter.ParseArea(latitudeMinutesBox.Text), Formatter.ParseArea(latitudeSecondsBox.Text));
-			longitude = GeoMath2.ToDecimalDegrees((int)Formatter.ParseArea(longitudeDegreesBox.Text), (string)longitudeHemisphereList.DataSource, (int)Formatter.ParseArea(longitudeMinutesBox.Text), Formatter.ParseArea(longitudeSecondsBox.Text));
+			latitude = SphericalGeoMath.ToDecimalDegrees((int)Formatter.ParseArea(latitudeDegreesBox.Text), (string)latitudeHemisphereList.DataSource, (int)Formatter.ParseArea(latitudeMinutesBox.Text), Formatter.ParseArea(latitudeSecondsBox.Text));
+			longitude = SphericalGeoMath.ToDecimalDegrees((int)Formatter.ParseArea(longitudeDegreesBox.Text), (string)longitudeHemisphereList.DataSource, (int)Formatter.ParseArea(longitudeMinutesBox.Text), Formatter.ParseArea(longitudeSecondsBox.Text));
 		}
 		else
 		{
 			latitude = Formatter.ParseArea(latitudeDecimalBox.Text);
 			longitude = Formatter.ParseArea(longitudeDecimalBox.Text);
 		}
-		return new GeoMath2.GeoPoint(latitude, longitude);
+		return new SphericalGeoMath.GeoPoint(latitude, longitude);
 	}
 
-	private void WriteCoordinates(GeoMath2.GeoPoint b)
+	private void WriteCoordinates(SphericalGeoMath.GeoPoint b)
 	{
 		// Only the active format's boxes are written. The hidden set keeps its previous text until
 		// a format switch rewrites it.
@@ -252,19 +252,19 @@ internal class TimeDisplayControl : UserControl
 		{
 			// Degrees are written as an absolute value. The sign is carried only by the hemisphere
 			// letter in the next line.
-			latitudeDegreesBox.Text = Formatter.FormatArea(Math.Abs(GeoMath2.WholeDegrees(b.Latitude)), Module1.wr<int>(4136959822u), Module1.ws<int>(458507554u) != 0);
-			latitudeHemisphereList.DataSource = GeoMath2.HemisphereLetter(GeoMath2.CoordinateAxis.Latitude, b.Latitude);
-			latitudeMinutesBox.Text = Formatter.FormatTorque(GeoMath2.MinutesPart(b.Latitude), Module1.wr<int>(4136959822u), Module1.wp<int>(3761960705u) != 0);
-			latitudeSecondsBox.Text = Formatter.FormatHumidity(GeoMath2.SecondsPart(b.Latitude), secondsPrecision, Module1.xa<int>(3702629010u) != 0);
-			longitudeDegreesBox.Text = Formatter.FormatArea(Math.Abs(GeoMath2.WholeDegrees(b.Longitude)), Module1.wr<int>(4136959822u), Module1.ws<int>(458507554u) != 0);
-			longitudeHemisphereList.DataSource = GeoMath2.HemisphereLetter(GeoMath2.CoordinateAxis.Longitude, b.Longitude);
-			longitudeMinutesBox.Text = Formatter.FormatTorque(GeoMath2.MinutesPart(b.Longitude), Module1.xf<int>(887652438u), Module1.wp<int>(3761960705u) != 0);
-			longitudeSecondsBox.Text = Formatter.FormatHumidity(GeoMath2.SecondsPart(b.Longitude), secondsPrecision, Module1.wp<int>(3761960705u) != 0);
+			latitudeDegreesBox.Text = Formatter.FormatArea(Math.Abs(SphericalGeoMath.WholeDegrees(b.Latitude)), Module1.wr<int>(4136959822u), Module1.ws<int>(458507554u) != 0);
+			latitudeHemisphereList.DataSource = SphericalGeoMath.HemisphereLetter(SphericalGeoMath.CoordinateAxis.Latitude, b.Latitude);
+			latitudeMinutesBox.Text = Formatter.FormatTorque(SphericalGeoMath.MinutesPart(b.Latitude), Module1.wr<int>(4136959822u), Module1.wp<int>(3761960705u) != 0);
+			latitudeSecondsBox.Text = Formatter.FormatHumidity(SphericalGeoMath.SecondsPart(b.Latitude), secondsPrecision, Module1.xa<int>(3702629010u) != 0);
+			longitudeDegreesBox.Text = Formatter.FormatArea(Math.Abs(SphericalGeoMath.WholeDegrees(b.Longitude)), Module1.wr<int>(4136959822u), Module1.ws<int>(458507554u) != 0);
+			longitudeHemisphereList.DataSource = SphericalGeoMath.HemisphereLetter(SphericalGeoMath.CoordinateAxis.Longitude, b.Longitude);
+			longitudeMinutesBox.Text = Formatter.FormatTorque(SphericalGeoMath.MinutesPart(b.Longitude), Module1.xf<int>(887652438u), Module1.wp<int>(3761960705u) != 0);
+			longitudeSecondsBox.Text = Formatter.FormatHumidity(SphericalGeoMath.SecondsPart(b.Longitude), secondsPrecision, Module1.wp<int>(3761960705u) != 0);
 		}
 		else
 		{
-			latitudeDecimalBox.Text = Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Latitude, b.Latitude, decimalPrecision);
-			longitudeDecimalBox.Text = Formatter.FormatDisplayValue(GeoMath2.CoordinateAxis.Longitude, b.Longitude, decimalPrecision);
+			latitudeDecimalBox.Text = Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Latitude, b.Latitude, decimalPrecision);
+			longitudeDecimalBox.Text = Formatter.FormatDisplayValue(SphericalGeoMath.CoordinateAxis.Longitude, b.Longitude, decimalPrecision);
 		}
 	}
 

@@ -37,7 +37,7 @@ internal partial class VIA : ThemedControl
       string summaryText = string.Empty;
       string eventText = string.Empty;
 
-      List<GeoMath2.GeoPoint> trackPoints = new List<GeoMath2.GeoPoint>();
+      List<SphericalGeoMath.GeoPoint> trackPoints = new List<SphericalGeoMath.GeoPoint>();
 
       int rowIndex = Module1.wr<int>(4136959822u);
 
@@ -73,10 +73,10 @@ internal partial class VIA : ThemedControl
               Module1.ws<string>(4178092592u),
               Formatter.FormatDateTime(time, Module1.xa<int>(2025745891u) != 0),
               Module1.xf<string>(1834463255u),
-              GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, (double)row[Module1.xf<string>(2788911662u)], null,
+              SphericalGeoMath.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Latitude, (double)row[Module1.xf<string>(2788911662u)], null,
                 Module1.xa<int>(2194525241u), Module1.wp<int>(3761960705u) != 0),
               Module1.xf<string>(953525970u),
-              GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, (double)row[Module1.xf<string>(580563641u)], null,
+              SphericalGeoMath.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Longitude, (double)row[Module1.xf<string>(580563641u)], null,
                 Module1.wr<int>(2526492409u), Module1.xa<int>(3702629010u) != 0)
             });
 
@@ -304,7 +304,7 @@ internal partial class VIA : ThemedControl
             eventText += eventEntry;
           }
 
-          trackPoints.Add(new GeoMath2.GeoPoint((double)row[Module1.xa<string>(3140073818u)], (double)row[Module1.wp<string>(3892294350u)]));
+          trackPoints.Add(new SphericalGeoMath.GeoPoint((double)row[Module1.xa<string>(3140073818u)], (double)row[Module1.wp<string>(3892294350u)]));
         }
         catch (Exception ex)
         {
@@ -328,18 +328,18 @@ internal partial class VIA : ThemedControl
         sections += eventSection;
       }
 
-      RectangleF bounds = GeoMath2.GetBounds(trackPoints);
+      RectangleF bounds = SphericalGeoMath.GetBounds(trackPoints);
 
       // This is the search margin in nautical miles, derived only from exportOptions.Height. Each
       // of two opposite corners of the track's bounding box is moved this distance along its own
       // bearing.
       double distance = Math.Sqrt(Module1.xa<double>(1186746766u) * Math.Pow(exportOptions.Height, Module1.xf<double>(1952080714u)));
 
-      GeoMath2.GeoPoint topLeft = GeoMath2.DestinationPoint(bounds.Top, bounds.Left, Module1.xf<double>(1070462280u),
-        distance, GeoMath2.DistanceUnit.NauticalMiles);
+      SphericalGeoMath.GeoPoint topLeft = SphericalGeoMath.DestinationPoint(bounds.Top, bounds.Left, Module1.xf<double>(1070462280u),
+        distance, SphericalGeoMath.DistanceUnit.NauticalMiles);
 
-      GeoMath2.GeoPoint bottomRight = GeoMath2.DestinationPoint(bounds.Bottom, bounds.Right,
-        Module1.xa<double>(1736048310u), distance, GeoMath2.DistanceUnit.NauticalMiles);
+      SphericalGeoMath.GeoPoint bottomRight = SphericalGeoMath.DestinationPoint(bounds.Bottom, bounds.Right,
+        Module1.xa<double>(1736048310u), distance, SphericalGeoMath.DistanceUnit.NauticalMiles);
 
       // Min and Abs keep the rectangle valid whichever corner ends up further north or east. X and
       // Width are longitude; Y and Height are latitude.
@@ -377,8 +377,8 @@ internal partial class VIA : ThemedControl
 
           string chartAreaEntry = string.Format(LocalizedResources.Text159,
             chartArea.Description,
-            GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, chartArea.Ev, null, Module1.ws<int>(2398735737u), Module1.xf<int>(887652438u) != 0),
-            GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, chartArea.bD, null, Module1.wr<int>(2526492409u), Module1.xf<int>(887652438u) != 0),
+            SphericalGeoMath.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Latitude, chartArea.Ev, null, Module1.ws<int>(2398735737u), Module1.xf<int>(887652438u) != 0),
+            SphericalGeoMath.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Longitude, chartArea.bD, null, Module1.wr<int>(2526492409u), Module1.xf<int>(887652438u) != 0),
             Formatter.FormatRatioBase(chartArea.Thickness, Module1.ws<int>(458507554u), Module1.ws<int>(3943356771u) != 0, Module1.wr<int>(3293658459u)),
             visibleText,
             lockedText,
@@ -399,8 +399,8 @@ internal partial class VIA : ThemedControl
 
             string shapeEntry = string.Format(LocalizedResources.Text157,
               shape.Title,
-              GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, shape.Ev, null, Module1.wp<int>(1931967580u), Module1.wr<int>(4136959822u) != 0),
-              GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, shape.bD, null, Module1.xf<int>(3096000459u), Module1.xa<int>(3702629010u) != 0),
+              SphericalGeoMath.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Latitude, shape.Ev, null, Module1.wp<int>(1931967580u), Module1.wr<int>(4136959822u) != 0),
+              SphericalGeoMath.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Longitude, shape.bD, null, Module1.xf<int>(3096000459u), Module1.xa<int>(3702629010u) != 0),
               Formatter.FormatRatioBase(shape.StrokeWidth, Module1.xf<int>(887652438u), Module1.ws<int>(3943356771u) != 0, Module1.ws<int>(3943356771u)),
               EnumLabels.RotationLabel(shape.Alignment),
               Formatter.FormatOffsetUnit(shape.Margin * Module1.ws<double>(196932090u), Module1.wr<int>(3293658459u), Module1.wp<int>(2385525470u) != 0),
@@ -420,8 +420,8 @@ internal partial class VIA : ThemedControl
 
               string nodeEntry = string.Format(LocalizedResources.Text160,
                 node.Name,
-                GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, node.Ev, null, Module1.wp<int>(1931967580u), Module1.wp<int>(3761960705u) != 0),
-                GeoMath2.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, node.bD, null, Module1.wp<int>(1931967580u), Module1.xa<int>(3702629010u) != 0),
+                SphericalGeoMath.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Latitude, node.Ev, null, Module1.wp<int>(1931967580u), Module1.wp<int>(3761960705u) != 0),
+                SphericalGeoMath.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Longitude, node.bD, null, Module1.wp<int>(1931967580u), Module1.xa<int>(3702629010u) != 0),
                 node.Key,
                 coordinates);
 

@@ -13,7 +13,7 @@ internal partial class VIA : ThemedControl
 			// refresh through the catch below.
 			query.LowerBound = labelResolver.GetDouble(Module1.wp<string>(2062301225u));
 			query.UpperBound = labelResolver.GetDouble(Module1.ws<string>(3226965523u));
-			List<MapItem> items = MapObjectRegistry.QueryObjectsInArea(query.LowerBound, query.UpperBound, Module1.xf<double>(3717442476u), (GeoMath2.DistanceUnit)Module1.wr<int>(2526492409u), typeof(Facility));
+			List<MapItem> items = MapObjectRegistry.QueryObjectsInArea(query.LowerBound, query.UpperBound, Module1.xf<double>(3717442476u), (SphericalGeoMath.DistanceUnit)Module1.wr<int>(2526492409u), typeof(Facility));
 			// The predicate delegate is created once and cached on PredicateHolder, so later
 			// refreshes reuse it instead of allocating a new one.
 			items = items.Where(PredicateHolder.Predicate ?? (PredicateHolder.Predicate = PredicateHolder.Instance.Matches)).ToList();

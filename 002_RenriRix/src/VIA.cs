@@ -17,7 +17,7 @@ internal partial class VIA : ThemedControl
     private DateTime lastSampleTime;
     private DateTime lastHistoryTime;
     private GeoHelper.LocationInfo currentSystemInfo;
-    private GeoMath2.GeoPoint currentLocation;
+    private SphericalGeoMath.GeoPoint currentLocation;
     private bool liveMode;
     private Dictionary<string, object> currentRecord;
     private bool calibrated;
@@ -486,7 +486,7 @@ internal partial class VIA : ThemedControl
                     return;
                 }
                 liveMode = Module1.wr<int>(4136959822) != 0;
-                currentResult.Width = GeoMath2.HaversineDistance(currentLocation.Latitude, currentLocation.Longitude, labelResolver.GetDouble(Module1.wp<string>(2062301225)), labelResolver.GetDouble(Module1.wr<string>(2026927691)), (GeoMath2.DistanceUnit)Module1.ws<int>(3943356771));
+                currentResult.Width = SphericalGeoMath.HaversineDistance(currentLocation.Latitude, currentLocation.Longitude, labelResolver.GetDouble(Module1.wp<string>(2062301225)), labelResolver.GetDouble(Module1.wr<string>(2026927691)), (SphericalGeoMath.DistanceUnit)Module1.ws<int>(3943356771));
                 Group6Row1Label.Text = Formatter.FormatScaledValue(currentResult.Width, Module1.xf<int>(3254970360), Module1.xf<int>(2291145673) != 0);
                 return;
             }
@@ -661,10 +661,10 @@ internal partial class VIA : ThemedControl
                 dictionary[Module1.wr<string>(2967374513)] = Module1.xf<int>(2291145673) != 0;
                 double latitude = (double)dictionary[Module1.wp<string>(2062301225)];
                 double longitude = (double)dictionary[Module1.wp<string>(3892294350)];
-                double distance = GeoMath2.HaversineDistance(latitude, longitude, currentLocation.Latitude, currentLocation.Longitude, (GeoMath2.DistanceUnit)Module1.wp<int>(2385525470));
+                double distance = SphericalGeoMath.HaversineDistance(latitude, longitude, currentLocation.Latitude, currentLocation.Longitude, (SphericalGeoMath.DistanceUnit)Module1.wp<int>(2385525470));
                 double heading = GeoHelper.GetCurrentHeading();
-                double bearing = GeoMath2.InitialBearing(currentLocation.Latitude, currentLocation.Longitude, latitude, longitude);
-                double crossTrack = GeoMath2.CrossTrackDistance(distance, bearing, GeoMath2.AddNormalizedAngle(heading, Module1.xa<double>(1340607231)), (GeoMath2.DistanceUnit)Module1.wr<int>(3293658459));
+                double bearing = SphericalGeoMath.InitialBearing(currentLocation.Latitude, currentLocation.Longitude, latitude, longitude);
+                double crossTrack = SphericalGeoMath.CrossTrackDistance(distance, bearing, SphericalGeoMath.AddNormalizedAngle(heading, Module1.xa<double>(1340607231)), (SphericalGeoMath.DistanceUnit)Module1.wr<int>(3293658459));
                 // The first time the cross-track value drops below the threshold, offsetApplied is
                 // latched and lastDistance is overridden for the checks below. ComputeOffset also
                 // reads this flag to pick its bearing.
@@ -726,17 +726,17 @@ internal partial class VIA : ThemedControl
                     double scale = GeoHelper.GetDefaultScale(currentSystemInfo);
                     if (scale == Module1.wp<double>(4109045452))
                     {
-                        scale = (currentSystemInfo.IsFallback ? GeoMath2.AddNormalizedAngle(heading, Module1.wp<double>(1660493480)) : heading);
+                        scale = (currentSystemInfo.IsFallback ? SphericalGeoMath.AddNormalizedAngle(heading, Module1.wp<double>(1660493480)) : heading);
                     }
                     else
                     {
-                        scale = GeoMath2.AddNormalizedAngle(scale, Module1.wr<double>(3486619525));
+                        scale = SphericalGeoMath.AddNormalizedAngle(scale, Module1.wr<double>(3486619525));
                     }
                     // ComputeLimitPoint can return null; the orbit position is then used as the
                     // reference.
-                    GeoMath2.GeoPoint reference = GeoHelper.ComputeLimitPoint(currentSystemInfo) ?? GeoHelper.ComputeOrbitPosition(currentSystemInfo);
-                    double referenceBearing = GeoMath2.InitialBearing(reference.Latitude, reference.Longitude, latitude, longitude) + Module1.xa<double>(544360509);
-                    double difference = GeoMath2.CircularDifference(referenceBearing, scale);
+                    SphericalGeoMath.GeoPoint reference = GeoHelper.ComputeLimitPoint(currentSystemInfo) ?? GeoHelper.ComputeOrbitPosition(currentSystemInfo);
+                    double referenceBearing = SphericalGeoMath.InitialBearing(reference.Latitude, reference.Longitude, latitude, longitude) + Module1.xa<double>(544360509);
+                    double difference = SphericalGeoMath.CircularDifference(referenceBearing, scale);
                     // Folds the circular difference back into the band bounded by the two limits
                     // before it is scaled and stored.
                     if (difference > Module1.ws<double>(1393026335))
@@ -779,9 +779,9 @@ internal partial class VIA : ThemedControl
     private double ComputeOffset(Dictionary<string, object> sample)
     {
         double heading = GeoHelper.GetCurrentHeading();
-        double bearing = offsetApplied ? heading : GeoMath2.AddNormalizedAngle(heading, Module1.wp<double>(1660493480));
-        GeoMath2.GeoPoint point = GeoMath2.IntersectionPoints(currentLocation.Latitude, currentLocation.Longitude, bearing, (double)sample[Module1.xa<string>(3140073818)], (double)sample[Module1.wr<string>(2026927691)], GeoMath2.AddNormalizedAngle(heading, Module1.xf<double>(2890898717)));
-        return GeoMath2.HaversineDistance((double)sample[Module1.wp<string>(2062301225)], (double)sample[Module1.xf<string>(580563641)], point.Latitude, point.Longitude, (GeoMath2.DistanceUnit)Module1.xf<int>(2291145673));
+        double bearing = offsetApplied ? heading : SphericalGeoMath.AddNormalizedAngle(heading, Module1.wp<double>(1660493480));
+        SphericalGeoMath.GeoPoint point = SphericalGeoMath.IntersectionPoints(currentLocation.Latitude, currentLocation.Longitude, bearing, (double)sample[Module1.xa<string>(3140073818)], (double)sample[Module1.wr<string>(2026927691)], SphericalGeoMath.AddNormalizedAngle(heading, Module1.xf<double>(2890898717)));
+        return SphericalGeoMath.HaversineDistance((double)sample[Module1.wp<string>(2062301225)], (double)sample[Module1.xf<string>(580563641)], point.Latitude, point.Longitude, (SphericalGeoMath.DistanceUnit)Module1.xf<int>(2291145673));
     }
 
     private void OnRestartRequested(object sender, EventArgs e)

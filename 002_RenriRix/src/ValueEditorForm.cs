@@ -59,7 +59,7 @@ internal class ValueEditorForm : DialogBase
 
     public double Yield { get; set; }
 
-    public GeoMath2.GeoPoint NumberFormat { get; set; }
+    public SphericalGeoMath.GeoPoint NumberFormat { get; set; }
 
     public double Notional { get; set; }
 

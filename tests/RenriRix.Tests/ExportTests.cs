@@ -73,8 +73,8 @@ public class ExportTests : IDisposable
 	}
 
 	static string Flp(double lat, double lon) =>
-		GeoMath2.HemisphereLetter(GeoMath2.CoordinateAxis.Latitude, lat) + ",N," + Math.Abs(lat).ToString("0.000000") + "," +
-		GeoMath2.HemisphereLetter(GeoMath2.CoordinateAxis.Longitude, lon) + ",N," + Math.Abs(lon).ToString("0.000000");
+		SphericalGeoMath.HemisphereLetter(SphericalGeoMath.CoordinateAxis.Latitude, lat) + ",N," + Math.Abs(lat).ToString("0.000000") + "," +
+		SphericalGeoMath.HemisphereLetter(SphericalGeoMath.CoordinateAxis.Longitude, lon) + ",N," + Math.Abs(lon).ToString("0.000000");
 
 	[Fact]
 	public void FlpExportWritesDepartureRoutePointsAndDestination()
@@ -177,7 +177,7 @@ public class ExportTests : IDisposable
 		};
 		string file = Path.Combine(dir, "list.txt");
 		ReportExporter.ExportSimpleList(null, file);
-		string position = ReportExporter.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, 48.8583) + ReportExporter.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, 2.2945);
+		string position = ReportExporter.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Latitude, 48.8583) + ReportExporter.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Longitude, 2.2945);
 		// A place that is not a navaid goes DIRECT under its compact position, its airway ignored.
 		Assert.Equal("I\r\n3 Version\r\nDIRECT\r\nLFPG\r\nDIRECT\r\nA\r\nAIRWAY\r\nUL1%B\r\nDIRECT\r\n" + position + "\r\nDESTINATION\r\nEGLL", File.ReadAllText(file));
 	}
@@ -185,10 +185,10 @@ public class ExportTests : IDisposable
 	[Fact]
 	public void CompactCoordinateIsDegreesThenMinutesWithoutSeparator()
 	{
-		string Letter(GeoMath2.CoordinateAxis axis, double v) => GeoMath2.HemisphereLetter(axis, v);
-		Assert.Equal(Letter(GeoMath2.CoordinateAxis.Latitude, 48.8583) + "4851498000", ReportExporter.FormatCoordinate(GeoMath2.CoordinateAxis.Latitude, 48.8583));
-		Assert.Equal(Letter(GeoMath2.CoordinateAxis.Longitude, 2.2945) + "00217670000", ReportExporter.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, 2.2945));
-		Assert.Equal(Letter(GeoMath2.CoordinateAxis.Longitude, -0.45) + "00027000000", ReportExporter.FormatCoordinate(GeoMath2.CoordinateAxis.Longitude, -0.45));
+		string Letter(SphericalGeoMath.CoordinateAxis axis, double v) => SphericalGeoMath.HemisphereLetter(axis, v);
+		Assert.Equal(Letter(SphericalGeoMath.CoordinateAxis.Latitude, 48.8583) + "4851498000", ReportExporter.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Latitude, 48.8583));
+		Assert.Equal(Letter(SphericalGeoMath.CoordinateAxis.Longitude, 2.2945) + "00217670000", ReportExporter.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Longitude, 2.2945));
+		Assert.Equal(Letter(SphericalGeoMath.CoordinateAxis.Longitude, -0.45) + "00027000000", ReportExporter.FormatCoordinate(SphericalGeoMath.CoordinateAxis.Longitude, -0.45));
 	}
 
 	[Fact]
@@ -245,7 +245,7 @@ public class ExportTests : IDisposable
 		Assert.Equal("08R", GeoHelper.GetLocationName(titleEnd));
 		Assert.Equal("26L", GeoHelper.GetLocationName(labelEnd));
 		Assert.Equal(80.0, GeoHelper.GetHeading(titleEnd), 6);
-		// The Label end's heading (Zeta turned by 180) goes through GeoMath2.NormalizeDegrees, whose
+		// The Label end's heading (Zeta turned by 180) goes through SphericalGeoMath.NormalizeDegrees, whose
 		// bounds are hidden values: not checked here.
 		Assert.Null(GeoHelper.FindLocationInfo(facility, "99").Feature);
 		Assert.Equal(0.0, GeoHelper.GetHeading(new GeoHelper.LocationInfo()));

@@ -237,9 +237,9 @@ public class LinksTests3
 
 			// positions in decimal degrees: trailing zeros cut, one kept after the separator
 			settings.AddBinding(context.Euc(), ProfileSettings.BindingKey.DecimalDegrees);
-			Assert.Equal("12.5", GeoMath2.CoordinateAxis.Latitude.FormatDisplayValue(12.5));
-			Assert.Equal("12.0", GeoMath2.CoordinateAxis.Latitude.FormatDisplayValue(12));
-			Assert.Equal("-33.25", GeoMath2.CoordinateAxis.Longitude.FormatDisplayValue(-33.25));
+			Assert.Equal("12.5", SphericalGeoMath.CoordinateAxis.Latitude.FormatDisplayValue(12.5));
+			Assert.Equal("12.0", SphericalGeoMath.CoordinateAxis.Latitude.FormatDisplayValue(12));
+			Assert.Equal("-33.25", SphericalGeoMath.CoordinateAxis.Longitude.FormatDisplayValue(-33.25));
 
 			// a value held in the base unit prints in the chosen extended unit
 			settings.AddBinding("clbspd", (ProfileSettings.BindingKey)0);
@@ -248,7 +248,7 @@ public class LinksTests3
 			Assert.EndsWith(" K", new Position { AsBase = 0 }.ToString());
 
 			settings.KeyBindings[context.Euc()] = ProfileSettings.BindingKey.Metric;
-			Assert.Throws<NotImplementedException>(() => GeoMath2.CoordinateAxis.Latitude.FormatDisplayValue(12.5));
+			Assert.Throws<NotImplementedException>(() => SphericalGeoMath.CoordinateAxis.Latitude.FormatDisplayValue(12.5));
 			settings.KeyBindings[context.HxC()] = ProfileSettings.BindingKey.Metric;
 			settings.KeyBindings[context.K3B()] = ProfileSettings.BindingKey.Metric;
 			Assert.Throws<NotImplementedException>(() => 29.92.FormatPrimaryUnit(2, true));

@@ -49,10 +49,10 @@ public class MapTests
 	[Fact]
 	public void OffsetPointsMovesTheCallersPointsInEveryOverload()
 	{
-		var array = new[] { new GeoMath2.GeoPoint(50, 8) };
-		var list = new List<GeoMath2.GeoPoint> { new GeoMath2.GeoPoint(50, 8) };
-		GeoMath2.OffsetPoints(array, new Point(2, 1));
-		GeoMath2.OffsetPoints(list, new Point(2, 1));
+		var array = new[] { new SphericalGeoMath.GeoPoint(50, 8) };
+		var list = new List<SphericalGeoMath.GeoPoint> { new SphericalGeoMath.GeoPoint(50, 8) };
+		SphericalGeoMath.OffsetPoints(array, new Point(2, 1));
+		SphericalGeoMath.OffsetPoints(list, new Point(2, 1));
 		Assert.Equal(new[] { 49.0, 6.0 }, new[] { array[0].Latitude, array[0].Longitude });
 		Assert.Equal(new[] { 49.0, 6.0 }, new[] { list[0].Latitude, list[0].Longitude });
 	}

@@ -156,8 +156,8 @@ public class MapViewTests : IDisposable
 		var second = new PointD(80, 104);
 
 		// The first click picks the source; the click that completes a link repeats its own point.
-		Assert.False(editor.TryConnect(new GeoMath2.GeoPoint(50.03, 8.57), frankfurtArea, first), "first");
-		Assert.True(editor.TryConnect(new GeoMath2.GeoPoint(49.95, 7.26), hahnArea, first), "second");
+		Assert.False(editor.TryConnect(new SphericalGeoMath.GeoPoint(50.03, 8.57), frankfurtArea, first), "first");
+		Assert.True(editor.TryConnect(new SphericalGeoMath.GeoPoint(49.95, 7.26), hahnArea, first), "second");
 		Assert.Single(editor.Links);
 		Assert.Same(frankfurt, editor.Links[0].First);
 		Assert.Same(hahn, editor.Links[0].Second);
@@ -171,8 +171,8 @@ public class MapViewTests : IDisposable
 		}
 
 		// Linking an item to itself is refused and the source stays pending.
-		Assert.False(editor.TryConnect(new GeoMath2.GeoPoint(50.03, 8.57), frankfurtArea, second));
-		Assert.False(editor.TryConnect(new GeoMath2.GeoPoint(50.03, 8.57), frankfurtArea, second));
+		Assert.False(editor.TryConnect(new SphericalGeoMath.GeoPoint(50.03, 8.57), frankfurtArea, second));
+		Assert.False(editor.TryConnect(new SphericalGeoMath.GeoPoint(50.03, 8.57), frankfurtArea, second));
 		Assert.Single(editor.Links);
 	}
 }

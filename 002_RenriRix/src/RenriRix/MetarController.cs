@@ -1005,8 +1005,8 @@ namespace RenriRix
                         aircraft.LowRange.Enabled = true;
                         // DfA must already be set from Hdg. If Hdg is missing or unparsable, the
                         // bounds are built from the default heading.
-                        aircraft.LowRange.Min = GeoMath2.NormalizeDegrees(aircraft.LowRange.Step - altitude / 180);
-                        aircraft.LowRange.Max = GeoMath2.NormalizeDegrees(aircraft.LowRange.Step + altitude / 400);
+                        aircraft.LowRange.Min = SphericalGeoMath.NormalizeDegrees(aircraft.LowRange.Step - altitude / 180);
+                        aircraft.LowRange.Max = SphericalGeoMath.NormalizeDegrees(aircraft.LowRange.Step + altitude / 400);
                     }
                     string colorText = aircraftNode.Attributes?.GetNamedItem(@"Color")?.InnerText;
                     int color;
@@ -1289,7 +1289,7 @@ namespace RenriRix
                     // The shift is the rounded span between the two bounds stored during parsing.
                     // With the bounds 70 and 99 it is 29 before OyB. It stays 0 when the aircraft
                     // had no positive Alt.
-                    headingShift = (int)GeoMath2.NormalizeDegrees(Math.Round(ownAircraft.LowRange.Max - ownAircraft.LowRange.Min));
+                    headingShift = (int)SphericalGeoMath.NormalizeDegrees(Math.Round(ownAircraft.LowRange.Max - ownAircraft.LowRange.Min));
                 }
                 string aircrafts = string.Empty;
                 // The loop starts at 1, so entry 0 of the simulator list gets no line here. The

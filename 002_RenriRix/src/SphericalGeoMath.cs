@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using NLog;
 
-internal static class GeoMath2 {
+internal static class SphericalGeoMath {
     private static readonly Logger Logger2 = LogManager.GetLogger(Module1.xa<string>(505729615u));
     public class GeoPoint {
         [Newtonsoft.Json.JsonProperty("Latitude")]
