@@ -434,7 +434,7 @@ internal class ComputerMonitor
 
 	public event ComputerMonitor.StatusChangedHandler StatusChanged;
 
-	private SharedState2 network = SharedState2.Instance;
+	private SharedState network = SharedState.Instance;
 
 	private Logger logger = LogManager.GetLogger(Module.za<string>(2258523191u));
 

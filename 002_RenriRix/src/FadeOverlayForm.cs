@@ -12,7 +12,7 @@ using System.Windows.Forms;
 /// </summary>
 internal class FadeOverlayForm : Form
 {
-    private SharedState2 state;
+    private SharedState state;
 
     private BackgroundPainter backgroundPainter;
 
@@ -90,7 +90,7 @@ internal class FadeOverlayForm : Form
 
     public FadeOverlayForm()
     {
-        state = SharedState2.Instance;
+        state = SharedState.Instance;
         opacityStep = Module.ys<double>(4058588477u);
         fadeStep = Module.zg<double>(2121664091u);
         visibleRequested = (Module.za<int>(2549404899u) != 0);

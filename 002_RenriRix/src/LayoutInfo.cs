@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Written from its callers (ComputerMonitor through SharedState2.Layout): the display-computer link
+/// Written from its callers (ComputerMonitor through SharedState.Layout): the display-computer link
 /// settings (the configured computers) and the values that choose the event priority sent to them.
 /// </summary>
 internal class LayoutInfo

@@ -2,9 +2,9 @@
 /// Process-wide holder for profile, session data and layout, shared between the splash form and the
 /// rest of the program.
 /// </summary>
-internal class SharedState2
+internal class SharedState
 {
-    private static SharedState2 instance;
+    private static SharedState instance;
 
     private UserProfile profile;
 
@@ -30,7 +30,7 @@ internal class SharedState2
         set => layout = value;
     }
 
-    private SharedState2()
+    private SharedState()
     {
     }
 
@@ -38,13 +38,13 @@ internal class SharedState2
     /// Lazy creation without locking; concurrent first access from two threads could create two
     /// instances.
     /// </summary>
-    public static SharedState2 Instance
+    public static SharedState Instance
     {
         get
         {
             if (instance == null)
             {
-                instance = new SharedState2();
+                instance = new SharedState();
             }
             return instance;
         }
