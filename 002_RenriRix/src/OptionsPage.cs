@@ -704,7 +704,7 @@ internal class OptionsPage : ThemedControl
 	private void SettingsClick(object sender, EventArgs e)
 	{
 		settingsButton.State = (ThemedButton.ButtonVisualState)Module1.xa<int>(2025745891u);
-		dialogs.AttachDialog(this, new SettingsForm2(), OnSettingsClosed);
+		dialogs.AttachDialog(this, new FlightPlanImportDialog(), OnSettingsClosed);
 	}
 
 	private void OnSettingsClosed(DialogBase dialog)

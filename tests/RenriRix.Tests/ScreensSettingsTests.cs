@@ -22,7 +22,7 @@ using Xunit;
 ///   server stand-in; here only its input rules.
 /// - DatabasePathPanel and MapStatusForm: as ExportForm, their designer code makes label fonts in a
 ///   hidden graphics unit, which GDI+ refuses, so neither can be made.
-/// - SettingsForm2's imports: the file names, patterns and separators each source reads are hidden,
+/// - FlightPlanImportDialog's imports: the file names, patterns and separators each source reads are hidden,
 ///   and so are the checks on the remote and saved-entry sources; its source gates are checked.
 /// </summary>
 [Collection("AppContext")]
@@ -254,7 +254,7 @@ public class ScreensSettingsTests : IDisposable
 	{
 		context.Storage.LayoutSettings = new ProfileSettings2();
 		string[] groups = { "groupBoxStored", "groupBoxLocalFiles", "groupBoxExports" };
-		using (var form = new SettingsForm2())
+		using (var form = new FlightPlanImportDialog())
 		{
 			Call(form, "FormLoad");
 			Assert.All(groups, group => Assert.False(((Control)Get(form, group)).Enabled));
@@ -265,7 +265,7 @@ public class ScreensSettingsTests : IDisposable
 		plan.StorageFolder = folder;
 		plan.PlanPath = folder;
 		plan.ExportFolder = folder;
-		using (var form = new SettingsForm2())
+		using (var form = new FlightPlanImportDialog())
 		{
 			Call(form, "FormLoad");
 			Assert.All(groups, group => Assert.True(((Control)Get(form, group)).Enabled));
@@ -276,11 +276,11 @@ public class ScreensSettingsTests : IDisposable
 
 			// Escape leaves the dialog without an import; other keys pass.
 			var other = new KeyEventArgs(Keys.A);
-			typeof(SettingsForm2).GetMethod("HandleKeyDown", Flags).Invoke(form, new object[] { form, other });
+			typeof(FlightPlanImportDialog).GetMethod("HandleKeyDown", Flags).Invoke(form, new object[] { form, other });
 			Assert.False(other.Handled);
 			Assert.NotEqual(DialogResult.Cancel, form.DialogResult);
 			var escape = new KeyEventArgs(Keys.Escape);
-			typeof(SettingsForm2).GetMethod("HandleKeyDown", Flags).Invoke(form, new object[] { form, escape });
+			typeof(FlightPlanImportDialog).GetMethod("HandleKeyDown", Flags).Invoke(form, new object[] { form, escape });
 			Assert.True(escape.Handled);
 			Assert.Equal(DialogResult.Cancel, form.DialogResult);
 		}

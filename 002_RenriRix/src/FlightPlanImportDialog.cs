@@ -9,7 +9,7 @@ using System.Windows.Forms;
 /// Import dialog that offers one source per group box or button and reports each result through
 /// ShowImportResult.
 /// </summary>
-internal class SettingsForm2 : DialogBase
+internal class FlightPlanImportDialog : DialogBase
 {
 	private IContainer components;
 	private ContentPanel contentPanel;
@@ -46,7 +46,7 @@ internal class SettingsForm2 : DialogBase
 	private readonly ControlDialogRegistry dialogs = ControlDialogRegistry.Instance;
 	private readonly AppContext context = AppContext.Instance;
 
-	public SettingsForm2()
+	public FlightPlanImportDialog()
 	{
 		this.InitializeComponent();
 	}
