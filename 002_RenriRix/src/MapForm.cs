@@ -1675,13 +1675,13 @@ internal class MapForm : ThemedControl
 
     private void AddProcessing(MapItem item)
     {
-        var form = new SettingsForm5() { DataSource = item };
+        var form = new ProcessingOptionsDialog() { DataSource = item };
         this.dialogs.AttachDialog(this, form, this.OnProcessingDialogClosed);
     }
 
     private void EditProcessing(ProcessingOptions options)
     {
-        var form = new SettingsForm5() { CurrentSettings = options };
+        var form = new ProcessingOptionsDialog() { CurrentSettings = options };
         this.dialogs.AttachDialog(this, form, this.OnProcessingDialogClosed);
     }
 
@@ -1691,7 +1691,7 @@ internal class MapForm : ThemedControl
     /// </summary>
     private void OnProcessingDialogClosed(DialogBase dialog)
     {
-        var form = (SettingsForm5)dialog;
+        var form = (ProcessingOptionsDialog)dialog;
         if ((int)form.DialogResult == Module1.ws<int>(420699992u))
         {
             return;

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 /// Dialog that edits one Settings object in place; OK writes every field back, Cancel leaves it
 /// untouched.
 /// </summary>
-internal class SettingsForm5 : DialogBase
+internal class ProcessingOptionsDialog : DialogBase
 {
 	private ProcessingOptions currentSettings;
 	private MapItem dataSource;
@@ -69,7 +69,7 @@ internal class SettingsForm5 : DialogBase
 		}
 	}
 
-	public SettingsForm5()
+	public ProcessingOptionsDialog()
 	{
 		InitializeComponent();
 	}
