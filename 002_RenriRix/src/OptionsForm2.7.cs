@@ -126,7 +126,7 @@ internal partial class OptionsForm2 : ThemedControl
 		// The button keeps this state while the dialog is open, and OnResetCompleted puts it back
 		// when the dialog closes.
 		resetButton.State = (ThemedButton.ButtonVisualState)Module1.ws<int>(3943356771u);
-		dialogService.AttachDialog(this, new MessageDialog3(), OnResetCompleted);
+		dialogService.AttachDialog(this, new LedgerEditorDialog(), OnResetCompleted);
 	}
 
 	private void OnResetCompleted(DialogBase dialog)

@@ -6,10 +6,10 @@ using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
-/// The card account editor (LedgerEditorControl, hosted by MessageDialog3) through its own
+/// The card account editor (LedgerEditorControl, hosted by LedgerEditorDialog) through its own
 /// handlers, on the stored archive as the start loads it (AppContext.Config) and with the state
-/// file written to a temp folder. Nothing in the built program opens it: MessageDialog3's only
-/// opener is OptionsForm2.7 (out), so the editor is made here and fed as MessageDialog3_Load
+/// file written to a temp folder. Nothing in the built program opens it: LedgerEditorDialog's only
+/// opener is OptionsForm2.7 (out), so the editor is made here and fed as LedgerEditorDialog_Load
 /// feeds it (LoadLedger with the default tariff block and the archive).
 /// Skipped: the card jobs (look up, take over, write a card: LookupButton_Click,
 /// PickTransactionButton_Click, EditTransactionButton_Click and SaveTransaction) read and write the

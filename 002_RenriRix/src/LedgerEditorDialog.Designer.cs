@@ -1,6 +1,6 @@
 using System;
 
-internal class MessageDialog3 : DialogBase
+internal class LedgerEditorDialog : DialogBase
 {
 	private System.ComponentModel.IContainer components;
 
@@ -14,12 +14,12 @@ internal class MessageDialog3 : DialogBase
 
 	private readonly LicenseManager2 licenseManager = LicenseManager2.Instance;
 
-	public MessageDialog3()
+	public LedgerEditorDialog()
 	{
 		InitializeComponent();
 	}
 
-	private void MessageDialog3_Load(object sender, EventArgs e)
+	private void LedgerEditorDialog_Load(object sender, EventArgs e)
 	{
 		if (base.DesignMode)
 		{
@@ -34,7 +34,7 @@ internal class MessageDialog3 : DialogBase
 		CloseWithResult((System.Windows.Forms.DialogResult)Module1.wr<int>(3293658459u));
 	}
 
-	private void MessageDialog3_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+	private void LedgerEditorDialog_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 	{
 		System.Windows.Forms.Keys keyCode = e.KeyCode;
 		if ((int)keyCode == Module1.xf<int>(1168351085u))
@@ -104,8 +104,8 @@ internal class MessageDialog3 : DialogBase
 		base.Name = Module1.wr<string>(3033818862u);
 		Size = new System.Drawing.Size(Module1.wp<int>(1868672313u), Module1.wr<int>(2951579983u));
 		Text = Module1.wr<string>(4102038412u);
-		Load += MessageDialog3_Load;
-		KeyDown += MessageDialog3_KeyDown;
+		Load += LedgerEditorDialog_Load;
+		KeyDown += LedgerEditorDialog_KeyDown;
 		contentPanel.ResumeLayout(Module1.xf<int>(887652438u) != 0);
 		ResumeLayout(Module1.ws<int>(458507554u) != 0);
 		PerformLayout();
