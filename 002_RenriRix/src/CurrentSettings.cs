@@ -1,7 +1,7 @@
 using AqlaSerializer;
 
 /// <summary>
-/// Written from its callers: MainForm2 (Storage.Current). The facility key the browser last
+/// Written from its callers: FacilityBrowser (Storage.Current). The facility key the browser last
 /// showed, restored into its search box when the catalog still has it, and whether its move
 /// commands queue a capture request (QueueRequests for the editor's moves, QueueCaptures for the
 /// move onto the parking spot) instead of moving the aircraft at once.

@@ -653,7 +653,7 @@ internal static class EnumLabels
         return level.ToString();
     }
 
-    // The facility browser's category names (MainForm2's ChartItem modes), by member name too.
+    // The facility browser's category names (FacilityBrowser's ChartItem modes), by member name too.
     public static string ErrorCodeText(ChartItem.ItemKind kind)
     {
         return kind.ToString();

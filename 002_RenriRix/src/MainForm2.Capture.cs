@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 //using Module1 = OmJJLfUl5qj1IqTYUJIbWPpA9jN;
 
-internal partial class MainForm2 : ThemedControl
+internal partial class FacilityBrowser : ThemedControl
 {
     /// <summary>
     /// Runs when the add-category name prompt closes. The next button is reset before the cancel

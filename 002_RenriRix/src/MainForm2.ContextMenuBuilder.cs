@@ -1,6 +1,6 @@
 using System;
 
-internal partial class MainForm2 : ThemedControl {
+internal partial class FacilityBrowser : ThemedControl {
     private static readonly int PageSize = Module1.wp<int>(3793483835u);
 
     #region definitions
@@ -20,7 +20,7 @@ internal partial class MainForm2 : ThemedControl {
         public int CompareTo(object obj) {
             // Another type throws InvalidCastException; null passes the cast, then throws
             // NullReferenceException.
-            var b = (MainForm2.ContextMenuBuilder) obj;
+            var b = (FacilityBrowser.ContextMenuBuilder) obj;
             // Entries sort by label only, using the configured comparison mode.
             return string.Compare(keyText, b.keyText, Module1.wp<StringComparison>(3761960705u));
         }

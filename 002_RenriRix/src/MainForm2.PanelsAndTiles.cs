@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 
-internal partial class MainForm2 : ThemedControl
+internal partial class FacilityBrowser : ThemedControl
 {
     /// <summary>
     /// Number of shortcut tiles per page. pageOffset moves back and forth in steps of this size,

@@ -1,7 +1,7 @@
 using AqlaSerializer;
 
 /// <summary>
-/// Written from its callers: MainForm2 (Storage.Preferences). What follows a move of the aircraft:
+/// Written from its callers: FacilityBrowser (Storage.Preferences). What follows a move of the aircraft:
 /// resume playback (before PauseAfterMove, which then is not looked at) or pause, the gear-up and
 /// minimum-flaps events when the simulator reports them off; SuppressExport keeps a new category
 /// from being exported to the report file.

@@ -1,5 +1,5 @@
 /// <summary>
-/// Written from its callers: MainForm2 (SimulationHub.CurrentAircraft: its Title in the editor
+/// Written from its callers: FacilityBrowser (SimulationHub.CurrentAircraft: its Title in the editor
 /// caption, the move log lines and the parking query; the flags the stop command sets on it).
 /// </summary>
 internal class SimAircraft

@@ -163,7 +163,7 @@ internal class SimulationHub
 
     /// <summary>
     /// The aircraft the simulator flies and the simulation's mode (SetMode). The move commands
-    /// (MainForm2) report each move and each set position with both (and reset the tracking,
+    /// (FacilityBrowser) report each move and each set position with both (and reset the tracking,
     /// ResetTracking); the stop command sets the aircraft's simulation flags and pauses.
     /// </summary>
     public SimAircraft CurrentAircraft { get; set; }
@@ -279,7 +279,7 @@ internal class SimulationHub
     public event Action Opened;
 
     /// <summary>
-    /// Called after the aircraft has been put at a new start position (ParameterDialog; MainForm2
+    /// Called after the aircraft has been put at a new start position (ParameterDialog; FacilityBrowser
     /// calls it so too): the listeners on Opened drop what they tracked from the old position (the
     /// map its track, the weather updater its last download place).
     /// </summary>

@@ -1,5 +1,5 @@
 /// <summary>
-/// Written from its callers: MainForm2 (SimulationHub.SetMode, CurrentState). The simulation's
+/// Written from its callers: FacilityBrowser (SimulationHub.SetMode, CurrentState). The simulation's
 /// mode: flying live, paused, or playing a recording back.
 /// </summary>
 internal enum SimulationMode

@@ -1428,13 +1428,13 @@ internal class UserStorage
     public List<string> BlockedUids { get; set; } = new List<string>();
 
     /// <summary>
-    /// The facility browser's last key and its queue switches (MainForm2).
+    /// The facility browser's last key and its queue switches (FacilityBrowser).
     /// </summary>
     [SerializableMember(1480, ValueFormat.NotSpecified)]
     public CurrentSettings Current { get; set; } = new CurrentSettings();
 
     /// <summary>
-    /// What follows a move of the aircraft (MainForm2).
+    /// What follows a move of the aircraft (FacilityBrowser).
     /// </summary>
     [SerializableMember(1481, ValueFormat.NotSpecified)]
     public MovePreferences Preferences { get; set; } = new MovePreferences();

@@ -10,7 +10,7 @@ using Xunit;
 /// The built pickers and the map data panel through their own handlers, with AppContext set up as
 /// the start leaves it with a stored profile as the active entry.
 /// Skipped, because their path stops on a stand-in hidden value:
-/// - PageSearchForm (the page search MainForm2, OptionsPage and LedgerView open): its designer code
+/// - PageSearchForm (the page search FacilityBrowser, OptionsPage and LedgerView open): its designer code
 ///   makes the grid's column array with a hidden length and fills it at hidden indexes (length 1,
 ///   index 1 under the stand-in), which throws, so the form cannot be made and its search cannot run.
 /// - EntryEditorForm: its designer code makes fonts in a hidden graphics unit (1, Display, under

@@ -12,7 +12,7 @@ using Xunit;
 /// leaves it (a hub, the stored settings with the unit choices).
 /// Built: the move-options editor SettingsPanel (SettingsPanel.Options.cs) and its host
 /// ValueEditorForm. Nothing the program opens shows either yet: ValueEditorForm is opened only by
-/// MainForm2 (built, but nothing opens it either), so the options never reach the stored settings here.
+/// FacilityBrowser (built, but nothing opens it either), so the options never reach the stored settings here.
 /// Skipped, because its path stops on a stand-in hidden value: ValueEditorForm itself (its designer
 /// code makes fonts in a hidden graphics unit, 1 = Display under the stand-in, which GDI+ refuses,
 /// so the dialog cannot be made).

@@ -1,4 +1,4 @@
-internal partial class MainForm2 : ThemedControl
+internal partial class FacilityBrowser : ThemedControl
 {
 private void InitializeComponent()
 {
@@ -1640,7 +1640,7 @@ this.editorPanel.Visible = Module1.xa<int>(3702629010u) != 0;
 this.settings.OwnerDraw = Module1.xf<int>(2291145673u) != 0;
 this.settings.ShowAlways = Module1.ws<int>(3943356771u) != 0;
 // 
-// MainForm2
+// FacilityBrowser
 // 
 this.AutoScaleMode = (System.Windows.Forms.AutoScaleMode)Module1.xa<int>(3702629010u);
 this.BackColor = System.Drawing.Color.Black;

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-internal partial class MainForm2 : ThemedControl
+internal partial class FacilityBrowser : ThemedControl
 {
     private ServiceClient archive;
     private readonly ControlDialogRegistry commandQueue;
@@ -135,7 +135,7 @@ internal partial class MainForm2 : ThemedControl
     /// The registry and the two cached tick values are set before InitializeComponent. The painter
     /// is built after it because it reads Caption and DesignMode from the finished control.
     /// </summary>
-    public MainForm2()
+    public FacilityBrowser()
     {
         commandQueue = ControlDialogRegistry.Instance;
         lastFirstCount = Module1.ws<int>(3943356771u);
