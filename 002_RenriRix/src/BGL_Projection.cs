@@ -377,7 +377,7 @@ internal sealed class SceneryRecord : SceneryObject
 
     private readonly List<SceneryObject2> labels;
 
-    private readonly List<TransformRecord2> regions;
+    private readonly List<HelipadBlock> regions;
 
     private readonly List<LabelRecord2> paths;
 
@@ -463,7 +463,7 @@ internal sealed class SceneryRecord : SceneryObject
 
     public List<SceneryObject2> Labels => labels;
 
-    public List<TransformRecord2> Regions => regions;
+    public List<HelipadBlock> Regions => regions;
 
     public List<LabelRecord2> Paths => paths;
 
@@ -506,7 +506,7 @@ internal sealed class SceneryRecord : SceneryObject
         encoder = new CodeEncoder(true);
         comment = string.Empty;
         labels = new List<SceneryObject2>();
-        regions = new List<TransformRecord2>();
+        regions = new List<HelipadBlock>();
         paths = new List<LabelRecord2>();
         points = new List<NamedLink>();
         switches = new List<ObjectRecord2>();
@@ -682,7 +682,7 @@ internal sealed class SceneryRecord : SceneryObject
                     }
                 case FormatVersion.Fsx2003:
                     {
-                        TransformRecord2 region = new TransformRecord2(ByteSlices.Slice(data, i - 10, this.blockSize), this.index + i - 10, this);
+                        HelipadBlock region = new HelipadBlock(ByteSlices.Slice(data, i - 10, this.blockSize), this.index + i - 10, this);
 
                         this.Children.Add(region);
                         this.Regions.Add(region);

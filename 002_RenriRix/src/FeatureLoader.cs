@@ -841,7 +841,7 @@ internal abstract class FeatureLoader
     private void MergeHelipads(Facility facility, SceneryRecord record, List<PointF> points)
     {
         List<Helipad> added = new List<Helipad>();
-        foreach (TransformRecord2 region in record.Regions)
+        foreach (HelipadBlock region in record.Regions)
         {
             Helipad helipad = null;
             if (facility.Helipads != null)

@@ -4,7 +4,7 @@ using System;
 /// Placement transform: status, one byte holding the spatial mode and two flags, three linked
 /// values, and position and scale.
 /// </summary>
-internal sealed class TransformRecord2 : SceneryObject
+internal sealed class HelipadBlock : SceneryObject
 {
     public double X
     {
@@ -72,7 +72,7 @@ internal sealed class TransformRecord2 : SceneryObject
             this.flagB = value;
         }
     }
-    public TransformRecord2(byte[] data, int position, SceneryObject parent)
+    public HelipadBlock(byte[] data, int position, SceneryObject parent)
     {
         this.Parent = parent;
         this.index = position;
