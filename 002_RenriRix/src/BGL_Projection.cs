@@ -383,7 +383,7 @@ internal sealed class SceneryRecord : SceneryObject
 
     private readonly List<NamedLink> points;
 
-    private readonly List<ObjectRecord2> switches;
+    private readonly List<BoundaryBlock> switches;
 
     private readonly List<SimpleObject> groups;
 
@@ -469,7 +469,7 @@ internal sealed class SceneryRecord : SceneryObject
 
     public List<NamedLink> Points => points;
 
-    public List<ObjectRecord2> Switches => switches;
+    public List<BoundaryBlock> Switches => switches;
 
     public List<SimpleObject> Groups => groups;
 
@@ -509,7 +509,7 @@ internal sealed class SceneryRecord : SceneryObject
         regions = new List<HelipadBlock>();
         paths = new List<LabelRecord2>();
         points = new List<NamedLink>();
-        switches = new List<ObjectRecord2>();
+        switches = new List<BoundaryBlock>();
         groups = new List<SimpleObject>();
         lists = new List<StringRecord>();
         links = new List<SceneryObject3>();
@@ -721,7 +721,7 @@ internal sealed class SceneryRecord : SceneryObject
                             int value = BitConverter.ToInt32(data, num + 10);
                             this.blockSize += value;
                         }
-                        ObjectRecord2 switchRecord = new ObjectRecord2(ByteSlices.Slice(data, i - 10, this.blockSize), this.index + i - 14, this, this.blockType);
+                        BoundaryBlock switchRecord = new BoundaryBlock(ByteSlices.Slice(data, i - 10, this.blockSize), this.index + i - 14, this, this.blockType);
 
                         this.Children.Add(switchRecord);
                         this.Switches.Add(switchRecord);

@@ -1289,7 +1289,7 @@ internal abstract class FeatureLoader
         {
             facility.Boundaries.Clear();
         }
-        foreach (ObjectRecord2 item in record.Switches)
+        foreach (BoundaryBlock item in record.Switches)
         {
             Boundary boundary = new Boundary();
             if ((Appearance)item.State == Appearance.Custom)

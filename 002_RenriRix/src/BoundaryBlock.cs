@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// Grouped scenery object. Its slot-pair children sit in a fixed-stride array. The offsets of the
 /// child count, the array start and the flag byte depend on the format version.
 /// </summary>
-internal sealed class ObjectRecord2 : SceneryObject
+internal sealed class BoundaryBlock : SceneryObject
 {
     public StatusCode State
     {
@@ -65,7 +65,7 @@ internal sealed class ObjectRecord2 : SceneryObject
     /// Load runs only when the buffer is longer than a minimum length. Shorter buffers keep the
     /// defaults: empty child lists, Guid.Empty and false flags.
     /// </summary>
-    public ObjectRecord2(byte[] data, int position, SceneryObject parent, FormatVersion version)
+    public BoundaryBlock(byte[] data, int position, SceneryObject parent, FormatVersion version)
     {
         this.Parent = parent;
         this.index = position;
