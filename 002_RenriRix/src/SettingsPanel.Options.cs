@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Written from its callers: ValueEditorForm (settingsPanel: Options, ApplyOptions, ShowReset, Width)
-/// and FacilityBrowser (editorPanel: Options, ApplyOptions, SettingsChanged; MainForm2.Capture.cs CaptureFrame reads
+/// and FacilityBrowser (editorPanel: Options, ApplyOptions, SettingsChanged; FacilityBrowser.Capture.cs CaptureFrame reads
 /// the model when it moves the aircraft). The editor of the move options: vertical speed and model
 /// type, the on-ground override, the AGL override, the pinned altitude and the three height/terrain/
 /// baro sends. SettingsPanel.cs is another control of the same name (profile/colour editor, out).
