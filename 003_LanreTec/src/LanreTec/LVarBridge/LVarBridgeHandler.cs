@@ -18,7 +18,7 @@ namespace LanreTec.LVarBridge
         private SubscriptionState m_subscriptions;
         private int m_pageSize;
         private ChunkedDataChannel namesDataReceiver;
-        private ChunkedDataChannel omDataReceiver;
+        private ChunkedDataChannel valuesDataReceiver;
         private ChunkedDataChannel namesDataSender;
         private ChunkedDataChannel valueDataSender;
         private SimConnect.SimConnect m_simConnect;
@@ -118,14 +118,14 @@ namespace LanreTec.LVarBridge
         {
             int ts = res.Value;
             m_subscriptions.SendCounter = ts;
-            if (omDataReceiver != null)
+            if (valuesDataReceiver != null)
             {
-                omDataReceiver.MessageRecv -= recvSubscription;
-                omDataReceiver.Dispose();
+                valuesDataReceiver.MessageRecv -= recvSubscription;
+                valuesDataReceiver.Dispose();
             }
-            omDataReceiver = new ChunkedDataChannel(m_simConnect, $"LVM_SEND_SENDCOUNTER{ts}", m_pageSize, m_clientId);
-            omDataReceiver.MessageRecv += recvSubscription;
-            omDataReceiver.StartPeriodic();
+            valuesDataReceiver = new ChunkedDataChannel(m_simConnect, $"LVM_SEND_SENDCOUNTER{ts}", m_pageSize, m_clientId);
+            valuesDataReceiver.MessageRecv += recvSubscription;
+            valuesDataReceiver.StartPeriodic();
         }
 
         private void recvSubscription(byte[] sequence)
@@ -305,7 +305,7 @@ namespace LanreTec.LVarBridge
             }
 
             namesDataReceiver?.Dispose();
-            omDataReceiver?.Dispose();
+            valuesDataReceiver?.Dispose();
             namesDataSender?.Dispose();
             valueDataSender?.Dispose();
             m_simConnect?.Dispose();
