@@ -162,70 +162,70 @@ namespace LanreTec.SimConnect.Prepar3D
                 }
                 case SIMCONNECT_RECV_ID_P3D.EVENT_FRAME:
                 {
-                    RecvEventFrameEventHandler handler3 = this.OnRecvEventFrame;
-                    if (handler3 != null)
+                    RecvEventFrameEventHandler handler = this.OnRecvEventFrame;
+                    if (handler != null)
                     {
-                        handler3(this, (SIMCONNECT_RECV_EVENT_FRAME_P3D) pData);
+                        handler(this, (SIMCONNECT_RECV_EVENT_FRAME_P3D) pData);
                     }
                     base.OnReceiveMessage(pData, cbData);
                     return;
                 }
                 case SIMCONNECT_RECV_ID_P3D.EVENT_WEATHER_MODE:
                 {
-                    RecvEventWeatherModeEventHandler handler4 = this.OnRecvEventWeatherMode;
-                    if (handler4 != null)
+                    RecvEventWeatherModeEventHandler handler = this.OnRecvEventWeatherMode;
+                    if (handler != null)
                     {
-                        handler4(this, (SIMCONNECT_RECV_EVENT_WEATHER_MODE_P3D) pData);
+                        handler(this, (SIMCONNECT_RECV_EVENT_WEATHER_MODE_P3D) pData);
                     }
                     base.OnReceiveMessage(pData, cbData);
                     return;
                 }
                 case SIMCONNECT_RECV_ID_P3D.EVENT_MULTIPLAYER_SERVER_STARTED:
                 {
-                    RecvEventMultiplayerServerStartedEventHandler handler5 = this.OnRecvEventMultiplayerServerStarted;
-                    if (handler5 != null)
+                    RecvEventMultiplayerServerStartedEventHandler handler = this.OnRecvEventMultiplayerServerStarted;
+                    if (handler != null)
                     {
-                        handler5(this, (SIMCONNECT_RECV_EVENT_MULTIPLAYER_SERVER_STARTED_P3D) pData);
+                        handler(this, (SIMCONNECT_RECV_EVENT_MULTIPLAYER_SERVER_STARTED_P3D) pData);
                     }
                     base.OnReceiveMessage(pData, cbData);
                     return;
                 }
                 case SIMCONNECT_RECV_ID_P3D.EVENT_MULTIPLAYER_CLIENT_STARTED:
                 {
-                    RecvEventMultiplayerClientStartedEventHandler handler6 = this.OnRecvEventMultiplayerClientStarted;
-                    if (handler6 != null)
+                    RecvEventMultiplayerClientStartedEventHandler handler = this.OnRecvEventMultiplayerClientStarted;
+                    if (handler != null)
                     {
-                        handler6(this, (SIMCONNECT_RECV_EVENT_MULTIPLAYER_CLIENT_STARTED_P3D) pData);
+                        handler(this, (SIMCONNECT_RECV_EVENT_MULTIPLAYER_CLIENT_STARTED_P3D) pData);
                     }
                     base.OnReceiveMessage(pData, cbData);
                     return;
                 }
                 case SIMCONNECT_RECV_ID_P3D.EVENT_MULTIPLAYER_SESSION_ENDED:
                 {
-                    RecvEventMultiplayerSessionEndedEventHandler handler7 = this.OnRecvEventMultiplayerSessionEnded;
-                    if (handler7 != null)
+                    RecvEventMultiplayerSessionEndedEventHandler handler = this.OnRecvEventMultiplayerSessionEnded;
+                    if (handler != null)
                     {
-                        handler7(this, (SIMCONNECT_RECV_EVENT_MULTIPLAYER_SESSION_ENDED_P3D) pData);
+                        handler(this, (SIMCONNECT_RECV_EVENT_MULTIPLAYER_SESSION_ENDED_P3D) pData);
                     }
                     base.OnReceiveMessage(pData, cbData);
                     return;
                 }
                 case SIMCONNECT_RECV_ID_P3D.EVENT_RACE_END:
                 {
-                    RecvEventRaceEndEventHandler handler8 = this.OnRecvEventRaceEnd;
-                    if (handler8 != null)
+                    RecvEventRaceEndEventHandler handler = this.OnRecvEventRaceEnd;
+                    if (handler != null)
                     {
-                        handler8(this, (SIMCONNECT_RECV_EVENT_RACE_END_P3D) pData);
+                        handler(this, (SIMCONNECT_RECV_EVENT_RACE_END_P3D) pData);
                     }
                     base.OnReceiveMessage(pData, cbData);
                     return;
                 }
                 case SIMCONNECT_RECV_ID_P3D.EVENT_RACE_LAP:
                 {
-                    RecvEventRaceLapEventHandler handler9 = this.OnRecvEventRaceLap;
-                    if (handler9 != null)
+                    RecvEventRaceLapEventHandler handler = this.OnRecvEventRaceLap;
+                    if (handler != null)
                     {
-                        handler9(this, (SIMCONNECT_RECV_EVENT_RACE_LAP_P3D) pData);
+                        handler(this, (SIMCONNECT_RECV_EVENT_RACE_LAP_P3D) pData);
                     }
                     base.OnReceiveMessage(pData, cbData);
                     return;
