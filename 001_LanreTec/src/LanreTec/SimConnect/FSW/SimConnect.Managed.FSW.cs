@@ -251,7 +251,7 @@ namespace LanreTec.SimConnect.FSW
       // Enum overloads convert through Convert.ToUInt32 on the boxed value. An enum whose
       // underlying value is negative or larger than uint throws OverflowException instead of
       // wrapping.
-      this.RequestDataOnSimObjectType(Convert.ToUInt32((object) RequestID), Convert.ToUInt32((object) DefineID), dwRadiusMeters, type);
+      this.RequestDataOnSimObjectType(Convert.ToUInt32(RequestID), Convert.ToUInt32(DefineID), dwRadiusMeters, type);
     }
 
     /// <summary>Request Data On Sim Object Type</summary>
@@ -269,7 +269,7 @@ namespace LanreTec.SimConnect.FSW
     {
       // The Enum RequestID is converted to uint here. The same overflow rule applies to every Enum
       // overload in this class.
-      this.ATCSubscribeToMessages(ATCCommID, Convert.ToUInt32((object) RequestID));
+      this.ATCSubscribeToMessages(ATCCommID, Convert.ToUInt32(RequestID));
     }
 
     /// <summary>ATC Subscribe To Messages</summary>
@@ -296,7 +296,7 @@ namespace LanreTec.SimConnect.FSW
       Enum dwRequestID,
       SIMCONNECT_CLIENT_DATA_PERIOD Period)
     {
-      this.ATCGetCurrentClearance(dwObjectID, Convert.ToUInt32((object) dwRequestID), Period);
+      this.ATCGetCurrentClearance(dwObjectID, Convert.ToUInt32(dwRequestID), Period);
     }
 
     /// <summary>ATC Get Current Clearance</summary>
@@ -337,7 +337,7 @@ namespace LanreTec.SimConnect.FSW
       string szName,
       Enum RequestID)
     {
-      this.ATCRequestAgentList(dwType, dwFrequencyKHz, szName, Convert.ToUInt32((object) RequestID));
+      this.ATCRequestAgentList(dwType, dwFrequencyKHz, szName, Convert.ToUInt32(RequestID));
     }
 
     /// <summary>ATC Request List Of All Active Agents Matching Search Filter</summary>
@@ -366,7 +366,7 @@ namespace LanreTec.SimConnect.FSW
       string szAirportList,
       Enum RequestID)
     {
-      this.ATCRegisterAgent(dwType, dwFrequencyKHz, szName, szAirportList, Convert.ToUInt32((object) RequestID));
+      this.ATCRegisterAgent(dwType, dwFrequencyKHz, szName, szAirportList, Convert.ToUInt32(RequestID));
     }
 
     /// <summary>ATC Register An New Agent With Specified Id</summary>
@@ -385,7 +385,7 @@ namespace LanreTec.SimConnect.FSW
     /// <summary>Request Current Camera View</summary>
     public void CameraGetCurrentView(Enum RequestID)
     {
-      this.CameraGetCurrentView(Convert.ToUInt32((object) RequestID));
+      this.CameraGetCurrentView(Convert.ToUInt32(RequestID));
     }
 
     /// <summary>Request Current Camera View</summary>
@@ -426,7 +426,7 @@ namespace LanreTec.SimConnect.FSW
       [MarshalAs(UnmanagedType.U1)] bool bAltIsAGL,
       object pDataSet)
     {
-      this.Draw3DLines(Convert.ToUInt32((object) DefineID), LinePosition, bAltIsAGL, pDataSet);
+      this.Draw3DLines(Convert.ToUInt32(DefineID), LinePosition, bAltIsAGL, pDataSet);
     }
 
     /// <summary>Draws Lines In 3d In The Simulator</summary>
@@ -455,7 +455,7 @@ namespace LanreTec.SimConnect.FSW
       string szText,
       [MarshalAs(UnmanagedType.U1)] bool bAltIsAGL)
     {
-      this.Draw3DText(Convert.ToUInt32((object) DefineID), TextPosition, dwColorARGB, szText, bAltIsAGL);
+      this.Draw3DText(Convert.ToUInt32(DefineID), TextPosition, dwColorARGB, szText, bAltIsAGL);
     }
 
     /// <summary>Draw 3d Text In The Simulator</summary>
@@ -606,7 +606,7 @@ namespace LanreTec.SimConnect.FSW
     /// <summary>Request The Volume For A Voice</summary>
     public void GetVoiceVolume(Enum RequestID, ushort index)
     {
-      this.GetVoiceVolume(Convert.ToUInt32((object) RequestID), index);
+      this.GetVoiceVolume(Convert.ToUInt32(RequestID), index);
     }
 
     /// <summary>Request The Volume For A Voice</summary>
@@ -618,7 +618,7 @@ namespace LanreTec.SimConnect.FSW
     /// <summary>Request The Pitch For A Voice</summary>
     public void GetVoicePitch(Enum RequestID, ushort index)
     {
-      this.GetVoicePitch(Convert.ToUInt32((object) RequestID), index);
+      this.GetVoicePitch(Convert.ToUInt32(RequestID), index);
     }
 
     /// <summary>Request The Pitch For A Voice</summary>
@@ -630,7 +630,7 @@ namespace LanreTec.SimConnect.FSW
     /// <summary>Request The Remaining Wav Time For A Voice</summary>
     public void GetVoiceTimeRemaining(Enum RequestID, ushort index)
     {
-      this.GetVoiceTimeRemaining(Convert.ToUInt32((object) RequestID), index);
+      this.GetVoiceTimeRemaining(Convert.ToUInt32(RequestID), index);
     }
 
     /// <summary>Request The Remaining Wav Time For A Voice</summary>
@@ -642,7 +642,7 @@ namespace LanreTec.SimConnect.FSW
     /// <summary>Request Interpolated Stations Near A Location.</summary>
     public void WeatherRequestInterpolatedStations(Enum RequestID, float lat, float lon)
     {
-      this.WeatherRequestInterpolatedStations(Convert.ToUInt32((object) RequestID), lat, lon);
+      this.WeatherRequestInterpolatedStations(Convert.ToUInt32(RequestID), lat, lon);
     }
 
     /// <summary>Request Interpolated Stations Near A Location.</summary>
@@ -657,7 +657,7 @@ namespace LanreTec.SimConnect.FSW
       uint ObjectID,
       string szSimPropXml)
     {
-      this.SceneryCreateObject(Convert.ToUInt32((object) RequestID), ObjectID, szSimPropXml);
+      this.SceneryCreateObject(Convert.ToUInt32(RequestID), ObjectID, szSimPropXml);
     }
 
     /// <summary>Create A New Scenery Object From A Xml File</summary>
@@ -689,7 +689,7 @@ namespace LanreTec.SimConnect.FSW
       int OffsetY,
       [MarshalAs(UnmanagedType.U1)] bool TerrainOnly)
     {
-      this.SceneryDetectObject(Convert.ToUInt32((object) RequestID), OffsetX, OffsetY, TerrainOnly);
+      this.SceneryDetectObject(Convert.ToUInt32(RequestID), OffsetX, OffsetY, TerrainOnly);
     }
 
     /// <summary>Perform A Scenery Detection At A Screen Based Offset</summary>
