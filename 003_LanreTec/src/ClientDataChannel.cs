@@ -73,7 +73,7 @@ internal abstract class ClientDataChannel<T> : IDisposable
         {
             return;
         }
-        ParseChunk(((object[])data.dwData)[0], value => MessageRecv?.Invoke(value));
+        ParseChunk(data.dwData[0], value => MessageRecv?.Invoke(value));
     }
 
     public virtual void Dispose()

@@ -58,7 +58,7 @@ namespace NetworkDataTools
         {
             if (this.initialized && data.dwRequestID == this.RequestId && data.dwDefineID == this.DefinitionId)
             {
-                this.ProcessData(((Object[])data.dwData)[0], value => this.DataReceived?.Invoke(value));
+                this.ProcessData(data.dwData[0], value => this.DataReceived?.Invoke(value));
             }
         }
 
