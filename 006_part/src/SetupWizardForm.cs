@@ -1248,7 +1248,7 @@ public partial class SetupWizardForm : Form
         finishHeaderLabel.TabIndex = Module.bn<int>(2343109404u);
         finishHeaderLabel.Text = Module.bl<string>(1614788941u);
         finishLogoPictureBox.BackColor = Color.White;
-        finishLogoPictureBox.Image = (Image)Resources.Logo;
+        finishLogoPictureBox.Image = Resources.Logo;
         finishLogoPictureBox.Location = new Point(Module.bl<int>(864526064u), Module.bl<int>(864526064u));
         finishLogoPictureBox.Name = Module.bl<string>(2065882997u);
         finishLogoPictureBox.Size = new Size(Module.bl<int>(1217688201u), Module.bl<int>(944753302u));
@@ -1524,7 +1524,7 @@ public partial class SetupWizardForm : Form
         noProductLabel.Text = Module.bl<string>(3474683953u);
         noProductLabel.Visible = Module.bm<int>(4235908694u) != 0;
         productLogoPictureBox.BackColor = Color.White;
-        productLogoPictureBox.Image = (Image)Resources.Logo;
+        productLogoPictureBox.Image = Resources.Logo;
         productLogoPictureBox.Location = new Point(Module.bl<int>(1611339673u), Module.bm<int>(2205684870u));
         productLogoPictureBox.Name = Module.bl<string>(2371552030u);
         productLogoPictureBox.Size = new Size(Module.bn<int>(2165069717u), Module.bj<int>(566841976u));
