@@ -1434,7 +1434,7 @@ namespace LanreTec.SimConnect
         /// <param name="dwSizeOrType">The size of the datum you are adding to the client data area or one of the SIMCONNECT_CLIENTDATATYPE members.</param>
         /// <param name="fEpsilon">The change in the datum is only reported back to the client when the change exceeds this limit.</param>
         /// <param name="DatumID">This ID can be used to set a specific field in the client data using SetClientData, without the need to set the whole client data structure. </param>
-        public void AddToClientDataDefinition(Enum DefineID, UInt32 dwOffset, int dwSizeOrType, float fEpsilon = 0.0E+00F, UInt32 DatumID = 0xFFFFFFFF)
+        public void AddToClientDataDefinition(Enum DefineID, UInt32 dwOffset, int dwSizeOrType, float fEpsilon = 0.0E+00F, UInt32 DatumID = SIMCONNECT_UNUSED)
         {
             this.AddToClientDataDefinition(Convert.ToUInt32(DefineID), dwOffset, dwSizeOrType, fEpsilon, DatumID);
         }
@@ -1447,7 +1447,7 @@ namespace LanreTec.SimConnect
         /// <param name="dwSizeOrType">The size of the datum you are adding to the client data area or one of the SIMCONNECT_CLIENTDATATYPE members.</param>
         /// <param name="fEpsilon">The change in the datum is only reported back to the client when the change exceeds this limit.</param>
         /// <param name="DatumID">This ID can be used to set a specific field in the client data using SetClientData, without the need to set the whole client data structure. </param>
-        public void AddToClientDataDefinition(Enum DefineID, UInt32 dwOffset, SIMCONNECT_CLIENTDATATYPE dwType, float fEpsilon = 0.0E+00F, UInt32 DatumID = 0xFFFFFFFF)
+        public void AddToClientDataDefinition(Enum DefineID, UInt32 dwOffset, SIMCONNECT_CLIENTDATATYPE dwType, float fEpsilon = 0.0E+00F, UInt32 DatumID = SIMCONNECT_UNUSED)
         {
             // Passes the enum's signed value, so a type code arrives as a negative int and takes
             // the type branch of the int overload.
@@ -1463,7 +1463,7 @@ namespace LanreTec.SimConnect
         /// <param name="dwSizeOrType">The size of the datum you are adding to the client data area or one of the SIMCONNECT_CLIENTDATATYPE members.</param>
         /// <param name="fEpsilon">The change in the datum is only reported back to the client when the change exceeds this limit.</param>
         /// <param name="DatumID">This ID can be used to set a specific field in the client data using SetClientData, without the need to set the whole client data structure. </param>
-        public void AddToClientDataDefinition(UInt32 DefineID, UInt32 dwOffset, SIMCONNECT_CLIENTDATATYPE dwType, float fEpsilon = 0.0E+00F, UInt32 DatumID = 0xFFFFFFFF)
+        public void AddToClientDataDefinition(UInt32 DefineID, UInt32 dwOffset, SIMCONNECT_CLIENTDATATYPE dwType, float fEpsilon = 0.0E+00F, UInt32 DatumID = SIMCONNECT_UNUSED)
         {
             this.AddToClientDataDefinition(DefineID, dwOffset, (int)dwType, fEpsilon, DatumID);
         }
@@ -1477,7 +1477,7 @@ namespace LanreTec.SimConnect
         /// <param name="dwSizeOrType">The size of the datum you are adding to the client data area or one of the SIMCONNECT_CLIENTDATATYPE members.</param>
         /// <param name="fEpsilon">The change in the datum is only reported back to the client when the change exceeds this limit.</param>
         /// <param name="DatumID">This ID can be used to set a specific field in the client data using SetClientData, without the need to set the whole client data structure. </param>
-        public void AddToClientDataDefinition(UInt32 DefineID, UInt32 dwOffset, int dwSizeOrType, float fEpsilon = 0.0E+00F, UInt32 DatumID = 0xFFFFFFFF)
+        public void AddToClientDataDefinition(UInt32 DefineID, UInt32 dwOffset, int dwSizeOrType, float fEpsilon = 0.0E+00F, UInt32 DatumID = SIMCONNECT_UNUSED)
         {
             // A zero or positive value is a size in bytes. A negative value is one of the
             // SIMCONNECT_CLIENTDATATYPE codes, -6 to -1 (for example, -3 is INT32). The layout
