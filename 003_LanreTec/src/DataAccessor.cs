@@ -70,7 +70,7 @@ internal abstract partial class DataAccessor
 
     public static DataAccessor CreateClientReader(SIMCONNECT_CLIENTDATATYPE fieldType)
     {
-        Type t = store(fieldType).DataType;
+        Type t = TypeInfoOf(fieldType).DataType;
         int byteSize = UnsafeMemory.GetSizeOf(t);
         return CreateReader<Object>((p, cursor) =>
         {
@@ -119,7 +119,7 @@ internal abstract partial class DataAccessor
             return CreateReader<String>(ReadAnsiString, val => ((String)val).Length);
         }
 
-        var fstore = store(fieldType);
+        var fstore = TypeInfoOf(fieldType);
         return CreateSimReader((SIMCONNECT_DATATYPE)fieldType, fstore);
     }
 
@@ -137,7 +137,7 @@ internal abstract partial class DataAccessor
             // terminator. For example, "ABC" gives 6.
             return CreateReader<String>(ReadUnicodeString, val => ((String)val).Length * 2);
         }
-        var fstore = store(fieldType, type);
+        var fstore = TypeInfoOf(fieldType, type);
         return CreateP3dReader(fieldType, fstore);
     }
 
@@ -152,7 +152,7 @@ internal abstract partial class DataAccessor
         {
             int numBytes = getDeserializerStride(fieldType);
             // DoublesLength is true only for WSTRING types on Prepar3Dv4_1, as set by
-            // store(SIMCONNECT_DATATYPE_P3D, SimulatorType).
+            // TypeInfoOf(SIMCONNECT_DATATYPE_P3D, SimulatorType).
             if (fstore.DoublesLength)
             {
                 numBytes = numBytes * 2;
@@ -204,7 +204,7 @@ internal abstract partial class DataAccessor
         {
             return CreateReader<String>(ReadAnsiString, val => ((String)val).Length);
         }
-        var fstore = store(fieldType);
+        var fstore = TypeInfoOf(fieldType);
         return CreateSimReader(fieldType, fstore);
     }
 
@@ -322,7 +322,7 @@ internal abstract partial class DataAccessor
         }
     }
 
-    private static DataTypeInfo store(SIMCONNECT_CLIENTDATATYPE type)
+    private static DataTypeInfo TypeInfoOf(SIMCONNECT_CLIENTDATATYPE type)
     {
         switch (type)
         {
@@ -343,7 +343,7 @@ internal abstract partial class DataAccessor
         }
     }
 
-    private static DataTypeInfo store(SIMCONNECT_DATATYPE type)
+    private static DataTypeInfo TypeInfoOf(SIMCONNECT_DATATYPE type)
     {
         switch (type)
         {
@@ -382,7 +382,7 @@ internal abstract partial class DataAccessor
     /// PBH and LATLONALTPBH are resolved here. Every other value is cast and looked up in the
     /// shared SIMCONNECT_DATATYPE table, so the two enums must agree on their common values.
     /// </summary>
-    private static DataTypeInfo store(SIMCONNECT_DATATYPE_FSW type)
+    private static DataTypeInfo TypeInfoOf(SIMCONNECT_DATATYPE_FSW type)
     {
         switch (type)
         {
@@ -391,7 +391,7 @@ internal abstract partial class DataAccessor
             case SIMCONNECT_DATATYPE_FSW.LATLONALTPBH:
                 return new DataTypeInfo(typeof(SIMCONNECT_DATA_LATLONALTPBH));
         }
-        return store((SIMCONNECT_DATATYPE)type);
+        return TypeInfoOf((SIMCONNECT_DATATYPE)type);
     }
 
     /// <summary>
@@ -400,7 +400,7 @@ internal abstract partial class DataAccessor
     /// else is cast to SIMCONNECT_DATATYPE and looked up in the shared table, which throws for
     /// values it does not know.
     /// </summary>
-    private static DataTypeInfo store(SIMCONNECT_DATATYPE_P3D type, SimulatorType simType)
+    private static DataTypeInfo TypeInfoOf(SIMCONNECT_DATATYPE_P3D type, SimulatorType simType)
     {
         switch (type)
         {
@@ -429,7 +429,7 @@ internal abstract partial class DataAccessor
                 }
                 break;
         }
-        return store((SIMCONNECT_DATATYPE)type);
+        return TypeInfoOf((SIMCONNECT_DATATYPE)type);
     }
 }
 
