@@ -119,8 +119,8 @@ internal abstract partial class DataAccessor
             return CreateReader<String>(ReadAnsiString, val => ((String)val).Length);
         }
 
-        var fstore = TypeInfoOf(fieldType);
-        return CreateSimReader((SIMCONNECT_DATATYPE)fieldType, fstore);
+        var typeInfo = TypeInfoOf(fieldType);
+        return CreateSimReader((SIMCONNECT_DATATYPE)fieldType, typeInfo);
     }
 
     private static DataAccessor CreateP3dReader(SIMCONNECT_DATATYPE_P3D fieldType, SimulatorType type)
@@ -137,8 +137,8 @@ internal abstract partial class DataAccessor
             // terminator. For example, "ABC" gives 6.
             return CreateReader<String>(ReadUnicodeString, val => ((String)val).Length * 2);
         }
-        var fstore = TypeInfoOf(fieldType, type);
-        return CreateP3dReader(fieldType, fstore);
+        var typeInfo = TypeInfoOf(fieldType, type);
+        return CreateP3dReader(fieldType, typeInfo);
     }
 
     /// <summary>
@@ -146,18 +146,18 @@ internal abstract partial class DataAccessor
     /// set. For example, WSTRING32 on Prepar3Dv4_1 has stride 32, so numBytes is 64. Every other
     /// type is read as a marshalled structure of its native size.
     /// </summary>
-    private static DataAccessor CreateP3dReader(SIMCONNECT_DATATYPE_P3D fieldType, DataTypeInfo fstore)
+    private static DataAccessor CreateP3dReader(SIMCONNECT_DATATYPE_P3D fieldType, DataTypeInfo typeInfo)
     {
-        if (fstore.DataType == typeof(String))
+        if (typeInfo.DataType == typeof(String))
         {
             int numBytes = getDeserializerStride(fieldType);
             // DoublesLength is true only for WSTRING types on Prepar3Dv4_1, as set by
             // TypeInfoOf(SIMCONNECT_DATATYPE_P3D, SimulatorType).
-            if (fstore.DoublesLength)
+            if (typeInfo.DoublesLength)
             {
                 numBytes = numBytes * 2;
             }
-            if (fstore.DoublesLength)
+            if (typeInfo.DoublesLength)
             {
                 return CreateReader<String>((p, cursor) =>
                 {
@@ -170,17 +170,17 @@ internal abstract partial class DataAccessor
             }, numBytes);
         }
 
-        int byteSize = UnsafeMemory.GetSizeOf(fstore.DataType);
+        int byteSize = UnsafeMemory.GetSizeOf(typeInfo.DataType);
 
         return CreateReader<Object>((p, cursor) =>
         {
-            return ReadStructure(p, cursor, fstore.DataType, byteSize);
+            return ReadStructure(p, cursor, typeInfo.DataType, byteSize);
         }, byteSize);
     }
 
-    private static DataAccessor CreateSimReader(SIMCONNECT_DATATYPE fieldType, DataTypeInfo fstore)
+    private static DataAccessor CreateSimReader(SIMCONNECT_DATATYPE fieldType, DataTypeInfo typeInfo)
     {
-        if (fstore.DataType == typeof(String))
+        if (typeInfo.DataType == typeof(String))
         {
             int numBytes = getDeserializerStride(fieldType);
 
@@ -190,11 +190,11 @@ internal abstract partial class DataAccessor
             }, numBytes);
         }
 
-        int byteSize = UnsafeMemory.GetSizeOf(fstore.DataType);
+        int byteSize = UnsafeMemory.GetSizeOf(typeInfo.DataType);
 
         return CreateReader<Object>((p, cursor) =>
         {
-            return ReadStructure(p, cursor, fstore.DataType, byteSize);
+            return ReadStructure(p, cursor, typeInfo.DataType, byteSize);
         }, byteSize);
     }
 
@@ -204,8 +204,8 @@ internal abstract partial class DataAccessor
         {
             return CreateReader<String>(ReadAnsiString, val => ((String)val).Length);
         }
-        var fstore = TypeInfoOf(fieldType);
-        return CreateSimReader(fieldType, fstore);
+        var typeInfo = TypeInfoOf(fieldType);
+        return CreateSimReader(fieldType, typeInfo);
     }
 
     /// <summary>
