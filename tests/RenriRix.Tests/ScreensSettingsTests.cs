@@ -30,7 +30,7 @@ public class ScreensSettingsTests : IDisposable
 {
 	private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
 	private readonly AppContext context = AppContext.Instance;
-	private readonly string folder = Path.Combine(Path.GetTempPath(), "renririx-screens2-" + Guid.NewGuid().ToString("N"));
+	private readonly string folder = Path.Combine(Path.GetTempPath(), "renririx-screens-settings-" + Guid.NewGuid().ToString("N"));
 
 	public ScreensSettingsTests()
 	{
