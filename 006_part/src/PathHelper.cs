@@ -11,15 +11,15 @@ internal static class PathHelper {
 		if(string.IsNullOrEmpty(path)) {
 			return path;
 		}
-		string text=Path.DirectorySeparatorChar.ToString();
-		string text2=Path.AltDirectorySeparatorChar.ToString();
-		if(path.EndsWith(text)||path.EndsWith(text2)) {
+		string separator=Path.DirectorySeparatorChar.ToString();
+		string altSeparator=Path.AltDirectorySeparatorChar.ToString();
+		if(path.EndsWith(separator)||path.EndsWith(altSeparator)) {
 			return path;
 		}
-		if(path.Contains(text2)) {
-			return path+text2;
+		if(path.Contains(altSeparator)) {
+			return path+altSeparator;
 		}else {
-			return path+text;
+			return path+separator;
 		}
 	}
 	public static string GetProgramFilesFolder() {
