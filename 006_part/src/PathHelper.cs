@@ -51,8 +51,7 @@ internal static class PathHelper {
 		FileInfo[] files=directoryInfo.GetFiles(searchPattern);
 		DateTime dateTime=DateTime.MinValue;
 		FileInfo result=null;
-		FileInfo[] array=files;
-		foreach(FileInfo fileInfo in array) {
+		foreach(FileInfo fileInfo in files) {
 			// Only a strictly newer time replaces the pick, so ties keep the earlier file in
 			// enumeration order. If there are no files, the result is null.
 			if(!(fileInfo.LastWriteTime<=dateTime)) {
