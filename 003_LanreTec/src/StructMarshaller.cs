@@ -482,10 +482,10 @@ internal partial class StructMarshaller
         }
         else
         {
-            var str2 = cache.dataField?.GetValue(value) as string;
-            if (str2 != null)
+            var fieldText = cache.dataField?.GetValue(value) as string;
+            if (fieldText != null)
             {
-                UnsafeMemory.WriteAnsiString((IntPtr)pointer, cache.offset, str2);
+                UnsafeMemory.WriteAnsiString((IntPtr)pointer, cache.offset, fieldText);
             }
         }
     }
