@@ -406,7 +406,7 @@ internal class PolarPlotControl : Control
         // The angle is in radians, measured clockwise from straight up. At 0 the image sits radius
         // units directly above location.
         double offsetX = (double)radius * Math.Sin(angle);
-        double offsetY = (double)(-(double)radius) * Math.Cos(angle);
+        double offsetY = -(double)radius * Math.Cos(angle);
         e.Graphics.DrawImage(image, (float)(((double)location.X + offsetX) * scale), (float)(((double)location.Y + offsetY) * scale), (float)((double)image.Width * scale), (float)((double)image.Height * scale));
     }
     protected void DrawRotatedImageOffset(Graphics graphics, Image image, double angle, double offsetAngle, Point location, int offset, Point pivot, double scale, double imageScale = -1.0)
@@ -430,7 +430,7 @@ internal class PolarPlotControl : Control
             offsetY = distance * (Math.Sin(pivotAngle - angle) + Math.Sin(angle) * Math.Cos(angle + pivotAngle) - Math.Cos(angle) * Math.Sin(angle + pivotAngle));
         }
         double shiftX = (double)offset * Math.Sin(offsetAngle);
-        double shiftY = (double)(-(double)offset) * Math.Cos(offsetAngle);
+        double shiftY = -(double)offset * Math.Cos(offsetAngle);
         graphics.RotateTransform((float)(angle * 45.0 / 8.8));
         graphics.DrawImage(image, (float)(((double)location.X + offsetX + shiftX) * scale), (float)(((double)location.Y + offsetY + shiftY) * scale), (float)((double)image.Width * imageScale), (float)((double)image.Height * imageScale));
         graphics.RotateTransform((float)(-angle * 45.0 / 8.8));
@@ -497,10 +497,9 @@ internal class PolarPlotControl : Control
         center.X = (int)((double)Width / 2.0 / scale);
         // Y copies X, so the centre is (Width/2, Width/2) in unscaled units.
         center.Y = center.X;
-        TickPoint[] tickArray = ticks;
-        for (int tickIndex = 0; tickIndex < tickArray.Length; tickIndex += 1)
+        for (int tickIndex = 0; tickIndex < ticks.Length; tickIndex += 1)
         {
-            TickPoint tick = tickArray[tickIndex];
+            TickPoint tick = ticks[tickIndex];
             double angle = 90.0 - (double)tick.Y;
             float value = tick.X;
             string text = value.ToString(CultureInfo.CurrentCulture);
@@ -571,8 +570,7 @@ internal class PolarPlotControl : Control
     }
     protected double RadiansToDegrees(double radians)
     {
-        double degrees = radians * 180.0 / Math.PI;
-        return degrees;
+        return radians * 180.0 / Math.PI;
     }
 }
 /// <summary>
