@@ -143,7 +143,7 @@ internal class LabelPanel : PolarPlotControl
 			return;
 		}
 		DrawCircleMarker(e.Graphics, Width, Height, Module1.wp<int>(2385525470u) != 0);
-		Color color = (Color)GetTextColor();
+		Color color = GetTextColor();
 		DrawTickMarks(e.Graphics, Width, Height, Module1.xf<double>(1773742289u), Module1.ws<double>(2722511552u), Module1.wp<double>(2825964331u), Module1.xf<double>(3974721591u), Module1.ws<float>(2068073443u), color, Module1.xa<double>(4269531721u));
 		DrawTickLabels(e.Graphics, Width, Height, Module1.ws<double>(284488859u), Module1.xf<double>(1978267178u), Module1.wp<double>(2825964331u), Module1.wr<double>(1888401061u), Module1.wp<int>(3793483835u), Module1.xf<int>(2291145673u), color);
 		DrawTickLabels(e.Graphics, Width, Height, Module1.xa<double>(2312142836u), Module1.ws<double>(2722511552u), Module1.wr<double>(2900165592u), Module1.xf<double>(3974721591u), Module1.xf<int>(887652438u), Module1.wp<int>(3793483835u), color);
