@@ -34,7 +34,7 @@ namespace RenriRix
         public static extern IntPtr RfB(IntPtr hWnd, IntPtr hDC);
 
         [DllImport("user32.dll", EntryPoint = "RedrawWindow")]
-        public static extern bool yrA(IntPtr hWnd, IntPtr updateRect, IntPtr updateRegion, Win32PaintMethods.owb flags);
+        public static extern bool yrA(IntPtr hWnd, IntPtr updateRect, IntPtr updateRegion, Win32PaintMethods.RedrawOptions flags);
 
         /// <summary>
         /// This packs a point into one int as Y*1024+X. For example, (5, 3) gives 3077. It keeps
@@ -93,7 +93,7 @@ namespace RenriRix
         /// power of two, from 1 up to 2048.
         /// </summary>
         [Flags]
-        public enum owb : uint
+        public enum RedrawOptions : uint
         {
             eeo = 1,
             d3b = 2,
