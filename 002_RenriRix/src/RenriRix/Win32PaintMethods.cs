@@ -83,7 +83,7 @@ namespace RenriRix
         /// The struct is passed by reference because the call writes the message into it.
         /// </summary>
         [DllImport("user32.dll", EntryPoint = "PeekMessage", CharSet = CharSet.Auto)]
-        public static extern bool een([In] [Out] ref Win32PaintMethods.rO message, HandleRef hWnd, int filterMin, int filterMax, int removeFlags);
+        public static extern bool een([In] [Out] ref Win32PaintMethods.WindowMessage message, HandleRef hWnd, int filterMin, int filterMax, int removeFlags);
 
         [DllImport("user32.dll", EntryPoint = "ReleaseCapture")]
         public static extern bool Cbd();
@@ -113,7 +113,7 @@ namespace RenriRix
         /// The fields are in declaration order with the default sequential layout, because the
         /// native call fills them by position. Reordering them breaks PeekMessage.
         /// </summary>
-        public struct rO
+        public struct WindowMessage
         {
             public IntPtr B5D;
 
