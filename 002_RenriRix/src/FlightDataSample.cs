@@ -4,7 +4,7 @@ using System;
 /// One sampled moment of flight data; every property is a plain stored value with no checks or
 /// conversion.
 /// </summary>
-class N7B
+class FlightDataSample
 {
     /// <summary>
     /// Moment the sample was taken, kept so samples can be ordered and spaced in time.
