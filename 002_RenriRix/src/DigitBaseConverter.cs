@@ -1,8 +1,8 @@
 using System;
 
-internal sealed class AUC
+internal sealed class DigitBaseConverter
 {
-    private AUC()
+    private DigitBaseConverter()
     {
     }
 
