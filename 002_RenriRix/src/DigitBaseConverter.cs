@@ -9,7 +9,7 @@ internal sealed class DigitBaseConverter
     /// <summary>
     /// Reads b's decimal digits as base-26 digits. For example, 12 becomes 1*26+2 = 28.
     /// </summary>
-    public static uint bf(uint b)
+    public static uint DecimalDigitsAsBase26(uint b)
     {
         return Convert(b, 10u, 26u);
     }
