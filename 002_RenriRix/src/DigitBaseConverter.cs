@@ -14,7 +14,7 @@ internal sealed class DigitBaseConverter
         return Convert(b, 10u, 26u);
     }
 
-    public static uint sCc(uint b)
+    public static uint Base26DigitsAsDecimal(uint b)
     {
         return Convert(b, 26u, 10u);
     }
