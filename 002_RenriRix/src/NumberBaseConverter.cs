@@ -1,16 +1,16 @@
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
-internal static class XRA
+internal static class NumberBaseConverter
 {
 	public static uint Qib(uint b)
 	{
-		return XRA.ConvertBase(b, (uint)Module1.qc<int>(3913512966u), (uint)Module1.qn<int>(2462434310u));
+		return NumberBaseConverter.ConvertBase(b, (uint)Module1.qc<int>(3913512966u), (uint)Module1.qn<int>(2462434310u));
 	}
 
 	public static uint Glb(uint b)
 	{
-		return XRA.ConvertBase(b, (uint)Module1.qi<int>(3661479652u), (uint)Module1.py<int>(467630161u));
+		return NumberBaseConverter.ConvertBase(b, (uint)Module1.qi<int>(3661479652u), (uint)Module1.py<int>(467630161u));
 	}
 
 	/// <summary>
@@ -27,7 +27,7 @@ internal static class XRA
 		{
 			// Recurses on the higher-order digits first, then shifts them one place in targetBase;
 			// uint arithmetic wraps silently on overflow.
-			result = XRA.ConvertBase(quotient, sourceBase, targetBase) * targetBase + remainder;
+			result = NumberBaseConverter.ConvertBase(quotient, sourceBase, targetBase) * targetBase + remainder;
 		}
 		else
 		{
