@@ -1,4 +1,4 @@
-// Written from its callers (VIA, the approach monitor / flight recorder): declared nowhere in the
+// Written from its callers (ApproachMonitor, the flight recorder): declared nowhere in the
 // first commit. The names of its chart areas, legends, captions, axis titles, graph and path keys
 // and series keys are resource keys whose values are not in the tree: like the hidden-value
 // stand-ins (stubs/HiddenValues: SeriesKeys, BindingNames) each string answers its own name, so the

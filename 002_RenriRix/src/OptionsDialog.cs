@@ -117,10 +117,10 @@ internal class OptionsDialog : DialogBase
 
         foreach (string str in appContext.Storage.dbb.DefaultNames)
         {
-            // Keys found in VIA.ColumnTypes never reach Resolver.Decode, so Resolver must be set
+            // Keys found in ApproachMonitor.ColumnTypes never reach Resolver.Decode, so Resolver must be set
             // before Load only when some key is missing from that table.
-            string localValue = VIA.ColumnTypes.ContainsKey(str)
-                            ? VIA.ColumnTypes[str] : Resolver.Decode(str);
+            string localValue = ApproachMonitor.ColumnTypes.ContainsKey(str)
+                            ? ApproachMonitor.ColumnTypes[str] : Resolver.Decode(str);
             // Only items whose resolved name exactly matches one of these three package names are
             // listed. The comparison is case-sensitive.
             if (localValue == "SimpleAvionics" || localValue == "PREMIUM_BACK_COURT_SA"

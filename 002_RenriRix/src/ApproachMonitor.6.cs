@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
-internal partial class VIA : ThemedControl
+internal partial class ApproachMonitor : ThemedControl
 {
 	/// <summary>
 	/// Builds both tabs; layout stays suspended until every control is configured.

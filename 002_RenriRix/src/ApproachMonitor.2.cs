@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using NLog;
 using System.Windows.Forms.DataVisualization.Charting;
 
-partial class VIA : ThemedControl
+partial class ApproachMonitor : ThemedControl
 {
     private void ConfigureSeries(Chart _c)
     {

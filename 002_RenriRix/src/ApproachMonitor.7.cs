@@ -8,13 +8,13 @@ using Timer = System.Windows.Forms.Timer;
 using static System.Math;
 using NLog;
 
-internal partial class VIA : ThemedControl
+internal partial class ApproachMonitor : ThemedControl
 {
     #region Fields
     
     #region Private
     /// <summary>
-    /// These limits are resolved once, when VIA is first used, and are never re-read.
+    /// These limits are resolved once, when ApproachMonitor is first used, and are never re-read.
     /// </summary>
     private static readonly int MaxEntries = Module1.wr<int>(2491614889u);
     
@@ -25,7 +25,7 @@ internal partial class VIA : ThemedControl
     /// <summary>
     /// The last entry maps to an empty string, so looking up that column succeeds but yields no
     /// unit text. A duplicate key here throws during type initialization, which makes every use of
-    /// VIA fail.
+    /// ApproachMonitor fail.
     /// </summary>
     private static readonly Dictionary<string, string> ColumnUnits = new Dictionary<string, string>() {{ Module1.ws<string>(233024337u), Module1.ws<string>(596903207u) }, { Module1.xf<string>(3119007713u), Module1.wr<string>(166337450u) }, { Module1.xa<string>(2582951438u), Module1.wr<string>(1930238073u) }, { Module1.wp<string>(4041521401u), string.Empty }};
 

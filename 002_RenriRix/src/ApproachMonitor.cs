@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
-internal partial class VIA : ThemedControl
+internal partial class ApproachMonitor : ThemedControl
 {
     private ServiceClient labelResolver;
     private readonly WindowButtonPainter buttonStateHelper;
@@ -98,7 +98,7 @@ internal partial class VIA : ThemedControl
     private ThemedLabel SecondaryBadge;
     private ThemedTabControl presenter;
 
-    public VIA()
+    public ApproachMonitor()
     {
         actionDispatcher = ControlDialogRegistry.Instance;
         commentProvider = LicenseManager2.Instance;

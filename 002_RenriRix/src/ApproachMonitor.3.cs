@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using static System.Math;
 
-internal partial class VIA : ThemedControl
+internal partial class ApproachMonitor : ThemedControl
 {
     private void AddPointToCharts(Dictionary<string, object> trac)
     {

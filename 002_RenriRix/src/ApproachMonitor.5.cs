@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-internal partial class VIA : ThemedControl
+internal partial class ApproachMonitor : ThemedControl
 {
 	void RefreshFacilityButtons()
 	{

@@ -6,7 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
-internal partial class VIA : ThemedControl
+internal partial class ApproachMonitor : ThemedControl
 {
   /// <summary>
   /// Writes one text file from dataRows: the track lines, a summary every Width rows, event entries
