@@ -1,4 +1,4 @@
-// Written from its callers (ApproachMonitor.5, RefreshFacilityButtons): declared nowhere in the first commit.
+// Written from its callers (ApproachMonitor.Printing, RefreshFacilityButtons): declared nowhere in the first commit.
 // Holds the live position the facility search is made around (LowerBound = latitude, UpperBound =
 // longitude, as the caller reads them) and orders the facilities found by their distance from it,
 // nearest first, so the cap the caller applies after sorting drops the farthest ones.

@@ -1,4 +1,4 @@
-// Written from its callers (ApproachMonitor.3: the recorded rows' clock-time, elapsed-time and acceleration
+// Written from its callers (ApproachMonitor.Replay: the recorded rows' clock-time, elapsed-time and acceleration
 // entries): declared nowhere in the first commit. The key names' values are not in the tree: like
 // the hidden-value stand-ins each answers its own name, so the keys stay distinct. No decoding.
 internal static class KeyName

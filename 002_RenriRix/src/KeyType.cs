@@ -1,4 +1,4 @@
-// Written from its callers (ApproachMonitor.3: the track import and the CSV export): declared nowhere in the
+// Written from its callers (ApproachMonitor.Replay: the track import and the CSV export): declared nowhere in the
 // first commit. The names of the value types a column can have (as ApproachMonitor.ColumnTypes and the
 // resolver's Decode give them); their values are not in the tree: like the hidden-value stand-ins
 // each answers its own name, so the switch cases stay distinct. No decoding.

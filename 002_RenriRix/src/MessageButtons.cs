@@ -19,6 +19,6 @@ internal enum MessageButtons
     Close = Warning,
     OKCancel = Warning,
     OKDetails = Warning,
-    // The recorder's (ApproachMonitor.3) finished notices (track imported, track saved): the information picture.
+    // The recorder's (ApproachMonitor.Replay) finished notices (track imported, track saved): the information picture.
     Success = Information
 }

@@ -10,7 +10,7 @@ internal enum MessageIcon {
     // The migration panel's names for the same two layouts: a plain box, and a question answered
     // Yes or No (its handlers wait for Yes).
     None = AbortOnly, Question = YesNo,
-    // The recorder's names (ApproachMonitor.4): its export notice asks Yes or No (its handler opens the file on
+    // The recorder's names (ApproachMonitor.Export): its export notice asks Yes or No (its handler opens the file on
     // Yes), its error notices have the one button.
     Information = YesNo, Error = AbortOnly,
     // The card account editor's (LedgerEditorControl) warnings ask Yes or No (its handlers stop on
