@@ -41,7 +41,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.barC = new ThemedButton();
 		this.barD = new ThemedButton();
 		this.barE = new ThemedButton();
-		this.legend = new HorizontalScrollBar();
+		this.replayTrackBar = new HorizontalScrollBar();
 		this.axisInfo = new ThemedCheckBox();
 		this.barF = new ThemedButton();
 		this.axisX = new ThemedCheckBox();
@@ -177,7 +177,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.secondaryGauge.Controls.Add(this.barC);
 		this.secondaryGauge.Controls.Add(this.barD);
 		this.secondaryGauge.Controls.Add(this.barE);
-		this.secondaryGauge.Controls.Add(this.legend);
+		this.secondaryGauge.Controls.Add(this.replayTrackBar);
 		this.secondaryGauge.Controls.Add(this.axisInfo);
 		this.secondaryGauge.Controls.Add(this.barF);
 		this.secondaryGauge.Controls.Add(this.axisX);
@@ -250,13 +250,13 @@ internal partial class ApproachMonitor : ThemedControl
 		this.barE.TabIndex = Module1.xf<int>(3254970360u);
 		this.barE.UseVisualStyleBackColor = (Module1.wp<int>(2385525470u) != 0);
 		this.barE.Click += this.OnPreviousClick;
-		this.legend.Enabled = (Module1.wp<int>(3761960705u) != 0);
-		this.legend.LargeChange = Module1.xf<int>(2291145673u);
-		this.legend.Location = new Point(Module1.ws<int>(1253838608u), Module1.wr<int>(342387365u));
-		this.legend.Name = "trackBar1";
-		this.legend.Size = new Size(Module1.wr<int>(2874616622u), Module1.xf<int>(2094934617u));
-		this.legend.TabIndex = Module1.wp<int>(377636684u);
-		this.legend.Scroll += this.OnTrackBarScroll;
+		this.replayTrackBar.Enabled = (Module1.wp<int>(3761960705u) != 0);
+		this.replayTrackBar.LargeChange = Module1.xf<int>(2291145673u);
+		this.replayTrackBar.Location = new Point(Module1.ws<int>(1253838608u), Module1.wr<int>(342387365u));
+		this.replayTrackBar.Name = "trackBar1";
+		this.replayTrackBar.Size = new Size(Module1.wr<int>(2874616622u), Module1.xf<int>(2094934617u));
+		this.replayTrackBar.TabIndex = Module1.wp<int>(377636684u);
+		this.replayTrackBar.Scroll += this.OnTrackBarScroll;
 		this.axisInfo.Anchor = (AnchorStyles)Module1.wr<int>(3907391299u);
 		this.axisInfo.AutoSize = (Module1.wp<int>(2385525470u) != 0);
 		this.axisInfo.Enabled = (Module1.wr<int>(4136959822u) != 0);

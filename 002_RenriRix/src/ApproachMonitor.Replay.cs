@@ -234,7 +234,7 @@ internal partial class ApproachMonitor : ThemedControl
         if (!isLoaded)
         {
             UpdatePageCount();
-            ShowPage(legend.Maximum);
+            ShowPage(replayTrackBar.Maximum);
         }
 
         this.playTimer.Enabled = false;
@@ -261,7 +261,7 @@ internal partial class ApproachMonitor : ThemedControl
     }
     private void OnLastClick(object s, EventArgs e)
     {
-        ShowPage(legend.Maximum);
+        ShowPage(replayTrackBar.Maximum);
         this.buttonStateHelper.SetItemState(this.barC, false);
     }
     private void OnTrackBarScroll(object s, ScrollEventArgs e)
@@ -272,7 +272,7 @@ internal partial class ApproachMonitor : ThemedControl
     private void OnTimerTick(object s, EventArgs e)
     {
         // Stops itself at the last page. The button refresh that follows re-enables navigation.
-        if (currentPage < legend.Maximum)
+        if (currentPage < replayTrackBar.Maximum)
             ShowPage(currentPage + 1);
         else
             this.playTimer.Enabled = false;
@@ -326,8 +326,8 @@ internal partial class ApproachMonitor : ThemedControl
         this.UpdatePageCount();
         // Only the stored page and the track bar are clamped to Maximum; the drawing above used
         // code as given.
-        this.currentPage = code > legend.Maximum ? legend.Maximum : code;
-        legend.Value = this.currentPage;
+        this.currentPage = code > replayTrackBar.Maximum ? replayTrackBar.Maximum : code;
+        replayTrackBar.Value = this.currentPage;
         UpdateButtonStates();
     }
     private void UpdatePageCount()
@@ -345,7 +345,7 @@ internal partial class ApproachMonitor : ThemedControl
             int diffInMs = (int)Math.Floor((last - first).TotalMilliseconds / MaxRetries);
             tmpValue = diffInMs - spaces;
         }
-        legend.Maximum = tmpValue < 0 ? 0 : tmpValue;
+        replayTrackBar.Maximum = tmpValue < 0 ? 0 : tmpValue;
     }
     /// <summary>
     /// There are three modes. Recording disables all navigation, replay leaves only barB enabled,
@@ -361,7 +361,7 @@ internal partial class ApproachMonitor : ThemedControl
             this.barE.Enabled = false;
             this.barB.Enabled = false;
             this.barC.Enabled = false;
-            this.legend.Enabled = false;
+            this.replayTrackBar.Enabled = false;
         }
         else
         {
@@ -372,14 +372,14 @@ internal partial class ApproachMonitor : ThemedControl
                 this.barE.Enabled = false;
                 this.barB.Enabled = true;
                 this.barC.Enabled = false;
-                this.legend.Enabled = false;
+                this.replayTrackBar.Enabled = false;
             }
             else
             {
                 if (this.dataRows.Count > 0)
                 {
                     this.barD.Enabled = this.currentPage > 0;
-                    if (this.currentPage < this.legend.Maximum)
+                    if (this.currentPage < this.replayTrackBar.Maximum)
                     {
                         this.barE.Enabled = true;
                         this.barC.Enabled = true;
@@ -389,14 +389,14 @@ internal partial class ApproachMonitor : ThemedControl
                         this.barE.Enabled = false;
                         this.barC.Enabled = false;
                     }
-                    this.legend.Enabled = true;
+                    this.replayTrackBar.Enabled = true;
                 }
                 else
                 {
                     this.barD.Enabled = false;
                     this.barE.Enabled = false;
                     this.barC.Enabled = false;
-                    this.legend.Enabled = false;
+                    this.replayTrackBar.Enabled = false;
                 }
                 this.barB.Enabled = false;
             }

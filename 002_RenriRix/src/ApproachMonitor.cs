@@ -73,7 +73,7 @@ internal partial class ApproachMonitor : ThemedControl
     private ThemedButton barC;
     private ThemedButton barD;
     private ThemedButton barE;
-    private HorizontalScrollBar legend;
+    private HorizontalScrollBar replayTrackBar;
     private ThemedCheckBox axisInfo;
     private ThemedButton barF;
     private ThemedCheckBox axisX;
