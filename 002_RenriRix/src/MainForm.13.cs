@@ -135,7 +135,7 @@ internal class MainForm : Form
 
             this.AttachDataSource();
             this.UpdateInfoLabels();
-            SessionNotes.RIA("Starting up");
+            SessionNotes.RecordStep("Starting up");
             this.packages = InstalledPackages.ListFolders();
             this.BuildButtonBar();
 
@@ -553,7 +553,7 @@ internal class MainForm : Form
             {
                 this.log.Debug("Aircraft initial loaded type is {0}", acType);
                 this.aircraftType = acType;
-                SessionNotes.clC(this.aircraftType);
+                SessionNotes.RecordAircraft(this.aircraftType);
                 this.context.Simulation.RaiseTitleChanged(this.aircraftType);
             }
 

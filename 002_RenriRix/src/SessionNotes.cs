@@ -13,13 +13,13 @@ internal static class SessionNotes
 
     public static string Aircraft { get; private set; }
 
-    public static void RIA(string step)
+    public static void RecordStep(string step)
     {
         Step = step;
         log.Info("Step: {0}", step);
     }
 
-    public static void clC(string aircraft)
+    public static void RecordAircraft(string aircraft)
     {
         Aircraft = aircraft;
         log.Info("Aircraft: {0}", aircraft);
