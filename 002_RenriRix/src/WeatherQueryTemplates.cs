@@ -8,7 +8,7 @@ using System.Resources;
 /// cloud, the cloud-layer lines, the wind speed), MFC one wind-layer line, jBd one cloud-layer
 /// line. The texts are not in the tree: a template the assembly does not hold reads as empty.
 /// </summary>
-internal static class oDA
+internal static class WeatherQueryTemplates
 {
 	static ResourceManager resourceMan;
 
@@ -17,7 +17,7 @@ internal static class oDA
 		get
 		{
 			if (resourceMan == null)
-				resourceMan = new PlaceholderResourceManager("oDA", typeof(oDA));
+				resourceMan = new PlaceholderResourceManager("oDA", typeof(WeatherQueryTemplates));
 			return resourceMan;
 		}
 	}
