@@ -1300,7 +1300,7 @@ namespace RenriRix
                 {
                     ForecastPeriod aircraft = metar.Legs[index];
                     SortableReading position = metar.Grid.Readings[index];
-                    string line = string.Format(WeatherQueryTemplates.MFC, simulator.DistanceSteps[index], Math.Round(aircraft.LowRange.Step), Math.Round(aircraft.StartTime.AsMiles), GetMarkCode(aircraft.Summary), Math.Round(position.MinTemperature.Celsius));
+                    string line = string.Format(WeatherQueryTemplates.WindLayerLine, simulator.DistanceSteps[index], Math.Round(aircraft.LowRange.Step), Math.Round(aircraft.StartTime.AsMiles), GetMarkCode(aircraft.Summary), Math.Round(position.MinTemperature.Celsius));
                     aircrafts = aircrafts + line + Environment.NewLine;
                 }
                 string smokes = string.Empty;
@@ -1312,16 +1312,16 @@ namespace RenriRix
                         // scA values differ by less than 0.01.
                         if (!(viewObject.Memo == @"COA" || viewObject.Memo == "Invis" || viewObject.Memo == @"HAVOK_ShowDamage_DontViewer" || Math.Abs(viewObject.Total.Primary - viewObject.Tax.Primary) < 0.01))
                         {
-                            string line = string.Format(WeatherQueryTemplates.jBd, GetCloudTypeCode(viewObject.Code), Math.Round(viewObject.Total.Primary), Math.Round(viewObject.Tax.Primary), GetLightCode(viewObject.Precision, viewObject.Memo), GetMarkCode(viewObject.Label), GetSurfaceCode(viewObject.Note), GetEffectCode(viewObject.Reference), GetDamageCode(viewObject.Description));
+                            string line = string.Format(WeatherQueryTemplates.CloudLayerLine, GetCloudTypeCode(viewObject.Code), Math.Round(viewObject.Total.Primary), Math.Round(viewObject.Tax.Primary), GetLightCode(viewObject.Precision, viewObject.Memo), GetMarkCode(viewObject.Label), GetSurfaceCode(viewObject.Note), GetEffectCode(viewObject.Reference), GetDamageCode(viewObject.Description));
                             smokes = smokes + line + Environment.NewLine;
                         }
                     }
                 }
                 // ветер
                 double windSpeed = metar.Spread != null ? metar.Spread.BaseAmount : 0;
-                // The order of the arguments must match the placeholders in WeatherQueryTemplates.jYd. Cloud tops
+                // The order of the arguments must match the placeholders in WeatherQueryTemplates.CorrectionQuery. Cloud tops
                 // are sent as IN + emh, which restores the Tops value read during parsing.
-                string query = string.Format(WeatherQueryTemplates.jYd, metar.Code, TimeShift, Math.Round(ownAircraft.LowRange.Step), Math.Round(ownAircraft.StartTime.AsMiles), GetMarkCode(ownAircraft.Summary), Math.Round(ownPosition.MinTemperature.Celsius), Math.Round(ownAircraft.EndTime.AsMiles), headingShift, Math.Round(ownPosition.MaxTemperature.Celsius), aircrafts, Math.Round(cloud.Position.AsBase), Math.Round(cloud.Total.Primary), Math.Round(cloud.Total.Primary + cloud.Value.Primary), smokes, Math.Round(windSpeed));
+                string query = string.Format(WeatherQueryTemplates.CorrectionQuery, metar.Code, TimeShift, Math.Round(ownAircraft.LowRange.Step), Math.Round(ownAircraft.StartTime.AsMiles), GetMarkCode(ownAircraft.Summary), Math.Round(ownPosition.MinTemperature.Celsius), Math.Round(ownAircraft.EndTime.AsMiles), headingShift, Math.Round(ownPosition.MaxTemperature.Celsius), aircrafts, Math.Round(cloud.Position.AsBase), Math.Round(cloud.Total.Primary), Math.Round(cloud.Total.Primary + cloud.Value.Primary), smokes, Math.Round(windSpeed));
                 string description = metar.FormatReport(ParseResult.ReportMode.Full);
                 logger.Debug(@"Метео {0} обновления {1} сек назад", description, age);
                 // The command is sent only after every part has been built. Any exception above
