@@ -1280,7 +1280,7 @@ internal class MainForm : Form
             }
 
             // Another instance asks this one to close
-            if (msg.Msg == WindowMessages.hiA || msg.Msg == WindowMessages.dWA)
+            if (msg.Msg == WindowMessages.WM_QUERYENDSESSION || msg.Msg == WindowMessages.WM_ENDSESSION)
             {
                 if (!this.context.Simulation.IsShuttingDown)
                 {
@@ -1772,16 +1772,16 @@ internal class MainForm : Form
     /// </summary>
     private void ClickAt(Control QAA, IntPtr hGl, Point gYD)
     {
-        WindowMessages.U3(hGl, WindowMessages.AfC, 0, WindowMessages.MT(gYD));
+        WindowMessages.SendMessageAndWait(hGl, WindowMessages.WM_MOUSEMOVE, 0, WindowMessages.PointToLParam(gYD));
         Thread.Sleep(95);
 
         // If the last double click is less than 400 ms old, a raw message sequence is sent and
         // none of the control-specific handling below runs.
         if ((DateTime.Now - this.lastDoubleClick).TotalMilliseconds < 400)
         {
-            WindowMessages.U3(hGl, WindowMessages.V6B, 1, WindowMessages.MT(this.lastDoubleClickPoint));
+            WindowMessages.SendMessageAndWait(hGl, WindowMessages.WM_LBUTTONDOWN, 1, WindowMessages.PointToLParam(this.lastDoubleClickPoint));
             Thread.Sleep(55);
-            WindowMessages.U3(hGl, WindowMessages.Ecd, 0, WindowMessages.MT(gYD));
+            WindowMessages.SendMessageAndWait(hGl, WindowMessages.WM_LBUTTONUP, 0, WindowMessages.PointToLParam(gYD));
             return;
         }
 
@@ -1848,9 +1848,9 @@ internal class MainForm : Form
         }
         else if (QAA as ZoomImageView == null)
         {
-            WindowMessages.U3(hGl, WindowMessages.qo, 1, WindowMessages.MT(this.lastDoubleClickPoint));
+            WindowMessages.SendMessageAndWait(hGl, WindowMessages.qo, 1, WindowMessages.PointToLParam(this.lastDoubleClickPoint));
             Thread.Sleep(55);
-            WindowMessages.U3(hGl, WindowMessages.e7C, 0, WindowMessages.MT(gYD));
+            WindowMessages.SendMessageAndWait(hGl, WindowMessages.e7C, 0, WindowMessages.PointToLParam(gYD));
         }
     }
 

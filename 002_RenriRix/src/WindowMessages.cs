@@ -9,11 +9,11 @@ using System.Runtime.InteropServices;
 /// </summary>
 internal static class WindowMessages
 {
-    public const int hiA = 0x0011; // WM_QUERYENDSESSION
-    public const int dWA = 0x0016; // WM_ENDSESSION
-    public const int AfC = 0x0200; // WM_MOUSEMOVE
-    public const int V6B = 0x0201; // WM_LBUTTONDOWN
-    public const int Ecd = 0x0202; // WM_LBUTTONUP
+    public const int WM_QUERYENDSESSION = 0x0011; // WM_QUERYENDSESSION
+    public const int WM_ENDSESSION = 0x0016; // WM_ENDSESSION
+    public const int WM_MOUSEMOVE = 0x0200; // WM_MOUSEMOVE
+    public const int WM_LBUTTONDOWN = 0x0201; // WM_LBUTTONDOWN
+    public const int WM_LBUTTONUP = 0x0202; // WM_LBUTTONUP
     public const int qo = 0x0201; // WM_LBUTTONDOWN
     public const int e7C = 0x0202; // WM_LBUTTONUP
 
@@ -23,7 +23,7 @@ internal static class WindowMessages
     /// <summary>
     /// Sends msg to the window and waits until it has been handled.
     /// </summary>
-    public static IntPtr U3(IntPtr hWnd, int msg, int wParam, IntPtr lParam)
+    public static IntPtr SendMessageAndWait(IntPtr hWnd, int msg, int wParam, IntPtr lParam)
     {
         return SendMessage(hWnd, msg, (IntPtr)wParam, lParam);
     }
@@ -31,7 +31,7 @@ internal static class WindowMessages
     /// <summary>
     /// The lParam of a mouse message: x in the low word, y in the high word.
     /// </summary>
-    public static IntPtr MT(Point point)
+    public static IntPtr PointToLParam(Point point)
     {
         return (IntPtr)((point.Y << 16) | (point.X & 0xFFFF));
     }
