@@ -24,7 +24,7 @@ class TabControlDesigner : ParentControlDesigner
 	/// the hit-test message's argument.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential)]
-	private struct HitTestInfo2
+	private struct TabHitTestInfo
 	{
 		public Point ClientPoint;
 		public HitTestArea Area;
@@ -211,7 +211,7 @@ class TabControlDesigner : ParentControlDesigner
 		// returned and the designer keeps the click, so the first click still selects the control.
 		if (SelectionService.PrimarySelection == (object)Control)
 		{
-			HitTestInfo2 hitTest;
+			TabHitTestInfo hitTest;
 			hitTest.ClientPoint = Control.PointToClient(point);
 			hitTest.Area = HitTestArea.Body;
 			Message m = new Message();
