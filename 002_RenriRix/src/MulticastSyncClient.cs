@@ -315,10 +315,10 @@ internal class MulticastSyncClient : IDisposable
                         _Logger.Debug("LeaderRank: {0}", LeaderRank);
                         _Logger.Debug<IPAddress, ushort>("Receved plugin connection details from {0}:{1}", remoteEP.Address, tcpPort);
 
-                        // A rank at or above Library1.Minimum_Plugin_Version raises
+                        // A rank at or above PluginVersionCheck.Minimum_Plugin_Version raises
                         // VersionMismatch(true) and ends discovery without connecting and without
                         // the unicast fallback.
-                        if(LeaderRank >= Library1.Minimum_Plugin_Version)
+                        if(LeaderRank >= PluginVersionCheck.Minimum_Plugin_Version)
                         {
                             if(VersionMismatch != null)
                             {
@@ -605,8 +605,8 @@ internal class MulticastSyncClient : IDisposable
                     // Takes the rank from the SimAPI group only while it is still 0. A
                     // non-positive value leaves it unchanged.
                     if(LeaderRank == 0
-                        && _ReceivedDataRefs.ContainsKey(Library1.SimApi_GroupName)
-                        && _ReceivedDataRefs[Library1.SimApi_GroupName].ContainsKey(Library1.SimApi_PluginBuildNo))
+                        && _ReceivedDataRefs.ContainsKey(PluginVersionCheck.SimApi_GroupName)
+                        && _ReceivedDataRefs[PluginVersionCheck.SimApi_GroupName].ContainsKey(PluginVersionCheck.SimApi_PluginBuildNo))
                     {
                         var simApiVersion = (int) (float) _ReceivedDataRefs["SimAPI"]["camera_state"];
 
@@ -625,13 +625,13 @@ internal class MulticastSyncClient : IDisposable
                     }
                 }
                 else if (_ReceivedDataRefs.ContainsKey("AirVarServer")
-                         && _ReceivedDataRefs[Library1.AirVarServer_GroupName]
-                             .ContainsKey(Library1.AirVarServer_PluginBuildNo))
+                         && _ReceivedDataRefs[PluginVersionCheck.AirVarServer_GroupName]
+                             .ContainsKey(PluginVersionCheck.AirVarServer_PluginBuildNo))
                 {
-                    if (_ReceivedDataRefs.ContainsKey(Library1.SimApi_GroupName)
-                        && _ReceivedDataRefs[Library1.SimApi_GroupName].ContainsKey(Library1.SimApi_PluginBuildNo))
+                    if (_ReceivedDataRefs.ContainsKey(PluginVersionCheck.SimApi_GroupName)
+                        && _ReceivedDataRefs[PluginVersionCheck.SimApi_GroupName].ContainsKey(PluginVersionCheck.SimApi_PluginBuildNo))
                     {
-                        var simApiVersion = (int)(float)_ReceivedDataRefs[Library1.SimApi_GroupName][Library1.SimApi_PluginBuildNo];
+                        var simApiVersion = (int)(float)_ReceivedDataRefs[PluginVersionCheck.SimApi_GroupName][PluginVersionCheck.SimApi_PluginBuildNo];
                         if (simApiVersion > 0)
                         {
                             LeaderRank = simApiVersion;
@@ -643,7 +643,7 @@ internal class MulticastSyncClient : IDisposable
                     _Logger.Debug("LeaderRank: {0}", LeaderRank);
                     // As in discovery, a rank at or above the minimum raises VersionMismatch(true)
                     // and ends the loop without raising Stopped.
-                    if(LeaderRank >= Library1.Minimum_Plugin_Version)
+                    if(LeaderRank >= PluginVersionCheck.Minimum_Plugin_Version)
                     {
                         if(VersionMismatch != null)
                         {
@@ -829,7 +829,7 @@ internal class MulticastSyncClient : IDisposable
 
                         // The SimAPI build-number slot is re-requested but does not hold back
                         // SyncCompleted, since a plugin may never answer it.
-                        if(dataRefKeyPair.Value.VariableName != Library1.SimApi_PluginBuildNo)
+                        if(dataRefKeyPair.Value.VariableName != PluginVersionCheck.SimApi_PluginBuildNo)
                         {
                             valuesMissing = true;
                         }

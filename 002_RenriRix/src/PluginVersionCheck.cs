@@ -4,7 +4,7 @@
 /// Subscribe("SimAPI", "camera_state")), whose answers carry the plugin's build number, and the
 /// plugin version from which the link refuses to connect.
 /// </summary>
-internal static class Library1
+internal static class PluginVersionCheck
 {
     public const string SimApi_GroupName = "SimAPI";
     public const string SimApi_PluginBuildNo = "camera_state";
