@@ -472,7 +472,7 @@ public partial class BudgetControl : UserControl, IBudgetView
         // 
         // secondaryTotalInput
         // 
-        this.secondaryTotalInput.InputFilter = global::TextInputBox.InputFilter2.LeftAndTextChanged;
+        this.secondaryTotalInput.InputFilter = global::TextInputBox.InputFilterKind.LeftAndTextChanged;
         this.secondaryTotalInput.BackColor = Color.White;
         this.secondaryTotalInput.ForeColor = Color.White;
         this.secondaryTotalInput.Location = new Point(472, 0);
@@ -641,7 +641,7 @@ public partial class BudgetControl : UserControl, IBudgetView
         // 
         // firstCategoryInput
         // 
-        this.firstCategoryInput.InputFilter = global::TextInputBox.InputFilter2.LeftAndTextChanged;
+        this.firstCategoryInput.InputFilter = global::TextInputBox.InputFilterKind.LeftAndTextChanged;
         this.firstCategoryInput.BackColor = Color.White;
         this.firstCategoryInput.ForeColor = Color.White;
         this.firstCategoryInput.Location = new Point(958, 0);
@@ -809,7 +809,7 @@ public partial class BudgetControl : UserControl, IBudgetView
         // 
         // secondCategoryInput
         // 
-        this.secondCategoryInput.InputFilter = global::TextInputBox.InputFilter2.LeftAndTextChanged;
+        this.secondCategoryInput.InputFilter = global::TextInputBox.InputFilterKind.LeftAndTextChanged;
         this.secondCategoryInput.BackColor = Color.White;
         this.secondCategoryInput.ForeColor = Color.White;
         this.secondCategoryInput.Location = new Point(958, 0);
@@ -977,7 +977,7 @@ public partial class BudgetControl : UserControl, IBudgetView
         // 
         // thirdCategoryInput
         // 
-        this.thirdCategoryInput.InputFilter = global::TextInputBox.InputFilter2.LeftAndTextChanged;
+        this.thirdCategoryInput.InputFilter = global::TextInputBox.InputFilterKind.LeftAndTextChanged;
         this.thirdCategoryInput.BackColor = Color.White;
         this.thirdCategoryInput.ForeColor = Color.White;
         this.thirdCategoryInput.Location = new Point(697, 0);
@@ -1145,7 +1145,7 @@ public partial class BudgetControl : UserControl, IBudgetView
         // 
         // fourthCategoryInput
         // 
-        this.fourthCategoryInput.InputFilter = global::TextInputBox.InputFilter2.LeftAndTextChanged;
+        this.fourthCategoryInput.InputFilter = global::TextInputBox.InputFilterKind.LeftAndTextChanged;
         this.fourthCategoryInput.BackColor = Color.White;
         this.fourthCategoryInput.ForeColor = Color.White;
         this.fourthCategoryInput.Location = new Point(472, 0);
@@ -1313,7 +1313,7 @@ public partial class BudgetControl : UserControl, IBudgetView
         // 
         // fifthCategoryInput
         // 
-        this.fifthCategoryInput.InputFilter = global::TextInputBox.InputFilter2.LeftAndTextChanged;
+        this.fifthCategoryInput.InputFilter = global::TextInputBox.InputFilterKind.LeftAndTextChanged;
         this.fifthCategoryInput.BackColor = Color.White;
         this.fifthCategoryInput.ForeColor = Color.White;
         this.fifthCategoryInput.Location = new Point(958, 0);
@@ -1481,7 +1481,7 @@ public partial class BudgetControl : UserControl, IBudgetView
         // 
         // sixthCategoryInput
         // 
-        this.sixthCategoryInput.InputFilter = global::TextInputBox.InputFilter2.LeftAndTextChanged;
+        this.sixthCategoryInput.InputFilter = global::TextInputBox.InputFilterKind.LeftAndTextChanged;
         this.sixthCategoryInput.BackColor = Color.White;
         this.sixthCategoryInput.ForeColor = Color.White;
         this.sixthCategoryInput.Location = new Point(697, 0);
@@ -1649,7 +1649,7 @@ public partial class BudgetControl : UserControl, IBudgetView
         // 
         // seventhCategoryInput
         // 
-        this.seventhCategoryInput.InputFilter = global::TextInputBox.InputFilter2.LeftAndTextChanged;
+        this.seventhCategoryInput.InputFilter = global::TextInputBox.InputFilterKind.LeftAndTextChanged;
         this.seventhCategoryInput.BackColor = Color.White;
         this.seventhCategoryInput.ForeColor = Color.White;
         this.seventhCategoryInput.Location = new Point(958, 0);
@@ -1817,7 +1817,7 @@ public partial class BudgetControl : UserControl, IBudgetView
         // 
         // eighthCategoryInput
         // 
-        this.eighthCategoryInput.InputFilter = global::TextInputBox.InputFilter2.LeftAndTextChanged;
+        this.eighthCategoryInput.InputFilter = global::TextInputBox.InputFilterKind.LeftAndTextChanged;
         this.eighthCategoryInput.BackColor = Color.White;
         this.eighthCategoryInput.ForeColor = Color.White;
         this.eighthCategoryInput.Location = new Point(958, 0);
@@ -1985,7 +1985,7 @@ public partial class BudgetControl : UserControl, IBudgetView
         // 
         // ninthCategoryInput
         // 
-        this.ninthCategoryInput.InputFilter = global::TextInputBox.InputFilter2.LeftAndTextChanged;
+        this.ninthCategoryInput.InputFilter = global::TextInputBox.InputFilterKind.LeftAndTextChanged;
         this.ninthCategoryInput.BackColor = Color.White;
         this.ninthCategoryInput.ForeColor = Color.White;
         this.ninthCategoryInput.Location = new Point(697, 0);
@@ -2153,7 +2153,7 @@ public partial class BudgetControl : UserControl, IBudgetView
         // 
         // tenthCategoryInput
         // 
-        this.tenthCategoryInput.InputFilter = global::TextInputBox.InputFilter2.LeftAndTextChanged;
+        this.tenthCategoryInput.InputFilter = global::TextInputBox.InputFilterKind.LeftAndTextChanged;
         this.tenthCategoryInput.BackColor = Color.White;
         this.tenthCategoryInput.ForeColor = Color.White;
         this.tenthCategoryInput.Location = new Point(472, 0);
@@ -2321,7 +2321,7 @@ public partial class BudgetControl : UserControl, IBudgetView
         // 
         // eleventhCategoryInput
         // 
-        this.eleventhCategoryInput.InputFilter = global::TextInputBox.InputFilter2.LeftAndTextChanged;
+        this.eleventhCategoryInput.InputFilter = global::TextInputBox.InputFilterKind.LeftAndTextChanged;
         this.eleventhCategoryInput.BackColor = Color.White;
         this.eleventhCategoryInput.ForeColor = Color.White;
         this.eleventhCategoryInput.Location = new Point(472, 0);

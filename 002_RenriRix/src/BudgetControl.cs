@@ -541,7 +541,7 @@ public partial class BudgetControl : UserControl, IBudgetView
                         txtDesiredFigureRow.Name = "txtDesiredFigureRow" + i;
                         txtDesiredFigureRow.Size = new Size(66, 54);
                         txtDesiredFigureRow.Location = new Point(left + 4, top);
-                        txtDesiredFigureRow.InputFilter = TextInputBox.InputFilter2.Numeric;
+                        txtDesiredFigureRow.InputFilter = TextInputBox.InputFilterKind.Numeric;
                         txtDesiredFigureRow.Validating += new System.ComponentModel.CancelEventHandler(InputValidators.ValidateDoubleBelowLimit);
                         txtDesiredFigureRow.Leave += new EventHandler(OnPageFieldLeave);
                         txtDesiredFigureRow.TabIndex = tabIndex;

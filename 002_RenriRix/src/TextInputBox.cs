@@ -5,7 +5,7 @@
 /// </summary>
 class TextInputBox : FilteredTextBox
 {
-    internal enum InputFilter2
+    internal enum InputFilterKind
     {
         // No character filter: every key is accepted and the Validating handler checks the value.
         LeftAndTextChanged,
@@ -13,15 +13,15 @@ class TextInputBox : FilteredTextBox
         Numeric
     }
 
-    private InputFilter2 inputFilter;
+    private InputFilterKind inputFilter;
 
-    public new InputFilter2 InputFilter
+    public new InputFilterKind InputFilter
     {
         get { return inputFilter; }
         set
         {
             inputFilter = value;
-            Filter = value == InputFilter2.Numeric ? FilteredTextBox.InputFilter.Decimal : FilteredTextBox.InputFilter.None;
+            Filter = value == InputFilterKind.Numeric ? FilteredTextBox.InputFilter.Decimal : FilteredTextBox.InputFilter.None;
         }
     }
 }
