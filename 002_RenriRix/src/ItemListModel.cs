@@ -6,11 +6,11 @@ using System.Windows.Forms;
 /// Written from its callers (declared nowhere in the first commit).
 /// The pick list ComboBoxControl opens through DialogService.Ipb in place of the native drop-down:
 /// mKb takes the entry texts, ZG lays them out as buttons once the form is shown, and eyx holds the
-/// index picked. The buttons are those of ItemPickerDialog2, hosted in this form.
+/// index picked. The buttons are those of ButtonGridPickerDialog, hosted in this form.
 /// </summary>
 internal class ItemListModel : BaseForm
 {
-    private readonly ItemPickerDialog2 picker;
+    private readonly ButtonGridPickerDialog picker;
 
     public List<string> mKb { get; private set; }
 
@@ -25,7 +25,7 @@ internal class ItemListModel : BaseForm
         ShowInTaskbar = false;
         // ComboBoxControl reads result 6 as "nothing picked"; it stays so unless an entry is picked.
         DialogResult = (DialogResult)6;
-        picker = new ItemPickerDialog2();
+        picker = new ButtonGridPickerDialog();
         picker.Items = mKb;
         picker.SizeChanged += delegate
         {

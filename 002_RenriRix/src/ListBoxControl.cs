@@ -261,7 +261,7 @@ public class ListBoxControl : DropDownBox
 			return;
 		}
 
-		ItemPickerDialog2 frm = new ItemPickerDialog2();
+		ButtonGridPickerDialog frm = new ButtonGridPickerDialog();
 
 		// The dialog gets text copies of the entries in list order, so a picked index maps
 		// straight back to SelectedIndex.
@@ -288,7 +288,7 @@ public class ListBoxControl : DropDownBox
 			return;
 		}
 
-		var transfer = (ItemPickerDialog2)req;
+		var transfer = (ButtonGridPickerDialog)req;
 
 		// An index at or beyond ItemCount is ignored and the selection stays unchanged.
 		if (transfer.SelectedIds[0] < ItemCount)

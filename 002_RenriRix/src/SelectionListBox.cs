@@ -9,7 +9,7 @@ using System.Drawing.Drawing2D;
 /// <summary>
 /// Owner-drawn list box in which indices recorded in TrackedSelection are painted dimmed and cannot
 /// stay selected. Trying to select one raises ItemSelected instead. When ShowListPicker is on, a
-/// click opens an ItemPickerDialog2 rather than selecting directly.
+/// click opens an ButtonGridPickerDialog rather than selecting directly.
 /// </summary>
 public class SelectionListBox : ListBox
 {
@@ -277,7 +277,7 @@ public class SelectionListBox : ListBox
 		// the change handler.
 		selectionTracking = false;
 		this.SelectedIndex = -1;
-		var picker = new ItemPickerDialog2
+		var picker = new ButtonGridPickerDialog
 		{
 			Filter = TrackedSelection,
 			IsMultiSelect = SelectionMode != SelectionMode.One
@@ -320,7 +320,7 @@ public class SelectionListBox : ListBox
 			return;
 		}
 
-		var popup = (ItemPickerDialog2)sender;
+		var popup = (ButtonGridPickerDialog)sender;
 		if (popup.IsMultiSelect)
 		{
 			// The selection is rebuilt while tracking is still off, so each Add is ignored by the

@@ -87,9 +87,9 @@ public class ScreensSettingsTests : IDisposable
 		}
 	}
 
-	private static ItemPickerDialog2 OpenedPicker(Form host) => host.Controls.OfType<ItemPickerDialog2>().Single();
+	private static ButtonGridPickerDialog OpenedPicker(Form host) => host.Controls.OfType<ButtonGridPickerDialog>().Single();
 
-	private static void Pick(ItemPickerDialog2 picker, string item)
+	private static void Pick(ButtonGridPickerDialog picker, string item)
 	{
 		Control button = ((Control)Get(picker, "buttonPanel")).Controls.Cast<Control>().Single(b => b.Text == item);
 		Call(picker, "itemButton_Click", button);
@@ -108,7 +108,7 @@ public class ScreensSettingsTests : IDisposable
 				list.AddItem("Item " + i);
 			}
 			Call(list, "control_Click");
-			ItemPickerDialog2 picker = OpenedPicker(host);
+			ButtonGridPickerDialog picker = OpenedPicker(host);
 			var grid = (Control)Get(picker, "buttonPanel");
 			// 30 items: 7 columns, 21 buttons a page.
 			Assert.Equal(21, grid.Controls.Count);
@@ -126,7 +126,7 @@ public class ScreensSettingsTests : IDisposable
 			Pick(picker, "Item 23");
 			Assert.Equal(DialogResult.OK, picker.DialogResult);
 			Assert.Equal(23, list.SelectedIndex);
-			Assert.Empty(host.Controls.OfType<ItemPickerDialog2>());
+			Assert.Empty(host.Controls.OfType<ButtonGridPickerDialog>());
 		}
 
 		using (var host = new Form())
@@ -136,7 +136,7 @@ public class ScreensSettingsTests : IDisposable
 			list.Items.AddRange(new object[] { "A", "B", "C", "D" });
 			list.TrackedSelection.SelectIndex(0);
 			Call(list, "UI_MetroListBox_MouseDown");
-			ItemPickerDialog2 picker = OpenedPicker(host);
+			ButtonGridPickerDialog picker = OpenedPicker(host);
 			var grid = (Control)Get(picker, "buttonPanel");
 			// A tracked item is shown but cannot be picked.
 			Assert.False(grid.Controls[0].Enabled);

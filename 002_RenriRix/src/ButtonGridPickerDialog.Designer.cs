@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Forms;
 
-partial class ItemPickerDialog2 {
+partial class ButtonGridPickerDialog {
     //Form overrides dispose to clean up the component list.
     [DebuggerNonUserCode()]
     protected override void Dispose(bool disposing) {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-internal partial class ItemPickerDialog2 : DialogBase {
+internal partial class ButtonGridPickerDialog : DialogBase {
     public bool IsMultiSelect { get; set; }
     public List<string> Items { get; set; }
     public List<int> SelectedIds { get; set; }
@@ -12,7 +12,7 @@ internal partial class ItemPickerDialog2 : DialogBase {
     private int maxItem;
     private int pageStart;
 
-    public ItemPickerDialog2() {
+    public ButtonGridPickerDialog() {
         InitializeComponent();
         Items = new List<string>();
         SelectedIds = new List<int>();
