@@ -289,7 +289,7 @@ internal abstract class FeatureLoader
                 }
                 if (parser.Items != null)
                 {
-                    foreach (ItemRecord2 m in parser.Items)
+                    foreach (VesselRecord m in parser.Items)
                     {
                         AddLabeledShape(m);
                     }
@@ -1446,7 +1446,7 @@ internal abstract class FeatureLoader
         }
     }
 
-    private void AddLabeledShape(ItemRecord2 record)
+    private void AddLabeledShape(VesselRecord record)
     {
         string key;
         try

@@ -19,7 +19,7 @@ internal class FileParser : SceneryObject
 
 	public List<ObjectRecord3> TrackObjects = new List<ObjectRecord3>();
 
-	public List<ItemRecord2> Items = new List<ItemRecord2>();
+	public List<VesselRecord> Items = new List<VesselRecord>();
 
 	public List<ModelRecord> Models = new List<ModelRecord>();
 
@@ -231,7 +231,7 @@ internal class FileParser : SceneryObject
 
 	private void LinkItems(SceneryRecord scenery)
 	{
-		foreach (ItemRecord2 item in Items)
+		foreach (VesselRecord item in Items)
 		{
 			// Items with a null or empty title are skipped, so they never attach to a scenery
 			// whose Label is empty.
@@ -637,7 +637,7 @@ internal class FileParser : SceneryObject
 		checked
 		{
 			int length = BitConverter.ToInt32(data, offset + Module1.wr<int>(916024996u));
-			ItemRecord2 record = new ItemRecord2(ByteSlices.Slice(data, offset, length), index + offset, this);
+			VesselRecord record = new VesselRecord(ByteSlices.Slice(data, offset, length), index + offset, this);
 			Items.Add(record);
 			offset += length;
 			return offset;

@@ -1001,7 +1001,7 @@ internal enum SceneryObjectType
     Triangle,
     Comment,
     P3DObject_19,
-    // The scenery-file records' own types (FileParser chain: ObjectRecord, ItemRecord2, StringTableRecord,
+    // The scenery-file records' own types (FileParser chain: ObjectRecord, VesselRecord, StringTableRecord,
     // BoundsRecord, SceneryRecord, TrackRecord), new at the end: no member above is known to match.
     Object,
     Item,

@@ -1,6 +1,6 @@
 using System;
 
-internal sealed class ItemRecord2 : SceneryObject
+internal sealed class VesselRecord : SceneryObject
 {
     private readonly CodeEncoder titleCode;
     private readonly CodeEncoder nameCode;
@@ -139,7 +139,7 @@ internal sealed class ItemRecord2 : SceneryObject
         }
     }
 
-    public ItemRecord2(byte[] b, int i, SceneryObject j) : base()
+    public VesselRecord(byte[] b, int i, SceneryObject j) : base()
     {
         this.titleCode = new CodeEncoder(false);
         this.nameCode = new CodeEncoder(true);
