@@ -86,7 +86,7 @@ internal class SceneryLoader : SceneryNode
             for (int count = Module1.pe<int>(3704882161u); count < this.segment.Length; count += Module1.pn<int>(2084069165u))
             {
                 SceneryRecord item = new SceneryRecord();
-                item.Kind = (ErrorCode2)BitConverter.ToInt32(buffer, offset);
+                item.Kind = (SceneryRecordKind)BitConverter.ToInt32(buffer, offset);
                 item.Id = BitConverter.ToInt32(buffer, offset);
                 item.ItemCount = BitConverter.ToInt32(buffer, offset + Module1.pf<int>(3942905339u));
                 item.DataOffset = BitConverter.ToInt32(buffer, offset + Module1.pe<int>(1350103948u));
@@ -581,11 +581,11 @@ internal class SceneryRecord
     public int ItemCount;
     public int DataOffset;
     public int Length;
-    private ErrorCode2 kind;
+    private SceneryRecordKind kind;
 
     private int id;
 
-    public ErrorCode2 Kind
+    public SceneryRecordKind Kind
     {
         get
         {

@@ -1,7 +1,7 @@
 /// <summary>
-/// Values are sparse and not all in order, and none is 0, so default(ErrorCode2) matches no member.
+/// Values are sparse and not all in order, and none is 0, so default(SceneryRecordKind) matches no member.
 /// </summary>
-internal enum ErrorCode2
+internal enum SceneryRecordKind
 {
     Code3 = 3,
     Code19 = 19,
