@@ -56,7 +56,7 @@ internal sealed class VesselRecord : SceneryObject
     {
         get
         {
-            return (double)(((double)this.ratioTenths) / 10.0);
+            return ((double)this.ratioTenths) / 10.0;
         }
     }
 
