@@ -31,11 +31,11 @@ internal sealed class BoundaryBlock : SceneryObject
         }
     }
 
-    public List<ScenerySlotPair> Children2
+    public List<ScenerySlotPair> BoundaryPoints
     {
         get
         {
-            return this.children2;
+            return this.boundaryPoints;
         }
     }
 
@@ -127,12 +127,12 @@ internal sealed class BoundaryBlock : SceneryObject
         }
         for (int m = Module1.wr<int>(4136959822u); m < i; m += Module1.xf<int>(2291145673u))
         {
-            // Each child goes into both Children and Children2, so both lists hold the same
+            // Each child goes into both Children and BoundaryPoints, so both lists hold the same
             // objects in the same order. Its position is this.index plus its offset inside the
             // record.
             ScenerySlotPair n = new ScenerySlotPair(ByteSlices.Slice(data, j, Module1.ws<int>(835210922u)), this.index + j, this);
             this.Children.Add(n);
-            this.Children2.Add(n);
+            this.BoundaryPoints.Add(n);
             j += Module1.xf<int>(1570778478u);
         }
         // In one version the flag byte has a fixed offset. Otherwise the offset is read from the
@@ -154,7 +154,7 @@ internal sealed class BoundaryBlock : SceneryObject
             this.Id = new Guid(ByteSlices.Slice(data, Module1.wp<int>(3052029646u), Module1.wp<int>(208447598u)));
         }
     }
-    private readonly List<ScenerySlotPair> children2 = new List<ScenerySlotPair>();
+    private readonly List<ScenerySlotPair> boundaryPoints = new List<ScenerySlotPair>();
     private readonly FormatVersion formatVersion;
     private StatusCode state;
     private Guid id;

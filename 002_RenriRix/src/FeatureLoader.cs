@@ -1314,9 +1314,9 @@ internal abstract class FeatureLoader
                 boundary.Material = Appearance.None;
             }
             // A boundary whose item has no children keeps Points as null.
-            if (item.Children2 != null)
+            if (item.BoundaryPoints != null)
             {
-                foreach (ScenerySlotPair pair in item.Children2)
+                foreach (ScenerySlotPair pair in item.BoundaryPoints)
                 {
                     Vertex vertex = new Vertex { Y = pair.ExtentY, X = pair.ExtentZ };
                     if (boundary.Points == null)
