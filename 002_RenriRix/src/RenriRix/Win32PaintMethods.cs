@@ -13,11 +13,11 @@ namespace RenriRix
         /// The const fields are fixed into callers when they are built. The static readonly fields
         /// below are read when the program runs.
         /// </summary>
-        public const int gfA = 15;
+        public const int PaintMessageId = 15;
 
-        public const int C2C = 133;
+        public const int NonClientPaintMessageId = 133;
 
-        public const int eel = 312;
+        public const int StaticColorMessageId = 312;
 
         private Win32PaintMethods()
         {
