@@ -24,17 +24,17 @@ namespace RenriRix
         }
 
         /// <summary>
-        /// The handle this returns must be passed back to RfB with the same window, or the device
+        /// The handle this returns must be passed back to ReleaseDeviceContext with the same window, or the device
         /// context is never freed.
         /// </summary>
         [DllImport("User32.dll", EntryPoint = "GetWindowDC", CharSet = CharSet.Auto)]
-        public static extern IntPtr wFA(IntPtr hWnd);
+        public static extern IntPtr GetWindowDeviceContext(IntPtr hWnd);
 
         [DllImport("User32.dll", EntryPoint = "ReleaseDC", CharSet = CharSet.Auto)]
-        public static extern IntPtr RfB(IntPtr hWnd, IntPtr hDC);
+        public static extern IntPtr ReleaseDeviceContext(IntPtr hWnd, IntPtr hDC);
 
         [DllImport("user32.dll", EntryPoint = "RedrawWindow")]
-        public static extern bool yrA(IntPtr hWnd, IntPtr updateRect, IntPtr updateRegion, Win32PaintMethods.RedrawOptions flags);
+        public static extern bool RedrawWithOptions(IntPtr hWnd, IntPtr updateRect, IntPtr updateRegion, Win32PaintMethods.RedrawOptions flags);
 
         /// <summary>
         /// This packs a point into one int as Y*1024+X. For example, (5, 3) gives 3077. It keeps
@@ -46,47 +46,47 @@ namespace RenriRix
         }
 
         [DllImport("gdi32.dll", EntryPoint = "SetBkColor")]
-        public static extern uint t8A(IntPtr hDC, int color);
+        public static extern uint SetDeviceBackColor(IntPtr hDC, int color);
 
         [DllImport("gdi32.dll", EntryPoint = "CreateSolidBrush")]
-        public static extern IntPtr AhC(int color);
+        public static extern IntPtr CreateFillBrush(int color);
 
         [DllImport("User32.dll", EntryPoint = "GetClassName", CharSet = CharSet.Auto)]
-        public static extern int Xt(IntPtr hWnd, char[] className, int maxCount);
+        public static extern int ReadWindowClassName(IntPtr hWnd, char[] className, int maxCount);
 
         [DllImport("User32.dll", EntryPoint = "GetWindow", CharSet = CharSet.Auto)]
-        public static extern IntPtr Fs(IntPtr hWnd, int command);
+        public static extern IntPtr GetRelatedWindow(IntPtr hWnd, int command);
 
         [DllImport("User32.dll", EntryPoint = "IsWindowVisible", CharSet = CharSet.Auto)]
-        public static extern bool eem(IntPtr hWnd);
+        public static extern bool IsWindowShown(IntPtr hWnd);
 
         /// <summary>
         /// Windows fills this as left, top, right, bottom, so Width and Height of the result hold
         /// the right and bottom edges, not sizes.
         /// </summary>
         [DllImport("user32.dll", EntryPoint = "GetClientRect", CharSet = CharSet.Auto)]
-        public static extern int EWB(IntPtr hWnd, [In] [Out] ref Rectangle rect);
+        public static extern int ReadClientRect(IntPtr hWnd, [In] [Out] ref Rectangle rect);
 
         [DllImport("user32.dll", EntryPoint = "InvalidateRect", CharSet = CharSet.Auto)]
-        public static extern bool kYA(IntPtr hWnd, ref Rectangle rect, bool erase);
+        public static extern bool InvalidateArea(IntPtr hWnd, ref Rectangle rect, bool erase);
 
         [DllImport("user32.dll", EntryPoint = "ValidateRect", CharSet = CharSet.Auto)]
-        public static extern bool mgB(IntPtr hWnd, ref Rectangle rect);
+        public static extern bool ValidateArea(IntPtr hWnd, ref Rectangle rect);
 
         [DllImport("user32.dll", EntryPoint = "GetWindowRect", CharSet = CharSet.Auto)]
-        internal static extern bool x0b(IntPtr hWnd, [In] [Out] ref Rectangle rect);
+        internal static extern bool ReadWindowRect(IntPtr hWnd, [In] [Out] ref Rectangle rect);
 
         [DllImport("user32.dll", EntryPoint = "SendMessage", CharSet = CharSet.Auto)]
-        public static extern IntPtr nQb(IntPtr hWnd, int message, int wParam, int lParam);
+        public static extern IntPtr SendWindowMessage(IntPtr hWnd, int message, int wParam, int lParam);
 
         /// <summary>
         /// The struct is passed by reference because the call writes the message into it.
         /// </summary>
         [DllImport("user32.dll", EntryPoint = "PeekMessage", CharSet = CharSet.Auto)]
-        public static extern bool een([In] [Out] ref Win32PaintMethods.WindowMessage message, HandleRef hWnd, int filterMin, int filterMax, int removeFlags);
+        public static extern bool PeekWindowMessage([In] [Out] ref Win32PaintMethods.WindowMessage message, HandleRef hWnd, int filterMin, int filterMax, int removeFlags);
 
         [DllImport("user32.dll", EntryPoint = "ReleaseCapture")]
-        public static extern bool Cbd();
+        public static extern bool ReleaseMouseCapture();
 
         /// <summary>
         /// These are bit flags, so values are combined with the | operator. Each one is a distinct
