@@ -40,7 +40,7 @@ namespace RenriRix
         /// This packs a point into one int as Y*1024+X. For example, (5, 3) gives 3077. It keeps
         /// the two apart only while X stays between 0 and 1023.
         /// </summary>
-        public static int MLB(Point point)
+        public static int PackPoint(Point point)
         {
             return point.Y * 1024 + point.X;
         }
