@@ -115,19 +115,19 @@ namespace RenriRix
         /// </summary>
         public struct WindowMessage
         {
-            public IntPtr B5D;
+            public IntPtr WindowHandle;
 
-            public int uUb;
+            public int MessageId;
 
-            public IntPtr DVd;
+            public IntPtr WordParam;
 
-            public IntPtr aWB;
+            public IntPtr LongParam;
 
-            public int eP;
+            public int PostedTime;
 
-            public int Lvb;
+            public int CursorX;
 
-            public int zsB;
+            public int CursorY;
         }
 
         public static readonly int eei = 15;
