@@ -95,18 +95,18 @@ namespace RenriRix
         [Flags]
         public enum RedrawOptions : uint
         {
-            eeo = 1,
-            d3b = 2,
-            OvB = 4,
-            qLb = 8,
-            eep = 16,
-            vMb = 32,
-            Ds = 64,
-            eeq = 128,
-            TXb = 256,
-            UmB = 512,
-            ehD = 1024,
-            maB = 2048
+            MarkInvalid = 1,
+            ForceInternalPaint = 2,
+            EraseBackground = 4,
+            MarkValid = 8,
+            SkipInternalPaint = 16,
+            SkipErase = 32,
+            SkipChildren = 64,
+            IncludeChildren = 128,
+            PaintNow = 256,
+            EraseBackgroundNow = 512,
+            IncludeFrame = 1024,
+            SkipFrame = 2048
         }
 
         /// <summary>
