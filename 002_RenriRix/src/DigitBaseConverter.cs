@@ -7,29 +7,29 @@ internal sealed class DigitBaseConverter
     }
 
     /// <summary>
-    /// Reads b's decimal digits as base-26 digits. For example, 12 becomes 1*26+2 = 28.
+    /// Reads value's decimal digits as base-26 digits. For example, 12 becomes 1*26+2 = 28.
     /// </summary>
-    public static uint DecimalDigitsAsBase26(uint b)
+    public static uint DecimalDigitsAsBase26(uint value)
     {
-        return Convert(b, 10u, 26u);
+        return Convert(value, 10u, 26u);
     }
 
-    public static uint Base26DigitsAsDecimal(uint b)
+    public static uint Base26DigitsAsDecimal(uint value)
     {
-        return Convert(b, 26u, 10u);
+        return Convert(value, 26u, 10u);
     }
 
     /// <summary>
     /// Recursive digit regrouping. Zero returns 0, and results can wrap past uint.MaxValue without
     /// an error.
     /// </summary>
-    private static uint Convert(uint b, uint c, uint e)
+    private static uint Convert(uint value, uint fromBase, uint toBase)
     {
-        uint num = b % c;
-        uint num2 = b / c;
+        uint num = value % fromBase;
+        uint num2 = value / fromBase;
         if (num2 != 0u || num != 0u)
         {
-            return Convert(num2, c, e) * e + num;
+            return Convert(num2, fromBase, toBase) * toBase + num;
         }
         return 0u;
     }
