@@ -406,7 +406,7 @@ internal partial class ApproachMonitor : ThemedControl
             this.barI.Enabled = true;
             this.barG.Enabled = true;
             this.barF.Enabled = true;
-            this.copyButton.Enabled = true;
+            this.terrainRequestLabel.Enabled = true;
             this.axisY.Enabled = true;
             this.axisX.Enabled = true;
             this.axisInfo.Enabled = true;
@@ -416,7 +416,7 @@ internal partial class ApproachMonitor : ThemedControl
             this.barI.Enabled = false;
             this.barG.Enabled = false;
             this.barF.Enabled = false;
-            this.copyButton.Enabled = false;
+            this.terrainRequestLabel.Enabled = false;
             this.axisY.Enabled = false;
             this.axisX.Enabled = false;
             this.axisInfo.Enabled = false;

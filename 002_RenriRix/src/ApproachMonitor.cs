@@ -79,7 +79,7 @@ internal partial class ApproachMonitor : ThemedControl
     private ThemedCheckBox axisX;
     private ThemedCheckBox axisY;
     private ThemedButton barG;
-    private ThemedLabel copyButton;
+    private ThemedLabel terrainRequestLabel;
     private ThemedButton barH;
     private ThemedButton barI;
     private Timer playTimer;
