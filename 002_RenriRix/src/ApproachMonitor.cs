@@ -30,7 +30,7 @@ internal partial class ApproachMonitor : ThemedControl
     private bool hasReportedError;
     private System.ComponentModel.IContainer components;
     private DesignTabPage dataScale;
-    private DesignTabPage alertScale;
+    private DesignTabPage flightInfoTab;
     private Chart OverviewChart;
     private Chart DetailChart;
     private ThemedGroupBox palette;
