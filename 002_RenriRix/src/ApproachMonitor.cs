@@ -29,7 +29,7 @@ internal partial class ApproachMonitor : ThemedControl
     private CalibrationResult currentResult;
     private bool hasReportedError;
     private System.ComponentModel.IContainer components;
-    private DesignTabPage dataScale;
+    private DesignTabPage perfTab;
     private DesignTabPage flightInfoTab;
     private Chart OverviewChart;
     private Chart DetailChart;
@@ -258,7 +258,7 @@ internal partial class ApproachMonitor : ThemedControl
 
     private void ApplyPresenter()
     {
-        presenter.SelectedPage = dataScale;
+        presenter.SelectedPage = perfTab;
     }
 
     private void OnChartsChanged()
