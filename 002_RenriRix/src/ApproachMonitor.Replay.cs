@@ -424,7 +424,7 @@ internal partial class ApproachMonitor : ThemedControl
     }
     private void OnLoadClick(object s, EventArgs e)
     {
-        this.buttonStateHelper.SetItemState(this.barA, false);
+        this.buttonStateHelper.SetItemState(this.importTrackButton, false);
         System.Windows.Forms.OpenFileDialog openFileDialog = new System.Windows.Forms.OpenFileDialog
         {
             Title = "Import a TRACK file",

@@ -68,7 +68,7 @@ internal partial class ApproachMonitor : ThemedControl
     private ContentPanel chartHost;
     private TableLayoutPanel bottomPanel;
     private ContentPanel secondaryGauge;
-    private ThemedButton barA;
+    private ThemedButton importTrackButton;
     private ThemedButton barB;
     private ThemedButton barC;
     private ThemedButton barD;
