@@ -257,7 +257,7 @@ internal partial class ApproachMonitor : ThemedControl
     {
         this.playTimer.Enabled = false;
         this.UpdateButtonStates();
-        this.buttonStateHelper.SetItemState(this.barB, false);
+        this.buttonStateHelper.SetItemState(this.pauseReplayButton, false);
     }
     private void OnLastClick(object s, EventArgs e)
     {
@@ -348,7 +348,7 @@ internal partial class ApproachMonitor : ThemedControl
         replayTrackBar.Maximum = tmpValue < 0 ? 0 : tmpValue;
     }
     /// <summary>
-    /// There are three modes. Recording disables all navigation, replay leaves only barB enabled,
+    /// There are three modes. Recording disables all navigation, replay leaves only pauseReplayButton enabled,
     /// and idle enables navigation by page position. The last block depends only on whether rows
     /// exist.
     /// </summary>
@@ -359,7 +359,7 @@ internal partial class ApproachMonitor : ThemedControl
             this.barH.Text = "Stop";
             this.barD.Enabled = false;
             this.barE.Enabled = false;
-            this.barB.Enabled = false;
+            this.pauseReplayButton.Enabled = false;
             this.barC.Enabled = false;
             this.replayTrackBar.Enabled = false;
         }
@@ -370,7 +370,7 @@ internal partial class ApproachMonitor : ThemedControl
             {
                 this.barD.Enabled = false;
                 this.barE.Enabled = false;
-                this.barB.Enabled = true;
+                this.pauseReplayButton.Enabled = true;
                 this.barC.Enabled = false;
                 this.replayTrackBar.Enabled = false;
             }
@@ -398,7 +398,7 @@ internal partial class ApproachMonitor : ThemedControl
                     this.barC.Enabled = false;
                     this.replayTrackBar.Enabled = false;
                 }
-                this.barB.Enabled = false;
+                this.pauseReplayButton.Enabled = false;
             }
         }
         if (this.dataRows.Count > 0)

@@ -69,7 +69,7 @@ internal partial class ApproachMonitor : ThemedControl
     private TableLayoutPanel bottomPanel;
     private ContentPanel secondaryGauge;
     private ThemedButton importTrackButton;
-    private ThemedButton barB;
+    private ThemedButton pauseReplayButton;
     private ThemedButton barC;
     private ThemedButton barD;
     private ThemedButton barE;
