@@ -262,7 +262,7 @@ internal partial class ApproachMonitor : ThemedControl
     private void OnLastClick(object s, EventArgs e)
     {
         ShowPage(replayTrackBar.Maximum);
-        this.buttonStateHelper.SetItemState(this.barC, false);
+        this.buttonStateHelper.SetItemState(this.goToLastButton, false);
     }
     private void OnTrackBarScroll(object s, ScrollEventArgs e)
     {
@@ -360,7 +360,7 @@ internal partial class ApproachMonitor : ThemedControl
             this.barD.Enabled = false;
             this.barE.Enabled = false;
             this.pauseReplayButton.Enabled = false;
-            this.barC.Enabled = false;
+            this.goToLastButton.Enabled = false;
             this.replayTrackBar.Enabled = false;
         }
         else
@@ -371,7 +371,7 @@ internal partial class ApproachMonitor : ThemedControl
                 this.barD.Enabled = false;
                 this.barE.Enabled = false;
                 this.pauseReplayButton.Enabled = true;
-                this.barC.Enabled = false;
+                this.goToLastButton.Enabled = false;
                 this.replayTrackBar.Enabled = false;
             }
             else
@@ -382,12 +382,12 @@ internal partial class ApproachMonitor : ThemedControl
                     if (this.currentPage < this.replayTrackBar.Maximum)
                     {
                         this.barE.Enabled = true;
-                        this.barC.Enabled = true;
+                        this.goToLastButton.Enabled = true;
                     }
                     else
                     {
                         this.barE.Enabled = false;
-                        this.barC.Enabled = false;
+                        this.goToLastButton.Enabled = false;
                     }
                     this.replayTrackBar.Enabled = true;
                 }
@@ -395,7 +395,7 @@ internal partial class ApproachMonitor : ThemedControl
                 {
                     this.barD.Enabled = false;
                     this.barE.Enabled = false;
-                    this.barC.Enabled = false;
+                    this.goToLastButton.Enabled = false;
                     this.replayTrackBar.Enabled = false;
                 }
                 this.pauseReplayButton.Enabled = false;

@@ -70,7 +70,7 @@ internal partial class ApproachMonitor : ThemedControl
     private ContentPanel secondaryGauge;
     private ThemedButton importTrackButton;
     private ThemedButton pauseReplayButton;
-    private ThemedButton barC;
+    private ThemedButton goToLastButton;
     private ThemedButton barD;
     private ThemedButton barE;
     private HorizontalScrollBar replayTrackBar;
