@@ -244,7 +244,7 @@ internal partial class ApproachMonitor : ThemedControl
     private void OnFirstClick(object s, EventArgs e)
     {
         ShowPage(0);
-        this.buttonStateHelper.SetItemState(this.barD, false);
+        this.buttonStateHelper.SetItemState(this.goToFirstButton, false);
     }
     private void OnPreviousClick(object s, EventArgs e)
     {
@@ -357,7 +357,7 @@ internal partial class ApproachMonitor : ThemedControl
         if (this.isLoaded)
         {
             this.barH.Text = "Stop";
-            this.barD.Enabled = false;
+            this.goToFirstButton.Enabled = false;
             this.barE.Enabled = false;
             this.pauseReplayButton.Enabled = false;
             this.goToLastButton.Enabled = false;
@@ -368,7 +368,7 @@ internal partial class ApproachMonitor : ThemedControl
             this.barH.Text = "Record";
             if (this.playTimer.Enabled)
             {
-                this.barD.Enabled = false;
+                this.goToFirstButton.Enabled = false;
                 this.barE.Enabled = false;
                 this.pauseReplayButton.Enabled = true;
                 this.goToLastButton.Enabled = false;
@@ -378,7 +378,7 @@ internal partial class ApproachMonitor : ThemedControl
             {
                 if (this.dataRows.Count > 0)
                 {
-                    this.barD.Enabled = this.currentPage > 0;
+                    this.goToFirstButton.Enabled = this.currentPage > 0;
                     if (this.currentPage < this.replayTrackBar.Maximum)
                     {
                         this.barE.Enabled = true;
@@ -393,7 +393,7 @@ internal partial class ApproachMonitor : ThemedControl
                 }
                 else
                 {
-                    this.barD.Enabled = false;
+                    this.goToFirstButton.Enabled = false;
                     this.barE.Enabled = false;
                     this.goToLastButton.Enabled = false;
                     this.replayTrackBar.Enabled = false;

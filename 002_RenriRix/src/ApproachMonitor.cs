@@ -71,7 +71,7 @@ internal partial class ApproachMonitor : ThemedControl
     private ThemedButton importTrackButton;
     private ThemedButton pauseReplayButton;
     private ThemedButton goToLastButton;
-    private ThemedButton barD;
+    private ThemedButton goToFirstButton;
     private ThemedButton barE;
     private HorizontalScrollBar replayTrackBar;
     private ThemedCheckBox axisInfo;
