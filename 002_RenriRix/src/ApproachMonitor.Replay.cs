@@ -251,7 +251,7 @@ internal partial class ApproachMonitor : ThemedControl
         // Starts timed replay; each tick advances one page.
         this.playTimer.Enabled = true;
         this.UpdateButtonStates();
-        this.buttonStateHelper.SetItemState(this.barE, false);
+        this.buttonStateHelper.SetItemState(this.startReplayButton, false);
     }
     private void OnPlayPauseClick(object s, EventArgs e)
     {
@@ -358,7 +358,7 @@ internal partial class ApproachMonitor : ThemedControl
         {
             this.barH.Text = "Stop";
             this.goToFirstButton.Enabled = false;
-            this.barE.Enabled = false;
+            this.startReplayButton.Enabled = false;
             this.pauseReplayButton.Enabled = false;
             this.goToLastButton.Enabled = false;
             this.replayTrackBar.Enabled = false;
@@ -369,7 +369,7 @@ internal partial class ApproachMonitor : ThemedControl
             if (this.playTimer.Enabled)
             {
                 this.goToFirstButton.Enabled = false;
-                this.barE.Enabled = false;
+                this.startReplayButton.Enabled = false;
                 this.pauseReplayButton.Enabled = true;
                 this.goToLastButton.Enabled = false;
                 this.replayTrackBar.Enabled = false;
@@ -381,12 +381,12 @@ internal partial class ApproachMonitor : ThemedControl
                     this.goToFirstButton.Enabled = this.currentPage > 0;
                     if (this.currentPage < this.replayTrackBar.Maximum)
                     {
-                        this.barE.Enabled = true;
+                        this.startReplayButton.Enabled = true;
                         this.goToLastButton.Enabled = true;
                     }
                     else
                     {
-                        this.barE.Enabled = false;
+                        this.startReplayButton.Enabled = false;
                         this.goToLastButton.Enabled = false;
                     }
                     this.replayTrackBar.Enabled = true;
@@ -394,7 +394,7 @@ internal partial class ApproachMonitor : ThemedControl
                 else
                 {
                     this.goToFirstButton.Enabled = false;
-                    this.barE.Enabled = false;
+                    this.startReplayButton.Enabled = false;
                     this.goToLastButton.Enabled = false;
                     this.replayTrackBar.Enabled = false;
                 }

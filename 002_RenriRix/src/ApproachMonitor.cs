@@ -72,7 +72,7 @@ internal partial class ApproachMonitor : ThemedControl
     private ThemedButton pauseReplayButton;
     private ThemedButton goToLastButton;
     private ThemedButton goToFirstButton;
-    private ThemedButton barE;
+    private ThemedButton startReplayButton;
     private HorizontalScrollBar replayTrackBar;
     private ThemedCheckBox axisInfo;
     private ThemedButton barF;
