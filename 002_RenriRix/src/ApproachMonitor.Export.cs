@@ -15,7 +15,7 @@ internal partial class ApproachMonitor : ThemedControl
   /// </summary>
   private void ExportToFile(object sender, EventArgs e)
   {
-    buttonStateHelper.SetItemState(barF, Module1.xf<int>(887652438u) != 0);
+    buttonStateHelper.SetItemState(exportReportButton, Module1.xf<int>(887652438u) != 0);
 
     SaveFileDialog dialog = new SaveFileDialog();
     dialog.Filter = Module1.xf<string>(2554830450u);

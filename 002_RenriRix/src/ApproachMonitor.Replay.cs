@@ -405,7 +405,7 @@ internal partial class ApproachMonitor : ThemedControl
         {
             this.barI.Enabled = true;
             this.barG.Enabled = true;
-            this.barF.Enabled = true;
+            this.exportReportButton.Enabled = true;
             this.terrainRequestLabel.Enabled = true;
             this.axisY.Enabled = true;
             this.axisX.Enabled = true;
@@ -415,7 +415,7 @@ internal partial class ApproachMonitor : ThemedControl
         {
             this.barI.Enabled = false;
             this.barG.Enabled = false;
-            this.barF.Enabled = false;
+            this.exportReportButton.Enabled = false;
             this.terrainRequestLabel.Enabled = false;
             this.axisY.Enabled = false;
             this.axisX.Enabled = false;

@@ -75,7 +75,7 @@ internal partial class ApproachMonitor : ThemedControl
     private ThemedButton startReplayButton;
     private HorizontalScrollBar replayTrackBar;
     private ThemedCheckBox axisInfo;
-    private ThemedButton barF;
+    private ThemedButton exportReportButton;
     private ThemedCheckBox axisX;
     private ThemedCheckBox axisY;
     private ThemedButton barG;
