@@ -404,7 +404,7 @@ internal partial class ApproachMonitor : ThemedControl
         if (this.dataRows.Count > 0)
         {
             this.barI.Enabled = true;
-            this.barG.Enabled = true;
+            this.exportTrackButton.Enabled = true;
             this.exportReportButton.Enabled = true;
             this.terrainRequestLabel.Enabled = true;
             this.axisY.Enabled = true;
@@ -414,7 +414,7 @@ internal partial class ApproachMonitor : ThemedControl
         else
         {
             this.barI.Enabled = false;
-            this.barG.Enabled = false;
+            this.exportTrackButton.Enabled = false;
             this.exportReportButton.Enabled = false;
             this.terrainRequestLabel.Enabled = false;
             this.axisY.Enabled = false;
@@ -567,7 +567,7 @@ internal partial class ApproachMonitor : ThemedControl
     /// <param name="e"></param>
     private void OnExportClick(object s, EventArgs e)
     {
-        buttonStateHelper.SetItemState(this.barG, false);
+        buttonStateHelper.SetItemState(this.exportTrackButton, false);
         if (this.dataRows.Count == 0)
         {
             actionDispatcher.ShowDialog(this, "There is no data to save", "Empty Data", MessageIcon.None, MessageButtons.Info, null);

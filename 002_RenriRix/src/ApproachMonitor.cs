@@ -78,7 +78,7 @@ internal partial class ApproachMonitor : ThemedControl
     private ThemedButton exportReportButton;
     private ThemedCheckBox axisX;
     private ThemedCheckBox axisY;
-    private ThemedButton barG;
+    private ThemedButton exportTrackButton;
     private ThemedLabel terrainRequestLabel;
     private ThemedButton barH;
     private ThemedButton barI;
