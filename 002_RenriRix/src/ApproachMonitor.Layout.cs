@@ -48,7 +48,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.axisY = new ThemedCheckBox();
 		this.exportTrackButton = new ThemedButton();
 		this.terrainRequestLabel = new ThemedLabel();
-		this.barH = new ThemedButton();
+		this.recordTrackButton = new ThemedButton();
 		this.chartHost = new ContentPanel();
 		this.inactiveChartPanel = new TableLayoutPanel();
 		this.PrimaryChart = new System.Windows.Forms.DataVisualization.Charting.Chart();
@@ -184,7 +184,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.secondaryGauge.Controls.Add(this.axisY);
 		this.secondaryGauge.Controls.Add(this.exportTrackButton);
 		this.secondaryGauge.Controls.Add(this.terrainRequestLabel);
-		this.secondaryGauge.Controls.Add(this.barH);
+		this.secondaryGauge.Controls.Add(this.recordTrackButton);
 		this.secondaryGauge.Location = new Point(Module1.xf<int>(1570778478u), Module1.xa<int>(3608459004u));
 		this.secondaryGauge.Name = "panel3";
 		this.secondaryGauge.Size = new Size(Module1.xf<int>(1574607857u), Module1.wp<int>(2397429223u));
@@ -314,13 +314,13 @@ internal partial class ApproachMonitor : ThemedControl
 		this.terrainRequestLabel.TabIndex = Module1.xf<int>(740353192u);
 		this.terrainRequestLabel.Text = "Terrain request";
 		this.terrainRequestLabel.TextAlign = (ContentAlignment)Module1.xa<int>(4245706707u);
-		this.barH.FlatStyle = (FlatStyle)Module1.xf<int>(887652438u);
-		this.barH.Location = new Point(Module1.xa<int>(3702629010u), Module1.ws<int>(458507554u));
-		this.barH.Name = "pictureBox2";
-		this.barH.Size = new Size(Module1.xa<int>(1679944173u), Module1.wr<int>(2411424471u));
-		this.barH.TabIndex = Module1.wp<int>(3761960705u);
-		this.barH.UseVisualStyleBackColor = (Module1.wp<int>(2385525470u) != 0);
-		this.barH.Click += this.OnPlayClick;
+		this.recordTrackButton.FlatStyle = (FlatStyle)Module1.xf<int>(887652438u);
+		this.recordTrackButton.Location = new Point(Module1.xa<int>(3702629010u), Module1.ws<int>(458507554u));
+		this.recordTrackButton.Name = "pictureBox2";
+		this.recordTrackButton.Size = new Size(Module1.xa<int>(1679944173u), Module1.wr<int>(2411424471u));
+		this.recordTrackButton.TabIndex = Module1.wp<int>(3761960705u);
+		this.recordTrackButton.UseVisualStyleBackColor = (Module1.wp<int>(2385525470u) != 0);
+		this.recordTrackButton.Click += this.OnPlayClick;
 		this.chartHost.Anchor = (AnchorStyles)Module1.wp<int>(1707117541u);
 		this.chartHost.Controls.Add(this.inactiveChartPanel);
 		this.chartHost.Location = new Point(Module1.wr<int>(455725366u), Module1.xf<int>(887652438u));

@@ -239,7 +239,7 @@ internal partial class ApproachMonitor : ThemedControl
 
         this.playTimer.Enabled = false;
         UpdateButtonStates();
-        this.buttonStateHelper.SetItemState(this.barH, false);
+        this.buttonStateHelper.SetItemState(this.recordTrackButton, false);
     }
     private void OnFirstClick(object s, EventArgs e)
     {
@@ -356,7 +356,7 @@ internal partial class ApproachMonitor : ThemedControl
     {
         if (this.isLoaded)
         {
-            this.barH.Text = "Stop";
+            this.recordTrackButton.Text = "Stop";
             this.goToFirstButton.Enabled = false;
             this.startReplayButton.Enabled = false;
             this.pauseReplayButton.Enabled = false;
@@ -365,7 +365,7 @@ internal partial class ApproachMonitor : ThemedControl
         }
         else
         {
-            this.barH.Text = "Record";
+            this.recordTrackButton.Text = "Record";
             if (this.playTimer.Enabled)
             {
                 this.goToFirstButton.Enabled = false;

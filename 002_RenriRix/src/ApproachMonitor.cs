@@ -80,7 +80,7 @@ internal partial class ApproachMonitor : ThemedControl
     private ThemedCheckBox axisY;
     private ThemedButton exportTrackButton;
     private ThemedLabel terrainRequestLabel;
-    private ThemedButton barH;
+    private ThemedButton recordTrackButton;
     private ThemedButton barI;
     private Timer playTimer;
     private ContentPanel gaugeMain;
