@@ -282,7 +282,7 @@ internal partial class ApproachMonitor : ThemedControl
     private void OnClearClick(object s, EventArgs e)
     {
         ResetData(); // Clear track data
-        this.buttonStateHelper.SetItemState(this.barI, false);
+        this.buttonStateHelper.SetItemState(this.clearTrackButton, false);
     }
     private void ResetData()
     {
@@ -403,7 +403,7 @@ internal partial class ApproachMonitor : ThemedControl
         }
         if (this.dataRows.Count > 0)
         {
-            this.barI.Enabled = true;
+            this.clearTrackButton.Enabled = true;
             this.exportTrackButton.Enabled = true;
             this.exportReportButton.Enabled = true;
             this.terrainRequestLabel.Enabled = true;
@@ -413,7 +413,7 @@ internal partial class ApproachMonitor : ThemedControl
         }
         else
         {
-            this.barI.Enabled = false;
+            this.clearTrackButton.Enabled = false;
             this.exportTrackButton.Enabled = false;
             this.exportReportButton.Enabled = false;
             this.terrainRequestLabel.Enabled = false;

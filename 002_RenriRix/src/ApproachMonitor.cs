@@ -81,7 +81,7 @@ internal partial class ApproachMonitor : ThemedControl
     private ThemedButton exportTrackButton;
     private ThemedLabel terrainRequestLabel;
     private ThemedButton recordTrackButton;
-    private ThemedButton barI;
+    private ThemedButton clearTrackButton;
     private Timer playTimer;
     private ContentPanel gaugeMain;
     private ThemedLabel indicatorA;
