@@ -131,8 +131,8 @@ internal partial class ApproachMonitor : ThemedControl
 		}
 		document.DefaultPageSettings.Landscape = Module1.ws<int>(3943356771u) != 0; document.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(PrintChartsPage);
 		PrintHelper.PrintAndNotify(this, document, Module1.xa<string>(573407244u));
-		// Runs after PrintAndNotify returns, to reset barJ's state.
-		buttonStateHelper.SetItemState(barJ, Module1.wp<int>(3761960705u) != 0);
+		// Runs after PrintAndNotify returns, to reset printChartsButton's state.
+		buttonStateHelper.SetItemState(printChartsButton, Module1.wp<int>(3761960705u) != 0);
 	}
 
 	void PrintChartsPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)

@@ -87,7 +87,7 @@ internal partial class ApproachMonitor : ThemedControl
     private ThemedLabel indicatorA;
     private ThemedLabel indicatorB;
     private ThemedLabel gaugeAlert;
-    private ThemedButton barJ;
+    private ThemedButton printChartsButton;
     private ThemedButton barK;
     private ThemedButton barL;
     private ContentPanel gaugeSide;
