@@ -210,7 +210,7 @@ internal partial class ApproachMonitor : ThemedControl
 		}
 		document.DefaultPageSettings.Landscape = Module1.wr<int>(3293658459u) != 0; document.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(PrintDetailPage);
 		PrintHelper.PrintAndNotify(this, document, Module1.wp<string>(2240620854u));
-		buttonStateHelper.SetItemState(barK, Module1.ws<int>(458507554u) != 0);
+		buttonStateHelper.SetItemState(printDetailButton, Module1.ws<int>(458507554u) != 0);
 	}
 
 	/// <summary>
@@ -517,7 +517,7 @@ internal partial class ApproachMonitor : ThemedControl
 	void ApplyAnchors()
 	{
 		this.bottomPanel.Anchor = (System.Windows.Forms.AnchorStyles)Module1.xf<int>(3085995178u);
-		this.barK.Anchor = (System.Windows.Forms.AnchorStyles)Module1.xf<int>(1354556860u);
+		this.printDetailButton.Anchor = (System.Windows.Forms.AnchorStyles)Module1.xf<int>(1354556860u);
 		this.barL.Anchor = (System.Windows.Forms.AnchorStyles)Module1.xf<int>(1354556860u);
 	}
 
@@ -554,20 +554,20 @@ internal partial class ApproachMonitor : ThemedControl
 	}
 
 	/// <summary>
-	/// Deactivate brings gaugeMain, barK and barL to the front, and Activate sends them to the
+	/// Deactivate brings gaugeMain, printDetailButton and barL to the front, and Activate sends them to the
 	/// back.
 	/// </summary>
 	public override void Deactivate()
 	{
 		this.gaugeMain.BringToFront();
-		this.barK.BringToFront();
+		this.printDetailButton.BringToFront();
 		this.barL.BringToFront();
 	}
 
 	public override void Activate()
 	{
 		this.gaugeMain.SendToBack();
-		this.barK.SendToBack();
+		this.printDetailButton.SendToBack();
 		this.barL.SendToBack();
 	}
 }

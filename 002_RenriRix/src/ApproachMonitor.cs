@@ -88,7 +88,7 @@ internal partial class ApproachMonitor : ThemedControl
     private ThemedLabel indicatorB;
     private ThemedLabel gaugeAlert;
     private ThemedButton printChartsButton;
-    private ThemedButton barK;
+    private ThemedButton printDetailButton;
     private ThemedButton barL;
     private ContentPanel gaugeSide;
     private ThemedLabel hintLabel;
