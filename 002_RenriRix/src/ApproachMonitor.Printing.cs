@@ -518,7 +518,7 @@ internal partial class ApproachMonitor : ThemedControl
 	{
 		this.bottomPanel.Anchor = (System.Windows.Forms.AnchorStyles)Module1.xf<int>(3085995178u);
 		this.printDetailButton.Anchor = (System.Windows.Forms.AnchorStyles)Module1.xf<int>(1354556860u);
-		this.barL.Anchor = (System.Windows.Forms.AnchorStyles)Module1.xf<int>(1354556860u);
+		this.clearReadingsButton.Anchor = (System.Windows.Forms.AnchorStyles)Module1.xf<int>(1354556860u);
 	}
 
 	void OnCenterLegendClick(object sender, System.EventArgs e)
@@ -554,20 +554,20 @@ internal partial class ApproachMonitor : ThemedControl
 	}
 
 	/// <summary>
-	/// Deactivate brings gaugeMain, printDetailButton and barL to the front, and Activate sends them to the
+	/// Deactivate brings gaugeMain, printDetailButton and clearReadingsButton to the front, and Activate sends them to the
 	/// back.
 	/// </summary>
 	public override void Deactivate()
 	{
 		this.gaugeMain.BringToFront();
 		this.printDetailButton.BringToFront();
-		this.barL.BringToFront();
+		this.clearReadingsButton.BringToFront();
 	}
 
 	public override void Activate()
 	{
 		this.gaugeMain.SendToBack();
 		this.printDetailButton.SendToBack();
-		this.barL.SendToBack();
+		this.clearReadingsButton.SendToBack();
 	}
 }

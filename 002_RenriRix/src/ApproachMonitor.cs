@@ -89,7 +89,7 @@ internal partial class ApproachMonitor : ThemedControl
     private ThemedLabel gaugeAlert;
     private ThemedButton printChartsButton;
     private ThemedButton printDetailButton;
-    private ThemedButton barL;
+    private ThemedButton clearReadingsButton;
     private ContentPanel gaugeSide;
     private ThemedLabel hintLabel;
     private ThemedLabel PrimaryBadge;
@@ -787,7 +787,7 @@ internal partial class ApproachMonitor : ThemedControl
     private void OnRestartRequested(object sender, EventArgs e)
     {
         ClearReadings();
-        buttonStateHelper.SetItemState(barL, Module1.xa<int>(3702629010) != 0);
+        buttonStateHelper.SetItemState(clearReadingsButton, Module1.xa<int>(3702629010) != 0);
     }
 
     private void UpdateTooltips()
