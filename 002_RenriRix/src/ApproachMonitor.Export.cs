@@ -504,11 +504,11 @@ internal partial class ApproachMonitor : ThemedControl
   }
 
   /// <summary>
-  /// Chart-area export follows axisY. The three handlers do the reverse of SyncCheckBoxes.
+  /// Chart-area export follows shadowsCheckBox. The three handlers do the reverse of SyncCheckBoxes.
   /// </summary>
   private void MarkersCheckedChanged(object sender, EventArgs e)
   {
-    exportOptions.EnableShadows = axisY.Checked;
+    exportOptions.EnableShadows = shadowsCheckBox.Checked;
   }
 
   private void RangesCheckedChanged(object sender, EventArgs e)
@@ -527,7 +527,7 @@ internal partial class ApproachMonitor : ThemedControl
   /// </summary>
   private void SyncCheckBoxes()
   {
-    axisY.Checked = exportOptions.EnableShadows;
+    shadowsCheckBox.Checked = exportOptions.EnableShadows;
     axisX.Checked = exportOptions.EnableAntialiasing;
     axisInfo.Checked = exportOptions.EnableVsync;
   }

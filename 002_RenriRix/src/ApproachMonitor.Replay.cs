@@ -407,7 +407,7 @@ internal partial class ApproachMonitor : ThemedControl
             this.exportTrackButton.Enabled = true;
             this.exportReportButton.Enabled = true;
             this.terrainRequestLabel.Enabled = true;
-            this.axisY.Enabled = true;
+            this.shadowsCheckBox.Enabled = true;
             this.axisX.Enabled = true;
             this.axisInfo.Enabled = true;
         }
@@ -417,7 +417,7 @@ internal partial class ApproachMonitor : ThemedControl
             this.exportTrackButton.Enabled = false;
             this.exportReportButton.Enabled = false;
             this.terrainRequestLabel.Enabled = false;
-            this.axisY.Enabled = false;
+            this.shadowsCheckBox.Enabled = false;
             this.axisX.Enabled = false;
             this.axisInfo.Enabled = false;
         }

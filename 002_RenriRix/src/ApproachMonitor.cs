@@ -77,7 +77,7 @@ internal partial class ApproachMonitor : ThemedControl
     private ThemedCheckBox axisInfo;
     private ThemedButton exportReportButton;
     private ThemedCheckBox axisX;
-    private ThemedCheckBox axisY;
+    private ThemedCheckBox shadowsCheckBox;
     private ThemedButton exportTrackButton;
     private ThemedLabel terrainRequestLabel;
     private ThemedButton recordTrackButton;
