@@ -2,14 +2,14 @@ using FlightControl;
 using System;
 
 /// <summary>
-/// Sorts by Total read in the Primary unit, so entries stored in different units still compare on
+/// Sorts by BaseHeight read in the Primary unit, so entries stored in different units still compare on
 /// one scale.
 /// </summary>
 internal class CloudLayerEntry : IComparable
 {
 	private readonly AppContext context;
 
-	private Measure total;
+	private Measure baseHeight;
 
 	private int sequence;
 
@@ -33,15 +33,15 @@ internal class CloudLayerEntry : IComparable
 
 	private Measure tax;
 
-	public Measure Total
+	public Measure BaseHeight
 	{
 		get
 		{
-			return this.total;
+			return this.baseHeight;
 		}
 		set
 		{
-			this.total = value;
+			this.baseHeight = value;
 		}
 	}
 
@@ -178,7 +178,7 @@ internal class CloudLayerEntry : IComparable
 	}
 
 	/// <summary>
-	/// All strings start empty rather than null. Total and Tax are signed and Discount is not, so
+	/// All strings start empty rather than null. BaseHeight and Tax are signed and Discount is not, so
 	/// Discount cannot be combined with them through + or -.
 	/// </summary>
 	public CloudLayerEntry()
@@ -191,19 +191,19 @@ internal class CloudLayerEntry : IComparable
 		this.description = string.Empty;
 		this.tag = string.Empty;
 		this.memo = string.Empty;
-		this.Total = new Measure(true);
+		this.BaseHeight = new Measure(true);
 		this.Discount = new Measure(false);
 		this.Tax = new Measure(true);
 	}
 
 	public override string ToString()
 	{
-		// When XeA is 0, the tax is shown after the total. Otherwise only the total and the unit
+		// When XeA is 0, the tax is shown after the base height. Otherwise only the base height and the unit
 		// suffix are shown.
 		if (this.context.Simulation.Settings.Control.Mode == 0)
 		{
 			string[] array = new string[5];
-			array[0] = Formatter.FormatRatioRounded(this.Total.Primary, 0, true, 1);
+			array[0] = Formatter.FormatRatioRounded(this.BaseHeight.Primary, 0, true, 1);
 			array[1] = " ";
 			array[2] = Formatter.FormatRatioRounded(this.Tax.Primary, 0, false, 1);
 			array[3] = " ";
@@ -212,7 +212,7 @@ internal class CloudLayerEntry : IComparable
 		}
 		return string.Concat(new string[]
 		{
-			Formatter.FormatRatioRounded(this.Total.Primary, 0, true, 1),
+			Formatter.FormatRatioRounded(this.BaseHeight.Primary, 0, true, 1),
 			" ",
 			Formatter.RatioUnitSuffix()
 		});
@@ -223,6 +223,6 @@ internal class CloudLayerEntry : IComparable
 	/// </summary>
 	public int CompareTo(object obj)
 	{
-		return this.Total.Primary.CompareTo(((CloudLayerEntry)obj).Total.Primary);
+		return this.BaseHeight.Primary.CompareTo(((CloudLayerEntry)obj).BaseHeight.Primary);
 	}
 }

@@ -387,7 +387,7 @@ internal partial class MetarUpdater
 
                 // After sorting, a layer whose base is less than 2 above the previous one is a
                 // duplicate. Only the last one found is removed, after the loop.
-                if (i > 0 && cloud.Total.Primary - box.Segments[i - 1].Total.Primary < 2.0)
+                if (i > 0 && cloud.BaseHeight.Primary - box.Segments[i - 1].BaseHeight.Primary < 2.0)
                     duplicate = i;
 
                 if (string.IsNullOrEmpty(cloud.Memo))
@@ -498,7 +498,7 @@ internal partial class MetarUpdater
                 {
                     CloudLayerEntry item = new CloudLayerEntry
                     {
-                        Total =
+                        BaseHeight =
                         {
                             Primary = box.Brackets[1].Value.Primary
                         },
@@ -512,7 +512,7 @@ internal partial class MetarUpdater
                     box.Segments.Add(item);
                     item = new CloudLayerEntry
                     {
-                        Total =
+                        BaseHeight =
                         {
                             Primary = box.Brackets[3].Value.Primary
                         },
@@ -529,12 +529,12 @@ internal partial class MetarUpdater
                 {
                     // With one or two cloud layers present, exactly one more is added. It goes at
                     // whichever of brackets 1 and 3 lies farther from the first layer's base.
-                    double lowDistance = Math.Abs(box.Segments[0].Total.Primary - box.Brackets[1].Value.Primary);
-                    double highDistance = Math.Abs(box.Segments[0].Total.Primary - box.Brackets[3].Value.Primary);
+                    double lowDistance = Math.Abs(box.Segments[0].BaseHeight.Primary - box.Brackets[1].Value.Primary);
+                    double highDistance = Math.Abs(box.Segments[0].BaseHeight.Primary - box.Brackets[3].Value.Primary);
                     double baseAltitude = lowDistance < highDistance ? box.Brackets[3].Value.Primary : box.Brackets[1].Value.Primary;
                     CloudLayerEntry item = new CloudLayerEntry
                     {
-                        Total =
+                        BaseHeight =
                         {
                             Primary = baseAltitude
                         },

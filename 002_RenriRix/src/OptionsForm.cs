@@ -245,7 +245,7 @@ internal partial class OptionsForm : DialogBase {
     }
 
     private void UpdateRangeTexts() {
-        lowerTextBox.Text = Formatter.FormatRatioRounded(settings.Total.Primary - Offset, Module1.wr<int>(4136959822u), Module1.ws<int>(458507554u) != 0, Module1.ws<int>(2248877741u));
+        lowerTextBox.Text = Formatter.FormatRatioRounded(settings.BaseHeight.Primary - Offset, Module1.wr<int>(4136959822u), Module1.ws<int>(458507554u) != 0, Module1.ws<int>(2248877741u));
         upperTextBox.Text = Formatter.FormatRatioRounded(settings.Tax.Primary - Offset, Module1.xf<int>(887652438u), Module1.ws<int>(458507554u) != 0, Module1.ws<int>(2248877741u));
     }
 
@@ -521,10 +521,10 @@ internal partial class OptionsForm : DialogBase {
     /// kept when the memo changes.
     /// </summary>
     private void ApplyDefaultRange() {
-        if (settings.Total.Primary > Module1.wp<double>(4109045452u)) {
+        if (settings.BaseHeight.Primary > Module1.wp<double>(4109045452u)) {
             return;
         }
-        settings.Total.Primary = BaseValue;
+        settings.BaseHeight.Primary = BaseValue;
         // The upper limit starts DefaultSpacing above the lower one, so it already meets the
         // MinimumSpacing rule.
         settings.Tax.Primary = BaseValue + DefaultSpacing;
@@ -537,15 +537,15 @@ internal partial class OptionsForm : DialogBase {
         double value = Math.Round((Formatter.ParseRatioBase(lowerTextBox.Text) + Offset) / Module1.xf<double>(280123303u)) * Module1.xf<double>(280123303u);
         // Validated fires on every focus loss. If the typed text rounds back to the stored value,
         // Modified is left untouched.
-        if (settings.Total.Primary == value) {
+        if (settings.BaseHeight.Primary == value) {
             return;
         }
-        settings.Total.Primary = value;
+        settings.BaseHeight.Primary = value;
         // The upper limit must stay at least MinimumSpacing above the lower one. When the new
         // lower limit crowds it, the upper limit is pushed up to the lower limit plus
         // DefaultSpacing.
-        if (settings.Tax.Primary < settings.Total.Primary + MinimumSpacing) {
-            settings.Tax.Primary = settings.Total.Primary + DefaultSpacing;
+        if (settings.Tax.Primary < settings.BaseHeight.Primary + MinimumSpacing) {
+            settings.Tax.Primary = settings.BaseHeight.Primary + DefaultSpacing;
         }
         // Rewrites both boxes so they show the rounded value and any limit that was pushed.
         UpdateRangeTexts();
@@ -562,12 +562,12 @@ internal partial class OptionsForm : DialogBase {
         settings.Tax.Primary = value;
         // Mirror of the lower-limit rule. A crowded lower limit is pulled down to the upper limit
         // minus DefaultSpacing.
-        if (settings.Total.Primary > settings.Tax.Primary - MinimumSpacing) {
-            settings.Total.Primary = settings.Tax.Primary - DefaultSpacing;
+        if (settings.BaseHeight.Primary > settings.Tax.Primary - MinimumSpacing) {
+            settings.BaseHeight.Primary = settings.Tax.Primary - DefaultSpacing;
             // If the larger gap would drop the lower limit below the floor, the smaller
             // MinimumSpacing gap is used instead, which still satisfies the spacing rule.
-            if (settings.Total.Primary < Module1.ws<double>(363988649u)) {
-                settings.Total.Primary = settings.Tax.Primary - MinimumSpacing;
+            if (settings.BaseHeight.Primary < Module1.ws<double>(363988649u)) {
+                settings.BaseHeight.Primary = settings.Tax.Primary - MinimumSpacing;
             }
         }
         UpdateRangeTexts();

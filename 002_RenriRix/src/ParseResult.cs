@@ -578,20 +578,20 @@ internal class ParseResult
 					// scaled by a constant factor.
 					if (captures[Module1.xf<int>(3096000459u)] == Module1.xf<string>(3608767851u))
 					{
-						annotation2.Total.Primary = Module1.ws<double>(978515405u);
+						annotation2.BaseHeight.Primary = Module1.ws<double>(978515405u);
 						annotation2.Sequence = Module1.ws<int>(2179059372u);
 					}
 					else if (captures[Module1.xf<int>(3096000459u)] == Module1.ws<string>(4102785215u))
 					{
-						annotation2.Total.Primary = Module1.xf<double>(3292211515u);
+						annotation2.BaseHeight.Primary = Module1.xf<double>(3292211515u);
 					}
 					else if (captures[Module1.ws<int>(2398735737u)] == Module1.ws<string>(2934867549u))
 					{
-						annotation2.Total.Primary = Module1.wr<double>(3980634091u);
+						annotation2.BaseHeight.Primary = Module1.wr<double>(3980634091u);
 					}
 					else if (captures[Module1.xf<int>(3096000459u)] != string.Empty)
 					{
-						annotation2.Total.Primary = Convert.ToDouble(captures[Module1.wp<int>(1931967580u)], this.context.Simulation.NumberFormat) * Module1.xf<double>(280123303u);
+						annotation2.BaseHeight.Primary = Convert.ToDouble(captures[Module1.wp<int>(1931967580u)], this.context.Simulation.NumberFormat) * Module1.xf<double>(280123303u);
 					}
 					if (captures[Module1.wr<int>(2373059199u)] != string.Empty)
 					{
@@ -1136,7 +1136,7 @@ internal class ParseResult
 					{
 						segmentText += annotation.Memo;
 					}
-					double total = annotation.Total.Primary;
+					double total = annotation.BaseHeight.Primary;
 					if (mode == ReportMode.Raw)
 					{
 						// In Raw mode the segment total is printed relative to the base value.
@@ -1995,7 +1995,7 @@ internal class ParseResult
 					// by the memo text receives codeText. Braces that do not form a valid
 					// placeholder make string.Format throw FormatException, which ends the whole
 					// method through the outer catch.
-					segmentText = string.Format(segmentText, (object)codeText) + string.Format(Module1.wp<string>(3240230471u), (object)(annotation.Total - this.Base));
+					segmentText = string.Format(segmentText, (object)codeText) + string.Format(Module1.wp<string>(3240230471u), (object)(annotation.BaseHeight - this.Base));
 					// Tax is shown only in long form, and only when a forecast exists or the
 					// simulation setting matches.
 					if (!shortForm && (Forecast != null || (int)this.context.Simulation.Settings.Control.Mode == Module1.xf<int>(2291145673u)))

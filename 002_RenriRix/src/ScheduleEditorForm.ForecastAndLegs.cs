@@ -68,7 +68,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                 Log.Debug("unknown type:{0}, value:{1}", record.Code, record.Precision);
                 break;
         }
-        pageRangeStartBox.Text = Formatter.FormatRatioRounded(record.Total.Primary, 0, false, 1);
+        pageRangeStartBox.Text = Formatter.FormatRatioRounded(record.BaseHeight.Primary, 0, false, 1);
         pageRangeEndBox.Text = Formatter.FormatRatioRounded(record.Tax.Primary, 0, false, 1);
 
         pageEditButton.Enabled = true;
@@ -87,7 +87,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         // and selected through RefreshRecords.
         record = new CloudLayerEntry();
 
-        record.Total.Primary = 0.0;
+        record.BaseHeight.Primary = 0.0;
         record.Tax.Primary = 60.0;
         record.Memo = "WAYPOINT";
         record.Code = "Custom";
@@ -178,13 +178,13 @@ internal partial class ScheduleEditorForm : ThemedControl
         // "North" is checked before parsing and stored as 0.
         if (pageRangeStartBox.Text == "North")
         {
-            record.Total.Primary = 0.0;
+            record.BaseHeight.Primary = 0.0;
         }
         else
         {
             // Rounds to the nearest 10. Math.Round uses banker's rounding by default, so "47"
             // gives 50 and "45" gives 4.5, then 4, then 40.
-            record.Total.Primary = Math.Round(Formatter.ParseRatioBase(pageRangeStartBox.Text) / 10.0) * 10.0;
+            record.BaseHeight.Primary = Math.Round(Formatter.ParseRatioBase(pageRangeStartBox.Text) / 10.0) * 10.0;
         }
 
         RefreshRecords(record);
@@ -791,7 +791,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         {
             var section = (CloudLayerEntry)detailSource.DataSource;
 
-            sectionStartBox.Text = Formatter.FormatRatioRounded(section.Total.Primary, 0, false, 1);
+            sectionStartBox.Text = Formatter.FormatRatioRounded(section.BaseHeight.Primary, 0, false, 1);
             sectionEndBox.Text = Formatter.FormatRatioRounded(section.Tax.Primary, 0, false, 1);
 
             // Precision 1 to 8 selects its category directly, so 3 gives index 2. Only outside
@@ -951,7 +951,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         // Same defaults as a new record except Memo and Code.
         var section = new CloudLayerEntry();
 
-        section.Total.Primary = 0.0;
+        section.BaseHeight.Primary = 0.0;
         section.Tax.Primary = 60.0;
 
         section.Memo = "OBSTACLE";
@@ -997,12 +997,12 @@ internal partial class ScheduleEditorForm : ThemedControl
         // "North" is stored here as 360, not as 0.
         if (sectionStartBox.Text == "North")
         {
-            section.Total.Primary = 360.0;
+            section.BaseHeight.Primary = 360.0;
         }
         else
         {
             // Nearest 10 with banker's rounding, as for the record start value.
-            section.Total.Primary = Math.Round(Formatter.ParseRatioBase(sectionStartBox.Text) / 10.0) * 10.0;
+            section.BaseHeight.Primary = Math.Round(Formatter.ParseRatioBase(sectionStartBox.Text) / 10.0) * 10.0;
         }
 
         RefreshSections(section);

@@ -230,8 +230,8 @@ internal partial class ScheduleEditorForm : ThemedControl
                 return;
             }
 
-            // Discount takes the dialog's Total, so after an edit both hold the same value.
-            options.Settings.Discount.Primary = options.Settings.Total.Primary;
+            // Discount takes the dialog's BaseHeight, so after an edit both hold the same value.
+            options.Settings.Discount.Primary = options.Settings.BaseHeight.Primary;
 
             RefreshScreen(true);
         }
@@ -769,7 +769,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         // assigned back to document.Segments.
         document.Segments = document.Segments.Except(removed).ToList();
 
-        // Sorting must come before LayoutRows, because that step reads the next row's Total to
+        // Sorting must come before LayoutRows, because that step reads the next row's BaseHeight to
         // bound each row's Tax.
         document.Segments.Sort();
         LayoutRows();
@@ -798,17 +798,17 @@ internal partial class ScheduleEditorForm : ThemedControl
 
             if (index + 1 < document.Segments.Count)
             {
-                double j = document.Segments[index + 1].Total.Primary;
-                // Tax stops just below the next row's Total but never goes more than 0.5 above its
-                // own. Total 2.0 with a next Total of 2.3 gives 2.299999; with a next Total of 4.0
-                // it gives 2.5. Two rows with equal Totals leave Tax 0.000001 below the row's own
-                // Total.
-                segment.Tax.Primary = Math.Min(j - 0.000001, segment.Total.Primary + 0.5);
+                double j = document.Segments[index + 1].BaseHeight.Primary;
+                // Tax stops just below the next row's BaseHeight but never goes more than 0.5 above its
+                // own. BaseHeight 2.0 with a next BaseHeight of 2.3 gives 2.299999; with a next BaseHeight of 4.0
+                // it gives 2.5. Two rows with equal base heights leave Tax 0.000001 below the row's own
+                // BaseHeight.
+                segment.Tax.Primary = Math.Min(j - 0.000001, segment.BaseHeight.Primary + 0.5);
             }
             else
             {
-                // The last row has no successor, so it gets a fixed span: Total 2.0 gives Tax 3.5.
-                segment.Tax.Primary = segment.Total.Primary + 1.5;
+                // The last row has no successor, so it gets a fixed span: BaseHeight 2.0 gives Tax 3.5.
+                segment.Tax.Primary = segment.BaseHeight.Primary + 1.5;
             }
         }
     }
@@ -838,7 +838,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
         CloudLayerEntry row = (CloudLayerEntry)recordBinder.DataSource;
 
-        recordCostBox.Text = Formatter.FormatRatioRounded(row.Total.Primary, 0, false, 1);
+        recordCostBox.Text = Formatter.FormatRatioRounded(row.BaseHeight.Primary, 0, false, 1);
 
         // This condition holds only for Precision 1, which selects index 4. Any other Precision is
         // decided by Memo.

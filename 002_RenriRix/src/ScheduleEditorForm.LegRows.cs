@@ -217,9 +217,9 @@ internal partial class ScheduleEditorForm : ThemedControl
         }
         if (result != string.Empty)
         {
-            // Distance from the document base to the segment total, clamped at zero so a segment
-            // already passed gets no prefix. For example, Total 40 and Base 28 put 12 before "nm".
-            double remaining = Math.Max(segment.Total.Primary - this.document.Base.Primary, 0.0);
+            // Distance from the document base to the segment base height, clamped at zero so a segment
+            // already passed gets no prefix. For example, BaseHeight 40 and Base 28 put 12 before "nm".
+            double remaining = Math.Max(segment.BaseHeight.Primary - this.document.Base.Primary, 0.0);
             if (remaining > 0.0)
             {
                 result = Formatter.FormatRatioRounded(remaining, 0, true, 1) + "nm " + result;
@@ -710,7 +710,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             SortableReading reading = this.document.Grid.Readings[index];
             CloudLayerEntry segment = this.document.Segments[0];
             sample.Value.Primary = (double)step;
-            segment.Total.Primary = (double)step;
+            segment.BaseHeight.Primary = (double)step;
             // The segment window runs from the step distance to that distance plus
             // MetarUpdater.StepMargin.
             segment.Tax.Primary = (double)step + MetarUpdater.StepMargin;
@@ -996,7 +996,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             SortableReading reading = this.document.Grid.Readings[index];
             CloudLayerEntry segment = this.document.Segments[1];
             sample.Value.Primary = (double)step;
-            segment.Total.Primary = (double)step;
+            segment.BaseHeight.Primary = (double)step;
             segment.Tax.Primary = (double)step + MetarUpdater.StepMargin;
             int primaryIndex = this.primaryIndex.SelectedIndex + 1;
             ForecastPeriod primaryLeg = this.document.Legs[primaryIndex];

@@ -7,7 +7,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 {
 	private void OnAddRecord(object b, EventArgs i)
 	{
-		// Starts from the highest Tax or Total over all segments. It stays at the seed value when
+		// Starts from the highest Tax or BaseHeight over all segments. It stays at the seed value when
 		// the list is empty or no value exceeds it.
 		double j = Module1.wp<double>(4109045452u);
 		foreach (CloudLayerEntry n in this.document.Segments)
@@ -16,14 +16,14 @@ internal partial class ScheduleEditorForm : ThemedControl
 			{
 				j = n.Tax.Primary;
 			}
-			if (n.Total.Primary > j)
+			if (n.BaseHeight.Primary > j)
 			{
-				j = n.Total.Primary;
+				j = n.BaseHeight.Primary;
 			}
 		}
 		CloudLayerEntry k = new CloudLayerEntry();
-		k.Total.Primary = j;
-		// Tax is placed a fixed step above the shared starting value, which Total and Discount
+		k.BaseHeight.Primary = j;
+		// Tax is placed a fixed step above the shared starting value, which BaseHeight and Discount
 		// both take.
 		k.Tax.Primary = j + Module1.xa<double>(3078055011u);
 		k.Memo = Module1.wr<string>(3886188080u);
@@ -65,13 +65,13 @@ internal partial class ScheduleEditorForm : ThemedControl
 		// One fixed text stores a fixed value instead of being parsed.
 		if (this.recordCostBox.Text == Module1.ws<string>(2934867549u))
 		{
-			j.Total.Primary = Module1.xa<double>(262242835u);
+			j.BaseHeight.Primary = Module1.xa<double>(262242835u);
 		}
 		else
 		{
 			// Divides, rounds to a whole number and scales back. Math.Round uses
 			// round-half-to-even, so a quotient of 2.5 becomes 2 and 3.5 becomes 4.
-			j.Total.Primary = System.Math.Round(Formatter.ParseRatioBase(this.recordCostBox.Text) / Module1.ws<double>(978515405u)) * Module1.wr<double>(419117909u);
+			j.BaseHeight.Primary = System.Math.Round(Formatter.ParseRatioBase(this.recordCostBox.Text) / Module1.ws<double>(978515405u)) * Module1.wr<double>(419117909u);
 		}
 		this.RebuildRowGrid(j);
 	}

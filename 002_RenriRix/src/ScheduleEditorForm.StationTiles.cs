@@ -245,7 +245,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 			ParameterHelpers.ResetDisplayOptions(annotation);
 			// The top is elevation plus the row, and the second bound is 500 above that. For
 			// example, elevation 1000 and row 3000 give 4000 and 4500.
-			annotation.Total.Amount = elevation + cell.Row;
+			annotation.BaseHeight.Amount = elevation + cell.Row;
 			annotation.Tax.Amount = elevation + cell.Row + 500.0;
 			annotation.Precision = 250;
 			annotation.Code = "(C:0, E:0)";
@@ -276,8 +276,8 @@ internal partial class ScheduleEditorForm : ThemedControl {
 				result.Segments.Clear();
 				annotation = new CloudLayerEntry();
 				ParameterHelpers.ResetDisplayOptions(annotation);
-				annotation.Total.Amount = elevation + cell.Row;
-				annotation.Tax.Amount = annotation.Total.Amount + 1.0;
+				annotation.BaseHeight.Amount = elevation + cell.Row;
+				annotation.Tax.Amount = annotation.BaseHeight.Amount + 1.0;
 				annotation.Precision = 3;
 				annotation.Code = "(S:0°)";
 				annotation.Memo = "OK? Click again...";

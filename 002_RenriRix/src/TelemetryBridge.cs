@@ -962,7 +962,7 @@ class TelemetryBridge: ServiceClient {
                             segment.Precision = 8;
                         }
                     }
-                    segment.Total.Primary = GetDouble(""+suffix);
+                    segment.BaseHeight.Primary = GetDouble(""+suffix);
                     segment.Tax.Primary = GetDouble(""+suffix);
                     report.Segments.Add(segment);
                 }
@@ -1181,7 +1181,7 @@ class TelemetryBridge: ServiceClient {
                             Send(""+suffix, 1, false);
                         }
                     }
-                    Send(""+suffix, segment.Total.Primary, false);
+                    Send(""+suffix, segment.BaseHeight.Primary, false);
                     Send(""+suffix, segment.Tax.Primary, false);
                 } else {
                     Send(""+suffix, 0, false);

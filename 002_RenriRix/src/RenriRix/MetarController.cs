@@ -1086,7 +1086,7 @@ namespace RenriRix
                     {
                         // Y and Z are shifted by the YOffset of the root node. For example, Y 100
                         // with YOffset −20 is stored as 80.
-                        viewObject.Total.Primary = y + offset;
+                        viewObject.BaseHeight.Primary = y + offset;
                     }
                     string zText = objectNode.Attributes?.GetNamedItem(@"Z")?.InnerText;
                     int z;
@@ -1310,9 +1310,9 @@ namespace RenriRix
                     {
                         // Objects are skipped when FH is one of the listed names, or when the two
                         // scA values differ by less than 0.01.
-                        if (!(viewObject.Memo == @"COA" || viewObject.Memo == "Invis" || viewObject.Memo == @"HAVOK_ShowDamage_DontViewer" || Math.Abs(viewObject.Total.Primary - viewObject.Tax.Primary) < 0.01))
+                        if (!(viewObject.Memo == @"COA" || viewObject.Memo == "Invis" || viewObject.Memo == @"HAVOK_ShowDamage_DontViewer" || Math.Abs(viewObject.BaseHeight.Primary - viewObject.Tax.Primary) < 0.01))
                         {
-                            string line = string.Format(WeatherQueryTemplates.CloudLayerLine, GetCloudTypeCode(viewObject.Code), Math.Round(viewObject.Total.Primary), Math.Round(viewObject.Tax.Primary), GetLightCode(viewObject.Precision, viewObject.Memo), GetMarkCode(viewObject.Label), GetSurfaceCode(viewObject.Note), GetEffectCode(viewObject.Reference), GetDamageCode(viewObject.Description));
+                            string line = string.Format(WeatherQueryTemplates.CloudLayerLine, GetCloudTypeCode(viewObject.Code), Math.Round(viewObject.BaseHeight.Primary), Math.Round(viewObject.Tax.Primary), GetLightCode(viewObject.Precision, viewObject.Memo), GetMarkCode(viewObject.Label), GetSurfaceCode(viewObject.Note), GetEffectCode(viewObject.Reference), GetDamageCode(viewObject.Description));
                             smokes = smokes + line + Environment.NewLine;
                         }
                     }
