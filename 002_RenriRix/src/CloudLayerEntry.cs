@@ -31,7 +31,7 @@ internal class CloudLayerEntry : IComparable
 
 	private string memo;
 
-	private Measure tax;
+	private Measure topHeight;
 
 	public Measure BaseHeight
 	{
@@ -165,20 +165,20 @@ internal class CloudLayerEntry : IComparable
 		}
 	}
 
-	public Measure Tax
+	public Measure TopHeight
 	{
 		get
 		{
-			return this.tax;
+			return this.topHeight;
 		}
 		set
 		{
-			this.tax = value;
+			this.topHeight = value;
 		}
 	}
 
 	/// <summary>
-	/// All strings start empty rather than null. BaseHeight and Tax are signed and Discount is not, so
+	/// All strings start empty rather than null. BaseHeight and TopHeight are signed and Discount is not, so
 	/// Discount cannot be combined with them through + or -.
 	/// </summary>
 	public CloudLayerEntry()
@@ -193,19 +193,19 @@ internal class CloudLayerEntry : IComparable
 		this.memo = string.Empty;
 		this.BaseHeight = new Measure(true);
 		this.Discount = new Measure(false);
-		this.Tax = new Measure(true);
+		this.TopHeight = new Measure(true);
 	}
 
 	public override string ToString()
 	{
-		// When XeA is 0, the tax is shown after the base height. Otherwise only the base height and the unit
+		// When XeA is 0, the top height is shown after the base height. Otherwise only the base height and the unit
 		// suffix are shown.
 		if (this.context.Simulation.Settings.Control.Mode == 0)
 		{
 			string[] array = new string[5];
 			array[0] = Formatter.FormatRatioRounded(this.BaseHeight.Primary, 0, true, 1);
 			array[1] = " ";
-			array[2] = Formatter.FormatRatioRounded(this.Tax.Primary, 0, false, 1);
+			array[2] = Formatter.FormatRatioRounded(this.TopHeight.Primary, 0, false, 1);
 			array[3] = " ";
 			array[4] = Formatter.RatioUnitSuffix();
 			return string.Concat(array);

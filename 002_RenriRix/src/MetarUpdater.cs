@@ -502,7 +502,7 @@ internal partial class MetarUpdater
                         {
                             Primary = box.Brackets[1].Value.Primary
                         },
-                        Tax =
+                        TopHeight =
                         {
                             Primary = box.Brackets[1].Value.Primary + StepMargin
                         }
@@ -516,7 +516,7 @@ internal partial class MetarUpdater
                         {
                             Primary = box.Brackets[3].Value.Primary
                         },
-                        Tax =
+                        TopHeight =
                         {
                             Primary = box.Brackets[3].Value.Primary + StepMargin
                         }
@@ -538,7 +538,7 @@ internal partial class MetarUpdater
                         {
                             Primary = baseAltitude
                         },
-                        Tax =
+                        TopHeight =
                         {
                             Primary = baseAltitude + StepMargin
                         }

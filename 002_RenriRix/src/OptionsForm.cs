@@ -246,7 +246,7 @@ internal partial class OptionsForm : DialogBase {
 
     private void UpdateRangeTexts() {
         lowerTextBox.Text = Formatter.FormatRatioRounded(settings.BaseHeight.Primary - Offset, Module1.wr<int>(4136959822u), Module1.ws<int>(458507554u) != 0, Module1.ws<int>(2248877741u));
-        upperTextBox.Text = Formatter.FormatRatioRounded(settings.Tax.Primary - Offset, Module1.xf<int>(887652438u), Module1.ws<int>(458507554u) != 0, Module1.ws<int>(2248877741u));
+        upperTextBox.Text = Formatter.FormatRatioRounded(settings.TopHeight.Primary - Offset, Module1.xf<int>(887652438u), Module1.ws<int>(458507554u) != 0, Module1.ws<int>(2248877741u));
     }
 
     private void MemoButton1_Click(object sender, EventArgs e) {
@@ -527,7 +527,7 @@ internal partial class OptionsForm : DialogBase {
         settings.BaseHeight.Primary = BaseValue;
         // The upper limit starts DefaultSpacing above the lower one, so it already meets the
         // MinimumSpacing rule.
-        settings.Tax.Primary = BaseValue + DefaultSpacing;
+        settings.TopHeight.Primary = BaseValue + DefaultSpacing;
     }
 
     private void LowerTextBox_Validated(object sender, EventArgs e) {
@@ -544,8 +544,8 @@ internal partial class OptionsForm : DialogBase {
         // The upper limit must stay at least MinimumSpacing above the lower one. When the new
         // lower limit crowds it, the upper limit is pushed up to the lower limit plus
         // DefaultSpacing.
-        if (settings.Tax.Primary < settings.BaseHeight.Primary + MinimumSpacing) {
-            settings.Tax.Primary = settings.BaseHeight.Primary + DefaultSpacing;
+        if (settings.TopHeight.Primary < settings.BaseHeight.Primary + MinimumSpacing) {
+            settings.TopHeight.Primary = settings.BaseHeight.Primary + DefaultSpacing;
         }
         // Rewrites both boxes so they show the rounded value and any limit that was pushed.
         UpdateRangeTexts();
@@ -556,18 +556,18 @@ internal partial class OptionsForm : DialogBase {
         // Same display-to-stored round trip as the lower box, using the upper box's own rounding
         // constants.
         double value = Math.Round((Formatter.ParseRatioBase(upperTextBox.Text) + Offset) / Module1.ws<double>(978515405u)) * Module1.wr<double>(419117909u);
-        if (settings.Tax.Primary == value) {
+        if (settings.TopHeight.Primary == value) {
             return;
         }
-        settings.Tax.Primary = value;
+        settings.TopHeight.Primary = value;
         // Mirror of the lower-limit rule. A crowded lower limit is pulled down to the upper limit
         // minus DefaultSpacing.
-        if (settings.BaseHeight.Primary > settings.Tax.Primary - MinimumSpacing) {
-            settings.BaseHeight.Primary = settings.Tax.Primary - DefaultSpacing;
+        if (settings.BaseHeight.Primary > settings.TopHeight.Primary - MinimumSpacing) {
+            settings.BaseHeight.Primary = settings.TopHeight.Primary - DefaultSpacing;
             // If the larger gap would drop the lower limit below the floor, the smaller
             // MinimumSpacing gap is used instead, which still satisfies the spacing rule.
             if (settings.BaseHeight.Primary < Module1.ws<double>(363988649u)) {
-                settings.BaseHeight.Primary = settings.Tax.Primary - MinimumSpacing;
+                settings.BaseHeight.Primary = settings.TopHeight.Primary - MinimumSpacing;
             }
         }
         UpdateRangeTexts();

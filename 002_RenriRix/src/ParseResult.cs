@@ -616,7 +616,7 @@ internal class ParseResult
 					annotation2.Tag = ((captures[Module1.xf<int>(532471481u)] != string.Empty) ? captures[Module1.xf<int>(532471481u)] : Module1.wp<string>(783632558u));
 					if (captures[Module1.ws<int>(2360928175u)] != string.Empty)
 					{
-						annotation2.Tax.Primary = Convert.ToDouble(captures[Module1.xa<int>(2508258927u)], this.context.Simulation.NumberFormat) * Module1.ws<double>(978515405u);
+						annotation2.TopHeight.Primary = Convert.ToDouble(captures[Module1.xa<int>(2508258927u)], this.context.Simulation.NumberFormat) * Module1.ws<double>(978515405u);
 					}
 					this.Segments.Add(annotation2);
 				}
@@ -1167,7 +1167,7 @@ internal class ParseResult
 					if (mode == ReportMode.Full || mode == ReportMode.Brief)
 					{
 						segmentText += Module1.xf<string>(2438726827u);
-						segmentText += (annotation.Tax.Primary / Module1.wp<double>(2386186104u)).ToString(Module1.ws<string>(599032217u));
+						segmentText += (annotation.TopHeight.Primary / Module1.wp<double>(2386186104u)).ToString(Module1.ws<string>(599032217u));
 					}
 				}
 				text = this.AppendPart(text, segmentText);
@@ -1996,11 +1996,11 @@ internal class ParseResult
 					// placeholder make string.Format throw FormatException, which ends the whole
 					// method through the outer catch.
 					segmentText = string.Format(segmentText, (object)codeText) + string.Format(Module1.wp<string>(3240230471u), (object)(annotation.BaseHeight - this.Base));
-					// Tax is shown only in long form, and only when a forecast exists or the
+					// TopHeight is shown only in long form, and only when a forecast exists or the
 					// simulation setting matches.
 					if (!shortForm && (Forecast != null || (int)this.context.Simulation.Settings.Control.Mode == Module1.xf<int>(2291145673u)))
 					{
-						segmentText += string.Format(Module1.ws<string>(1772438891u), (object)(annotation.Tax - this.Base));
+						segmentText += string.Format(Module1.ws<string>(1772438891u), (object)(annotation.TopHeight - this.Base));
 					}
 					segmentText += Module1.wr<string>(123005391u);
 					if (!shortForm && Forecast == null)

@@ -69,7 +69,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                 break;
         }
         pageRangeStartBox.Text = Formatter.FormatRatioRounded(record.BaseHeight.Primary, 0, false, 1);
-        pageRangeEndBox.Text = Formatter.FormatRatioRounded(record.Tax.Primary, 0, false, 1);
+        pageRangeEndBox.Text = Formatter.FormatRatioRounded(record.TopHeight.Primary, 0, false, 1);
 
         pageEditButton.Enabled = true;
     }
@@ -88,7 +88,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         record = new CloudLayerEntry();
 
         record.BaseHeight.Primary = 0.0;
-        record.Tax.Primary = 60.0;
+        record.TopHeight.Primary = 60.0;
         record.Memo = "WAYPOINT";
         record.Code = "Custom";
         record.Label = "INITIAL APP";
@@ -201,13 +201,13 @@ internal partial class ScheduleEditorForm : ThemedControl
 
         if (pageRangeEndBox.Text == "North")
         {
-            record.Tax.Primary = 0.0;
+            record.TopHeight.Primary = 0.0;
         }
         else
         {
             // Divides by 1000 and multiplies by 10: "12345" gives 12.345, then 12, then 120. Ties
             // round to even as above.
-            record.Tax.Primary = Math.Round(Formatter.ParseRatioBase(pageRangeEndBox.Text) / 1000.0) * 10.0;
+            record.TopHeight.Primary = Math.Round(Formatter.ParseRatioBase(pageRangeEndBox.Text) / 1000.0) * 10.0;
         }
 
         RefreshRecords(record);
@@ -792,7 +792,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             var section = (CloudLayerEntry)detailSource.DataSource;
 
             sectionStartBox.Text = Formatter.FormatRatioRounded(section.BaseHeight.Primary, 0, false, 1);
-            sectionEndBox.Text = Formatter.FormatRatioRounded(section.Tax.Primary, 0, false, 1);
+            sectionEndBox.Text = Formatter.FormatRatioRounded(section.TopHeight.Primary, 0, false, 1);
 
             // Precision 1 to 8 selects its category directly, so 3 gives index 2. Only outside
             // that range does Memo decide, and an unknown Memo leaves the previous selection in
@@ -952,7 +952,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         var section = new CloudLayerEntry();
 
         section.BaseHeight.Primary = 0.0;
-        section.Tax.Primary = 60.0;
+        section.TopHeight.Primary = 60.0;
 
         section.Memo = "OBSTACLE";
         section.Code = "Flight Technical Stop";
@@ -1019,12 +1019,12 @@ internal partial class ScheduleEditorForm : ThemedControl
 
         if (sectionEndBox.Text == "North")
         {
-            section.Tax.Primary = 0.0;
+            section.TopHeight.Primary = 0.0;
         }
         else
         {
             // Same scaling as the record end value: "4500" gives 4.5, then 4, then 40.
-            section.Tax.Primary = Math.Round(Formatter.ParseRatioBase(sectionEndBox.Text) / 1000.0) * 10.0;
+            section.TopHeight.Primary = Math.Round(Formatter.ParseRatioBase(sectionEndBox.Text) / 1000.0) * 10.0;
         }
 
         RefreshSections(section);

@@ -770,7 +770,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         document.Segments = document.Segments.Except(removed).ToList();
 
         // Sorting must come before LayoutRows, because that step reads the next row's BaseHeight to
-        // bound each row's Tax.
+        // bound each row's TopHeight.
         document.Segments.Sort();
         LayoutRows();
 
@@ -799,16 +799,16 @@ internal partial class ScheduleEditorForm : ThemedControl
             if (index + 1 < document.Segments.Count)
             {
                 double j = document.Segments[index + 1].BaseHeight.Primary;
-                // Tax stops just below the next row's BaseHeight but never goes more than 0.5 above its
+                // TopHeight stops just below the next row's BaseHeight but never goes more than 0.5 above its
                 // own. BaseHeight 2.0 with a next BaseHeight of 2.3 gives 2.299999; with a next BaseHeight of 4.0
-                // it gives 2.5. Two rows with equal base heights leave Tax 0.000001 below the row's own
+                // it gives 2.5. Two rows with equal base heights leave TopHeight 0.000001 below the row's own
                 // BaseHeight.
-                segment.Tax.Primary = Math.Min(j - 0.000001, segment.BaseHeight.Primary + 0.5);
+                segment.TopHeight.Primary = Math.Min(j - 0.000001, segment.BaseHeight.Primary + 0.5);
             }
             else
             {
-                // The last row has no successor, so it gets a fixed span: BaseHeight 2.0 gives Tax 3.5.
-                segment.Tax.Primary = segment.BaseHeight.Primary + 1.5;
+                // The last row has no successor, so it gets a fixed span: BaseHeight 2.0 gives TopHeight 3.5.
+                segment.TopHeight.Primary = segment.BaseHeight.Primary + 1.5;
             }
         }
     }

@@ -713,7 +713,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             segment.BaseHeight.Primary = (double)step;
             // The segment window runs from the step distance to that distance plus
             // MetarUpdater.StepMargin.
-            segment.Tax.Primary = (double)step + MetarUpdater.StepMargin;
+            segment.TopHeight.Primary = (double)step + MetarUpdater.StepMargin;
             // When QQA returns true, only the cost text is updated and nothing is saved; otherwise
             // the full edit cycle runs.
             if (ParameterHelpers.QQA(leg, sample, reading, segment, this.document.GetPrimaryLeg()))
@@ -997,7 +997,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             CloudLayerEntry segment = this.document.Segments[1];
             sample.Value.Primary = (double)step;
             segment.BaseHeight.Primary = (double)step;
-            segment.Tax.Primary = (double)step + MetarUpdater.StepMargin;
+            segment.TopHeight.Primary = (double)step + MetarUpdater.StepMargin;
             int primaryIndex = this.primaryIndex.SelectedIndex + 1;
             ForecastPeriod primaryLeg = this.document.Legs[primaryIndex];
             bool unchanged = ParameterHelpers.QQA(leg, sample, reading, segment, primaryLeg);

@@ -7,14 +7,14 @@ internal partial class ScheduleEditorForm : ThemedControl
 {
 	private void OnAddRecord(object b, EventArgs i)
 	{
-		// Starts from the highest Tax or BaseHeight over all segments. It stays at the seed value when
+		// Starts from the highest TopHeight or BaseHeight over all segments. It stays at the seed value when
 		// the list is empty or no value exceeds it.
 		double j = Module1.wp<double>(4109045452u);
 		foreach (CloudLayerEntry n in this.document.Segments)
 		{
-			if (n.Tax.Primary > j)
+			if (n.TopHeight.Primary > j)
 			{
-				j = n.Tax.Primary;
+				j = n.TopHeight.Primary;
 			}
 			if (n.BaseHeight.Primary > j)
 			{
@@ -23,9 +23,9 @@ internal partial class ScheduleEditorForm : ThemedControl
 		}
 		CloudLayerEntry k = new CloudLayerEntry();
 		k.BaseHeight.Primary = j;
-		// Tax is placed a fixed step above the shared starting value, which BaseHeight and Discount
+		// TopHeight is placed a fixed step above the shared starting value, which BaseHeight and Discount
 		// both take.
-		k.Tax.Primary = j + Module1.xa<double>(3078055011u);
+		k.TopHeight.Primary = j + Module1.xa<double>(3078055011u);
 		k.Memo = Module1.wr<string>(3886188080u);
 		k.Code = Module1.wp<string>(219413396u);
 		k.Label = Module1.xa<string>(4002219927u);

@@ -246,7 +246,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 			// The top is elevation plus the row, and the second bound is 500 above that. For
 			// example, elevation 1000 and row 3000 give 4000 and 4500.
 			annotation.BaseHeight.Amount = elevation + cell.Row;
-			annotation.Tax.Amount = elevation + cell.Row + 500.0;
+			annotation.TopHeight.Amount = elevation + cell.Row + 500.0;
 			annotation.Precision = 250;
 			annotation.Code = "(C:0, E:0)";
 			annotation.Memo = "OK? Click again...";
@@ -277,7 +277,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 				annotation = new CloudLayerEntry();
 				ParameterHelpers.ResetDisplayOptions(annotation);
 				annotation.BaseHeight.Amount = elevation + cell.Row;
-				annotation.Tax.Amount = annotation.BaseHeight.Amount + 1.0;
+				annotation.TopHeight.Amount = annotation.BaseHeight.Amount + 1.0;
 				annotation.Precision = 3;
 				annotation.Code = "(S:0°)";
 				annotation.Memo = "OK? Click again...";

@@ -963,7 +963,7 @@ class TelemetryBridge: ServiceClient {
                         }
                     }
                     segment.BaseHeight.Primary = GetDouble(""+suffix);
-                    segment.Tax.Primary = GetDouble(""+suffix);
+                    segment.TopHeight.Primary = GetDouble(""+suffix);
                     report.Segments.Add(segment);
                 }
             }
@@ -1182,7 +1182,7 @@ class TelemetryBridge: ServiceClient {
                         }
                     }
                     Send(""+suffix, segment.BaseHeight.Primary, false);
-                    Send(""+suffix, segment.Tax.Primary, false);
+                    Send(""+suffix, segment.TopHeight.Primary, false);
                 } else {
                     Send(""+suffix, 0, false);
                     Send(""+suffix, 0, false);

@@ -1092,7 +1092,7 @@ namespace RenriRix
                     int z;
                     if (int.TryParse(zText, NumberStyles.Number, core.Simulation.NumberFormat, out z))
                     {
-                        viewObject.Tax.Primary = z + offset;
+                        viewObject.TopHeight.Primary = z + offset;
                     }
                     string altitudeText = objectNode.Attributes?.GetNamedItem(@"Alt")?.InnerText;
                     int altitude;
@@ -1310,9 +1310,9 @@ namespace RenriRix
                     {
                         // Objects are skipped when FH is one of the listed names, or when the two
                         // scA values differ by less than 0.01.
-                        if (!(viewObject.Memo == @"COA" || viewObject.Memo == "Invis" || viewObject.Memo == @"HAVOK_ShowDamage_DontViewer" || Math.Abs(viewObject.BaseHeight.Primary - viewObject.Tax.Primary) < 0.01))
+                        if (!(viewObject.Memo == @"COA" || viewObject.Memo == "Invis" || viewObject.Memo == @"HAVOK_ShowDamage_DontViewer" || Math.Abs(viewObject.BaseHeight.Primary - viewObject.TopHeight.Primary) < 0.01))
                         {
-                            string line = string.Format(WeatherQueryTemplates.CloudLayerLine, GetCloudTypeCode(viewObject.Code), Math.Round(viewObject.BaseHeight.Primary), Math.Round(viewObject.Tax.Primary), GetLightCode(viewObject.Precision, viewObject.Memo), GetMarkCode(viewObject.Label), GetSurfaceCode(viewObject.Note), GetEffectCode(viewObject.Reference), GetDamageCode(viewObject.Description));
+                            string line = string.Format(WeatherQueryTemplates.CloudLayerLine, GetCloudTypeCode(viewObject.Code), Math.Round(viewObject.BaseHeight.Primary), Math.Round(viewObject.TopHeight.Primary), GetLightCode(viewObject.Precision, viewObject.Memo), GetMarkCode(viewObject.Label), GetSurfaceCode(viewObject.Note), GetEffectCode(viewObject.Reference), GetDamageCode(viewObject.Description));
                             smokes = smokes + line + Environment.NewLine;
                         }
                     }
