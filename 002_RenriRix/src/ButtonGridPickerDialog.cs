@@ -21,8 +21,7 @@ internal partial class ButtonGridPickerDialog : DialogBase {
         Load_All_Rows();
     }
     /// <summary>
-    /// Rebuilds the current page of buttons from pageStart. RowCount holds the number of columns
-    /// and ColumnCount the number of rows.
+    /// Rebuilds the current page of buttons from pageStart.
     /// </summary>
     private void Load_All_Rows() {
         Visible = false;
@@ -33,22 +32,22 @@ internal partial class ButtonGridPickerDialog : DialogBase {
         // Half the item count, clamped to 2..7, and a page holds three times that. For example, 10
         // items give 5 columns, 15 per page and 2 rows; 30 items give 7 columns, 21 per page and 3
         // rows.
-        int RowCount = (int)Math.Ceiling(Items.Count / (double)2);
-        if( RowCount > 7 )
-            RowCount = 7;
-        if( RowCount < 2 )
-            RowCount = 2;
-        buttonPanel.ColumnCount = RowCount;
-        maxItem = RowCount*3;
-        int ColumnCount = (int)Math.Ceiling((double)Math.Min(Items.Count, maxItem) / RowCount);
-        buttonPanel.RowCount = ColumnCount;
+        int columnCount = (int)Math.Ceiling(Items.Count / (double)2);
+        if( columnCount > 7 )
+            columnCount = 7;
+        if( columnCount < 2 )
+            columnCount = 2;
+        buttonPanel.ColumnCount = columnCount;
+        maxItem = columnCount*3;
+        int rowCount = (int)Math.Ceiling((double)Math.Min(Items.Count, maxItem) / columnCount);
+        buttonPanel.RowCount = rowCount;
         ThemedButton First = null;
 
         int row = pageStart;
-         for( int j = 0; j < ColumnCount; 
+         for( int j = 0; j < rowCount; 
          j++ ) {
-            buttonPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 614f / ColumnCount));
-             for (int i = 0; i < RowCount; 
+            buttonPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 614f / rowCount));
+             for (int i = 0; i < columnCount; 
              i++ ) {
                 // This break leaves only the inner loop, so on a short last page the remaining
                 // rows get a style but no buttons.
@@ -70,7 +69,7 @@ internal partial class ButtonGridPickerDialog : DialogBase {
 
                 // Column styles are added only once, during the first row.
                 if( j == 0 )
-                    buttonPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 1120f / RowCount));
+                    buttonPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 1120f / columnCount));
                 buttonPanel.Controls.Add(button, i, j);
                 row += 1;
                 if( j == 0 && i == 0 )
