@@ -198,7 +198,7 @@ internal class CloudLayerEntry : IComparable
 
 	public override string ToString()
 	{
-		// When XeA is 0, the top height is shown after the base height. Otherwise only the base height and the unit
+		// When Control.Mode is 0, the top height is shown after the base height. Otherwise only the base height and the unit
 		// suffix are shown.
 		if (this.context.Simulation.Settings.Control.Mode == 0)
 		{
