@@ -139,55 +139,55 @@ internal sealed class VesselRecord : SceneryObject
         }
     }
 
-    public VesselRecord(byte[] b, int i, SceneryObject j) : base()
+    public VesselRecord(byte[] data, int position, SceneryObject parent) : base()
     {
         this.titleCode = new CodeEncoder(false);
         this.nameCode = new CodeEncoder(true);
         this.labelCode = new IdCode();
         this.description = string.Empty;
-        this.Parent = j;
-        this.index = i;
+        this.Parent = parent;
+        this.index = position;
         this.objectType = SceneryObjectType.Item;
         // Stays as the tag unless the description branch below completes.
         this.Tag = "Boat Red";
-        if (b.Length > 0x1e1)
+        if (data.Length > 0x1e1)
         {
-            this.Load(b);
+            this.Load(data);
         }
     }
 
-    public override void Load(byte[] b)
+    public override void Load(byte[] data)
     {
-        base.Load(b);
+        base.Load(data);
         // A buffer of exactly 9 bytes gets only the base parsing.
-        if (b.Length != 9)
+        if (data.Length != 9)
         {
-            this.DataLength = BitConverter.ToInt32(b, 18);
-            this.Category = (ItemCategory)BitConverter.ToInt16(b, 2);
-            this.ratioTenths = BitConverter.ToInt32(b, 12);
-            this.placement.Number = BitConverter.ToInt32(b, 0x1f);
-            this.boundingBox.Number = BitConverter.ToInt32(b, 0x33);
-            this.extents.Number = BitConverter.ToInt32(b, 6);
-            this.Progress = (double)BitConverter.ToSingle(b, 8);
+            this.DataLength = BitConverter.ToInt32(data, 18);
+            this.Category = (ItemCategory)BitConverter.ToInt16(data, 2);
+            this.ratioTenths = BitConverter.ToInt32(data, 12);
+            this.placement.Number = BitConverter.ToInt32(data, 0x1f);
+            this.boundingBox.Number = BitConverter.ToInt32(data, 0x33);
+            this.extents.Number = BitConverter.ToInt32(data, 6);
+            this.Progress = (double)BitConverter.ToSingle(data, 8);
             // Distance and the name code read the same four bytes, once as a float and once as an
             // unsigned integer.
-            this.Distance = (double)BitConverter.ToSingle(b, 0x18);
-            this.nameCode.Code = BitConverter.ToUInt32(b, 0x18);
+            this.Distance = (double)BitConverter.ToSingle(data, 0x18);
+            this.nameCode.Code = BitConverter.ToUInt32(data, 0x18);
             // This word starts two bytes into that same field; label and title are both derived
             // from it.
-            uint num = BitConverter.ToUInt32(b, 0x1a);
-            this.labelCode.Number = (int)BitOps.RotateBits(num, 0x1f, 1);
-            this.titleCode.Code = BitOps.RotateBits(num, 3201, 0);
+            uint packed = BitConverter.ToUInt32(data, 0x1a);
+            this.labelCode.Number = (int)BitOps.RotateBits(packed, 0x1f, 1);
+            this.titleCode.Code = BitOps.RotateBits(packed, 3201, 0);
             // Any exception in this block is swallowed, leaving the earlier Description and Tag.
             try
             {
-                if (BitConverter.ToUInt16(b, 1) == 0x1c9)
+                if (BitConverter.ToUInt16(data, 1) == 0x1c9)
                 {
                     // Only when the 16-bit value at offset 1 is 457. Length is the integer at
                     // offset 47 minus 29, e.g. 50 gives 21; lengths of 15 or less give an empty
                     // description.
-                    int num2 = BitConverter.ToInt32(b, 0x2f) - 0x1d;
-                    this.Description = (num2 > 15) ? NumericText.DecodeAsciiLine(b, 0x20, num2) : string.Empty;
+                    int descriptionLength = BitConverter.ToInt32(data, 0x2f) - 0x1d;
+                    this.Description = (descriptionLength > 15) ? NumericText.DecodeAsciiLine(data, 0x20, descriptionLength) : string.Empty;
                     this.Tag = this.nameCode.Text + "_" + this.Description;
                 }
             }
