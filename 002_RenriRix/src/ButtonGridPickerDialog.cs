@@ -85,7 +85,7 @@ internal partial class ButtonGridPickerDialog : DialogBase {
         Visible = true;
         First?.Focus();
     }
-    private void FormButtonGrid_Load(object b1, EventArgs e) {
+    private void FormButtonGrid_Load(object sender, EventArgs e) {
         if( IsMultiSelect ) {
             WindowButtonPainter.RevealControl(doneButton);
         }
@@ -94,8 +94,8 @@ internal partial class ButtonGridPickerDialog : DialogBase {
         }
         Visible = false;
     }
-    private void itemButton_Click(object b, EventArgs i) {
-        ThemedButton Button = (ThemedButton)b;
+    private void itemButton_Click(object sender, EventArgs e) {
+        ThemedButton Button = (ThemedButton)sender;
         int Index = (int)Button.Tag;
 
         // Multi-select toggles the item and keeps the dialog open. Single-select adds the index
@@ -116,23 +116,23 @@ internal partial class ButtonGridPickerDialog : DialogBase {
 
         CloseWithResult(DialogResult.OK);
     }
-    private void backButton_Click(object b, EventArgs i) {
+    private void backButton_Click(object sender, EventArgs e) {
         pageStart = Math.Max(pageStart - maxItem, 0);
         Load_All_Rows();
         renderer.SetItemState(backButton, false);
     }
-    private void doneButton_Click(object b, EventArgs i) {
+    private void doneButton_Click(object sender, EventArgs e) {
         CloseWithResult(DialogResult.OK);
     }
-    private void nextButton_Click(object b, EventArgs i) {
+    private void nextButton_Click(object sender, EventArgs e) {
         pageStart += maxItem;
         Load_All_Rows();
         renderer.SetItemState(nextButton, false);
     }
-    private void FormButtonGrid_KeyDown(object b, KeyEventArgs i) {
-        if( i.KeyCode != Keys.Escape )
+    private void FormButtonGrid_KeyDown(object sender, KeyEventArgs e) {
+        if( e.KeyCode != Keys.Escape )
             return;
         Cancel();
-        i.Handled = true;
+        e.Handled = true;
     }
 }
