@@ -84,11 +84,11 @@ public class WizardPage:Panel{
 		Image headerImage;
 		Font headerFont;
 		Font headerTitleFont;
-		WizardPager wiz;
+		WizardPager headerPager;
 		Image welcomeImage;
 		Font welcomeFont;
 		Font welcomeTitleFont;
-		WizardPager wiz2;
+		WizardPager welcomePager;
 		// Custom pages draw nothing beyond the base panel.
 		if(PageStyle==WizardPageStyle.Custom){
 			return;
@@ -117,11 +117,11 @@ public class WizardPage:Panel{
 				headerImage = null;
 				headerFont = Font;
 				headerTitleFont = Font;
-				wiz=Parent as WizardPager;
-				if(wiz!=null){
-					headerImage = wiz.HeaderImage;
-					headerFont = wiz.HeaderFont;
-					headerTitleFont = wiz.HeaderTitleFont;
+				headerPager=Parent as WizardPager;
+				if(headerPager!=null){
+					headerImage = headerPager.HeaderImage;
+					headerFont = headerPager.HeaderFont;
+					headerTitleFont = headerPager.HeaderTitleFont;
 				}
 				// With no header image, a focus rectangle marks the glyph slot.
 				if(headerImage==null){
@@ -150,11 +150,11 @@ public class WizardPage:Panel{
 				welcomeImage = null;
 				welcomeFont = Font;
 				welcomeTitleFont = Font;
-				wiz2=Parent as WizardPager;
-				if(wiz2!=null){
-					welcomeImage = wiz2.WelcomeImage;
-					welcomeFont = wiz2.WelcomeFont;
-					welcomeTitleFont = wiz2.WelcomeTitleFont;
+				welcomePager=Parent as WizardPager;
+				if(welcomePager!=null){
+					welcomeImage = welcomePager.WelcomeImage;
+					welcomeFont = welcomePager.WelcomeFont;
+					welcomeTitleFont = welcomePager.WelcomeTitleFont;
 				}
 				if(welcomeImage!=null){
 					e.Graphics.DrawImage(welcomeImage,logoRect);
