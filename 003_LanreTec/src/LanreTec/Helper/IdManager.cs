@@ -21,13 +21,13 @@ namespace LanreTec.Helper
         /// int.MinValue + 1, which cast to uint is 2147483649. Request, event, define and data ids
         /// therefore start in the upper half of the uint range, while group ids start at 1.
         /// </summary>
-        private const int MinUint = int.MinValue;
+        private const int IdCounterStart = int.MinValue;
         private readonly SimConnect _simConnect;
         private int _groupIndex;
-        private int _requestIndex = MinUint;
-        private int _eventIndex = MinUint;
-        private int _defineIndex = MinUint;
-        private int _dataIndex = MinUint;
+        private int _requestIndex = IdCounterStart;
+        private int _eventIndex = IdCounterStart;
+        private int _defineIndex = IdCounterStart;
+        private int _dataIndex = IdCounterStart;
         private ConcurrentDictionary<string, uint> _clientDataNameIds = new ConcurrentDictionary<string, uint>();
         private ConcurrentDictionary<ClientDataDefinitionKey, uint> _clientDataDefinitionIds = new ConcurrentDictionary<ClientDataDefinitionKey, uint>();
 
