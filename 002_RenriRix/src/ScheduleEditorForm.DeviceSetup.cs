@@ -195,7 +195,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             alarmNotifier.Stop();
             // Index 0 is "Block Time", the first label added in LoadResourceStrings.
             detailKindSelector.SelectedIndex = 0;
-            WindowButtonPainter.HideControl(wlB);
+            WindowButtonPainter.HideControl(primaryEndLabel);
             WindowButtonPainter.HideControl(primaryEndText);
             WindowButtonPainter.HideControl(extraTextTen);
             WindowButtonPainter.HideControl(T0A);
@@ -216,7 +216,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         {
             modeButton.Text = "More Vars";
             alarmNotifier.Start();
-            WindowButtonPainter.RevealControl(wlB);
+            WindowButtonPainter.RevealControl(primaryEndLabel);
             WindowButtonPainter.RevealControl(primaryEndText);
             WindowButtonPainter.RevealControl(extraTextTen);
             WindowButtonPainter.RevealControl(T0A);

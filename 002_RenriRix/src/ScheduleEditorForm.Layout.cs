@@ -456,7 +456,7 @@ internal partial class ScheduleEditorForm
         this.extraTextNine = new ThemedLabel();
         this.primaryEndText = new FilteredTextBox();
         this.extraTextTen = new ThemedLabel();
-        this.wlB = new ThemedLabel();
+        this.primaryEndLabel = new ThemedLabel();
         this.extraTextEleven = new ThemedLabel();
         this.label102 = new ThemedLabel();
         this.primaryNameText = new FilteredTextBox();
@@ -2292,10 +2292,10 @@ internal partial class ScheduleEditorForm
         this.extraTextTen.Location = new Point(0, top);
         top += this.extraTextTen.Height;
         this.Controls.Add(this.extraTextTen);
-        this.wlB.Name = "wlB";
-        this.wlB.Location = new Point(0, top);
-        top += this.wlB.Height;
-        this.Controls.Add(this.wlB);
+        this.primaryEndLabel.Name = "wlB";
+        this.primaryEndLabel.Location = new Point(0, top);
+        top += this.primaryEndLabel.Height;
+        this.Controls.Add(this.primaryEndLabel);
         this.extraTextEleven.Name = "extraTextEleven";
         this.extraTextEleven.Location = new Point(0, top);
         top += this.extraTextEleven.Height;

@@ -685,7 +685,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     private ThemedLabel extraTextNine;
     private FilteredTextBox primaryEndText;
     private ThemedLabel extraTextTen;
-    private ThemedLabel wlB;
+    private ThemedLabel primaryEndLabel;
     private ThemedLabel extraTextEleven;
     private ThemedLabel label102;
     private FilteredTextBox primaryNameText;
