@@ -198,7 +198,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             WindowButtonPainter.HideControl(primaryEndLabel);
             WindowButtonPainter.HideControl(primaryEndText);
             WindowButtonPainter.HideControl(extraTextTen);
-            WindowButtonPainter.HideControl(T0A);
+            WindowButtonPainter.HideControl(costInputLabel);
             WindowButtonPainter.HideControl(costInput);
             WindowButtonPainter.HideControl(extraTextThree);
             WindowButtonPainter.HideControl(D3b);
@@ -219,7 +219,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             WindowButtonPainter.RevealControl(primaryEndLabel);
             WindowButtonPainter.RevealControl(primaryEndText);
             WindowButtonPainter.RevealControl(extraTextTen);
-            WindowButtonPainter.RevealControl(T0A);
+            WindowButtonPainter.RevealControl(costInputLabel);
             WindowButtonPainter.RevealControl(costInput);
             WindowButtonPainter.RevealControl(extraTextThree);
             // A null connection fails this test and takes the branch that reveals every field.

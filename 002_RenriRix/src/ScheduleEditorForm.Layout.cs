@@ -432,7 +432,7 @@ internal partial class ScheduleEditorForm
         this.extraTextTwo = new ThemedLabel();
         this.costInput = new FilteredTextBox();
         this.extraTextThree = new ThemedLabel();
-        this.T0A = new ThemedLabel();
+        this.costInputLabel = new ThemedLabel();
         this.extraTextFour = new ThemedLabel();
         this.label96 = new ThemedLabel();
         this.quantityInput = new FilteredTextBox();
@@ -2196,10 +2196,10 @@ internal partial class ScheduleEditorForm
         this.extraTextThree.Location = new Point(0, top);
         top += this.extraTextThree.Height;
         this.Controls.Add(this.extraTextThree);
-        this.T0A.Name = "T0A";
-        this.T0A.Location = new Point(0, top);
-        top += this.T0A.Height;
-        this.Controls.Add(this.T0A);
+        this.costInputLabel.Name = "T0A";
+        this.costInputLabel.Location = new Point(0, top);
+        top += this.costInputLabel.Height;
+        this.Controls.Add(this.costInputLabel);
         this.extraTextFour.Name = "extraTextFour";
         this.extraTextFour.Location = new Point(0, top);
         top += this.extraTextFour.Height;

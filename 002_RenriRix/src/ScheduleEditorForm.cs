@@ -661,7 +661,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     private ThemedLabel extraTextTwo;
     private FilteredTextBox costInput;
     private ThemedLabel extraTextThree;
-    private ThemedLabel T0A;
+    private ThemedLabel costInputLabel;
     private ThemedLabel extraTextFour;
     private ThemedLabel label96;
     private FilteredTextBox quantityInput;
