@@ -201,7 +201,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             WindowButtonPainter.HideControl(costInputLabel);
             WindowButtonPainter.HideControl(costInput);
             WindowButtonPainter.HideControl(extraTextThree);
-            WindowButtonPainter.HideControl(D3b);
+            WindowButtonPainter.HideControl(ninthInputLabel);
             WindowButtonPainter.HideControl(ninthInput);
             WindowButtonPainter.HideControl(extraTextSeven);
             WindowButtonPainter.HideControl(cHb);
@@ -226,7 +226,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             if (connection is TelemetryBridge)
             {
                 // Versions below major 5 hide this group. Major 5 and above show it. The group
-                // from D3b to noteTwoText is hidden for every version.
+                // from ninthInputLabel to noteTwoText is hidden for every version.
                 if (connection.ProductVersion.Major < 5)
                 {
                     WindowButtonPainter.HideControl(yKA);
@@ -257,7 +257,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                     WindowButtonPainter.RevealControl(balanceBox);
                     WindowButtonPainter.RevealControl(extraText);
                 }
-                WindowButtonPainter.HideControl(D3b);
+                WindowButtonPainter.HideControl(ninthInputLabel);
                 WindowButtonPainter.HideControl(ninthInput);
                 WindowButtonPainter.HideControl(extraTextSeven);
                 WindowButtonPainter.HideControl(cHb);
@@ -266,7 +266,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             }
             else
             {
-                WindowButtonPainter.RevealControl(D3b);
+                WindowButtonPainter.RevealControl(ninthInputLabel);
                 WindowButtonPainter.RevealControl(ninthInput);
                 WindowButtonPainter.RevealControl(extraTextSeven);
                 WindowButtonPainter.RevealControl(yKA);

@@ -448,7 +448,7 @@ internal partial class ScheduleEditorForm
         this.extraTextSix = new ThemedLabel();
         this.primaryLengthField = new ListBoxControl();
         this.ninthInput = new FilteredTextBox();
-        this.D3b = new ThemedLabel();
+        this.ninthInputLabel = new ThemedLabel();
         this.extraTextSeven = new ThemedLabel();
         this.ctd = new ThemedLabel();
         this.extraTextEight = new ThemedLabel();
@@ -2260,10 +2260,10 @@ internal partial class ScheduleEditorForm
         this.ninthInput.Location = new Point(0, top);
         top += this.ninthInput.Height;
         this.Controls.Add(this.ninthInput);
-        this.D3b.Name = "D3b";
-        this.D3b.Location = new Point(0, top);
-        top += this.D3b.Height;
-        this.Controls.Add(this.D3b);
+        this.ninthInputLabel.Name = "D3b";
+        this.ninthInputLabel.Location = new Point(0, top);
+        top += this.ninthInputLabel.Height;
+        this.Controls.Add(this.ninthInputLabel);
         this.extraTextSeven.Name = "extraTextSeven";
         this.extraTextSeven.Location = new Point(0, top);
         top += this.extraTextSeven.Height;

@@ -677,7 +677,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     private ThemedLabel extraTextSix;
     private ListBoxControl primaryLengthField;
     private FilteredTextBox ninthInput;
-    private ThemedLabel D3b;
+    private ThemedLabel ninthInputLabel;
     private ThemedLabel extraTextSeven;
     private ThemedLabel ctd;
     private ThemedLabel extraTextEight;
