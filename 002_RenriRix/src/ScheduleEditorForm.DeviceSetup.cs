@@ -204,7 +204,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             WindowButtonPainter.HideControl(ninthInputLabel);
             WindowButtonPainter.HideControl(ninthInput);
             WindowButtonPainter.HideControl(extraTextSeven);
-            WindowButtonPainter.HideControl(cHb);
+            WindowButtonPainter.HideControl(eighthInputLabel);
             WindowButtonPainter.HideControl(eighthInput);
             WindowButtonPainter.HideControl(noteTwoText);
             if (AppContext2.GlobalFlags.PB.UseRealTime)
@@ -260,7 +260,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                 WindowButtonPainter.HideControl(ninthInputLabel);
                 WindowButtonPainter.HideControl(ninthInput);
                 WindowButtonPainter.HideControl(extraTextSeven);
-                WindowButtonPainter.HideControl(cHb);
+                WindowButtonPainter.HideControl(eighthInputLabel);
                 WindowButtonPainter.HideControl(eighthInput);
                 WindowButtonPainter.HideControl(noteTwoText);
             }
@@ -275,7 +275,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                 WindowButtonPainter.RevealControl(ctd);
                 WindowButtonPainter.RevealControl(primaryCostText);
                 WindowButtonPainter.RevealControl(extraTextEight);
-                WindowButtonPainter.RevealControl(cHb);
+                WindowButtonPainter.RevealControl(eighthInputLabel);
                 WindowButtonPainter.RevealControl(eighthInput);
                 WindowButtonPainter.RevealControl(noteTwoText);
                 WindowButtonPainter.RevealControl(wZ);

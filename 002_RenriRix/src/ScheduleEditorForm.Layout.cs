@@ -424,7 +424,7 @@ internal partial class ScheduleEditorForm
         this.optionText = new ThemedLabel();
         this.modeChoice = new ListBoxControl();
         this.eighthInput = new FilteredTextBox();
-        this.cHb = new ThemedLabel();
+        this.eighthInputLabel = new ThemedLabel();
         this.noteTwoText = new ThemedLabel();
         this.qDb = new ThemedLabel();
         this.extraText = new ThemedLabel();
@@ -2164,10 +2164,10 @@ internal partial class ScheduleEditorForm
         this.eighthInput.Location = new Point(0, top);
         top += this.eighthInput.Height;
         this.Controls.Add(this.eighthInput);
-        this.cHb.Name = "cHb";
-        this.cHb.Location = new Point(0, top);
-        top += this.cHb.Height;
-        this.Controls.Add(this.cHb);
+        this.eighthInputLabel.Name = "cHb";
+        this.eighthInputLabel.Location = new Point(0, top);
+        top += this.eighthInputLabel.Height;
+        this.Controls.Add(this.eighthInputLabel);
         this.noteTwoText.Name = "noteTwoText";
         this.noteTwoText.Location = new Point(0, top);
         top += this.noteTwoText.Height;

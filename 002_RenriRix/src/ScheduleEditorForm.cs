@@ -653,7 +653,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     private ThemedLabel optionText;
     private ListBoxControl modeChoice;
     private FilteredTextBox eighthInput;
-    private ThemedLabel cHb;
+    private ThemedLabel eighthInputLabel;
     private ThemedLabel noteTwoText;
     private ThemedLabel qDb;
     private ThemedLabel extraText;
