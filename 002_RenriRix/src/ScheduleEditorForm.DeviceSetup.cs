@@ -229,7 +229,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                 // from ninthInputLabel to noteTwoText is hidden for every version.
                 if (connection.ProductVersion.Major < 5)
                 {
-                    WindowButtonPainter.HideControl(yKA);
+                    WindowButtonPainter.HideControl(primaryOverrunLabel);
                     WindowButtonPainter.HideControl(primaryOverrunText);
                     WindowButtonPainter.HideControl(extraTextSix);
                     WindowButtonPainter.HideControl(ctd);
@@ -244,7 +244,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                 }
                 else
                 {
-                    WindowButtonPainter.RevealControl(yKA);
+                    WindowButtonPainter.RevealControl(primaryOverrunLabel);
                     WindowButtonPainter.RevealControl(primaryOverrunText);
                     WindowButtonPainter.RevealControl(extraTextSix);
                     WindowButtonPainter.RevealControl(ctd);
@@ -269,7 +269,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                 WindowButtonPainter.RevealControl(ninthInputLabel);
                 WindowButtonPainter.RevealControl(ninthInput);
                 WindowButtonPainter.RevealControl(extraTextSeven);
-                WindowButtonPainter.RevealControl(yKA);
+                WindowButtonPainter.RevealControl(primaryOverrunLabel);
                 WindowButtonPainter.RevealControl(primaryOverrunText);
                 WindowButtonPainter.RevealControl(extraTextSix);
                 WindowButtonPainter.RevealControl(ctd);

@@ -444,7 +444,7 @@ internal partial class ScheduleEditorForm
         this.reportStatus = new ThemedButton();
         this.primaryDescription = new ThemedLabel();
         this.primaryOverrunText = new FilteredTextBox();
-        this.yKA = new ThemedLabel();
+        this.primaryOverrunLabel = new ThemedLabel();
         this.extraTextSix = new ThemedLabel();
         this.primaryLengthField = new ListBoxControl();
         this.ninthInput = new FilteredTextBox();
@@ -2244,10 +2244,10 @@ internal partial class ScheduleEditorForm
         this.primaryOverrunText.Location = new Point(0, top);
         top += this.primaryOverrunText.Height;
         this.Controls.Add(this.primaryOverrunText);
-        this.yKA.Name = "yKA";
-        this.yKA.Location = new Point(0, top);
-        top += this.yKA.Height;
-        this.Controls.Add(this.yKA);
+        this.primaryOverrunLabel.Name = "yKA";
+        this.primaryOverrunLabel.Location = new Point(0, top);
+        top += this.primaryOverrunLabel.Height;
+        this.Controls.Add(this.primaryOverrunLabel);
         this.extraTextSix.Name = "extraTextSix";
         this.extraTextSix.Location = new Point(0, top);
         top += this.extraTextSix.Height;

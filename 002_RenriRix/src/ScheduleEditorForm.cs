@@ -673,7 +673,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     private ThemedButton reportStatus;
     private ThemedLabel primaryDescription;
     private FilteredTextBox primaryOverrunText;
-    private ThemedLabel yKA;
+    private ThemedLabel primaryOverrunLabel;
     private ThemedLabel extraTextSix;
     private ListBoxControl primaryLengthField;
     private FilteredTextBox ninthInput;
