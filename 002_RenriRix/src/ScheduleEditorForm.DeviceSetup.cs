@@ -235,7 +235,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                     WindowButtonPainter.HideControl(ctd);
                     WindowButtonPainter.HideControl(primaryCostText);
                     WindowButtonPainter.HideControl(extraTextEight);
-                    WindowButtonPainter.HideControl(wZ);
+                    WindowButtonPainter.HideControl(deltaLabel);
                     WindowButtonPainter.HideControl(deltaBox);
                     WindowButtonPainter.HideControl(optionText);
                     WindowButtonPainter.HideControl(qDb);
@@ -250,7 +250,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                     WindowButtonPainter.RevealControl(ctd);
                     WindowButtonPainter.RevealControl(primaryCostText);
                     WindowButtonPainter.RevealControl(extraTextEight);
-                    WindowButtonPainter.RevealControl(wZ);
+                    WindowButtonPainter.RevealControl(deltaLabel);
                     WindowButtonPainter.RevealControl(deltaBox);
                     WindowButtonPainter.RevealControl(optionText);
                     WindowButtonPainter.RevealControl(qDb);
@@ -278,7 +278,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                 WindowButtonPainter.RevealControl(eighthInputLabel);
                 WindowButtonPainter.RevealControl(eighthInput);
                 WindowButtonPainter.RevealControl(noteTwoText);
-                WindowButtonPainter.RevealControl(wZ);
+                WindowButtonPainter.RevealControl(deltaLabel);
                 WindowButtonPainter.RevealControl(deltaBox);
                 WindowButtonPainter.RevealControl(optionText);
                 WindowButtonPainter.RevealControl(qDb);

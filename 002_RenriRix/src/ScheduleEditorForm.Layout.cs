@@ -420,7 +420,7 @@ internal partial class ScheduleEditorForm
         this.insertCommand = new ThemedButton();
         this.secondaryDescription = new ThemedLabel();
         this.deltaBox = new FilteredTextBox();
-        this.wZ = new ThemedLabel();
+        this.deltaLabel = new ThemedLabel();
         this.optionText = new ThemedLabel();
         this.modeChoice = new ListBoxControl();
         this.eighthInput = new FilteredTextBox();
@@ -2148,10 +2148,10 @@ internal partial class ScheduleEditorForm
         this.deltaBox.Location = new Point(0, top);
         top += this.deltaBox.Height;
         this.Controls.Add(this.deltaBox);
-        this.wZ.Name = "wZ";
-        this.wZ.Location = new Point(0, top);
-        top += this.wZ.Height;
-        this.Controls.Add(this.wZ);
+        this.deltaLabel.Name = "wZ";
+        this.deltaLabel.Location = new Point(0, top);
+        top += this.deltaLabel.Height;
+        this.Controls.Add(this.deltaLabel);
         this.optionText.Name = "optionText";
         this.optionText.Location = new Point(0, top);
         top += this.optionText.Height;

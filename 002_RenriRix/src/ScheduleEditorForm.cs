@@ -649,7 +649,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     private ThemedButton insertCommand;
     private ThemedLabel secondaryDescription;
     private FilteredTextBox deltaBox;
-    private ThemedLabel wZ;
+    private ThemedLabel deltaLabel;
     private ThemedLabel optionText;
     private ListBoxControl modeChoice;
     private FilteredTextBox eighthInput;
