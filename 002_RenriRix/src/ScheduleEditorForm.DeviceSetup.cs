@@ -238,7 +238,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                     WindowButtonPainter.HideControl(deltaLabel);
                     WindowButtonPainter.HideControl(deltaBox);
                     WindowButtonPainter.HideControl(optionText);
-                    WindowButtonPainter.HideControl(qDb);
+                    WindowButtonPainter.HideControl(balanceLabel);
                     WindowButtonPainter.HideControl(balanceBox);
                     WindowButtonPainter.HideControl(extraText);
                 }
@@ -253,7 +253,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                     WindowButtonPainter.RevealControl(deltaLabel);
                     WindowButtonPainter.RevealControl(deltaBox);
                     WindowButtonPainter.RevealControl(optionText);
-                    WindowButtonPainter.RevealControl(qDb);
+                    WindowButtonPainter.RevealControl(balanceLabel);
                     WindowButtonPainter.RevealControl(balanceBox);
                     WindowButtonPainter.RevealControl(extraText);
                 }
@@ -281,7 +281,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                 WindowButtonPainter.RevealControl(deltaLabel);
                 WindowButtonPainter.RevealControl(deltaBox);
                 WindowButtonPainter.RevealControl(optionText);
-                WindowButtonPainter.RevealControl(qDb);
+                WindowButtonPainter.RevealControl(balanceLabel);
                 WindowButtonPainter.RevealControl(balanceBox);
                 WindowButtonPainter.RevealControl(extraText);
                 if (AppContext2.GlobalFlags.PB.UseRealTime)

@@ -426,7 +426,7 @@ internal partial class ScheduleEditorForm
         this.eighthInput = new FilteredTextBox();
         this.eighthInputLabel = new ThemedLabel();
         this.noteTwoText = new ThemedLabel();
-        this.qDb = new ThemedLabel();
+        this.balanceLabel = new ThemedLabel();
         this.extraText = new ThemedLabel();
         this.balanceBox = new FilteredTextBox();
         this.extraTextTwo = new ThemedLabel();
@@ -2172,10 +2172,10 @@ internal partial class ScheduleEditorForm
         this.noteTwoText.Location = new Point(0, top);
         top += this.noteTwoText.Height;
         this.Controls.Add(this.noteTwoText);
-        this.qDb.Name = "qDb";
-        this.qDb.Location = new Point(0, top);
-        top += this.qDb.Height;
-        this.Controls.Add(this.qDb);
+        this.balanceLabel.Name = "qDb";
+        this.balanceLabel.Location = new Point(0, top);
+        top += this.balanceLabel.Height;
+        this.Controls.Add(this.balanceLabel);
         this.extraText.Name = "extraText";
         this.extraText.Location = new Point(0, top);
         top += this.extraText.Height;

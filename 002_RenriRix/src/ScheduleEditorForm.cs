@@ -655,7 +655,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     private FilteredTextBox eighthInput;
     private ThemedLabel eighthInputLabel;
     private ThemedLabel noteTwoText;
-    private ThemedLabel qDb;
+    private ThemedLabel balanceLabel;
     private ThemedLabel extraText;
     private FilteredTextBox balanceBox;
     private ThemedLabel extraTextTwo;
