@@ -6,7 +6,7 @@ internal static class AirportFinder
     /// <summary>
     /// The object's display name; an object without a name gives an empty string.
     /// </summary>
-    public static string eGC(AirportBase point)
+    public static string GetDisplayName(AirportBase point)
     {
         return point.Name ?? string.Empty;
     }

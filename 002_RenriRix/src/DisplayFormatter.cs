@@ -8,7 +8,7 @@ internal static class DisplayFormatter
 {
     public static string ack(AirportBase point)
     {
-        return Describe(AirportFinder.eGC(point), point.Location.Y, point.Location.X);
+        return Describe(AirportFinder.GetDisplayName(point), point.Location.Y, point.Location.X);
     }
 
     public static string DCA(ElementItem element)

@@ -64,7 +64,7 @@ internal class PageSearchDialog : FormBase
         {
             if (Payload is AirportBase point)
             {
-                return AirportFinder.eGC(point);
+                return AirportFinder.GetDisplayName(point);
             }
             else if (Payload is ElementItem element)
             {
@@ -342,7 +342,7 @@ internal class PageSearchDialog : FormBase
             }
             else
             {
-                string name = AirportFinder.eGC(item);
+                string name = AirportFinder.GetDisplayName(item);
                 if (name.ToLower().StartsWith(prefix))
                 {
                     results.Add(new ResultItem(item));
