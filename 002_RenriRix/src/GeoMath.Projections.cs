@@ -12,7 +12,7 @@ internal static partial class GeoMath
     /// </summary>
     private static ProjectionKind projection;
 
-    public static ProjectionKind Web
+    public static ProjectionKind CurrentProjection
     {
         get
         {
