@@ -16,7 +16,7 @@ internal sealed class LoggingSetup2
 
     private static Logger _logger = LogManager.GetLogger(nameof(StateFile));
     static AppContext _settings = AppContext.Instance;
-    public static readonly string HaA = "Settings.dat";
+    public static readonly string SettingsFileName = "Settings.dat";
     #endregion
     #region Public Method(s)
     /// <summary>

@@ -105,7 +105,7 @@ internal static class SupportHelper
                 {
                     zipFile.AddDirectory(MapObjectRegistry.GetBaseDirectory() + Module1.ws<string>(2246355230u), (string)null);
                     // An empty archive path puts the file at the root of the archive.
-                    zipFile.AddFile(MapObjectRegistry.GetBaseDirectory() + LoggingSetup2.HaA, string.Empty);
+                    zipFile.AddFile(MapObjectRegistry.GetBaseDirectory() + LoggingSetup2.SettingsFileName, string.Empty);
                     zipFile.Save(text);
                 }
                 FileUploader.UploadFile item = new FileUploader.UploadFile
