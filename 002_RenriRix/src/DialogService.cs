@@ -34,7 +34,7 @@ internal class DialogService
         {
             if (callback != null)
             {
-                callback(new PromptResult { B0A = dialog.DialogResult });
+                callback(new PromptResult { Answer = dialog.DialogResult });
             }
         };
         dialog.Show(owner == null ? null : owner.FindForm());

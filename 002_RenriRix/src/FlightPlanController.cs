@@ -1316,7 +1316,7 @@ internal class FlightPlanController
 
 	private void OnConfirmClosed(PromptResult source)
 	{
-		if (source.B0A != DialogResult.Yes)
+		if (source.Answer != DialogResult.Yes)
 		{
 			return;
 		}

@@ -727,7 +727,7 @@ internal class MainForm : Form
 
     private void OnDragPromptClosed(PromptResult strm)
     {
-        if (strm.B0A == DialogResult.No)
+        if (strm.Answer == DialogResult.No)
         {
             return;
         }
@@ -737,7 +737,7 @@ internal class MainForm : Form
 
     private void OnFolderPromptClosed(PromptResult strm)
     {
-        if (strm.B0A == DialogResult.No)
+        if (strm.Answer == DialogResult.No)
         {
             return;
         }
@@ -1258,7 +1258,7 @@ internal class MainForm : Form
 
     private void OnExitConfirmed(PromptResult strm)
     {
-        if (strm.B0A == DialogResult.No)
+        if (strm.Answer == DialogResult.No)
         {
             return;
         }

@@ -453,7 +453,7 @@ internal class PageEditorForm : MainWindowPage
     /// Any result other than the compared value adds the page.
     /// </summary>
     private void LiveModePrompt_Closed(PromptResult result) {
-        if ((int)result.B0A == Module.va<int>(193276145u)) {
+        if ((int)result.Answer == Module.va<int>(193276145u)) {
             return;
         }
         AddPage();
@@ -463,7 +463,7 @@ internal class PageEditorForm : MainWindowPage
     /// Answering No opens the help and the data folder instead of adding a page.
     /// </summary>
     private void FirstPagePrompt_Closed(PromptResult result) {
-        if (result.B0A == DialogResult.No) {
+        if (result.Answer == DialogResult.No) {
             SupportHelper.OpenLink(this, Module.va<string>(3472827215u), null);
             AppFolderHelper.OpenDataFolder(this);
             return;
@@ -568,7 +568,7 @@ internal class PageEditorForm : MainWindowPage
     /// selected, or nothing if the book is now empty.
     /// </summary>
     private void DeletePrompt_Closed(PromptResult result) {
-        if (result.B0A == DialogResult.No) {
+        if (result.Answer == DialogResult.No) {
             return;
         }
 

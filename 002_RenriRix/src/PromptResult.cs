@@ -5,5 +5,5 @@ using System.Windows.Forms;
 /// </summary>
 internal class PromptResult
 {
-    public DialogResult B0A;
+    public DialogResult Answer;
 }

@@ -37,15 +37,15 @@ public class DialogServiceTests
 			PromptResult answer = null;
 			DialogService.MI.S0(owner, "text", "title", AlertKind.Confirm, AlertStyle.Question, r => answer = r);
 			Click(OpenMessageDialog(), "rightButton");
-			Assert.Equal(DialogResult.Yes, answer.B0A);
+			Assert.Equal(DialogResult.Yes, answer.Answer);
 
 			DialogService.MI.S0(owner, "text", "title", AlertKind.Confirm, AlertStyle.Question, r => answer = r);
 			Click(OpenMessageDialog(), "leftButton");
-			Assert.Equal(DialogResult.No, answer.B0A);
+			Assert.Equal(DialogResult.No, answer.Answer);
 
 			DialogService.MI.S0(owner, "text", "title", AlertKind.Notice, AlertStyle.Warning, r => answer = r);
 			Click(OpenMessageDialog(), "leftButton");
-			Assert.Equal(DialogResult.OK, answer.B0A);
+			Assert.Equal(DialogResult.OK, answer.Answer);
 
 			// No callback: closing must not fail.
 			DialogService.MI.S0(owner, "text", "title", AlertKind.OK, AlertStyle.Error, null);
