@@ -232,7 +232,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                     WindowButtonPainter.HideControl(primaryOverrunLabel);
                     WindowButtonPainter.HideControl(primaryOverrunText);
                     WindowButtonPainter.HideControl(extraTextSix);
-                    WindowButtonPainter.HideControl(ctd);
+                    WindowButtonPainter.HideControl(primaryCostLabel);
                     WindowButtonPainter.HideControl(primaryCostText);
                     WindowButtonPainter.HideControl(extraTextEight);
                     WindowButtonPainter.HideControl(deltaLabel);
@@ -247,7 +247,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                     WindowButtonPainter.RevealControl(primaryOverrunLabel);
                     WindowButtonPainter.RevealControl(primaryOverrunText);
                     WindowButtonPainter.RevealControl(extraTextSix);
-                    WindowButtonPainter.RevealControl(ctd);
+                    WindowButtonPainter.RevealControl(primaryCostLabel);
                     WindowButtonPainter.RevealControl(primaryCostText);
                     WindowButtonPainter.RevealControl(extraTextEight);
                     WindowButtonPainter.RevealControl(deltaLabel);
@@ -272,7 +272,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                 WindowButtonPainter.RevealControl(primaryOverrunLabel);
                 WindowButtonPainter.RevealControl(primaryOverrunText);
                 WindowButtonPainter.RevealControl(extraTextSix);
-                WindowButtonPainter.RevealControl(ctd);
+                WindowButtonPainter.RevealControl(primaryCostLabel);
                 WindowButtonPainter.RevealControl(primaryCostText);
                 WindowButtonPainter.RevealControl(extraTextEight);
                 WindowButtonPainter.RevealControl(eighthInputLabel);

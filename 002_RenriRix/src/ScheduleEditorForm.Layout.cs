@@ -450,7 +450,7 @@ internal partial class ScheduleEditorForm
         this.ninthInput = new FilteredTextBox();
         this.ninthInputLabel = new ThemedLabel();
         this.extraTextSeven = new ThemedLabel();
-        this.ctd = new ThemedLabel();
+        this.primaryCostLabel = new ThemedLabel();
         this.extraTextEight = new ThemedLabel();
         this.primaryCostText = new FilteredTextBox();
         this.extraTextNine = new ThemedLabel();
@@ -2268,10 +2268,10 @@ internal partial class ScheduleEditorForm
         this.extraTextSeven.Location = new Point(0, top);
         top += this.extraTextSeven.Height;
         this.Controls.Add(this.extraTextSeven);
-        this.ctd.Name = "ctd";
-        this.ctd.Location = new Point(0, top);
-        top += this.ctd.Height;
-        this.Controls.Add(this.ctd);
+        this.primaryCostLabel.Name = "ctd";
+        this.primaryCostLabel.Location = new Point(0, top);
+        top += this.primaryCostLabel.Height;
+        this.Controls.Add(this.primaryCostLabel);
         this.extraTextEight.Name = "extraTextEight";
         this.extraTextEight.Location = new Point(0, top);
         top += this.extraTextEight.Height;

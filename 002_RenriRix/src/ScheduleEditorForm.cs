@@ -679,7 +679,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     private FilteredTextBox ninthInput;
     private ThemedLabel ninthInputLabel;
     private ThemedLabel extraTextSeven;
-    private ThemedLabel ctd;
+    private ThemedLabel primaryCostLabel;
     private ThemedLabel extraTextEight;
     private FilteredTextBox primaryCostText;
     private ThemedLabel extraTextNine;
