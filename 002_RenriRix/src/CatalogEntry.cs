@@ -3,5 +3,5 @@
 /// </summary>
 internal class CatalogEntry
 {
-    public string Cb { get; set; }
+    public string Name { get; set; }
 }

@@ -191,7 +191,7 @@ internal class PageSearchDialog : FormBase
         {
             foreach (CatalogEntry entry in settings.Fo.eok.g0B)
             {
-                if (entry.Cb.ToLower().StartsWith(prefix))
+                if (entry.Name.ToLower().StartsWith(prefix))
                 {
                     results.Add(new ResultItem(entry));
                     if (results.Count == MaxResults)
