@@ -449,7 +449,7 @@ internal partial class UdpSyncClient : IDisposable
             receiveClient.Connect(b);
             receiveClient.Client.ReceiveTimeout = 2000;
 
-            receiveThread = new Thread(xFA);
+            receiveThread = new Thread(ReceiveLoop);
 
             receiveThread.Start();
 
@@ -483,7 +483,7 @@ internal partial class UdpSyncClient : IDisposable
     /// updated group and reply. Receive timeouts only repeat the wait; the loop ends once stopped is
     /// set or the socket is closed.
     /// </summary>
-    private void xFA()
+    private void ReceiveLoop()
     {
         List<string> updatedGroups = new List<string>();
 
