@@ -67,8 +67,8 @@ sealed class AppFolderHelper
                 if (textValue != null && numberText != null)
                 {
                     folder.QYb = Module.va<int>(1980442474u) != 0;
-                    folder.fct = textValue;
-                    folder.cEc = int.Parse(numberText);
+                    folder.Host = textValue;
+                    folder.Port = int.Parse(numberText);
                 }
             }
         }

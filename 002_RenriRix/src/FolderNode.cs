@@ -6,7 +6,7 @@ internal class FolderNode
 {
     public bool QYb { get; set; }
 
-    public string fct { get; set; }
+    public string Host { get; set; }
 
-    public int cEc { get; set; }
+    public int Port { get; set; }
 }
