@@ -198,7 +198,7 @@ internal class ComboBoxControl : ComboBox
         ItemListModel itemList = new ItemListModel();
         foreach (object item in base.Items)
         {
-            itemList.mKb.Add(item.ToString());
+            itemList.Items.Add(item.ToString());
         }
         messageDialog.Ipb(this, itemList, HandleDialogClosed);
         itemList.ZG();

@@ -5,20 +5,20 @@ using System.Windows.Forms;
 /// <summary>
 /// Written from its callers (declared nowhere in the first commit).
 /// The pick list ComboBoxControl opens through DialogService.Ipb in place of the native drop-down:
-/// mKb takes the entry texts, ZG lays them out as buttons once the form is shown, and eyx holds the
+/// Items takes the entry texts, ZG lays them out as buttons once the form is shown, and eyx holds the
 /// index picked. The buttons are those of ButtonGridPickerDialog, hosted in this form.
 /// </summary>
 internal class ItemListModel : BaseForm
 {
     private readonly ButtonGridPickerDialog picker;
 
-    public List<string> mKb { get; private set; }
+    public List<string> Items { get; private set; }
 
     public List<int> eyx { get; private set; }
 
     public ItemListModel()
     {
-        mKb = new List<string>();
+        Items = new List<string>();
         eyx = new List<int>();
         FormBorderStyle = FormBorderStyle.None;
         StartPosition = FormStartPosition.Manual;
@@ -26,7 +26,7 @@ internal class ItemListModel : BaseForm
         // ComboBoxControl reads result 6 as "nothing picked"; it stays so unless an entry is picked.
         DialogResult = (DialogResult)6;
         picker = new ButtonGridPickerDialog();
-        picker.Items = mKb;
+        picker.Items = Items;
         picker.SizeChanged += delegate
         {
             ClientSize = picker.Size;
@@ -38,7 +38,7 @@ internal class ItemListModel : BaseForm
     }
 
     /// <summary>
-    /// Builds the buttons from mKb; called after the form is shown.
+    /// Builds the buttons from Items; called after the form is shown.
     /// </summary>
     public void ZG()
     {
