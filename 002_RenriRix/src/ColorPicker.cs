@@ -49,7 +49,7 @@ public class ColorPicker : UserControl
 		swatchPalette.ZF += SwatchChanged;
 		colorWheel.ColorChanged += ColorWheelChanged;
 		opacityBar.mcb += OpacityBarChanged;
-		resetButton.Ub += ResetButtonClicked;
+		resetButton.PickedColorChanged += ResetButtonClicked;
 		previewLabel.Paint += PreviewPaint;
 	}
 
@@ -121,7 +121,7 @@ public class ColorPicker : UserControl
 	private void ResetButtonClicked(object sender, EventArgs e)
 	{
 		// The wheel takes the reset button's colour and the palette selection is cleared.
-		colorWheel.SelectedColor = resetButton.fbv;
+		colorWheel.SelectedColor = resetButton.PickedColor;
 		swatchPalette.qL = Color.Empty;
 	}
 
@@ -355,7 +355,7 @@ public class ColorPicker : UserControl
 		resetButton.TabIndex = 8;
 		resetButton.TabStop = false;
 		toolTip.SetToolTip(resetButton, "Location Magnetic Field - If this is on then the colour's hue will be locked to the colour depending on where the magetic Field is.");
-		resetButton.jgA = 13;
+		resetButton.Zoom = 13;
 		//
 		//ctrlLabel1
 		//

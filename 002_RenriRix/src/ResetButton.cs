@@ -4,11 +4,11 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 /// <summary>
-/// Written from its callers: ColorPicker (the button whose colour fbv the wheel takes when Ub is
-/// raised; nothing sets fbv from outside).
+/// Written from its callers: ColorPicker (the button whose colour PickedColor the wheel takes when PickedColorChanged is
+/// raised; nothing sets PickedColor from outside).
 /// A screen colour picker: press the left button on it and drag; the colour of the screen pixel
-/// under the pointer becomes fbv and Ub is raised. While dragging it shows the area round the
-/// pointer magnified jgA times.
+/// under the pointer becomes PickedColor and PickedColorChanged is raised. While dragging it shows the area round the
+/// pointer magnified Zoom times.
 /// </summary>
 internal class ResetButton : Control {
 	private Color color = Color.Empty;
@@ -21,16 +21,16 @@ internal class ResetButton : Control {
 		this.DoubleBuffered = true;
 	}
 
-	/// <summary>Raised when fbv changes.</summary>
-	public event EventHandler Ub;
+	/// <summary>Raised when PickedColor changes.</summary>
+	public event EventHandler PickedColorChanged;
 
 	/// <summary>The last colour picked from the screen.</summary>
-	public Color fbv {
+	public Color PickedColor {
 		get { return this.color; }
 	}
 
 	/// <summary>Magnification of the snapshot shown while picking (at least 1).</summary>
-	public int jgA {
+	public int Zoom {
 		get { return this.zoom; }
 		set { this.zoom = Math.Max(1, value); this.Invalidate(); }
 	}
@@ -75,7 +75,7 @@ internal class ResetButton : Control {
 		Color picked = Color.FromArgb(255, bitmap.GetPixel(width / 2, height / 2));
 		if (picked.ToArgb() != this.color.ToArgb()) {
 			this.color = picked;
-			this.Ub?.Invoke(this, EventArgs.Empty);
+			this.PickedColorChanged?.Invoke(this, EventArgs.Empty);
 		}
 	}
 
