@@ -46,7 +46,7 @@ public class ColorPicker : UserControl
 		logger = LogManager.GetLogger("Util.ColorControl");
 		InitializeComponent();
 		// Hook up events.
-		swatchPalette.ZF += SwatchChanged;
+		swatchPalette.SelectedColorChanged += SwatchChanged;
 		colorWheel.ColorChanged += ColorWheelChanged;
 		opacityBar.mcb += OpacityBarChanged;
 		resetButton.PickedColorChanged += ResetButtonClicked;
@@ -108,10 +108,10 @@ public class ColorPicker : UserControl
 			opacity = value.A / 255f;
 			value = Color.FromArgb(255, value);
 			colorWheel.SelectedColor = value;
-			// The palette selection only moves when l1C accepts the colour.
-			if (swatchPalette.l1C(value))
+			// The palette selection only moves when ContainsColor accepts the colour.
+			if (swatchPalette.ContainsColor(value))
 			{
-				swatchPalette.qL = value;
+				swatchPalette.SelectedColor = value;
 			}
 			opacityBar.t8B = opacity;
 		}
@@ -122,7 +122,7 @@ public class ColorPicker : UserControl
 	{
 		// The wheel takes the reset button's colour and the palette selection is cleared.
 		colorWheel.SelectedColor = resetButton.PickedColor;
-		swatchPalette.qL = Color.Empty;
+		swatchPalette.SelectedColor = Color.Empty;
 	}
 
 	private void OpacityBarChanged(object sender, EventArgs e)
@@ -146,7 +146,7 @@ public class ColorPicker : UserControl
 			if (updatingWheel == false)
 			{
 				updatingPalette = true;
-				swatchPalette.qL = Color.Empty;
+				swatchPalette.SelectedColor = Color.Empty;
 				updatingPalette = false;
 			}
 		}
@@ -292,7 +292,7 @@ public class ColorPicker : UserControl
     // When a swatch is picked.
 	private void SwatchChanged(object sender, EventArgs e)
 	{
-		Color swatchColour = swatchPalette.qL;
+		Color swatchColour = swatchPalette.SelectedColor;
 		// An empty selection, as set by the wheel or by reset, or a colour matching the current
 		// one, is ignored.
 		if (swatchColour == Color.Empty || ColorExtensions.SameArgb(swatchColour, colour)) 
@@ -595,15 +595,15 @@ public class ColorPicker : UserControl
 		swatches[45] = System.Drawing.Color.Silver;
 		swatches[46] = System.Drawing.Color.FromArgb(64, 0, 64);
 		swatches[47] = System.Drawing.Color.White;
-		palette.xD = swatches;
-		swatchPalette.Mic = 50;
-		swatchPalette.jpA = new System.Drawing.Size(85, 47);
+		palette.Colors = swatches;
+		swatchPalette.Columns = 50;
+		swatchPalette.SwatchSize = new System.Drawing.Size(85, 47);
 		//
 		swatchPalette.Location = new System.Drawing.Point(0, 0);
 		swatchPalette.Name = "ctrlColorPreview1";
 		swatchPalette.Padding = new System.Windows.Forms.Padding(69, 69, 0, 0);
 		swatchPalette.TextAnchor = System.Drawing.ContentAlignment.MiddleCenter;
-		swatchPalette.qL = System.Drawing.Color.Empty;
+		swatchPalette.SelectedColor = System.Drawing.Color.Empty;
 		swatchPalette.Size = new System.Drawing.Size(64, 86);
 		swatchPalette.TabIndex = 0;
 		swatchPalette.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Written from its callers: ColorPicker (its palette of preset colours).
-/// A grid of colour swatches: xD holds the colours, Mic the number of columns and jpA the size of
-/// one swatch. Clicking a swatch selects its colour (qL) and raises ZF; Color.Empty means no
+/// A grid of colour swatches: Colors holds the colours, Columns the number of columns and SwatchSize the size of
+/// one swatch. Clicking a swatch selects its colour (SelectedColor) and raises SelectedColorChanged; Color.Empty means no
 /// swatch is selected.
 /// </summary>
 internal class SwatchPalette : RotatedLabel {
@@ -19,29 +19,29 @@ internal class SwatchPalette : RotatedLabel {
 		this.SetStyle(ControlStyles.Selectable, true);
 	}
 
-	/// <summary>Raised when qL changes.</summary>
-	public event EventHandler ZF;
+	/// <summary>Raised when SelectedColor changes.</summary>
+	public event EventHandler SelectedColorChanged;
 
 	/// <summary>The palette's colours, laid out row by row.</summary>
-	public Color[] xD {
+	public Color[] Colors {
 		get { return this.colors; }
 		set { this.colors = value ?? new Color[0]; this.Invalidate(); }
 	}
 
 	/// <summary>Swatches per row (at least one).</summary>
-	public int Mic {
+	public int Columns {
 		get { return this.columns; }
 		set { this.columns = Math.Max(1, value); this.Invalidate(); }
 	}
 
 	/// <summary>The size of one swatch.</summary>
-	public Size jpA {
+	public Size SwatchSize {
 		get { return this.swatchSize; }
 		set { this.swatchSize = value; this.Invalidate(); }
 	}
 
 	/// <summary>The selected colour, or Color.Empty when none is selected.</summary>
-	public Color qL {
+	public Color SelectedColor {
 		get {
 			return this.selected;
 		}
@@ -51,12 +51,12 @@ internal class SwatchPalette : RotatedLabel {
 			}
 			this.selected = value;
 			this.Invalidate();
-			this.ZF?.Invoke(this, EventArgs.Empty);
+			this.SelectedColorChanged?.Invoke(this, EventArgs.Empty);
 		}
 	}
 
 	/// <summary>True when the palette holds a colour with the same ARGB value.</summary>
-	public bool l1C(Color color) {
+	public bool ContainsColor(Color color) {
 		return this.IndexOf(color) >= 0;
 	}
 
@@ -69,7 +69,7 @@ internal class SwatchPalette : RotatedLabel {
 		return -1;
 	}
 
-	/// <summary>Swatch i sits in column i mod Mic and row i / Mic, one pixel apart, after Padding.</summary>
+	/// <summary>Swatch i sits in column i mod Columns and row i / Columns, one pixel apart, after Padding.</summary>
 	private Rectangle SwatchBounds(int index) {
 		int column = index % this.columns;
 		int row = index / this.columns;
@@ -94,7 +94,7 @@ internal class SwatchPalette : RotatedLabel {
 		this.Focus();
 		int index = this.HitTest(e.Location);
 		if (e.Button == MouseButtons.Left && index >= 0) {
-			this.qL = this.colors[index];
+			this.SelectedColor = this.colors[index];
 		}
 	}
 

@@ -136,24 +136,24 @@ public class ColourPickerTests
 		using (var dialog = OpenWith(Color.Blue))
 		{
 			var palette = Find<SwatchPalette>(dialog);
-			Assert.True(palette.l1C(Color.FromArgb(255, 128, 128)));
-			Assert.False(palette.l1C(Color.FromArgb(1, 2, 3)));
+			Assert.True(palette.ContainsColor(Color.FromArgb(255, 128, 128)));
+			Assert.False(palette.ContainsColor(Color.FromArgb(1, 2, 3)));
 
 			// The opening colour is in the palette, so its swatch shows selected; a press beside
 			// the swatches changes nothing.
-			Assert.Equal(Color.Blue.ToArgb(), palette.qL.ToArgb());
+			Assert.Equal(Color.Blue.ToArgb(), palette.SelectedColor.ToArgb());
 			Press(palette, MouseButtons.Left, palette.Padding.Left - 5, palette.Padding.Top - 5);
-			Assert.Equal(Color.Blue.ToArgb(), palette.qL.ToArgb());
+			Assert.Equal(Color.Blue.ToArgb(), palette.SelectedColor.ToArgb());
 
 			// The second swatch of the first row.
-			Press(palette, MouseButtons.Left, palette.Padding.Left + palette.jpA.Width + 3, palette.Padding.Top + 2);
-			Assert.Equal(palette.xD[1], palette.qL);
-			Assert.Equal(Color.FromArgb(255, palette.xD[1]), PressOk(dialog));
+			Press(palette, MouseButtons.Left, palette.Padding.Left + palette.SwatchSize.Width + 3, palette.Padding.Top + 2);
+			Assert.Equal(palette.Colors[1], palette.SelectedColor);
+			Assert.Equal(Color.FromArgb(255, palette.Colors[1]), PressOk(dialog));
 
 			// A pick on the wheel afterwards clears the palette selection.
 			var wheel = Find<ColorWheel>(dialog);
 			Press(wheel, (MouseButtons)Module1.pf<int>(47499928u), 10, 80);
-			Assert.Equal(Color.Empty, palette.qL);
+			Assert.Equal(Color.Empty, palette.SelectedColor);
 		}
 	}
 }
