@@ -201,7 +201,7 @@ internal class ComboBoxControl : ComboBox
             itemList.Items.Add(item.ToString());
         }
         messageDialog.Ipb(this, itemList, HandleDialogClosed);
-        itemList.ZG();
+        itemList.LayOutButtons();
     }
 
     private void HandleDialogClosed(BaseForm form)

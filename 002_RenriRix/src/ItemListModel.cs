@@ -5,7 +5,7 @@ using System.Windows.Forms;
 /// <summary>
 /// Written from its callers (declared nowhere in the first commit).
 /// The pick list ComboBoxControl opens through DialogService.Ipb in place of the native drop-down:
-/// Items takes the entry texts, ZG lays them out as buttons once the form is shown, and eyx holds the
+/// Items takes the entry texts, LayOutButtons lays them out as buttons once the form is shown, and eyx holds the
 /// index picked. The buttons are those of ButtonGridPickerDialog, hosted in this form.
 /// </summary>
 internal class ItemListModel : BaseForm
@@ -40,7 +40,7 @@ internal class ItemListModel : BaseForm
     /// <summary>
     /// Builds the buttons from Items; called after the form is shown.
     /// </summary>
-    public void ZG()
+    public void LayOutButtons()
     {
         picker.ReloadItems();
         ClientSize = picker.Size;
