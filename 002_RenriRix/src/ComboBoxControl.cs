@@ -216,7 +216,7 @@ internal class ComboBoxControl : ComboBox
         ItemListModel itemList = (ItemListModel)form;
         // Takes the first chosen index; the selection event is raised once, by hand, after
         // re-enabling.
-        SelectedIndex = itemList.eyx[0];
+        SelectedIndex = itemList.PickedIndices[0];
         Enabled = true;
         raiseSelectionChanged = true;
         if (this.SelectionChanged != null)

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 /// <summary>
 /// Written from its callers (declared nowhere in the first commit).
 /// The pick list ComboBoxControl opens through DialogService.Ipb in place of the native drop-down:
-/// Items takes the entry texts, LayOutButtons lays them out as buttons once the form is shown, and eyx holds the
+/// Items takes the entry texts, LayOutButtons lays them out as buttons once the form is shown, and PickedIndices holds the
 /// index picked. The buttons are those of ButtonGridPickerDialog, hosted in this form.
 /// </summary>
 internal class ItemListModel : BaseForm
@@ -14,12 +14,12 @@ internal class ItemListModel : BaseForm
 
     public List<string> Items { get; private set; }
 
-    public List<int> eyx { get; private set; }
+    public List<int> PickedIndices { get; private set; }
 
     public ItemListModel()
     {
         Items = new List<string>();
-        eyx = new List<int>();
+        PickedIndices = new List<int>();
         FormBorderStyle = FormBorderStyle.None;
         StartPosition = FormStartPosition.Manual;
         ShowInTaskbar = false;
@@ -60,7 +60,7 @@ internal class ItemListModel : BaseForm
     {
         if (picker.DialogResult == DialogResult.OK && picker.SelectedIds.Count > 0)
         {
-            eyx.AddRange(picker.SelectedIds);
+            PickedIndices.AddRange(picker.SelectedIds);
             DialogResult = DialogResult.OK;
         }
         Close();
