@@ -310,7 +310,7 @@ internal partial class UdpSyncClient : IDisposable
 
             DateTime now = DateTime.Now;
 
-            while ((DateTime.Now - now).TotalMilliseconds < (double)DiscoveryTimeoutMs && !stopped)
+            while ((DateTime.Now - now).TotalMilliseconds < DiscoveryTimeoutMs && !stopped)
             {
                 try
                 {
@@ -728,7 +728,7 @@ internal partial class UdpSyncClient : IDisposable
     {
         // Resending runs at most once every 2000 ms after the last send. SendClientEvent also
         // updates lastSend, so recent subscription traffic postpones this check.
-        if ((DateTime.Now - lastSend).TotalMilliseconds < (double)IdleCheckIntervalMs)
+        if ((DateTime.Now - lastSend).TotalMilliseconds < IdleCheckIntervalMs)
         {
             return;
         }
@@ -903,7 +903,7 @@ internal partial class UdpSyncClient : IDisposable
                     BinaryWriterExtensions.WriteNullTerminated(binaryWriter, b, System.Text.Encoding.ASCII);
                     // The rest of the 54-byte buffer after the address is filled with char 0, so
                     // the packet is always exactly 54 bytes.
-                    BinaryWriterExtensions.WriteString(binaryWriter, new string((char)0, (int)((long)54 - (long)binaryWriter.BaseStream.Position)), System.Text.Encoding.ASCII);
+                    BinaryWriterExtensions.WriteString(binaryWriter, new string((char)0, (int)(54 - binaryWriter.BaseStream.Position)), System.Text.Encoding.ASCII);
                 }
             }
 
