@@ -12,7 +12,7 @@ internal class Bkc : jc
         // set.
         if (data.Length > Module1.pv<int>(3390559554u))
         {
-            Wd(data);
+            Parse(data);
         }
     }
 
@@ -27,9 +27,9 @@ internal class Bkc : jc
     }
 
     /// <summary>
-    /// This is not an override, so a call through a jc reference runs the base Wd directly.
+    /// This is not an override, so a call through a jc reference runs the base Load directly.
     /// </summary>
-    public void Wd(byte[] data)
+    public void Parse(byte[] data)
     {
         base.Load(data);
     }
