@@ -31,7 +31,7 @@ internal class Clusterer
 	/// <summary>
 	/// Adds the paths as subject (Mode0) or clip (Mode1); open paths only as subject.
 	/// </summary>
-	public void ZEb(List<List<LongPoint>> paths, ClusterMode mode, bool closed)
+	public void AddPaths(List<List<LongPoint>> paths, ClusterMode mode, bool closed)
 	{
 		Paths64 converted = new Paths64(paths.Count);
 		foreach (List<LongPoint> path in paths)

@@ -44,7 +44,7 @@ internal static partial class SeriesLoader
 		}
 
 		Clusterer clipper = new Clusterer(Clusterer.hfc);
-		clipper.ZEb(polygons, ClusterMode.Mode0, Clusterer.nlA);
+		clipper.AddPaths(polygons, ClusterMode.Mode0, Clusterer.nlA);
 
 		List<List<LongPoint>> result = new List<List<LongPoint>>();
 		clipper.wJ(ClusterSink.Sink1, result, ClusterOptions.Option1);
