@@ -62,7 +62,7 @@ internal class Clusterer
 	/// Runs the operation and replaces the contents of solution with the closed outlines. False when
 	/// the clipper fails.
 	/// </summary>
-	public bool wJ(ClusterSink operation, List<List<LongPoint>> solution, ClusterOptions fill)
+	public bool Execute(ClusterSink operation, List<List<LongPoint>> solution, ClusterOptions fill)
 	{
 		ClipType clipType;
 		switch (operation)

@@ -47,7 +47,7 @@ internal static partial class SeriesLoader
 		clipper.AddPaths(polygons, ClusterMode.Mode0, Clusterer.nlA);
 
 		List<List<LongPoint>> result = new List<List<LongPoint>>();
-		clipper.wJ(ClusterSink.Sink1, result, ClusterOptions.Option1);
+		clipper.Execute(ClusterSink.Sink1, result, ClusterOptions.Option1);
 
 		if (result.Count == 0)
 		{
