@@ -14,7 +14,7 @@ internal class Clusterer
 	public const int hfc = 0;
 
 	/// <summary>Paths are added as closed outlines.</summary>
-	public const bool nlA = true;
+	public const bool ClosedPaths = true;
 
 	private const int ReverseSolution = 1;
 

@@ -44,7 +44,7 @@ internal static partial class SeriesLoader
 		}
 
 		Clusterer clipper = new Clusterer(Clusterer.hfc);
-		clipper.AddPaths(polygons, ClusterMode.Mode0, Clusterer.nlA);
+		clipper.AddPaths(polygons, ClusterMode.Mode0, Clusterer.ClosedPaths);
 
 		List<List<LongPoint>> result = new List<List<LongPoint>>();
 		clipper.Execute(ClusterSink.Sink1, result, ClusterOptions.Option1);
