@@ -11,7 +11,7 @@ using Clipper2Lib;
 internal class Clusterer
 {
 	/// <summary>No construction options: output neither reversed nor keeping collinear points.</summary>
-	public const int hfc = 0;
+	public const int NoOptions = 0;
 
 	/// <summary>Paths are added as closed outlines.</summary>
 	public const bool ClosedPaths = true;

@@ -43,7 +43,7 @@ internal static partial class SeriesLoader
 			polygons.Add(polygon);
 		}
 
-		Clusterer clipper = new Clusterer(Clusterer.hfc);
+		Clusterer clipper = new Clusterer(Clusterer.NoOptions);
 		clipper.AddPaths(polygons, ClusterMode.Mode0, Clusterer.ClosedPaths);
 
 		List<List<LongPoint>> result = new List<List<LongPoint>>();
