@@ -17,7 +17,7 @@ internal abstract partial class BaseForm : Form
     }
 
     /// <summary>
-    /// Called with the form when a form shown through DialogService.Ipb closes.
+    /// Called with the form when a form shown through DialogService.Show closes.
     /// </summary>
     public delegate void MenuCallback(BaseForm form);
 }

@@ -200,7 +200,7 @@ internal class ComboBoxControl : ComboBox
         {
             itemList.Items.Add(item.ToString());
         }
-        messageDialog.Ipb(this, itemList, HandleDialogClosed);
+        messageDialog.Show(this, itemList, HandleDialogClosed);
         itemList.LayOutButtons();
     }
 

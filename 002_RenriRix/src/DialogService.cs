@@ -43,7 +43,7 @@ internal class DialogService
     /// <summary>
     /// Shows form over the form of owner; callback, when given, gets the form once it has closed.
     /// </summary>
-    public void Ipb(Control owner, BaseForm form, BaseForm.MenuCallback callback)
+    public void Show(Control owner, BaseForm form, BaseForm.MenuCallback callback)
     {
         form.FormClosed += delegate
         {
@@ -59,7 +59,7 @@ internal class DialogService
     /// Shows a DialogBase panel over the form of owner; callback, when given, gets it once it has
     /// closed (ControlDialogRegistry keeps the stack of open panels).
     /// </summary>
-    public void Ipb(Control owner, DialogBase dialog, DialogBase.ClosedHandler callback)
+    public void Show(Control owner, DialogBase dialog, DialogBase.ClosedHandler callback)
     {
         ControlDialogRegistry.Instance.AttachDialog(owner, dialog, callback);
     }

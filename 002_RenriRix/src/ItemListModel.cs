@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Written from its callers (declared nowhere in the first commit).
-/// The pick list ComboBoxControl opens through DialogService.Ipb in place of the native drop-down:
+/// The pick list ComboBoxControl opens through DialogService.Show in place of the native drop-down:
 /// Items takes the entry texts, LayOutButtons lays them out as buttons once the form is shown, and PickedIndices holds the
 /// index picked. The buttons are those of ButtonGridPickerDialog, hosted in this form.
 /// </summary>

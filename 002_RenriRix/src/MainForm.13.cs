@@ -1096,7 +1096,7 @@ internal class MainForm : Form
         ird.InputKind = InputBox.InputFilter.Image;
         ird.Result = InputDialog.ButtonMode.OkCancel;
 
-        this.dialogs.Ipb(this, ird, new DialogBase.ClosedHandler(this.OnCustomImageSelected));
+        this.dialogs.Show(this, ird, new DialogBase.ClosedHandler(this.OnCustomImageSelected));
     }
 
     private void OnCustomImageSelected(DialogBase asX)
@@ -1414,7 +1414,7 @@ internal class MainForm : Form
         this.updateTimer.Enabled = false;
 
         UpdateDialog isGoodJob = new UpdateDialog();
-        this.dialogs.Ipb(this, isGoodJob, null);
+        this.dialogs.Show(this, isGoodJob, null);
     }
 
     // Handle shortcuts

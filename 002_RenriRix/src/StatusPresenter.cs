@@ -105,7 +105,7 @@ internal class StatusPresenter
 		{
 			var scanJob = new ItemPickerForm();
 
-			_windowManager.Ipb(_owner, scanJob, AcquireFlightPlan);
+			_windowManager.Show(_owner, scanJob, AcquireFlightPlan);
 			scanJob.ShowItems();
 		}
 	}
