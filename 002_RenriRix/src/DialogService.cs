@@ -67,7 +67,7 @@ internal class DialogService
     /// <summary>
     /// The DialogBase panel on top over the form of owner, or null.
     /// </summary>
-    public DialogBase csB(Control owner)
+    public DialogBase GetTopDialog(Control owner)
     {
         return ControlDialogRegistry.Instance.GetTopDialog(owner);
     }

@@ -1541,7 +1541,7 @@ internal class MainForm : Form
 
         try
         {
-            var acopa = this.dialogs.csB(this);
+            var acopa = this.dialogs.GetTopDialog(this);
             // A dialog flagged with BdC is cleared and then ignored for this tick, so the whole
             // form is captured instead of the dialog.
             if (acopa != null && acopa.IsLocked)

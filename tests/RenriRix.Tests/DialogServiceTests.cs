@@ -70,7 +70,7 @@ public class DialogServiceTests
 		{
 			owner.Show();
 			var service = DialogService.MI;
-			Assert.Null(service.csB(owner));
+			Assert.Null(service.GetTopDialog(owner));
 			service.e1d(owner, false);
 
 			var first = new DialogBase();
@@ -78,19 +78,19 @@ public class DialogServiceTests
 			DialogBase closed = null;
 			ControlDialogRegistry.Instance.AttachDialog(owner, first, d => closed = d);
 			ControlDialogRegistry.Instance.AttachDialog(owner, second, null);
-			Assert.Same(second, service.csB(owner));
+			Assert.Same(second, service.GetTopDialog(owner));
 			Assert.True(service.Mib(owner));
 
 			service.e1d(owner, false);
 			Assert.False(service.Mib(owner));
 			second.Cancel();
-			Assert.Same(first, service.csB(owner));
+			Assert.Same(first, service.GetTopDialog(owner));
 			Assert.True(service.Mib(owner));
 
 			first.CloseWithResult();
 			Assert.Same(first, closed);
 			Assert.Equal(DialogResult.OK, closed.DialogResult);
-			Assert.Null(service.csB(owner));
+			Assert.Null(service.GetTopDialog(owner));
 		}
 	}
 }
