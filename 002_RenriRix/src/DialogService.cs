@@ -75,7 +75,7 @@ internal class DialogService
     /// <summary>
     /// Whether a panel opened or closed over the form of owner since e1d last cleared the mark.
     /// </summary>
-    public bool Mib(Control owner)
+    public bool IsChanged(Control owner)
     {
         return ControlDialogRegistry.Instance.IsChanged(owner);
     }

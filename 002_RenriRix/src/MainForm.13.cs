@@ -1552,7 +1552,7 @@ internal class MainForm : Form
 
             Bitmap screenshot;
             Point pinta;
-            if (this.dialogs.Mib(this) || acopa == null || this.remoteDisplay.Frame == null)
+            if (this.dialogs.IsChanged(this) || acopa == null || this.remoteDisplay.Frame == null)
             {
                 this.dialogs.e1d(this, false);
 

@@ -79,13 +79,13 @@ public class DialogServiceTests
 			ControlDialogRegistry.Instance.AttachDialog(owner, first, d => closed = d);
 			ControlDialogRegistry.Instance.AttachDialog(owner, second, null);
 			Assert.Same(second, service.GetTopDialog(owner));
-			Assert.True(service.Mib(owner));
+			Assert.True(service.IsChanged(owner));
 
 			service.e1d(owner, false);
-			Assert.False(service.Mib(owner));
+			Assert.False(service.IsChanged(owner));
 			second.Cancel();
 			Assert.Same(first, service.GetTopDialog(owner));
-			Assert.True(service.Mib(owner));
+			Assert.True(service.IsChanged(owner));
 
 			first.CloseWithResult();
 			Assert.Same(first, closed);
