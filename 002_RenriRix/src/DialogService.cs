@@ -73,14 +73,14 @@ internal class DialogService
     }
 
     /// <summary>
-    /// Whether a panel opened or closed over the form of owner since e1d last cleared the mark.
+    /// Whether a panel opened or closed over the form of owner since SetChanged last cleared the mark.
     /// </summary>
     public bool IsChanged(Control owner)
     {
         return ControlDialogRegistry.Instance.IsChanged(owner);
     }
 
-    public void e1d(Control owner, bool changed)
+    public void SetChanged(Control owner, bool changed)
     {
         ControlDialogRegistry.Instance.SetChanged(owner, changed);
     }

@@ -1554,7 +1554,7 @@ internal class MainForm : Form
             Point pinta;
             if (this.dialogs.IsChanged(this) || acopa == null || this.remoteDisplay.Frame == null)
             {
-                this.dialogs.e1d(this, false);
+                this.dialogs.SetChanged(this, false);
 
                 // Create screenshot depending on the control state: resized or not
                 if (this.captureBitmap == null || this.captureBitmap.Size != this.ClientSize)

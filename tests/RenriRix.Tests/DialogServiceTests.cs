@@ -71,7 +71,7 @@ public class DialogServiceTests
 			owner.Show();
 			var service = DialogService.MI;
 			Assert.Null(service.GetTopDialog(owner));
-			service.e1d(owner, false);
+			service.SetChanged(owner, false);
 
 			var first = new DialogBase();
 			var second = new DialogBase();
@@ -81,7 +81,7 @@ public class DialogServiceTests
 			Assert.Same(second, service.GetTopDialog(owner));
 			Assert.True(service.IsChanged(owner));
 
-			service.e1d(owner, false);
+			service.SetChanged(owner, false);
 			Assert.False(service.IsChanged(owner));
 			second.Cancel();
 			Assert.Same(first, service.GetTopDialog(owner));
