@@ -46,13 +46,13 @@ internal abstract class FormBase : Form
     /// </summary>
     public void xsb()
     {
-        BrB(DialogResult.Cancel);
+        CloseWithResult(DialogResult.Cancel);
     }
 
     /// <summary>
     /// Closes the form with result as its DialogResult.
     /// </summary>
-    public void BrB(DialogResult result)
+    public void CloseWithResult(DialogResult result)
     {
         DialogResult = result;
         Close();

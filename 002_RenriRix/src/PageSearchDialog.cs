@@ -451,7 +451,7 @@ internal class PageSearchDialog : FormBase
         // Switches the main view to the map before closing, so the centred position is visible.
         settings.B9B.aRD(AviationModule.Map);
 
-        BrB(DialogResult.OK);
+        CloseWithResult(DialogResult.OK);
     }
 
     private void btnPoint_Click(object sender, EventArgs e)
