@@ -39,7 +39,7 @@ internal abstract class FormBase : Form
 
     public bool emk { get; set; }
 
-    public string rG { get; set; }
+    public string HelpKey { get; set; }
 
     /// <summary>
     /// Closes the form as cancelled (PageSearchDialog on Escape).

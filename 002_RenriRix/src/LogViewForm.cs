@@ -109,7 +109,7 @@ internal class LogViewForm : FormBase
         this.Controls.Add(logView);
         emj = true;
         emk = true;
-        rG = "";
+        HelpKey = "";
         this.MinimumSize = new Size(300, 200);
         this.Name = "";
         this.Size = new Size(600, 400);

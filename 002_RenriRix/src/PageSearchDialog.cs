@@ -847,7 +847,7 @@ internal class PageSearchDialog : FormBase
         this.Controls.Add(this.panelSearch);
         this.emj = true;
         this.emk = true;
-        this.rG = string.Empty;
+        this.HelpKey = string.Empty;
         this.Name = "PageSearchDialog";
         this.Size = new Size(764, 420);
         this.Text = string.Empty;
