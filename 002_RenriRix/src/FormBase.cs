@@ -35,7 +35,7 @@ internal abstract class FormBase : Form
     /// The page flags PageSearchDialog's designer sets (in PageManagerForm's page base the same three
     /// lines set KeepAlive, ShowHeader and HelpKey): kept for the form, nothing else reads them yet.
     /// </summary>
-    public bool emj { get; set; }
+    public bool KeepAlive { get; set; }
 
     public bool emk { get; set; }
 

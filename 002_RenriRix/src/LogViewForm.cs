@@ -107,7 +107,7 @@ internal class LogViewForm : FormBase
         this.AutoScaleMode = AutoScaleMode.Font;
         this.BackColor = Color.Black;
         this.Controls.Add(logView);
-        emj = true;
+        KeepAlive = true;
         emk = true;
         HelpKey = "";
         this.MinimumSize = new Size(300, 200);

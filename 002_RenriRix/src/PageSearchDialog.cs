@@ -845,7 +845,7 @@ internal class PageSearchDialog : FormBase
         this.BackColor = Color.Black;
         this.Controls.Add(this.panelPreview);
         this.Controls.Add(this.panelSearch);
-        this.emj = true;
+        this.KeepAlive = true;
         this.emk = true;
         this.HelpKey = string.Empty;
         this.Name = "PageSearchDialog";
