@@ -37,7 +37,7 @@ internal abstract class FormBase : Form
     /// </summary>
     public bool KeepAlive { get; set; }
 
-    public bool emk { get; set; }
+    public bool ShowHeader { get; set; }
 
     public string HelpKey { get; set; }
 

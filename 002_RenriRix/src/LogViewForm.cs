@@ -108,7 +108,7 @@ internal class LogViewForm : FormBase
         this.BackColor = Color.Black;
         this.Controls.Add(logView);
         KeepAlive = true;
-        emk = true;
+        ShowHeader = true;
         HelpKey = "";
         this.MinimumSize = new Size(300, 200);
         this.Name = "";

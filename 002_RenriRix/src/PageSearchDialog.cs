@@ -846,7 +846,7 @@ internal class PageSearchDialog : FormBase
         this.Controls.Add(this.panelPreview);
         this.Controls.Add(this.panelSearch);
         this.KeepAlive = true;
-        this.emk = true;
+        this.ShowHeader = true;
         this.HelpKey = string.Empty;
         this.Name = "PageSearchDialog";
         this.Size = new Size(764, 420);
