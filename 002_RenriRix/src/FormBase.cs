@@ -44,7 +44,7 @@ internal abstract class FormBase : Form
     /// <summary>
     /// Closes the form as cancelled (PageSearchDialog on Escape).
     /// </summary>
-    public void xsb()
+    public void Cancel()
     {
         CloseWithResult(DialogResult.Cancel);
     }

@@ -70,7 +70,7 @@ internal class LogViewForm : FormBase
     {
         if (e.KeyCode == Keys.Escape)
         {
-            xsb();
+            Cancel();
             e.Handled = true;
         }
     }

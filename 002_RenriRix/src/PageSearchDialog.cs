@@ -108,7 +108,7 @@ internal class PageSearchDialog : FormBase
         // Escape is handled here and marked handled so it goes no further.
         if (e.KeyCode == Keys.Escape)
         {
-            xsb();
+            Cancel();
             e.Handled = true;
         }
     }
