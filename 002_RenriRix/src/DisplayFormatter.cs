@@ -17,7 +17,7 @@ internal static class DisplayFormatter
         return Describe(element.Cb, center.Latitude, center.Longitude);
     }
 
-    public static string IAc(SourceEntry entry)
+    public static string DescribeEntry(SourceEntry entry)
     {
         return Describe(entry.K1, entry.kg, entry.Le);
     }

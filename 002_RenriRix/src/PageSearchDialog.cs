@@ -420,7 +420,7 @@ internal class PageSearchDialog : FormBase
         }
         else if (item.Payload is SourceEntry entry)
         {
-            markup = DisplayFormatter.IAc(entry);
+            markup = DisplayFormatter.DescribeEntry(entry);
             btnPoint.Enabled = false;
         }
         panelHTMLMarkup.Text = string.Format(IconResources.eld, markup);
