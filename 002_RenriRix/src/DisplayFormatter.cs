@@ -6,7 +6,7 @@ using System.Net;
 /// </summary>
 internal static class DisplayFormatter
 {
-    public static string ack(AirportBase point)
+    public static string DescribeAirport(AirportBase point)
     {
         return Describe(AirportFinder.GetDisplayName(point), point.Location.Y, point.Location.X);
     }

@@ -402,7 +402,7 @@ internal class PageSearchDialog : FormBase
         ResultItem item = (ResultItem)lbResults.SelectedItem;
         if (item.Payload is AirportBase point)
         {
-            markup = DisplayFormatter.ack(point);
+            markup = DisplayFormatter.DescribeAirport(point);
             // Only points can be handed back, and only when PreviewMode is set.
             if (PreviewMode)
             {
