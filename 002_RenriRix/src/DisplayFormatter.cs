@@ -11,7 +11,7 @@ internal static class DisplayFormatter
         return Describe(AirportFinder.GetDisplayName(point), point.Location.Y, point.Location.X);
     }
 
-    public static string DCA(ElementItem element)
+    public static string DescribeElement(ElementItem element)
     {
         SphericalGeoMath.GeoPoint center = SphericalGeoMath.MidPoint(element.Pkb.Latitude, element.Pkb.Longitude, element.CGe.Latitude, element.CGe.Longitude);
         return Describe(element.Cb, center.Latitude, center.Longitude);

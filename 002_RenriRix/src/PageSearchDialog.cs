@@ -415,7 +415,7 @@ internal class PageSearchDialog : FormBase
         }
         else if (item.Payload is ElementItem element)
         {
-            markup = DisplayFormatter.DCA(element);
+            markup = DisplayFormatter.DescribeElement(element);
             btnPoint.Enabled = false;
         }
         else if (item.Payload is SourceEntry entry)
