@@ -139,9 +139,9 @@ internal class PageSearchDialog : FormBase
             // Every checked catalog with a non-null list is searched until the cap is reached.
             // Pages come before recent, and recent before
             // categories.
-            if (chkPages.Checked && pageCatalog.e2b != null)
+            if (chkPages.Checked && pageCatalog.Entries != null)
             {
-                foreach (SourceEntry entry in pageCatalog.e2b)
+                foreach (SourceEntry entry in pageCatalog.Entries)
                 {
                     if (entry.K1.ToLower().StartsWith(prefix))
                     {

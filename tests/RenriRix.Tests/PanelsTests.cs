@@ -25,7 +25,7 @@ public class PanelsTests : IDisposable
 
 	public void Dispose()
 	{
-		PageCatalog.QE.e2b = null;
+		PageCatalog.QE.Entries = null;
 		RecentCatalog.QE.e2b = null;
 		CategoryCatalog.QE.e2b = null;
 		AppConfig.QE.nX.WGb.Groups.Clear();
@@ -58,7 +58,7 @@ public class PanelsTests : IDisposable
 	[Fact]
 	public void SearchFindsSourcesByNamePrefixIgnoringCaseSortedAndGoCentresTheMapOnThePick()
 	{
-		PageCatalog.QE.e2b = new List<SourceEntry> { Entry("Lisbon Tower", 38.78, -9.13), Entry("london Radar", 51.47, -0.45), Entry("Madrid"), Entry("LIMA") };
+		PageCatalog.QE.Entries = new List<SourceEntry> { Entry("Lisbon Tower", 38.78, -9.13), Entry("london Radar", 51.47, -0.45), Entry("Madrid"), Entry("LIMA") };
 		RecentCatalog.QE.e2b = new List<SourceEntry> { Entry("Lido") };
 		using (var dialog = new PageSearchDialog())
 		{
@@ -90,7 +90,7 @@ public class PanelsTests : IDisposable
 	[Fact]
 	public void SearchWithNoMatchOrNoSourceTypeLeavesNothingToPickAndStopsAtOneHundred()
 	{
-		PageCatalog.QE.e2b = Enumerable.Range(0, 150).Select(i => Entry("Page " + i.ToString("000"))).ToList();
+		PageCatalog.QE.Entries = Enumerable.Range(0, 150).Select(i => Entry("Page " + i.ToString("000"))).ToList();
 		using (var dialog = new PageSearchDialog())
 		{
 			dialog.Show();
