@@ -132,7 +132,7 @@ namespace RenriRix
 
         public static readonly int eei = 15;
 
-        public static readonly int DEc = 133;
+        public static readonly int NonClientPaintMessage = 133;
 
         public static readonly int Nz = 15;
 
