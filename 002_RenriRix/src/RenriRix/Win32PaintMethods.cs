@@ -138,7 +138,7 @@ namespace RenriRix
 
         public static readonly int Q5 = 15;
 
-        public static readonly int eej = 312;
+        public static readonly int StaticColorMessage = 312;
 
         public static readonly int QN = 15;
 
