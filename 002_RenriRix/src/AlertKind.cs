@@ -1,5 +1,5 @@
 /// <summary>
-/// The buttons of a message box shown through DialogService.S0. The values are those of
+/// The buttons of a message box shown through DialogService.ShowMessage. The values are those of
 /// MessageIcon, which MessageDialog reads: Notice and OK give the single button, Confirm and
 /// YesNo the No/Yes pair.
 /// </summary>

@@ -1,5 +1,5 @@
 /// <summary>
-/// The picture and colour of a message box shown through DialogService.S0. The values are those
+/// The picture and colour of a message box shown through DialogService.ShowMessage. The values are those
 /// of MessageButtons, which MessageDialog reads; Error shares the Warning picture.
 /// </summary>
 internal enum AlertStyle

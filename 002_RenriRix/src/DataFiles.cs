@@ -84,7 +84,7 @@ internal static class DataFiles
         }
         catch (Exception ex)
         {
-            dialogs.S0(owner, "Loading error! " + Environment.NewLine + Environment.NewLine +
+            dialogs.ShowMessage(owner, "Loading error! " + Environment.NewLine + Environment.NewLine +
                       "Delete TelmerexCommClient.FlightControl.Settings2 file in flight plan folder", "Error", AlertKind.OK, AlertStyle.Error, null);
             logger.Error(ex, "Loading Settings2 error");
             return false;

@@ -16,18 +16,18 @@ internal class DialogService
     public static DialogService QE => MI;
 
     /// <summary>
-    /// PageSearchDialog's form of S0: the title comes before the text, and the layout and picture
+    /// PageSearchDialog's form of ShowMessage: the title comes before the text, and the layout and picture
     /// are given as MessageIcon and MessageButtons.
     /// </summary>
     public void KW(Control owner, string title, string text, MessageIcon layout, MessageButtons picture, MessageOptions callback)
     {
-        S0(owner, text, title, (AlertKind)layout, (AlertStyle)picture, callback);
+        ShowMessage(owner, text, title, (AlertKind)layout, (AlertStyle)picture, callback);
     }
 
     /// <summary>
     /// Shows text in a MessageDialog titled title; callback, when given, gets the button pressed.
     /// </summary>
-    public void S0(Control owner, string text, string title, AlertKind kind, AlertStyle style, MessageOptions callback)
+    public void ShowMessage(Control owner, string text, string title, AlertKind kind, AlertStyle style, MessageOptions callback)
     {
         MessageDialog dialog = new MessageDialog(text, title, (MessageIcon)kind, (MessageButtons)style);
         dialog.FormClosed += delegate

@@ -620,7 +620,7 @@ internal class MainForm : Form
                 msg = "Beware to use different QNH settings than the standard.";
             }
 
-            this.dialogs.S0(this, string.Format("New QNH is {0} vs {1}, the initial value" + Environment.NewLine + "If it is an update send from simconnect aircraft variable" + Environment.NewLine + Module.um<string>(618349714u) + Environment.NewLine + "Click cancel to reject update." + Environment.NewLine + Environment.NewLine + msg, EnumLabels.CeA(this.dataSource.WN), EnumLabels.CeA(this.context.Simulation.EtA.B6C)), "QNH change detected", AlertKind.Notice, AlertStyle.Warning, null);
+            this.dialogs.ShowMessage(this, string.Format("New QNH is {0} vs {1}, the initial value" + Environment.NewLine + "If it is an update send from simconnect aircraft variable" + Environment.NewLine + Module.um<string>(618349714u) + Environment.NewLine + "Click cancel to reject update." + Environment.NewLine + Environment.NewLine + msg, EnumLabels.CeA(this.dataSource.WN), EnumLabels.CeA(this.context.Simulation.EtA.B6C)), "QNH change detected", AlertKind.Notice, AlertStyle.Warning, null);
         }
     }
 
@@ -642,10 +642,10 @@ internal class MainForm : Form
         {
             if (this.dataSource.E0 < new Version(10, Module.ve<int>(920164194u)))
             {
-                this.dialogs.S0(this, "You must install the latest version of Flight Control Companion module:" + Environment.NewLine + Environment.NewLine + "It contains new SimVars to improve your experience." + Environment.NewLine + Environment.NewLine + "Please, install it and restart the program and the sim.", "Companion version", AlertKind.Notice, AlertStyle.Warning, null);
+                this.dialogs.ShowMessage(this, "You must install the latest version of Flight Control Companion module:" + Environment.NewLine + Environment.NewLine + "It contains new SimVars to improve your experience." + Environment.NewLine + Environment.NewLine + "Please, install it and restart the program and the sim.", "Companion version", AlertKind.Notice, AlertStyle.Warning, null);
             } else
             {
-                this.dialogs.S0(this, "You must install the latest version of Flight Control Companion module:" + Environment.NewLine + Environment.NewLine + "It is no incompatible." + Environment.NewLine + Environment.NewLine + "Please, install it and restart the program and the sim.", "Companion was updated", AlertKind.Notice, AlertStyle.Warning, null);
+                this.dialogs.ShowMessage(this, "You must install the latest version of Flight Control Companion module:" + Environment.NewLine + Environment.NewLine + "It is no incompatible." + Environment.NewLine + Environment.NewLine + "Please, install it and restart the program and the sim.", "Companion was updated", AlertKind.Notice, AlertStyle.Warning, null);
             }
             this.context.Storage.uzA = true;
         }
@@ -672,13 +672,13 @@ internal class MainForm : Form
         if (!this.connectionWarningShown && isSet)
         {
             this.connectionWarningShown = true;
-            this.dialogs.S0(this, "Detected some modules using method available with Facebook Harmony premium plan." + Environment.NewLine + Environment.NewLine + "You may see some requests to check option to turn-off some features in give-up to another module installed." + Environment.NewLine + Environment.NewLine + "You may kill them and recheck them if needed or ask module dev and users for any new update that will take care of this detection." + Environment.NewLine + Environment.NewLine + Module.uk<string>(2930990334u) + Environment.NewLine + Environment.NewLine + Module.va<string>(2316130591u), "Modules uses premium plan", AlertKind.Notice, AlertStyle.Warning, null);
+            this.dialogs.ShowMessage(this, "Detected some modules using method available with Facebook Harmony premium plan." + Environment.NewLine + Environment.NewLine + "You may see some requests to check option to turn-off some features in give-up to another module installed." + Environment.NewLine + Environment.NewLine + "You may kill them and recheck them if needed or ask module dev and users for any new update that will take care of this detection." + Environment.NewLine + Environment.NewLine + Module.uk<string>(2930990334u) + Environment.NewLine + Environment.NewLine + Module.va<string>(2316130591u), "Modules uses premium plan", AlertKind.Notice, AlertStyle.Warning, null);
         }
 
         if (!this.connectionWarningShown && !this.context.Storage.dVA)
         {
             this.connectionWarningShown = true;
-            this.dialogs.S0(this, "Error communicating with MSFS." + Environment.NewLine + Environment.NewLine + "Check all modules are UP and Running.", "Check modules!", AlertKind.Notice, AlertStyle.Information, null);
+            this.dialogs.ShowMessage(this, "Error communicating with MSFS." + Environment.NewLine + Environment.NewLine + "Check all modules are UP and Running.", "Check modules!", AlertKind.Notice, AlertStyle.Information, null);
 
             if (this.dataSource is LiveMode)
             {
@@ -696,10 +696,10 @@ internal class MainForm : Form
 
                 if (!find)
                 {
-                    this.dialogs.S0(this, "You may notice the companion module UI in activities bar below?" + Environment.NewLine + Environment.NewLine + "If so, please drag this UI and pop it out from MSFS as it is ON TOP of the sim." + Environment.NewLine + Environment.NewLine + Module.ve<string>(775967742u) + Environment.NewLine + Environment.NewLine + Module.ut<string>(3347732117u) + Environment.NewLine + Environment.NewLine + Module.uk<string>(2009739836u), "Drag Companion UI GPS out of MSFS", AlertKind.Confirm, AlertStyle.Question, new DialogService.MessageOptions(this.OnDragPromptClosed));
+                    this.dialogs.ShowMessage(this, "You may notice the companion module UI in activities bar below?" + Environment.NewLine + Environment.NewLine + "If so, please drag this UI and pop it out from MSFS as it is ON TOP of the sim." + Environment.NewLine + Environment.NewLine + Module.ve<string>(775967742u) + Environment.NewLine + Environment.NewLine + Module.ut<string>(3347732117u) + Environment.NewLine + Environment.NewLine + Module.uk<string>(2009739836u), "Drag Companion UI GPS out of MSFS", AlertKind.Confirm, AlertStyle.Question, new DialogService.MessageOptions(this.OnDragPromptClosed));
                     return;
                 }
-                this.dialogs.S0(this, "Please check the symbiotic companion module that you installed is still running in MSFS." + Environment.NewLine + Environment.NewLine + "If not restart MSFS and companion Module." + Environment.NewLine + Environment.NewLine + Module.ve<string>(676435767u), "Module Companion has been stopped", AlertKind.Notice, AlertStyle.Warning, null);
+                this.dialogs.ShowMessage(this, "Please check the symbiotic companion module that you installed is still running in MSFS." + Environment.NewLine + Environment.NewLine + "If not restart MSFS and companion Module." + Environment.NewLine + Environment.NewLine + Module.ve<string>(676435767u), "Module Companion has been stopped", AlertKind.Notice, AlertStyle.Warning, null);
             }
             else
             {
@@ -717,10 +717,10 @@ internal class MainForm : Form
 
                 if (!find)
                 {
-                    this.dialogs.S0(this, "You may notice the app UI installed from MSFS activities bar below?" + Environment.NewLine + Environment.NewLine + "If so, please drag this UI and pop it out from MSFS as it is ON TOP of MSFS." + Environment.NewLine + "1. Copy : C:\\Users\\[user]\\AppData\\Roaming\\Microsoft Flight Simulator\\Packages\\Official\\Steam\\companion-gps-module." + Environment.NewLine + Environment.NewLine + "2. Open : C:\\Users\\[user]\\AppData\\Roaming\\Microsoft Flight Simulator\\Packages\\", "Drag Companion UI GPS out of MSFS", AlertKind.Confirm, AlertStyle.Question, new DialogService.MessageOptions(this.OnFolderPromptClosed));
+                    this.dialogs.ShowMessage(this, "You may notice the app UI installed from MSFS activities bar below?" + Environment.NewLine + Environment.NewLine + "If so, please drag this UI and pop it out from MSFS as it is ON TOP of MSFS." + Environment.NewLine + "1. Copy : C:\\Users\\[user]\\AppData\\Roaming\\Microsoft Flight Simulator\\Packages\\Official\\Steam\\companion-gps-module." + Environment.NewLine + Environment.NewLine + "2. Open : C:\\Users\\[user]\\AppData\\Roaming\\Microsoft Flight Simulator\\Packages\\", "Drag Companion UI GPS out of MSFS", AlertKind.Confirm, AlertStyle.Question, new DialogService.MessageOptions(this.OnFolderPromptClosed));
                     return;
                 }
-                this.dialogs.S0(this, "Please check the native companion module that you installed is still running in MSFS." + Environment.NewLine + Environment.NewLine + "If not restart MSFS to reload the companion Module." + Environment.NewLine + Environment.NewLine + Module.ve<string>(2989225768u), "Module Companion has been stopped", AlertKind.Notice, AlertStyle.Warning, null);
+                this.dialogs.ShowMessage(this, "Please check the native companion module that you installed is still running in MSFS." + Environment.NewLine + Environment.NewLine + "If not restart MSFS to reload the companion Module." + Environment.NewLine + Environment.NewLine + Module.ve<string>(2989225768u), "Module Companion has been stopped", AlertKind.Notice, AlertStyle.Warning, null);
             }
         }
     }
@@ -762,7 +762,7 @@ internal class MainForm : Form
             this.trialTimer.Enabled = false;
             this.log.Debug("PropertyUpdate is disabled.");
 
-            this.dialogs.S0(this, "Connection has timed out." + Environment.NewLine + "Restart the sim.", "Connection time out", AlertKind.Notice, AlertStyle.Warning, new DialogService.MessageOptions(this.OnTrialExpired));
+            this.dialogs.ShowMessage(this, "Connection has timed out." + Environment.NewLine + "Restart the sim.", "Connection time out", AlertKind.Notice, AlertStyle.Warning, new DialogService.MessageOptions(this.OnTrialExpired));
         }
     }
 
@@ -1048,7 +1048,7 @@ internal class MainForm : Form
 
                 if (!this.context.Storage.fee)
                 {
-                    this.dialogs.S0(this, "Sorry, A350 is not stable enough yet." + Environment.NewLine + Environment.NewLine + "Note: unexpected auto-climb/dscent behaviours and game crashes have been reported by some users." + Environment.NewLine + "Waiting for a stable release with editable weights & cg + brakes. Anyway you can use .ialigin4 to have navigation capabilities." + Environment.NewLine + Module.um<string>(4153936595u) + Environment.NewLine + Module.va<string>(1823286435u) + Environment.NewLine + Module.va<string>(2355499448u) + Environment.NewLine + Module.uk<string>(2536445112u) + Environment.NewLine + Module.um<string>(1672494130u) + Environment.NewLine + Module.ve<string>(2061754310u) + Environment.NewLine + Environment.NewLine + Module.um<string>(2638903913u), "A350 is not ready", AlertKind.Notice, AlertStyle.Information, null);
+                    this.dialogs.ShowMessage(this, "Sorry, A350 is not stable enough yet." + Environment.NewLine + Environment.NewLine + "Note: unexpected auto-climb/dscent behaviours and game crashes have been reported by some users." + Environment.NewLine + "Waiting for a stable release with editable weights & cg + brakes. Anyway you can use .ialigin4 to have navigation capabilities." + Environment.NewLine + Module.um<string>(4153936595u) + Environment.NewLine + Module.va<string>(1823286435u) + Environment.NewLine + Module.va<string>(2355499448u) + Environment.NewLine + Module.uk<string>(2536445112u) + Environment.NewLine + Module.um<string>(1672494130u) + Environment.NewLine + Module.ve<string>(2061754310u) + Environment.NewLine + Environment.NewLine + Module.um<string>(2638903913u), "A350 is not ready", AlertKind.Notice, AlertStyle.Information, null);
                     this.context.Storage.fee = true;
                 }
 
@@ -1120,7 +1120,7 @@ internal class MainForm : Form
         {
             this.log.Debug("Try to load this file");
             this.AskCustomImage();
-            this.dialogs.S0(this, "The info panel image cannot be loaded:" + Environment.NewLine + Environment.NewLine + "It should be a bitmap of 326x366 pixels.", "Error", AlertKind.Notice, AlertStyle.Warning, null);
+            this.dialogs.ShowMessage(this, "The info panel image cannot be loaded:" + Environment.NewLine + Environment.NewLine + "It should be a bitmap of 326x366 pixels.", "Error", AlertKind.Notice, AlertStyle.Warning, null);
         }
     }
 
@@ -1253,7 +1253,7 @@ internal class MainForm : Form
     {
         this.log.Debug("Asking confirmation before closing");
 
-        this.dialogs.S0(this, "Confirmation is needed to avoid any unwanted deconnection:" + Environment.NewLine + Environment.NewLine + "Are you sure you wants to close?", "Close connection", AlertKind.Confirm, AlertStyle.Question, new DialogService.MessageOptions(this.OnExitConfirmed));
+        this.dialogs.ShowMessage(this, "Confirmation is needed to avoid any unwanted deconnection:" + Environment.NewLine + Environment.NewLine + "Are you sure you wants to close?", "Close connection", AlertKind.Confirm, AlertStyle.Question, new DialogService.MessageOptions(this.OnExitConfirmed));
     }
 
     private void OnExitConfirmed(PromptResult strm)

@@ -418,7 +418,7 @@ internal class PageEditorForm : MainWindowPage
         if (!AppContext.Instance.Storage.HideHints) {
             if (AppContext.Instance.Session.PageBook == null || AppContext.Instance.Session.PageBook.Pages.Count == 0) {
                 if (dataSource is LiveMode) {
-                    dialogService.S0(this, string.Concat(new string[] {
+                    dialogService.ShowMessage(this, string.Concat(new string[] {
                         Module.ut<string>(3218698059u),
                         Environment.NewLine,
                         Environment.NewLine,
@@ -430,7 +430,7 @@ internal class PageEditorForm : MainWindowPage
                     return;
                 }
 
-                dialogService.S0(this, string.Concat(new string[] {
+                dialogService.ShowMessage(this, string.Concat(new string[] {
                     Module.ut<string>(3683743087u),
                     Environment.NewLine,
                     Environment.NewLine,
@@ -559,7 +559,7 @@ internal class PageEditorForm : MainWindowPage
     }
 
     private void btnDeletePage_Click(object sender, EventArgs e) {
-        dialogService.S0(this, Module.uk<string>(3221488080u), Module.um<string>(3784818684u), AlertKind.YesNo, AlertStyle.Question, new DialogService.MessageOptions(DeletePrompt_Closed));
+        dialogService.ShowMessage(this, Module.uk<string>(3221488080u), Module.um<string>(3784818684u), AlertKind.YesNo, AlertStyle.Question, new DialogService.MessageOptions(DeletePrompt_Closed));
     }
 
     /// <summary>

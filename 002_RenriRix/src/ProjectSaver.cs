@@ -74,7 +74,7 @@ internal class ProjectSaver
                 {
                     if (!silent)
                     {
-                        DialogRegistry.S0(owner, Translation.FullNameOf.vza + missing + Environment.NewLine + Environment.NewLine + Translation.FullNameOf.CMc, Translation.FullNameOf.jQ, AlertKind.OK, AlertStyle.Warning, null);
+                        DialogRegistry.ShowMessage(owner, Translation.FullNameOf.vza + missing + Environment.NewLine + Environment.NewLine + Translation.FullNameOf.CMc, Translation.FullNameOf.jQ, AlertKind.OK, AlertStyle.Warning, null);
                     }
                     return;
                 }
@@ -92,7 +92,7 @@ internal class ProjectSaver
 
             if (!silent)
             {
-                DialogRegistry.S0(owner, Translation.FullNameOf.ozDA + Environment.NewLine + fileName + Environment.NewLine + Translation.FullNameOf.bbc, Translation.FullNameOf.cep, AlertKind.OK, AlertStyle.Information, null);
+                DialogRegistry.ShowMessage(owner, Translation.FullNameOf.ozDA + Environment.NewLine + fileName + Environment.NewLine + Translation.FullNameOf.bbc, Translation.FullNameOf.cep, AlertKind.OK, AlertStyle.Information, null);
             }
         }
         catch (Exception ex)
@@ -108,7 +108,7 @@ internal class ProjectSaver
 
             if (!silent)
             {
-                DialogRegistry.S0(owner, Translation.FullNameOf.MIh + Environment.NewLine + Translation.FullNameOf.Ocb, Translation.FullNameOf.ePc, AlertKind.OK, AlertStyle.Error, null);
+                DialogRegistry.ShowMessage(owner, Translation.FullNameOf.MIh + Environment.NewLine + Translation.FullNameOf.Ocb, Translation.FullNameOf.ePc, AlertKind.OK, AlertStyle.Error, null);
             }
         }
     }

@@ -89,7 +89,7 @@ static class SettingsStore
         }
         catch (Exception)
         {
-            Dialogs.S0(owner, "Error loading directory due to: " + Environment.NewLine + Environment.NewLine + "Path loaded is: " + Environment.NewLine + fileName, "Error Opening Log", AlertKind.OK, AlertStyle.Error, null);
+            Dialogs.ShowMessage(owner, "Error loading directory due to: " + Environment.NewLine + Environment.NewLine + "Path loaded is: " + Environment.NewLine + fileName, "Error Opening Log", AlertKind.OK, AlertStyle.Error, null);
         }
     }
 }

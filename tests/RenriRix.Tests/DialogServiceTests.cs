@@ -35,20 +35,20 @@ public class DialogServiceTests
 		{
 			owner.Show();
 			PromptResult answer = null;
-			DialogService.MI.S0(owner, "text", "title", AlertKind.Confirm, AlertStyle.Question, r => answer = r);
+			DialogService.MI.ShowMessage(owner, "text", "title", AlertKind.Confirm, AlertStyle.Question, r => answer = r);
 			Click(OpenMessageDialog(), "rightButton");
 			Assert.Equal(DialogResult.Yes, answer.Answer);
 
-			DialogService.MI.S0(owner, "text", "title", AlertKind.Confirm, AlertStyle.Question, r => answer = r);
+			DialogService.MI.ShowMessage(owner, "text", "title", AlertKind.Confirm, AlertStyle.Question, r => answer = r);
 			Click(OpenMessageDialog(), "leftButton");
 			Assert.Equal(DialogResult.No, answer.Answer);
 
-			DialogService.MI.S0(owner, "text", "title", AlertKind.Notice, AlertStyle.Warning, r => answer = r);
+			DialogService.MI.ShowMessage(owner, "text", "title", AlertKind.Notice, AlertStyle.Warning, r => answer = r);
 			Click(OpenMessageDialog(), "leftButton");
 			Assert.Equal(DialogResult.OK, answer.Answer);
 
 			// No callback: closing must not fail.
-			DialogService.MI.S0(owner, "text", "title", AlertKind.OK, AlertStyle.Error, null);
+			DialogService.MI.ShowMessage(owner, "text", "title", AlertKind.OK, AlertStyle.Error, null);
 			Click(OpenMessageDialog(), "leftButton");
 			Assert.Empty(Application.OpenForms.OfType<MessageDialog>());
 
