@@ -19,7 +19,7 @@ internal class DialogService
     /// PageSearchDialog's form of ShowMessage: the title comes before the text, and the layout and picture
     /// are given as MessageIcon and MessageButtons.
     /// </summary>
-    public void KW(Control owner, string title, string text, MessageIcon layout, MessageButtons picture, MessageOptions callback)
+    public void ShowMessageTitleFirst(Control owner, string title, string text, MessageIcon layout, MessageButtons picture, MessageOptions callback)
     {
         ShowMessage(owner, text, title, (AlertKind)layout, (AlertStyle)picture, callback);
     }

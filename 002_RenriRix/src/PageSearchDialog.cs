@@ -132,7 +132,7 @@ internal class PageSearchDialog : FormBase
         {
             if (!chkPages.Checked && !chkRecent.Checked && !chkCategories.Checked)
             {
-                dialogs.KW(this, "Object Type", "Please select an object type to find.", MessageIcon.Information, MessageButtons.OK, null);
+                dialogs.ShowMessageTitleFirst(this, "Object Type", "Please select an object type to find.", MessageIcon.Information, MessageButtons.OK, null);
                 return;
             }
 
@@ -206,7 +206,7 @@ internal class PageSearchDialog : FormBase
         {
             if (optLookupElements.Checked && !chkHigh.Checked && !chkLow.Checked)
             {
-                dialogs.KW(this, "Object Type", "Please select an object type to find.", MessageIcon.Information, MessageButtons.OK, null);
+                dialogs.ShowMessageTitleFirst(this, "Object Type", "Please select an object type to find.", MessageIcon.Information, MessageButtons.OK, null);
                 return;
             }
 
@@ -275,7 +275,7 @@ internal class PageSearchDialog : FormBase
             results.Sort();
             if (limitReached)
             {
-                dialogs.KW(this, "Search Results", "Too many results to display. Refine your search.", MessageIcon.Information, MessageButtons.OK, null);
+                dialogs.ShowMessageTitleFirst(this, "Search Results", "Too many results to display. Refine your search.", MessageIcon.Information, MessageButtons.OK, null);
             }
             lbResults.Items.AddRange(results.ToArray());
             // Selecting the first item raises the selection event. That fills the preview and
