@@ -7,7 +7,7 @@ using NLog;
 sealed class AppFolderHelper
 {
     private static NLog.Logger logger = NLog.LogManager.GetLogger(Module.uk<string>(1088696653u));
-    private static DialogService dialogService = DialogService.MI;
+    private static DialogService dialogService = DialogService.Instance;
 
     private AppFolderHelper()
     {

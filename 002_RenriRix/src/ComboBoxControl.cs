@@ -63,7 +63,7 @@ internal class ComboBoxControl : ComboBox
     public ComboBoxControl()
     {
         appContext = AppContext.Instance;
-        messageDialog = DialogService.MI;
+        messageDialog = DialogService.Instance;
         logger = LogManager.GetLogger("UI.ForeColorComboBox");
         raiseSelectionChanged = true;
         InitializeComponent();

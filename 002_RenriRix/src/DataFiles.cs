@@ -9,7 +9,7 @@ using System.Windows.Forms;
 /// </summary>
 internal static class DataFiles
 {
-    private static readonly DialogService dialogs = DialogService.MI;
+    private static readonly DialogService dialogs = DialogService.Instance;
     private static readonly Logger logger = LogManager.GetLogger("FlightPlan");
     private static readonly AppContext appContext = AppContext.Instance;
 

@@ -6,14 +6,14 @@ using System.Windows.Forms;
 /// </summary>
 internal class DialogService
 {
-    public static readonly DialogService MI = new DialogService();
+    public static readonly DialogService Instance = new DialogService();
 
     public delegate void MessageOptions(PromptResult result);
 
     /// <summary>
     /// PageSearchDialog's name for the one instance.
     /// </summary>
-    public static DialogService QE => MI;
+    public static DialogService QE => Instance;
 
     /// <summary>
     /// PageSearchDialog's form of ShowMessage: the title comes before the text, and the layout and picture

@@ -1302,11 +1302,11 @@ internal class FlightPlanController
 		}
 		if (FlightPlan.StartNode == null || FlightPlan.EndNode == null)
 		{
-			DialogService.MI.ShowMessage(owner, "La oeu u/Ć°ome rod/uu ukg Cpn/", "Cignu/u K6a4 u/Ć°ome", AlertKind.OK, AlertStyle.Error, null);
+			DialogService.Instance.ShowMessage(owner, "La oeu u/Ć°ome rod/uu ukg Cpn/", "Cignu/u K6a4 u/Ć°ome", AlertKind.OK, AlertStyle.Error, null);
 		}
 		else if (FlightPlan.Legs.Count > 0)
 		{
-			DialogService.MI.ShowMessage(ownerControl, "Eyn Uz0/eq n0yc?" + Environment.NewLine + Environment.NewLine + "Cembx ageghfem MDm looam uĆ°c rod/u gm Npn aom zuNn", "Nd eyn?", AlertKind.Confirm, AlertStyle.Question, OnConfirmClosed);
+			DialogService.Instance.ShowMessage(ownerControl, "Eyn Uz0/eq n0yc?" + Environment.NewLine + Environment.NewLine + "Cembx ageghfem MDm looam uĆ°c rod/u gm Npn aom zuNn", "Nd eyn?", AlertKind.Confirm, AlertStyle.Question, OnConfirmClosed);
 		}
 		else
 		{
@@ -1446,7 +1446,7 @@ internal class FlightPlanController
 				else
 				{
 					progressDialog.CloseWithResult(DialogResult.OK);
-					DialogService.MI.ShowMessage(ownerControl, "Aok\"80\"Ž'p 0e.emn Evp6uh v6xNe Dnx. Egq '6p yene nĆ”-Ći p26fc xdSPamem.", "0e.emn pn n6f", AlertKind.OK, AlertStyle.Error, null);
+					DialogService.Instance.ShowMessage(ownerControl, "Aok\"80\"Ž'p 0e.emn Evp6uh v6xNe Dnx. Egq '6p yene nĆ”-Ći p26fc xdSPamem.", "0e.emn pn n6f", AlertKind.OK, AlertStyle.Error, null);
 				}
 			}
 			else

@@ -79,7 +79,7 @@ internal class MainForm : Form
         this.context = AppContext.Instance;
         this.status = LicenseManager2.Instance;
         this.remoteDisplay = TcpRemoteServer.Instance;
-        this.dialogs = DialogService.MI;
+        this.dialogs = DialogService.Instance;
         this.log = NLog.LogManager.GetLogger(Module.ut<string>(2905611458u));
         this.lastDoubleClick = DateTime.MinValue;
         if (!this.DesignMode)

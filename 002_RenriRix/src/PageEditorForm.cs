@@ -81,7 +81,7 @@ internal class PageEditorForm : MainWindowPage
     public PageEditorForm() {
         pageStore = PageStore.Instance;
         statusReporter = StatusReporter.Instance;
-        dialogService = DialogService.MI;
+        dialogService = DialogService.Instance;
         // The splash message is skipped in the designer, where there is no running application to
         // report on.
         if (!DesignMode) {

@@ -11,7 +11,7 @@ internal class ProjectSaver
 {
     private static readonly NLog.Logger Log = NLog.LogManager.GetLogger(Translation.FullNameOf.xly);
     private static readonly AppContext Context = AppContext.Instance;
-    private static readonly DialogService DialogRegistry = DialogService.MI;
+    private static readonly DialogService DialogRegistry = DialogService.Instance;
     private static readonly string FileHeader = Translation.FullNameOf.jYd;
 
     private ProjectSaver() { }

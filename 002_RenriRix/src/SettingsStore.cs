@@ -11,7 +11,7 @@ using NLog;
 static class SettingsStore
 {
     private static readonly Logger Logger2 = LogManager.GetLogger("IOProcesses");
-    private static readonly DialogService Dialogs = DialogService.MI;
+    private static readonly DialogService Dialogs = DialogService.Instance;
 
     public static string GetSettingsPath()
     {

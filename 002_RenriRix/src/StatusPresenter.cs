@@ -27,7 +27,7 @@ internal class StatusPresenter
 	{
 		_logger = LogManager.GetLogger(Module1.rx<string>(3114745657u));
 		_context = AppContext.Instance;
-		_windowManager = DialogService.MI;
+		_windowManager = DialogService.Instance;
 		_owner = owner;
 		_status = status;
 		_info = info;

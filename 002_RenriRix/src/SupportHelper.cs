@@ -191,7 +191,7 @@ internal static class SupportHelper
     private static readonly AppContext appContext = AppContext.Instance;
     private static readonly LicenseManager2 licenseManager = LicenseManager2.Instance;
     private static readonly ScreenStreamServer screenStream = ScreenStreamServer.Instance;
-    private static readonly DialogService dialogs = DialogService.MI;
+    private static readonly DialogService dialogs = DialogService.Instance;
     private static readonly Logger log = LogManager.GetLogger(Module1.xf<string>(1753371597u));
     private static readonly string feedbackEndpoint = Module1.wr<string>(3392489965u);
     private static readonly string productId = Module1.xf<string>(3861246399u);

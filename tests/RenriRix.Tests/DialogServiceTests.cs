@@ -35,20 +35,20 @@ public class DialogServiceTests
 		{
 			owner.Show();
 			PromptResult answer = null;
-			DialogService.MI.ShowMessage(owner, "text", "title", AlertKind.Confirm, AlertStyle.Question, r => answer = r);
+			DialogService.Instance.ShowMessage(owner, "text", "title", AlertKind.Confirm, AlertStyle.Question, r => answer = r);
 			Click(OpenMessageDialog(), "rightButton");
 			Assert.Equal(DialogResult.Yes, answer.Answer);
 
-			DialogService.MI.ShowMessage(owner, "text", "title", AlertKind.Confirm, AlertStyle.Question, r => answer = r);
+			DialogService.Instance.ShowMessage(owner, "text", "title", AlertKind.Confirm, AlertStyle.Question, r => answer = r);
 			Click(OpenMessageDialog(), "leftButton");
 			Assert.Equal(DialogResult.No, answer.Answer);
 
-			DialogService.MI.ShowMessage(owner, "text", "title", AlertKind.Notice, AlertStyle.Warning, r => answer = r);
+			DialogService.Instance.ShowMessage(owner, "text", "title", AlertKind.Notice, AlertStyle.Warning, r => answer = r);
 			Click(OpenMessageDialog(), "leftButton");
 			Assert.Equal(DialogResult.OK, answer.Answer);
 
 			// No callback: closing must not fail.
-			DialogService.MI.ShowMessage(owner, "text", "title", AlertKind.OK, AlertStyle.Error, null);
+			DialogService.Instance.ShowMessage(owner, "text", "title", AlertKind.OK, AlertStyle.Error, null);
 			Click(OpenMessageDialog(), "leftButton");
 			Assert.Empty(Application.OpenForms.OfType<MessageDialog>());
 
@@ -69,7 +69,7 @@ public class DialogServiceTests
 		using (var owner = new Form())
 		{
 			owner.Show();
-			var service = DialogService.MI;
+			var service = DialogService.Instance;
 			Assert.Null(service.GetTopDialog(owner));
 			service.SetChanged(owner, false);
 
