@@ -132,13 +132,13 @@ namespace RenriRix
 
         public static readonly int eei = 15;
 
-        public static readonly int NonClientPaintMessage = 133;
+        public static readonly int NonClientPaintMessage = NonClientPaintMessageId;
 
         public static readonly int Nz = 15;
 
         public static readonly int Q5 = 15;
 
-        public static readonly int StaticColorMessage = 312;
+        public static readonly int StaticColorMessage = StaticColorMessageId;
 
         public static readonly int QN = 15;
 
