@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 
 /// <summary>
-/// The answer a message box shown through DialogService.S0 closed with, handed to its callback.
+/// The answer a message box shown through DialogService.ShowMessage closed with, handed to its callback.
 /// </summary>
 internal class PromptResult
 {
