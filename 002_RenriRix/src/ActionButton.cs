@@ -1,9 +1,9 @@
 /// <summary>
-/// ThemedButton under the name its callers use; D6D and BorderWidth are their names for its font scale factor.
+/// ThemedButton under the name its callers use; FontScale and BorderWidth are their names for its font scale factor.
 /// </summary>
 class ActionButton : ThemedButton
 {
-    public float D6D
+    public float FontScale
     {
         get { return FontScaleFactor; }
         set { FontScaleFactor = value; }

@@ -988,11 +988,11 @@ internal class MainForm : Form
         customButton.MaxFontSize = 6;
         if (aircraftHeight1)
         {
-            customButton.D6D = 0.7F;
+            customButton.FontScale = 0.7F;
         }
         else
         {
-            customButton.D6D = 1.3F;
+            customButton.FontScale = 1.3F;
         }
         customButton.TabIndex = tabIndex;
         customButton.UseVisualStyleBackColor = true;

@@ -461,7 +461,7 @@ internal class NumericInputForm : BaseForm
         cancelButton.zj = Module.ut<int>(1970566633u);
         cancelButton.Name = Module.ut<string>(2887929555u);
         cancelButton.Size = new System.Drawing.Size(Module.um<int>(83018329u), Module.va<int>(4143813275u));
-        cancelButton.D6D = Module.ve<float>(554219624u);
+        cancelButton.FontScale = Module.ve<float>(554219624u);
         cancelButton.TabIndex = Module.ut<int>(3177667092u);
         cancelButton.Text = Module.va<string>(3672132803u);
         cancelButton.UseVisualStyleBackColor = Module.um<int>(2770161342u) != 0;
@@ -493,7 +493,7 @@ internal class NumericInputForm : BaseForm
         backspaceButton.zj = Module.uk<int>(3224197162u);
         backspaceButton.Name = Module.va<string>(3172143543u);
         backspaceButton.Size = new System.Drawing.Size(Module.um<int>(2944609362u), Module.uk<int>(1202363711u));
-        backspaceButton.D6D = Module.ve<float>(1174966050u);
+        backspaceButton.FontScale = Module.ve<float>(1174966050u);
         backspaceButton.TabIndex = Module.ve<int>(2022811928u);
         backspaceButton.Text = Module.uk<string>(3161365070u);
         backspaceButton.UseVisualStyleBackColor = Module.va<int>(1980442474u) != 0;
@@ -509,7 +509,7 @@ internal class NumericInputForm : BaseForm
         okButton.zj = Module.um<int>(1401744726u);
         okButton.Name = Module.va<string>(1879927035u);
         okButton.Size = new System.Drawing.Size(Module.um<int>(83018329u), Module.va<int>(4143813275u));
-        okButton.D6D = Module.ut<float>(3741003777u);
+        okButton.FontScale = Module.ut<float>(3741003777u);
         okButton.TabIndex = Module.ut<int>(1023379199u);
         okButton.Text = Module.ut<string>(4065931592u);
         okButton.UseVisualStyleBackColor = Module.ve<int>(2022811928u) != 0;
@@ -526,7 +526,7 @@ internal class NumericInputForm : BaseForm
         letterButton1.zj = Module.ut<int>(1970566633u);
         letterButton1.Name = Module.ut<string>(1830796482u);
         letterButton1.Size = new System.Drawing.Size(Module.um<int>(2135335679u), Module.va<int>(3792876783u));
-        letterButton1.D6D = Module.um<float>(2884196060u);
+        letterButton1.FontScale = Module.um<float>(2884196060u);
         letterButton1.TabIndex = Module.va<int>(3804871995u);
         letterButton1.Tag = Module.uk<string>(3045541770u);
         letterButton1.Text = Module.ve<string>(3712969904u);
@@ -615,7 +615,7 @@ internal class NumericInputForm : BaseForm
         clearButton.zj = Module.ve<int>(3670728336u);
         clearButton.Name = Module.ve<string>(3051895144u);
         clearButton.Size = new System.Drawing.Size(Module.ve<int>(24709517u), Module.ve<int>(2018830649u));
-        clearButton.D6D = Module.uk<float>(1417714688u);
+        clearButton.FontScale = Module.uk<float>(1417714688u);
         clearButton.TabIndex = Module.um<int>(1785929016u);
         clearButton.Text = Module.um<string>(4187692976u);
         clearButton.UseVisualStyleBackColor = Module.va<int>(1980442474u) != 0;
@@ -632,7 +632,7 @@ internal class NumericInputForm : BaseForm
         symbolButton5.zj = Module.va<int>(120855426u);
         symbolButton5.Name = Module.va<string>(436552094u);
         symbolButton5.Size = new System.Drawing.Size(Module.uk<int>(2973104083u), Module.ve<int>(2166304521u));
-        symbolButton5.D6D = Module.uk<float>(1417714688u);
+        symbolButton5.FontScale = Module.uk<float>(1417714688u);
         symbolButton5.TabIndex = Module.um<int>(1785929016u);
         symbolButton5.Tag = Module.ve<string>(3835041264u);
         symbolButton5.Text = Module.ut<string>(1768654089u);
@@ -650,7 +650,7 @@ internal class NumericInputForm : BaseForm
         symbolButton4.zj = Module.ve<int>(3670728336u);
         symbolButton4.Name = Module.uk<string>(2573113553u);
         symbolButton4.Size = new System.Drawing.Size(Module.va<int>(3022344963u), Module.ut<int>(3348220744u));
-        symbolButton4.D6D = Module.ve<float>(1174966050u);
+        symbolButton4.FontScale = Module.ve<float>(1174966050u);
         symbolButton4.TabIndex = Module.um<int>(2276537941u);
         symbolButton4.Tag = Module.uk<string>(290110850u);
         symbolButton4.Text = Module.va<string>(2310712490u);
@@ -668,7 +668,7 @@ internal class NumericInputForm : BaseForm
         letterButton2.zj = Module.um<int>(1401744726u);
         letterButton2.Name = Module.ve<string>(3039951307u);
         letterButton2.Size = new System.Drawing.Size(Module.um<int>(2135335679u), Module.ve<int>(2166304521u));
-        letterButton2.D6D = Module.ut<float>(335721195u);
+        letterButton2.FontScale = Module.ut<float>(335721195u);
         letterButton2.TabIndex = Module.ve<int>(343045288u);
         letterButton2.Tag = Module.ut<string>(691519275u);
         letterButton2.Text = Module.va<string>(161561112u);
@@ -686,7 +686,7 @@ internal class NumericInputForm : BaseForm
         letterButton3.zj = Module.uk<int>(3224197162u);
         letterButton3.Name = Module.va<string>(3248775592u);
         letterButton3.Size = new System.Drawing.Size(Module.um<int>(2135335679u), Module.um<int>(2031820995u));
-        letterButton3.D6D = Module.um<float>(2884196060u);
+        letterButton3.FontScale = Module.um<float>(2884196060u);
         letterButton3.TabIndex = Module.ve<int>(2898526759u);
         letterButton3.Tag = Module.ut<string>(236173721u);
         letterButton3.Text = Module.uk<string>(4164631706u);
@@ -704,7 +704,7 @@ internal class NumericInputForm : BaseForm
         letterButton4.zj = Module.ve<int>(3670728336u);
         letterButton4.Name = Module.va<string>(132129563u);
         letterButton4.Size = new System.Drawing.Size(Module.ve<int>(24709517u), Module.um<int>(2031820995u));
-        letterButton4.D6D = Module.ut<float>(335721195u);
+        letterButton4.FontScale = Module.ut<float>(335721195u);
         letterButton4.TabIndex = Module.uk<int>(1118619948u);
         letterButton4.Tag = Module.ut<string>(529203783u);
         letterButton4.Text = Module.ve<string>(2009315590u);
@@ -722,7 +722,7 @@ internal class NumericInputForm : BaseForm
         letterButton5.zj = Module.ut<int>(1970566633u);
         letterButton5.Name = Module.um<string>(3315957498u);
         letterButton5.Size = new System.Drawing.Size(Module.va<int>(3022344963u), Module.ve<int>(2166304521u));
-        letterButton5.D6D = Module.um<float>(2884196060u);
+        letterButton5.FontScale = Module.um<float>(2884196060u);
         letterButton5.TabIndex = Module.ut<int>(1970566633u);
         letterButton5.Tag = Module.va<string>(2761491107u);
         letterButton5.Text = Module.va<string>(2761491107u);
@@ -740,7 +740,7 @@ internal class NumericInputForm : BaseForm
         letterButton6.zj = Module.ve<int>(3670728336u);
         letterButton6.Name = Module.uk<string>(742664801u);
         letterButton6.Size = new System.Drawing.Size(Module.va<int>(3022344963u), Module.ve<int>(2166304521u));
-        letterButton6.D6D = Module.um<float>(2884196060u);
+        letterButton6.FontScale = Module.um<float>(2884196060u);
         letterButton6.TabIndex = Module.uk<int>(2338896081u);
         letterButton6.Tag = Module.ut<string>(2100335915u);
         letterButton6.Text = Module.um<string>(2218970012u);
@@ -758,7 +758,7 @@ internal class NumericInputForm : BaseForm
         letterButton7.zj = Module.uk<int>(3224197162u);
         letterButton7.Name = Module.ut<string>(2408508847u);
         letterButton7.Size = new System.Drawing.Size(Module.um<int>(2135335679u), Module.uk<int>(2398742671u));
-        letterButton7.D6D = Module.ve<float>(1174966050u);
+        letterButton7.FontScale = Module.ve<float>(1174966050u);
         letterButton7.TabIndex = Module.va<int>(42117712u);
         letterButton7.Tag = Module.um<string>(3614197336u);
         letterButton7.Text = Module.ut<string>(4026951031u);
@@ -776,7 +776,7 @@ internal class NumericInputForm : BaseForm
         letterButton8.zj = Module.um<int>(1401744726u);
         letterButton8.Name = Module.uk<string>(2740601079u);
         letterButton8.Size = new System.Drawing.Size(Module.uk<int>(2973104083u), Module.ve<int>(2166304521u));
-        letterButton8.D6D = Module.uk<float>(1417714688u);
+        letterButton8.FontScale = Module.uk<float>(1417714688u);
         letterButton8.TabIndex = Module.um<int>(3806993838u);
         letterButton8.Tag = Module.uk<string>(2890037383u);
         letterButton8.Text = Module.ut<string>(656246800u);
@@ -794,7 +794,7 @@ internal class NumericInputForm : BaseForm
         letterButton9.zj = Module.uk<int>(3224197162u);
         letterButton9.Name = Module.ut<string>(3179699233u);
         letterButton9.Size = new System.Drawing.Size(Module.uk<int>(2973104083u), Module.va<int>(3792876783u));
-        letterButton9.D6D = Module.va<float>(1752651992u);
+        letterButton9.FontScale = Module.va<float>(1752651992u);
         letterButton9.TabIndex = Module.ve<int>(2587986997u);
         letterButton9.Tag = Module.ut<string>(436739117u);
         letterButton9.Text = Module.um<string>(3630488010u);
@@ -812,7 +812,7 @@ internal class NumericInputForm : BaseForm
         letterButton10.zj = Module.ve<int>(3670728336u);
         letterButton10.Name = Module.ut<string>(4236832306u);
         letterButton10.Size = new System.Drawing.Size(Module.uk<int>(2973104083u), Module.uk<int>(2398742671u));
-        letterButton10.D6D = Module.uk<float>(1417714688u);
+        letterButton10.FontScale = Module.uk<float>(1417714688u);
         letterButton10.TabIndex = Module.um<int>(1369163378u);
         letterButton10.Tag = Module.ve<string>(1762325640u);
         letterButton10.Text = Module.va<string>(3810420154u);
@@ -830,7 +830,7 @@ internal class NumericInputForm : BaseForm
         letterButton11.zj = Module.ut<int>(1970566633u);
         letterButton11.Name = Module.uk<string>(3590021848u);
         letterButton11.Size = new System.Drawing.Size(Module.va<int>(3022344963u), Module.ut<int>(3348220744u));
-        letterButton11.D6D = Module.va<float>(1752651992u);
+        letterButton11.FontScale = Module.va<float>(1752651992u);
         letterButton11.TabIndex = Module.uk<int>(1190380572u);
         letterButton11.Tag = Module.va<string>(3164311900u);
         letterButton11.Text = Module.va<string>(3164311900u);
@@ -848,7 +848,7 @@ internal class NumericInputForm : BaseForm
         letterButton12.zj = Module.uk<int>(3224197162u);
         letterButton12.Name = Module.um<string>(4135751215u);
         letterButton12.Size = new System.Drawing.Size(Module.uk<int>(2973104083u), Module.ve<int>(2166304521u));
-        letterButton12.D6D = Module.ve<float>(1174966050u);
+        letterButton12.FontScale = Module.ve<float>(1174966050u);
         letterButton12.TabIndex = Module.ut<int>(1831869634u);
         letterButton12.Tag = Module.ve<string>(3993340821u);
         letterButton12.Text = Module.um<string>(4203829863u);
@@ -866,7 +866,7 @@ internal class NumericInputForm : BaseForm
         letterButton13.zj = Module.uk<int>(3224197162u);
         letterButton13.Name = Module.um<string>(1947540882u);
         letterButton13.Size = new System.Drawing.Size(Module.va<int>(3022344963u), Module.ut<int>(3348220744u));
-        letterButton13.D6D = Module.um<float>(2884196060u);
+        letterButton13.FontScale = Module.um<float>(2884196060u);
         letterButton13.TabIndex = Module.um<int>(2216278426u);
         letterButton13.Tag = Module.ve<string>(373343019u);
         letterButton13.Text = Module.va<string>(1837695189u);
@@ -884,7 +884,7 @@ internal class NumericInputForm : BaseForm
         letterButton14.zj = Module.ve<int>(3670728336u);
         letterButton14.Name = Module.va<string>(629185049u);
         letterButton14.Size = new System.Drawing.Size(Module.uk<int>(2973104083u), Module.ve<int>(2166304521u));
-        letterButton14.D6D = Module.um<float>(2884196060u);
+        letterButton14.FontScale = Module.um<float>(2884196060u);
         letterButton14.TabIndex = Module.um<int>(207265507u);
         letterButton14.Tag = Module.ut<string>(3232452681u);
         letterButton14.Text = Module.va<string>(1661907554u);
@@ -902,7 +902,7 @@ internal class NumericInputForm : BaseForm
         letterButton15.zj = Module.ut<int>(1970566633u);
         letterButton15.Name = Module.va<string>(1807506316u);
         letterButton15.Size = new System.Drawing.Size(Module.uk<int>(2973104083u), Module.va<int>(3792876783u));
-        letterButton15.D6D = Module.ve<float>(1174966050u);
+        letterButton15.FontScale = Module.ve<float>(1174966050u);
         letterButton15.TabIndex = Module.um<int>(614532357u);
         letterButton15.Tag = Module.um<string>(1588893743u);
         letterButton15.Text = Module.uk<string>(126424099u);
@@ -920,7 +920,7 @@ internal class NumericInputForm : BaseForm
         letterButton16.zj = Module.va<int>(120855426u);
         letterButton16.Name = Module.um<string>(4168332563u);
         letterButton16.Size = new System.Drawing.Size(Module.ve<int>(24709517u), Module.ve<int>(2166304521u));
-        letterButton16.D6D = Module.ve<float>(1174966050u);
+        letterButton16.FontScale = Module.ve<float>(1174966050u);
         letterButton16.TabIndex = Module.ut<int>(887403898u);
         letterButton16.Tag = Module.ut<string>(1885851500u);
         letterButton16.Text = Module.ve<string>(1154672997u);
@@ -938,7 +938,7 @@ internal class NumericInputForm : BaseForm
         letterButton17.zj = Module.va<int>(120855426u);
         letterButton17.Name = Module.ut<string>(3312569241u);
         letterButton17.Size = new System.Drawing.Size(Module.uk<int>(2973104083u), Module.ut<int>(3348220744u));
-        letterButton17.D6D = Module.ut<float>(335721195u);
+        letterButton17.FontScale = Module.ut<float>(335721195u);
         letterButton17.TabIndex = Module.ut<int>(2360244373u);
         letterButton17.Tag = Module.va<string>(394769695u);
         letterButton17.Text = Module.uk<string>(3178738399u);
@@ -956,7 +956,7 @@ internal class NumericInputForm : BaseForm
         letterButton18.zj = Module.ve<int>(3670728336u);
         letterButton18.Name = Module.ve<string>(2040816827u);
         letterButton18.Size = new System.Drawing.Size(Module.ve<int>(24709517u), Module.ve<int>(2166304521u));
-        letterButton18.D6D = Module.va<float>(1752651992u);
+        letterButton18.FontScale = Module.va<float>(1752651992u);
         letterButton18.TabIndex = Module.um<int>(3704500400u);
         letterButton18.Tag = Module.uk<string>(850692393u);
         letterButton18.Text = Module.uk<string>(850692393u);
@@ -974,7 +974,7 @@ internal class NumericInputForm : BaseForm
         letterButton19.zj = Module.ut<int>(1970566633u);
         letterButton19.Name = Module.ve<string>(3756414978u);
         letterButton19.Size = new System.Drawing.Size(Module.ve<int>(24709517u), Module.ut<int>(3348220744u));
-        letterButton19.D6D = Module.um<float>(2884196060u);
+        letterButton19.FontScale = Module.um<float>(2884196060u);
         letterButton19.TabIndex = Module.va<int>(3666347552u);
         letterButton19.Tag = Module.uk<string>(1262334524u);
         letterButton19.Text = Module.va<string>(1015799300u);
@@ -992,7 +992,7 @@ internal class NumericInputForm : BaseForm
         letterButton20.zj = Module.ut<int>(1970566633u);
         letterButton20.Name = Module.ve<string>(321237397u);
         letterButton20.Size = new System.Drawing.Size(Module.ut<int>(3177667092u), Module.um<int>(2031820995u));
-        letterButton20.D6D = Module.ut<float>(335721195u);
+        letterButton20.FontScale = Module.ut<float>(335721195u);
         letterButton20.TabIndex = Module.um<int>(4078675279u);
         letterButton20.Tag = Module.uk<string>(569040087u);
         letterButton20.Text = Module.um<string>(904685435u);
@@ -1010,7 +1010,7 @@ internal class NumericInputForm : BaseForm
         letterButton21.zj = Module.ut<int>(1970566633u);
         letterButton21.Name = Module.va<string>(2834669150u);
         letterButton21.Size = new System.Drawing.Size(Module.ve<int>(24709517u), Module.ut<int>(3348220744u));
-        letterButton21.D6D = Module.ut<float>(335721195u);
+        letterButton21.FontScale = Module.ut<float>(335721195u);
         letterButton21.TabIndex = Module.ve<int>(3774241590u);
         letterButton21.Tag = Module.ve<string>(2618134076u);
         letterButton21.Text = Module.ve<string>(2618134076u);
@@ -1028,7 +1028,7 @@ internal class NumericInputForm : BaseForm
         letterButton22.zj = Module.va<int>(120855426u);
         letterButton22.Name = Module.uk<string>(3841253137u);
         letterButton22.Size = new System.Drawing.Size(Module.um<int>(2135335679u), Module.uk<int>(2398742671u));
-        letterButton22.D6D = Module.ut<float>(335721195u);
+        letterButton22.FontScale = Module.ut<float>(335721195u);
         letterButton22.TabIndex = Module.ut<int>(1554475636u);
         letterButton22.Tag = Module.um<string>(2490140830u);
         letterButton22.Text = Module.um<string>(2490140830u);
@@ -1046,7 +1046,7 @@ internal class NumericInputForm : BaseForm
         letterButton23.zj = Module.va<int>(120855426u);
         letterButton23.Name = Module.ve<string>(2028872990u);
         letterButton23.Size = new System.Drawing.Size(Module.um<int>(2135335679u), Module.um<int>(2031820995u));
-        letterButton23.D6D = Module.uk<float>(1417714688u);
+        letterButton23.FontScale = Module.uk<float>(1417714688u);
         letterButton23.TabIndex = Module.ut<int>(4211875796u);
         letterButton23.Tag = Module.um<string>(639285257u);
         letterButton23.Text = Module.ut<string>(1883549930u);
@@ -1064,7 +1064,7 @@ internal class NumericInputForm : BaseForm
         letterButton24.zj = Module.ve<int>(3670728336u);
         letterButton24.Name = Module.va<string>(3822463127u);
         letterButton24.Size = new System.Drawing.Size(Module.ut<int>(3177667092u), Module.uk<int>(2398742671u));
-        letterButton24.D6D = Module.va<float>(1752651992u);
+        letterButton24.FontScale = Module.va<float>(1752651992u);
         letterButton24.TabIndex = Module.um<int>(1005508533u);
         letterButton24.Tag = Module.uk<string>(1686374424u);
         letterButton24.Text = Module.um<string>(4140912708u);
@@ -1082,7 +1082,7 @@ internal class NumericInputForm : BaseForm
         letterButton25.zj = Module.uk<int>(3224197162u);
         letterButton25.Name = Module.ut<string>(3445439249u);
         letterButton25.Size = new System.Drawing.Size(Module.ut<int>(3177667092u), Module.uk<int>(2398742671u));
-        letterButton25.D6D = Module.va<float>(1752651992u);
+        letterButton25.FontScale = Module.va<float>(1752651992u);
         letterButton25.TabIndex = Module.ve<int>(2787217496u);
         letterButton25.Tag = Module.ve<string>(3473942512u);
         letterButton25.Text = Module.ut<string>(2872220425u);
@@ -1100,7 +1100,7 @@ internal class NumericInputForm : BaseForm
         digitButton1.zj = Module.va<int>(120855426u);
         digitButton1.Name = Module.ut<string>(207605026u);
         digitButton1.Size = new System.Drawing.Size(Module.uk<int>(2973104083u), Module.ve<int>(2166304521u));
-        digitButton1.D6D = Module.ve<float>(1174966050u);
+        digitButton1.FontScale = Module.ve<float>(1174966050u);
         digitButton1.TabIndex = Module.ut<int>(3131434759u);
         digitButton1.Tag = Module.ve<string>(3885996940u);
         digitButton1.Text = Module.va<string>(4030166638u);
@@ -1118,7 +1118,7 @@ internal class NumericInputForm : BaseForm
         digitButton2.zj = Module.ve<int>(3670728336u);
         digitButton2.Name = Module.ve<string>(3788265210u);
         digitButton2.Size = new System.Drawing.Size(Module.ut<int>(3177667092u), Module.uk<int>(2398742671u));
-        digitButton2.D6D = Module.va<float>(1752651992u);
+        digitButton2.FontScale = Module.va<float>(1752651992u);
         digitButton2.TabIndex = Module.ut<int>(1773983319u);
         digitButton2.Tag = Module.um<string>(1999070544u);
         digitButton2.Text = Module.ut<string>(1286785679u);
@@ -1136,7 +1136,7 @@ internal class NumericInputForm : BaseForm
         digitButton3.zj = Module.ve<int>(3670728336u);
         digitButton3.Name = Module.um<string>(492410879u);
         digitButton3.Size = new System.Drawing.Size(Module.ve<int>(24709517u), Module.um<int>(2031820995u));
-        digitButton3.D6D = Module.va<float>(1752651992u);
+        digitButton3.FontScale = Module.va<float>(1752651992u);
         digitButton3.TabIndex = Module.ve<int>(3280729543u);
         digitButton3.Tag = Module.ve<string>(1350421864u);
         digitButton3.Text = Module.uk<string>(248535954u);
@@ -1154,7 +1154,7 @@ internal class NumericInputForm : BaseForm
         digitButton4.zj = Module.um<int>(1401744726u);
         digitButton4.Name = Module.ut<string>(4190599973u);
         digitButton4.Size = new System.Drawing.Size(Module.ve<int>(24709517u), Module.uk<int>(2398742671u));
-        digitButton4.D6D = Module.ve<float>(1174966050u);
+        digitButton4.FontScale = Module.ve<float>(1174966050u);
         digitButton4.TabIndex = Module.um<int>(2840584055u);
         digitButton4.Tag = Module.uk<string>(2088894695u);
         digitButton4.Text = Module.um<string>(2407512427u);
@@ -1172,7 +1172,7 @@ internal class NumericInputForm : BaseForm
         digitButton5.zj = Module.ve<int>(3670728336u);
         digitButton5.Name = Module.ut<string>(3904657286u);
         digitButton5.Size = new System.Drawing.Size(Module.ut<int>(3177667092u), Module.uk<int>(2398742671u));
-        digitButton5.D6D = Module.ve<float>(1174966050u);
+        digitButton5.FontScale = Module.ve<float>(1174966050u);
         digitButton5.TabIndex = Module.ve<int>(2018830649u);
         digitButton5.Tag = Module.uk<string>(3153666441u);
         digitButton5.Text = Module.va<string>(721076985u);
@@ -1190,7 +1190,7 @@ internal class NumericInputForm : BaseForm
         digitButton6.zj = Module.ut<int>(1970566633u);
         digitButton6.Name = Module.uk<string>(3924996900u);
         digitButton6.Size = new System.Drawing.Size(Module.va<int>(3022344963u), Module.ve<int>(2166304521u));
-        digitButton6.D6D = Module.va<float>(1752651992u);
+        digitButton6.FontScale = Module.va<float>(1752651992u);
         digitButton6.TabIndex = Module.ut<int>(2051377317u);
         digitButton6.Tag = Module.ut<string>(3048674134u);
         digitButton6.Text = Module.ve<string>(450819359u);
@@ -1208,7 +1208,7 @@ internal class NumericInputForm : BaseForm
         digitButton7.zj = Module.va<int>(120855426u);
         digitButton7.Name = Module.ut<string>(1723956136u);
         digitButton7.Size = new System.Drawing.Size(Module.ut<int>(3177667092u), Module.um<int>(2031820995u));
-        digitButton7.D6D = Module.ve<float>(1174966050u);
+        digitButton7.FontScale = Module.ve<float>(1174966050u);
         digitButton7.TabIndex = Module.ut<int>(101837832u);
         digitButton7.Tag = Module.uk<string>(2452563139u);
         digitButton7.Text = Module.uk<string>(2452563139u);
@@ -1226,7 +1226,7 @@ internal class NumericInputForm : BaseForm
         digitButton8.zj = Module.va<int>(120855426u);
         digitButton8.Name = Module.va<string>(4238675234u);
         digitButton8.Size = new System.Drawing.Size(Module.um<int>(2135335679u), Module.um<int>(2031820995u));
-        digitButton8.D6D = Module.ve<float>(1174966050u);
+        digitButton8.FontScale = Module.ve<float>(1174966050u);
         digitButton8.TabIndex = Module.ut<int>(2889002707u);
         digitButton8.Tag = Module.va<string>(2659401747u);
         digitButton8.Text = Module.va<string>(2659401747u);
@@ -1244,7 +1244,7 @@ internal class NumericInputForm : BaseForm
         digitButton9.zj = Module.um<int>(1401744726u);
         digitButton9.Name = Module.ve<string>(2912550379u);
         digitButton9.Size = new System.Drawing.Size(Module.um<int>(2135335679u), Module.uk<int>(2398742671u));
-        digitButton9.D6D = Module.ut<float>(335721195u);
+        digitButton9.FontScale = Module.ut<float>(335721195u);
         digitButton9.TabIndex = Module.ve<int>(2643891452u);
         digitButton9.Tag = Module.uk<string>(2854571701u);
         digitButton9.Text = Module.um<string>(2391221753u);
@@ -1262,7 +1262,7 @@ internal class NumericInputForm : BaseForm
         decimalSeparatorButton.zj = Module.um<int>(1401744726u);
         decimalSeparatorButton.Name = Module.ut<string>(2209203835u);
         decimalSeparatorButton.Size = new System.Drawing.Size(Module.ve<int>(24709517u), Module.uk<int>(2398742671u));
-        decimalSeparatorButton.D6D = Module.va<float>(1752651992u);
+        decimalSeparatorButton.FontScale = Module.va<float>(1752651992u);
         decimalSeparatorButton.TabIndex = Module.ve<int>(3782370697u);
         decimalSeparatorButton.UseVisualStyleBackColor = Module.uk<int>(3116556226u) != 0;
         decimalSeparatorButton.Click += new System.EventHandler(KeyButton_Click);
@@ -1278,7 +1278,7 @@ internal class NumericInputForm : BaseForm
         digitButton10.zj = Module.va<int>(120855426u);
         digitButton10.Name = Module.ut<string>(28502685u);
         digitButton10.Size = new System.Drawing.Size(Module.va<int>(3022344963u), Module.va<int>(3792876783u));
-        digitButton10.D6D = Module.ut<float>(335721195u);
+        digitButton10.FontScale = Module.ut<float>(335721195u);
         digitButton10.TabIndex = Module.ve<int>(3268952255u);
         digitButton10.Tag = Module.uk<string>(2536652427u);
         digitButton10.Text = Module.ve<string>(1150374517u);
@@ -1296,7 +1296,7 @@ internal class NumericInputForm : BaseForm
         altSeparatorButton.zj = Module.uk<int>(3224197162u);
         altSeparatorButton.Name = Module.um<string>(215469421u);
         altSeparatorButton.Size = new System.Drawing.Size(Module.ut<int>(3177667092u), Module.ut<int>(3348220744u));
-        altSeparatorButton.D6D = Module.ut<float>(335721195u);
+        altSeparatorButton.FontScale = Module.ut<float>(335721195u);
         altSeparatorButton.TabIndex = Module.va<int>(1197915442u);
         altSeparatorButton.UseVisualStyleBackColor = Module.va<int>(1980442474u) != 0;
         altSeparatorButton.Click += new System.EventHandler(KeyButton_Click);
@@ -1313,7 +1313,7 @@ internal class NumericInputForm : BaseForm
         symbolButton1.zj = Module.uk<int>(3224197162u);
         symbolButton1.Name = Module.ut<string>(1218505766u);
         symbolButton1.Size = new System.Drawing.Size(Module.ut<int>(765804277u), Module.um<int>(2031820995u));
-        symbolButton1.D6D = Module.va<float>(1752651992u);
+        symbolButton1.FontScale = Module.va<float>(1752651992u);
         symbolButton1.TabIndex = Module.va<int>(276225189u);
         symbolButton1.Tag = Module.ut<string>(130484160u);
         symbolButton1.Text = Module.va<string>(210867277u);
@@ -1331,7 +1331,7 @@ internal class NumericInputForm : BaseForm
         symbolButton2.zj = Module.ve<int>(3670728336u);
         symbolButton2.Name = Module.ve<string>(365031466u);
         symbolButton2.Size = new System.Drawing.Size(Module.ut<int>(3177667092u), Module.ve<int>(2166304521u));
-        symbolButton2.D6D = Module.ve<float>(1174966050u);
+        symbolButton2.FontScale = Module.ve<float>(1174966050u);
         symbolButton2.TabIndex = Module.uk<int>(4109705558u);
         symbolButton2.Tag = Module.uk<string>(3329474541u);
         symbolButton2.Text = Module.ut<string>(1339082466u);
@@ -1349,7 +1349,7 @@ internal class NumericInputForm : BaseForm
         separatorButton.zj = Module.uk<int>(3224197162u);
         separatorButton.Name = Module.ve<string>(361050187u);
         separatorButton.Size = new System.Drawing.Size(Module.ve<int>(24709517u), Module.um<int>(2031820995u));
-        separatorButton.D6D = Module.ve<float>(1174966050u);
+        separatorButton.FontScale = Module.ve<float>(1174966050u);
         separatorButton.TabIndex = Module.ut<int>(1863726287u);
         separatorButton.Tag = Module.ut<string>(3052857146u);
         separatorButton.Text = Module.ve<string>(1616017611u);
@@ -1367,7 +1367,7 @@ internal class NumericInputForm : BaseForm
         symbolButton3.zj = Module.uk<int>(3224197162u);
         symbolButton3.Name = Module.um<string>(150306725u);
         symbolButton3.Size = new System.Drawing.Size(Module.um<int>(2135335679u), Module.va<int>(3792876783u));
-        symbolButton3.D6D = Module.va<float>(1752651992u);
+        symbolButton3.FontScale = Module.va<float>(1752651992u);
         symbolButton3.TabIndex = Module.va<int>(3022344963u);
         symbolButton3.Tag = Module.ut<string>(3904894749u);
         symbolButton3.Text = Module.um<string>(3986840346u);
@@ -1385,7 +1385,7 @@ internal class NumericInputForm : BaseForm
         letterButton26.zj = Module.va<int>(120855426u);
         letterButton26.Name = Module.va<string>(2909195534u);
         letterButton26.Size = new System.Drawing.Size(Module.uk<int>(2973104083u), Module.ve<int>(2166304521u));
-        letterButton26.D6D = Module.va<float>(1752651992u);
+        letterButton26.FontScale = Module.va<float>(1752651992u);
         letterButton26.TabIndex = Module.ve<int>(3069721756u);
         letterButton26.Tag = Module.ve<string>(3629363045u);
         letterButton26.Text = Module.um<string>(3603166679u);

@@ -34,7 +34,7 @@ public class ThemedControlTests
 			float designed = button.Font.Size;
 			button.Width = 100;
 			Assert.Equal(designed, button.Font.Size);
-			button.D6D = 10;
+			button.FontScale = 10;
 			Assert.Equal(10f, button.Font.Size);
 			button.Width = 50;
 			Assert.Equal(8f, button.Font.Size);
