@@ -5,8 +5,8 @@ using System.Windows.Forms;
 /// <summary>
 /// Written from its callers: ColorPicker (its opacity bar), ColorSlider and ColorTrackBar (their
 /// base), ColorWheelPicker (its brightness slider).
-/// A colour bar with a marker: t8B is the value from 0 to 1, picked with the mouse along the bar
-/// or stepped with the arrow keys, and mcb is raised whenever it changes.
+/// A colour bar with a marker: BarValue is the value from 0 to 1, picked with the mouse along the bar
+/// or stepped with the arrow keys, and BarValueChanged is raised whenever it changes.
 /// </summary>
 internal class BrightnessBar : RotatedLabel {
 	/// <summary>Where the value marker is drawn beside the bar.</summary>
@@ -38,11 +38,11 @@ internal class BrightnessBar : RotatedLabel {
 		this.SetStyle(ControlStyles.Selectable, true);
 	}
 
-	/// <summary>Raised when t8B changes.</summary>
-	public event EventHandler mcb;
+	/// <summary>Raised when BarValue changes.</summary>
+	public event EventHandler BarValueChanged;
 
 	/// <summary>The value, 0 at the left or bottom end of the bar and 1 at the other.</summary>
-	public float t8B {
+	public float BarValue {
 		get {
 			return this.value;
 		}
@@ -53,7 +53,7 @@ internal class BrightnessBar : RotatedLabel {
 			}
 			this.value = value;
 			this.Invalidate();
-			this.mcb?.Invoke(this, EventArgs.Empty);
+			this.BarValueChanged?.Invoke(this, EventArgs.Empty);
 		}
 	}
 
@@ -112,7 +112,7 @@ internal class BrightnessBar : RotatedLabel {
 	/// Sets the value from a point on the control: the distance along the bar from its low end
 	/// (left, or bottom for a vertical bar) over the bar's length, clamped to 0..1.
 	/// </summary>
-	protected virtual void ys(PointF point) {
+	protected virtual void SetBarValue(PointF point) {
 		RectangleF bar = this.BarBounds;
 		float position;
 		if (this.orientation == Orientation.Horizontal) {
@@ -120,26 +120,26 @@ internal class BrightnessBar : RotatedLabel {
 		} else {
 			position = bar.Height <= 0 ? 0f : (bar.Bottom - point.Y) / bar.Height;
 		}
-		this.t8B = position;
+		this.BarValue = position;
 	}
 
 	/// <summary>Sets the value from a percentage (0 to 100).</summary>
-	protected virtual void ys(float percent) {
-		this.t8B = percent / 100f;
+	protected virtual void SetBarValue(float percent) {
+		this.BarValue = percent / 100f;
 	}
 
 	protected override void OnMouseDown(MouseEventArgs e) {
 		base.OnMouseDown(e);
 		this.Focus();
 		if (e.Button == MouseButtons.Left) {
-			this.ys(new PointF(e.X, e.Y));
+			this.SetBarValue(new PointF(e.X, e.Y));
 		}
 	}
 
 	protected override void OnMouseMove(MouseEventArgs e) {
 		base.OnMouseMove(e);
 		if (e.Button == MouseButtons.Left) {
-			this.ys(new PointF(e.X, e.Y));
+			this.SetBarValue(new PointF(e.X, e.Y));
 		}
 	}
 
@@ -149,11 +149,11 @@ internal class BrightnessBar : RotatedLabel {
 		Keys key = keyData & Keys.KeyCode;
 		float percent = this.value * 100f;
 		if (key == Keys.Up || key == Keys.Right) {
-			this.ys(Math.Min(100f, percent + step));
+			this.SetBarValue(Math.Min(100f, percent + step));
 			return true;
 		}
 		if (key == Keys.Down || key == Keys.Left) {
-			this.ys(Math.Max(0f, percent - step));
+			this.SetBarValue(Math.Max(0f, percent - step));
 			return true;
 		}
 		return base.ProcessDialogKey(keyData);

@@ -48,7 +48,7 @@ public class ColorPicker : UserControl
 		// Hook up events.
 		swatchPalette.SelectedColorChanged += SwatchChanged;
 		colorWheel.ColorChanged += ColorWheelChanged;
-		opacityBar.mcb += OpacityBarChanged;
+		opacityBar.BarValueChanged += OpacityBarChanged;
 		resetButton.PickedColorChanged += ResetButtonClicked;
 		previewLabel.Paint += PreviewPaint;
 	}
@@ -113,7 +113,7 @@ public class ColorPicker : UserControl
 			{
 				swatchPalette.SelectedColor = value;
 			}
-			opacityBar.t8B = opacity;
+			opacityBar.BarValue = opacity;
 		}
 	}
 
@@ -127,8 +127,8 @@ public class ColorPicker : UserControl
 
 	private void OpacityBarChanged(object sender, EventArgs e)
 	{
-		opacity = Math.Max(0f, opacityBar.t8B);
-		opacity = Math.Min(1f, opacityBar.t8B);
+		opacity = Math.Max(0f, opacityBar.BarValue);
+		opacity = Math.Min(1f, opacityBar.BarValue);
 		previewLabel.Refresh();
 		UpdateTextBoxes();
 	}
@@ -225,7 +225,7 @@ public class ColorPicker : UserControl
 		// Typed as a percentage, so 40 becomes 0.4. This bypasses SelectedColor and updates the
 		// bar and the preview directly.
 		opacity = Math.Min(1f, Formatter.ParseByte(opacityTextBox.Text) / 100f);
-		opacityBar.t8B = opacity;
+		opacityBar.BarValue = opacity;
 		previewLabel.Refresh();
 	}
 #endregion HSL Update
@@ -529,7 +529,7 @@ public class ColorPicker : UserControl
 		opacityBar.Size = new System.Drawing.Size(110, 69);
 		opacityBar.TabIndex = 60;
 		opacityBar.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-		opacityBar.t8B = 0.25f;
+		opacityBar.BarValue = 0.25f;
 		opacityBar.RotationAngle = 0;
 		//
 		//ctrlPage1

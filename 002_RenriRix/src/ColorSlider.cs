@@ -4,7 +4,7 @@ using System.Drawing;
 internal class ColorSlider : BrightnessBar {
 	public ColorSlider() {
 		this.raiseValueChanged = Module1.pn<int>(2084069165u) != 0;
-		base.mcb += new EventHandler(this.OnBaseValueChanged);
+		base.BarValueChanged += new EventHandler(this.OnBaseValueChanged);
 	}
 
 	private bool raiseValueChanged;
@@ -16,7 +16,7 @@ internal class ColorSlider : BrightnessBar {
 			return this.selection;
 		}
 		// The early return on an equal value stops the repaint. It also ends the reassignment made
-		// from ys(float).
+		// from SetBarValue(float).
 		set {
 			if (HuePoint.iR(this.selection, value)) {
 				return;
@@ -26,7 +26,7 @@ internal class ColorSlider : BrightnessBar {
 			// keeps its own brightness.
 			value.CeD = ColorWheel.UnitValue;
 			base.PYb = Color.FromArgb(Module1.pn<int>(964393476u), value.UkB);
-			this.t8B = (float)this.selection.CeD;
+			this.BarValue = (float)this.selection.CeD;
 			this.Refresh();
 		}
 	}
@@ -43,10 +43,10 @@ internal class ColorSlider : BrightnessBar {
 	/// Base change events are muted while the base moves, so ValueChanged fires exactly once, after
 	/// the selection's brightness has been updated.
 	/// </summary>
-	protected override void ys(PointF value) {
+	protected override void SetBarValue(PointF value) {
 		this.raiseValueChanged = Module1.pj<int>(2365775144u) != 0;
-		base.ys(value);
-		this.selection.CeD = this.t8B;
+		base.SetBarValue(value);
+		this.selection.CeD = this.BarValue;
 		this.raiseValueChanged = Module1.pj<int>(345816674u) != 0;
 		this.ValueChanged?.Invoke(this, new EventArgs());
 		this.Refresh();
@@ -56,9 +56,9 @@ internal class ColorSlider : BrightnessBar {
 	/// Same muting as above. The selection is reassigned so that the tint and the slider value
 	/// follow the new brightness.
 	/// </summary>
-	protected override void ys(float value) {
+	protected override void SetBarValue(float value) {
 		this.raiseValueChanged = Module1.pe<int>(3704882161u) != 0;
-		base.ys(value);
+		base.SetBarValue(value);
 		this.selection.CeD = value / Module1.pj<float>(1992281894u);
 		this.Selection = this.selection;
 		this.raiseValueChanged = Module1.pe<int>(1969194367u) != 0;

@@ -24,7 +24,7 @@ internal class ColorTrackBar : BrightnessBar
 			trackValue = value;
 			value.CeD = Module1.sv<double>(2464249317u);
 			PYb = System.Drawing.Color.FromArgb(Module1.sn<int>(3250331449u), value.UkB);
-			t8B = (float)trackValue.CeD;
+			BarValue = (float)trackValue.CeD;
 			Refresh();
 		}
 	}
@@ -34,7 +34,7 @@ internal class ColorTrackBar : BrightnessBar
 	public ColorTrackBar()
 	{
 		raiseValueChanged = Module1.sp<int>(45583334u) != 0;
-		base.mcb += new System.EventHandler(OnBaseValueChanged);
+		base.BarValueChanged += new System.EventHandler(OnBaseValueChanged);
 	}
 
 	/// <summary>
@@ -49,22 +49,22 @@ internal class ColorTrackBar : BrightnessBar
 		}
 	}
 
-	protected override void ys(System.Drawing.PointF point)
+	protected override void SetBarValue(System.Drawing.PointF point)
 	{
 		// Forwarding is switched off around the base call, then listeners get exactly one event
 		// below.
 		raiseValueChanged = Module1.sv<int>(3082823496u) != 0;
-		base.ys(point);
-		trackValue.CeD = t8B;
+		base.SetBarValue(point);
+		trackValue.CeD = BarValue;
 		raiseValueChanged = Module1.sv<int>(3794777733u) != 0;
 		this.ValueChanged?.Invoke(this, System.EventArgs.Empty);
 		Refresh();
 	}
 
-	protected override void ys(float position)
+	protected override void SetBarValue(float position)
 	{
 		raiseValueChanged = Module1.sv<int>(3082823496u) != 0;
-		base.ys(position);
+		base.SetBarValue(position);
 		trackValue.CeD = position / Module1.sx<float>(2133209015u);
 		// Going through the setter refreshes the colour and repaint from the new position.
 		Value = trackValue;

@@ -117,7 +117,7 @@ public class ColorWheelPicker : UserControl
         slider.oTA = BrightnessBar.SliderStyle.Gradient;
         slider.hPA = Orientation.Vertical;
         slider.Padding = new Padding(0, 0, 1, 0);
-        slider.t8B = 0.75F;
+        slider.BarValue = 0.75F;
         slider.TextAnchor = ContentAlignment.MiddleRight;
         slider.Size = new Size(441, 225);
         slider.TabIndex = 1;
