@@ -19,9 +19,9 @@ internal class BrightnessBar : RotatedLabel {
 
 	/// <summary>How the bar is filled.</summary>
 	public enum SliderStyle {
-		/// <summary>Two colours: POB at the low end to PYb at the high end.</summary>
+		/// <summary>Two colours: StartColor at the low end to TintColor at the high end.</summary>
 		Gradient,
-		/// <summary>Three colours: POB, PYb in the middle, fbt at the high end.</summary>
+		/// <summary>Three colours: StartColor, TintColor in the middle, EndColor at the high end.</summary>
 		XY
 	}
 
@@ -64,19 +64,19 @@ internal class BrightnessBar : RotatedLabel {
 	}
 
 	/// <summary>The colour at the low end of the bar.</summary>
-	public Color POB {
+	public Color StartColor {
 		get { return this.startColor; }
 		set { this.startColor = value; this.Invalidate(); }
 	}
 
 	/// <summary>The colour at the high end (Gradient) or in the middle (XY) of the bar.</summary>
-	public Color PYb {
+	public Color TintColor {
 		get { return this.tintColor; }
 		set { this.tintColor = value; this.Invalidate(); }
 	}
 
 	/// <summary>The colour at the high end of an XY bar.</summary>
-	public Color fbt {
+	public Color EndColor {
 		get { return this.endColor; }
 		set { this.endColor = value; this.Invalidate(); }
 	}

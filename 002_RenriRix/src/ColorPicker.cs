@@ -515,16 +515,16 @@ public class ColorPicker : UserControl
 		//
 		//ctrlColorWheel1
 		//
-		opacityBar.POB = System.Drawing.Color.Black;
+		opacityBar.StartColor = System.Drawing.Color.Black;
 		opacityBar.bZD = BrightnessBar.DockMode.Displayed;
 		opacityBar.eKb = new System.Windows.Forms.Padding(25, 120, 6, 10);
-		opacityBar.fbt = System.Drawing.Color.White;
+		opacityBar.EndColor = System.Drawing.Color.White;
 		opacityBar.Location = new System.Drawing.Point(8, 321);
 		opacityBar.Name = "ctrlColorWheel1";
 		opacityBar.hPA = Orientation.Horizontal;
 		opacityBar.oTA = BrightnessBar.SliderStyle.XY;
 		opacityBar.Padding = new System.Windows.Forms.Padding(7, 0, 0, 0);
-		opacityBar.PYb = System.Drawing.Color.Black;
+		opacityBar.TintColor = System.Drawing.Color.Black;
 		opacityBar.TextAnchor = System.Drawing.ContentAlignment.BottomRight;
 		opacityBar.Size = new System.Drawing.Size(110, 69);
 		opacityBar.TabIndex = 60;

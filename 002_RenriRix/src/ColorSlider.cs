@@ -25,7 +25,7 @@ internal class ColorSlider : BrightnessBar {
 			// Brightness is forced to the unit value only for the tint color. The stored selection
 			// keeps its own brightness.
 			value.CeD = ColorWheel.UnitValue;
-			base.PYb = Color.FromArgb(Module1.pn<int>(964393476u), value.UkB);
+			base.TintColor = Color.FromArgb(Module1.pn<int>(964393476u), value.UkB);
 			this.BarValue = (float)this.selection.CeD;
 			this.Refresh();
 		}

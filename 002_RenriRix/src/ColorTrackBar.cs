@@ -23,7 +23,7 @@ internal class ColorTrackBar : BrightnessBar
 			}
 			trackValue = value;
 			value.CeD = Module1.sv<double>(2464249317u);
-			PYb = System.Drawing.Color.FromArgb(Module1.sn<int>(3250331449u), value.UkB);
+			TintColor = System.Drawing.Color.FromArgb(Module1.sn<int>(3250331449u), value.UkB);
 			BarValue = (float)trackValue.CeD;
 			Refresh();
 		}

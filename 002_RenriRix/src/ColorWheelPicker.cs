@@ -109,9 +109,9 @@ public class ColorWheelPicker : UserControl
         // 
         slider.Anchor = AnchorStyles.Left | AnchorStyles.Bottom | AnchorStyles.Right;
         slider.eKb = new Padding(12, 10, 9, 7);
-        slider.POB = Color.Black;
-        slider.PYb = Color.FromArgb(77, 197, 106);
-        slider.fbt = Color.White;
+        slider.StartColor = Color.Black;
+        slider.TintColor = Color.FromArgb(77, 197, 106);
+        slider.EndColor = Color.White;
         slider.Location = new Point(981, 225);
         slider.Name = "eleVectorTextBox1";
         slider.oTA = BrightnessBar.SliderStyle.Gradient;
