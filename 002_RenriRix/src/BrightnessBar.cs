@@ -58,7 +58,7 @@ internal class BrightnessBar : RotatedLabel {
 	}
 
 	/// <summary>Space between the control's edges and the bar; the markers are drawn in it.</summary>
-	public Padding eKb {
+	public Padding BarPadding {
 		get { return this.barPadding; }
 		set { this.barPadding = value; this.Invalidate(); }
 	}
@@ -81,22 +81,22 @@ internal class BrightnessBar : RotatedLabel {
 		set { this.endColor = value; this.Invalidate(); }
 	}
 
-	public Orientation hPA {
+	public Orientation BarOrientation {
 		get { return this.orientation; }
 		set { this.orientation = value; this.Invalidate(); }
 	}
 
-	public SliderStyle oTA {
+	public SliderStyle BarStyle {
 		get { return this.style; }
 		set { this.style = value; this.Invalidate(); }
 	}
 
-	public DockMode bZD {
+	public DockMode MarkerMode {
 		get { return this.markers; }
 		set { this.markers = value; this.Invalidate(); }
 	}
 
-	/// <summary>The bar: the client area less eKb.</summary>
+	/// <summary>The bar: the client area less BarPadding.</summary>
 	protected RectangleF BarBounds {
 		get {
 			RectangleF bounds = this.ClientRectangle;

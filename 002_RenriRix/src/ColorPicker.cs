@@ -516,13 +516,13 @@ public class ColorPicker : UserControl
 		//ctrlColorWheel1
 		//
 		opacityBar.StartColor = System.Drawing.Color.Black;
-		opacityBar.bZD = BrightnessBar.DockMode.Displayed;
-		opacityBar.eKb = new System.Windows.Forms.Padding(25, 120, 6, 10);
+		opacityBar.MarkerMode = BrightnessBar.DockMode.Displayed;
+		opacityBar.BarPadding = new System.Windows.Forms.Padding(25, 120, 6, 10);
 		opacityBar.EndColor = System.Drawing.Color.White;
 		opacityBar.Location = new System.Drawing.Point(8, 321);
 		opacityBar.Name = "ctrlColorWheel1";
-		opacityBar.hPA = Orientation.Horizontal;
-		opacityBar.oTA = BrightnessBar.SliderStyle.XY;
+		opacityBar.BarOrientation = Orientation.Horizontal;
+		opacityBar.BarStyle = BrightnessBar.SliderStyle.XY;
 		opacityBar.Padding = new System.Windows.Forms.Padding(7, 0, 0, 0);
 		opacityBar.TintColor = System.Drawing.Color.Black;
 		opacityBar.TextAnchor = System.Drawing.ContentAlignment.BottomRight;

@@ -29,7 +29,7 @@ public class ColorWheelPicker : UserControl
         InitializeComponent();
         wheel.SelectionChanged += OnWheelChanged;
         slider.ValueChanged += OnSliderChanged;
-        slider.bZD = BrightnessBar.DockMode.Both;
+        slider.MarkerMode = BrightnessBar.DockMode.Both;
     }
 
     #endregion
@@ -108,14 +108,14 @@ public class ColorWheelPicker : UserControl
         // eleVectorTextBox1
         // 
         slider.Anchor = AnchorStyles.Left | AnchorStyles.Bottom | AnchorStyles.Right;
-        slider.eKb = new Padding(12, 10, 9, 7);
+        slider.BarPadding = new Padding(12, 10, 9, 7);
         slider.StartColor = Color.Black;
         slider.TintColor = Color.FromArgb(77, 197, 106);
         slider.EndColor = Color.White;
         slider.Location = new Point(981, 225);
         slider.Name = "eleVectorTextBox1";
-        slider.oTA = BrightnessBar.SliderStyle.Gradient;
-        slider.hPA = Orientation.Vertical;
+        slider.BarStyle = BrightnessBar.SliderStyle.Gradient;
+        slider.BarOrientation = Orientation.Vertical;
         slider.Padding = new Padding(0, 0, 1, 0);
         slider.BarValue = 0.75F;
         slider.TextAnchor = ContentAlignment.MiddleRight;
@@ -124,7 +124,7 @@ public class ColorWheelPicker : UserControl
         slider.DisplayText = "/";
         slider.TextAlign = ContentAlignment.TopLeft;
         slider.RotationAngle = 3.5F;
-        slider.bZD = BrightnessBar.DockMode.Both;
+        slider.MarkerMode = BrightnessBar.DockMode.Both;
         // 
         // ifB
         // 

@@ -77,15 +77,15 @@ public class ColourPickerTests
 			Assert.Equal(1.0, picked.CeD); // the wheel keeps the brightness
 
 			// The brightness slider stands upright: a quarter of the way up its bar gives 0.25.
-			RectangleF bar = new RectangleF(slider.eKb.Left, slider.eKb.Top, slider.Width - slider.eKb.Horizontal, slider.Height - slider.eKb.Vertical);
+			RectangleF bar = new RectangleF(slider.BarPadding.Left, slider.BarPadding.Top, slider.Width - slider.BarPadding.Horizontal, slider.Height - slider.BarPadding.Vertical);
 			Press(slider, MouseButtons.Left, (int)bar.X + 5, (int)(bar.Bottom - bar.Height / 4));
 			Assert.Equal(0.25, slider.BarValue, 2);
 			Assert.Equal(slider.BarValue, (float)wheel.Selection.CeD);
 			Assert.Equal(picked.fke, wheel.Selection.fke);
 
 			// The opacity bar lies flat: the pick's share of its width becomes the alpha.
-			Press(opacity, MouseButtons.Left, opacity.eKb.Left + 40, 5);
-			float share = 40f / (opacity.Width - opacity.eKb.Horizontal);
+			Press(opacity, MouseButtons.Left, opacity.BarPadding.Left + 40, 5);
+			float share = 40f / (opacity.Width - opacity.BarPadding.Horizontal);
 			Assert.Equal(share, opacity.BarValue, 3);
 
 			Color expected = Color.FromArgb((int)Math.Round(255 * share), new HuePoint(picked.fke, picked.aHD, slider.BarValue).UkB);
@@ -109,9 +109,9 @@ public class ColourPickerTests
 			Assert.True(HuePoint.iR(before, wheel.Selection));
 
 			// Above the top of the slider's bar: full brightness, not more.
-			Press(slider, MouseButtons.Left, slider.eKb.Left + 2, 0);
+			Press(slider, MouseButtons.Left, slider.BarPadding.Left + 2, 0);
 			Assert.Equal(1f, slider.BarValue);
-			Press(slider, MouseButtons.Left, slider.eKb.Left + 2, slider.Height + 50);
+			Press(slider, MouseButtons.Left, slider.BarPadding.Left + 2, slider.Height + 50);
 			Assert.Equal(0f, slider.BarValue);
 			Assert.Equal(Color.FromArgb(255, 0, 0, 0), PressOk(dialog));
 		}
