@@ -562,7 +562,7 @@ internal static class EnumLabels
     /// The page kind's name: the control name part when display is false, the button caption
     /// when true. The member names are the page names (A319, B747, ...), written as they are.
     /// </summary>
-    public static string ElC(ColorEntry page, bool display)
+    public static string PageName(ColorEntry page, bool display)
     {
         return page.ToString();
     }

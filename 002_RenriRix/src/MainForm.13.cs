@@ -957,8 +957,8 @@ internal class MainForm : Form
             aircraftWidth1 = true;
         }
         ActionButton customButton = this.CreateButton(aircraftWidth, aircraftHeight, aircraftWidth1, ref tabIndex);
-        customButton.Name = "N_" + EnumLabels.ElC(Format, false);
-        customButton.Text = EnumLabels.ElC(Format, true).ToUpper();
+        customButton.Name = "N_" + EnumLabels.PageName(Format, false);
+        customButton.Text = EnumLabels.PageName(Format, true).ToUpper();
         customButton.Tag = Format;
         customButton.Click += this.OnPageButtonClick;
         return customButton;
@@ -1009,7 +1009,7 @@ internal class MainForm : Form
 
     private void ShowPage(ColorEntry frm, bool reset = false)
     {
-        this.log.Debug("Showform: {0}", EnumLabels.ElC(frm, false));
+        this.log.Debug("Showform: {0}", EnumLabels.PageName(frm, false));
 
         // Without reset, the Custom page first asks for an image; OnCustomImageSelected calls back
         // with reset true once the image matches Cnd.
@@ -1141,7 +1141,7 @@ internal class MainForm : Form
 
     private ActionButton FindPageButton(ColorEntry Format)
     {
-        string name = EnumLabels.ElC(Format, false);
+        string name = EnumLabels.PageName(Format, false);
         TableLayoutPanel topPanel = (TableLayoutPanel)this.layoutTable.GetControlFromPosition(0, 1);
         foreach (Control c in topPanel.Controls)
         {

@@ -46,7 +46,7 @@ internal class ToolWindow : Form
         try
         {
             this.Icon = LocalizedResources.qkB;
-            this.Text = (128.DK(203) + EnumLabels.ElC(this.windowSettings.Display, false) + 54.DK(6));
+            this.Text = (128.DK(203) + EnumLabels.PageName(this.windowSettings.Display, false) + 54.DK(6));
         
             // The panel is chosen by the settings kind minus 1002, so only kinds 1002 to 1015 are
             // valid; any other value throws, and the catch below logs it.
