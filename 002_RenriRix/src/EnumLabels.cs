@@ -570,7 +570,7 @@ internal static class EnumLabels
     /// <summary>
     /// A pressure setting for the log: the number with two decimals.
     /// </summary>
-    public static string yE(double pressure)
+    public static string PressureForLog(double pressure)
     {
         return pressure.FormatIdentityValue(2);
     }
@@ -578,7 +578,7 @@ internal static class EnumLabels
     /// <summary>
     /// A pressure setting for a message: the number with two decimals and its unit.
     /// </summary>
-    public static string CeA(double pressure)
+    public static string PressureWithUnit(double pressure)
     {
         return pressure.FormatIdentityValue(2, true);
     }

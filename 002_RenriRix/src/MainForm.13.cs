@@ -598,7 +598,7 @@ internal class MainForm : Form
         // whether the new value matches one of the CwA presets.
         if (this.dataSource.WN != this.context.Simulation.EtA.B6C)
         {
-            this.log.Debug("Pressure change: {0} to {1} initial {2}", EnumLabels.yE(this.dataSource.WN), EnumLabels.yE(this.dataSource.WN), this.context.Simulation.EtA.B6C);
+            this.log.Debug("Pressure change: {0} to {1} initial {2}", EnumLabels.PressureForLog(this.dataSource.WN), EnumLabels.PressureForLog(this.dataSource.WN), this.context.Simulation.EtA.B6C);
 
             var find = false;
             foreach (LabelSource fact1 in this.context.Storage.CwA)
@@ -620,7 +620,7 @@ internal class MainForm : Form
                 msg = "Beware to use different QNH settings than the standard.";
             }
 
-            this.dialogs.ShowMessage(this, string.Format("New QNH is {0} vs {1}, the initial value" + Environment.NewLine + "If it is an update send from simconnect aircraft variable" + Environment.NewLine + Module.um<string>(618349714u) + Environment.NewLine + "Click cancel to reject update." + Environment.NewLine + Environment.NewLine + msg, EnumLabels.CeA(this.dataSource.WN), EnumLabels.CeA(this.context.Simulation.EtA.B6C)), "QNH change detected", AlertKind.Notice, AlertStyle.Warning, null);
+            this.dialogs.ShowMessage(this, string.Format("New QNH is {0} vs {1}, the initial value" + Environment.NewLine + "If it is an update send from simconnect aircraft variable" + Environment.NewLine + Module.um<string>(618349714u) + Environment.NewLine + "Click cancel to reject update." + Environment.NewLine + Environment.NewLine + msg, EnumLabels.PressureWithUnit(this.dataSource.WN), EnumLabels.PressureWithUnit(this.context.Simulation.EtA.B6C)), "QNH change detected", AlertKind.Notice, AlertStyle.Warning, null);
         }
     }
 
