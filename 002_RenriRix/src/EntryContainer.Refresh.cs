@@ -1,6 +1,6 @@
 /// <summary>
 /// Written from its callers: the three members of this page that its pieces call and no piece or
-/// copy declares. Ni is the handler HandleFormLoad ties to the hub's new-data event (CID); the
+/// copy declares. RefreshLiveValues is the handler HandleFormLoad ties to the hub's new-data event (CID); the
 /// live-value steps it runs (ApplyConfigToControls, ApplyFieldStates, LoadSelectedItem,
 /// UpdateTotals) read the backend and are called from nowhere else. ResetAndShowMain is what
 /// ApplyModeLayout2 and RebuildButtons run when they hide closeBox or pageNavigator while that
@@ -9,7 +9,7 @@
 /// </summary>
 internal partial class EntryContainer
 {
-	private void Ni()
+	private void RefreshLiveValues()
 	{
 		// The hub ticks from the start; until RefreshAll has connected a backend there is
 		// nothing to read.

@@ -1649,7 +1649,7 @@ internal partial class EntryContainer : ThemedControl
 			// Hub subscriptions are made only after viewMode, modeState and backend have been
 			// loaded above, so a handler never starts from those fields' defaults. They are never
 			// unsubscribed in this class.
-			AppContext2.AppHub.CID += Ni;
+			AppContext2.AppHub.CID += RefreshLiveValues;
 			AppContext2.AppHub.sEB += OnRefreshRequested;
 			AppContext2.AppHub.BRA += OnReloadRequested;
 			AppContext2.AppHub.ydA += OnFieldsChanged;

@@ -12,7 +12,7 @@ using Xunit;
 /// under a hidden name, so what comes after it is skipped here: the hub subscriptions and the
 /// default texts. Skipped too: the entry buttons (the first button index is a hidden value, the
 /// stand-in's 1 skips the only group), the save buttons (they send to the simulator link), and the
-/// live values (Ni: formatting needs the unit bindings behind the same hidden names).
+/// live values (RefreshLiveValues: formatting needs the unit bindings behind the same hidden names).
 /// </summary>
 [Collection("AppContext")]
 public class EntryPageTests
