@@ -467,7 +467,7 @@ internal class DialogBase : UserControl
     /// </summary>
     protected override bool ProcessKeyPreview(ref Message m)
     {
-        if (!this.HandlesKeys || m.Msg == Win32Methods.Q5b || m.Msg == Win32Methods.ehp || m.Msg == Win32Methods.ehq)
+        if (!this.HandlesKeys || m.Msg == Win32Methods.WmChar || m.Msg == Win32Methods.WmSysChar || m.Msg == Win32Methods.WmImeChar)
         {
             return base.ProcessKeyPreview(ref m);
         }
@@ -475,22 +475,22 @@ internal class DialogBase : UserControl
         // The key code comes from WParam and is combined with the modifiers held at this moment.
         KeyEventArgs args = new KeyEventArgs((Keys)((int)(long)m.WParam | (int)Control.ModifierKeys));
 
-        if (m.Msg == Win32Methods.Du || m.Msg == Win32Methods.Jpd)
+        if (m.Msg == Win32Methods.WmKeyDown || m.Msg == Win32Methods.WmSysKeyDown)
         {
             this.OnKeyDown(args);
         }
-        else if (m.Msg == Win32Methods.hab || m.Msg == Win32Methods.mT)
+        else if (m.Msg == Win32Methods.WmKeyUp || m.Msg == Win32Methods.WmSysKeyUp)
         {
             this.OnKeyUp(args);
         }
 
         if (args.SuppressKeyPress)
         {
-            this.RemovePendingMessages(Win32Methods.Q5b, Win32Methods.Q5b);
+            this.RemovePendingMessages(Win32Methods.WmChar, Win32Methods.WmChar);
 
-            this.RemovePendingMessages(Win32Methods.ehp, Win32Methods.ehp);
+            this.RemovePendingMessages(Win32Methods.WmSysChar, Win32Methods.WmSysChar);
 
-            this.RemovePendingMessages(Win32Methods.ehq, Win32Methods.ehq);
+            this.RemovePendingMessages(Win32Methods.WmImeChar, Win32Methods.WmImeChar);
         }
 
         // Returns true only when a handler marked the key as handled. Otherwise the base handler

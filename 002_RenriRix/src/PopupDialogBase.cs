@@ -352,15 +352,15 @@ internal class PopupDialogBase : UserControl
 			KeyEventArgs keyEventArgs = null;
 			// Character messages are skipped here; only key down and key up are turned into key
 			// events.
-			if (m.Msg != Win32Methods.Q5b && m.Msg != Win32Methods.ehp && m.Msg != Win32Methods.ehq)
+			if (m.Msg != Win32Methods.WmChar && m.Msg != Win32Methods.WmSysChar && m.Msg != Win32Methods.WmImeChar)
 			{
 				// The key code is taken from WParam and combined with the current modifier state.
 				keyEventArgs = new KeyEventArgs((Keys)((int)(long)m.WParam | (int)ModifierKeys));
-				if (m.Msg == Win32Methods.Du || m.Msg == Win32Methods.Jpd)
+				if (m.Msg == Win32Methods.WmKeyDown || m.Msg == Win32Methods.WmSysKeyDown)
 				{
 					OnKeyDown(keyEventArgs);
 				}
-				else if (m.Msg == Win32Methods.hab || m.Msg == Win32Methods.mT)
+				else if (m.Msg == Win32Methods.WmKeyUp || m.Msg == Win32Methods.WmSysKeyUp)
 				{
 					OnKeyUp(keyEventArgs);
 				}
@@ -368,9 +368,9 @@ internal class PopupDialogBase : UserControl
 				// not produce text afterwards.
 				if (keyEventArgs.SuppressKeyPress)
 				{
-					RemovePendingMessages(Win32Methods.Q5b, Win32Methods.Q5b);
-					RemovePendingMessages(Win32Methods.ehp, Win32Methods.ehp);
-					RemovePendingMessages(Win32Methods.ehq, Win32Methods.ehq);
+					RemovePendingMessages(Win32Methods.WmChar, Win32Methods.WmChar);
+					RemovePendingMessages(Win32Methods.WmSysChar, Win32Methods.WmSysChar);
+					RemovePendingMessages(Win32Methods.WmImeChar, Win32Methods.WmImeChar);
 				}
 				// Returning true consumes the message; unhandled keys continue to the child
 				// control.

@@ -342,19 +342,19 @@ internal static class Win32Methods
 	public const int CSD = WM_NCHITTEST;
 
 	// The key messages DialogBase.ProcessKeyPreview reads: key down, key up and the character ones.
-	public const int Du = 0x100;
+	public const int WmKeyDown = 0x100;
 
-	public const int Jpd = 0x104;
+	public const int WmSysKeyDown = 0x104;
 
-	public const int hab = 0x101;
+	public const int WmKeyUp = 0x101;
 
-	public const int mT = 0x105;
+	public const int WmSysKeyUp = 0x105;
 
-	public const int Q5b = 0x102;
+	public const int WmChar = 0x102;
 
-	public const int ehp = 0x106;
+	public const int WmSysChar = 0x106;
 
-	public const int ehq = 0x286;
+	public const int WmImeChar = 0x286;
 
 	public const int MouseMessage = 0xA0;
 
