@@ -175,7 +175,7 @@ internal class FormChrome
 	{
 		try
 		{
-			if (c.Msg == Win32Methods.CSD)
+			if (c.Msg == Win32Methods.WmNcHitTest)
 			{
 				// LParam packs screen coordinates as 16-bit signed values; the low word is read as
 				// a short, so on a monitor left of the primary X = -10 stays -10.
@@ -212,7 +212,7 @@ internal class FormChrome
 	{
 		try
 		{
-			if (c.Msg == Win32Methods.CSD)
+			if (c.Msg == Win32Methods.WmNcHitTest)
 			{
 				Point location = new Point((short)(c.LParam.ToInt32() & 0xFFFF), c.LParam.ToInt32() >> 16);
 				location = b.PointToClient(location);
@@ -328,7 +328,7 @@ internal class FormChrome
 			// anywhere in the title bar starts a window drag. The button checks still run after
 			// this.
 			Win32Methods.ReleaseCapture();
-			Win32Methods.SendMessage(control.Handle, Win32Methods.fGc, HitTestCaption, 0);
+			Win32Methods.SendMessage(control.Handle, Win32Methods.WmNcLButtonDown, HitTestCaption, 0);
 			if (!HideCloseButton)
 			{
 				Rectangle rectangle = new Rectangle(control.Width - buttonSize - borderWidth, borderWidth, buttonSize, buttonSize);

@@ -89,9 +89,9 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
     [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
     protected override void WndProc(ref System.Windows.Forms.Message m)
     {
-        // For CSD, points inside the help icon, widened by 6 px sideways and 2 px vertically,
+        // For WmNcHitTest, points inside the help icon, widened by 6 px sideways and 2 px vertically,
         // answer gGe. All other points go to the base handler.
-        if (m.Msg == Win32Methods.CSD)
+        if (m.Msg == Win32Methods.WmNcHitTest)
         {
             if (ShouldShowHelpButton())
             {
@@ -124,7 +124,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
             return;
         }
         // Restores the help icon's normal colour if the pointer is still over it.
-        if (m.Msg == Win32Methods.GHd)
+        if (m.Msg == Win32Methods.WmNcMouseLeave)
         {
             System.Drawing.Point point = Win32Methods.GetClientPointFromLParam(this, ref m);
             System.Drawing.Rectangle helpRect = GetHelpButtonRect();
@@ -136,7 +136,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
         }
         // Clicks on the help icon open the link for the selected page's Caption. The message is
         // swallowed either way.
-        if (m.Msg == Win32Methods.fGc)
+        if (m.Msg == Win32Methods.WmNcLButtonDown)
         {
             System.Drawing.Point point = Win32Methods.GetClientPointFromLParam(this, ref m);
             if (ShouldShowHelpButton() && SelectedPage != null && GetHelpButtonRect().Contains(point))
@@ -145,7 +145,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
             }
             return;
         }
-        if (m.Msg == Win32Methods.VSb)
+        if (m.Msg == Win32Methods.WmNcLButtonDblClk)
         {
             return;
         }
@@ -491,7 +491,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
     {
         // After custom painting, ValidateRect clears the pending update region so the request does
         // not stay pending.
-        if (m.Msg == Win32Methods.mFC)
+        if (m.Msg == Win32Methods.PaintMessage)
         {
             PaintUpDown();
             m.Result = System.IntPtr.Zero;
@@ -501,7 +501,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
             Win32Methods.ValidateRect(upDownHook.Handle, ref upDownRect);
             return 1;
         }
-        if (m.Msg == Win32Methods.MouseMessage || m.Msg == Win32Methods.drA)
+        if (m.Msg == Win32Methods.MouseMessage || m.Msg == Win32Methods.WmMouseMove)
         {
             // Uses the cursor position in this control's coordinates, which matches
             // GetScroll*ButtonRect(true).
@@ -514,7 +514,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
             this.Cursor = isLeftButtonHovered || isRightButtonHovered ? System.Windows.Forms.Cursors.Hand : System.Windows.Forms.Cursors.Default;
             return 1;
         }
-        if (m.Msg == Win32Methods.GHd || m.Msg == Win32Methods.TdB)
+        if (m.Msg == Win32Methods.WmNcMouseLeave || m.Msg == Win32Methods.WmMouseLeave)
         {
             PaintUpDown();
             this.Cursor = System.Windows.Forms.Cursors.Default;

@@ -339,7 +339,7 @@ internal static class Win32Methods
 
 	public const int WM_NCHITTEST = 0x84;
 
-	public const int CSD = WM_NCHITTEST;
+	public const int WmNcHitTest = WM_NCHITTEST;
 
 	// The key messages DialogBase.ProcessKeyPreview reads: key down, key up and the character ones.
 	public const int WmKeyDown = 0x100;
@@ -358,17 +358,17 @@ internal static class Win32Methods
 
 	public const int MouseMessage = 0xA0;
 
-	public const int fGc = 0xA1;
+	public const int WmNcLButtonDown = 0xA1;
 
-	public const int VSb = 0xA3;
+	public const int WmNcLButtonDblClk = 0xA3;
 
-	public const int GHd = 0x2A2;
+	public const int WmNcMouseLeave = 0x2A2;
 
-	public const int mFC = WmPaint;
+	public const int PaintMessage = WmPaint;
 
-	public const int drA = 0x200;
+	public const int WmMouseMove = 0x200;
 
-	public const int TdB = 0x2A3;
+	public const int WmMouseLeave = 0x2A3;
 
 	public const int TCM_HITTEST = 0x130D;
 

@@ -258,7 +258,7 @@ internal class WindowButtonPainter {
     {
         try
         {
-            if (message.Msg != Win32Methods.CSD) return false;
+            if (message.Msg != Win32Methods.WmNcHitTest) return false;
             Point point = Win32Methods.GetClientPointFromLParam(control, ref message);
             // The title strip is tested first. In a window shorter than TitleBarHeight +
             // MainGripSize (34 px), the overlapping corner therefore gets the title result, not
@@ -288,9 +288,9 @@ internal class WindowButtonPainter {
     {
         try
         {
-            // Only the Win32Methods.CSD message is examined. Every other message returns false
+            // Only the Win32Methods.WmNcHitTest message is examined. Every other message returns false
             // untouched.
-            if (message.Msg == Win32Methods.CSD)
+            if (message.Msg == Win32Methods.WmNcHitTest)
             {
                 Point point = Win32Methods.GetClientPointFromLParam(control, ref message);
                 if (point.X >= control.ClientSize.Width - GripSize && point.Y >= control.ClientSize.Height - GripSize)
@@ -561,7 +561,7 @@ internal class WindowButtonPainter {
                 // SendMessage returns only after the message is handled, so the button checks
                 // below run afterward.
                 Win32Methods.ReleaseCapture();
-                Win32Methods.SendMessage(control.Handle, Win32Methods.fGc, Win32Methods.gGe, 0);
+                Win32Methods.SendMessage(control.Handle, Win32Methods.WmNcLButtonDown, Win32Methods.gGe, 0);
             }
             int left = control.Width - IconSize - ButtonMargin;
             if (closeEnabled)
