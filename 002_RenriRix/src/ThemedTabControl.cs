@@ -90,7 +90,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
     protected override void WndProc(ref System.Windows.Forms.Message m)
     {
         // For WmNcHitTest, points inside the help icon, widened by 6 px sideways and 2 px vertically,
-        // answer gGe. All other points go to the base handler.
+        // answer HtCaption. All other points go to the base handler.
         if (m.Msg == Win32Methods.WmNcHitTest)
         {
             if (ShouldShowHelpButton())
@@ -100,7 +100,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
                 hitArea.Inflate(6, 2);
                 if (hitArea.Contains(point))
                 {
-                    m.Result = (System.IntPtr)Win32Methods.gGe;
+                    m.Result = (System.IntPtr)Win32Methods.HtCaption;
                     return;
                 }
             }

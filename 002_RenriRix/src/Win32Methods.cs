@@ -372,9 +372,9 @@ internal static class Win32Methods
 
 	public const int TCM_HITTEST = 0x130D;
 
-	public const int gGe = 2;
+	public const int HtCaption = 2;
 
-	public const int nrb = 17;
+	public const int HtBottomRight = 17;
 
 	public const int kB = 5;
 

@@ -265,7 +265,7 @@ internal class WindowButtonPainter {
             // the grip result.
             if (point.Y < TitleBarHeight)
             {
-                message.Result = (IntPtr)Win32Methods.gGe;
+                message.Result = (IntPtr)Win32Methods.HtCaption;
                 return true;
             }
             // The grip square is MainGripSize (20 px) here but GripSize (16 px) in
@@ -273,7 +273,7 @@ internal class WindowButtonPainter {
             // handling.
             if (resizable && point.X >= control.ClientSize.Width - MainGripSize && point.Y >= control.ClientSize.Height - MainGripSize)
             {
-                message.Result = (IntPtr)Win32Methods.nrb;
+                message.Result = (IntPtr)Win32Methods.HtBottomRight;
                 return true;
             }
         }
@@ -295,7 +295,7 @@ internal class WindowButtonPainter {
                 Point point = Win32Methods.GetClientPointFromLParam(control, ref message);
                 if (point.X >= control.ClientSize.Width - GripSize && point.Y >= control.ClientSize.Height - GripSize)
                 {
-                    message.Result = (IntPtr)Win32Methods.nrb;
+                    message.Result = (IntPtr)Win32Methods.HtBottomRight;
                     return true;
                 }
             }
@@ -561,7 +561,7 @@ internal class WindowButtonPainter {
                 // SendMessage returns only after the message is handled, so the button checks
                 // below run afterward.
                 Win32Methods.ReleaseCapture();
-                Win32Methods.SendMessage(control.Handle, Win32Methods.WmNcLButtonDown, Win32Methods.gGe, 0);
+                Win32Methods.SendMessage(control.Handle, Win32Methods.WmNcLButtonDown, Win32Methods.HtCaption, 0);
             }
             int left = control.Width - IconSize - ButtonMargin;
             if (closeEnabled)
