@@ -450,7 +450,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
     private void HookUpDownControl()
     {
         bool found = false;
-        System.IntPtr child = Win32Methods.GetWindow(this.Handle, Win32Methods.kB);
+        System.IntPtr child = Win32Methods.GetWindow(this.Handle, Win32Methods.GwChild);
         while (child != System.IntPtr.Zero)
         {
             char[] buffer = new char[128];
@@ -468,7 +468,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
                 isUpDownHooked = true;
                 break;
             }
-            child = Win32Methods.GetWindow(child, Win32Methods.gZA);
+            child = Win32Methods.GetWindow(child, Win32Methods.GwHwndNext);
         }
         if (!found && isUpDownHooked)
         {

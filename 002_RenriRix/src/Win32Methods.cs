@@ -376,9 +376,9 @@ internal static class Win32Methods
 
 	public const int HtBottomRight = 17;
 
-	public const int kB = 5;
+	public const int GwChild = 5;
 
-	public const int gZA = 2;
+	public const int GwHwndNext = 2;
 
 	public const int kYC = 1;
 
