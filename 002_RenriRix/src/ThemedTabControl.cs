@@ -361,7 +361,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
         Win32Methods.GetClientRect(upDownHook.Handle, ref upDownRect);
         // The up-down is moved flush to the right edge at top 0 on every paint, which the
         // button-rect helpers rely on.
-        Win32Methods.SetWindowPos(upDownHook.Handle, 0, clientRect.Width - upDownRect.Width, 0, 0, 0, Win32Methods.kYC | Win32Methods.lTB | Win32Methods.gjd);
+        Win32Methods.SetWindowPos(upDownHook.Handle, 0, clientRect.Width - upDownRect.Width, 0, 0, 0, Win32Methods.SwpNoSize | Win32Methods.SwpNoZOrder | Win32Methods.SwpNoActivate);
         System.Drawing.Color iconColor = WindowButtonPainter.GetButtonColor(isDesignMode, true);
         System.Drawing.Color backColor = WindowButtonPainter.GetBorderColor(isDesignMode);
         System.Drawing.Color hoverColor = WindowButtonPainter.GetDisabledColor(isDesignMode);

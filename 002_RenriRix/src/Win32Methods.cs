@@ -380,11 +380,11 @@ internal static class Win32Methods
 
 	public const int GwHwndNext = 2;
 
-	public const int kYC = 1;
+	public const int SwpNoSize = 1;
 
-	public const int lTB = 4;
+	public const int SwpNoZOrder = 4;
 
-	public const int gjd = 0x10;
+	public const int SwpNoActivate = 0x10;
 
 	[DllImport("user32.dll")]
 	public static extern bool SetWindowPos(IntPtr hWnd, int insertAfter, int x, int y, int width, int height, int flags);
