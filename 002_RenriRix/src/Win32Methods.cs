@@ -331,9 +331,9 @@ internal static class Win32Methods
 
 	public const int SuppressedWindowStyle = 0x2000000;
 
-	public const int wF = 0x20000;
+	public const int WsMinimizeBox = 0x20000;
 
-	public const int xQb = 0x20000;
+	public const int CsDropShadow = 0x20000;
 
 	public const int WM_NCPAINT = WmNcPaint;
 

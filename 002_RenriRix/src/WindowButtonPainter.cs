@@ -158,8 +158,8 @@ internal class WindowButtonPainter {
         // CreateParams is a class, so result is the same object and the caller's instance is
         // changed too. The flags are ORed in, so existing bits are kept.
         CreateParams result = parameters;
-        result.Style |= Win32Methods.wF;
-        result.ClassStyle |= Win32Methods.xQb;
+        result.Style |= Win32Methods.WsMinimizeBox;
+        result.ClassStyle |= Win32Methods.CsDropShadow;
         return result;
     }
 
