@@ -165,22 +165,22 @@ public abstract class ScrollBarBase : UserControl
     protected override void OnMouseWheel(MouseEventArgs e)
     {
         // Wheel deltas are accumulated, so small deltas still scroll once their sum reaches a full
-        // Win32Methods.GYd step; the remainder carries over to the next event.
+        // Win32Methods.WheelDelta step; the remainder carries over to the next event.
         wheelDelta += e.Delta;
-        bool scrolled = Math.Abs(wheelDelta) >= Win32Methods.GYd;
+        bool scrolled = Math.Abs(wheelDelta) >= Win32Methods.WheelDelta;
 
-        while (Math.Abs(wheelDelta) >= Win32Methods.GYd)
+        while (Math.Abs(wheelDelta) >= Win32Methods.WheelDelta)
         {
             // A positive delta decrements, each full step moving by WheelSmallChange rather than
             // SmallChange.
             if (wheelDelta > 0)
             {
-                wheelDelta -= Win32Methods.GYd;
+                wheelDelta -= Win32Methods.WheelDelta;
                 PerformScroll(ScrollEventType.SmallDecrement, true);
             }
             else
             {
-                wheelDelta += Win32Methods.GYd;
+                wheelDelta += Win32Methods.WheelDelta;
                 PerformScroll(ScrollEventType.SmallIncrement, true);
             }
         }

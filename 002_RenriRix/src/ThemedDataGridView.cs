@@ -27,7 +27,7 @@ public class ThemedDataGridView : System.Windows.Forms.DataGridView
 
     /// <summary>
     /// Wheel deltas build up in wheelDelta, so small deltas from fine-grained wheels add together.
-    /// Each full Win32Methods.GYd of delta moves three rows. With deltas of half a step, every
+    /// Each full Win32Methods.WheelDelta of delta moves three rows. With deltas of half a step, every
     /// second event scrolls.
     /// </summary>
     protected override void OnMouseWheel(System.Windows.Forms.MouseEventArgs e)
@@ -41,18 +41,18 @@ public class ThemedDataGridView : System.Windows.Forms.DataGridView
         wheelDelta += e.Delta;
         // Taken before the loop drains the total, so WheelScrolled fires at most once per event
         // and only if a step was taken.
-        bool scrolled = System.Math.Abs(wheelDelta) >= Win32Methods.GYd;
-        while (System.Math.Abs(wheelDelta) >= Win32Methods.GYd)
+        bool scrolled = System.Math.Abs(wheelDelta) >= Win32Methods.WheelDelta;
+        while (System.Math.Abs(wheelDelta) >= Win32Methods.WheelDelta)
         {
             if (wheelDelta > 0)
             {
-                wheelDelta -= Win32Methods.GYd;
+                wheelDelta -= Win32Methods.WheelDelta;
                 // Clamped at row 0. Any leftover delta stays in wheelDelta for the next event.
                 FirstDisplayedScrollingRowIndex = System.Math.Max(0, FirstDisplayedScrollingRowIndex - 3);
             }
             else
             {
-                wheelDelta += Win32Methods.GYd;
+                wheelDelta += Win32Methods.WheelDelta;
                 // Clamped at the last row, so scrolling past the end stops there.
                 FirstDisplayedScrollingRowIndex = System.Math.Min(Rows.Count - 1, FirstDisplayedScrollingRowIndex + 3);
             }

@@ -323,7 +323,7 @@ internal static class Win32Methods
 
 	public const int WHEEL_DELTA = 120;
 
-	public const int GYd = WHEEL_DELTA;
+	public const int WheelDelta = WHEEL_DELTA;
 
 	public const int WS_HSCROLL = 0x100000;
 
