@@ -21,9 +21,8 @@ internal static class NumberBaseConverter
 	{
 		uint remainder = value % sourceBase;
 		uint quotient = value / sourceBase;
-		bool flag = quotient != 0u || remainder != 0u;
 		uint result;
-		if (flag)
+		if (quotient != 0u || remainder != 0u)
 		{
 			// Recurses on the higher-order digits first, then shifts them one place in targetBase;
 			// uint arithmetic wraps silently on overflow.
