@@ -109,7 +109,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
         }
         // Hover is tracked by hand. The help icon is redrawn only when hover changes, and the
         // message never reaches the base handler.
-        if (m.Msg == Win32Methods.MouseMessage)
+        if (m.Msg == Win32Methods.WmNcMouseMove)
         {
             System.Drawing.Point point = Win32Methods.GetClientPointFromLParam(this, ref m);
             System.Drawing.Rectangle helpRect = GetHelpButtonRect();
@@ -501,7 +501,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
             Win32Methods.ValidateRect(upDownHook.Handle, ref upDownRect);
             return 1;
         }
-        if (m.Msg == Win32Methods.MouseMessage || m.Msg == Win32Methods.WmMouseMove)
+        if (m.Msg == Win32Methods.WmNcMouseMove || m.Msg == Win32Methods.WmMouseMove)
         {
             // Uses the cursor position in this control's coordinates, which matches
             // GetScroll*ButtonRect(true).

@@ -356,7 +356,7 @@ internal static class Win32Methods
 
 	public const int WmImeChar = 0x286;
 
-	public const int MouseMessage = 0xA0;
+	public const int WmNcMouseMove = 0xA0;
 
 	public const int WmNcLButtonDown = 0xA1;
 
