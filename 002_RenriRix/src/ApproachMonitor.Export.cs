@@ -513,7 +513,7 @@ internal partial class ApproachMonitor : ThemedControl
 
   private void RangesCheckedChanged(object sender, EventArgs e)
   {
-    exportOptions.EnableAntialiasing = axisX.Checked;
+    exportOptions.EnableAntialiasing = antialiasingCheckBox.Checked;
   }
 
   private void LabelsCheckedChanged(object sender, EventArgs e)
@@ -528,7 +528,7 @@ internal partial class ApproachMonitor : ThemedControl
   private void SyncCheckBoxes()
   {
     shadowsCheckBox.Checked = exportOptions.EnableShadows;
-    axisX.Checked = exportOptions.EnableAntialiasing;
+    antialiasingCheckBox.Checked = exportOptions.EnableAntialiasing;
     axisInfo.Checked = exportOptions.EnableVsync;
   }
 

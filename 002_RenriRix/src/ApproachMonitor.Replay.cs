@@ -408,7 +408,7 @@ internal partial class ApproachMonitor : ThemedControl
             this.exportReportButton.Enabled = true;
             this.terrainRequestLabel.Enabled = true;
             this.shadowsCheckBox.Enabled = true;
-            this.axisX.Enabled = true;
+            this.antialiasingCheckBox.Enabled = true;
             this.axisInfo.Enabled = true;
         }
         else
@@ -418,7 +418,7 @@ internal partial class ApproachMonitor : ThemedControl
             this.exportReportButton.Enabled = false;
             this.terrainRequestLabel.Enabled = false;
             this.shadowsCheckBox.Enabled = false;
-            this.axisX.Enabled = false;
+            this.antialiasingCheckBox.Enabled = false;
             this.axisInfo.Enabled = false;
         }
     }

@@ -76,7 +76,7 @@ internal partial class ApproachMonitor : ThemedControl
     private HorizontalScrollBar replayTrackBar;
     private ThemedCheckBox axisInfo;
     private ThemedButton exportReportButton;
-    private ThemedCheckBox axisX;
+    private ThemedCheckBox antialiasingCheckBox;
     private ThemedCheckBox shadowsCheckBox;
     private ThemedButton exportTrackButton;
     private ThemedLabel terrainRequestLabel;
