@@ -518,7 +518,7 @@ internal partial class ApproachMonitor : ThemedControl
 
   private void LabelsCheckedChanged(object sender, EventArgs e)
   {
-    exportOptions.EnableVsync = axisInfo.Checked;
+    exportOptions.EnableVsync = vsyncCheckBox.Checked;
   }
 
   /// <summary>
@@ -529,7 +529,7 @@ internal partial class ApproachMonitor : ThemedControl
   {
     shadowsCheckBox.Checked = exportOptions.EnableShadows;
     antialiasingCheckBox.Checked = exportOptions.EnableAntialiasing;
-    axisInfo.Checked = exportOptions.EnableVsync;
+    vsyncCheckBox.Checked = exportOptions.EnableVsync;
   }
 
   /// <summary>

@@ -409,7 +409,7 @@ internal partial class ApproachMonitor : ThemedControl
             this.terrainRequestLabel.Enabled = true;
             this.shadowsCheckBox.Enabled = true;
             this.antialiasingCheckBox.Enabled = true;
-            this.axisInfo.Enabled = true;
+            this.vsyncCheckBox.Enabled = true;
         }
         else
         {
@@ -419,7 +419,7 @@ internal partial class ApproachMonitor : ThemedControl
             this.terrainRequestLabel.Enabled = false;
             this.shadowsCheckBox.Enabled = false;
             this.antialiasingCheckBox.Enabled = false;
-            this.axisInfo.Enabled = false;
+            this.vsyncCheckBox.Enabled = false;
         }
     }
     private void OnLoadClick(object s, EventArgs e)

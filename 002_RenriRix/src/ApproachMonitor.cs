@@ -74,7 +74,7 @@ internal partial class ApproachMonitor : ThemedControl
     private ThemedButton goToFirstButton;
     private ThemedButton startReplayButton;
     private HorizontalScrollBar replayTrackBar;
-    private ThemedCheckBox axisInfo;
+    private ThemedCheckBox vsyncCheckBox;
     private ThemedButton exportReportButton;
     private ThemedCheckBox antialiasingCheckBox;
     private ThemedCheckBox shadowsCheckBox;
