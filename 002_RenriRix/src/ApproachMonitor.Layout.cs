@@ -320,7 +320,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.recordTrackButton.Size = new Size(Module1.xa<int>(1679944173u), Module1.wr<int>(2411424471u));
 		this.recordTrackButton.TabIndex = Module1.wp<int>(3761960705u);
 		this.recordTrackButton.UseVisualStyleBackColor = (Module1.wp<int>(2385525470u) != 0);
-		this.recordTrackButton.Click += this.OnPlayClick;
+		this.recordTrackButton.Click += this.OnRecordClick;
 		this.chartHost.Anchor = (AnchorStyles)Module1.wp<int>(1707117541u);
 		this.chartHost.Controls.Add(this.inactiveChartPanel);
 		this.chartHost.Location = new Point(Module1.wr<int>(455725366u), Module1.xf<int>(887652438u));

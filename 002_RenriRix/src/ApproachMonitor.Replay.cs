@@ -221,7 +221,7 @@ internal partial class ApproachMonitor : ThemedControl
             ConfigureSeries(chart); // Update the chart data
         }
     }
-    private void OnPlayClick(object s, EventArgs e)
+    private void OnRecordClick(object s, EventArgs e)
     {
         // isLoaded true means recording. Starting a recording first discards existing rows.
         // ResetData runs while the flag is still false, so its button refresh shows the idle state
