@@ -249,7 +249,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.startReplayButton.Size = new Size(Module1.xa<int>(2956036568u), Module1.wp<int>(862717704u));
 		this.startReplayButton.TabIndex = Module1.xf<int>(3254970360u);
 		this.startReplayButton.UseVisualStyleBackColor = (Module1.wp<int>(2385525470u) != 0);
-		this.startReplayButton.Click += this.OnPreviousClick;
+		this.startReplayButton.Click += this.OnStartReplayClick;
 		this.replayTrackBar.Enabled = (Module1.wp<int>(3761960705u) != 0);
 		this.replayTrackBar.LargeChange = Module1.xf<int>(2291145673u);
 		this.replayTrackBar.Location = new Point(Module1.ws<int>(1253838608u), Module1.wr<int>(342387365u));

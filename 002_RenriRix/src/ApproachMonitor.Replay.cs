@@ -246,7 +246,7 @@ internal partial class ApproachMonitor : ThemedControl
         ShowPage(0);
         this.buttonStateHelper.SetItemState(this.goToFirstButton, false);
     }
-    private void OnPreviousClick(object s, EventArgs e)
+    private void OnStartReplayClick(object s, EventArgs e)
     {
         // Starts timed replay; each tick advances one page.
         this.playTimer.Enabled = true;
