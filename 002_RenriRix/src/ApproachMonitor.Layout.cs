@@ -222,7 +222,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.pauseReplayButton.Size = new Size(Module1.xa<int>(2956036568u), Module1.xf<int>(3281091639u));
 		this.pauseReplayButton.TabIndex = Module1.xf<int>(3096000459u);
 		this.pauseReplayButton.UseVisualStyleBackColor = (Module1.xf<int>(2291145673u) != 0);
-		this.pauseReplayButton.Click += this.OnPlayPauseClick;
+		this.pauseReplayButton.Click += this.OnPauseReplayClick;
 		this.goToLastButton.Enabled = (Module1.xf<int>(887652438u) != 0);
 		this.goToLastButton.FlatStyle = (FlatStyle)Module1.xf<int>(887652438u);
 		this.goToLastButton.Image = LocalizedResources.Image133;

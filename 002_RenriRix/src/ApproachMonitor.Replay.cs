@@ -253,7 +253,7 @@ internal partial class ApproachMonitor : ThemedControl
         this.UpdateButtonStates();
         this.buttonStateHelper.SetItemState(this.startReplayButton, false);
     }
-    private void OnPlayPauseClick(object s, EventArgs e)
+    private void OnPauseReplayClick(object s, EventArgs e)
     {
         this.playTimer.Enabled = false;
         this.UpdateButtonStates();
