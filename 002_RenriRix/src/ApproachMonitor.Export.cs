@@ -506,7 +506,7 @@ internal partial class ApproachMonitor : ThemedControl
   /// <summary>
   /// Chart-area export follows shadowsCheckBox. The three handlers do the reverse of SyncCheckBoxes.
   /// </summary>
-  private void MarkersCheckedChanged(object sender, EventArgs e)
+  private void ShadowsCheckedChanged(object sender, EventArgs e)
   {
     exportOptions.EnableShadows = shadowsCheckBox.Checked;
   }
