@@ -511,7 +511,7 @@ internal partial class ApproachMonitor : ThemedControl
     exportOptions.EnableShadows = shadowsCheckBox.Checked;
   }
 
-  private void RangesCheckedChanged(object sender, EventArgs e)
+  private void AntialiasingCheckedChanged(object sender, EventArgs e)
   {
     exportOptions.EnableAntialiasing = antialiasingCheckBox.Checked;
   }

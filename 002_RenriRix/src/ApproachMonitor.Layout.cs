@@ -286,7 +286,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.antialiasingCheckBox.TabIndex = Module1.wr<int>(3368631188u);
 		this.antialiasingCheckBox.Text = "SimFuel";
 		this.antialiasingCheckBox.UseVisualStyleBackColor = (Module1.ws<int>(3943356771u) != 0);
-		this.antialiasingCheckBox.CheckedChanged += this.RangesCheckedChanged;
+		this.antialiasingCheckBox.CheckedChanged += this.AntialiasingCheckedChanged;
 		this.shadowsCheckBox.Anchor = (AnchorStyles)Module1.wp<int>(2748371782u);
 		this.shadowsCheckBox.AutoSize = (Module1.wr<int>(3293658459u) != 0);
 		this.shadowsCheckBox.Enabled = (Module1.xf<int>(887652438u) != 0);
