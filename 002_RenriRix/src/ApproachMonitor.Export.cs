@@ -516,7 +516,7 @@ internal partial class ApproachMonitor : ThemedControl
     exportOptions.EnableAntialiasing = antialiasingCheckBox.Checked;
   }
 
-  private void LabelsCheckedChanged(object sender, EventArgs e)
+  private void VsyncCheckedChanged(object sender, EventArgs e)
   {
     exportOptions.EnableVsync = vsyncCheckBox.Checked;
   }

@@ -266,7 +266,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.vsyncCheckBox.TabIndex = Module1.ws<int>(176323091u);
 		this.vsyncCheckBox.Text = "G1000 Altitude";
 		this.vsyncCheckBox.UseVisualStyleBackColor = (Module1.ws<int>(3943356771u) != 0);
-		this.vsyncCheckBox.CheckedChanged += this.LabelsCheckedChanged;
+		this.vsyncCheckBox.CheckedChanged += this.VsyncCheckedChanged;
 		this.exportReportButton.Anchor = (AnchorStyles)Module1.wp<int>(2748371782u);
 		this.exportReportButton.Enabled = (Module1.xa<int>(3702629010u) != 0);
 		this.exportReportButton.FlatStyle = (FlatStyle)Module1.ws<int>(458507554u);
