@@ -650,7 +650,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.clearReadingsButton.TabIndex = Module1.xa<int>(1002159410u);
 		this.clearReadingsButton.Text = "0";
 		this.clearReadingsButton.UseVisualStyleBackColor = (Module1.wp<int>(2385525470u) != 0);
-		this.clearReadingsButton.Click += this.OnRestartRequested;
+		this.clearReadingsButton.Click += this.OnClearReadingsClick;
 		this.printDetailButton.FlatStyle = (FlatStyle)Module1.xf<int>(887652438u);
 		this.printDetailButton.Location = new Point(Module1.xf<int>(1570778478u), Module1.wr<int>(3981880309u));
 		this.printDetailButton.Name = "textBox3";

@@ -784,7 +784,7 @@ internal partial class ApproachMonitor : ThemedControl
         return SphericalGeoMath.HaversineDistance((double)sample[Module1.wp<string>(2062301225)], (double)sample[Module1.xf<string>(580563641)], point.Latitude, point.Longitude, (SphericalGeoMath.DistanceUnit)Module1.xf<int>(2291145673));
     }
 
-    private void OnRestartRequested(object sender, EventArgs e)
+    private void OnClearReadingsClick(object sender, EventArgs e)
     {
         ClearReadings();
         buttonStateHelper.SetItemState(clearReadingsButton, Module1.xa<int>(3702629010) != 0);
