@@ -223,15 +223,15 @@ internal partial class ApproachMonitor : ThemedControl
     }
     private void OnRecordClick(object s, EventArgs e)
     {
-        // isLoaded true means recording. Starting a recording first discards existing rows.
+        // isRecordingTrack true means recording. Starting a recording first discards existing rows.
         // ResetData runs while the flag is still false, so its button refresh shows the idle state
         // until UpdateButtonStates below.
-        if (!isLoaded)
+        if (!isRecordingTrack)
         {
             ResetData(); // Clear track data
         }
-        isLoaded = !isLoaded;
-        if (!isLoaded)
+        isRecordingTrack = !isRecordingTrack;
+        if (!isRecordingTrack)
         {
             UpdatePageCount();
             ShowPage(replayTrackBar.Maximum);
@@ -354,7 +354,7 @@ internal partial class ApproachMonitor : ThemedControl
     /// </summary>
     private void UpdateButtonStates()
     {
-        if (this.isLoaded)
+        if (this.isRecordingTrack)
         {
             this.recordTrackButton.Text = "Stop";
             this.goToFirstButton.Enabled = false;
@@ -546,7 +546,7 @@ internal partial class ApproachMonitor : ThemedControl
             actionDispatcher.ShowDialog(this, "TRACK entries imported", "Import TRACK Entries", MessageIcon.None, MessageButtons.Success, null);
             // Recording is stopped and old data cleared before the imported rows replace it. Rows
             // keep file order and are not sorted.
-            this.isLoaded = false; // stop tracking
+            this.isRecordingTrack = false; // stop tracking
             ResetData(); // clear previous data
             this.dataRows = entries;
             StartTime = (DateTime)this.dataRows.First()[KeyName.CLOCK_TIME];

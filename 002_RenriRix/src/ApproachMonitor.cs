@@ -12,7 +12,7 @@ internal partial class ApproachMonitor : ThemedControl
     private readonly LicenseManager2 commentProvider;
     private LayoutProfile chartLimits;
     private RenderOptions exportOptions;
-    private bool isLoaded;
+    private bool isRecordingTrack;
     private DateTime StartTime;
     private DateTime lastSampleTime;
     private DateTime lastHistoryTime;
@@ -102,7 +102,7 @@ internal partial class ApproachMonitor : ThemedControl
     {
         actionDispatcher = ControlDialogRegistry.Instance;
         commentProvider = LicenseManager2.Instance;
-        isLoaded = Module1.xa<int>(2025745891) != 0;
+        isRecordingTrack = Module1.xa<int>(2025745891) != 0;
         StartTime = DateTime.MinValue;
         lastSampleTime = DateTime.MinValue;
         lastHistoryTime = DateTime.MinValue;
@@ -188,7 +188,7 @@ internal partial class ApproachMonitor : ThemedControl
     {
         currentSystemInfo = info;
         currentLocation = GeoHelper.ComputeShiftedPosition(info);
-        isLoaded = Module1.ws<int>(3943356771) != 0;
+        isRecordingTrack = Module1.ws<int>(3943356771) != 0;
         UpdateButtonStates();
         Group2Row1Label.Text = facility.ToString();
         Group4Row1Label.Text = GeoHelper.GetCurrentLocationName();
@@ -428,7 +428,7 @@ internal partial class ApproachMonitor : ThemedControl
     /// </summary>
     private void SampleAndPublish()
     {
-        if (!labelResolver.IsConnected || !isLoaded || labelResolver.GetBool(Module1.ws<string>(1210198975)))
+        if (!labelResolver.IsConnected || !isRecordingTrack || labelResolver.GetBool(Module1.ws<string>(1210198975)))
         {
             return;
         }
