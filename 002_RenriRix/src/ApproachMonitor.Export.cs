@@ -26,7 +26,7 @@ internal partial class ApproachMonitor : ThemedControl
     {
       string fileName = dialog.FileName;
       // This is read once and applied to the flow value of every summary and event entry.
-      double flowFactor = labelResolver.GetDouble(Module1.xf<string>(351005994u));
+      double flowFactor = simulatorLink.GetDouble(Module1.xf<string>(351005994u));
 
       bool isFirstRow = Module1.wp<int>(2385525470u) != 0;
       bool lastPrimaryFlag = Module1.ws<int>(458507554u) != 0;

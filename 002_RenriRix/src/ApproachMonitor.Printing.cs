@@ -11,8 +11,8 @@ internal partial class ApproachMonitor : ThemedControl
 			var query = new ChartQuery();
 			// The lower and upper bounds are read from labels, so a non-numeric label ends the
 			// refresh through the catch below.
-			query.LowerBound = labelResolver.GetDouble(Module1.wp<string>(2062301225u));
-			query.UpperBound = labelResolver.GetDouble(Module1.ws<string>(3226965523u));
+			query.LowerBound = simulatorLink.GetDouble(Module1.wp<string>(2062301225u));
+			query.UpperBound = simulatorLink.GetDouble(Module1.ws<string>(3226965523u));
 			List<MapItem> items = MapObjectRegistry.QueryObjectsInArea(query.LowerBound, query.UpperBound, Module1.xf<double>(3717442476u), (SphericalGeoMath.DistanceUnit)Module1.wr<int>(2526492409u), typeof(Facility));
 			// The predicate delegate is created once and cached on PredicateHolder, so later
 			// refreshes reuse it instead of allocating a new one.

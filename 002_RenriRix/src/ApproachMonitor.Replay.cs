@@ -179,7 +179,7 @@ internal partial class ApproachMonitor : ThemedControl
             string pId = GetChartCaption(chart);
             OptionsDialog dialog = new OptionsDialog
             {
-                Resolver = labelResolver,
+                Resolver = simulatorLink,
                 IsAutomatic = cId == pId,
                 SelectedMode = pId,
                 SavedValue = cId == pId ? string.Empty : cId,
@@ -470,7 +470,7 @@ internal partial class ApproachMonitor : ThemedControl
                                 // aborts the whole import.
                                 string name = field.Contains(":") ? field.Substring(0, field.IndexOf(":", StringComparison.InvariantCulture) - 1) : field;
                                 keys.Add(name);
-                                string type = ColumnTypes.ContainsKey(name) ? ColumnTypes[name] : this.labelResolver.Decode(name);
+                                string type = ColumnTypes.ContainsKey(name) ? ColumnTypes[name] : this.simulatorLink.Decode(name);
                                 // A repeated column name makes Add throw, so the whole import
                                 // fails with the invalid-file dialog.
                                 keyValueForType.Add(name, type);
@@ -607,13 +607,13 @@ internal partial class ApproachMonitor : ThemedControl
                         // The unit comes from ColumnUnits first, else from the resolver. A unit
                         // equal to NameType.em is dropped; others are appended in parentheses,
                         // e.g. "ALT(ft)".
-                        string pid = ColumnUnits.ContainsKey(s_id) ? ColumnUnits[s_id] : this.labelResolver.Transform(s_id); // get the PID unit
+                        string pid = ColumnUnits.ContainsKey(s_id) ? ColumnUnits[s_id] : this.simulatorLink.Transform(s_id); // get the PID unit
                         if (pid == NameType.em)
                             pid = string.Empty;
                         if (!string.IsNullOrEmpty(pid))
                             pid = "(" + pid + ")";
                         labels += s_id + pid +"|";
-                        string type = ColumnTypes.ContainsKey(s_id) ? ColumnTypes[s_id] : this.labelResolver.Decode(s_id); // get the PID type
+                        string type = ColumnTypes.ContainsKey(s_id) ? ColumnTypes[s_id] : this.simulatorLink.Decode(s_id); // get the PID type
                         // A duplicate name in ExportVariables makes Add throw, which ends the
                         // export with the error dialog after the file has already been created.
                         keyTypes.Add(s_id, type);

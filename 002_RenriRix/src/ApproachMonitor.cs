@@ -6,7 +6,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 internal partial class ApproachMonitor : ThemedControl
 {
-    private ServiceClient labelResolver;
+    private ServiceClient simulatorLink;
     private readonly WindowButtonPainter buttonStateHelper;
     private readonly ControlDialogRegistry actionDispatcher;
     private readonly LicenseManager2 commentProvider;
@@ -170,7 +170,7 @@ internal partial class ApproachMonitor : ThemedControl
     private void ReloadAndRefresh()
     {
         // The previous Flushed handler is removed before a new one is added.
-        labelResolver.Flushed -= OnMetricsInvalidated;
+        simulatorLink.Flushed -= OnMetricsInvalidated;
         SubscribeMetrics();
         ResetData();
     }
@@ -289,8 +289,8 @@ internal partial class ApproachMonitor : ThemedControl
 
     private void SubscribeMetrics()
     {
-        labelResolver = ServiceClient.GetInstance();
-        labelResolver.Flushed += OnMetricsInvalidated;
+        simulatorLink = ServiceClient.GetInstance();
+        simulatorLink.Flushed += OnMetricsInvalidated;
     }
 
     private void BindSession()
@@ -379,7 +379,7 @@ internal partial class ApproachMonitor : ThemedControl
         {
             try
             {
-                if (liveMode && !labelResolver.GetBool(Module1.wp<string>(4166304994)))
+                if (liveMode && !simulatorLink.GetBool(Module1.wp<string>(4166304994)))
                 {
                     if (!AppContext2.GlobalFlags.dbb.ShowBorders)
                     {
@@ -428,7 +428,7 @@ internal partial class ApproachMonitor : ThemedControl
     /// </summary>
     private void SampleAndPublish()
     {
-        if (!labelResolver.IsConnected || !isRecordingTrack || labelResolver.GetBool(Module1.ws<string>(1210198975)))
+        if (!simulatorLink.IsConnected || !isRecordingTrack || simulatorLink.GetBool(Module1.ws<string>(1210198975)))
         {
             return;
         }
@@ -481,18 +481,18 @@ internal partial class ApproachMonitor : ThemedControl
             // changes.
             if (calibrated)
             {
-                if (labelResolver.GetDouble(Module1.ws<string>(2341232320)) > Module1.ws<double>(4008301626))
+                if (simulatorLink.GetDouble(Module1.ws<string>(2341232320)) > Module1.ws<double>(4008301626))
                 {
                     return;
                 }
                 liveMode = Module1.wr<int>(4136959822) != 0;
-                currentResult.Width = SphericalGeoMath.HaversineDistance(currentLocation.Latitude, currentLocation.Longitude, labelResolver.GetDouble(Module1.wp<string>(2062301225)), labelResolver.GetDouble(Module1.wr<string>(2026927691)), (SphericalGeoMath.DistanceUnit)Module1.ws<int>(3943356771));
+                currentResult.Width = SphericalGeoMath.HaversineDistance(currentLocation.Latitude, currentLocation.Longitude, simulatorLink.GetDouble(Module1.wp<string>(2062301225)), simulatorLink.GetDouble(Module1.wr<string>(2026927691)), (SphericalGeoMath.DistanceUnit)Module1.ws<int>(3943356771));
                 Group6Row1Label.Text = Formatter.FormatScaledValue(currentResult.Width, Module1.xf<int>(3254970360), Module1.xf<int>(2291145673) != 0);
                 return;
             }
             // Calibration waits for the resolver flag. It is captured once, then calibrated stays
             // latched until ClearReadings.
-            if (!labelResolver.GetBool(Module1.xf<string>(662835079)))
+            if (!simulatorLink.GetBool(Module1.xf<string>(662835079)))
             {
                 return;
             }
@@ -581,14 +581,14 @@ internal partial class ApproachMonitor : ThemedControl
                     }
                     else if (!ColumnTypes.ContainsKey(name))
                     {
-                        object value = labelResolver.GetValue(name);
+                        object value = simulatorLink.GetValue(name);
                         // A null reading is replaced with a typed default picked by the decoded
                         // type name, so the key is still present. An unrecognised type throws
                         // NotSupportedException. The inner catch logs it and that name is left out
                         // of the sample.
                         if (value == null)
                         {
-                            string type = ColumnTypes.ContainsKey(name) ? ColumnTypes[name] : labelResolver.Decode(name);
+                            string type = ColumnTypes.ContainsKey(name) ? ColumnTypes[name] : simulatorLink.Decode(name);
                             if (type == Module1.wp<string>(1917249962))
                             {
                                 value = Module1.wp<int>(3761960705) != 0;
@@ -633,7 +633,7 @@ internal partial class ApproachMonitor : ThemedControl
             IEnumerable<string> extraNames = Enumerable.Except<string>(AppContext2.GlobalFlags.dbb.DefaultNames, PrintSettings.StandardNames);
             foreach (string extraName in extraNames)
             {
-                object extraValue = labelResolver.GetValue(extraName);
+                object extraValue = simulatorLink.GetValue(extraName);
                 if (extraValue != null)
                 {
                     dictionary.Add(extraName, extraValue);
@@ -691,12 +691,12 @@ internal partial class ApproachMonitor : ThemedControl
                 }
                 dictionary[Module1.wr<string>(47493187)] = crossTrack;
                 double edgeDistance = Math.Round(GeoHelper.GetEdgeDistance(currentSystemInfo), Module1.xf<int>(2291145673));
-                bool firstActive = labelResolver.GetBool(Module1.xa<string>(3985311709));
+                bool firstActive = simulatorLink.GetBool(Module1.xa<string>(3985311709));
                 // Both values are rounded before the exact == comparison with edgeDistance, so
                 // tiny floating-point differences do not break the match.
-                double firstValue = Math.Round(labelResolver.GetDouble(Module1.xa<string>(677854358)), Module1.ws<int>(3943356771));
-                bool secondActive = labelResolver.GetBool(Module1.xf<string>(1410949816));
-                double secondValue = Math.Round(labelResolver.GetDouble(Module1.wp<string>(917877011)), Module1.ws<int>(3943356771));
+                double firstValue = Math.Round(simulatorLink.GetDouble(Module1.xa<string>(677854358)), Module1.ws<int>(3943356771));
+                bool secondActive = simulatorLink.GetBool(Module1.xf<string>(1410949816));
+                double secondValue = Math.Round(simulatorLink.GetDouble(Module1.wp<string>(917877011)), Module1.ws<int>(3943356771));
                 if (AppContext2.GlobalFlags.dbb.Landscape && firstActive && firstValue == edgeDistance)
                 {
                     // LogModeChange runs only when lastStatus differs from the compared text.
@@ -705,7 +705,7 @@ internal partial class ApproachMonitor : ThemedControl
                         lastStatus = Module1.wp<string>(710758098);
                         LogModeChange(lastStatus, edgeDistance, Module1.xa<int>(2025745891) != 0, firstValue, secondActive, secondValue);
                     }
-                    dictionary[Module1.wr<string>(1811393810)] = labelResolver.GetDouble(Module1.wp<string>(2353500694)) / Module1.wr<double>(2992037606);
+                    dictionary[Module1.wr<string>(1811393810)] = simulatorLink.GetDouble(Module1.wp<string>(2353500694)) / Module1.wr<double>(2992037606);
                 }
                 else if (AppContext2.GlobalFlags.dbb.Landscape && secondActive && secondValue == edgeDistance)
                 {
@@ -714,7 +714,7 @@ internal partial class ApproachMonitor : ThemedControl
                         lastStatus = Module1.xf<string>(1238604775);
                         LogModeChange(lastStatus, edgeDistance, firstActive, firstValue, Module1.wr<int>(3293658459) != 0, secondValue);
                     }
-                    dictionary[Module1.ws<string>(249183614)] = labelResolver.GetDouble(Module1.ws<string>(2240442430)) / Module1.ws<double>(934154330);
+                    dictionary[Module1.ws<string>(249183614)] = simulatorLink.GetDouble(Module1.ws<string>(2240442430)) / Module1.ws<double>(934154330);
                 }
                 else
                 {
@@ -839,7 +839,7 @@ internal partial class ApproachMonitor : ThemedControl
             string seriesName = StringExtensions.SplitCamelCase(name);
             // A unit listed in ColumnUnits takes precedence over the resolver's own transform of
             // the name.
-            string unit = ColumnUnits.ContainsKey(name) ? ColumnUnits[name] : labelResolver.Transform(name);
+            string unit = ColumnUnits.ContainsKey(name) ? ColumnUnits[name] : simulatorLink.Transform(name);
             if (unit == Module1.wp<string>(1917249962))
             {
                 unit = Module1.xa<string>(267690566);
