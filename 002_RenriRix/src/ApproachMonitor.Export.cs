@@ -466,7 +466,7 @@ internal partial class ApproachMonitor : ThemedControl
       File.WriteAllText(fileName, content);
 
       // The file name is the dialog payload, and OnLinkClicked reads it back to open the file.
-      actionDispatcher.ShowDialog(this, Module1.wr<string>(2952260921u) + Environment.NewLine + fileName + Environment.NewLine +
+      dialogPresenter.ShowDialog(this, Module1.wr<string>(2952260921u) + Environment.NewLine + fileName + Environment.NewLine +
         Environment.NewLine + Module1.xf<string>(1581000482u),
         Module1.xa<string>(2894680872u), MessageIcon.Information, MessageButtons.YesNo, fileName, OnLinkClicked);
     }
@@ -474,7 +474,7 @@ internal partial class ApproachMonitor : ThemedControl
     {
       Log.Error(ex, Module1.ws<string>(648907519u));
 
-      actionDispatcher.ShowDialog(this, Module1.wp<string>(1574116678u) + Environment.NewLine + Module1.xf<string>(4131770284u),
+      dialogPresenter.ShowDialog(this, Module1.wp<string>(1574116678u) + Environment.NewLine + Module1.xf<string>(4131770284u),
         Module1.ws<string>(4160752765u), MessageIcon.Error, MessageButtons.OK, null);
     }
   }
@@ -497,7 +497,7 @@ internal partial class ApproachMonitor : ThemedControl
     }
     catch (Exception)
     {
-      actionDispatcher.ShowDialog(this, Module1.xf<string>(4050036588u) + Environment.NewLine +
+      dialogPresenter.ShowDialog(this, Module1.xf<string>(4050036588u) + Environment.NewLine +
         Environment.NewLine + Module1.wp<string>(2950551913u) + Environment.NewLine + Module1.wr<string>(1181384794u),
         Module1.ws<string>(2404214648u), MessageIcon.Error, MessageButtons.OK, null);
     }

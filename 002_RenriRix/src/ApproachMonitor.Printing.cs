@@ -104,7 +104,7 @@ internal partial class ApproachMonitor : ThemedControl
 		// The dialog's Tag holds the button so OnSummaryClosed can reset that button's visual
 		// state when the dialog closes.
 		var summary = new SummaryListView(); summary.Tag = button; summary.Populate(facility); button.State = (ThemedButton.ButtonVisualState)Module1.wr<int>(3293658459u);
-		actionDispatcher.AttachDialog(this, summary, this.OnSummaryClosed);
+		dialogPresenter.AttachDialog(this, summary, this.OnSummaryClosed);
 	}
 
 	void OnSummaryClosed(DialogBase dialog)

@@ -185,7 +185,7 @@ internal partial class ApproachMonitor : ThemedControl
                 SavedValue = cId == pId ? string.Empty : cId,
                 Tag = chart
             };
-            actionDispatcher.AttachDialog(this, dialog, new DialogBase.ClosedHandler(OnChartEditConfirmed));
+            dialogPresenter.AttachDialog(this, dialog, new DialogBase.ClosedHandler(OnChartEditConfirmed));
         }
         else // change the visibility of the charts
         {
@@ -479,7 +479,7 @@ internal partial class ApproachMonitor : ThemedControl
                             // this column is refused. Returning here still disposes the reader.
                             if (!keys.Contains(KeyName.CLOCK_TIME))
                             {
-                                actionDispatcher.ShowDialog(this, "ET clock time entry not found"+System.Environment.NewLine+" Stop reading the file", "Import TRACK Entries", MessageIcon.None, MessageButtons.Warning, null);
+                                dialogPresenter.ShowDialog(this, "ET clock time entry not found"+System.Environment.NewLine+" Stop reading the file", "Import TRACK Entries", MessageIcon.None, MessageButtons.Warning, null);
                                 return;
                             }
                             continue; // go to the next record (at each new loop iteration a new "record" is fetched)
@@ -540,10 +540,10 @@ internal partial class ApproachMonitor : ThemedControl
             // With no usable rows, the current data is left untouched.
             if (entries.Count == 0)
             {
-                actionDispatcher.ShowDialog(this, "No entries found" + System.Environment.NewLine + "within the file", "Import TRACK Entries", MessageIcon.None, MessageButtons.Warning, null);
+                dialogPresenter.ShowDialog(this, "No entries found" + System.Environment.NewLine + "within the file", "Import TRACK Entries", MessageIcon.None, MessageButtons.Warning, null);
                 return;
             }
-            actionDispatcher.ShowDialog(this, "TRACK entries imported", "Import TRACK Entries", MessageIcon.None, MessageButtons.Success, null);
+            dialogPresenter.ShowDialog(this, "TRACK entries imported", "Import TRACK Entries", MessageIcon.None, MessageButtons.Success, null);
             // Recording is stopped and old data cleared before the imported rows replace it. Rows
             // keep file order and are not sorted.
             this.isRecordingTrack = false; // stop tracking
@@ -556,7 +556,7 @@ internal partial class ApproachMonitor : ThemedControl
         catch (Exception exc)
         {
             Log.Info(exc, "impossible to open the file");
-            actionDispatcher.ShowDialog(this, "The file isn't valid"+System.Environment.NewLine + "For example, impossible to read a line correctly.", "Open File", MessageIcon.None, MessageButtons.Warning, null);
+            dialogPresenter.ShowDialog(this, "The file isn't valid"+System.Environment.NewLine + "For example, impossible to read a line correctly.", "Open File", MessageIcon.None, MessageButtons.Warning, null);
         }
         
     }
@@ -570,7 +570,7 @@ internal partial class ApproachMonitor : ThemedControl
         buttonStateHelper.SetItemState(this.exportTrackButton, false);
         if (this.dataRows.Count == 0)
         {
-            actionDispatcher.ShowDialog(this, "There is no data to save", "Empty Data", MessageIcon.None, MessageButtons.Info, null);
+            dialogPresenter.ShowDialog(this, "There is no data to save", "Empty Data", MessageIcon.None, MessageButtons.Info, null);
             return;
         }
         System.Windows.Forms.SaveFileDialog saveFileDialog = new SaveFileDialog()
@@ -662,12 +662,12 @@ internal partial class ApproachMonitor : ThemedControl
                         sw.WriteLine(dataInRecord.TrimEnd('|')); // write the record
                     }
                 }
-                actionDispatcher.ShowDialog(this, "track file saved"+System.Environment.NewLine + saveFileDialog.FileName, "success", MessageIcon.None, MessageButtons.Success, null);
+                dialogPresenter.ShowDialog(this, "track file saved"+System.Environment.NewLine + saveFileDialog.FileName, "success", MessageIcon.None, MessageButtons.Success, null);
             }
             catch (Exception eX)
             {
                 Log.Info(eX, "unknown save error");
-                actionDispatcher.ShowDialog(this, "The file isn't saved"+System.Environment.NewLine + "For example: no acces to the folder, check File/Rights", "Open File", MessageIcon.None, MessageButtons.Error, null);
+                dialogPresenter.ShowDialog(this, "The file isn't saved"+System.Environment.NewLine + "For example: no acces to the folder, check File/Rights", "Open File", MessageIcon.None, MessageButtons.Error, null);
             }
         }
     }

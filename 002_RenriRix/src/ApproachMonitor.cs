@@ -8,7 +8,7 @@ internal partial class ApproachMonitor : ThemedControl
 {
     private ServiceClient simulatorLink;
     private readonly WindowButtonPainter buttonStateHelper;
-    private readonly ControlDialogRegistry actionDispatcher;
+    private readonly ControlDialogRegistry dialogPresenter;
     private readonly LicenseManager2 commentProvider;
     private LayoutProfile chartLimits;
     private RenderOptions exportOptions;
@@ -100,7 +100,7 @@ internal partial class ApproachMonitor : ThemedControl
 
     public ApproachMonitor()
     {
-        actionDispatcher = ControlDialogRegistry.Instance;
+        dialogPresenter = ControlDialogRegistry.Instance;
         commentProvider = LicenseManager2.Instance;
         isRecordingTrack = Module1.xa<int>(2025745891) != 0;
         StartTime = DateTime.MinValue;
