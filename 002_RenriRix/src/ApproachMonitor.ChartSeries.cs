@@ -7,14 +7,14 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 partial class ApproachMonitor : ThemedControl
 {
-    private void ConfigureSeries(Chart _c)
+    private void ConfigureSeries(Chart chart)
     {
-        String _keyPath = GetChartName(_c);
+        String _keyPath = GetChartName(chart);
         Color _fontColor = AppContext2.GlobalFlags.X5B.ColorPalette["ChartFont"];
         Color _shadowColor = AppContext2.GlobalFlags.X5B.ColorPalette["ChartShadow"];
 
         // Cleared first so that a repeat call doesn't leave two series with the same name.
-        _c.Series.Clear();
+        chart.Series.Clear();
         String _vKeyPath;
         switch (_keyPath)
         {
@@ -54,7 +54,7 @@ partial class ApproachMonitor : ThemedControl
             YValueType = ChartValueType.Double
         };
 
-        _c.Series.Add(_valueSeries);
+        chart.Series.Add(_valueSeries);
 
         // This list must match the cases in UpdateChart that write a second series. HORIZON_PATH
         // and other configured paths get only the primary series.
@@ -93,11 +93,11 @@ partial class ApproachMonitor : ThemedControl
                 YValueType = ChartValueType.Int32
             };
 
-            _c.Series.Add(_valueSeries);
+            chart.Series.Add(_valueSeries);
 
         }
 
-        ApplyAxisTitles(_c);
+        ApplyAxisTitles(chart);
     }
     private void PushSample(Dictionary<string, object> _displayValues)
     {
@@ -119,33 +119,33 @@ partial class ApproachMonitor : ThemedControl
         UpdateChart(FourthChart, _displayValues, _currentDataPoint);
     }
 
-    private void UpdateChart(Chart _c, Dictionary<string, object> _displayValues, int _currentDataPoint)
+    private void UpdateChart(Chart chart, Dictionary<string, object> _displayValues, int _currentDataPoint)
     {
         // This is the visible window width in points. With MaxEntries 10 and MaxRetries 100 it
         // keeps 10 * 1000 / 100 = 100 points.
         var _seriesToKeep = MaxEntries * 1000 / MaxRetries;
-        String _keyPath = GetChartName(_c);
+        String _keyPath = GetChartName(chart);
         try
         {
             switch (_keyPath)
             {
                 case Constant.EGO_PATH:
-                    _c.Series[Constant.ELAPSED_TIME_KEY].Points.AddXY(_currentDataPoint, ReadValue(_displayValues, Constant.EGO_PATH));
+                    chart.Series[Constant.ELAPSED_TIME_KEY].Points.AddXY(_currentDataPoint, ReadValue(_displayValues, Constant.EGO_PATH));
                     // Each point is added and trimmed before the min/max lookups below. That way
                     // the newest sample counts toward the Y range and dropped points no longer
                     // stretch it.
-                    TrimPoints(_c.Series[Constant.ELAPSED_TIME_KEY].Points, _seriesToKeep);
+                    TrimPoints(chart.Series[Constant.ELAPSED_TIME_KEY].Points, _seriesToKeep);
 
-                    _c.Series[Constant.TARGET_EGO_KEY].Points.AddXY(_currentDataPoint, ReadValue(_displayValues, Constant.TARGET_EGO_KEY));
-                    TrimPoints(_c.Series[Constant.TARGET_EGO_KEY].Points, _seriesToKeep);
+                    chart.Series[Constant.TARGET_EGO_KEY].Points.AddXY(_currentDataPoint, ReadValue(_displayValues, Constant.TARGET_EGO_KEY));
+                    TrimPoints(chart.Series[Constant.TARGET_EGO_KEY].Points, _seriesToKeep);
 
-                    _c.ChartAreas[0].AxisY.Minimum = 0;
-                    _c.ChartAreas[0].AxisY.Maximum = GetMaxValue(_c) + 500;
+                    chart.ChartAreas[0].AxisY.Minimum = 0;
+                    chart.ChartAreas[0].AxisY.Maximum = GetMaxValue(chart) + 500;
 
                     // The axis shows exactly _seriesToKeep slots ending at the newest point. At
                     // point 250 with 100 kept, it spans 151 to 250.
-                    _c.ChartAreas[0].AxisX.Minimum = _currentDataPoint - _seriesToKeep + 1;
-                    _c.ChartAreas[0].AxisX.Maximum = _currentDataPoint;
+                    chart.ChartAreas[0].AxisX.Minimum = _currentDataPoint - _seriesToKeep + 1;
+                    chart.ChartAreas[0].AxisX.Maximum = _currentDataPoint;
                     break;
 
                 case Constant.MAP_PRESSURE_PATH:
@@ -153,59 +153,59 @@ partial class ApproachMonitor : ThemedControl
                     // missing reading still plots, as DEFAULT_ZERO times that factor.
                     var _mapPressurePsi = ReadValue(_displayValues, Constant.MAP_PRESSURE_PSI_PATH) * Formatter.ScaleEnc;
 
-                    _c.Series[Constant.MAP_PRESSURE_KEY].Points.AddXY(_currentDataPoint, ReadValue(_displayValues, Constant.MAP_PRESSURE_PATH));
-                    TrimPoints(_c.Series[Constant.MAP_PRESSURE_KEY].Points, _seriesToKeep);
+                    chart.Series[Constant.MAP_PRESSURE_KEY].Points.AddXY(_currentDataPoint, ReadValue(_displayValues, Constant.MAP_PRESSURE_PATH));
+                    TrimPoints(chart.Series[Constant.MAP_PRESSURE_KEY].Points, _seriesToKeep);
 
-                    _c.Series[Constant.MAP_PRESSURE_PSI_KEY].Points.AddXY(_currentDataPoint, _mapPressurePsi);
-                    TrimPoints(_c.Series[Constant.MAP_PRESSURE_PSI_KEY].Points, _seriesToKeep);
+                    chart.Series[Constant.MAP_PRESSURE_PSI_KEY].Points.AddXY(_currentDataPoint, _mapPressurePsi);
+                    TrimPoints(chart.Series[Constant.MAP_PRESSURE_PSI_KEY].Points, _seriesToKeep);
 
-                    var _graphLowerLimit = GetMinValue(_c);
+                    var _graphLowerLimit = GetMinValue(chart);
 
                     // The axis starts at zero unless GetMinValue reports a negative value, in
                     // which case it starts there.
-                    _c.ChartAreas[0].AxisY.Minimum = _graphLowerLimit < 0 ? _graphLowerLimit : 0;
-                    _c.ChartAreas[0].AxisY.Maximum = GetMaxValue(_c) + 650;
+                    chart.ChartAreas[0].AxisY.Minimum = _graphLowerLimit < 0 ? _graphLowerLimit : 0;
+                    chart.ChartAreas[0].AxisY.Maximum = GetMaxValue(chart) + 650;
 
-                    _c.ChartAreas[0].AxisX.Minimum = _currentDataPoint - _seriesToKeep + 1;
-                    _c.ChartAreas[0].AxisX.Maximum = _currentDataPoint;
+                    chart.ChartAreas[0].AxisX.Minimum = _currentDataPoint - _seriesToKeep + 1;
+                    chart.ChartAreas[0].AxisX.Maximum = _currentDataPoint;
                     break;
 
                 case Constant.HORIZON_PATH:
-                    _c.Series[Constant.ELAPSED_TIME_KEY_3].Points.AddXY(_currentDataPoint, ReadValue(_displayValues, Constant.HORIZON_PATH));
-                    TrimPoints(_c.Series[Constant.ELAPSED_TIME_KEY_3].Points, _seriesToKeep);
+                    chart.Series[Constant.ELAPSED_TIME_KEY_3].Points.AddXY(_currentDataPoint, ReadValue(_displayValues, Constant.HORIZON_PATH));
+                    TrimPoints(chart.Series[Constant.ELAPSED_TIME_KEY_3].Points, _seriesToKeep);
 
                     // Pads 650 below the lowest value and rounds to a multiple of 10. A lowest
                     // value of 1234 gives 584, then 580. Math.Round rounds halves to even, so 585
                     // also gives 580.
-                    _c.ChartAreas[0].AxisY.Minimum = Math.Round((GetMinValue(_c) - 650) / 10.0) * 10;
-                    _c.ChartAreas[0].AxisY.Maximum = GetMaxValue(_c) + 650;
+                    chart.ChartAreas[0].AxisY.Minimum = Math.Round((GetMinValue(chart) - 650) / 10.0) * 10;
+                    chart.ChartAreas[0].AxisY.Maximum = GetMaxValue(chart) + 650;
 
-                    _c.ChartAreas[0].AxisX.Minimum = _currentDataPoint - _seriesToKeep + 1;
-                    _c.ChartAreas[0].AxisX.Maximum = _currentDataPoint;
+                    chart.ChartAreas[0].AxisX.Minimum = _currentDataPoint - _seriesToKeep + 1;
+                    chart.ChartAreas[0].AxisX.Maximum = _currentDataPoint;
                     break;
 
                 case Constant.II_PATH:
                     // The plotted values come from OVC_SEARCH_FREQUENCY_PATH and VEHICLE_II_PATH
                     // rather than from II_PATH itself.
-                    _c.Series[Constant.FOREIGN_II_KEY].Points.AddXY(_currentDataPoint, ReadValue(_displayValues, Constant.OVC_SEARCH_FREQUENCY_PATH));
-                    TrimPoints(_c.Series[Constant.FOREIGN_II_KEY].Points, _seriesToKeep);
+                    chart.Series[Constant.FOREIGN_II_KEY].Points.AddXY(_currentDataPoint, ReadValue(_displayValues, Constant.OVC_SEARCH_FREQUENCY_PATH));
+                    TrimPoints(chart.Series[Constant.FOREIGN_II_KEY].Points, _seriesToKeep);
 
-                    _c.Series[Constant.FOREIGN_II_2_KEY].Points.AddXY(_currentDataPoint, ReadValue(_displayValues, Constant.VEHICLE_II_PATH));
-                    TrimPoints(_c.Series[Constant.FOREIGN_II_2_KEY].Points, _seriesToKeep);
+                    chart.Series[Constant.FOREIGN_II_2_KEY].Points.AddXY(_currentDataPoint, ReadValue(_displayValues, Constant.VEHICLE_II_PATH));
+                    TrimPoints(chart.Series[Constant.FOREIGN_II_2_KEY].Points, _seriesToKeep);
 
-                    _c.ChartAreas[0].AxisY.Minimum = GetMinValue(_c) - 250;
-                    _c.ChartAreas[0].AxisY.Maximum = GetMaxValue(_c) + 250;
+                    chart.ChartAreas[0].AxisY.Minimum = GetMinValue(chart) - 250;
+                    chart.ChartAreas[0].AxisY.Maximum = GetMaxValue(chart) + 250;
 
-                    _c.ChartAreas[0].AxisX.Minimum = _currentDataPoint - _seriesToKeep + 1;
-                    _c.ChartAreas[0].AxisX.Maximum = _currentDataPoint;
+                    chart.ChartAreas[0].AxisX.Minimum = _currentDataPoint - _seriesToKeep + 1;
+                    chart.ChartAreas[0].AxisX.Maximum = _currentDataPoint;
                     break;
                 default:
                     var seriesName = StringExtensions.SplitCamelCase(_keyPath);
-                    _c.Series[seriesName].Points.AddXY(_currentDataPoint, ReadValue(_displayValues, _keyPath));
-                    TrimPoints(_c.Series[seriesName].Points, _seriesToKeep);
+                    chart.Series[seriesName].Points.AddXY(_currentDataPoint, ReadValue(_displayValues, _keyPath));
+                    TrimPoints(chart.Series[seriesName].Points, _seriesToKeep);
 
-                    var _minValue = GetMinValue(_c);
-                    var _maxValue = GetMaxValue(_c);
+                    var _minValue = GetMinValue(chart);
+                    var _maxValue = GetMaxValue(chart);
                     // A flat trace would make Minimum equal Maximum, so the range is widened by
                     // one. A constant 1, such as a true bool, plots on 0..1; a constant 5 plots on
                     // 5..6.
@@ -221,13 +221,13 @@ partial class ApproachMonitor : ThemedControl
                         }
                     }
 
-                    _c.ChartAreas[0].AxisY.Minimum = _minValue;
-                    _c.ChartAreas[0].AxisY.Maximum = _maxValue;
+                    chart.ChartAreas[0].AxisY.Minimum = _minValue;
+                    chart.ChartAreas[0].AxisY.Maximum = _maxValue;
 
-                    _c.ChartAreas[0].AxisX.Minimum = _currentDataPoint - _seriesToKeep + 1;
-                    _c.ChartAreas[0].AxisX.Maximum = _currentDataPoint;
+                    chart.ChartAreas[0].AxisX.Minimum = _currentDataPoint - _seriesToKeep + 1;
+                    chart.ChartAreas[0].AxisX.Maximum = _currentDataPoint;
 
-                    var pointLabel = GetBadge(_c);
+                    var pointLabel = GetBadge(chart);
                     // This checks the raw dictionary because ReadValue returns DEFAULT_ZERO for a
                     // missing key, which would otherwise plot like a real reading. Only this
                     // default case shows or hides a badge; the four named paths leave the badge as
@@ -237,8 +237,8 @@ partial class ApproachMonitor : ThemedControl
                     {
                         // Centres the badge on the point one eighth across and one eighth down the
                         // chart. For Left 0, Width 800 and a badge 60 wide, Left is 100 - 30 = 70.
-                        pointLabel.Top = _c.Top + (_c.Height / 8) - (pointLabel.Height / 2);
-                        pointLabel.Left = _c.Left + (_c.Width / 8) - (pointLabel.Width / 2);
+                        pointLabel.Top = chart.Top + (chart.Height / 8) - (pointLabel.Height / 2);
+                        pointLabel.Left = chart.Left + (chart.Width / 8) - (pointLabel.Width / 2);
 
                         WindowButtonPainter.RevealControl(pointLabel);
                     }
@@ -251,108 +251,108 @@ partial class ApproachMonitor : ThemedControl
 
             // Uses the limits just set in the switch. The branches run from the widest range down
             // and the first match wins, so the thresholds must stay in descending order.
-            var _yRange = _c.ChartAreas[0].AxisY.Maximum - _c.ChartAreas[0].AxisY.Minimum;
+            var _yRange = chart.ChartAreas[0].AxisY.Maximum - chart.ChartAreas[0].AxisY.Minimum;
 
             if (_yRange >= Constant.Y_AXIS_RANGE_1)
             {
-                _c.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P0; 
-                _c.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P1; 
+                chart.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P0; 
+                chart.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P1; 
 
-                _c.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P0; 
-                _c.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P5; 
+                chart.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P0; 
+                chart.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P5; 
             }
             else if (_yRange >= Constant.PLOT_P1)
             {
-                _c.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P6; 
-                _c.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P6;
+                chart.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P6; 
+                chart.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P6;
 
-                _c.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P6; 
-                _c.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P7;
+                chart.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P6; 
+                chart.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P7;
             }
             else if (_yRange >= Constant.PLOT_P5)
             {
-                _c.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P8; 
-                _c.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P8; 
+                chart.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P8; 
+                chart.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P8; 
 
-                _c.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P9; 
-                _c.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P3; 
+                chart.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P9; 
+                chart.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P3; 
             }
             else if (_yRange >= Constant.Y_AXIS_RANGE_4)
             {
-                _c.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P10; 
-                _c.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P10; 
+                chart.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P10; 
+                chart.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P10; 
 
-                _c.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P10; 
-                _c.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P12; 
+                chart.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P10; 
+                chart.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P12; 
             }
             else if (_yRange >= Constant.Y_AXIS_RANGE_5)
             {
-                _c.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P13; 
-                _c.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P14; 
+                chart.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P13; 
+                chart.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P14; 
 
-                _c.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P15;
-                _c.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P16;
+                chart.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P15;
+                chart.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P16;
             }
             else if (_yRange >= Constant.Y_AXIS_RANGE_6)
             {
-                _c.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P17; 
-                _c.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P14;
+                chart.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P17; 
+                chart.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P14;
 
-                _c.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P18; 
-                _c.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P19;
+                chart.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P18; 
+                chart.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P19;
             }
             else if (_yRange >= Constant.Y_AXIS_RANGE_7)
             {
-                _c.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P20;
-                _c.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P19; 
+                chart.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P20;
+                chart.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P19; 
 
-                _c.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P19; 
-                _c.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P22; 
+                chart.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P19; 
+                chart.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P22; 
             }
             else if (_yRange >= Constant.Y_AXIS_RANGE_8)
             {
-                _c.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P21;
-                _c.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P21;
+                chart.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P21;
+                chart.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P21;
               
-                _c.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P23; 
-                _c.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P3; 
+                chart.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P23; 
+                chart.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P3; 
             }
             else if (_yRange >= Constant.PLOT_P19)
             {
-                _c.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P24;
-                _c.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P25;
+                chart.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P24;
+                chart.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P25;
 
-                _c.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P25; 
-                _c.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P21; 
+                chart.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P25; 
+                chart.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P21; 
             }
             else if (_yRange >= Constant.PLOT_P24)
             {
-                _c.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P21; 
-                _c.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P25; 
+                chart.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P21; 
+                chart.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P25; 
 
-                _c.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P23;
-                _c.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P26;
+                chart.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P23;
+                chart.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P26;
             }
             else if (_yRange >= Constant.PLOT_P26)
             {
-                _c.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P27;
-                _c.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P26;
+                chart.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P27;
+                chart.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P26;
             
-                _c.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P17;
-                _c.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P28;
+                chart.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P17;
+                chart.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P28;
             }
             else
             {
-                _c.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P30; 
-                _c.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P31; 
+                chart.ChartAreas[0].AxisY.LabelStyle.Interval = Constant.PLOT_P30; 
+                chart.ChartAreas[0].AxisY.MajorGrid.Interval = Constant.PLOT_P31; 
 
-                _c.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P31; 
-                _c.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P32; 
+                chart.ChartAreas[0].AxisY.MajorTickMark.Interval = Constant.PLOT_P31; 
+                chart.ChartAreas[0].AxisY.MinorGrid.Interval = Constant.PLOT_P32; 
             }
         }
         catch (Exception ex)
         {
-            // Any failure, such as a series name missing from _c.Series, is logged with the key
+            // Any failure, such as a series name missing from chart.Series, is logged with the key
             // path and ends only this chart's update. PushSample still updates the other charts.
             Log.Error(ex, "_uaxcJK83S2(): {0}", _keyPath);
         }
@@ -397,96 +397,96 @@ partial class ApproachMonitor : ThemedControl
     /// The four chart lookups all match by reference against the four charts and throw
     /// ArgumentOutOfRangeException for any other chart.
     /// </summary>
-    private String GetChartKey(Chart _c)
+    private String GetChartKey(Chart chart)
     {
-        if (_c == PrimaryChart)
+        if (chart == PrimaryChart)
         {
             return Constant.LOAD_GRAPH;
         }
-        if (_c == SecondaryChart)
+        if (chart == SecondaryChart)
         {
             return Constant.SPEED_PATH;
         }
-        if (_c == ThirdChart)
+        if (chart == ThirdChart)
         {
             return Constant.II_PATH;
         }
-        if (_c == FourthChart)
+        if (chart == FourthChart)
         {
             return Constant.MAP_PRESSURE_PATH;
         }
 
-        throw new ArgumentOutOfRangeException("_c");
+        throw new ArgumentOutOfRangeException("chart");
     }
 
-    private ThemedLabel GetBadge(Chart _c)
+    private ThemedLabel GetBadge(Chart chart)
     {
-        if (_c == PrimaryChart)
+        if (chart == PrimaryChart)
         {
             return PrimaryBadge;
         }
-        if (_c == SecondaryChart)
+        if (chart == SecondaryChart)
         {
             return SecondaryBadge;
         }
-        if (_c == ThirdChart)
+        if (chart == ThirdChart)
         {
             return ThirdBadge;
         }
-        if (_c == FourthChart)
+        if (chart == FourthChart)
         {
             return FourthBadge;
         }
 
-        throw new ArgumentOutOfRangeException("_c");
+        throw new ArgumentOutOfRangeException("chart");
     }
 
     /// <summary>
     /// Returns the configured path for the chart's slot. ConfigureSeries and UpdateChart use this
     /// path to pick the series layout and value keys.
     /// </summary>
-    private String GetChartName(Chart _c)
+    private String GetChartName(Chart chart)
     {
-        if (_c == PrimaryChart)
+        if (chart == PrimaryChart)
         {
             return AppContext2.GlobalFlags.dbb.Labels[Constant.LOAD_GRAPH];
         }
-        else if (_c == SecondaryChart)
+        else if (chart == SecondaryChart)
         {
             return AppContext2.GlobalFlags.dbb.Labels[Constant.HORIZON_GRAPH];
         }
-        else if (_c == ThirdChart)
+        else if (chart == ThirdChart)
         {
             return AppContext2.GlobalFlags.dbb.Labels[Constant.II_GRAPH];
         }
-        else if (_c == FourthChart)
+        else if (chart == FourthChart)
         {
             return AppContext2.GlobalFlags.dbb.Labels[Constant.MAP_PRESSURE_GRAPH];
         }
 
-        throw new ArgumentOutOfRangeException("_c");
+        throw new ArgumentOutOfRangeException("chart");
     }
 
-    private String GetChartCaption(Chart _c)
+    private String GetChartCaption(Chart chart)
     {
-        if (_c == PrimaryChart)
+        if (chart == PrimaryChart)
         {
             return Constant.LOAD_CAPTION;
         }
-        if (_c == SecondaryChart)
+        if (chart == SecondaryChart)
         {
             return Constant.SPEED_CAPTION;
         }
-        if (_c == ThirdChart)
+        if (chart == ThirdChart)
         {
             return Constant.II_CAPTION;
         }
-        if (_c == FourthChart)
+        if (chart == FourthChart)
         {
             return Constant.MAP_PRESSURE_CAPTION;
         }
 
-        throw new ArgumentOutOfRangeException("_c");
+        throw new ArgumentOutOfRangeException("chart");
     }
     /// <summary>
     /// Titles and tooltips embed the unit suffixes in effect when this runs, so they only change
