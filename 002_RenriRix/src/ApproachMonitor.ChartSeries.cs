@@ -374,20 +374,17 @@ partial class ApproachMonitor : ThemedControl
 
         if (_value is bool)
         {
-            var _b = (bool)_value;
-            return _b ? 1 : 0;
+            return (bool)_value ? 1 : 0;
         }
 
         if (_value is double)
         {
-            var _d = (double)_value;
-            return _d;
+            return (double)_value;
         }
 
         if (_value is int)
         {
-            var _i = (int)_value;
-            return _i;
+            return (int)_value;
         }
 
         return Constant.DEFAULT_ZERO;
