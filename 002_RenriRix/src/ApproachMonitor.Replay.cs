@@ -266,7 +266,7 @@ internal partial class ApproachMonitor : ThemedControl
     }
     private void OnTrackBarScroll(object s, ScrollEventArgs e)
     {
-        ShowPage((int)e.NewValue);
+        ShowPage(e.NewValue);
     }
     
     private void OnTimerTick(object s, EventArgs e)
