@@ -109,9 +109,9 @@ partial class ApproachMonitor : ThemedControl
 
         var _thisTimestamp = (DateTime)_displayValues[Constant.TIMESTAMP_PATH];
         // X is counted in sample slots since StartTime, not in milliseconds. With 2,500 ms elapsed
-        // and MaxRetries at 100 this gives point 25. The timestamp entry must be present and must
+        // and SampleIntervalMilliseconds at 100 this gives point 25. The timestamp entry must be present and must
         // be a DateTime, or the cast throws here, before any chart's try block.
-        var _currentDataPoint = (int)Math.Round((_thisTimestamp - StartTime).TotalMilliseconds / MaxRetries);
+        var _currentDataPoint = (int)Math.Round((_thisTimestamp - StartTime).TotalMilliseconds / SampleIntervalMilliseconds);
 
         UpdateChart(PrimaryChart, _displayValues, _currentDataPoint);
         UpdateChart(SecondaryChart, _displayValues, _currentDataPoint);
@@ -121,9 +121,9 @@ partial class ApproachMonitor : ThemedControl
 
     private void UpdateChart(Chart chart, Dictionary<string, object> _displayValues, int _currentDataPoint)
     {
-        // This is the visible window width in points. With MaxEntries 10 and MaxRetries 100 it
+        // This is the visible window width in points. With MaxEntries 10 and SampleIntervalMilliseconds 100 it
         // keeps 10 * 1000 / 100 = 100 points.
-        var _seriesToKeep = MaxEntries * 1000 / MaxRetries;
+        var _seriesToKeep = MaxEntries * 1000 / SampleIntervalMilliseconds;
         String _keyPath = GetChartName(chart);
         try
         {

@@ -299,22 +299,22 @@ internal partial class ApproachMonitor : ThemedControl
         if (this.dataRows.Count == 0)
             return;
         DateTime first = (DateTime)this.dataRows.First()[KeyName.CLOCK_TIME];
-        // Points per page are MaxEntries * 1000 / MaxRetries in integer arithmetic, each at least
-        // MaxRetries ms apart. If MaxEntries were 60 and MaxRetries 500, a page would hold 120
+        // Points per page are MaxEntries * 1000 / SampleIntervalMilliseconds in integer arithmetic, each at least
+        // SampleIntervalMilliseconds ms apart. If MaxEntries were 60 and SampleIntervalMilliseconds 500, a page would hold 120
         // points spanning 60 s, and page n would begin n * 500 ms after the first row. A
-        // MaxRetries of zero throws DivideByZeroException.
-        int cntHoles = MaxEntries * 1000 / MaxRetries;
+        // SampleIntervalMilliseconds of zero throws DivideByZeroException.
+        int cntHoles = MaxEntries * 1000 / SampleIntervalMilliseconds;
         int cntDrawnPts = 0;
         DateTime lastPt = DateTime.MinValue;
         foreach (Dictionary<string, object> dico in this.dataRows)
         {
             DateTime cTime = (DateTime)dico[KeyName.CLOCK_TIME];
-            if ((cTime - first).TotalMilliseconds < code * MaxRetries)
+            if ((cTime - first).TotalMilliseconds < code * SampleIntervalMilliseconds)
                 continue;
             // lastPt starts at DateTime.MinValue, so the first row inside the page is always
-            // drawn. Later rows closer than MaxRetries ms to the last drawn one are skipped. This,
+            // drawn. Later rows closer than SampleIntervalMilliseconds ms to the last drawn one are skipped. This,
             // the early skip and the break all rely on rows being in time order.
-            if ((cTime - lastPt).TotalMilliseconds >= MaxRetries)
+            if ((cTime - lastPt).TotalMilliseconds >= SampleIntervalMilliseconds)
             {
                 lastPt = cTime;
                 this.PushSample(dico);
@@ -335,14 +335,14 @@ internal partial class ApproachMonitor : ThemedControl
         int tmpValue = 0;
         if (this.dataRows.Count > 0)
         {
-            int spaces = MaxEntries * 1000 / MaxRetries;
+            int spaces = MaxEntries * 1000 / SampleIntervalMilliseconds;
             DateTime first = (DateTime)this.dataRows.First()[KeyName.CLOCK_TIME];
             DateTime last = (DateTime)this.dataRows.Last()[KeyName.CLOCK_TIME];
             // Maximum is the number of sample steps in the whole recording minus one page. With a
-            // 90,000 ms span, MaxRetries 500 and 120 points per page: 180 - 120 = 60, so the last
+            // 90,000 ms span, SampleIntervalMilliseconds 500 and 120 points per page: 180 - 120 = 60, so the last
             // page starts 30 s in and ends on the last row. A recording shorter than one page
             // gives 0.
-            int diffInMs = (int)Math.Floor((last - first).TotalMilliseconds / MaxRetries);
+            int diffInMs = (int)Math.Floor((last - first).TotalMilliseconds / SampleIntervalMilliseconds);
             tmpValue = diffInMs - spaces;
         }
         replayTrackBar.Maximum = tmpValue < 0 ? 0 : tmpValue;

@@ -18,7 +18,7 @@ internal partial class ApproachMonitor : ThemedControl
     /// </summary>
     private static readonly int MaxEntries = Module1.wr<int>(2491614889u);
     
-    private static readonly int MaxRetries = Module1.wp<int>(2590095498u);
+    private static readonly int SampleIntervalMilliseconds = Module1.wp<int>(2590095498u);
     
     private static readonly int ReadTimeout = Module1.ws<int>(3727489415u);
     

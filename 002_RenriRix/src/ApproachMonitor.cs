@@ -442,10 +442,10 @@ internal partial class ApproachMonitor : ThemedControl
         }
         DateTime time = (DateTime)sample[Module1.wr<string>(3636371910)];
         // With ShowBorders off, every complete sample is pushed. With it on, a sample is pushed
-        // only once MaxRetries milliseconds have passed since the last push. lastSampleTime starts
+        // only once SampleIntervalMilliseconds milliseconds have passed since the last push. lastSampleTime starts
         // at DateTime.MinValue, so the first sample always passes: the gap is thousands of years
         // in milliseconds.
-        if (!AppContext2.GlobalFlags.dbb.ShowBorders || (time - lastSampleTime).TotalMilliseconds >= MaxRetries)
+        if (!AppContext2.GlobalFlags.dbb.ShowBorders || (time - lastSampleTime).TotalMilliseconds >= SampleIntervalMilliseconds)
         {
             lastSampleTime = time;
             PushSample(sample);
