@@ -121,9 +121,9 @@ partial class ApproachMonitor : ThemedControl
 
     private void UpdateChart(Chart chart, Dictionary<string, object> _displayValues, int _currentDataPoint)
     {
-        // This is the visible window width in points. With MaxEntries 10 and SampleIntervalMilliseconds 100 it
+        // This is the visible window width in points. With ChartWindowSeconds 10 and SampleIntervalMilliseconds 100 it
         // keeps 10 * 1000 / 100 = 100 points.
-        var _seriesToKeep = MaxEntries * 1000 / SampleIntervalMilliseconds;
+        var _seriesToKeep = ChartWindowSeconds * 1000 / SampleIntervalMilliseconds;
         String _keyPath = GetChartName(chart);
         try
         {

@@ -299,11 +299,11 @@ internal partial class ApproachMonitor : ThemedControl
         if (this.dataRows.Count == 0)
             return;
         DateTime first = (DateTime)this.dataRows.First()[KeyName.CLOCK_TIME];
-        // Points per page are MaxEntries * 1000 / SampleIntervalMilliseconds in integer arithmetic, each at least
-        // SampleIntervalMilliseconds ms apart. If MaxEntries were 60 and SampleIntervalMilliseconds 500, a page would hold 120
+        // Points per page are ChartWindowSeconds * 1000 / SampleIntervalMilliseconds in integer arithmetic, each at least
+        // SampleIntervalMilliseconds ms apart. If ChartWindowSeconds were 60 and SampleIntervalMilliseconds 500, a page would hold 120
         // points spanning 60 s, and page n would begin n * 500 ms after the first row. A
         // SampleIntervalMilliseconds of zero throws DivideByZeroException.
-        int cntHoles = MaxEntries * 1000 / SampleIntervalMilliseconds;
+        int cntHoles = ChartWindowSeconds * 1000 / SampleIntervalMilliseconds;
         int cntDrawnPts = 0;
         DateTime lastPt = DateTime.MinValue;
         foreach (Dictionary<string, object> dico in this.dataRows)
@@ -335,7 +335,7 @@ internal partial class ApproachMonitor : ThemedControl
         int tmpValue = 0;
         if (this.dataRows.Count > 0)
         {
-            int spaces = MaxEntries * 1000 / SampleIntervalMilliseconds;
+            int spaces = ChartWindowSeconds * 1000 / SampleIntervalMilliseconds;
             DateTime first = (DateTime)this.dataRows.First()[KeyName.CLOCK_TIME];
             DateTime last = (DateTime)this.dataRows.Last()[KeyName.CLOCK_TIME];
             // Maximum is the number of sample steps in the whole recording minus one page. With a

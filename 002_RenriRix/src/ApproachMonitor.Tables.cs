@@ -16,7 +16,7 @@ internal partial class ApproachMonitor : ThemedControl
     /// <summary>
     /// These limits are resolved once, when ApproachMonitor is first used, and are never re-read.
     /// </summary>
-    private static readonly int MaxEntries = Module1.wr<int>(2491614889u);
+    private static readonly int ChartWindowSeconds = Module1.wr<int>(2491614889u);
     
     private static readonly int SampleIntervalMilliseconds = Module1.wp<int>(2590095498u);
     
