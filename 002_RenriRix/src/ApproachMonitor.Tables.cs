@@ -20,7 +20,7 @@ internal partial class ApproachMonitor : ThemedControl
     
     private static readonly int SampleIntervalMilliseconds = Module1.wp<int>(2590095498u);
     
-    private static readonly int ReadTimeout = Module1.ws<int>(3727489415u);
+    private static readonly int HistoryIntervalMilliseconds = Module1.ws<int>(3727489415u);
     
     /// <summary>
     /// The last entry maps to an empty string, so looking up that column succeeds but yields no

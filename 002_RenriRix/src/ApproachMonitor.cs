@@ -461,10 +461,10 @@ internal partial class ApproachMonitor : ThemedControl
             ApplyCalibration(sample);
         }
         // History uses its own timestamp entry, its own clock (lastHistoryTime) and its own gap
-        // (ReadTimeout). Chart points can therefore be thinned independently of pushes. With
+        // (HistoryIntervalMilliseconds). Chart points can therefore be thinned independently of pushes. With
         // ShowBorders off, no point is ever considered too early.
         time = (DateTime)sample[Module1.xf<string>(1230290942)];
-        bool tooEarly = AppContext2.GlobalFlags.dbb.ShowBorders && (time - lastHistoryTime).TotalMilliseconds < ReadTimeout;
+        bool tooEarly = AppContext2.GlobalFlags.dbb.ShowBorders && (time - lastHistoryTime).TotalMilliseconds < HistoryIntervalMilliseconds;
         if (!tooEarly)
         {
             lastHistoryTime = time;
