@@ -94,7 +94,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.Group3Row2Label = new ThemedLabel();
 		this.Group1Row1Label = new ThemedLabel();
 		this.chartToolTip = new RateLimitedToolTip();
-		this.presenter = new ThemedTabControl();
+		this.monitorTabs = new ThemedTabControl();
 		this.flightInfoTab.SuspendLayout();
 		this.secondaryGauge.SuspendLayout();
 		this.chartHost.SuspendLayout();
@@ -110,7 +110,7 @@ internal partial class ApproachMonitor : ThemedControl
 		((System.ComponentModel.ISupportInitialize)this.OverviewChart).BeginInit();
 		this.palette.SuspendLayout();
 		this.accent.SuspendLayout();
-		this.presenter.SuspendLayout();
+		this.monitorTabs.SuspendLayout();
 		base.SuspendLayout();
 		this.playTimer.Interval = Module1.wr<int>(3569135111u);
 		this.playTimer.Tick += this.OnTimerTick;
@@ -1130,18 +1130,18 @@ internal partial class ApproachMonitor : ThemedControl
 		this.Group1Row1Label.Text = "Control";
 		this.Group1Row1Label.TextAlign = (ContentAlignment)Module1.ws<int>(1683136563u);
 		this.chartToolTip.OwnerDraw = (Module1.wr<int>(3293658459u) != 0);
-		this.presenter.Anchor = (AnchorStyles)Module1.xf<int>(3085995178u);
-		this.presenter.Controls.Add(this.flightInfoTab);
-		this.presenter.Controls.Add(this.perfTab);
-		this.presenter.ItemSize = new Size(Module1.wp<int>(4011609201u), Module1.ws<int>(1352474269u));
-		this.presenter.Location = new Point(Module1.ws<int>(1495471005u), Module1.xa<int>(216823069u));
-		this.presenter.Name = "tabControlMessGeschwindigkeiten";
-		this.presenter.SelectedIndex = Module1.xa<int>(3702629010u);
-		this.presenter.Size = new Size(Module1.ws<int>(421098565u), Module1.ws<int>(3883028121u));
-		this.presenter.TabIndex = Module1.wr<int>(1220566248u);
+		this.monitorTabs.Anchor = (AnchorStyles)Module1.xf<int>(3085995178u);
+		this.monitorTabs.Controls.Add(this.flightInfoTab);
+		this.monitorTabs.Controls.Add(this.perfTab);
+		this.monitorTabs.ItemSize = new Size(Module1.wp<int>(4011609201u), Module1.ws<int>(1352474269u));
+		this.monitorTabs.Location = new Point(Module1.ws<int>(1495471005u), Module1.xa<int>(216823069u));
+		this.monitorTabs.Name = "tabControlMessGeschwindigkeiten";
+		this.monitorTabs.SelectedIndex = Module1.xa<int>(3702629010u);
+		this.monitorTabs.Size = new Size(Module1.ws<int>(421098565u), Module1.ws<int>(3883028121u));
+		this.monitorTabs.TabIndex = Module1.wr<int>(1220566248u);
 		base.AutoScaleMode = (AutoScaleMode)Module1.xa<int>(3702629010u);
 		this.BackColor = Color.Black;
-		base.Controls.Add(this.presenter);
+		base.Controls.Add(this.monitorTabs);
 		this.Font = new Font(Module1.xf<string>(403235515u), Module1.ws<float>(3574886915u), (FontStyle)Module1.xf<int>(887652438u), (GraphicsUnit)Module1.ws<int>(2398735737u), (byte)Module1.xa<int>(3702629010u));
 		this.ForeColor = Color.White;
 		this.Name = "VIA";
@@ -1163,7 +1163,7 @@ internal partial class ApproachMonitor : ThemedControl
 		((System.ComponentModel.ISupportInitialize)this.OverviewChart).EndInit();
 		this.palette.ResumeLayout(Module1.xa<int>(3702629010u) != 0);
 		this.accent.ResumeLayout(Module1.xa<int>(3702629010u) != 0);
-		this.presenter.ResumeLayout(Module1.wr<int>(4136959822u) != 0);
+		this.monitorTabs.ResumeLayout(Module1.wr<int>(4136959822u) != 0);
 		base.ResumeLayout(Module1.xa<int>(3702629010u) != 0);
 	}
 }

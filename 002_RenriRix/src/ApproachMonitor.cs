@@ -96,7 +96,7 @@ internal partial class ApproachMonitor : ThemedControl
     private ThemedLabel FourthBadge;
     private ThemedLabel ThirdBadge;
     private ThemedLabel SecondaryBadge;
-    private ThemedTabControl presenter;
+    private ThemedTabControl monitorTabs;
 
     public ApproachMonitor()
     {
@@ -258,7 +258,7 @@ internal partial class ApproachMonitor : ThemedControl
 
     private void ApplyPresenter()
     {
-        presenter.SelectedPage = perfTab;
+        monitorTabs.SelectedPage = perfTab;
     }
 
     private void OnChartsChanged()
