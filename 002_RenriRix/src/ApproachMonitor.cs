@@ -67,7 +67,7 @@ internal partial class ApproachMonitor : ThemedControl
     private TableLayoutPanel inactiveChartPanel;
     private ContentPanel chartHost;
     private TableLayoutPanel bottomPanel;
-    private ContentPanel secondaryGauge;
+    private ContentPanel trackControlsPanel;
     private ThemedButton importTrackButton;
     private ThemedButton pauseReplayButton;
     private ThemedButton goToLastButton;
