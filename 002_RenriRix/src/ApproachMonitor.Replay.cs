@@ -144,26 +144,26 @@ internal partial class ApproachMonitor : ThemedControl
             foreach (KeyValuePair<string, ItemSetting> entry in AppContext2.GlobalFlags.dbb.PageSetups)
             {
                 // Find searches chartHost and all its descendants, so a chart placed in
-                // inactiveChartPanel is found only if that panel lies inside chartHost. A name
+                // chartTable is found only if that panel lies inside chartHost. A name
                 // with no match throws on [0]; charts handled before it stay moved and the error
                 // is logged.
                 Chart chart = (Chart)this.chartHost.Controls.Find(entry.Key, true)[0];
                 if (entry.Value.IsActive)
                 { // chart must be visible
-                    this.inactiveChartPanel.Controls.Remove(chart);
+                    this.chartTable.Controls.Remove(chart);
                     this.chartHost.Controls.Add(chart);
                     visPanelChanged = true;
                 }
                 else
                 {
                     this.chartHost.Controls.Remove(chart);
-                    this.inactiveChartPanel.Controls.Add(chart);
+                    this.chartTable.Controls.Add(chart);
                 }
             }
             if (visPanelChanged)
-                WindowButtonPainter.HideControl(this.inactiveChartPanel);
+                WindowButtonPainter.HideControl(this.chartTable);
             else
-                WindowButtonPainter.RevealControl(this.inactiveChartPanel);
+                WindowButtonPainter.RevealControl(this.chartTable);
         }
         catch (Exception eRR)
         {

@@ -64,7 +64,7 @@ internal partial class ApproachMonitor : ThemedControl
     private RateLimitedToolTip chartToolTip;
     private ThemedLabel Group4Row1Label;
     private ThemedLabel Group3Row1Label;
-    private TableLayoutPanel inactiveChartPanel;
+    private TableLayoutPanel chartTable;
     private ContentPanel chartHost;
     private TableLayoutPanel bottomPanel;
     private ContentPanel trackControlsPanel;
