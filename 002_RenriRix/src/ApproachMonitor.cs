@@ -153,7 +153,7 @@ internal partial class ApproachMonitor : ThemedControl
             AppContext2.AppHub.Opened += ShowDisconnected;
             AppContext2.AppHub.AirportChanged += OnDataUpdated;
             AppContext2.AppHub.Closed += RebindSession;
-            AppContext2.AppHub.Exported += ApplyPresenter;
+            AppContext2.AppHub.Exported += SelectPerfTab;
             AppContext2.AppHub.Completed += OnChartsChanged;
             AppContext2.AppHub.Failed += OnSettingsChanged;
             AppContext2.AppHub.Selected += OnThemeChanged;
@@ -256,7 +256,7 @@ internal partial class ApproachMonitor : ThemedControl
         BindSession();
     }
 
-    private void ApplyPresenter()
+    private void SelectPerfTab()
     {
         monitorTabs.SelectedPage = perfTab;
     }
