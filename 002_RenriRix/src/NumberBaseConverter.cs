@@ -3,14 +3,14 @@ using System.Windows.Forms;
 
 internal static class NumberBaseConverter
 {
-	public static uint Qib(uint b)
+	public static uint Qib(uint value)
 	{
-		return NumberBaseConverter.ConvertBase(b, (uint)Module1.qc<int>(3913512966u), (uint)Module1.qn<int>(2462434310u));
+		return NumberBaseConverter.ConvertBase(value, (uint)Module1.qc<int>(3913512966u), (uint)Module1.qn<int>(2462434310u));
 	}
 
-	public static uint Glb(uint b)
+	public static uint Glb(uint value)
 	{
-		return NumberBaseConverter.ConvertBase(b, (uint)Module1.qi<int>(3661479652u), (uint)Module1.py<int>(467630161u));
+		return NumberBaseConverter.ConvertBase(value, (uint)Module1.qi<int>(3661479652u), (uint)Module1.py<int>(467630161u));
 	}
 
 	/// <summary>
