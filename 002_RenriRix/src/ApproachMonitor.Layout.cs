@@ -715,7 +715,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.bottomPanel.RowStyles.Add(new RowStyle((SizeType)Module1.xf<int>(3254970360u), Module1.xa<float>(3975614545u)));
 		this.bottomPanel.Size = new Size(Module1.xa<int>(1091943487u), Module1.xf<int>(1403403485u));
 		this.bottomPanel.TabIndex = Module1.wp<int>(4124807017u);
-		this.bottomPanel.SizeChanged += this.OnCenterLegendClick;
+		this.bottomPanel.SizeChanged += this.OnBottomPanelSizeChanged;
 		this.DetailChart.BackColor = Color.Black;
 		this.DetailChart.BorderlineWidth = Module1.wr<int>(916024996u);
 		chartArea5.Area3DStyle.Inclination = Module1.wp<int>(1202417144u);

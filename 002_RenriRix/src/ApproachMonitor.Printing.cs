@@ -521,7 +521,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.clearReadingsButton.Anchor = (System.Windows.Forms.AnchorStyles)Module1.xf<int>(1354556860u);
 	}
 
-	void OnCenterLegendClick(object sender, System.EventArgs e)
+	void OnBottomPanelSizeChanged(object sender, System.EventArgs e)
 	{
 		CenterLegend();
 	}
