@@ -536,7 +536,7 @@ internal partial class ApproachMonitor : ThemedControl
   /// Adding bottomPanel's Left and Top converts the centred offset into the parent's coordinates,
   /// so gaugeMain must share bottomPanel's parent. Integer division drops any remainder.
   /// </summary>
-  private void CenterLegend()
+  private void CenterGaugeOverBottomPanel()
   {
     gaugeMain.Location = new Point(bottomPanel.Width / Module1.wp<int>(101974455u) - gaugeMain.Width / Module1.ws<int>(420699992u)
       + bottomPanel.Left, bottomPanel.Height / Module1.wp<int>(101974455u) - gaugeMain.Height / Module1.xf<int>(3254970360u) + bottomPanel.Top);

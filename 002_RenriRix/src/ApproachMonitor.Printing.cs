@@ -523,7 +523,7 @@ internal partial class ApproachMonitor : ThemedControl
 
 	void OnBottomPanelSizeChanged(object sender, System.EventArgs e)
 	{
-		CenterLegend();
+		CenterGaugeOverBottomPanel();
 	}
 
 	public override void HandleKeyDown(System.Windows.Forms.KeyEventArgs keyEvent)

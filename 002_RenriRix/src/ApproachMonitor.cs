@@ -246,7 +246,7 @@ internal partial class ApproachMonitor : ThemedControl
         WindowButtonPainter.HideControl(gaugeMain);
         WindowButtonPainter.HideControl(gaugeAlert);
         gaugeMain.Height = Module1.xa<int>(2848711000);
-        CenterLegend();
+        CenterGaugeOverBottomPanel();
         lastStatus = null;
         liveMode = Module1.wp<int>(2385525470) != 0;
     }
@@ -687,7 +687,7 @@ internal partial class ApproachMonitor : ThemedControl
                     gaugeAlert.State = (ThemedLabel.LabelVisualState)Module1.wr<int>(2526492409);
                     WindowButtonPainter.RevealControl(gaugeAlert);
                     gaugeMain.Height = Module1.wp<int>(3344656375);
-                    CenterLegend();
+                    CenterGaugeOverBottomPanel();
                 }
                 dictionary[Module1.wr<string>(47493187)] = crossTrack;
                 double edgeDistance = Math.Round(GeoHelper.GetEdgeDistance(currentSystemInfo), Module1.xf<int>(2291145673));
