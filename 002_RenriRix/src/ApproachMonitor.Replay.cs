@@ -293,7 +293,7 @@ internal partial class ApproachMonitor : ThemedControl
         this.UpdateButtonStates();
        
     }
-    private void ShowPage(int code)
+    private void ShowPage(int page)
     {
         ClearAllCharts(); // empty the graphics
         if (this.dataRows.Count == 0)
@@ -309,7 +309,7 @@ internal partial class ApproachMonitor : ThemedControl
         foreach (Dictionary<string, object> dico in this.dataRows)
         {
             DateTime cTime = (DateTime)dico[KeyName.CLOCK_TIME];
-            if ((cTime - first).TotalMilliseconds < code * SampleIntervalMilliseconds)
+            if ((cTime - first).TotalMilliseconds < page * SampleIntervalMilliseconds)
                 continue;
             // lastPt starts at DateTime.MinValue, so the first row inside the page is always
             // drawn. Later rows closer than SampleIntervalMilliseconds ms to the last drawn one are skipped. This,
@@ -325,8 +325,8 @@ internal partial class ApproachMonitor : ThemedControl
         }
         this.UpdatePageCount();
         // Only the stored page and the track bar are clamped to Maximum; the drawing above used
-        // code as given.
-        this.currentPage = code > replayTrackBar.Maximum ? replayTrackBar.Maximum : code;
+        // page as given.
+        this.currentPage = page > replayTrackBar.Maximum ? replayTrackBar.Maximum : page;
         replayTrackBar.Value = this.currentPage;
         UpdateButtonStates();
     }
