@@ -60,7 +60,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.printDetailButton = new ThemedButton();
 		this.gaugeMain = new ContentPanel();
 		this.hintLabel = new ThemedLabel();
-		this.gaugeSide = new ContentPanel();
+		this.facilityButtonStrip = new ContentPanel();
 		this.gaugeAlert = new ThemedLabel();
 		this.indicatorB = new ThemedLabel();
 		this.indicatorA = new ThemedLabel();
@@ -661,7 +661,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.printDetailButton.Click += this.OnPrintDetailClick;
 		this.gaugeMain.BorderStyle = (BorderStyle)Module1.ws<int>(3943356771u);
 		this.gaugeMain.Controls.Add(this.hintLabel);
-		this.gaugeMain.Controls.Add(this.gaugeSide);
+		this.gaugeMain.Controls.Add(this.facilityButtonStrip);
 		this.gaugeMain.Controls.Add(this.gaugeAlert);
 		this.gaugeMain.Controls.Add(this.indicatorB);
 		this.gaugeMain.Controls.Add(this.indicatorA);
@@ -677,10 +677,10 @@ internal partial class ApproachMonitor : ThemedControl
 		this.hintLabel.Text = "";
 		this.hintLabel.TextAlign = (ContentAlignment)Module1.ws<int>(1352474269u);
 		this.hintLabel.Visible = (Module1.wp<int>(3761960705u) != 0);
-		this.gaugeSide.Location = new Point(Module1.wp<int>(208447598u), Module1.wp<int>(2807441897u));
-		this.gaugeSide.Name = "textBoxWeight";
-		this.gaugeSide.Size = new Size(Module1.ws<int>(2059532184u), Module1.xa<int>(2740496311u));
-		this.gaugeSide.TabIndex = Module1.xa<int>(585108660u);
+		this.facilityButtonStrip.Location = new Point(Module1.wp<int>(208447598u), Module1.wp<int>(2807441897u));
+		this.facilityButtonStrip.Name = "textBoxWeight";
+		this.facilityButtonStrip.Size = new Size(Module1.ws<int>(2059532184u), Module1.xa<int>(2740496311u));
+		this.facilityButtonStrip.TabIndex = Module1.xa<int>(585108660u);
 		this.gaugeAlert.Font = new Font(Module1.xf<string>(403235515u), Module1.xa<float>(1940482014u), (FontStyle)Module1.wr<int>(3293658459u));
 		this.gaugeAlert.Location = new Point(Module1.xa<int>(2592648602u), Module1.wr<int>(955552852u));
 		this.gaugeAlert.Name = "labelAvailPay";

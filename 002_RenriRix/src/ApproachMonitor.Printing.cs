@@ -73,12 +73,12 @@ internal partial class ApproachMonitor : ThemedControl
 
 			// The buttons are rebuilt from scratch. The strip is shown only when there are
 			// facilities; otherwise the hint label takes its place.
-			gaugeSide.Controls.Clear();
+			facilityButtonStrip.Controls.Clear();
 			if (loadedItems.Count > Module1.xf<int>(887652438u))
 			{
 				// The strip's width grows with the facility count, and its Left is derived from
 				// the difference between gaugeMain's width and the strip's width.
-				WindowButtonPainter.RevealControl(this.gaugeSide); WindowButtonPainter.HideControl(this.hintLabel); gaugeSide.Width = loadedItems.Count * Module1.xa<int>(2170700227u) - Module1.ws<int>(835210922u); gaugeSide.Left = (this.gaugeMain.Width - this.gaugeSide.Width) / Module1.wp<int>(101974455u);
+				WindowButtonPainter.RevealControl(this.facilityButtonStrip); WindowButtonPainter.HideControl(this.hintLabel); facilityButtonStrip.Width = loadedItems.Count * Module1.xa<int>(2170700227u) - Module1.ws<int>(835210922u); facilityButtonStrip.Left = (this.gaugeMain.Width - this.facilityButtonStrip.Width) / Module1.wp<int>(101974455u);
 				for(int n = Module1.wp<int>(3761960705u); n < loadedItems.Count; n += Module1.wp<int>(2385525470u))
 				{
 					Facility facility = (Facility)loadedItems[n];
@@ -86,9 +86,9 @@ internal partial class ApproachMonitor : ThemedControl
 					button.Click += new System.EventHandler(OnFacilityButtonClick);
 					// The Tag carries the Facility so the click handler can recover it without
 					// searching loadedItems.
-					button.Tag = facility; this.gaugeSide.Controls.Add(button);
+					button.Tag = facility; this.facilityButtonStrip.Controls.Add(button);
 				}
-			} else { WindowButtonPainter.HideControl(this.gaugeSide); WindowButtonPainter.RevealControl(this.hintLabel); }
+			} else { WindowButtonPainter.HideControl(this.facilityButtonStrip); WindowButtonPainter.RevealControl(this.hintLabel); }
 
 		}
 		catch (System.Exception exception)

@@ -90,7 +90,7 @@ internal partial class ApproachMonitor : ThemedControl
     private ThemedButton printChartsButton;
     private ThemedButton printDetailButton;
     private ThemedButton clearReadingsButton;
-    private ContentPanel gaugeSide;
+    private ContentPanel facilityButtonStrip;
     private ThemedLabel hintLabel;
     private ThemedLabel PrimaryBadge;
     private ThemedLabel FourthBadge;
