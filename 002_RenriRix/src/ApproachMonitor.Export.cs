@@ -504,11 +504,11 @@ internal partial class ApproachMonitor : ThemedControl
   }
 
   /// <summary>
-  /// Chart-area export follows shadowsCheckBox. The three handlers do the reverse of SyncCheckBoxes.
+  /// Chart-area export follows exportChartAreasCheckBox. The three handlers do the reverse of SyncCheckBoxes.
   /// </summary>
   private void ShadowsCheckedChanged(object sender, EventArgs e)
   {
-    exportOptions.EnableShadows = shadowsCheckBox.Checked;
+    exportOptions.EnableShadows = exportChartAreasCheckBox.Checked;
   }
 
   private void AntialiasingCheckedChanged(object sender, EventArgs e)
@@ -527,7 +527,7 @@ internal partial class ApproachMonitor : ThemedControl
   /// </summary>
   private void SyncCheckBoxes()
   {
-    shadowsCheckBox.Checked = exportOptions.EnableShadows;
+    exportChartAreasCheckBox.Checked = exportOptions.EnableShadows;
     antialiasingCheckBox.Checked = exportOptions.EnableAntialiasing;
     vsyncCheckBox.Checked = exportOptions.EnableVsync;
   }

@@ -407,7 +407,7 @@ internal partial class ApproachMonitor : ThemedControl
             this.exportTrackButton.Enabled = true;
             this.exportReportButton.Enabled = true;
             this.terrainRequestLabel.Enabled = true;
-            this.shadowsCheckBox.Enabled = true;
+            this.exportChartAreasCheckBox.Enabled = true;
             this.antialiasingCheckBox.Enabled = true;
             this.vsyncCheckBox.Enabled = true;
         }
@@ -417,7 +417,7 @@ internal partial class ApproachMonitor : ThemedControl
             this.exportTrackButton.Enabled = false;
             this.exportReportButton.Enabled = false;
             this.terrainRequestLabel.Enabled = false;
-            this.shadowsCheckBox.Enabled = false;
+            this.exportChartAreasCheckBox.Enabled = false;
             this.antialiasingCheckBox.Enabled = false;
             this.vsyncCheckBox.Enabled = false;
         }

@@ -77,7 +77,7 @@ internal partial class ApproachMonitor : ThemedControl
     private ThemedCheckBox vsyncCheckBox;
     private ThemedButton exportReportButton;
     private ThemedCheckBox antialiasingCheckBox;
-    private ThemedCheckBox shadowsCheckBox;
+    private ThemedCheckBox exportChartAreasCheckBox;
     private ThemedButton exportTrackButton;
     private ThemedLabel terrainRequestLabel;
     private ThemedButton recordTrackButton;
