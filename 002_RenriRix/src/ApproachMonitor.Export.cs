@@ -513,7 +513,7 @@ internal partial class ApproachMonitor : ThemedControl
 
   private void AntialiasingCheckedChanged(object sender, EventArgs e)
   {
-    exportOptions.EnableAntialiasing = antialiasingCheckBox.Checked;
+    exportOptions.EnableAntialiasing = exportShapesCheckBox.Checked;
   }
 
   private void VsyncCheckedChanged(object sender, EventArgs e)
@@ -528,7 +528,7 @@ internal partial class ApproachMonitor : ThemedControl
   private void SyncCheckBoxes()
   {
     exportChartAreasCheckBox.Checked = exportOptions.EnableShadows;
-    antialiasingCheckBox.Checked = exportOptions.EnableAntialiasing;
+    exportShapesCheckBox.Checked = exportOptions.EnableAntialiasing;
     vsyncCheckBox.Checked = exportOptions.EnableVsync;
   }
 

@@ -408,7 +408,7 @@ internal partial class ApproachMonitor : ThemedControl
             this.exportReportButton.Enabled = true;
             this.terrainRequestLabel.Enabled = true;
             this.exportChartAreasCheckBox.Enabled = true;
-            this.antialiasingCheckBox.Enabled = true;
+            this.exportShapesCheckBox.Enabled = true;
             this.vsyncCheckBox.Enabled = true;
         }
         else
@@ -418,7 +418,7 @@ internal partial class ApproachMonitor : ThemedControl
             this.exportReportButton.Enabled = false;
             this.terrainRequestLabel.Enabled = false;
             this.exportChartAreasCheckBox.Enabled = false;
-            this.antialiasingCheckBox.Enabled = false;
+            this.exportShapesCheckBox.Enabled = false;
             this.vsyncCheckBox.Enabled = false;
         }
     }

@@ -76,7 +76,7 @@ internal partial class ApproachMonitor : ThemedControl
     private HorizontalScrollBar replayTrackBar;
     private ThemedCheckBox vsyncCheckBox;
     private ThemedButton exportReportButton;
-    private ThemedCheckBox antialiasingCheckBox;
+    private ThemedCheckBox exportShapesCheckBox;
     private ThemedCheckBox exportChartAreasCheckBox;
     private ThemedButton exportTrackButton;
     private ThemedLabel terrainRequestLabel;
