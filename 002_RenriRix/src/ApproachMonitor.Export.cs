@@ -518,7 +518,7 @@ internal partial class ApproachMonitor : ThemedControl
 
   private void VsyncCheckedChanged(object sender, EventArgs e)
   {
-    exportOptions.EnableVsync = vsyncCheckBox.Checked;
+    exportOptions.EnableVsync = exportNodesCheckBox.Checked;
   }
 
   /// <summary>
@@ -529,7 +529,7 @@ internal partial class ApproachMonitor : ThemedControl
   {
     exportChartAreasCheckBox.Checked = exportOptions.EnableShadows;
     exportShapesCheckBox.Checked = exportOptions.EnableAntialiasing;
-    vsyncCheckBox.Checked = exportOptions.EnableVsync;
+    exportNodesCheckBox.Checked = exportOptions.EnableVsync;
   }
 
   /// <summary>

@@ -409,7 +409,7 @@ internal partial class ApproachMonitor : ThemedControl
             this.terrainRequestLabel.Enabled = true;
             this.exportChartAreasCheckBox.Enabled = true;
             this.exportShapesCheckBox.Enabled = true;
-            this.vsyncCheckBox.Enabled = true;
+            this.exportNodesCheckBox.Enabled = true;
         }
         else
         {
@@ -419,7 +419,7 @@ internal partial class ApproachMonitor : ThemedControl
             this.terrainRequestLabel.Enabled = false;
             this.exportChartAreasCheckBox.Enabled = false;
             this.exportShapesCheckBox.Enabled = false;
-            this.vsyncCheckBox.Enabled = false;
+            this.exportNodesCheckBox.Enabled = false;
         }
     }
     private void OnLoadClick(object s, EventArgs e)

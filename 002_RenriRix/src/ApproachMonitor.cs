@@ -74,7 +74,7 @@ internal partial class ApproachMonitor : ThemedControl
     private ThemedButton goToFirstButton;
     private ThemedButton startReplayButton;
     private HorizontalScrollBar replayTrackBar;
-    private ThemedCheckBox vsyncCheckBox;
+    private ThemedCheckBox exportNodesCheckBox;
     private ThemedButton exportReportButton;
     private ThemedCheckBox exportShapesCheckBox;
     private ThemedCheckBox exportChartAreasCheckBox;
