@@ -506,7 +506,7 @@ internal partial class ApproachMonitor : ThemedControl
   /// <summary>
   /// Chart-area export follows exportChartAreasCheckBox. The three handlers do the reverse of SyncCheckBoxes.
   /// </summary>
-  private void ShadowsCheckedChanged(object sender, EventArgs e)
+  private void ExportChartAreasCheckedChanged(object sender, EventArgs e)
   {
     exportOptions.EnableShadows = exportChartAreasCheckBox.Checked;
   }

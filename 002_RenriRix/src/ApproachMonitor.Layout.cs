@@ -296,7 +296,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.exportChartAreasCheckBox.TabIndex = Module1.xa<int>(1002159410u);
 		this.exportChartAreasCheckBox.Text = "Show MasterW";
 		this.exportChartAreasCheckBox.UseVisualStyleBackColor = (Module1.xf<int>(2291145673u) != 0);
-		this.exportChartAreasCheckBox.CheckedChanged += this.ShadowsCheckedChanged;
+		this.exportChartAreasCheckBox.CheckedChanged += this.ExportChartAreasCheckedChanged;
 		this.exportTrackButton.Enabled = (Module1.xa<int>(3702629010u) != 0);
 		this.exportTrackButton.FlatStyle = (FlatStyle)Module1.wr<int>(4136959822u);
 		this.exportTrackButton.Location = new Point(Module1.wr<int>(286527577u), Module1.xa<int>(3702629010u));
