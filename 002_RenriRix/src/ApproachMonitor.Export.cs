@@ -511,7 +511,7 @@ internal partial class ApproachMonitor : ThemedControl
     exportOptions.EnableShadows = exportChartAreasCheckBox.Checked;
   }
 
-  private void AntialiasingCheckedChanged(object sender, EventArgs e)
+  private void ExportShapesCheckedChanged(object sender, EventArgs e)
   {
     exportOptions.EnableAntialiasing = exportShapesCheckBox.Checked;
   }

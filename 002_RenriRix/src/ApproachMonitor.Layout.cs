@@ -286,7 +286,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.exportShapesCheckBox.TabIndex = Module1.wr<int>(3368631188u);
 		this.exportShapesCheckBox.Text = "SimFuel";
 		this.exportShapesCheckBox.UseVisualStyleBackColor = (Module1.ws<int>(3943356771u) != 0);
-		this.exportShapesCheckBox.CheckedChanged += this.AntialiasingCheckedChanged;
+		this.exportShapesCheckBox.CheckedChanged += this.ExportShapesCheckedChanged;
 		this.exportChartAreasCheckBox.Anchor = (AnchorStyles)Module1.wp<int>(2748371782u);
 		this.exportChartAreasCheckBox.AutoSize = (Module1.wr<int>(3293658459u) != 0);
 		this.exportChartAreasCheckBox.Enabled = (Module1.xf<int>(887652438u) != 0);
