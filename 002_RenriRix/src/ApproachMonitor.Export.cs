@@ -516,7 +516,7 @@ internal partial class ApproachMonitor : ThemedControl
     exportOptions.EnableAntialiasing = exportShapesCheckBox.Checked;
   }
 
-  private void VsyncCheckedChanged(object sender, EventArgs e)
+  private void ExportNodesCheckedChanged(object sender, EventArgs e)
   {
     exportOptions.EnableVsync = exportNodesCheckBox.Checked;
   }

@@ -266,7 +266,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.exportNodesCheckBox.TabIndex = Module1.ws<int>(176323091u);
 		this.exportNodesCheckBox.Text = "G1000 Altitude";
 		this.exportNodesCheckBox.UseVisualStyleBackColor = (Module1.ws<int>(3943356771u) != 0);
-		this.exportNodesCheckBox.CheckedChanged += this.VsyncCheckedChanged;
+		this.exportNodesCheckBox.CheckedChanged += this.ExportNodesCheckedChanged;
 		this.exportReportButton.Anchor = (AnchorStyles)Module1.wp<int>(2748371782u);
 		this.exportReportButton.Enabled = (Module1.xa<int>(3702629010u) != 0);
 		this.exportReportButton.FlatStyle = (FlatStyle)Module1.ws<int>(458507554u);
