@@ -10,14 +10,14 @@ using static System.Math;
 
 internal partial class ApproachMonitor : ThemedControl
 {
-    private void AddPointToCharts(Dictionary<string, object> trac)
+    private void AddPointToCharts(Dictionary<string, object> row)
     {
         double altObserver = GeoHelper.GetCurrentY() * Formatter.ScaleEnc;
         // The axes and reference series are rebuilt only when the record being drawn is the last
         // stored row.
         if (ReferenceEquals(this.currentRecord, this.dataRows.Last()))
         {
-            double x = Math.Ceiling((double)trac["ET"] / Formatter.ScaleKod);
+            double x = Math.Ceiling((double)row["ET"] / Formatter.ScaleKod);
             this.OverviewChart.ChartAreas[0].AxisX.Maximum = x;
             this.DetailChart.ChartAreas[0].AxisX.Maximum = x;
             this.DetailChart.ChartAreas[0].AxisX.Minimum = 0.0;
@@ -33,23 +33,23 @@ internal partial class ApproachMonitor : ThemedControl
         }
         // Only the plotted value is clamped to [0.5, 2.0]. A reading of 3.1 is drawn as 2.0, and
         // the row keeps 3.1.
-        double zAxeAcceleration = (double)trac[KeyName.NL_ACCELERATION];
+        double zAxeAcceleration = (double)row[KeyName.NL_ACCELERATION];
         if (zAxeAcceleration > 2.0)
             zAxeAcceleration = 2.0;
         else if (zAxeAcceleration < 0.5)
             zAxeAcceleration = 0.5;
-        this.DetailChart.Series["HA"].Points.AddXY((double)trac["ET"] / Formatter.ScaleKod, zAxeAcceleration);
+        this.DetailChart.Series["HA"].Points.AddXY((double)row["ET"] / Formatter.ScaleKod, zAxeAcceleration);
         // The minimum can only move down towards floor(ET_ORG / ScaleKod), never back up, until
         // the axis is reset above.
-        this.DetailChart.ChartAreas[0].AxisX.Minimum = Min(this.DetailChart.ChartAreas[0].AxisX.Minimum, Floor((double)trac[KeyName.ET_ORG] / Formatter.ScaleKod));
-        double altTrack = (double)trac["ALT"] * Formatter.ScaleEnc;
-        this.OverviewChart.Series["ALT"].Points.AddXY((double)trac["ET"] / Formatter.ScaleKod, (double)trac["alti"]);
-        this.OverviewChart.Series["Alt_Msl"].Points.AddXY((double)trac["ET"] / Formatter.ScaleKod, altTrack);
+        this.DetailChart.ChartAreas[0].AxisX.Minimum = Min(this.DetailChart.ChartAreas[0].AxisX.Minimum, Floor((double)row[KeyName.ET_ORG] / Formatter.ScaleKod));
+        double altTrack = (double)row["ALT"] * Formatter.ScaleEnc;
+        this.OverviewChart.Series["ALT"].Points.AddXY((double)row["ET"] / Formatter.ScaleKod, (double)row["alti"]);
+        this.OverviewChart.Series["Alt_Msl"].Points.AddXY((double)row["ET"] / Formatter.ScaleKod, altTrack);
         // Leaves 50 of headroom above the highest point of every overview series, reference lines
         // included. GetMaxValue never goes below 0, so all-negative data gives a maximum of 50.
         this.OverviewChart.ChartAreas[0].AxisY.Maximum = this.GetMaxValue(this.OverviewChart) + 50;
         this.OverviewChart.ChartAreas[0].AxisY.Minimum = Floor(altObserver);
-        this.OverviewChart.ChartAreas[0].AxisX.Minimum = Min(this.OverviewChart.ChartAreas[0].AxisX.Minimum, Floor((double)trac[KeyName.ET_ORG] / Formatter.ScaleKod));
+        this.OverviewChart.ChartAreas[0].AxisX.Minimum = Min(this.OverviewChart.ChartAreas[0].AxisX.Minimum, Floor((double)row[KeyName.ET_ORG] / Formatter.ScaleKod));
     }
     /// <summary>
     /// Returns the ceiling of the highest Y value over all non-empty series, e.g. 1203.2 gives
