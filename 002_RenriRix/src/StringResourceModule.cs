@@ -21,16 +21,16 @@ internal class StringResourceModule
     [HandleProcessCorruptedStateExceptions]
     public string ReadResourceString(int id)
     {
-        IntPtr intPtr;
-        // A buffer size of 0 asks LoadString for a read-only pointer into the resource, and num is
+        IntPtr resourceText;
+        // A buffer size of 0 asks LoadString for a read-only pointer into the resource, and length is
         // its length in characters. A zero length or a missing string gives null.
-        int num = LoadString(libraryHandle, id, out intPtr, 0);
-        if (num == 0)
+        int length = LoadString(libraryHandle, id, out resourceText, 0);
+        if (length == 0)
         {
             return null;
         }
 
-        return Marshal.PtrToStringAuto(intPtr, num);
+        return Marshal.PtrToStringAuto(resourceText, length);
     }
 
     [HandleProcessCorruptedStateExceptions]
