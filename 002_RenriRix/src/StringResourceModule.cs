@@ -46,13 +46,13 @@ internal class StringResourceModule
     }
     
     [DllImport("kernel32", EntryPoint = "LoadLibrary", CharSet = CharSet.Auto)]
-    private static extern IntPtr LoadLibrary(string p0);
+    private static extern IntPtr LoadLibrary(string fileName);
 
     [DllImport("kernel32", EntryPoint = "FreeLibrary", CharSet = CharSet.Auto)]
-    private static extern bool FreeLibrary(IntPtr p0);
+    private static extern bool FreeLibrary(IntPtr module);
 
     [DllImport("user32", EntryPoint = "LoadString", CharSet = CharSet.Auto)]
-    private static extern int LoadString(IntPtr p0, int p1, out IntPtr p2, int p3);
+    private static extern int LoadString(IntPtr instance, int id, out IntPtr buffer, int bufferMax);
 
     private IntPtr libraryHandle;
 }
