@@ -303,7 +303,7 @@ internal partial class ApproachMonitor : ThemedControl
         // SampleIntervalMilliseconds ms apart. If ChartWindowSeconds were 60 and SampleIntervalMilliseconds 500, a page would hold 120
         // points spanning 60 s, and page n would begin n * 500 ms after the first row. A
         // SampleIntervalMilliseconds of zero throws DivideByZeroException.
-        int cntHoles = ChartWindowSeconds * 1000 / SampleIntervalMilliseconds;
+        int pointsPerPage = ChartWindowSeconds * 1000 / SampleIntervalMilliseconds;
         int cntDrawnPts = 0;
         DateTime lastPt = DateTime.MinValue;
         foreach (Dictionary<string, object> dico in this.dataRows)
@@ -319,7 +319,7 @@ internal partial class ApproachMonitor : ThemedControl
                 lastPt = cTime;
                 this.PushSample(dico);
                 cntDrawnPts += 1;
-                if (cntDrawnPts == cntHoles)
+                if (cntDrawnPts == pointsPerPage)
                     break; // stop as all charts are filled
             }
         }
@@ -332,20 +332,20 @@ internal partial class ApproachMonitor : ThemedControl
     }
     private void UpdatePageCount()
     {
-        int tmpValue = 0;
+        int lastPageStart = 0;
         if (this.dataRows.Count > 0)
         {
-            int spaces = ChartWindowSeconds * 1000 / SampleIntervalMilliseconds;
+            int pointsPerPage = ChartWindowSeconds * 1000 / SampleIntervalMilliseconds;
             DateTime first = (DateTime)this.dataRows.First()[KeyName.CLOCK_TIME];
             DateTime last = (DateTime)this.dataRows.Last()[KeyName.CLOCK_TIME];
             // Maximum is the number of sample steps in the whole recording minus one page. With a
             // 90,000 ms span, SampleIntervalMilliseconds 500 and 120 points per page: 180 - 120 = 60, so the last
             // page starts 30 s in and ends on the last row. A recording shorter than one page
             // gives 0.
-            int diffInMs = (int)Math.Floor((last - first).TotalMilliseconds / SampleIntervalMilliseconds);
-            tmpValue = diffInMs - spaces;
+            int sampleSteps = (int)Math.Floor((last - first).TotalMilliseconds / SampleIntervalMilliseconds);
+            lastPageStart = sampleSteps - pointsPerPage;
         }
-        replayTrackBar.Maximum = tmpValue < 0 ? 0 : tmpValue;
+        replayTrackBar.Maximum = lastPageStart < 0 ? 0 : lastPageStart;
     }
     /// <summary>
     /// There are three modes. Recording disables all navigation, replay leaves only pauseReplayButton enabled,
