@@ -13,8 +13,8 @@ internal static class MercatorProjection {
         if (kind == ProjectionKind.Identity) {
             return bounds;
         } else if (kind == ProjectionKind.Mercator) {
-            PointD first = MercatorLatitude(new PointD(bounds.Ax, bounds.MiA));
-            PointD second = MercatorLatitude(new PointD(bounds.Z6, bounds.HcC));
+            PointD first = MercatorLatitude(new PointD(bounds.X1, bounds.Y1));
+            PointD second = MercatorLatitude(new PointD(bounds.X2, bounds.Y2));
             return GeoBounds.Ynb(first.X, first.Y, second.X, second.Y);
         }
         throw new NotSupportedException("Projection not supported");

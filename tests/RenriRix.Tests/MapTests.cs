@@ -42,7 +42,7 @@ public class MapTests
 		GeoBounds bounds = GeoBounds.Ynb(-10, 0, 20, 45);
 		Assert.Same(bounds, MercatorProjection.ProjectRegion(bounds, ProjectionKind.Identity));
 		GeoBounds region = MercatorProjection.ProjectRegion(bounds, ProjectionKind.Mercator);
-		Assert.Equal(new[] { -10, 0, 20, Math.Round(Mercator(45), 9) }, new[] { region.Ax, region.MiA, region.Z6, region.HcC }.Select(v => Math.Round(v, 9)).ToArray());
+		Assert.Equal(new[] { -10, 0, 20, Math.Round(Mercator(45), 9) }, new[] { region.X1, region.Y1, region.X2, region.Y2 }.Select(v => Math.Round(v, 9)).ToArray());
 		Assert.Throws<NotSupportedException>(() => MercatorProjection.ProjectRegion(bounds, ProjectionKind.Geodesic));
 	}
 
