@@ -12,7 +12,7 @@ internal class GeoBounds
     /// <summary>
     /// The box from its two corners, in the order (x1, y1, x2, y2).
     /// </summary>
-    public static GeoBounds Ynb(double x1, double y1, double x2, double y2)
+    public static GeoBounds FromCorners(double x1, double y1, double x2, double y2)
     {
         return new GeoBounds { X1 = x1, Y1 = y1, X2 = x2, Y2 = y2 };
     }

@@ -15,7 +15,7 @@ internal static class MercatorProjection {
         } else if (kind == ProjectionKind.Mercator) {
             PointD first = MercatorLatitude(new PointD(bounds.X1, bounds.Y1));
             PointD second = MercatorLatitude(new PointD(bounds.X2, bounds.Y2));
-            return GeoBounds.Ynb(first.X, first.Y, second.X, second.Y);
+            return GeoBounds.FromCorners(first.X, first.Y, second.X, second.Y);
         }
         throw new NotSupportedException("Projection not supported");
     }

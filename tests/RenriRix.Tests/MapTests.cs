@@ -39,7 +39,7 @@ public class MapTests
 		Assert.Equal(180, MercatorProjection.ProjectPoint(new PointD(0, 89.9)).Y, 3);
 		Assert.Equal(-180, MercatorProjection.ProjectPoint(new PointD(0, -90)).Y, 3);
 
-		GeoBounds bounds = GeoBounds.Ynb(-10, 0, 20, 45);
+		GeoBounds bounds = GeoBounds.FromCorners(-10, 0, 20, 45);
 		Assert.Same(bounds, MercatorProjection.ProjectRegion(bounds, ProjectionKind.Identity));
 		GeoBounds region = MercatorProjection.ProjectRegion(bounds, ProjectionKind.Mercator);
 		Assert.Equal(new[] { -10, 0, 20, Math.Round(Mercator(45), 9) }, new[] { region.X1, region.Y1, region.X2, region.Y2 }.Select(v => Math.Round(v, 9)).ToArray());
