@@ -19,7 +19,7 @@ internal static class DisplayFormatter
 
     public static string DescribeEntry(SourceEntry entry)
     {
-        return Describe(entry.K1, entry.kg, entry.Le);
+        return Describe(entry.Name, entry.Latitude, entry.Longitude);
     }
 
     private static string Describe(string name, double latitude, double longitude)

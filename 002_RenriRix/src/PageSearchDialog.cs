@@ -72,7 +72,7 @@ internal class PageSearchDialog : FormBase
             }
             else if (Payload is SourceEntry entry)
             {
-                return entry.K1;
+                return entry.Name;
             }
             // An unknown payload type gets an empty name, so it sorts first.
             return string.Empty;
@@ -143,7 +143,7 @@ internal class PageSearchDialog : FormBase
             {
                 foreach (SourceEntry entry in pageCatalog.Entries)
                 {
-                    if (entry.K1.ToLower().StartsWith(prefix))
+                    if (entry.Name.ToLower().StartsWith(prefix))
                     {
                         results.Add(new ResultItem(entry));
                         // Adding stops at exactly MaxResults. The flag only means the cap was hit,
@@ -160,7 +160,7 @@ internal class PageSearchDialog : FormBase
             {
                 foreach (SourceEntry entry in recentCatalog.e2b)
                 {
-                    if (entry.K1.ToLower().StartsWith(prefix))
+                    if (entry.Name.ToLower().StartsWith(prefix))
                     {
                         results.Add(new ResultItem(entry));
                         if (results.Count == MaxResults)
@@ -175,7 +175,7 @@ internal class PageSearchDialog : FormBase
             {
                 foreach (SourceEntry entry in categoryCatalog.e2b)
                 {
-                    if (entry.K1.ToLower().StartsWith(prefix))
+                    if (entry.Name.ToLower().StartsWith(prefix))
                     {
                         results.Add(new ResultItem(entry));
                         if (results.Count == MaxResults)
@@ -445,7 +445,7 @@ internal class PageSearchDialog : FormBase
         }
         else if (item.Payload is SourceEntry entry)
         {
-            settings.B9B.JZ(entry.kg, entry.Le, 12);
+            settings.B9B.JZ(entry.Latitude, entry.Longitude, 12);
         }
 
         // Switches the main view to the map before closing, so the centred position is visible.

@@ -52,7 +52,7 @@ public class PanelsTests : IDisposable
 
 	private static SourceEntry Entry(string name, double latitude = 0, double longitude = 0)
 	{
-		return new SourceEntry { K1 = name, kg = latitude, Le = longitude };
+		return new SourceEntry { Name = name, Latitude = latitude, Longitude = longitude };
 	}
 
 	[Fact]
