@@ -26,7 +26,7 @@ internal class AboutDialog : BaseForm
 		chromeRenderer = new WindowButtonPainter(this.DesignMode, ThemeName, Module1.xf<int>(887652438u)!=0);
 		// Paint handlers run in subscription order, so AboutDialog_Paint draws the title bar after
 		// this handler.
-		this.Paint += new PaintEventHandler(chromeRenderer.K4c);
+		this.Paint += new PaintEventHandler(chromeRenderer.PaintDialogBorder);
 		this.Paint += new PaintEventHandler(AboutDialog_Paint);
 		this.MouseDown += new MouseEventHandler(AboutDialog_MouseDown);
 		this.MouseMove += new MouseEventHandler(chromeRenderer.ASA);

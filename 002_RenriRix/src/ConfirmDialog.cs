@@ -38,7 +38,7 @@ internal class ConfirmDialog : BaseForm {
         this.ForeColor = WindowButtonPainter.GetButtonColor(this.DesignMode, true);
         this.BackColor = WindowButtonPainter.GetBorderColor(this.DesignMode);
         chromeRenderer = new WindowButtonPainter(this.DesignMode, this.ThemeName, false);
-        this.Paint += new PaintEventHandler(chromeRenderer.K4c);
+        this.Paint += new PaintEventHandler(chromeRenderer.PaintDialogBorder);
         this.Paint += new PaintEventHandler(ConfirmDialog_Paint);
         this.MouseMove += new MouseEventHandler(chromeRenderer.ASA);
         this.MouseLeave += new EventHandler(chromeRenderer.gw);

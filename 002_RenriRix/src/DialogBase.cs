@@ -391,7 +391,7 @@ internal class DialogBase : UserControl
     {
         if (this.showBackground)
         {
-            this.renderer.K4c(sender, e);
+            this.renderer.PaintDialogBorder(sender, e);
         }
 
         if (this.showCaption)

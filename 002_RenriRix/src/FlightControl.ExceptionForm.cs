@@ -69,7 +69,7 @@ internal class ExpiryDialog : BaseForm
 		this.ForeColor = WindowButtonPainter.GetButtonColor(this.DesignMode, Module1.wp<int>(2385525470u) != 0);
 		this.BackColor = WindowButtonPainter.GetBorderColor(this.DesignMode);
 		chromeRenderer = new WindowButtonPainter(this.DesignMode, ThemeName, Module1.wr<int>(4136959822u)!=0);
-		this.Paint += new PaintEventHandler(chromeRenderer.K4c);
+		this.Paint += new PaintEventHandler(chromeRenderer.PaintDialogBorder);
 		this.Paint += new PaintEventHandler(ExpiryDialog_Paint);
 		this.MouseDown += new MouseEventHandler(ExpiryDialog_MouseDown);
 		this.MouseMove += new MouseEventHandler(chromeRenderer.ASA);

@@ -57,7 +57,7 @@ internal class MessageDialog : BaseForm, IDialogResultSource {
         messageLabel.Text = b;
         this.Text = string.Concat("RenriRix - ", i);
         chromeRenderer = new WindowButtonPainter(this.DesignMode, this.ThemeName, false);
-        this.Paint += new PaintEventHandler(chromeRenderer.K4c);
+        this.Paint += new PaintEventHandler(chromeRenderer.PaintDialogBorder);
         this.Paint += new PaintEventHandler(MessageDialog_Paint);
         this.MouseDown += new MouseEventHandler(MessageDialog_MouseDown);
         this.MouseMove += new MouseEventHandler(chromeRenderer.ASA);

@@ -58,7 +58,7 @@ internal class UpdateDialog : BaseForm {
         ForeColor = WindowButtonPainter.GetButtonColor(DesignMode, Module1.xa<int>(2025745891u) != 0);
         BackColor = WindowButtonPainter.GetBorderColor(DesignMode);
         chromeRenderer = new WindowButtonPainter(DesignMode, ThemeName, Module1.xf<int>(887652438u) != 0);
-        Paint += new PaintEventHandler(chromeRenderer.K4c);
+        Paint += new PaintEventHandler(chromeRenderer.PaintDialogBorder);
         Paint += new PaintEventHandler(UpdateDialog_Paint);
         MouseDown += new MouseEventHandler(UpdateDialog_MouseDown);
         MouseMove += new MouseEventHandler(chromeRenderer.ASA);

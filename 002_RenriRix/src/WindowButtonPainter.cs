@@ -341,7 +341,7 @@ internal class WindowButtonPainter {
     /// </summary>
     public void PaintBackground(object sender, PaintEventArgs e) => PaintBorder(sender, e);
 
-    public void K4c(object sender, PaintEventArgs e) => PaintBorder(sender, e);
+    public void PaintDialogBorder(object sender, PaintEventArgs e) => PaintBorder(sender, e);
 
     public void PaintWindow(object sender, PaintEventArgs e) => PaintBorder(sender, e);
 
