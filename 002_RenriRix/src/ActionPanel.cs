@@ -71,8 +71,8 @@ public class ActionPanel : Panel
         // The theme handles mouse movement and leave itself; mouse down goes through this panel so
         // the close action can be supplied.
         MouseDown += new MouseEventHandler(PanelMouseDown);
-        MouseMove += new MouseEventHandler(theme.Ew);
-        MouseLeave += new EventHandler(theme.JfB);
+        MouseMove += new MouseEventHandler(theme.HandlePanelMouseMove);
+        MouseLeave += new EventHandler(theme.HandlePanelMouseLeave);
     }
     /// <summary>
     /// Hides the panel before notifying, so handlers see it already closed; Escape and the close

@@ -353,9 +353,9 @@ internal class WindowButtonPainter {
 
     public void gw(object sender, EventArgs e) => ResetTitleHover(sender, e);
 
-    public void Ew(object sender, MouseEventArgs e) => UpdateTitleHover(sender, e);
+    public void HandlePanelMouseMove(object sender, MouseEventArgs e) => UpdateTitleHover(sender, e);
 
-    public void JfB(object sender, EventArgs e) => ResetTitleHover(sender, e);
+    public void HandlePanelMouseLeave(object sender, EventArgs e) => ResetTitleHover(sender, e);
 
     public void uFb(object sender, PaintEventArgs e) => PaintBorder(sender, e);
 
