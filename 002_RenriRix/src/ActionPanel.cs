@@ -92,7 +92,7 @@ public class ActionPanel : Panel
 
     private void PanelPaint(object sender, PaintEventArgs e)
     {
-        theme.uFb(sender, e);
+        theme.PaintPanelBorder(sender, e);
         theme.dtB(sender, e, " " + this.Text, null, false);
         if (showOverlay)
         {

@@ -357,7 +357,7 @@ internal class WindowButtonPainter {
 
     public void HandlePanelMouseLeave(object sender, EventArgs e) => ResetTitleHover(sender, e);
 
-    public void uFb(object sender, PaintEventArgs e) => PaintBorder(sender, e);
+    public void PaintPanelBorder(object sender, PaintEventArgs e) => PaintBorder(sender, e);
 
     public void WR(object sender, PaintEventArgs e) => PaintResizeGrip(sender, e);
 
