@@ -145,7 +145,7 @@ public class ActionPanel : Panel
         // default processing entirely.
         if (showOverlay)
         {
-            if (theme.cCb(this, ref m))
+            if (theme.HandlePanelGripHitTest(this, ref m))
             {
                 return;
             }

@@ -361,7 +361,7 @@ internal class WindowButtonPainter {
 
     public void WR(object sender, PaintEventArgs e) => PaintResizeGrip(sender, e);
 
-    public bool cCb(Control control, ref Message message) => HandleGripHitTest(control, ref message);
+    public bool HandlePanelGripHitTest(Control control, ref Message message) => HandleGripHitTest(control, ref message);
 
     public void dtB(object sender, PaintEventArgs e, string title, string subtitle, bool subtitleWarning) => BXc(sender, e, title, subtitle, subtitleWarning);
 
