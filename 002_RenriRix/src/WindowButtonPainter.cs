@@ -363,7 +363,7 @@ internal class WindowButtonPainter {
 
     public bool HandlePanelGripHitTest(Control control, ref Message message) => HandleGripHitTest(control, ref message);
 
-    public void dtB(object sender, PaintEventArgs e, string title, string subtitle, bool subtitleWarning) => BXc(sender, e, title, subtitle, subtitleWarning);
+    public void dtB(object sender, PaintEventArgs e, string title, string subtitle, bool subtitleWarning) => PaintToolWindowCaption(sender, e, title, subtitle, subtitleWarning);
 
     public void hZB(object sender, MouseEventArgs e, EventHandler closeHandler, EventHandler pinHandler) => HandleButtonClick(sender, e, closeHandler, true, true, pinHandler);
 
@@ -541,7 +541,7 @@ internal class WindowButtonPainter {
     /// The caption of a tool window: the title with a subtitle, painted as the main window paints
     /// its own (no primary or secondary text, close enabled, notice hidden).
     /// </summary>
-    public void BXc(object sender, PaintEventArgs e, string title, string subtitle, bool subtitleWarning)
+    public void PaintToolWindowCaption(object sender, PaintEventArgs e, string title, string subtitle, bool subtitleWarning)
     {
         PaintCaption(sender, e, title, false, true, false, false, false, false, true, false, subtitle, subtitleWarning);
     }

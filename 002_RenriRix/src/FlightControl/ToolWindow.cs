@@ -275,7 +275,7 @@ internal class ToolWindow : Form
     private void ToolWindow_Paint(object b, PaintEventArgs c)
     {
         this.chromeHelper.PaintBorder(this, c);
-        this.chromeHelper.BXc(this, c, this.Text, string.Empty, (0 != 0));
+        this.chromeHelper.PaintToolWindowCaption(this, c, this.Text, string.Empty, (0 != 0));
         if (!this.app.Storage.uz.KC)
         {
             this.chromeHelper.PaintResizeGrip(this, c);
