@@ -93,7 +93,7 @@ public class ActionPanel : Panel
     private void PanelPaint(object sender, PaintEventArgs e)
     {
         theme.PaintPanelBorder(sender, e);
-        theme.dtB(sender, e, " " + this.Text, null, false);
+        theme.PaintPanelCaption(sender, e, " " + this.Text, null, false);
         if (showOverlay)
         {
             theme.WR(sender, e);

@@ -363,7 +363,7 @@ internal class WindowButtonPainter {
 
     public bool HandlePanelGripHitTest(Control control, ref Message message) => HandleGripHitTest(control, ref message);
 
-    public void dtB(object sender, PaintEventArgs e, string title, string subtitle, bool subtitleWarning) => PaintToolWindowCaption(sender, e, title, subtitle, subtitleWarning);
+    public void PaintPanelCaption(object sender, PaintEventArgs e, string title, string subtitle, bool subtitleWarning) => PaintToolWindowCaption(sender, e, title, subtitle, subtitleWarning);
 
     public void hZB(object sender, MouseEventArgs e, EventHandler closeHandler, EventHandler pinHandler) => HandleButtonClick(sender, e, closeHandler, true, true, pinHandler);
 
