@@ -191,7 +191,7 @@ public class ActionPanel : Panel
 
     private void PanelMouseDown(object sender, MouseEventArgs e)
     {
-        theme.hZB(sender, e, new EventHandler(CloseClicked), null);
+        theme.HandlePanelButtonClick(sender, e, new EventHandler(CloseClicked), null);
     }
 
     #endregion

@@ -365,7 +365,7 @@ internal class WindowButtonPainter {
 
     public void PaintPanelCaption(object sender, PaintEventArgs e, string title, string subtitle, bool subtitleWarning) => PaintToolWindowCaption(sender, e, title, subtitle, subtitleWarning);
 
-    public void hZB(object sender, MouseEventArgs e, EventHandler closeHandler, EventHandler pinHandler) => HandleButtonClick(sender, e, closeHandler, true, true, pinHandler);
+    public void HandlePanelButtonClick(object sender, MouseEventArgs e, EventHandler closeHandler, EventHandler pinHandler) => HandleButtonClick(sender, e, closeHandler, true, true, pinHandler);
 
     /// <summary>
     /// ActionPanel's name for the text given as the second constructor argument.
