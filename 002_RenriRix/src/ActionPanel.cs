@@ -96,7 +96,7 @@ public class ActionPanel : Panel
         theme.PaintPanelCaption(sender, e, " " + this.Text, null, false);
         if (showOverlay)
         {
-            theme.WR(sender, e);
+            theme.PaintPanelResizeGrip(sender, e);
         }
     }
     private void PanelResize(object sender, EventArgs e)

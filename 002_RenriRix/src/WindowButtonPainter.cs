@@ -359,7 +359,7 @@ internal class WindowButtonPainter {
 
     public void PaintPanelBorder(object sender, PaintEventArgs e) => PaintBorder(sender, e);
 
-    public void WR(object sender, PaintEventArgs e) => PaintResizeGrip(sender, e);
+    public void PaintPanelResizeGrip(object sender, PaintEventArgs e) => PaintResizeGrip(sender, e);
 
     public bool HandlePanelGripHitTest(Control control, ref Message message) => HandleGripHitTest(control, ref message);
 
