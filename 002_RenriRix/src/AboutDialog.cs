@@ -29,8 +29,8 @@ internal class AboutDialog : BaseForm
 		this.Paint += new PaintEventHandler(chromeRenderer.PaintDialogBorder);
 		this.Paint += new PaintEventHandler(AboutDialog_Paint);
 		this.MouseDown += new MouseEventHandler(AboutDialog_MouseDown);
-		this.MouseMove += new MouseEventHandler(chromeRenderer.ASA);
-		this.MouseLeave += new EventHandler(chromeRenderer.gw);
+		this.MouseMove += new MouseEventHandler(chromeRenderer.HandleDialogMouseMove);
+		this.MouseLeave += new EventHandler(chromeRenderer.HandleDialogMouseLeave);
 	}
 	private void AboutDialog_Load(object sender, EventArgs e)
 	{

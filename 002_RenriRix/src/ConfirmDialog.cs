@@ -40,8 +40,8 @@ internal class ConfirmDialog : BaseForm {
         chromeRenderer = new WindowButtonPainter(this.DesignMode, this.ThemeName, false);
         this.Paint += new PaintEventHandler(chromeRenderer.PaintDialogBorder);
         this.Paint += new PaintEventHandler(ConfirmDialog_Paint);
-        this.MouseMove += new MouseEventHandler(chromeRenderer.ASA);
-        this.MouseLeave += new EventHandler(chromeRenderer.gw);
+        this.MouseMove += new MouseEventHandler(chromeRenderer.HandleDialogMouseMove);
+        this.MouseLeave += new EventHandler(chromeRenderer.HandleDialogMouseLeave);
     }
  
     private void ConfirmDialog_Load(object b, System.EventArgs i) {

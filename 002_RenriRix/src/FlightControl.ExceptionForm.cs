@@ -72,8 +72,8 @@ internal class ExpiryDialog : BaseForm
 		this.Paint += new PaintEventHandler(chromeRenderer.PaintDialogBorder);
 		this.Paint += new PaintEventHandler(ExpiryDialog_Paint);
 		this.MouseDown += new MouseEventHandler(ExpiryDialog_MouseDown);
-		this.MouseMove += new MouseEventHandler(chromeRenderer.ASA);
-		this.MouseLeave += new EventHandler(chromeRenderer.gw);
+		this.MouseMove += new MouseEventHandler(chromeRenderer.HandleDialogMouseMove);
+		this.MouseLeave += new EventHandler(chromeRenderer.HandleDialogMouseLeave);
 	}
 	private void ExpiryDialog_Load(object sender, EventArgs e)
 	{

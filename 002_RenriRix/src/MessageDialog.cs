@@ -60,8 +60,8 @@ internal class MessageDialog : BaseForm, IDialogResultSource {
         this.Paint += new PaintEventHandler(chromeRenderer.PaintDialogBorder);
         this.Paint += new PaintEventHandler(MessageDialog_Paint);
         this.MouseDown += new MouseEventHandler(MessageDialog_MouseDown);
-        this.MouseMove += new MouseEventHandler(chromeRenderer.ASA);
-        this.MouseLeave += new EventHandler(chromeRenderer.gw);
+        this.MouseMove += new MouseEventHandler(chromeRenderer.HandleDialogMouseMove);
+        this.MouseLeave += new EventHandler(chromeRenderer.HandleDialogMouseLeave);
     }
  
     private void MessageDialog_Load(object b, System.EventArgs i) {

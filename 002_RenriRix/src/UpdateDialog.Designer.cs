@@ -61,8 +61,8 @@ internal class UpdateDialog : BaseForm {
         Paint += new PaintEventHandler(chromeRenderer.PaintDialogBorder);
         Paint += new PaintEventHandler(UpdateDialog_Paint);
         MouseDown += new MouseEventHandler(UpdateDialog_MouseDown);
-        MouseMove += new MouseEventHandler(chromeRenderer.ASA);
-        MouseLeave += new EventHandler(chromeRenderer.gw);
+        MouseMove += new MouseEventHandler(chromeRenderer.HandleDialogMouseMove);
+        MouseLeave += new EventHandler(chromeRenderer.HandleDialogMouseLeave);
     }
 
     private void UpdateDialog_Load(object sender, EventArgs e) {

@@ -347,11 +347,11 @@ internal class WindowButtonPainter {
 
     public void HandleMouseMove(object sender, MouseEventArgs e) => UpdateTitleHover(sender, e);
 
-    public void ASA(object sender, MouseEventArgs e) => UpdateTitleHover(sender, e);
+    public void HandleDialogMouseMove(object sender, MouseEventArgs e) => UpdateTitleHover(sender, e);
 
     public void HandleMouseLeave(object sender, EventArgs e) => ResetTitleHover(sender, e);
 
-    public void gw(object sender, EventArgs e) => ResetTitleHover(sender, e);
+    public void HandleDialogMouseLeave(object sender, EventArgs e) => ResetTitleHover(sender, e);
 
     public void HandlePanelMouseMove(object sender, MouseEventArgs e) => UpdateTitleHover(sender, e);
 
