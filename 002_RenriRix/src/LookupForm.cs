@@ -76,7 +76,7 @@ internal class LookupForm : DialogBase
     {
         SearchState state = new SearchState();
         state.owner = this;
-        WindowButtonPainter.ZFA(searchButton, false);
+        WindowButtonPainter.SetSharedItemState(searchButton, false);
         // Pumps the message loop so the disabled search button repaints before the search, which
         // may take a while.
         Application.DoEvents();
@@ -401,7 +401,7 @@ internal class LookupForm : DialogBase
         // This cast relies on Choose being enabled only for MapItem results.
         MapItem point = (MapItem)selected.Value;
         PointChosen?.Invoke(point);
-        WindowButtonPainter.ZFA(chooseButton, false);
+        WindowButtonPainter.SetSharedItemState(chooseButton, false);
     }
 
     /// <summary>

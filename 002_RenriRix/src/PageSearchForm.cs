@@ -122,7 +122,7 @@ internal partial class PageSearchForm : DialogBase
             // list through ApplyGroupSelection.
             if (ctlComboGroup.SelectedIndex != 0) ctlComboGroup.SelectedIndex = Module1.xf<int>(887652438u);
             else if (ctlComboEvent.SelectedIndex != 0) ctlComboEvent.SelectedIndex = Module1.xf<int>(887652438u);
-            WindowButtonPainter.ZFA(btnReset, Module1.ws<int>(458507554u) != 0);
+            WindowButtonPainter.SetSharedItemState(btnReset, Module1.ws<int>(458507554u) != 0);
         }
 
         /// <summary>

@@ -962,9 +962,9 @@ internal class WindowButtonPainter {
 
     /// <summary>
     /// SetItemState for the dialogs that keep no painter of their own (LookupForm, PageSearchForm
-    /// call it as ControlHelper.ZFA): one shared painter holds their buttons' timers.
+    /// call it): one shared painter holds their buttons' timers.
     /// </summary>
-    public static void ZFA(ThemedButton button, bool alternate)
+    public static void SetSharedItemState(ThemedButton button, bool alternate)
     {
         if (sharedPainter == null)
         {
