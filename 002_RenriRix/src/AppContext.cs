@@ -49,7 +49,7 @@ internal class AppContext
     /// Those screens' name for the active simulator's master database (Session): ElementsByKey; the
     /// options form puts a freshly built one in through it.
     /// </summary>
-    public static DocumentProperties woB
+    public static DocumentProperties ActiveDatabase
     {
         get { return Instance.Session; }
         set { Instance.Session = value; }

@@ -351,7 +351,7 @@ internal partial class ApproachMonitor : ThemedControl
         Height = (float)Math.Abs(topLeft.Latitude - bottomRight.Latitude)
       };
 
-      List<MapItem> mapItems = AppContext2.woB.Metadata.Query(area);
+      List<MapItem> mapItems = AppContext2.ActiveDatabase.Metadata.Query(area);
 
       string chartAreaText = string.Empty;
       string shapeText = string.Empty;

@@ -196,12 +196,12 @@ internal partial class EntryContainer : ThemedControl
     {
         // The list is cleared first, so a null catalog leaves it empty.
         selectionState.ClearItems();
-        if (AppContext2.woB.AsB == null)
+        if (AppContext2.ActiveDatabase.AsB == null)
         {
             return;
         }
         List<string> list = new List<string>();
-        foreach (KeyValuePair<string, ChartSettings> item in AppContext2.woB.AsB)
+        foreach (KeyValuePair<string, ChartSettings> item in AppContext2.ActiveDatabase.AsB)
         {
             // With a TelemetryBridge backend, entries without a description are left out.
             if (!(backend is TelemetryBridge) || !string.IsNullOrEmpty(item.Value.Description))
@@ -288,9 +288,9 @@ internal partial class EntryContainer : ThemedControl
         // y5A stays null when no chart is selected or the name is not in the catalog, and Record
         // then receives null.
         string text = (string)selectionState.DataSource;
-        if (!string.IsNullOrEmpty(text) && AppContext2.woB.AsB.ContainsKey(text))
+        if (!string.IsNullOrEmpty(text) && AppContext2.ActiveDatabase.AsB.ContainsKey(text))
         {
-            y5A = AppContext2.woB.AsB[text];
+            y5A = AppContext2.ActiveDatabase.AsB[text];
         }
         // The altitude is the current value plus the entered offset, rounded to a whole number.
         // For example, 1200.4 + 300 gives 1500.
@@ -375,12 +375,12 @@ internal partial class EntryContainer : ThemedControl
         // rebuild.
         string previousSelectedItem = (string)secondarySelection.DataSource;
         secondarySelection.ClearItems();
-        if (AppContext2.woB.AsB == null)
+        if (AppContext2.ActiveDatabase.AsB == null)
         {
             return;
         }
         List<string> list = new List<string>();
-        foreach (KeyValuePair<string, ChartSettings> item in AppContext2.woB.AsB)
+        foreach (KeyValuePair<string, ChartSettings> item in AppContext2.ActiveDatabase.AsB)
         {
             // Keys already in vAA are excluded, on top of the same description filter that
             // RefreshList applies.
@@ -408,7 +408,7 @@ internal partial class EntryContainer : ThemedControl
         if (secondarySelection.SelectedIndex > Module1.wp<int>(955080867u))
         {
             string key = (string)secondarySelection.DataSource;
-            ChartSettings y5A = AppContext2.woB.AsB[key];
+            ChartSettings y5A = AppContext2.ActiveDatabase.AsB[key];
             if (y5A.Thumbnail != null)
             {
                 // The toggle shows a new Bitmap built from the thumbnail, not the thumbnail object
@@ -435,7 +435,7 @@ internal partial class EntryContainer : ThemedControl
     private void OnRemoveClicked(object sender, EventArgs e)
     {
         string text = (string)secondarySelection.DataSource;
-        ChartSettings i2 = AppContext2.woB.AsB[text];
+        ChartSettings i2 = AppContext2.ActiveDatabase.AsB[text];
         backend.Attach(text, i2);
         controlHelper.SetItemState(removeButton, Module1.xf<int>(887652438u) != 0);
     }

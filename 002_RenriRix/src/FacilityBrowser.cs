@@ -196,7 +196,7 @@ internal partial class FacilityBrowser : ThemedControl
             // The last key is only restored if the current catalog still has it. A stale or null
             // key leaves the box empty.
             string lastKey = AppContext2.GlobalFlags.Current.LastFacilityKey;
-            if (lastKey != null && AppContext2.woB.Metadata.ItemsById.ContainsKey(lastKey))
+            if (lastKey != null && AppContext2.ActiveDatabase.Metadata.ItemsById.ContainsKey(lastKey))
             {
                 searchTextBox.Text = lastKey;
             }
@@ -269,7 +269,7 @@ internal partial class FacilityBrowser : ThemedControl
         archive = ServiceClient.GetInstance();
         archive.Reconnecting += UpdateAvailability;
         searchTextBox.Text = string.Empty;
-        searchTextBox.AllowedValues = AppContext2.woB.Metadata.ItemsById.Keys.ToList();
+        searchTextBox.AllowedValues = AppContext2.ActiveDatabase.Metadata.ItemsById.Keys.ToList();
     }
 
     /// <summary>
@@ -491,7 +491,7 @@ internal partial class FacilityBrowser : ThemedControl
     private bool TrySearch()
     {
         Facility facility = null;
-        Dictionary<string, Facility> facilities = AppContext2.woB.Metadata.ItemsById;
+        Dictionary<string, Facility> facilities = AppContext2.ActiveDatabase.Metadata.ItemsById;
         if (facilities.ContainsKey(searchTextBox.Text) && GeoHelper.CanBuildAt(facilities[searchTextBox.Text]))
         {
             facility = facilities[searchTextBox.Text];

@@ -718,7 +718,7 @@ internal class MapForm : ThemedControl
     }
 
     /// <summary>
-    /// Skipped until style and woB exist, and whenever ShiftCenterIntoBounds returns false. The
+    /// Skipped until style and ActiveDatabase exist, and whenever ShiftCenterIntoBounds returns false. The
     /// center is saved on every paint so MapForm_Load can restore it. lastPaintTime feeds the
     /// repaint throttle in Map_MouseMove.
     /// </summary>
@@ -728,7 +728,7 @@ internal class MapForm : ThemedControl
         {
             if (this.style == null)
                 return;
-            if (AppContext2.woB == null)
+            if (AppContext2.ActiveDatabase == null)
                 return;
 
             if (!this.map.ShiftCenterIntoBounds())
@@ -875,7 +875,7 @@ internal class MapForm : ThemedControl
     private void ShowContextMenu(System.Windows.Forms.MouseEventArgs e, SphericalGeoMath.GeoPoint point)
     {
         var area = this.GetHitArea(e);
-        var items = AppContext2.woB.Metadata.Query(area);
+        var items = AppContext2.ActiveDatabase.Metadata.Query(area);
         // hit only decides whether an info entry is offered. Each scan below stops at its first
         // visible match, and later scans are skipped once one is found.
         bool hit = Module1.xf<int>(887652438u) != 0;
@@ -1753,7 +1753,7 @@ internal class MapForm : ThemedControl
             text += description;
         }
         var center = new SphericalGeoMath.GeoPoint(area.Y + area.Height / Module1.xa<float>(1102357091u), area.X + area.Width / Module1.ws<float>(2068073443u));
-        var items = AppContext2.woB.Metadata.Query(area);
+        var items = AppContext2.ActiveDatabase.Metadata.Query(area);
         if (items.Count > Module1.xf<int>(887652438u))
         {
             if (this.renderer.IsTypeVisible(typeof(Facility), Module1.ws<int>(458507554u) != 0))

@@ -11,16 +11,16 @@ internal partial class ScheduleEditorForm : ThemedControl {
 		this.mainLayoutPanel.Controls.Clear();
 		this.mainLayoutPanel.ColumnStyles.Clear();
 		this.mainLayoutPanel.RowStyles.Clear();
-		if (AppContext2.woB.Layers != null) {
+		if (AppContext2.ActiveDatabase.Layers != null) {
 			// The tiles are copied into a separate list so entries can be removed below while the
 			// loop still walks the original Thumbnails collection.
-			List<Thumbnail> items = Enumerable.ToList<Thumbnail>(AppContext2.woB.Layers.ToArray());
+			List<Thumbnail> items = Enumerable.ToList<Thumbnail>(AppContext2.ActiveDatabase.Layers.ToArray());
 			// In remote mode, Scheduled mode or when the connection is a TelemetryBridge, only
 			// tiles whose Label is a key in connection.Headers stay. OnItemClick reads
 			// Headers[item.Label] in Scheduled mode, so this filter is what keeps that lookup from
 			// failing.
 			if (AppContext2.GlobalFlags.PB.IsNight || AppContext2.AppHub.Settings.Control.Mode == ModeOptions.ModeKind.Enabled || this.connection is TelemetryBridge) {
-				foreach (Thumbnail entry in AppContext2.woB.Layers) {
+				foreach (Thumbnail entry in AppContext2.ActiveDatabase.Layers) {
 					if (!this.connection.Headers.ContainsKey(entry.Label)) {
 						items.Remove(entry);
 					}
