@@ -41,7 +41,7 @@ public class ActionPanel : Panel
             caption = value;
             // Passes the caption on to the theme, which is created before any caption is set, so a
             // later assignment is the only way it reaches the theme.
-            theme.eq = caption;
+            theme.PanelHelpUrl = caption;
         }
     }
 

@@ -370,7 +370,7 @@ internal class WindowButtonPainter {
     /// <summary>
     /// ActionPanel's name for the text given as the second constructor argument.
     /// </summary>
-    public string eq
+    public string PanelHelpUrl
     {
         get { return HelpUrl; }
         set { HelpUrl = value; }
