@@ -1,8 +1,8 @@
 /// <summary>
 /// Written from its callers (declared nowhere in the first commit). CrashReporter reads which optional
 /// features are on, to name them in the crash report and to keep the dialog away under MultiCloud.
-/// PageSearchDialog (as QE) searches the catalog (Fo.eok) and the map's page groups (nX.WGb) and
-/// centres the main view (B9B) on the result picked.
+/// PageSearchDialog (as QE) searches the catalog (Options.eok) and the map's page groups (Map.WGb) and
+/// centres the main view (View) on the result picked.
 /// </summary>
 internal class AppConfig
 {
@@ -28,17 +28,17 @@ internal class AppConfig
     /// <summary>
     /// The stored options (PageSearchDialog reads the catalog from them).
     /// </summary>
-    public AppConfig.OptionSet Fo { get; } = new AppConfig.OptionSet();
+    public AppConfig.OptionSet Options { get; } = new AppConfig.OptionSet();
 
     /// <summary>
     /// The map data (PageSearchDialog runs its search over its page groups).
     /// </summary>
-    public AppConfig.MapData nX { get; } = new AppConfig.MapData();
+    public AppConfig.MapData Map { get; } = new AppConfig.MapData();
 
     /// <summary>
     /// The main view (PageSearchDialog centres it on a result and switches it to the map).
     /// </summary>
-    public AppConfig.MainView B9B { get; } = new AppConfig.MainView();
+    public AppConfig.MainView View { get; } = new AppConfig.MainView();
 
     /// <summary>
     /// The optional features; each is off until something turns it on.

@@ -28,7 +28,7 @@ public class PanelsTests : IDisposable
 		PageCatalog.QE.Entries = null;
 		RecentCatalog.QE.e2b = null;
 		CategoryCatalog.QE.e2b = null;
-		AppConfig.QE.nX.WGb.Groups.Clear();
+		AppConfig.QE.Map.WGb.Groups.Clear();
 		// Message boxes the search put up over the dialog.
 		foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
 			form.Close();
@@ -79,10 +79,10 @@ public class PanelsTests : IDisposable
 			Assert.True(Get<Button>(dialog, "btnGo").Enabled);
 			Assert.False(Get<Button>(dialog, "btnPoint").Enabled);
 			dialog.GetType().GetMethod("btnGo_Click", Flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
-			Assert.Equal(51.47, AppConfig.QE.B9B.Latitude, 6);
-			Assert.Equal(-0.45, AppConfig.QE.B9B.Longitude, 6);
-			Assert.Equal(12, AppConfig.QE.B9B.Zoom);
-			Assert.Equal(AviationModule.Map, AppConfig.QE.B9B.ActiveModule);
+			Assert.Equal(51.47, AppConfig.QE.View.Latitude, 6);
+			Assert.Equal(-0.45, AppConfig.QE.View.Longitude, 6);
+			Assert.Equal(12, AppConfig.QE.View.Zoom);
+			Assert.Equal(AviationModule.Map, AppConfig.QE.View.ActiveModule);
 			Assert.Equal(DialogResult.OK, dialog.DialogResult);
 		}
 	}
@@ -125,8 +125,8 @@ public class PanelsTests : IDisposable
 		var other = new PageGroup();
 		other.JJb.Add(new Airport { Name = "Funchal", Location = new PointF(-16.77f, 32.69f) });
 		other.JJb.Add(new Airport { Name = "Porto" });
-		AppConfig.QE.nX.WGb.Groups.Add(group);
-		AppConfig.QE.nX.WGb.Groups.Add(other);
+		AppConfig.QE.Map.WGb.Groups.Add(group);
+		AppConfig.QE.Map.WGb.Groups.Add(other);
 		using (var dialog = new PageSearchDialog { PreviewMode = true })
 		{
 			dialog.Show();
@@ -149,9 +149,9 @@ public class PanelsTests : IDisposable
 			dialog.GetType().GetMethod("btnPoint_Click", Flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
 			Assert.Equal("Faro", chosen.Name);
 			dialog.GetType().GetMethod("btnGo_Click", Flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
-			Assert.Equal(37.01, AppConfig.QE.B9B.Latitude, 2);
-			Assert.Equal(-7.97, AppConfig.QE.B9B.Longitude, 2);
-			Assert.Equal(13, AppConfig.QE.B9B.Zoom);
+			Assert.Equal(37.01, AppConfig.QE.View.Latitude, 2);
+			Assert.Equal(-7.97, AppConfig.QE.View.Longitude, 2);
+			Assert.Equal(13, AppConfig.QE.View.Zoom);
 		}
 	}
 
