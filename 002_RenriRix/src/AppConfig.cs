@@ -1,7 +1,7 @@
 /// <summary>
 /// Written from its callers (declared nowhere in the first commit). CrashReporter reads which optional
 /// features are on, to name them in the crash report and to keep the dialog away under MultiCloud.
-/// PageSearchDialog (as QE) searches the catalog (Options.eok) and the map's page groups (Map.WGb) and
+/// PageSearchDialog (as QE) searches the catalog (Options.Catalog) and the map's page groups (Map.Worker) and
 /// centres the main view (View) on the result picked.
 /// </summary>
 internal class AppConfig
@@ -52,7 +52,7 @@ internal class AppConfig
 
     internal class OptionSet
     {
-        public AppConfig.CatalogOptions eok { get; } = new AppConfig.CatalogOptions();
+        public AppConfig.CatalogOptions Catalog { get; } = new AppConfig.CatalogOptions();
     }
 
     internal class CatalogOptions
@@ -60,12 +60,12 @@ internal class AppConfig
         /// <summary>
         /// The catalog's entries; empty until some are added.
         /// </summary>
-        public System.Collections.Generic.List<CatalogEntry> g0B { get; } = new System.Collections.Generic.List<CatalogEntry>();
+        public System.Collections.Generic.List<CatalogEntry> Entries { get; } = new System.Collections.Generic.List<CatalogEntry>();
     }
 
     internal class MapData
     {
-        public Worker WGb { get; } = new Worker();
+        public Worker Worker { get; } = new Worker();
     }
 
     /// <summary>
@@ -84,7 +84,7 @@ internal class AppConfig
         /// <summary>
         /// Centres the view on latitude, longitude at zoom.
         /// </summary>
-        public void JZ(double latitude, double longitude, int zoom)
+        public void CenterOn(double latitude, double longitude, int zoom)
         {
             Latitude = latitude;
             Longitude = longitude;
@@ -94,7 +94,7 @@ internal class AppConfig
         /// <summary>
         /// Switches the view to module.
         /// </summary>
-        public void aRD(AviationModule module)
+        public void ShowModule(AviationModule module)
         {
             ActiveModule = module;
         }

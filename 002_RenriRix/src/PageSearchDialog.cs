@@ -189,7 +189,7 @@ internal class PageSearchDialog : FormBase
         }
         else if (optCatalog.Checked)
         {
-            foreach (CatalogEntry entry in settings.Options.eok.g0B)
+            foreach (CatalogEntry entry in settings.Options.Catalog.Entries)
             {
                 if (entry.Name.ToLower().StartsWith(prefix))
                 {
@@ -259,7 +259,7 @@ internal class PageSearchDialog : FormBase
             // The search runs by handing each page group to the worker queue. The results,
             // matched-entry list and limit flag are passed by reference so every group adds to the
             // same lists.
-            settings.Map.WGb.QI(new Worker.WorkItem(delegate (PageGroup group)
+            settings.Map.Worker.QI(new Worker.WorkItem(delegate (PageGroup group)
             {
                 SearchGroup(group, targetType, prefix, matchKind, ref results, ref matchedEntries, ref limitReached);
             }));
@@ -434,22 +434,22 @@ internal class PageSearchDialog : FormBase
         {
             // The point's position is converted to a PointF whose Y is passed first, then X.
             PointF pt = point.Location;
-            settings.View.JZ(pt.Y, pt.X, 13);
+            settings.View.CenterOn(pt.Y, pt.X, 13);
         }
         else if (item.Payload is ElementItem element)
         {
             // An element is centred on a point computed from its two corner positions, at zoom 12.
             // Points use zoom 13.
             SphericalGeoMath.GeoPoint center = SphericalGeoMath.MidPoint(element.Pkb.Latitude, element.Pkb.Longitude, element.CGe.Latitude, element.CGe.Longitude);
-            settings.View.JZ(center.Latitude, center.Longitude, 12);
+            settings.View.CenterOn(center.Latitude, center.Longitude, 12);
         }
         else if (item.Payload is SourceEntry entry)
         {
-            settings.View.JZ(entry.Latitude, entry.Longitude, 12);
+            settings.View.CenterOn(entry.Latitude, entry.Longitude, 12);
         }
 
         // Switches the main view to the map before closing, so the centred position is visible.
-        settings.View.aRD(AviationModule.Map);
+        settings.View.ShowModule(AviationModule.Map);
 
         CloseWithResult(DialogResult.OK);
     }

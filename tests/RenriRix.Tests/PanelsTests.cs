@@ -28,7 +28,7 @@ public class PanelsTests : IDisposable
 		PageCatalog.QE.Entries = null;
 		RecentCatalog.QE.e2b = null;
 		CategoryCatalog.QE.e2b = null;
-		AppConfig.QE.Map.WGb.Groups.Clear();
+		AppConfig.QE.Map.Worker.Groups.Clear();
 		// Message boxes the search put up over the dialog.
 		foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
 			form.Close();
@@ -125,8 +125,8 @@ public class PanelsTests : IDisposable
 		var other = new PageGroup();
 		other.JJb.Add(new Airport { Name = "Funchal", Location = new PointF(-16.77f, 32.69f) });
 		other.JJb.Add(new Airport { Name = "Porto" });
-		AppConfig.QE.Map.WGb.Groups.Add(group);
-		AppConfig.QE.Map.WGb.Groups.Add(other);
+		AppConfig.QE.Map.Worker.Groups.Add(group);
+		AppConfig.QE.Map.Worker.Groups.Add(other);
 		using (var dialog = new PageSearchDialog { PreviewMode = true })
 		{
 			dialog.Show();
