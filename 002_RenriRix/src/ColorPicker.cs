@@ -160,15 +160,15 @@ public class ColorPicker : UserControl
 		// A focused box is skipped so text being typed is not overwritten.
 		if(!hueTextBox.Focused)
 		{
-            hueTextBox.Text = Formatter.FormatArea(colorWheel.ColorState.fke, 0, false);
+            hueTextBox.Text = Formatter.FormatArea(colorWheel.ColorState.Hue, 0, false);
 		}
 		if(!saturationTextBox.Focused)
 		{
-            saturationTextBox.Text = Formatter.FormatEnergy(colorWheel.ColorState.aHD * 100.0, 0, false);
+            saturationTextBox.Text = Formatter.FormatEnergy(colorWheel.ColorState.Saturation * 100.0, 0, false);
 		}
 		if(!luminosityTextBox.Focused)
 		{
-			luminosityTextBox.Text = Formatter.FormatEnergy(colorWheel.ColorState.CeD * 100.0, 0, false);
+			luminosityTextBox.Text = Formatter.FormatEnergy(colorWheel.ColorState.Brightness * 100.0, 0, false);
 		}
 		if(!redTextBox.Focused)
 		{
@@ -212,7 +212,7 @@ public class ColorPicker : UserControl
         double luminosity = Formatter.ParseEnergy(luminosityTextBox.Text) / 100.0;
         var hsl = new HuePoint(hue, saturation, luminosity);
 
-        var rgb = hsl.UkB;
+        var rgb = hsl.RgbColor;
 		var colorWithOpacity = Color.FromArgb((int)Math.Round(opacity * 255f), rgb.R, rgb.G, rgb.B);
 
 		SelectedColor = colorWithOpacity;

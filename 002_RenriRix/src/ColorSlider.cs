@@ -18,15 +18,15 @@ internal class ColorSlider : BrightnessBar {
 		// The early return on an equal value stops the repaint. It also ends the reassignment made
 		// from SetBarValue(float).
 		set {
-			if (HuePoint.iR(this.selection, value)) {
+			if (HuePoint.AreEqual(this.selection, value)) {
 				return;
 			}
 			this.selection = value;
 			// Brightness is forced to the unit value only for the tint color. The stored selection
 			// keeps its own brightness.
-			value.CeD = ColorWheel.UnitValue;
-			base.TintColor = Color.FromArgb(Module1.pn<int>(964393476u), value.UkB);
-			this.BarValue = (float)this.selection.CeD;
+			value.Brightness = ColorWheel.UnitValue;
+			base.TintColor = Color.FromArgb(Module1.pn<int>(964393476u), value.RgbColor);
+			this.BarValue = (float)this.selection.Brightness;
 			this.Refresh();
 		}
 	}
@@ -46,7 +46,7 @@ internal class ColorSlider : BrightnessBar {
 	protected override void SetBarValue(PointF value) {
 		this.raiseValueChanged = Module1.pj<int>(2365775144u) != 0;
 		base.SetBarValue(value);
-		this.selection.CeD = this.BarValue;
+		this.selection.Brightness = this.BarValue;
 		this.raiseValueChanged = Module1.pj<int>(345816674u) != 0;
 		this.ValueChanged?.Invoke(this, new EventArgs());
 		this.Refresh();
@@ -59,7 +59,7 @@ internal class ColorSlider : BrightnessBar {
 	protected override void SetBarValue(float value) {
 		this.raiseValueChanged = Module1.pe<int>(3704882161u) != 0;
 		base.SetBarValue(value);
-		this.selection.CeD = value / Module1.pj<float>(1992281894u);
+		this.selection.Brightness = value / Module1.pj<float>(1992281894u);
 		this.Selection = this.selection;
 		this.raiseValueChanged = Module1.pe<int>(1969194367u) != 0;
 		this.ValueChanged?.Invoke(this, new EventArgs());

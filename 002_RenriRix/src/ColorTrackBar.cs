@@ -17,14 +17,14 @@ internal class ColorTrackBar : BrightnessBar
 		set
 		{
 			// Setting an equal value returns early, so no repaint happens.
-			if (HuePoint.iR(trackValue, value))
+			if (HuePoint.AreEqual(trackValue, value))
 			{
 				return;
 			}
 			trackValue = value;
-			value.CeD = Module1.sv<double>(2464249317u);
-			TintColor = System.Drawing.Color.FromArgb(Module1.sn<int>(3250331449u), value.UkB);
-			BarValue = (float)trackValue.CeD;
+			value.Brightness = Module1.sv<double>(2464249317u);
+			TintColor = System.Drawing.Color.FromArgb(Module1.sn<int>(3250331449u), value.RgbColor);
+			BarValue = (float)trackValue.Brightness;
 			Refresh();
 		}
 	}
@@ -55,7 +55,7 @@ internal class ColorTrackBar : BrightnessBar
 		// below.
 		raiseValueChanged = Module1.sv<int>(3082823496u) != 0;
 		base.SetBarValue(point);
-		trackValue.CeD = BarValue;
+		trackValue.Brightness = BarValue;
 		raiseValueChanged = Module1.sv<int>(3794777733u) != 0;
 		this.ValueChanged?.Invoke(this, System.EventArgs.Empty);
 		Refresh();
@@ -65,7 +65,7 @@ internal class ColorTrackBar : BrightnessBar
 	{
 		raiseValueChanged = Module1.sv<int>(3082823496u) != 0;
 		base.SetBarValue(position);
-		trackValue.CeD = position / Module1.sx<float>(2133209015u);
+		trackValue.Brightness = position / Module1.sx<float>(2133209015u);
 		// Going through the setter refreshes the colour and repaint from the new position.
 		Value = trackValue;
 		raiseValueChanged = Module1.sl<int>(965764211u) != 0;

@@ -120,7 +120,7 @@ internal class ColorWheel : Control {
 	/// </summary>
 	protected override bool ProcessDialogKey(Keys keyData) {
 		HuePoint point = this.Selection;
-		double value = point.fke;
+		double value = point.Hue;
 		int num = Module1.pj<int>(345816674u);
 		if ((keyData & (Keys)Module1.pj<int>(655979613u)) == (Keys)Module1.pf<int>(2437603018u)) {
 			num = Module1.pe<int>(1094734653u);
@@ -139,8 +139,8 @@ internal class ColorWheel : Control {
 		}
 		// The key counts as handled only when the hue actually changed; otherwise base dialog-key
 		// handling still runs.
-		if (value != point.fke) {
-			point.fke = value;
+		if (value != point.Hue) {
+			point.Hue = value;
 			this.Selection = point;
 			return Module1.pf<int>(12216573u) != 0;
 		}
@@ -165,10 +165,10 @@ internal class ColorWheel : Control {
 	private RectangleF ThumbBounds {
 		get {
 			HuePoint point = this.Selection;
-			double f = point.fke * Module1.pj<double>(3282093747u) / Module1.pn<double>(264254717u);
+			double f = point.Hue * Module1.pj<double>(3282093747u) / Module1.pn<double>(264254717u);
 			PointF pointF = GraphicsHelpers.CenterPoint(this.WheelBounds);
 			double radius = this.GetRadius(this.WheelBounds);
-			radius *= point.aHD;
+			radius *= point.Saturation;
 			double x = pointF.X + Math.Cos(f) * radius;
 			double y = pointF.Y - Math.Sin(f) * radius;
 			Rectangle bounds = new Rectangle(new Point((int)x, (int)y),
@@ -220,7 +220,7 @@ internal class ColorWheel : Control {
 			double num4 = pointF.Y - Math.Sin(f) * num;
 			this.points.Add(new PointF((float)num3, (float)num4));
 			HuePoint huePoint = new HuePoint(num2, Module1.pf<double>(3116230953u), ColorWheel.UnitValue);
-			this.colors.Add(huePoint.UkB);
+			this.colors.Add(huePoint.RgbColor);
 			num2 += Module1.pe<double>(3896003005u);
 		}
 	}
@@ -256,6 +256,6 @@ internal class ColorWheel : Control {
 		if (point.Y > pointF.Y) {
 			num3 = Module1.pk<double>(2686673320u) - num3;
 		}
-		this.Selection = new HuePoint(num3, num5, this.Selection.CeD);
+		this.Selection = new HuePoint(num3, num5, this.Selection.Brightness);
 	}
 }

@@ -38,12 +38,12 @@ public class ColorWheelPicker : UserControl
 
     public Color SelectedColor
     {
-        get { return colorState.UkB; }
+        get { return colorState.RgbColor; }
         set
         {
             // Compares ARGB values so that setting an equal colour does not reset HSV state, such
             // as hue at zero saturation, through a round trip.
-            if (colorState.UkB.ToArgb() != value.ToArgb())
+            if (colorState.RgbColor.ToArgb() != value.ToArgb())
                 ColorState = new HuePoint(value);
         }
     }
@@ -69,15 +69,15 @@ public class ColorWheelPicker : UserControl
     {
         // Only brightness is taken from the slider; hue and saturation stay as they were in
         // colorState.
-        colorState.CeD = slider.Selection.CeD;
+        colorState.Brightness = slider.Selection.Brightness;
         wheel.Selection = colorState;
         ColorChanged?.Invoke(this, EventArgs.Empty);
     }
     private void OnWheelChanged(object sender, EventArgs e)
     {
         // Only hue and saturation are copied, so the brightness set through the slider is kept.
-        colorState.fke = wheel.Selection.fke;
-        colorState.aHD = wheel.Selection.aHD;
+        colorState.Hue = wheel.Selection.Hue;
+        colorState.Saturation = wheel.Selection.Saturation;
         slider.Selection = colorState;
         ColorChanged?.Invoke(this, EventArgs.Empty);
     }

@@ -8,38 +8,38 @@ using System.Drawing;
 /// </summary>
 public struct HuePoint {
 	public HuePoint(double hue, double saturation, double brightness) {
-		this.fke = hue;
-		this.aHD = saturation;
-		this.CeD = brightness;
+		this.Hue = hue;
+		this.Saturation = saturation;
+		this.Brightness = brightness;
 	}
 
 	/// <summary>Splits an RGB colour into hue, saturation and brightness; alpha is dropped.</summary>
 	public HuePoint(Color color) {
 		int max = Math.Max(color.R, Math.Max(color.G, color.B));
 		int min = Math.Min(color.R, Math.Min(color.G, color.B));
-		this.fke = color.GetHue();
-		this.aHD = max == 0 ? 0.0 : (max - min) / (double)max;
-		this.CeD = max / 255.0;
+		this.Hue = color.GetHue();
+		this.Saturation = max == 0 ? 0.0 : (max - min) / (double)max;
+		this.Brightness = max / 255.0;
 	}
 
 	/// <summary>Hue in degrees.</summary>
-	public double fke { get; set; }
+	public double Hue { get; set; }
 
 	/// <summary>Saturation, 0 (grey) to 1 (full colour).</summary>
-	public double aHD { get; set; }
+	public double Saturation { get; set; }
 
 	/// <summary>Brightness, 0 (black) to 1.</summary>
-	public double CeD { get; set; }
+	public double Brightness { get; set; }
 
 	/// <summary>
 	/// The opaque RGB colour. Saturation and brightness are clamped to 0..1 and the hue is taken
 	/// modulo 360, so a pick just outside the wheel still gives a valid colour.
 	/// </summary>
-	public Color UkB {
+	public Color RgbColor {
 		get {
-			double s = Math.Max(0.0, Math.Min(1.0, this.aHD));
-			double v = Math.Max(0.0, Math.Min(1.0, this.CeD));
-			double h = this.fke % 360.0;
+			double s = Math.Max(0.0, Math.Min(1.0, this.Saturation));
+			double v = Math.Max(0.0, Math.Min(1.0, this.Brightness));
+			double h = this.Hue % 360.0;
 			if (h < 0) {
 				h += 360.0;
 			}
@@ -63,7 +63,7 @@ public struct HuePoint {
 	}
 
 	/// <summary>True when the two values hold the same hue, saturation and brightness.</summary>
-	public static bool iR(HuePoint a, HuePoint b) {
-		return a.fke == b.fke && a.aHD == b.aHD && a.CeD == b.CeD;
+	public static bool AreEqual(HuePoint a, HuePoint b) {
+		return a.Hue == b.Hue && a.Saturation == b.Saturation && a.Brightness == b.Brightness;
 	}
 }

@@ -73,22 +73,22 @@ public class ColourPickerTests
 			// The wheel picks with the button its handler is written for.
 			Press(wheel, (MouseButtons)Module1.pf<int>(47499928u), 10, 80);
 			HuePoint picked = wheel.Selection;
-			Assert.NotEqual(Color.Blue.ToArgb(), picked.UkB.ToArgb());
-			Assert.Equal(1.0, picked.CeD); // the wheel keeps the brightness
+			Assert.NotEqual(Color.Blue.ToArgb(), picked.RgbColor.ToArgb());
+			Assert.Equal(1.0, picked.Brightness); // the wheel keeps the brightness
 
 			// The brightness slider stands upright: a quarter of the way up its bar gives 0.25.
 			RectangleF bar = new RectangleF(slider.BarPadding.Left, slider.BarPadding.Top, slider.Width - slider.BarPadding.Horizontal, slider.Height - slider.BarPadding.Vertical);
 			Press(slider, MouseButtons.Left, (int)bar.X + 5, (int)(bar.Bottom - bar.Height / 4));
 			Assert.Equal(0.25, slider.BarValue, 2);
-			Assert.Equal(slider.BarValue, (float)wheel.Selection.CeD);
-			Assert.Equal(picked.fke, wheel.Selection.fke);
+			Assert.Equal(slider.BarValue, (float)wheel.Selection.Brightness);
+			Assert.Equal(picked.Hue, wheel.Selection.Hue);
 
 			// The opacity bar lies flat: the pick's share of its width becomes the alpha.
 			Press(opacity, MouseButtons.Left, opacity.BarPadding.Left + 40, 5);
 			float share = 40f / (opacity.Width - opacity.BarPadding.Horizontal);
 			Assert.Equal(share, opacity.BarValue, 3);
 
-			Color expected = Color.FromArgb((int)Math.Round(255 * share), new HuePoint(picked.fke, picked.aHD, slider.BarValue).UkB);
+			Color expected = Color.FromArgb((int)Math.Round(255 * share), new HuePoint(picked.Hue, picked.Saturation, slider.BarValue).RgbColor);
 			Assert.Equal(expected, PressOk(dialog));
 		}
 	}
@@ -106,7 +106,7 @@ public class ColourPickerTests
 			// Outside the wheel's client area, and with another button: ignored.
 			Press(wheel, (MouseButtons)Module1.pf<int>(47499928u), wheel.Width + 5, 3);
 			Press(wheel, MouseButtons.Middle, 10, 10);
-			Assert.True(HuePoint.iR(before, wheel.Selection));
+			Assert.True(HuePoint.AreEqual(before, wheel.Selection));
 
 			// Above the top of the slider's bar: full brightness, not more.
 			Press(slider, MouseButtons.Left, slider.BarPadding.Left + 2, 0);
