@@ -14,7 +14,7 @@ internal static class DisplayFormatter
     public static string DescribeElement(ElementItem element)
     {
         SphericalGeoMath.GeoPoint center = SphericalGeoMath.MidPoint(element.Pkb.Latitude, element.Pkb.Longitude, element.CGe.Latitude, element.CGe.Longitude);
-        return Describe(element.Cb, center.Latitude, center.Longitude);
+        return Describe(element.Name, center.Latitude, center.Longitude);
     }
 
     public static string DescribeEntry(SourceEntry entry)

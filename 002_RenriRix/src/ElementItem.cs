@@ -14,9 +14,9 @@ internal class ElementItem
         Low
     }
 
-    public string Cb { get; set; }
+    public string Name { get; set; }
 
-    public MatchKind dx { get; set; }
+    public MatchKind Level { get; set; }
 
     public SphericalGeoMath.GeoPoint Pkb { get; set; }
 

@@ -68,7 +68,7 @@ internal class PageSearchDialog : FormBase
             }
             else if (Payload is ElementItem element)
             {
-                return element.Cb;
+                return element.Name;
             }
             else if (Payload is SourceEntry entry)
             {
@@ -323,9 +323,9 @@ internal class PageSearchDialog : FormBase
                         {
                             // A requested kind of Both accepts every element. An element whose own
                             // kind is Both matches either High or Low.
-                            if (matchKind == ElementItem.MatchKind.Both || element.dx == ElementItem.MatchKind.Both || element.dx == matchKind)
+                            if (matchKind == ElementItem.MatchKind.Both || element.Level == ElementItem.MatchKind.Both || element.Level == matchKind)
                             {
-                                if (element.Cb.ToLower().StartsWith(prefix))
+                                if (element.Name.ToLower().StartsWith(prefix))
                                 {
                                     results.Add(new ResultItem(element));
                                     matchedEntries.Add(element);
