@@ -6,5 +6,5 @@ using System.Collections.Generic;
 /// </summary>
 internal class PageGroup
 {
-    public List<AirportBase> JJb { get; } = new List<AirportBase>();
+    public List<AirportBase> MapObjects { get; } = new List<AirportBase>();
 }

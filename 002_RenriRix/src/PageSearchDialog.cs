@@ -300,7 +300,7 @@ internal class PageSearchDialog : FormBase
             limitReached = true;
             return;
         }
-        foreach (AirportBase item in group.JJb)
+        foreach (AirportBase item in group.MapObjects)
         {
             // The type must match exactly, so subclasses of the target type are skipped.
             if (item.GetType() != targetType)

@@ -120,11 +120,11 @@ public class PanelsTests : IDisposable
 	public void MapObjectSearchKeepsTheExactKindAndGoCentresOnThePointAtCloserZoom()
 	{
 		var group = new PageGroup();
-		group.JJb.Add(new Airport { Name = "Faro", Location = new PointF(-7.97f, 37.01f) });
-		group.JJb.Add(new MapWarning { Name = "Fire zone" });
+		group.MapObjects.Add(new Airport { Name = "Faro", Location = new PointF(-7.97f, 37.01f) });
+		group.MapObjects.Add(new MapWarning { Name = "Fire zone" });
 		var other = new PageGroup();
-		other.JJb.Add(new Airport { Name = "Funchal", Location = new PointF(-16.77f, 32.69f) });
-		other.JJb.Add(new Airport { Name = "Porto" });
+		other.MapObjects.Add(new Airport { Name = "Funchal", Location = new PointF(-16.77f, 32.69f) });
+		other.MapObjects.Add(new Airport { Name = "Porto" });
 		AppConfig.QE.Map.Worker.Groups.Add(group);
 		AppConfig.QE.Map.Worker.Groups.Add(other);
 		using (var dialog = new PageSearchDialog { PreviewMode = true })
