@@ -135,7 +135,7 @@ partial class ScreenStreamServer {
 				client.SendTimeout = Module1.wr<int>(3569135111u);
 
 				// Thread - socket reader
-				Thread readerThread = new Thread(r4A);
+				Thread readerThread = new Thread(ReadFromClient);
 				// These threads are foreground threads, so they keep the process alive until they
 				// exit.
 				readerThread.Start();
@@ -175,7 +175,7 @@ partial class ScreenStreamServer {
 	 * reader of the other version of this server (this version's reader is not in the tree): each
 	 * command is framed by ';' and CR, its fields split by ';' (version;command;x;y;scale).
 	 */
-	private void r4A() {
+	private void ReadFromClient() {
 		logger.Debug("ReadFromClient");
 		try {
 			byte[] pending = new byte[0];
