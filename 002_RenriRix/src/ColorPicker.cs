@@ -69,7 +69,7 @@ public class ColorPicker : UserControl
 		// Hook into theme changes.
 		try
 		{
-			appContext.Simulation.ahC += ApplyTheme;
+			appContext.Simulation.DisplayModeChanged += ApplyTheme;
 			// Applied once so the current theme shows immediately. On failure the designer colours
 			// stay.
 			ApplyTheme();

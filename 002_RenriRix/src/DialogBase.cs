@@ -275,7 +275,7 @@ internal class DialogBase : UserControl
     {
         if (!this.designMode)
         {
-            this.appContext.Simulation.Iyd();
+            this.appContext.Simulation.RaiseDialogLoaded();
         }
 
         // Caption mouse handlers are attached only if the caption is shown at load time. Changing

@@ -1652,7 +1652,7 @@ internal partial class EntryContainer : ThemedControl
 			AppContext2.AppHub.CID += RefreshLiveValues;
 			AppContext2.AppHub.sEB += OnRefreshRequested;
 			AppContext2.AppHub.BRA += OnReloadRequested;
-			AppContext2.AppHub.ydA += OnFieldsChanged;
+			AppContext2.AppHub.ColorSchemeChanged += OnFieldsChanged;
 			AppContext2.AppHub.foA += OnSelectionChangedA;
 			AppContext2.AppHub.fDB += OnViewChangedB;
 			AppContext2.AppHub.bwB += OnLayoutChangedC;

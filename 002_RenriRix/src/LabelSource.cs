@@ -2,7 +2,7 @@ using AqlaSerializer;
 
 /// <summary>
 /// Written from its callers (declared nowhere in the first commit).
-/// A pressure setting: the one a session started with (SimulationHub.EtA, saved on closing) and the
+/// A pressure setting: the one a session started with (SimulationHub.InitialPressure, saved on closing) and the
 /// standard ones the main window compares a new simulator setting with.
 /// </summary>
 [SerializableType(ImplicitFields = ImplicitFieldsMode.None)]

@@ -125,13 +125,13 @@ internal class MainForm : Form
             this.context.Simulation.mbb += this.OnBlockedChanged;
             this.context.Simulation.ModuleAdded += this.OnFormatRequested;
             this.context.Simulation.nDB += this.OnLicenseChanged;
-            this.context.Simulation.wNB += this.ApplyTopMost;
-            this.context.Simulation.eNb += this.OnInfoVisibilityChanged;
+            this.context.Simulation.TopMostChanged += this.ApplyTopMost;
+            this.context.Simulation.InfoVisibilityChanged += this.OnInfoVisibilityChanged;
             this.context.Simulation.esg += this.OnScreenChanged;
             this.context.Simulation.ColorsChanged += this.OnColorsChanged;
             this.context.Simulation.PositionReset += this.MoveToOrigin;
             this.context.Simulation.SizeReset += this.ResetSize;
-            this.context.Simulation.sAB += this.OnButtonsChanged;
+            this.context.Simulation.PageButtonsChanged += this.OnButtonsChanged;
 
             this.AttachDataSource();
             this.UpdateInfoLabels();
@@ -507,7 +507,7 @@ internal class MainForm : Form
 
         // dnd is saved before the early return, so it is written even when StateFile.SaveState is
         // skipped.
-        this.context.Storage.dnd = this.context.Simulation.EtA;
+        this.context.Storage.dnd = this.context.Simulation.InitialPressure;
 
         // When OFA is set and either ARD is 3 or UlB is 3 or 4, closing does not save state.
         if (this.context.Simulation.OFA)
@@ -594,11 +594,11 @@ internal class MainForm : Form
         }
         this.log.Debug("Calling SimVarChanged()");
 
-        // The warning appears only when the pressure differs from EtA.B6C; the text then says
+        // The warning appears only when the pressure differs from InitialPressure.B6C; the text then says
         // whether the new value matches one of the CwA presets.
-        if (this.dataSource.WN != this.context.Simulation.EtA.B6C)
+        if (this.dataSource.WN != this.context.Simulation.InitialPressure.B6C)
         {
-            this.log.Debug("Pressure change: {0} to {1} initial {2}", EnumLabels.PressureForLog(this.dataSource.WN), EnumLabels.PressureForLog(this.dataSource.WN), this.context.Simulation.EtA.B6C);
+            this.log.Debug("Pressure change: {0} to {1} initial {2}", EnumLabels.PressureForLog(this.dataSource.WN), EnumLabels.PressureForLog(this.dataSource.WN), this.context.Simulation.InitialPressure.B6C);
 
             var find = false;
             foreach (LabelSource fact1 in this.context.Storage.CwA)
@@ -620,7 +620,7 @@ internal class MainForm : Form
                 msg = "Beware to use different QNH settings than the standard.";
             }
 
-            this.dialogs.ShowMessage(this, string.Format("New QNH is {0} vs {1}, the initial value" + Environment.NewLine + "If it is an update send from simconnect aircraft variable" + Environment.NewLine + Module.um<string>(618349714u) + Environment.NewLine + "Click cancel to reject update." + Environment.NewLine + Environment.NewLine + msg, EnumLabels.PressureWithUnit(this.dataSource.WN), EnumLabels.PressureWithUnit(this.context.Simulation.EtA.B6C)), "QNH change detected", AlertKind.Notice, AlertStyle.Warning, null);
+            this.dialogs.ShowMessage(this, string.Format("New QNH is {0} vs {1}, the initial value" + Environment.NewLine + "If it is an update send from simconnect aircraft variable" + Environment.NewLine + Module.um<string>(618349714u) + Environment.NewLine + "Click cancel to reject update." + Environment.NewLine + Environment.NewLine + msg, EnumLabels.PressureWithUnit(this.dataSource.WN), EnumLabels.PressureWithUnit(this.context.Simulation.InitialPressure.B6C)), "QNH change detected", AlertKind.Notice, AlertStyle.Warning, null);
         }
     }
 

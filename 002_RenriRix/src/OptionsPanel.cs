@@ -72,7 +72,7 @@ class OptionsPanel : UserControl
             // neither write the settings back nor refresh.
             largeCheckBox.Checked = appContext.Storage.PB.HasFog;
             instructorCheckBox.Checked = appContext.Storage.PB.HasRain;
-            appContext.Simulation.ahC += ApplyTheme;
+            appContext.Simulation.DisplayModeChanged += ApplyTheme;
             ApplyTheme();
             // This is set last, so if loading throws, the toggles never save to the settings.
             loaded = true;

@@ -26,7 +26,7 @@ internal class SimulationHub
         // with N1 gives "1234.5" in any locale.
         NumberFormat = new NumberFormatInfo { NumberDecimalSeparator = ".", NumberGroupSeparator = string.Empty };
         // Never null: the main window compares every new pressure setting with it.
-        EtA = new LabelSource();
+        InitialPressure = new LabelSource();
     }
 
     public void StartTimers()
@@ -549,11 +549,11 @@ internal class SimulationHub
     }
 
     /// <summary>
-    /// DialogBase calls Iyd when a dialog loads outside the designer.
+    /// DialogBase calls RaiseDialogLoaded when a dialog loads outside the designer.
     /// </summary>
     public event Action DialogLoaded;
 
-    public void Iyd()
+    public void RaiseDialogLoaded()
     {
         DialogLoaded?.Invoke();
     }
@@ -578,9 +578,9 @@ internal class SimulationHub
     // PageEditorForm's name for the session's replacement; what raises it is not in the tree.
     public event Action SessionChanged;
 
-    public event Action ahC;
+    public event Action DisplayModeChanged;
 
-    public event Action ydA;
+    public event Action ColorSchemeChanged;
 
     public bool nM { get; set; }
 
@@ -746,12 +746,12 @@ internal class SimulationHub
     /// <summary>
     /// The TopMost setting changed.
     /// </summary>
-    public event Action wNB;
+    public event Action TopMostChanged;
 
     /// <summary>
     /// The setting that shows the main window's info labels changed.
     /// </summary>
-    public event Action eNb;
+    public event Action InfoVisibilityChanged;
 
     /// <summary>
     /// The screen setup changed; windows recompute their maximized bounds.
@@ -761,18 +761,18 @@ internal class SimulationHub
     /// <summary>
     /// The page buttons setting changed; the main window rebuilds its button bar.
     /// </summary>
-    public event Action sAB;
+    public event Action PageButtonsChanged;
 
     /// <summary>
     /// The state the tool windows' buttons depend on changed; they refresh them.
     /// </summary>
-    public event Action eQA;
+    public event Action ButtonStateChanged;
 
     /// <summary>
     /// The pressure setting the session started with; the main window warns when the simulator's
     /// setting moves away from it and saves it on closing.
     /// </summary>
-    public LabelSource EtA { get; set; }
+    public LabelSource InitialPressure { get; set; }
 
     /// <summary>
     /// With a Team plan or an Enterprise/Perpetual licence, this keeps the main window from saving

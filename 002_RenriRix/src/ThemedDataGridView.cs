@@ -84,8 +84,8 @@ public class ThemedDataGridView : System.Windows.Forms.DataGridView
         }
         // Colours are applied only when one of these events fires. The constructor never calls
         // ApplyColors.
-        appContext.Simulation.ahC += new System.Action(OnDisplayModeChanged);
-        appContext.Simulation.ydA += new System.Action(OnColorSchemeChanged);
+        appContext.Simulation.DisplayModeChanged += new System.Action(OnDisplayModeChanged);
+        appContext.Simulation.ColorSchemeChanged += new System.Action(OnColorSchemeChanged);
     }
     private void OnDisplayModeChanged()
     {
@@ -137,8 +137,8 @@ public class ThemedDataGridView : System.Windows.Forms.DataGridView
     {
         if (disposing && !isDesignMode)
         {
-            appContext.Simulation.ahC -= new System.Action(OnDisplayModeChanged);
-            appContext.Simulation.ydA -= new System.Action(OnColorSchemeChanged);
+            appContext.Simulation.DisplayModeChanged -= new System.Action(OnDisplayModeChanged);
+            appContext.Simulation.ColorSchemeChanged -= new System.Action(OnColorSchemeChanged);
         }
         if (disposing && components != null)
         {

@@ -26,8 +26,8 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
     {
         if (disposing && !isDesignMode)
         {
-            appContext.Simulation.ahC -= new System.Action(OnDisplayModeChanged);
-            appContext.Simulation.ydA -= new System.Action(OnColorSchemeChanged);
+            appContext.Simulation.DisplayModeChanged -= new System.Action(OnDisplayModeChanged);
+            appContext.Simulation.ColorSchemeChanged -= new System.Action(OnColorSchemeChanged);
         }
         if (disposing && components != null)
         {
@@ -63,8 +63,8 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
         {
             return;
         }
-        appContext.Simulation.ahC += new System.Action(OnDisplayModeChanged);
-        appContext.Simulation.ydA += new System.Action(OnColorSchemeChanged);
+        appContext.Simulation.DisplayModeChanged += new System.Action(OnDisplayModeChanged);
+        appContext.Simulation.ColorSchemeChanged += new System.Action(OnColorSchemeChanged);
     }
     private void OnDisplayModeChanged()
     {

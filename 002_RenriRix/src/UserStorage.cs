@@ -1393,7 +1393,7 @@ internal class UserStorage
     public TitleSourceSettings hTb { get; set; } = new TitleSourceSettings();
 
     /// <summary>
-    /// The pressure setting the last session started with (SimulationHub.EtA, saved on closing).
+    /// The pressure setting the last session started with (SimulationHub.InitialPressure, saved on closing).
     /// </summary>
     [SerializableMember(1317, ValueFormat.NotSpecified)]
     public LabelSource dnd { get; set; }

@@ -272,7 +272,7 @@ internal class ValueEditorForm : DialogBase
             // Keeps unit labels and colours in step with application-wide changes while the dialog
             // is open.
             _appContext.Simulation.UnitsChanged += new Action(OnUnitsChanged);
-            _appContext.Simulation.ahC += new Action(ApplyColors);
+            _appContext.Simulation.DisplayModeChanged += new Action(ApplyColors);
 
             // Colours and unit texts are set before the first layout and paint.
             ApplyColors();
@@ -726,7 +726,7 @@ internal class ValueEditorForm : DialogBase
         if (disposing)
         {
             _appContext.Simulation.UnitsChanged -= new Action(OnUnitsChanged);
-            _appContext.Simulation.ahC -= new Action(ApplyColors);
+            _appContext.Simulation.DisplayModeChanged -= new Action(ApplyColors);
         }
         if (disposing && components != null)
         {

@@ -143,11 +143,11 @@ internal class ToolWindow : Form
             this.UpdateTopMost();
             // These subscriptions are never removed in this class, so the shared source keeps a
             // reference to the window after it closes.
-            this.app.Simulation.eQA += this.HandleStateChanged;
+            this.app.Simulation.ButtonStateChanged += this.HandleStateChanged;
             this.app.Simulation.LockChanged += this.HandleStateChangedWithValue;
             this.app.Simulation.mbb += this.HandleContentLocked;
-            this.app.Simulation.wNB += this.UpdateTopMost;
-            this.app.Simulation.eNb += this.HandleTitleVisibilityChanged;
+            this.app.Simulation.TopMostChanged += this.UpdateTopMost;
+            this.app.Simulation.InfoVisibilityChanged += this.HandleTitleVisibilityChanged;
             this.app.Simulation.esg += this.UpdateMaximizedBounds;
             this.app.Simulation.ColorsChanged += this.ApplyColors;
             this.app.Simulation.PositionReset += this.MoveToOrigin;
