@@ -122,7 +122,7 @@ internal class MainForm : Form
             this.context.Simulation.ActiveFilter = this;
             this.context.Simulation.DataUpdated += this.OnAircraftUpdated;
             this.context.Simulation.ClientChanged += this.OnConnectionChanged;
-            this.context.Simulation.mbb += this.OnBlockedChanged;
+            this.context.Simulation.BlockedChanged += this.OnBlockedChanged;
             this.context.Simulation.ModuleAdded += this.OnFormatRequested;
             this.context.Simulation.nDB += this.OnLicenseChanged;
             this.context.Simulation.TopMostChanged += this.ApplyTopMost;

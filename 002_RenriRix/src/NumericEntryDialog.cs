@@ -557,7 +557,7 @@ internal class NumericEntryDialog : DialogBase
             return;
 
         _appContext.Storage.ExportSettings.TouchInputEnabled = false;
-        _appContext.Simulation.MQ();
+        _appContext.Simulation.RaiseChanged();
     }
 
     private void OnDialogKeyDown(object sender, KeyEventArgs e)

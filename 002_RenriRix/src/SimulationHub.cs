@@ -559,9 +559,9 @@ internal class SimulationHub
     }
 
     /// <summary>
-    /// NumericEntryDialog calls MQ after it has changed a setting (the numeric pad turned off).
+    /// NumericEntryDialog calls RaiseChanged after it has changed a setting (the numeric pad turned off).
     /// </summary>
-    public void MQ()
+    public void RaiseChanged()
     {
         Changed?.Invoke();
     }
@@ -643,7 +643,7 @@ internal class SimulationHub
     /// <summary>
     /// True blocks the main window's button bar and the data source's events; false unblocks them.
     /// </summary>
-    public event Action<bool> mbb;
+    public event Action<bool> BlockedChanged;
 
     /// <summary>
     /// The licence in CTA changed (afp raises it); the main window restarts its trial timer.
@@ -696,7 +696,7 @@ internal class SimulationHub
     /// The options form calls this after it changed a link setting of the active entry: raises
     /// SettingsChanged (ProfileChanged).
     /// </summary>
-    public void irc()
+    public void RaiseProfileChanged()
     {
         ProfileChanged?.Invoke();
     }

@@ -145,7 +145,7 @@ internal class ToolWindow : Form
             // reference to the window after it closes.
             this.app.Simulation.ButtonStateChanged += this.HandleStateChanged;
             this.app.Simulation.LockChanged += this.HandleStateChangedWithValue;
-            this.app.Simulation.mbb += this.HandleContentLocked;
+            this.app.Simulation.BlockedChanged += this.HandleContentLocked;
             this.app.Simulation.TopMostChanged += this.UpdateTopMost;
             this.app.Simulation.InfoVisibilityChanged += this.HandleTitleVisibilityChanged;
             this.app.Simulation.esg += this.UpdateMaximizedBounds;
