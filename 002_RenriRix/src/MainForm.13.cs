@@ -127,7 +127,7 @@ internal class MainForm : Form
             this.context.Simulation.nDB += this.OnLicenseChanged;
             this.context.Simulation.TopMostChanged += this.ApplyTopMost;
             this.context.Simulation.InfoVisibilityChanged += this.OnInfoVisibilityChanged;
-            this.context.Simulation.esg += this.OnScreenChanged;
+            this.context.Simulation.ScreenSetupChanged += this.OnScreenChanged;
             this.context.Simulation.ColorsChanged += this.OnColorsChanged;
             this.context.Simulation.PositionReset += this.MoveToOrigin;
             this.context.Simulation.SizeReset += this.ResetSize;

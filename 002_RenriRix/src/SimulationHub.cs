@@ -756,7 +756,7 @@ internal class SimulationHub
     /// <summary>
     /// The screen setup changed; windows recompute their maximized bounds.
     /// </summary>
-    public event Action esg;
+    public event Action ScreenSetupChanged;
 
     /// <summary>
     /// The page buttons setting changed; the main window rebuilds its button bar.

@@ -148,7 +148,7 @@ internal class ToolWindow : Form
             this.app.Simulation.BlockedChanged += this.HandleContentLocked;
             this.app.Simulation.TopMostChanged += this.UpdateTopMost;
             this.app.Simulation.InfoVisibilityChanged += this.HandleTitleVisibilityChanged;
-            this.app.Simulation.esg += this.UpdateMaximizedBounds;
+            this.app.Simulation.ScreenSetupChanged += this.UpdateMaximizedBounds;
             this.app.Simulation.ColorsChanged += this.ApplyColors;
             this.app.Simulation.PositionReset += this.MoveToOrigin;
             this.app.Simulation.SizeReset += this.ResetSize;
