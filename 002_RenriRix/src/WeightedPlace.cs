@@ -4,9 +4,9 @@ internal class WeightedPlace : MapItem
 {
 	private string label;
 
-	private double weight;
+	private double latitude;
 
-	private double cost;
+	private double longitude;
 
 	public string Label
 	{
@@ -20,34 +20,34 @@ internal class WeightedPlace : MapItem
 		}
 	}
 
-	public double GetWeight()
+	public double GetLatitude()
 	{
-		return this.weight;
+		return this.latitude;
 	}
 
-	public void SetWeight(double value)
+	public void SetLatitude(double value)
 	{
-		this.weight = value;
+		this.latitude = value;
 	}
 
-	public double GetCost()
+	public double GetLongitude()
 	{
-		return this.cost;
+		return this.longitude;
 	}
 
-	public void SetCost(double value)
+	public void SetLongitude(double value)
 	{
-		this.cost = value;
+		this.longitude = value;
 	}
 
 	// The MapItem position: Ev is the latitude, bD the longitude.
-	public double Ev { get => GetWeight(); set => SetWeight(value); }
+	public double Ev { get => GetLatitude(); set => SetLatitude(value); }
 
-	public double bD { get => GetCost(); set => SetCost(value); }
+	public double bD { get => GetLongitude(); set => SetLongitude(value); }
 
 	/// <summary>
-	/// Uses bD as X and Ev as Y. Width and height are fixed values that do not depend on weight or
-	/// cost.
+	/// Uses bD as X and Ev as Y. Width and height are fixed values that do not depend on latitude or
+	/// longitude.
 	/// </summary>
 	public RectangleF GetBounds()
 	{
