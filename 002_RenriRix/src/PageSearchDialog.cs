@@ -259,7 +259,7 @@ internal class PageSearchDialog : FormBase
             // The search runs by handing each page group to the worker queue. The results,
             // matched-entry list and limit flag are passed by reference so every group adds to the
             // same lists.
-            settings.Map.Worker.QI(new Worker.WorkItem(delegate (PageGroup group)
+            settings.Map.Worker.RunOnEachGroup(new Worker.WorkItem(delegate (PageGroup group)
             {
                 SearchGroup(group, targetType, prefix, matchKind, ref results, ref matchedEntries, ref limitReached);
             }));

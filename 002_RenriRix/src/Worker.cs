@@ -13,7 +13,7 @@ internal class Worker
     /// <summary>
     /// Runs item on every group, in order, before returning.
     /// </summary>
-    public void QI(WorkItem item)
+    public void RunOnEachGroup(WorkItem item)
     {
         foreach (PageGroup group in Groups)
         {
