@@ -195,7 +195,7 @@ internal static class Program
       JsonWeatherProvider.Instance.Stop();
       RemoteProfileSource.Instance.Stop();
       XmlWeatherProvider.Instance.Stop();
-      ScreenStreamServer.Instance.Stop2();
+      ScreenStreamServer.Instance.Stop();
     }
     catch (Exception) {
     }

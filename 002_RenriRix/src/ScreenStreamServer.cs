@@ -87,7 +87,7 @@ partial class ScreenStreamServer {
 		}
 	}
 
-	public void Stop2() {
+	public void Stop() {
 		logger.Debug(Module1.ws<string>(3698803290u));
 
 		try {
@@ -372,7 +372,7 @@ partial class ScreenStreamServer {
 	 * Close the current client connection and reset the streaming state
 	 */
 	private void CloseConnection() {
-		// This is called from the writer, the watcher, the accept callback and Stop2. The state is
+		// This is called from the writer, the watcher, the accept callback and Stop. The state is
 		// reset so that a later client gets no stale frame or text.
 		logger.Debug(Module1.xf<string>(848437927u));
 		try {
