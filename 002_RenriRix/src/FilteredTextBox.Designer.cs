@@ -298,7 +298,7 @@ internal partial class FilteredTextBox : System.Windows.Forms.UserControl
         };
         AutoValidate = AutoValidate.Disable;
 
-        if (appContext.Simulation.ActiveFilter == null)
+        if (appContext.Simulation.MainWindow == null)
         {
             var keypad = new PanelHostForm
             {

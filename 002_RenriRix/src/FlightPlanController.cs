@@ -329,7 +329,7 @@ internal class FlightPlanController
 
 	private void InitOwnerControl()
 	{
-		ownerControl = appContext.Simulation.ActiveFilter;
+		ownerControl = appContext.Simulation.MainWindow;
 	}
 
 	private void OnServiceReconnected()
