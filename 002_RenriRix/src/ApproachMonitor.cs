@@ -192,7 +192,7 @@ internal partial class ApproachMonitor : ThemedControl
         UpdateButtonStates();
         Group2Row1Label.Text = facility.ToString();
         Group4Row1Label.Text = GeoHelper.GetCurrentLocationName();
-        ParseResult result = AppContext2.AppHub.Tracker;
+        ParseResult result = AppContext2.AppHub.Metar;
         if (result.Brackets.Count > Module1.xf<int>(887652438))
         {
             Sample sample = result.Brackets[Module1.xf<int>(887652438)];

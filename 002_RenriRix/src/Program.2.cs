@@ -30,7 +30,7 @@ internal static class Program
     thread.Start();
 
     appState.Simulation = new SimulationHub();
-    appState.Simulation.Tracker = new ParseResult();
+    appState.Simulation.Metar = new ParseResult();
     appState.Simulation.Preferences = new JobItem();
 
     // Arguments are matched case-insensitively; unknown arguments are ignored rather than

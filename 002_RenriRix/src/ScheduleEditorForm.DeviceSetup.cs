@@ -96,7 +96,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         // The detailed report is built and sent only when gpd is set. Everything above runs either
         // way.
         if (!AppContext2.GlobalFlags.PB.UseRealTime) { return; }
-        string report = AppContext2.AppHub.Tracker.FormatReport(ParseResult.ReportMode.Full);
+        string report = AppContext2.AppHub.Metar.FormatReport(ParseResult.ReportMode.Full);
         ExecuteRequest(report, false);
     }
 

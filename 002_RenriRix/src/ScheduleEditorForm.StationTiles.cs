@@ -211,7 +211,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 		if (cell.Column == 0) {
 			cell.Column = 1;
 		}
-		string report = AppContext2.AppHub.Tracker.FormatReport(ParseResult.ReportMode.Full);
+		string report = AppContext2.AppHub.Metar.FormatReport(ParseResult.ReportMode.Full);
 		ParseResult result = new ParseResult();
 		result.ParseBlock(report, this.anchorDate.DateTime);
 		// Elevation comes from the snapshot feature first, then from the selection. It falls back
@@ -412,7 +412,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 	}
 
 	private void OnStartSyncClick(object sender, EventArgs e) {
-		string report = AppContext2.AppHub.Tracker.FormatReport(ParseResult.ReportMode.Brief);
+		string report = AppContext2.AppHub.Metar.FormatReport(ParseResult.ReportMode.Brief);
 		if (!string.IsNullOrEmpty(report)) {
 			this.refreshButton2.Enabled = false;
 			if (AppContext2.GlobalFlags.PB.HasSnow) {
@@ -436,7 +436,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 	}
 
 	private void OnResetClick(object sender, EventArgs e) {
-		string report = AppContext2.AppHub.Tracker.FormatReport(ParseResult.ReportMode.Compact);
+		string report = AppContext2.AppHub.Metar.FormatReport(ParseResult.ReportMode.Compact);
 		if (!string.IsNullOrEmpty(report)) {
 			// The old status is hidden only when no fetch is running, so a live download message
 			// stays visible.

@@ -701,11 +701,11 @@ partial class ScheduleEditorForm : ThemedControl
         // repopulates it.
         if (force == false && this.deviceHolder.Content != null) return;
 
-        this.deviceHolder.Content = AppContext2.AppHub.Tracker;
+        this.deviceHolder.Content = AppContext2.AppHub.Metar;
 
         // The report is sent only with selection on.
         if (AppContext2.GlobalFlags.PB.UseRealTime == false) return;
-        var report = AppContext2.AppHub.Tracker.FormatReport(ParseResult.ReportMode.Full);
+        var report = AppContext2.AppHub.Metar.FormatReport(ParseResult.ReportMode.Full);
         this.ExecuteRequest(report, false);
     }
 
@@ -721,7 +721,7 @@ partial class ScheduleEditorForm : ThemedControl
 
     private void OnPairButtonClick(object sender, EventArgs e)
     {
-        string report = AppContext2.AppHub.Tracker.FormatReport(ParseResult.ReportMode.Full);
+        string report = AppContext2.AppHub.Metar.FormatReport(ParseResult.ReportMode.Full);
         this.ExecuteRequest(report, false);
         // PerformClick runs editItemButton's Click handlers, switching the visible panel after the
         // request is sent.
@@ -732,7 +732,7 @@ partial class ScheduleEditorForm : ThemedControl
 
     private void UpdateSaveEnabled(object sender, EventArgs e)
     {
-        string report = AppContext2.AppHub.Tracker.FormatReport(ParseResult.ReportMode.Full);
+        string report = AppContext2.AppHub.Metar.FormatReport(ParseResult.ReportMode.Full);
         // Formats the full report on every call. Saving is enabled only when both the report and
         // the name are non-empty.
         if (string.IsNullOrEmpty(report) || string.IsNullOrEmpty(this.nameInput.Text))
@@ -748,8 +748,8 @@ partial class ScheduleEditorForm : ThemedControl
     private void OnSaveClick2(object sender, EventArgs e)
     {
         // The title is cleared before formatting; keep this ahead of FormatReport.
-        AppContext2.AppHub.Tracker.Title = "";
-        string report = AppContext2.AppHub.Tracker.FormatReport(ParseResult.ReportMode.Full);
+        AppContext2.AppHub.Metar.Title = "";
+        string report = AppContext2.AppHub.Metar.FormatReport(ParseResult.ReportMode.Full);
         this.AddItem(this.nameInput.Text, report);
         this.ChangeTracker.SetItemState(this.saveButton2, false);
     }

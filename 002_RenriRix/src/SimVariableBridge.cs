@@ -973,7 +973,7 @@ class SimVariableBridge : ServiceClient
             lastAltitude = report.Base.Primary;
 
             Log.Debug(Module1.xf<string>(1512156332u), observation);
-            AppState.Simulation.Tracker = report;
+            AppState.Simulation.Metar = report;
         }
 
         // Raised on every non-empty observation, with a flag telling whether PJA was replaced.

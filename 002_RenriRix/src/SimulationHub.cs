@@ -151,7 +151,7 @@ internal class SimulationHub
 
     public JobItem Preferences { get; set; }
 
-    public ParseResult Tracker { get; set; }
+    public ParseResult Metar { get; set; }
 
     public MapSettings Map { get; set; } = new MapSettings();
 

@@ -1095,7 +1095,7 @@ class TelemetryBridge: ServiceClient {
                     Log.Debug("", text);
                     lastReport = text;
                     lastBaseValue = report.Base.Amount;
-                    AppState.Simulation.Tracker = report;
+                    AppState.Simulation.Metar = report;
                 }
             }
             // Raised on every sample, with the change flag as its argument.

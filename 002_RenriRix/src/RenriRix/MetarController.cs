@@ -856,13 +856,13 @@ namespace RenriRix
                 logger.Debug(@"Получена метео {0}", lastResponse);
                 // данные не меняем, если неудачно распознали
                 var metar = Parse(lastResponse, (string)e.UserState);
-                // On a failed parse the previously stored metar in core.Simulation.Tracker is kept.
+                // On a failed parse the previously stored metar in core.Simulation.Metar is kept.
                 if (metar == null)
                 {
                     processing = false;
                     return;
                 }
-                core.Simulation.Tracker = metar;
+                core.Simulation.Metar = metar;
                 MetarUpdated?.Invoke(true);
                 // processing is cleared on every exit path, including the catch below. Otherwise
                 // all later replies would be dropped.
@@ -885,7 +885,7 @@ namespace RenriRix
             try
             {
                 // This uses the same URL as the polled time request, but the reply goes to
-                // OnMetarReceived and does not touch lastResponse or core.Simulation.Tracker.
+                // OnMetarReceived and does not touch lastResponse or core.Simulation.Metar.
                 string url = string.Format(RealTimeUrlFormat, core.Simulation.Settings.Gbe.eve, core.Simulation.Settings.Gbe.evf, code);
 
                 // готовим подключение
