@@ -77,7 +77,7 @@ internal static class DataFiles
             using (var stream = new System.IO.FileStream(AppDomain.CurrentDomain.BaseDirectory + "TelmerexCommClient.FlightControl.Settings2",
                 System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
             {
-                appContext.Simulation.ListModel = serializer.Deserialize<ImageTheme>(stream);
+                appContext.Simulation.TemplateMap = serializer.Deserialize<ImageTheme>(stream);
             }
 
             return true;

@@ -413,7 +413,7 @@ internal class MapForm : ThemedControl
     /// </summary>
     private void LoadStyle()
     {
-        if ((int)AppContext2.AppHub.Preferences.Payload.MapKind == Module1.xf<int>(2534603165u) && AppContext2.AppHub.ListModel == null)
+        if ((int)AppContext2.AppHub.Preferences.Payload.MapKind == Module1.xf<int>(2534603165u) && AppContext2.AppHub.TemplateMap == null)
         {
             bool loaded = this.LoadTemplate();
             if (!loaded)
@@ -2112,7 +2112,7 @@ internal class MapForm : ThemedControl
     {
         if ((int)this.style.MapKind != Module1.wr<int>(2373059199u))
         {
-            if (AppContext2.AppHub.ListModel == null)
+            if (AppContext2.AppHub.TemplateMap == null)
             {
                 var loaded = this.LoadTemplate();
                 if (!loaded)

@@ -141,7 +141,7 @@ internal class SimulationHub
 
     public DocumentData Layout { get; set; }
 
-    public ImageTheme ListModel { get; set; }
+    public ImageTheme TemplateMap { get; set; }
 
     public ChartDocument Chart { get; set; }
 

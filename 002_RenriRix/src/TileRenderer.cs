@@ -114,8 +114,8 @@ internal class TileRenderer
 			// stride is 16, and padding is 1.
 			int padding = bitmapData.Stride - bitmapData.Width * 3;
 			int index = 0;
-			Bitmap source = context.Simulation.ListModel.Image;
-			Dictionary<byte, Color> palette = context.Simulation.ListModel.Palette;
+			Bitmap source = context.Simulation.TemplateMap.Image;
+			Dictionary<byte, Color> palette = context.Simulation.TemplateMap.Palette;
 			Color background = renderer.GetColor(Module1.xa<string>(3005577843u));
 			// Several render threads share this bitmap, and GDI+ GetPixel must not run on it from
 			// two threads at once.
