@@ -322,7 +322,7 @@ internal partial class FacilityBrowser : ThemedControl
             {
                 ShowSelectedDetails();
             }
-            else if (AppContext2.AppHub.Aircraft != null)
+            else if (AppContext2.AppHub.SelectedHelipad != null)
             {
                 ShowEntryDetails();
             }
@@ -543,7 +543,7 @@ internal partial class FacilityBrowser : ThemedControl
             AppContext2.GlobalFlags.Current.LastFacilityKey = facility.Key;
             AppContext2.AppHub.Airport = facility;
             AppContext2.AppHub.Runway.Feature = null;
-            AppContext2.AppHub.Aircraft = null;
+            AppContext2.AppHub.SelectedHelipad = null;
 
             // Empty or null facility texts fall back to fixed placeholder strings.
             headlineLabel.Text = !string.IsNullOrEmpty(facility.Label) ? facility.Label : Module1.wr<string>(3289894000u);
@@ -670,7 +670,7 @@ internal partial class FacilityBrowser : ThemedControl
         WindowButtonPainter.HideControl(hintPanel);
         AppContext2.AppHub.Airport = null;
         AppContext2.AppHub.Runway.Feature = null;
-        AppContext2.AppHub.Aircraft = null;
+        AppContext2.AppHub.SelectedHelipad = null;
     }
 
     private void OnOpenClick(object sender, EventArgs e)
@@ -763,7 +763,7 @@ internal partial class FacilityBrowser : ThemedControl
         headerPanel.Text = Module1.xa<string>(950824974u);
         titleLabel.Location = new Point(Module1.wp<int>(4170758103u), Module1.wp<int>(3761960705u));
         AppContext2.AppHub.Runway = GeoHelper.FindLocationInfo(AppContext2.AppHub.Airport, name);
-        AppContext2.AppHub.Aircraft = null;
+        AppContext2.AppHub.SelectedHelipad = null;
 
         // The button whose Tag equals the name gets the highlighted state and all others get the
         // plain one. This assumes every control in choiceGrid is a ThemedButton with a string Tag.
@@ -900,11 +900,11 @@ internal partial class FacilityBrowser : ThemedControl
     {
         ThemedButton slot = (ThemedButton)sender;
         int index = (int)slot.Tag;
-        AppContext2.AppHub.Aircraft = AppContext2.AppHub.Airport.Helipads[index];
+        AppContext2.AppHub.SelectedHelipad = AppContext2.AppHub.Airport.Helipads[index];
         ShowEntryDetails();
         controlStateSetter.SetItemState(slot, Module1.wr<int>(4136959822u) != 0);
 
-        Helipad helipad = AppContext2.AppHub.Aircraft;
+        Helipad helipad = AppContext2.AppHub.SelectedHelipad;
         // PositionY goes in the first GeoPoint argument, the same slot that Latitude takes in
         // ShowItem.
         SphericalGeoMath.GeoPoint position = new SphericalGeoMath.GeoPoint(helipad.PositionY, helipad.PositionX);
@@ -1001,7 +1001,7 @@ internal partial class FacilityBrowser : ThemedControl
     {
         try
         {
-            Helipad helipad = AppContext2.AppHub.Aircraft;
+            Helipad helipad = AppContext2.AppHub.SelectedHelipad;
             titleLabel.Text = EnumLabels.ChannelLabel(helipad.Material);
             codeLabel.Text = Module1.xf<string>(3997780993u);
             typeLabel.Text = helipad.Style.ToString();

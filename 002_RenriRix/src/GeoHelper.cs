@@ -136,9 +136,9 @@ static partial class GeoHelper
             return GeoHelper.GetLocationName(context.Simulation.Runway);
         }
 
-        if (context.Simulation.Aircraft != null)
+        if (context.Simulation.SelectedHelipad != null)
         {
-            return context.Simulation.Aircraft.Style.ToString();
+            return context.Simulation.SelectedHelipad.Style.ToString();
         }
 
         return string.Empty;
@@ -158,12 +158,12 @@ static partial class GeoHelper
 
     public static double GetCurrentHeading()
     {
-        return GeoHelper.GetHeading(context.Simulation.Runway, context.Simulation.Aircraft);
+        return GeoHelper.GetHeading(context.Simulation.Runway, context.Simulation.SelectedHelipad);
     }
 
     public static double GetCurrentY()
     {
-        return GeoHelper.GetY(context.Simulation.Runway, context.Simulation.Aircraft);
+        return GeoHelper.GetY(context.Simulation.Runway, context.Simulation.SelectedHelipad);
     }
 
     /// <summary>
@@ -187,7 +187,7 @@ static partial class GeoHelper
     
     public static double GetCurrentX()
     {
-        return GeoHelper.GetX(context.Simulation.Runway, context.Simulation.Aircraft);
+        return GeoHelper.GetX(context.Simulation.Runway, context.Simulation.SelectedHelipad);
     }
 
     public static double GetX(LocationInfo data, Helipad helipad = null)
@@ -229,7 +229,7 @@ static partial class GeoHelper
     
     public static SphericalGeoMath.GeoPoint GetCurrentPosition()
     {
-        return GeoHelper.GetPosition(context.Simulation.Runway, context.Simulation.Aircraft);
+        return GeoHelper.GetPosition(context.Simulation.Runway, context.Simulation.SelectedHelipad);
     }
     
     public static SphericalGeoMath.GeoPoint GetPosition(LocationInfo data, Helipad helipad = null)

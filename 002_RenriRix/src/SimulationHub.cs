@@ -159,7 +159,7 @@ internal class SimulationHub
 
     public GeoHelper.LocationInfo Runway { get; set; }
 
-    public Helipad Aircraft { get; set; }
+    public Helipad SelectedHelipad { get; set; }
 
     /// <summary>
     /// The aircraft the simulator flies and the simulation's mode (SetMode). The move commands
