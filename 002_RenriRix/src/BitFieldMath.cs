@@ -52,8 +52,8 @@ internal static class BitFieldMath
 		// An index past the last bit of data throws from the BitArray indexer.
 		for (int i = start; i < start + count; i += Module.aap<int>(2023839182u))
 		{
-			bool flag = bitArray[i];
-			if (flag)
+			bool bitSet = bitArray[i];
+			if (bitSet)
 			{
 				int bitValue = (int)Math.Pow(Module.aal<double>(567601054u), (double)(i - start));
 				total += bitValue;
