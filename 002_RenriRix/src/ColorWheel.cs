@@ -120,27 +120,27 @@ internal class ColorWheel : Control {
 	/// </summary>
 	protected override bool ProcessDialogKey(Keys keyData) {
 		HuePoint point = this.Selection;
-		double value = point.Hue;
-		int num = Module1.pj<int>(345816674u);
+		double hue = point.Hue;
+		int step = Module1.pj<int>(345816674u);
 		if ((keyData & (Keys)Module1.pj<int>(655979613u)) == (Keys)Module1.pf<int>(2437603018u)) {
-			num = Module1.pe<int>(1094734653u);
+			step = Module1.pe<int>(1094734653u);
 		}
 		if ((keyData & (Keys)Module1.pf<int>(963173166u)) == (Keys)Module1.pn<int>(4266876572u)) {
-			value += num;
+			hue += step;
 		}
 		if ((keyData & (Keys)Module1.pf<int>(2284212732u)) == (Keys)Module1.pe<int>(290990396u)) {
-			value -= num;
+			hue -= step;
 		}
-		if (value >= Module1.pe<double>(2991558207u)) {
-			value = Module1.pn<double>(3215674312u);
+		if (hue >= Module1.pe<double>(2991558207u)) {
+			hue = Module1.pn<double>(3215674312u);
 		}
-		if (value < Module1.pj<double>(1894451501u)) {
-			value = Module1.pe<double>(3889263201u);
+		if (hue < Module1.pj<double>(1894451501u)) {
+			hue = Module1.pe<double>(3889263201u);
 		}
 		// The key counts as handled only when the hue actually changed; otherwise base dialog-key
 		// handling still runs.
-		if (value != point.Hue) {
-			point.Hue = value;
+		if (hue != point.Hue) {
+			point.Hue = hue;
 			this.Selection = point;
 			return Module1.pf<int>(12216573u) != 0;
 		}
@@ -149,11 +149,11 @@ internal class ColorWheel : Control {
 
 	private void DrawThumb(Graphics graphics) {
 		Rectangle bounds = GraphicsHelpers.ToRectangle(this.ThumbBounds);
-		PointF pointF = GraphicsHelpers.CenterPoint(bounds);
+		PointF center = GraphicsHelpers.CenterPoint(bounds);
 		Bitmap thumb = LocalizedResources.PNB;
 		graphics.DrawImageUnscaled(thumb,
-			(int)(pointF.X - thumb.Width / Module1.pf<int>(1277702121u)),
-			(int)(pointF.Y - thumb.Height / Module1.pj<int>(76488878u)));
+			(int)(center.X - thumb.Width / Module1.pf<int>(1277702121u)),
+			(int)(center.Y - thumb.Height / Module1.pj<int>(76488878u)));
 	}
 	PathGradientBrush gradientBrush;
 
@@ -165,12 +165,12 @@ internal class ColorWheel : Control {
 	private RectangleF ThumbBounds {
 		get {
 			HuePoint point = this.Selection;
-			double f = point.Hue * Module1.pj<double>(3282093747u) / Module1.pn<double>(264254717u);
-			PointF pointF = GraphicsHelpers.CenterPoint(this.WheelBounds);
+			double angle = point.Hue * Module1.pj<double>(3282093747u) / Module1.pn<double>(264254717u);
+			PointF center = GraphicsHelpers.CenterPoint(this.WheelBounds);
 			double radius = this.GetRadius(this.WheelBounds);
 			radius *= point.Saturation;
-			double x = pointF.X + Math.Cos(f) * radius;
-			double y = pointF.Y - Math.Sin(f) * radius;
+			double x = center.X + Math.Cos(angle) * radius;
+			double y = center.Y - Math.Sin(angle) * radius;
 			Rectangle bounds = new Rectangle(new Point((int)x, (int)y),
 				new Size(Module1.pf<int>(2178909139u), Module1.pn<int>(3417675651u)));
 			bounds.Inflate(Module1.pn<int>(1195660922u), Module1.pk<int>(4094024367u));
@@ -211,17 +211,17 @@ internal class ColorWheel : Control {
 	private void BuildGradient() {
 		this.points.Clear();
 		this.colors.Clear();
-		PointF pointF = GraphicsHelpers.CenterPoint(this.WheelBounds);
-		float num = this.GetRadius(this.WheelBounds);
-		double num2 = Module1.pn<double>(3215674312u);
-		while (num2 < Module1.pe<double>(2991558207u)) {
-			double f = num2 * Module1.pe<double>(756298721u);
-			double num3 = pointF.X + Math.Cos(f) * num;
-			double num4 = pointF.Y - Math.Sin(f) * num;
-			this.points.Add(new PointF((float)num3, (float)num4));
-			HuePoint huePoint = new HuePoint(num2, Module1.pf<double>(3116230953u), ColorWheel.UnitValue);
+		PointF center = GraphicsHelpers.CenterPoint(this.WheelBounds);
+		float radius = this.GetRadius(this.WheelBounds);
+		double hue = Module1.pn<double>(3215674312u);
+		while (hue < Module1.pe<double>(2991558207u)) {
+			double angle = hue * Module1.pe<double>(756298721u);
+			double x = center.X + Math.Cos(angle) * radius;
+			double y = center.Y - Math.Sin(angle) * radius;
+			this.points.Add(new PointF((float)x, (float)y));
+			HuePoint huePoint = new HuePoint(hue, Module1.pf<double>(3116230953u), ColorWheel.UnitValue);
 			this.colors.Add(huePoint.RgbColor);
-			num2 += Module1.pe<double>(3896003005u);
+			hue += Module1.pe<double>(3896003005u);
 		}
 	}
 
@@ -233,29 +233,29 @@ internal class ColorWheel : Control {
 		if (!this.ClientBounds.Contains(point)) {
 			return;
 		}
-		PointF pointF = GraphicsHelpers.CenterPoint(this.WheelBounds);
+		PointF center = GraphicsHelpers.CenterPoint(this.WheelBounds);
 		double radius = this.GetRadius(this.WheelBounds);
-		double num = Math.Abs(point.X - pointF.X);
-		double num2 = Math.Abs(point.Y - pointF.Y);
+		double dx = Math.Abs(point.X - center.X);
+		double dy = Math.Abs(point.Y - center.Y);
 		// Atan2 gives only a first-quadrant angle from the absolute offsets. When dx is zero it
 		// returns a right angle, so straight-up and straight-down points still resolve, and the
 		// exact center yields zero.
-		double num3 = Math.Atan2(num2, num) / Module1.pe<double>(34604248u) * Module1.pe<double>(1723968911u);
-		double num4 = Math.Pow(Math.Pow(num, Module1.pe<double>(2354821472u)) + Math.Pow(num2, Module1.pn<double>(1870324214u)), Module1.pj<double>(812916943u));
-		double num5 = Math.Min(num4 / radius, 1.0);
+		double hue = Math.Atan2(dy, dx) / Module1.pe<double>(34604248u) * Module1.pe<double>(1723968911u);
+		double distance = Math.Pow(Math.Pow(dx, Module1.pe<double>(2354821472u)) + Math.Pow(dy, Module1.pn<double>(1870324214u)), Module1.pj<double>(812916943u));
+		double saturation = Math.Min(distance / radius, 1.0);
 		// Very near the center the distance is replaced by a fixed saturation, so tiny offsets do
 		// not produce unstable values.
-		if (num4 < Module1.pf<double>(487786600u)) {
-			num5 = Module1.pf<double>(3760766074u);
+		if (distance < Module1.pf<double>(487786600u)) {
+			saturation = Module1.pf<double>(3760766074u);
 		}
 		// These two mirrors move the first-quadrant angle into the quadrant that the pointer is
 		// actually in.
-		if (point.X < pointF.X) {
-			num3 = Module1.pf<double>(777349037u) - num3;
+		if (point.X < center.X) {
+			hue = Module1.pf<double>(777349037u) - hue;
 		}
-		if (point.Y > pointF.Y) {
-			num3 = Module1.pk<double>(2686673320u) - num3;
+		if (point.Y > center.Y) {
+			hue = Module1.pk<double>(2686673320u) - hue;
 		}
-		this.Selection = new HuePoint(num3, num5, this.Selection.Brightness);
+		this.Selection = new HuePoint(hue, saturation, this.Selection.Brightness);
 	}
 }
