@@ -97,12 +97,12 @@ internal class ComputerMonitor
 			return;
 		}
 		ConcurrentDictionary<GraphicsComputer, ComputerMonitor.WorkerState> threads = this._threads;
-		bool flag = Module.yx<int>(2623004958u) != 0;
+		bool lockTaken = Module.yx<int>(2623004958u) != 0;
 		List<ComputerMonitor.WorkerState> workers;
 		try
 		{
 			// The ref-flag pattern makes sure Exit runs only if Enter actually took the lock.
-			Monitor.Enter(threads, ref flag);
+			Monitor.Enter(threads, ref lockTaken);
 			// The flags are set under the lock a failing worker restarts under, so its Start
 			// cannot clear them after they are set.
 			this._clientCancellationRequested = sendMessage;
@@ -111,7 +111,7 @@ internal class ComputerMonitor
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(threads);
 			}
@@ -133,15 +133,15 @@ internal class ComputerMonitor
 			if ((int)computer.Mode != 0)
 			{
 				ConcurrentDictionary<GraphicsComputer, ComputerMonitor.WorkerState> threads = this._threads;
-				bool flag = Module.ys<int>(2023876700u) != 0;
+				bool lockTaken = Module.ys<int>(2023876700u) != 0;
 				try
 				{
-					Monitor.Enter(threads, ref flag);
+					Monitor.Enter(threads, ref lockTaken);
 					this._threads[computer].PendingResults.Add(record);
 				}
 				finally
 				{
-					if (flag)
+					if (lockTaken)
 					{
 						Monitor.Exit(threads);
 					}
@@ -181,16 +181,16 @@ internal class ComputerMonitor
 		try
 		{
 			ConcurrentDictionary<GraphicsComputer, ComputerMonitor.WorkerState> threads = this._threads;
-			bool flag = Module.yx<int>(2623004958u) != 0;
+			bool lockTaken = Module.yx<int>(2623004958u) != 0;
 			try
 			{
-				Monitor.Enter(threads, ref flag);
+				Monitor.Enter(threads, ref lockTaken);
 				ComputerMonitor.WorkerState threadData = this._threads[computer];
 				threadData.NeedsUpdate = (Module.yx<int>(1224805528u) != 0);
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(threads);
 				}
@@ -222,10 +222,10 @@ internal class ComputerMonitor
 				{
 					this._hasCancelled = (Module.zd<int>(2160422322u) != 0);
 				}
-				IPAddress x;
+				IPAddress ipAddress;
 				// A new message is sent only once the previous reply has cleared Connected, the
 				// computer is enabled, its port passes the check and its IP parses.
-				if (!threadData.Connected && handler.Computer.Enabled && handler.Computer.Port > Module.ys<int>(2023876700u) && IPAddress.TryParse(handler.Computer.IP, out x))
+				if (!threadData.Connected && handler.Computer.Enabled && handler.Computer.Port > Module.ys<int>(2023876700u) && IPAddress.TryParse(handler.Computer.IP, out ipAddress))
 				{
 					SocketMessage socketMessage = new SocketMessage();
 					socketMessage.SerialNumber = LicenseManager2.Instance.GetMachineKey();
@@ -233,8 +233,8 @@ internal class ComputerMonitor
 					{
 						// A client that has reported no version is compared using a fallback
 						// version, so it still goes through the version check.
-						Version w = threadData.Version != null ? new Version(threadData.Version) : new Version(Module.za<string>(1174986572u));
-						if (w < this._monitorVersion)
+						Version clientVersion = threadData.Version != null ? new Version(threadData.Version) : new Version(Module.za<string>(1174986572u));
+						if (clientVersion < this._monitorVersion)
 						{
 							GetLocalFile getLocalFile = new GetLocalFile();
 							try
@@ -261,11 +261,11 @@ internal class ComputerMonitor
 							eventMessage.Events = new List<SerializedEntity>();
 							// Only enabled events are sent, and as clones, so the client copy is
 							// separate from the configured list.
-							foreach (SerializedEntity eventMessage2 in handler.Computer.Events)
+							foreach (SerializedEntity configuredEvent in handler.Computer.Events)
 							{
-								if (eventMessage2.IsPending)
+								if (configuredEvent.IsPending)
 								{
-									eventMessage.Events.Add(ObjectCloner.DeepClone<SerializedEntity>(eventMessage2));
+									eventMessage.Events.Add(ObjectCloner.DeepClone<SerializedEntity>(configuredEvent));
 								}
 							}
 							if ((int)this.network.Layout.Variables.GetPRFMode == Module.za<int>(1257801853u) || (int)this.network.Layout.Variables.GetPRFMode == Module.yx<int>(2924111976u) || (int)this.network.Layout.Variables.GetPRFMode == Module.za<int>(1830582890u))
@@ -290,18 +290,18 @@ internal class ComputerMonitor
 					{
 						EventRequest eventRequest = new EventRequest();
 						ConcurrentDictionary<GraphicsComputer, ComputerMonitor.WorkerState> threads = this._threads;
-						bool flag = Module.zd<int>(3709861856u) != 0;
+						bool lockTaken = Module.zd<int>(3709861856u) != 0;
 						try
 						{
 							// The snapshot and clear happen under the same lock QueueResult uses,
 							// so no record added in between is lost.
-							Monitor.Enter(threads, ref flag);
+							Monitor.Enter(threads, ref lockTaken);
 							eventRequest.Events = ObjectCloner.DeepClone<List<SerializedEntity>>(threadData.PendingResults);
 							threadData.PendingResults.Clear();
 						}
 						finally
 						{
-							if (flag)
+							if (lockTaken)
 							{
 								Monitor.Exit(threads);
 							}
@@ -360,8 +360,8 @@ internal class ComputerMonitor
 	private void HandleResponseMessage(GraphicsComputer computer, byte[] responseBuffer)
 	{
 		SocketResponse.ClientResponses responses = (SocketResponse.ClientResponses)Module.zd<int>(3709861856u);
-		Guid empty = Guid.Empty;
-		bool flag = Module.zg<int>(2623348846u) != 0;
+		Guid flightId = Guid.Empty;
+		bool firstContact = Module.zg<int>(2623348846u) != 0;
 		try
 		{
 			ComputerMonitor.WorkerState threadData = this._threads[computer];
@@ -390,8 +390,8 @@ internal class ComputerMonitor
 					else if (responses == SocketResponse.ClientResponses.MonitorResponse)
 					{
 						MonitorResponse monitorResponse = (MonitorResponse)socketMessage.Message;
-						empty = monitorResponse.FlightID;
-						flag = monitorResponse.FirstContact;
+						flightId = monitorResponse.FlightID;
+						firstContact = monitorResponse.FirstContact;
 					}
 					else if (responses == SocketResponse.ClientResponses.Restart)
 					{
@@ -412,7 +412,7 @@ internal class ComputerMonitor
 		}
 		if (this.StatusChanged != null)
 		{
-			this.StatusChanged(computer, responses, empty, flag);
+			this.StatusChanged(computer, responses, flightId, firstContact);
 		}
 	}
 
