@@ -47,7 +47,7 @@ internal static class CrashReporter
     public static void ReportException(Exception error, string text, bool terminate)
     {
         bool multicloudEnabled;
-        string str;
+        string dialogText;
 
         try
         {
@@ -108,9 +108,8 @@ internal static class CrashReporter
                         Process currentProcess = Process.GetCurrentProcess();
                         ComputerInfo computerInfo = new ComputerInfo();
                         long totalMemory = GC.GetTotalMemory(false);
-                        string str1 = text;
-                        string str2 = string.Format("Process Infos:" + Environment.NewLine + "Start DateTime = {0}" + Environment.NewLine + "Threads count = {1}" + Environment.NewLine + "Private memory size = {2}" + Environment.NewLine + "WorkingSet64 = {3}" + Environment.NewLine + "Computer total physical memory = {4}" + Environment.NewLine + "GC mem size = {5}", currentProcess.StartTime.ToString(SimulationHub.TimestampFormat), currentProcess.Threads.Count, currentProcess.PrivateMemorySize64, currentProcess.WorkingSet64, computerInfo.TotalPhysicalMemory, totalMemory);
-                        text = string.Concat(str1, str2);
+                        string processInfo = string.Format("Process Infos:" + Environment.NewLine + "Start DateTime = {0}" + Environment.NewLine + "Threads count = {1}" + Environment.NewLine + "Private memory size = {2}" + Environment.NewLine + "WorkingSet64 = {3}" + Environment.NewLine + "Computer total physical memory = {4}" + Environment.NewLine + "GC mem size = {5}", currentProcess.StartTime.ToString(SimulationHub.TimestampFormat), currentProcess.Threads.Count, currentProcess.PrivateMemorySize64, currentProcess.WorkingSet64, computerInfo.TotalPhysicalMemory, totalMemory);
+                        text = string.Concat(text, processInfo);
                     }
                     catch (Exception exception1)
                     {
@@ -122,8 +121,8 @@ internal static class CrashReporter
                 // input before the exit.
                 if (!CrashReporter.Config.Features.MultiCloudEnabled)
                 {
-                    str = string.Concat(new string[] { "Please find all information about ", Environment.NewLine, Environment.NewLine, "this exception in the log file and submit it to Fennovio:", Environment.NewLine, Environment.NewLine, "FlightControl is CLOSING NOW..." });
-                    MessageDialog dialog = new MessageDialog(str, "FlightControl CRASHED", MessageIcon.AbortOnly, MessageButtons.Warning);
+                    dialogText = string.Concat(new string[] { "Please find all information about ", Environment.NewLine, Environment.NewLine, "this exception in the log file and submit it to Fennovio:", Environment.NewLine, Environment.NewLine, "FlightControl is CLOSING NOW..." });
+                    MessageDialog dialog = new MessageDialog(dialogText, "FlightControl CRASHED", MessageIcon.AbortOnly, MessageButtons.Warning);
                     dialog.TopMost = true;
                     dialog.ShowDialog();
                 }
