@@ -57,54 +57,54 @@ using System.Windows.Forms;
             }
             // Only the displayed text changes here: "kts" is shown as "kn" and any other label is
             // shown as is. The LeftLabel value itself is untouched.
-            string text = this.LeftLabel;
-            if (text == "kts")
+            string speedUnit = this.LeftLabel;
+            if (speedUnit == "kts")
             {
-                text = "kn";
+                speedUnit = "kn";
             }
-            else if (text == "km/h")
+            else if (speedUnit == "km/h")
             {
-                text = "km/h";
+                speedUnit = "km/h";
             }
             this.DrawCircleMarker(pePainte.Graphics, this.Width, this.Height, true);
             Color color = this.GetTextColor();
             this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, 0.0, 300.0, 40.0, 20.0, 2f, color, 100.0);
             this.DrawTickLabels(pePainte.Graphics, this.Width, this.Height, 40.0, 0.0, 40.0, 20.0, 2, 24, color);
             this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, 260.0 - 40.0 / 3.0, 261.3333333333333, 30.0, 196.0, 1f, color, 0.0);
-            SizeF sizeF = new SizeF(50f, 35f);
-            PointF pointF = new PointF((float)this.Width * 0.7f, (float)this.Height * 0.15f);
-            this.DrawDigitBox(pePainte.Graphics, 1, this.speedValue, pointF, sizeF, 14);
-            pePainte.Graphics.DrawLine(FontFactory.ARB(this.GetSecondaryColor(), 3f, DashStyle.Solid), pointF.X + sizeF.Width * 0.1f + 5f, pointF.Y - 2f, pointF.X + sizeF.Width * 0.7f + 5f, pointF.Y + sizeF.Height + 2f);
+            SizeF boxSize = new SizeF(50f, 35f);
+            PointF boxLocation = new PointF((float)this.Width * 0.7f, (float)this.Height * 0.15f);
+            this.DrawDigitBox(pePainte.Graphics, 1, this.speedValue, boxLocation, boxSize, 14);
+            pePainte.Graphics.DrawLine(FontFactory.ARB(this.GetSecondaryColor(), 3f, DashStyle.Solid), boxLocation.X + boxSize.Width * 0.1f + 5f, boxLocation.Y - 2f, boxLocation.X + boxSize.Width * 0.7f + 5f, boxLocation.Y + boxSize.Height + 2f);
             Font font = FontFactory.ctD(20f, FontStyle.Regular);
             SolidBrush brush = FontFactory.ziB(this.GetTextColor());
-            SizeF sizeF2 = pePainte.Graphics.MeasureString(text, font);
-            pePainte.Graphics.DrawString(text, font, brush, pointF.X + sizeF.Width * 0.8f - sizeF2.Width, pointF.Y + sizeF.Height + 3f);
-            double num = this.pressureValue;
+            SizeF textSize = pePainte.Graphics.MeasureString(speedUnit, font);
+            pePainte.Graphics.DrawString(speedUnit, font, brush, boxLocation.X + boxSize.Width * 0.8f - textSize.Width, boxLocation.Y + boxSize.Height + 3f);
+            double displayedPressure = this.pressureValue;
             // Only the displayed number is converted; pressureValue keeps its stored value. For
             // example, 1013.25 × 0.0295333728 ≈ 29.92.
             if (this.baroUnit == "inHg")
             {
-                num *= 0.0295333728;
+                displayedPressure *= 0.0295333728;
             }
-            sizeF = new SizeF(115f, 30f);
-            pointF = new PointF((float)this.Width / 2f - sizeF.Width * 0.6f / 2f - 15f, (float)this.Height * 0.65f);
-            this.DrawDigitBox(pePainte.Graphics, 5, num, pointF, sizeF, 10);
-            sizeF2 = pePainte.Graphics.MeasureString(this.baroUnit, font);
-            pePainte.Graphics.DrawString(this.baroUnit, font, brush, pointF.X + sizeF.Width * 0.7f - 5f, pointF.Y + sizeF.Height / 2f - sizeF2.Height / 2f + 2f);
+            boxSize = new SizeF(115f, 30f);
+            boxLocation = new PointF((float)this.Width / 2f - boxSize.Width * 0.6f / 2f - 15f, (float)this.Height * 0.65f);
+            this.DrawDigitBox(pePainte.Graphics, 5, displayedPressure, boxLocation, boxSize, 10);
+            textSize = pePainte.Graphics.MeasureString(this.baroUnit, font);
+            pePainte.Graphics.DrawString(this.baroUnit, font, brush, boxLocation.X + boxSize.Width * 0.7f - 5f, boxLocation.Y + boxSize.Height / 2f - textSize.Height / 2f + 2f);
             // This dot is drawn for "hPa" only.
             if (this.baroUnit == "hPa")
             {
-                pePainte.Graphics.FillEllipse(brush, pointF.X + sizeF.Width * 2f - 2f, (float)this.Height * 0.6f + sizeF.Height - 2f, 2f, 2f);
+                pePainte.Graphics.FillEllipse(brush, boxLocation.X + boxSize.Width * 2f - 2f, (float)this.Height * 0.6f + boxSize.Height - 2f, 2f, 2f);
             }
             this.DrawLabel(pePainte.Graphics, this.Width, this.Height, "\u00e0");
             // Casting to int truncates, so a speed of 120.9 maps as 120.
-            double num2 = this.MapValue((int)this.speedValue, 0.0, 255.0, 90.0, 260.0);
-            this.DrawArrowMarker(pePainte.Graphics, this.Width, this.Height, num2, PolarPlotControl.MarkerStyle.Needle);
+            double markerAngle = this.MapValue((int)this.speedValue, 0.0, 255.0, 90.0, 260.0);
+            this.DrawArrowMarker(pePainte.Graphics, this.Width, this.Height, markerAngle, PolarPlotControl.MarkerStyle.Needle);
             // The remainder keeps this pointer's input in 0..10. The triangle below gets 0 or 1.
-            num2 = this.MapValue((int)this.speedValue % 11, 100.0, 20.0, 0.0, 260.0);
-            this.DrawArrowMarker(pePainte.Graphics, this.Width, this.Height, num2, PolarPlotControl.MarkerStyle.Pointer);
-            num2 = this.MapValue((int)this.speedValue % 2, 40.0, 10.0, 0.0, 260.0);
-            this.DrawArrowMarker(pePainte.Graphics, this.Width, this.Height, num2, PolarPlotControl.MarkerStyle.Triangle);
+            markerAngle = this.MapValue((int)this.speedValue % 11, 100.0, 20.0, 0.0, 260.0);
+            this.DrawArrowMarker(pePainte.Graphics, this.Width, this.Height, markerAngle, PolarPlotControl.MarkerStyle.Pointer);
+            markerAngle = this.MapValue((int)this.speedValue % 2, 40.0, 10.0, 0.0, 260.0);
+            this.DrawArrowMarker(pePainte.Graphics, this.Width, this.Height, markerAngle, PolarPlotControl.MarkerStyle.Triangle);
             this.DrawDot(pePainte.Graphics, this.Width, this.Height);
         }
 
