@@ -91,14 +91,14 @@ internal class FlightPlanImportDialog : DialogBase
 		}
 		else
 		{
-			List<string> list = ProfileImporter.ListLocalFileNames();
+			List<string> localFileNames = ProfileImporter.ListLocalFileNames();
 			this.listLocalFiles.ClearItems();
-			using (List<string>.Enumerator enumerator = list.GetEnumerator())
+			using (List<string>.Enumerator enumerator = localFileNames.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
-					string text = enumerator.Current;
-					this.listLocalFiles.AddItem(text);
+					string fileName = enumerator.Current;
+					this.listLocalFiles.AddItem(fileName);
 				}
 			}
 			if (this.listLocalFiles.ItemCount > 0)
@@ -117,14 +117,14 @@ internal class FlightPlanImportDialog : DialogBase
 		}
 		else
 		{
-			List<string> list2 = ProfileImporter.ListExportFileNames();
+			List<string> exportNames = ProfileImporter.ListExportFileNames();
 			this.listExports.ClearItems();
-			using (List<string>.Enumerator enumerator2 = list2.GetEnumerator())
+			using (List<string>.Enumerator enumerator2 = exportNames.GetEnumerator())
 			{
 				while (enumerator2.MoveNext())
 				{
-					string text2 = enumerator2.Current;
-					this.listExports.AddItem(text2);
+					string exportName = enumerator2.Current;
+					this.listExports.AddItem(exportName);
 				}
 			}
 			if (this.listExports.ItemCount > 0)
@@ -144,14 +144,14 @@ internal class FlightPlanImportDialog : DialogBase
 			this.groupBoxSaved.Enabled = false;
 			return;
 		}
-		List<string> list3 = ProfileImporter.ListSavedEntries();
+		List<string> savedEntries = ProfileImporter.ListSavedEntries();
 		this.listSaved.ClearItems();
-		using (List<string>.Enumerator enumerator3 = list3.GetEnumerator())
+		using (List<string>.Enumerator enumerator3 = savedEntries.GetEnumerator())
 		{
 			while (enumerator3.MoveNext())
 			{
-				string text3 = enumerator3.Current;
-				this.listSaved.AddItem(text3);
+				string entryName = enumerator3.Current;
+				this.listSaved.AddItem(entryName);
 			}
 		}
 		if (this.listSaved.ItemCount > 0)
@@ -253,14 +253,14 @@ internal class FlightPlanImportDialog : DialogBase
 	/// </summary>
 	private void RefreshStoredList()
 	{
-		List<string> list = ProfileImporter.ListStoredNames();
+		List<string> storedNames = ProfileImporter.ListStoredNames();
 		this.listStored.ClearItems();
-		using (List<string>.Enumerator enumerator = list.GetEnumerator())
+		using (List<string>.Enumerator enumerator = storedNames.GetEnumerator())
 		{
 			while (enumerator.MoveNext())
 			{
-				string text = enumerator.Current;
-				this.listStored.AddItem(text);
+				string storedName = enumerator.Current;
+				this.listStored.AddItem(storedName);
 			}
 		}
 		if (this.listStored.ItemCount > 0)
@@ -287,8 +287,8 @@ internal class FlightPlanImportDialog : DialogBase
 	private void ButtonLoadStored_Click(object sender, EventArgs e)
 	{
 		this.renderer.SetItemState(this.buttonLoadStored, false);
-		string text = (string)this.listStored.DataSource;
-		FlaggedLabel result = ProfileImporter.LoadStoredEntry(this, text);
+		string entryName = (string)this.listStored.DataSource;
+		FlaggedLabel result = ProfileImporter.LoadStoredEntry(this, entryName);
 		this.ShowImportResult(result, Module1.wr<string>(3592342901u));
 	}
 
@@ -298,9 +298,9 @@ internal class FlightPlanImportDialog : DialogBase
 	/// </summary>
 	private void ButtonDeleteStored_Click(object sender, EventArgs e)
 	{
-		string str = (string)this.listStored.DataSource;
+		string entryName = (string)this.listStored.DataSource;
 		this.buttonDeleteStored.State = ThemedButton.ButtonVisualState.Active;
-		this.dialogs.ShowDialog(this, Module1.wp<string>(1164858289u) + str + Module1.wp<string>(2632005102u), Module1.wr<string>(3975344634u), MessageIcon.Confirmation, MessageButtons.Question, str, new ControlDialogRegistry.DialogClosedHandler(this.DeleteConfirmed));
+		this.dialogs.ShowDialog(this, Module1.wp<string>(1164858289u) + entryName + Module1.wp<string>(2632005102u), Module1.wr<string>(3975344634u), MessageIcon.Confirmation, MessageButtons.Question, entryName, new ControlDialogRegistry.DialogClosedHandler(this.DeleteConfirmed));
 	}
 
 	/// <summary>
@@ -315,8 +315,8 @@ internal class FlightPlanImportDialog : DialogBase
 		{
 			return;
 		}
-		string text = (string)result.Payload;
-		FlaggedLabel deleted = ProfileImporter.DeleteStoredEntry(text);
+		string entryName = (string)result.Payload;
+		FlaggedLabel deleted = ProfileImporter.DeleteStoredEntry(entryName);
 		if (deleted.IsFlagged)
 		{
 			this.dialogs.ShowDialog(this, Module1.wr<string>(2972797141u), Module1.wp<string>(2490151017u), MessageIcon.Default, MessageButtons.Info, (ControlDialogRegistry.DialogClosedHandler)null);
@@ -342,8 +342,8 @@ internal class FlightPlanImportDialog : DialogBase
 	private void ButtonLoadLocalFile_Click(object sender, EventArgs e)
 	{
 		this.renderer.SetItemState(this.buttonLoadLocalFile, false);
-		string text = (string)this.listLocalFiles.DataSource;
-		FlaggedLabel result = ProfileImporter.LoadNamedProfile(this, text);
+		string fileName = (string)this.listLocalFiles.DataSource;
+		FlaggedLabel result = ProfileImporter.LoadNamedProfile(this, fileName);
 		this.ShowImportResult(result, Module1.wp<string>(3448409304u));
 	}
 
@@ -355,8 +355,8 @@ internal class FlightPlanImportDialog : DialogBase
 	private void ButtonLoadExport_Click(object sender, EventArgs e)
 	{
 		this.renderer.SetItemState(this.buttonLoadExport, false);
-		string text = (string)this.listExports.DataSource;
-		FlaggedLabel result = ProfileImporter.LoadNumberedEntries(this, text);
+		string exportName = (string)this.listExports.DataSource;
+		FlaggedLabel result = ProfileImporter.LoadNumberedEntries(this, exportName);
 		this.ShowImportResult(result, Module1.wr<string>(3592342901u));
 	}
 
@@ -368,8 +368,8 @@ internal class FlightPlanImportDialog : DialogBase
 	private void ButtonLoadSaved_Click(object sender, EventArgs e)
 	{
 		this.renderer.SetItemState(this.buttonLoadSaved, false);
-		string text = (string)this.listSaved.DataSource;
-		FlaggedLabel result = ProfileImporter.LoadSavedEntry(this, text);
+		string entryName = (string)this.listSaved.DataSource;
+		FlaggedLabel result = ProfileImporter.LoadSavedEntry(this, entryName);
 		this.ShowImportResult(result, Module1.ws<string>(882064264u));
 	}
 
