@@ -841,9 +841,9 @@ internal static class InstallPathFinder {
 		{
 			return false;
 		}
-		foreach (string item in ExecutableSuffixes)
+		foreach (string suffix in ExecutableSuffixes)
 		{
-			if (File.Exists(folder + item))
+			if (File.Exists(folder + suffix))
 			{
 				return true;
 			}
@@ -857,11 +857,11 @@ internal static class InstallPathFinder {
 	/// </summary>
 	public static string StripExecutableSuffix(string path)
 	{
-		foreach (string item in ExecutableSuffixes)
+		foreach (string suffix in ExecutableSuffixes)
 		{
-			if (path.EndsWith(item))
+			if (path.EndsWith(suffix))
 			{
-				return path.Substring(0, path.Length - item.Length);
+				return path.Substring(0, path.Length - suffix.Length);
 			}
 		}
 		return path;
@@ -1067,17 +1067,17 @@ internal static class InstallPathFinder {
 	{
 		// The 64-bit and 32-bit systems read different registry keys. Null means either nothing
 		// was stored or the stored value was rejected.
-		string text = RegistryAccess.ReadRegistryValue<string>(Environment.Is64BitOperatingSystem ? ".MSFSPackage" : ".FSXPackage", "InstallerPath", null);
+		string storedPath = RegistryAccess.ReadRegistryValue<string>(Environment.Is64BitOperatingSystem ? ".MSFSPackage" : ".FSXPackage", "InstallerPath", null);
 		// Values containing "Steam", matched case-sensitively, are rejected.
-		if (text != null && text.Contains("Steam"))
+		if (storedPath != null && storedPath.Contains("Steam"))
 		{
 			return null;
 		}
-		if (text == null)
+		if (storedPath == null)
 		{
 			return null;
 		}
-		return PathHelper.AppendTrailingSeparator(text);
+		return PathHelper.AppendTrailingSeparator(storedPath);
 	}
 
 	public static string FindRegistryLauncherPath()
@@ -1101,10 +1101,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Microsoft Flight Simulator\\Packages";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Microsoft Flight Simulator\\Packages";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1117,10 +1117,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Prepar3D v4 Files";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Prepar3D v4 Files";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1132,12 +1132,12 @@ internal static class InstallPathFinder {
 	public static string ReadRegistryClientPath()
 	{
 		// Unlike ReadRegistryInstallPath, this keeps every non-null value without filtering it.
-		string text = RegistryAccess.ReadRegistryValue<string>(Environment.Is64BitOperatingSystem ? ".FSXPackage" : ".FS9Package", "InstallerPath", null);
-		if (text == null)
+		string storedPath = RegistryAccess.ReadRegistryValue<string>(Environment.Is64BitOperatingSystem ? ".FSXPackage" : ".FS9Package", "InstallerPath", null);
+		if (storedPath == null)
 		{
 			return null;
 		}
-		return PathHelper.AppendTrailingSeparator(text);
+		return PathHelper.AppendTrailingSeparator(storedPath);
 	}
 
 	public static string FindRegistryClientPath()
@@ -1157,10 +1157,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\Microsoft Flight Simulator X Files";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\Microsoft Flight Simulator X Files";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1173,10 +1173,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Prepar3D v5 Files";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Prepar3D v5 Files";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1197,10 +1197,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\Microsoft Flight Simulator X- Steam Edition Files";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\Microsoft Flight Simulator X- Steam Edition Files";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1226,10 +1226,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Prepar3D v3";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Prepar3D v3";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1240,22 +1240,22 @@ internal static class InstallPathFinder {
 
 	public static string ReadRegistryLibraryPath()
 	{
-		string text = RegistryAccess.ReadRegistryValue<string>(Environment.Is64BitOperatingSystem ? ".FSLPackage" : "Software\\Microsoft\\Microsoft Games\\FSX", "SetupPath", null);
-		if (text == null)
+		string storedPath = RegistryAccess.ReadRegistryValue<string>(Environment.Is64BitOperatingSystem ? ".FSLPackage" : "Software\\Microsoft\\Microsoft Games\\FSX", "SetupPath", null);
+		if (storedPath == null)
 		{
 			return null;
 		}
-		return PathHelper.AppendTrailingSeparator(text) + "\\";
+		return PathHelper.AppendTrailingSeparator(storedPath) + "\\";
 	}
 
 	public static string FindPicturesPath()
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\Aerofly FS 2 Files";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\Aerofly FS 2 Files";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1268,10 +1268,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\lr-deckheading-v1";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\lr-deckheading-v1";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1284,10 +1284,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Aerofly FS 2 Files";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Aerofly FS 2 Files";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1298,22 +1298,22 @@ internal static class InstallPathFinder {
 
 	public static string ReadRegistryRootPath()
 	{
-		string text = RegistryAccess.ReadRegistryValue<string>(Environment.Is64BitOperatingSystem ? ".FS2Package" : ".FS2XPackage", "InstallerPath", null);
-		if (text == null)
+		string storedPath = RegistryAccess.ReadRegistryValue<string>(Environment.Is64BitOperatingSystem ? ".FS2Package" : ".FS2XPackage", "InstallerPath", null);
+		if (storedPath == null)
 		{
 			return null;
 		}
-		return PathHelper.AppendTrailingSeparator(text);
+		return PathHelper.AppendTrailingSeparator(storedPath);
 	}
 
 	public static string FindStartMenuPath()
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\Px3D_Store_v2";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\Px3D_Store_v2";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1339,10 +1339,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\AeroflyFS2_Preview";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\AeroflyFS2_Preview";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1355,10 +1355,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Prepar3D v5 Files";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Prepar3D v5 Files";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1369,12 +1369,12 @@ internal static class InstallPathFinder {
 
 	public static string ReadRegistryUninstallPath()
 	{
-		string text = RegistryAccess.ReadRegistryValue<string>(Environment.Is64BitOperatingSystem ? ".MSFS2020Package" : ".MSFSPackage", "InstallerPath", null);
-		if (text == null)
+		string storedPath = RegistryAccess.ReadRegistryValue<string>(Environment.Is64BitOperatingSystem ? ".MSFS2020Package" : ".MSFSPackage", "InstallerPath", null);
+		if (storedPath == null)
 		{
 			return null;
 		}
-		return PathHelper.AppendTrailingSeparator(text);
+		return PathHelper.AppendTrailingSeparator(storedPath);
 	}
 
 	public static string FindRegistryUninstallLauncher()
@@ -1394,10 +1394,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\Microsoft Flight Simulator";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\Microsoft Flight Simulator";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1410,10 +1410,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\Microsoft Flight Simulator Files";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\Microsoft Flight Simulator Files";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1426,10 +1426,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Microsoft Flight Simulator Files";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Microsoft Flight Simulator Files";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1440,12 +1440,12 @@ internal static class InstallPathFinder {
 
 	public static string ReadRegistryDataPath()
 	{
-		string text = RegistryAccess.ReadRegistryValue<string>(Environment.Is64BitOperatingSystem ? ".P3DPackage" : ".P3Dv1Package", "SciGHPackage", null);
-		if (text == null)
+		string storedPath = RegistryAccess.ReadRegistryValue<string>(Environment.Is64BitOperatingSystem ? ".P3DPackage" : ".P3Dv1Package", "SciGHPackage", null);
+		if (storedPath == null)
 		{
 			return null;
 		}
-		return PathHelper.AppendTrailingSeparator(text);
+		return PathHelper.AppendTrailingSeparator(storedPath);
 	}
 
 	public static string FindRegistryDataLauncher()
@@ -1465,10 +1465,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\A32NX_Preview";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\A32NX_Preview";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1481,10 +1481,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Microsoft Flight Simulator X";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Microsoft Flight Simulator X";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1497,10 +1497,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Prepar3D v5";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Prepar3D v5";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1511,12 +1511,12 @@ internal static class InstallPathFinder {
 
 	public static string ReadRegistryCommonPath()
 	{
-		string text = RegistryAccess.ReadRegistryValue<string>("Software\\xplane.org", "SciGHPackage", null);
-		if (text == null)
+		string storedPath = RegistryAccess.ReadRegistryValue<string>("Software\\xplane.org", "SciGHPackage", null);
+		if (storedPath == null)
 		{
 			return null;
 		}
-		return PathHelper.AppendTrailingSeparator(text);
+		return PathHelper.AppendTrailingSeparator(storedPath);
 	}
 
 	public static string FindRegistryCommonLauncher()
@@ -1536,10 +1536,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\SIM\\bay33-ifly-b737-settings";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\SIM\\bay33-ifly-b737-settings";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1552,10 +1552,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\dovesoft gsx";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\dovesoft gsx";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1568,10 +1568,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + "\\Prepar3D v4 Addon Manager";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + "\\Prepar3D v4 Addon Manager";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1582,12 +1582,12 @@ internal static class InstallPathFinder {
 
 	public static string ReadRegistryInstallerPath()
 	{
-		string text = RegistryAccess.ReadRegistryValue<string>("Software\\Lockheed Martin\\Prepar3D v6", "SciGHPackage", null);
-		if (text == null)
+		string storedPath = RegistryAccess.ReadRegistryValue<string>("Software\\Lockheed Martin\\Prepar3D v6", "SciGHPackage", null);
+		if (storedPath == null)
 		{
 			return null;
 		}
-		return PathHelper.AppendTrailingSeparator(text);
+		return PathHelper.AppendTrailingSeparator(storedPath);
 	}
 
 	public static string FindRegistryInstallerLauncher()
@@ -1607,10 +1607,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\MsfsPlaneViewer";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\MsfsPlaneViewer";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1623,10 +1623,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\FSUIPC5";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\FSUIPC5";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1639,10 +1639,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + "\\Prepar3D v5 Addon Manager";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + "\\Prepar3D v5 Addon Manager";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1653,12 +1653,12 @@ internal static class InstallPathFinder {
 
 	public static string ReadRegistryAltPath()
 	{
-		string text = RegistryAccess.ReadRegistryValue<string>("Software\\Wow6432Node\\Microsoft\\Microsoft Games\\Flight Simulator", "InstallerPath", null);
-		if (text == null)
+		string storedPath = RegistryAccess.ReadRegistryValue<string>("Software\\Wow6432Node\\Microsoft\\Microsoft Games\\Flight Simulator", "InstallerPath", null);
+		if (storedPath == null)
 		{
 			return null;
 		}
-		return PathHelper.AppendTrailingSeparator(text);
+		return PathHelper.AppendTrailingSeparator(storedPath);
 	}
 
 	public static string FindRegistryAltLauncher()
@@ -1678,10 +1678,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\ECAM-GUI";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\ECAM-GUI";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1694,10 +1694,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Microsoft Flight Simulator";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Microsoft Flight Simulator";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1710,10 +1710,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\lr-deckheading-v1";
-			if (Directory.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\lr-deckheading-v1";
+			if (Directory.Exists(folder))
 			{
-				return text;
+				return folder;
 			}
 		}
 		catch (Exception)
@@ -1730,23 +1730,23 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = RegistryAccess.ReadRegistryValue<string>("Software\\Lockheed Martin\\Prepar3D v2.5", "AppPath", null);
-			if (text != null)
+			string storedPath = RegistryAccess.ReadRegistryValue<string>("Software\\Lockheed Martin\\Prepar3D v2.5", "AppPath", null);
+			if (storedPath != null)
 			{
 				// Path.Combine discards the earlier parts when the registry value is rooted. An
 				// absolute value is therefore checked as written.
-				string text2 = Path.Combine(PathHelper.GetSpecialFolderPath(), "RenriRix\\InstallPath2", text);
-				if (Directory.Exists(text2))
+				string candidate = Path.Combine(PathHelper.GetSpecialFolderPath(), "RenriRix\\InstallPath2", storedPath);
+				if (Directory.Exists(candidate))
 				{
-					return PathHelper.AppendTrailingSeparator(text2);
+					return PathHelper.AppendTrailingSeparator(candidate);
 				}
 			}
 			// Directory.Exists returns false for null, so a failed lookup falls through to the
 			// final null.
-			string text3 = FindAddonPackagesPath(5);
-			if (Directory.Exists(text3))
+			string packagesPath = FindAddonPackagesPath(5);
+			if (Directory.Exists(packagesPath))
 			{
-				return text3;
+				return packagesPath;
 			}
 		}
 		catch (Exception)
@@ -1763,15 +1763,15 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86), "microsoft games", "Microsoft Flight Simulator", "FlightSimulator.exe");
-			if (HasServiceFile(text))
+			string candidate = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86), "microsoft games", "Microsoft Flight Simulator", "FlightSimulator.exe");
+			if (HasServiceFile(candidate))
 			{
-				return PathHelper.AppendTrailingSeparator(text);
+				return PathHelper.AppendTrailingSeparator(candidate);
 			}
-			text = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), "Prepar3D.exe");
-			if (HasServiceFile(text))
+			candidate = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), "Prepar3D.exe");
+			if (HasServiceFile(candidate))
 			{
-				return PathHelper.AppendTrailingSeparator(text);
+				return PathHelper.AppendTrailingSeparator(candidate);
 			}
 		}
 		catch (Exception)
@@ -1798,19 +1798,19 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = RegistryAccess.ReadRegistryValue<string>("Software\\Lockheed Martin\\Prepar3D v5", "AppPath", null);
-			if (text != null)
+			string storedPath = RegistryAccess.ReadRegistryValue<string>("Software\\Lockheed Martin\\Prepar3D v5", "AppPath", null);
+			if (storedPath != null)
 			{
-				string text2 = Path.Combine(PathHelper.GetSpecialFolderPath(), "RenriRix\\InstallPath2", text);
-				if (Directory.Exists(text2))
+				string candidate = Path.Combine(PathHelper.GetSpecialFolderPath(), "RenriRix\\InstallPath2", storedPath);
+				if (Directory.Exists(candidate))
 				{
-					return PathHelper.AppendTrailingSeparator(text2);
+					return PathHelper.AppendTrailingSeparator(candidate);
 				}
 			}
-			string text3 = FindAddonPackagesPath(6);
-			if (Directory.Exists(text3))
+			string packagesPath = FindAddonPackagesPath(6);
+			if (Directory.Exists(packagesPath))
 			{
-				return text3;
+				return packagesPath;
 			}
 		}
 		catch (Exception)
@@ -1826,15 +1826,15 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "appdata", "roaming", "FlightSimulator.exe");
-			if (HasExeXml(text))
+			string candidate = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "appdata", "roaming", "FlightSimulator.exe");
+			if (HasExeXml(candidate))
 			{
-				return PathHelper.AppendTrailingSeparator(text);
+				return PathHelper.AppendTrailingSeparator(candidate);
 			}
-			text = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "packages");
-			if (HasExeXml(text))
+			candidate = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "packages");
+			if (HasExeXml(candidate))
 			{
-				return PathHelper.AppendTrailingSeparator(text);
+				return PathHelper.AppendTrailingSeparator(candidate);
 			}
 		}
 		catch (Exception)
@@ -1875,10 +1875,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string text = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Prepar3D.cfg" + relativePath;
-			if (File.Exists(text))
+			string folder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Prepar3D.cfg" + relativePath;
+			if (File.Exists(folder))
 			{
-				string[] lines = File.ReadAllLines(text);
+				string[] lines = File.ReadAllLines(folder);
 				// Lines are walked from the last one back, so the last qualifying line in the file
 				// wins.
 				for (int index = lines.Length - 1; index >= 0; index--)
