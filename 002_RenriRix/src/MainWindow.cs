@@ -248,21 +248,21 @@ internal class MainWindow : BaseForm
       if (this.simulatorsControl.PathsAreEmpty)
         return;
       Dictionary<InstallPathFinder.LauncherKind, string> launchers = InstallPathFinder.FindInstalledLaunchers();
-      bool flag = false;
+      bool launcherFound = false;
       // Any launcher outside the Directory category counts as found. An empty result shows the
       // warning.
       foreach (InstallPathFinder.LauncherKind key in launchers.Keys)
       {
         if (InstallPathFinder.GetCategoryOf(key) != InstallPathFinder.SearchCategory.Category5)
         {
-          flag = true;
+          launcherFound = true;
           break;
         }
       }
-      if (!flag)
+      if (!launcherFound)
       {
-        string str1 = "No assets found";
-        string str2 = string.Concat(new string[]
+        string caption = "No assets found";
+        string message = string.Concat(new string[]
         {
           "There were no assets (stuff like aircraft, weather) found in your SIM installation.",
           Environment.NewLine,
@@ -277,15 +277,15 @@ internal class MainWindow : BaseForm
           Environment.NewLine,
           "Create the folder there if it does not already exist."
         });
-        MessageDialog dialog = new MessageDialog(str2, str1, MessageIcon.NoOk, MessageButtons.Warning);
+        MessageDialog dialog = new MessageDialog(message, caption, MessageIcon.NoOk, MessageButtons.Warning);
         // Cancel only closes the warning.
         if (dialog.ShowDialog() == DialogResult.OK)
           SettingsStore.OpenFolder(this);
       }
       else if (launchers.Count == 1 && launchers.ContainsKey(InstallPathFinder.LauncherKind.Launcher9))
       {
-        string str1 = "Simulator search";
-        string str2 = string.Concat(new string[]
+        string caption = "Simulator search";
+        string message = string.Concat(new string[]
         {
           "Only one simulator installation was found.",
           Environment.NewLine,
@@ -295,7 +295,7 @@ internal class MainWindow : BaseForm
           Environment.NewLine,
           "If it is missing, search its directory instead."
         });
-        MessageDialog dialog = new MessageDialog(str2, str1, MessageIcon.OK, MessageButtons.Information);
+        MessageDialog dialog = new MessageDialog(message, caption, MessageIcon.OK, MessageButtons.Information);
         dialog.ShowDialog();
       }
     }
