@@ -228,29 +228,29 @@ internal partial class MapDataLoader
 			try
 			{
 				VersionInfo info = new VersionInfo();
-				string str;
+				string fileText;
 				using (FileStream isr = File.OpenRead(configFile))
 				{
 					using (StreamReader reader = new StreamReader(isr, Encoding.UTF8, true, 2048))
 					{
 						while (isr.CanRead)
 						{
-							string l = reader.ReadLine();
-							if (l == null)
+							string line = reader.ReadLine();
+							if (line == null)
 								break;
 
 							// Lines are matched with their exact leading tabs or spaces.
 							// Reindenting the file leaves these values unread and makes the
 							// version check fail.
-							if (l.StartsWith("		<ModelInfo"))
+							if (line.StartsWith("		<ModelInfo"))
 							{
-								string major = l.Trim();
+								string major = line.Trim();
 								major = major.Substring(major.IndexOf("version=\"", StringComparison.Ordinal) + 2);
 								info.Major = int.Parse(major, context.Simulation.NumberFormat);
 							}
-							else if (l.StartsWith("			<VersionMinor") || l.StartsWith("              <VersionMinor"))
+							else if (line.StartsWith("			<VersionMinor") || line.StartsWith("              <VersionMinor"))
 							{
-								string minor = l.Trim();
+								string minor = line.Trim();
 								minor = minor.Substring(minor.IndexOf(">", StringComparison.Ordinal) + 2);
 								info.Minor = int.Parse(minor, context.Simulation.NumberFormat);
 							}
@@ -260,12 +260,12 @@ internal partial class MapDataLoader
 
 				// The channel comes from a second read of the whole file. When both markers
 				// appear, P3Dv3 wins.
-				str = File.ReadAllText(configFile);
-				if (str.Contains("<ModelType>P3Dv3"))
+				fileText = File.ReadAllText(configFile);
+				if (fileText.Contains("<ModelType>P3Dv3"))
 				{
 					info.Channel = "P3Dv3";
 				}
-				else if (str.Contains("<ModelType>P3Dv4"))
+				else if (fileText.Contains("<ModelType>P3Dv4"))
 				{
 					info.Channel = "P3Dv4";
 				}
@@ -1297,13 +1297,13 @@ internal partial class MapDataLoader
 		MapEntry current = source[position];
 		lowest = 99999999;
 		highest = 0;
-		List<MapEntry> list = new List<MapEntry>();
+		List<MapEntry> lowerEntries = new List<MapEntry>();
 		for (int l = position - 1; l >= 0; l -= 1)
 		{
 			MapEntry candidate = source[l];
 			if (candidate.Kind == current.Kind && candidate.Key == current.Key && candidate.Order < current.Order)
 			{
-				list.Add(candidate);
+				lowerEntries.Add(candidate);
 				if (candidate.Order < lowest)
 				{
 					lowest = candidate.Order;
@@ -1314,7 +1314,7 @@ internal partial class MapDataLoader
 				}
 			}
 		}
-		return list;
+		return lowerEntries;
 	}
 
 	/// <summary>
