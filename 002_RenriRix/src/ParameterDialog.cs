@@ -251,22 +251,22 @@ internal class ParameterDialog : DialogBase
 		}
 		else
 		{
-			int num = connectionMonitor.GetInt("rwyLength");
+			int runwayLength = connectionMonitor.GetInt("rwyLength");
 			string key = connectionMonitor.GetString("rwyIdent");
-			Dictionary<int, float> dictionary = null;
+			Dictionary<int, float> customPositions = null;
 			if (appContext.Simulation.Settings.Sensor.UseCustomPositions && appContext.Session.ElementsByKey != null && appContext.Session.ElementsByKey.ContainsKey(key))
 			{
-				dictionary = appContext.Session.ElementsByKey[key].Scores;
+				customPositions = appContext.Session.ElementsByKey[key].Scores;
 			}
 			// One list entry per 10 units of runway length, inclusive of both ends: a length of 35
 			// gives entries for 0, 10, 20 and 30. A length below 0 gives an empty list.
-			for (int i = 0; i <= num; i += 10)
+			for (int i = 0; i <= runwayLength; i += 10)
 			{
 				// A custom position replaces the plain number only for offsets that have an entry
 				// in the runway's table; other offsets keep the plain number.
-				if (dictionary != null && dictionary.ContainsKey(i))
+				if (customPositions != null && customPositions.ContainsKey(i))
 				{
-					positionComboBox.Items.Add(Formatter.FormatArea(dictionary[i], 2, true));
+					positionComboBox.Items.Add(Formatter.FormatArea(customPositions[i], 2, true));
 				}
 				else
 				{
@@ -344,12 +344,12 @@ internal class ParameterDialog : DialogBase
 			SelectedItemIndex = positionComboBox.SelectedIndex;
 		}
 		// Interval is compared with initialInterval, which Load sets only when RoundToInteger is
-		// true; otherwise the flag is true whatever interval was typed. Interval was truncated to
+		// true; otherwise intervalUnchanged is true whatever interval was typed. Interval was truncated to
 		// int on parse, so 1500.4 typed against an initial 1500 still counts as unchanged.
-		bool flag = !RoundToInteger || Interval == (double)initialInterval;
+		bool intervalUnchanged = !RoundToInteger || Interval == (double)initialInterval;
 		// The session is refreshed only after the new conditions have been sent, so it picks them
 		// up.
-		connectionMonitor.ShowPosition(this, Model, Interval, StartValue, flag, LowerBound, UpperBound, StepValue, UseFit, SelectedItemIndex, 230.0);
+		connectionMonitor.ShowPosition(this, Model, Interval, StartValue, intervalUnchanged, LowerBound, UpperBound, StepValue, UseFit, SelectedItemIndex, 230.0);
 		appContext.Simulation.ResetTracking();
 		if (ActivePreset != null)
 		{
