@@ -7,11 +7,11 @@ using System.Linq;
 using NLog;
 using static System.String;
 
-internal class BitmapLoader(DocumentProperties b, Action<string> i)
+internal class BitmapLoader(DocumentProperties context, Action<string> reporter)
 {
-    private readonly DocumentProperties Context = b;
+    private readonly DocumentProperties Context = context;
 
-    private readonly Action<string> Reporter = i;
+    private readonly Action<string> Reporter = reporter;
 
     private readonly Logger Log = LogManager.GetLogger(Module1.ws<string>(4075340175u));
 
@@ -19,43 +19,43 @@ internal class BitmapLoader(DocumentProperties b, Action<string> i)
 
     private static readonly int SampleCount = Module1.ws<int>(2011901937u);
 
-    public bool LoadSamples(string b)
+    public bool LoadSamples(string path)
     {
-        if (!File.Exists(b))
+        if (!File.Exists(path))
         {
-            Log.Info(Module1.wp<string>(1873137763u), b);
+            Log.Info(Module1.wp<string>(1873137763u), path);
             return Module1.xf<int>(887652438u) != 0;
         }
 
-        Log.Debug(Module1.xf<string>(3622745918u), b);
+        Log.Debug(Module1.xf<string>(3622745918u), path);
         Reporter(Module1.xa<string>(841343739u));
         // The buffer holds SampleCount entries of a fixed byte stride, read in one go from
         // DataOffset.
-        var array = new byte[SampleCount * Module1.ws<int>(420699992u)];
-        var fileStream = new FileStream(b, (FileMode)Module1.xf<int>(3096000459u),
+        var buffer = new byte[SampleCount * Module1.ws<int>(420699992u)];
+        var fileStream = new FileStream(path, (FileMode)Module1.xf<int>(3096000459u),
             (FileAccess)Module1.xf<int>(2291145673u));
         fileStream.Seek(DataOffset, (SeekOrigin)Module1.xa<int>(3702629010u));
-        fileStream.Read(array, Module1.xf<int>(887652438u), array.Length);
+        fileStream.Read(buffer, Module1.xf<int>(887652438u), buffer.Length);
         fileStream.Close();
-        var array2 = new int[SampleCount];
+        var pageOrder = new int[SampleCount];
         for (var j = Module1.xf<int>(887652438u); j < SampleCount; j += Module1.xa<int>(2025745891u))
-            array2[j] = BitConverter.ToInt16(array, j * Module1.wp<int>(101974455u));
+            pageOrder[j] = BitConverter.ToInt16(buffer, j * Module1.wp<int>(101974455u));
 
         // PageOrder is replaced only after the whole file has been read. When the file is missing,
         // the method returns earlier and the old value stays.
-        Context.PageOrder = array2;
+        Context.PageOrder = pageOrder;
         return Module1.xa<int>(2025745891u) != 0;
     }
 }
 
-internal class PackageScanner2(DocumentProperties b,
-    Dictionary<string, LabelItem> i,
-    Action<string> j) : ImageLoaderBase(b, i, j)
+internal class PackageScanner2(DocumentProperties context,
+    Dictionary<string, LabelItem> entries,
+    Action<string> reporter) : ImageLoaderBase(context, entries, reporter)
 {
-    public int ScanPackages(string b,
+    public int ScanPackages(string basePath,
         string i,
-        string j,
-        ref bool k)
+        string contentPath,
+        ref bool cancelRequested)
     {
         Reporter(Module1.xf<string>(2015252499u));
         // The map is replaced before scanning, so the returned count covers only this run. It also
@@ -63,18 +63,18 @@ internal class PackageScanner2(DocumentProperties b,
         Context.ElementsByKey = new Dictionary<string, ChartSettings>();
         try
         {
-            var text = Path.GetDirectoryName(i) + Module1.xf<string>(10904662u);
+            var folderListPath = Path.GetDirectoryName(i) + Module1.xf<string>(10904662u);
             // A folder list next to the given file replaces the default folders entirely. Content
             // packages are scanned in addition to either source.
-            if (File.Exists(text))
-                ScanConfiguredFolders(b, text, ref k);
+            if (File.Exists(folderListPath))
+                ScanConfiguredFolders(basePath, folderListPath, ref cancelRequested);
             else
-                ScanDefaultFolders(b, ref k);
+                ScanDefaultFolders(basePath, ref cancelRequested);
 
-            if (!IsNullOrEmpty(j))
+            if (!IsNullOrEmpty(contentPath))
             {
-                var text2 = FeatureLoader.GetRootFolder(j);
-                ScanContentPackages(j, text2, ref k);
+                var rootFolder = FeatureLoader.GetRootFolder(contentPath);
+                ScanContentPackages(contentPath, rootFolder, ref cancelRequested);
             }
         }
         catch (Exception ex)
@@ -85,60 +85,60 @@ internal class PackageScanner2(DocumentProperties b,
         return Context.ElementsByKey.Count;
     }
 
-    private void ScanConfiguredFolders(string b,
-        string i,
-        ref bool j)
+    private void ScanConfiguredFolders(string basePath,
+        string folderListPath,
+        ref bool cancelRequested)
     {
         Log.Debug(Module1.wr<string>(45400836u));
-        var dNb = new IniFile(i);
-        var num = Module1.wp<int>(3761960705u);
+        var folderList = new IniFile(folderListPath);
+        var entryNumber = Module1.wp<int>(3761960705u);
         while (true)
         {
             // The cancel flag is passed by reference and checked before each entry and each
             // subfolder, so cancelling stops at the next folder boundary.
-            if (j) break;
-            var text = dNb.ReadValue(Module1.wr<string>(3112902452u) + num, Module1.wr<string>(524329688u),
+            if (cancelRequested) break;
+            var folder = folderList.ReadValue(Module1.wr<string>(3112902452u) + entryNumber, Module1.wr<string>(524329688u),
                 Module1.ws<int>(3943356771u) != 0);
             // Folder entries are read by increasing number, and the first empty value ends the
             // list. A gap in the numbering hides all later entries.
-            if (IsNullOrEmpty(text)) break;
+            if (IsNullOrEmpty(folder)) break;
             // Values without the marker are treated as relative and prefixed with the base path.
             // Values that contain it are used unchanged.
-            if (!text.Contains(Module1.xa<string>(1764235762u))) text = b + text;
-            var directoryInfo = new DirectoryInfo(text);
+            if (!folder.Contains(Module1.xa<string>(1764235762u))) folder = basePath + folder;
+            var directoryInfo = new DirectoryInfo(folder);
             // A folder that is listed but missing is only logged, and the numbering continues to
             // the next entry.
             if (!directoryInfo.Exists)
             {
-                Log.Debug(Module1.xf<string>(3267564961u), text);
+                Log.Debug(Module1.xf<string>(3267564961u), folder);
             }
             else
             {
                 var directories = directoryInfo.GetDirectories();
                 foreach (var sourcedir in directories)
                 {
-                    if (j) break;
-                    LoadFolder(sourcedir, ref j);
+                    if (cancelRequested) break;
+                    LoadFolder(sourcedir, ref cancelRequested);
                 }
             }
 
-            num += Module1.xf<int>(2291145673u);
+            entryNumber += Module1.xf<int>(2291145673u);
         }
     }
 
-    private void ScanDefaultFolders(string b,
-        ref bool i)
+    private void ScanDefaultFolders(string basePath,
+        ref bool cancelRequested)
     {
         Log.Debug(Module1.xf<string>(1302674432u));
-        var directoryInfo = new DirectoryInfo(b + Module1.xf<string>(1498885488u));
+        var directoryInfo = new DirectoryInfo(basePath + Module1.xf<string>(1498885488u));
         if (directoryInfo.Exists)
         {
             Log.Debug(Module1.xf<string>(1377156742u));
             var directories = directoryInfo.GetDirectories();
             foreach (var sourcedir in directories)
             {
-                if (i) break;
-                LoadFolder(sourcedir, ref i);
+                if (cancelRequested) break;
+                LoadFolder(sourcedir, ref cancelRequested);
             }
         }
         else
@@ -148,15 +148,15 @@ internal class PackageScanner2(DocumentProperties b,
 
         // The second default root is checked even when the first is missing, so either one alone
         // is enough.
-        var directoryInfo2 = new DirectoryInfo(b + Module1.wr<string>(1199056371u));
+        var directoryInfo2 = new DirectoryInfo(basePath + Module1.wr<string>(1199056371u));
         if (directoryInfo2.Exists)
         {
             Log.Debug(Module1.xa<string>(2615531166u));
             var directories = directoryInfo2.GetDirectories();
             foreach (var sourcedir2 in directories)
             {
-                if (i) break;
-                LoadFolder(sourcedir2, ref i);
+                if (cancelRequested) break;
+                LoadFolder(sourcedir2, ref cancelRequested);
             }
         }
         else
@@ -165,24 +165,24 @@ internal class PackageScanner2(DocumentProperties b,
         }
     }
 
-    private void ScanContentPackages(string b,
-        string i,
-        ref bool j)
+    private void ScanContentPackages(string contentPath,
+        string rootPath,
+        ref bool cancelRequested)
     {
-        var directoryInfo = new DirectoryInfo(b);
+        var directoryInfo = new DirectoryInfo(contentPath);
         var directories = directoryInfo.GetDirectories();
         foreach (var directoryInfo2 in directories)
         {
-            if (j) break;
-            var text = PathHelper.AppendTrailingSeparator(directoryInfo2.FullName);
-            var text2 = text + Module1.wp<string>(1352675801u);
-            if (File.Exists(text2))
+            if (cancelRequested) break;
+            var packageFolder = PathHelper.AppendTrailingSeparator(directoryInfo2.FullName);
+            var manifestPath = packageFolder + Module1.wp<string>(1352675801u);
+            if (File.Exists(manifestPath))
             {
-                Log.Debug(Module1.xa<string>(81836664u), text2);
+                Log.Debug(Module1.xa<string>(81836664u), manifestPath);
             }
             else
             {
-                Log.Debug(Module1.xa<string>(914823033u), text2);
+                Log.Debug(Module1.xa<string>(914823033u), manifestPath);
                 continue;
             }
 
@@ -190,24 +190,24 @@ internal class PackageScanner2(DocumentProperties b,
             // With no resolver, external DTDs and entities in the manifest are not fetched while
             // loading.
             xmlDocument.XmlResolver = null;
-            xmlDocument.Load(text2);
+            xmlDocument.Load(manifestPath);
             var xmlNode = xmlDocument.SelectSingleNode(Module1.ws<string>(442545051u));
             if (xmlNode == null)
             {
-                Log.Debug(Module1.wr<string>(1120595890u), text2);
+                Log.Debug(Module1.wr<string>(1120595890u), manifestPath);
                 return;
             }
 
             var xmlNodeList = xmlNode.SelectNodes(Module1.ws<string>(1158144225u));
             if (xmlNodeList == null)
             {
-                Log.Debug(Module1.wp<string>(1853188069u), text2);
+                Log.Debug(Module1.wp<string>(1853188069u), manifestPath);
                 return;
             }
 
             foreach (System.Xml.XmlNode xmlNode2 in xmlNodeList)
             {
-                if (j) break;
+                if (cancelRequested) break;
                 try
                 {
                     var xmlNode3 = xmlNode2.SelectSingleNode(Module1.xf<string>(2164624491u));
@@ -218,11 +218,11 @@ internal class PackageScanner2(DocumentProperties b,
                     var xmlNode4 = xmlNode2.SelectSingleNode(Module1.xf<string>(1338289324u));
                     if (xmlNode4 == null || IsNullOrEmpty(xmlNode4.InnerText))
                         continue;
-                    var text3 = FeatureLoader.ResolvePath(text, i, xmlNode4.InnerText);
-                    var directoryInfo3 = new DirectoryInfo(text3);
+                    var targetFolder = FeatureLoader.ResolvePath(packageFolder, rootPath, xmlNode4.InnerText);
+                    var directoryInfo3 = new DirectoryInfo(targetFolder);
                     if (!directoryInfo3.Exists)
                     {
-                        Log.Debug(Module1.xa<string>(3870465910u), text3);
+                        Log.Debug(Module1.xa<string>(3870465910u), targetFolder);
                         continue;
                     }
 
@@ -230,8 +230,8 @@ internal class PackageScanner2(DocumentProperties b,
                     for (var k = Module1.xf<int>(887652438u); k < directories2.Length; k += Module1.xf<int>(2291145673u))
                     {
                         var directoryInfo4 = directories2[k];
-                        if (j) break;
-                        LoadFolder(directoryInfo4, ref j);
+                        if (cancelRequested) break;
+                        LoadFolder(directoryInfo4, ref cancelRequested);
                     }
                 }
                 catch (Exception ex)
@@ -242,168 +242,168 @@ internal class PackageScanner2(DocumentProperties b,
         }
     }
 
-    private void LoadFolder(DirectoryInfo b,
-        ref bool i)
+    private void LoadFolder(DirectoryInfo folder,
+        ref bool cancelRequested)
     {
         try
         {
-            Log.Debug(Module1.wp<string>(879168217u), b.Name);
-            var files = b.GetFiles(Module1.xa<string>(1457900730u));
+            Log.Debug(Module1.wp<string>(879168217u), folder.Name);
+            var files = folder.GetFiles(Module1.xa<string>(1457900730u));
             foreach (var fileInfo in files)
             {
-                if (i) break;
+                if (cancelRequested) break;
                 if (fileInfo.Name.ToLower() == Module1.ws<string>(3713963669u) ||
                     fileInfo.Name.ToLower() == Module1.ws<string>(32150877u))
                     try
                     {
-                        var dnb = new IniFile(fileInfo.FullName);
-                        var text = dnb.ReadValue(Module1.xa<string>(875989620u), Module1.wp<string>(1588887292u),
+                        var configFile = new IniFile(fileInfo.FullName);
+                        var typeValue = configFile.ReadValue(Module1.xa<string>(875989620u), Module1.wp<string>(1588887292u),
                             Module1.xf<int>(2291145673u) != 0);
                         // A missing or unrecognised type value abandons the whole folder, not just
                         // this file, because break leaves the file loop.
-                        if (IsNullOrEmpty(text))
+                        if (IsNullOrEmpty(typeValue))
                             break;
-                        text = text.Trim().ToLower();
-                        if (text != Module1.xf<string>(605648547u) && text != Module1.wp<string>(3752291493u))
+                        typeValue = typeValue.Trim().ToLower();
+                        if (typeValue != Module1.xf<string>(605648547u) && typeValue != Module1.wp<string>(3752291493u))
                             break;
-                        var y5A = new ChartSettings();
-                        Dictionary<int, float> dictionary = null;
-                        var num = Module1.ws<int>(458507554u);
+                        var baseSettings = new ChartSettings();
+                        Dictionary<int, float> scores = null;
+                        var entryNumber = Module1.ws<int>(458507554u);
                         // Numbered entries are read until the first empty value, so a missing
                         // number ends the list even if higher numbers follow.
                         while (true)
                         {
-                            var text2 = dnb.ReadValue(Module1.xf<string>(642889702u),
-                                Module1.xf<string>(362191055u) + num, Module1.xa<int>(2025745891u) != 0);
-                            if (IsNullOrEmpty(text2))
+                            var entryText = configFile.ReadValue(Module1.xf<string>(642889702u),
+                                Module1.xf<string>(362191055u) + entryNumber, Module1.xa<int>(2025745891u) != 0);
+                            if (IsNullOrEmpty(entryText))
                                 break;
                             // Anything from the marker onward is cut off before parsing, so
                             // trailing text after the number does not make TryParse fail.
-                            if (text2.Contains(Module1.wp<string>(3876532785u)))
-                                text2 = text2.Substring(Module1.ws<int>(458507554u),
-                                    text2.IndexOf(Module1.xa<string>(2030093410u),
+                            if (entryText.Contains(Module1.wp<string>(3876532785u)))
+                                entryText = entryText.Substring(Module1.ws<int>(458507554u),
+                                    entryText.IndexOf(Module1.xa<string>(2030093410u),
                                         (StringComparison)Module1.xf<int>(2534603165u)));
 
-                            text2 = text2.Trim();
-                            if (float.TryParse(text2, (NumberStyles)Module1.wr<int>(1856955537u),
-                                    AppContext.Instance.Simulation.NumberFormat, out var num2))
+                            entryText = entryText.Trim();
+                            if (float.TryParse(entryText, (NumberStyles)Module1.wr<int>(1856955537u),
+                                    AppContext.Instance.Simulation.NumberFormat, out var score))
                             {
-                                dictionary ??= new Dictionary<int, float>();
+                                scores ??= new Dictionary<int, float>();
 
                                 // The key is the entry number, so a value that fails to parse
                                 // leaves a gap instead of shifting later numbers down. Scores
                                 // stays null when no entry parses.
-                                dictionary.Add(num, num2);
+                                scores.Add(entryNumber, score);
                             }
                             else
                             {
-                                Log.Info(Module1.xa<string>(3364127860u), text2);
+                                Log.Info(Module1.xa<string>(3364127860u), entryText);
                             }
 
-                            num += Module1.wr<int>(3293658459u);
+                            entryNumber += Module1.wr<int>(3293658459u);
                         }
 
-                        y5A.Scores = dictionary;
-                        var text3 = dnb.ReadValue(Module1.ws<string>(3130690962u), Module1.wp<string>(3000254819u),
+                        baseSettings.Scores = scores;
+                        var revisionText = configFile.ReadValue(Module1.ws<string>(3130690962u), Module1.wp<string>(3000254819u),
                             Module1.xa<int>(2025745891u) != 0);
-                        if (!IsNullOrEmpty(text3))
+                        if (!IsNullOrEmpty(revisionText))
                         {
-                            int aWB;
-                            if (int.TryParse(text3, (NumberStyles)Module1.wp<int>(3761960705u),
-                                    AppContext.Instance.Simulation.NumberFormat, out aWB))
-                                y5A.Revision = aWB;
+                            int revision;
+                            if (int.TryParse(revisionText, (NumberStyles)Module1.wp<int>(3761960705u),
+                                    AppContext.Instance.Simulation.NumberFormat, out revision))
+                                baseSettings.Revision = revision;
                             else
-                                Log.Info(Module1.xa<string>(2918354471u), text3);
+                                Log.Info(Module1.xa<string>(2918354471u), revisionText);
                         }
 
-                        var text4 = dnb.ReadValue(Module1.ws<string>(3130690962u), Module1.wr<string>(1685500202u),
+                        var scaleText = configFile.ReadValue(Module1.ws<string>(3130690962u), Module1.wr<string>(1685500202u),
                             Module1.xa<int>(2025745891u) != 0);
-                        if (!IsNullOrEmpty(text4))
+                        if (!IsNullOrEmpty(scaleText))
                         {
-                            float num3;
-                            if (float.TryParse(text4, (NumberStyles)Module1.xa<int>(3411831217u),
-                                    AppContext.Instance.Simulation.NumberFormat, out num3))
-                                y5A.Scale = num3;
+                            float scale;
+                            if (float.TryParse(scaleText, (NumberStyles)Module1.xa<int>(3411831217u),
+                                    AppContext.Instance.Simulation.NumberFormat, out scale))
+                                baseSettings.Scale = scale;
                             else
-                                Log.Info(Module1.wr<string>(2033057062u), text4);
+                                Log.Info(Module1.wr<string>(2033057062u), scaleText);
                         }
 
-                        var text5 = dnb.ReadValue(Module1.wr<string>(3524373554u), Module1.wp<string>(1225592330u),
+                        var opacityText = configFile.ReadValue(Module1.wr<string>(3524373554u), Module1.wp<string>(1225592330u),
                             Module1.xf<int>(2291145673u) != 0);
-                        if (!IsNullOrEmpty(text5))
+                        if (!IsNullOrEmpty(opacityText))
                         {
-                            float num4;
-                            if (float.TryParse(text5, (NumberStyles)Module1.wp<int>(3012896884u),
-                                    AppContext.Instance.Simulation.NumberFormat, out num4))
-                                y5A.Opacity = num4;
+                            float opacity;
+                            if (float.TryParse(opacityText, (NumberStyles)Module1.wp<int>(3012896884u),
+                                    AppContext.Instance.Simulation.NumberFormat, out opacity))
+                                baseSettings.Opacity = opacity;
                             else
-                                Log.Info(Module1.wp<string>(1092114503u), text5);
+                                Log.Info(Module1.wp<string>(1092114503u), opacityText);
                         }
 
-                        LabelItem gmD;
+                        LabelItem labelItem;
                         // Entries is shared across folders and keyed by full path, so one
                         // LabelItem is kept per configuration file however many charts refer to
                         // it.
                         if (Entries.ContainsKey(fileInfo.FullName))
                         {
-                            gmD = Entries[fileInfo.FullName];
+                            labelItem = Entries[fileInfo.FullName];
                         }
                         else
                         {
-                            gmD = new LabelItem { Label = fileInfo.FullName };
-                            Entries.Add(gmD.Label, gmD);
+                            labelItem = new LabelItem { Label = fileInfo.FullName };
+                            Entries.Add(labelItem.Label, labelItem);
                         }
 
-                        if (y5A.Labels == null) y5A.Labels = new List<LabelItem>();
+                        if (baseSettings.Labels == null) baseSettings.Labels = new List<LabelItem>();
 
-                        y5A.Labels.Add(gmD);
-                        var num5 = Module1.xa<int>(3702629010u);
+                        baseSettings.Labels.Add(labelItem);
+                        var sectionNumber = Module1.xa<int>(3702629010u);
                         // Sections are probed by number until one has no key value. A section that
                         // throws is logged, and probing moves on to the next number.
                         while (true)
                         {
-                            var text6 = Module1.wr<string>(3073374596u) + num5;
+                            var section = Module1.wr<string>(3073374596u) + sectionNumber;
                             try
                             {
-                                var text7 = dnb.ReadValue(text6, Module1.wp<string>(1285572086u),
+                                var key = configFile.ReadValue(section, Module1.wp<string>(1285572086u),
                                     Module1.xa<int>(2025745891u) != 0);
-                                if (IsNullOrEmpty(text7))
+                                if (IsNullOrEmpty(key))
                                     break;
                                 // A key that is already registered is skipped, so the first folder
                                 // scanned that claims a key keeps it. Scan order therefore decides
                                 // which add-on wins.
-                                if (!Context.ElementsByKey.ContainsKey(text7))
+                                if (!Context.ElementsByKey.ContainsKey(key))
                                 {
                                     var trimChars = new char[Module1.wr<int>(3293658459u)];
                                     trimChars[Module1.ws<int>(458507554u)] = (char)Module1.wp<int>(2776037100u);
-                                    var text8 = dnb.ReadValue(text6, Module1.xa<string>(3953966464u),
+                                    var folderSuffix = configFile.ReadValue(section, Module1.xa<string>(3953966464u),
                                         Module1.xf<int>(2291145673u) != 0).Trim(trimChars);
-                                    var text9 = Module1.xf<string>(568407392u);
+                                    var folderName = Module1.xf<string>(568407392u);
                                     // The optional value is appended to the base folder name with
                                     // a separator. When it is empty, the base folder is used as it
                                     // stands.
-                                    if (!IsNullOrEmpty(text8))
-                                        text9 = text9 + Module1.xf<string>(3550401539u) + text8;
+                                    if (!IsNullOrEmpty(folderSuffix))
+                                        folderName = folderName + Module1.xf<string>(3550401539u) + folderSuffix;
 
-                                    var path = Path.Combine(Path.GetDirectoryName(fileInfo.FullName), text9,
+                                    var path = Path.Combine(Path.GetDirectoryName(fileInfo.FullName), folderName,
                                         Module1.wp<string>(3497900226u));
                                     // Every new key from this file gets its own copy of the
                                     // ChartSettings, so each section keeps its own thumbnail.
                                     var settings = new ChartSettings
                                     {
-                                        Scores = y5A.Scores, Revision = y5A.Revision, Scale = y5A.Scale,
-                                        Opacity = y5A.Opacity, Labels = y5A.Labels,
+                                        Scores = baseSettings.Scores, Revision = baseSettings.Revision, Scale = baseSettings.Scale,
+                                        Opacity = baseSettings.Opacity, Labels = baseSettings.Labels,
                                         Thumbnail = LoadScaledImage(path)
                                     };
-                                    Context.ElementsByKey.Add(text7, settings);
+                                    Context.ElementsByKey.Add(key, settings);
                                 }
                             }
                             catch (Exception ex)
                             {
-                                Log.Error(ex, Module1.wr<string>(349942088u), text6);
+                                Log.Error(ex, Module1.wr<string>(349942088u), section);
                             }
 
-                            num5 += Module1.wp<int>(2385525470u);
+                            sectionNumber += Module1.wp<int>(2385525470u);
                         }
 
                         // Only the first matching configuration file in a folder is processed.
@@ -424,24 +424,24 @@ internal class PackageScanner2(DocumentProperties b,
     }
 }
 
-internal class ImageListLoader(DocumentProperties b, Action<string> i)
+internal class ImageListLoader(DocumentProperties context, Action<string> reporter)
 {
-    private readonly DocumentProperties Context = b;
+    private readonly DocumentProperties Context = context;
 
-    private readonly Action<string> Reporter = i;
+    private readonly Action<string> Reporter = reporter;
 
     private readonly Logger Log = LogManager.GetLogger(Module1.wr<string>(3751923567u));
 
-    public int LoadImageList(string b,
-        string i,
-        ref bool j)
+    public int LoadImageList(string basePath,
+        string folderPath,
+        ref bool cancelRequested)
     {
         Log.Debug(Module1.wp<string>(2231465629u));
         Reporter(Module1.xa<string>(3813020632u));
         Context.Layers = new List<Thumbnail>();
         try
         {
-            var directoryInfo = new DirectoryInfo(i);
+            var directoryInfo = new DirectoryInfo(folderPath);
             if (!directoryInfo.Exists)
             {
                 Log.Info(Module1.ws<string>(14619348u));
@@ -456,35 +456,34 @@ internal class ImageListLoader(DocumentProperties b, Action<string> i)
             {
                 // The entry with an empty label is always added first in this branch, before the
                 // files are matched.
-                var item = CreateThumbnail(string.Empty, Module1.ws<string>(1597047944u), LocalizedResources.Image115);
-                Context.Layers.Add(item);
-                var empty = string.Empty;
+                var emptyLabelEntry = CreateThumbnail(string.Empty, Module1.ws<string>(1597047944u), LocalizedResources.Image115);
+                Context.Layers.Add(emptyLabelEntry);
+                var label = string.Empty;
                 var fileNameWithoutExtension = string.Empty;
-                var array = files;
-                foreach (var fileInfo in array)
+                foreach (var fileInfo in files)
                 {
                     Thumbnail thumbnail = null;
                     fileNameWithoutExtension = Path.GetFileNameWithoutExtension(fileInfo.FullName);
-                    empty = Module1.ws<string>(1898136188u) + fileNameWithoutExtension;
+                    label = Module1.ws<string>(1898136188u) + fileNameWithoutExtension;
                     var name = fileInfo.Name;
                     if (name == Module1.wp<string>(2681496024u))
-                        thumbnail = CreateThumbnail(empty, fileNameWithoutExtension, LocalizedResources.Image114);
+                        thumbnail = CreateThumbnail(label, fileNameWithoutExtension, LocalizedResources.Image114);
                     else if (name == Module1.ws<string>(1125825671u))
-                        thumbnail = CreateThumbnail(empty, fileNameWithoutExtension, LocalizedResources.Image116);
+                        thumbnail = CreateThumbnail(label, fileNameWithoutExtension, LocalizedResources.Image116);
                     else if (name == Module1.wp<string>(1955803400u))
-                        thumbnail = CreateThumbnail(empty, fileNameWithoutExtension, LocalizedResources.Image117);
+                        thumbnail = CreateThumbnail(label, fileNameWithoutExtension, LocalizedResources.Image117);
                     else if (name == Module1.wr<string>(1421649390u))
-                        thumbnail = CreateThumbnail(empty, fileNameWithoutExtension, LocalizedResources.Image118);
+                        thumbnail = CreateThumbnail(label, fileNameWithoutExtension, LocalizedResources.Image118);
                     else if (name == Module1.xa<string>(735133302u))
-                        thumbnail = CreateThumbnail(empty, fileNameWithoutExtension, LocalizedResources.Image119);
+                        thumbnail = CreateThumbnail(label, fileNameWithoutExtension, LocalizedResources.Image119);
                     else if (name == Module1.xf<string>(1945779348u))
-                        thumbnail = CreateThumbnail(empty, fileNameWithoutExtension, LocalizedResources.Image120);
+                        thumbnail = CreateThumbnail(label, fileNameWithoutExtension, LocalizedResources.Image120);
                     else if (name == Module1.wp<string>(2886396369u))
-                        thumbnail = CreateThumbnail(empty, fileNameWithoutExtension, LocalizedResources.MAC);
+                        thumbnail = CreateThumbnail(label, fileNameWithoutExtension, LocalizedResources.MAC);
                     else if (name == Module1.wp<string>(3158531103u))
-                        thumbnail = CreateThumbnail(empty, fileNameWithoutExtension, LocalizedResources.Image122);
+                        thumbnail = CreateThumbnail(label, fileNameWithoutExtension, LocalizedResources.Image122);
                     else if (name == Module1.xa<string>(2020794937u))
-                        thumbnail = CreateThumbnail(empty, fileNameWithoutExtension, LocalizedResources.Image123);
+                        thumbnail = CreateThumbnail(label, fileNameWithoutExtension, LocalizedResources.Image123);
                     else
                         Log.Info(Module1.ws<string>(3766866003u), fileInfo.Name);
 
@@ -494,45 +493,45 @@ internal class ImageListLoader(DocumentProperties b, Action<string> i)
             }
             else
             {
-                var dictionary = LoadTranslations(b);
-                var array2 = directoryInfo.GetFiles();
-                foreach (var fileInfo2 in array2)
+                var translations = LoadTranslations(basePath);
+                var allFiles = directoryInfo.GetFiles();
+                foreach (var fileInfo2 in allFiles)
                 {
-                    if (j) break;
+                    if (cancelRequested) break;
                     if (fileInfo2.Name.ToLower() == Module1.xf<string>(3731689414u))
                     {
-                        var item2 = CreateThumbnail(string.Empty, Module1.xf<string>(2189236840u), fileInfo2.FullName);
-                        Context.Layers.Add(item2);
+                        var specialEntry = CreateThumbnail(string.Empty, Module1.xf<string>(2189236840u), fileInfo2.FullName);
+                        Context.Layers.Add(specialEntry);
                     }
 
                     if (!(fileInfo2.Extension.ToLower() != Module1.xa<string>(2901431334u)))
                     {
-                        var value = Path.GetDirectoryName(fileInfo2.FullName);
+                        var folder = Path.GetDirectoryName(fileInfo2.FullName);
                         var directorySeparatorChar = Path.DirectorySeparatorChar;
-                        var text = value + directorySeparatorChar +
+                        var imagePath = folder + directorySeparatorChar +
                                    Path.GetFileNameWithoutExtension(fileInfo2.FullName) + Module1.wr<string>(3409305616u);
                         // A descriptor gives a layer only when an image with the same base name
                         // sits beside it.
-                        if (File.Exists(text))
+                        if (File.Exists(imagePath))
                         {
-                            var dnb = new IniFile(fileInfo2.FullName);
-                            var text2 = dnb.ReadValue(Module1.xa<string>(3503009764u), Module1.xf<string>(2617681216u),
+                            var descriptor = new IniFile(fileInfo2.FullName);
+                            var displayName = descriptor.ReadValue(Module1.xa<string>(3503009764u), Module1.xf<string>(2617681216u),
                                 Module1.wp<int>(2385525470u) != 0);
-                            if (text2 != null)
+                            if (displayName != null)
                             {
                                 // A name starting with the marker is a translation key. When the
                                 // key is not in the table, the key without the marker is shown.
-                                if (text2.StartsWith(Module1.xf<string>(1486100238u)))
+                                if (displayName.StartsWith(Module1.xf<string>(1486100238u)))
                                 {
-                                    text2 = text2.Substring(Module1.wp<int>(2385525470u));
-                                    if (dictionary != null && dictionary.ContainsKey(text2))
-                                        text2 = dictionary[text2];
+                                    displayName = displayName.Substring(Module1.wp<int>(2385525470u));
+                                    if (translations != null && translations.ContainsKey(displayName))
+                                        displayName = translations[displayName];
                                 }
 
-                                var empty2 = Module1.wp<string>(3884223727u) +
+                                var descriptorLabel = Module1.wp<string>(3884223727u) +
                                              Path.GetFileNameWithoutExtension(fileInfo2.FullName);
-                                var item3 = CreateThumbnail(empty2, text2, text);
-                                Context.Layers.Add(item3);
+                                var descriptorEntry = CreateThumbnail(descriptorLabel, displayName, imagePath);
+                                Context.Layers.Add(descriptorEntry);
                             }
                         }
                     }
@@ -550,64 +549,64 @@ internal class ImageListLoader(DocumentProperties b, Action<string> i)
         return Context.Layers.Count;
     }
 
-    private Thumbnail CreateThumbnail(string b,
-        string i,
-        string j)
+    private Thumbnail CreateThumbnail(string label,
+        string name,
+        string imagePath)
     {
         // The image is scaled to fixed bounds, so every thumbnail has the same limits whatever the
         // source size.
-        var bitmap = new Bitmap(j);
-        var bitmap2 = ImageTools.ScaleToFit(bitmap, Module1.xa<int>(2907723429u), Module1.xf<int>(568624115u));
-        return CreateThumbnail(b, i, bitmap2);
+        var bitmap = new Bitmap(imagePath);
+        var scaledBitmap = ImageTools.ScaleToFit(bitmap, Module1.xa<int>(2907723429u), Module1.xf<int>(568624115u));
+        return CreateThumbnail(label, name, scaledBitmap);
     }
 
-    private Thumbnail CreateThumbnail(string b,
-        string i,
-        Bitmap j)
+    private Thumbnail CreateThumbnail(string label,
+        string name,
+        Bitmap image)
     {
-        Log.Debug(Module1.wr<string>(3792307349u), b, i);
-        Reporter(Module1.wp<string>(1809430869u) + i);
+        Log.Debug(Module1.wr<string>(3792307349u), label, name);
+        Reporter(Module1.wp<string>(1809430869u) + name);
         return new Thumbnail
-            { Label = b, Name = i, Image = j };
+            { Label = label, Name = name, Image = image };
     }
 
-    private Dictionary<string, string> LoadTranslations(string b)
+    private Dictionary<string, string> LoadTranslations(string basePath)
     {
         try
         {
             // Returning null means "no translations", and the caller checks for null before each
             // lookup.
-            if (b == null) return null;
-            var text = b + Module1.xf<string>(1935774067u);
-            if (!File.Exists(text))
+            if (basePath == null) return null;
+            var translationsPath = basePath + Module1.xf<string>(1935774067u);
+            if (!File.Exists(translationsPath))
             {
                 Log.Info(Module1.xa<string>(718210165u));
                 return null;
             }
 
-            var dictionary = new Dictionary<string, string>();
-            using var stream = File.OpenRead(text);
+            var translations = new Dictionary<string, string>();
+            using var stream = File.OpenRead(translationsPath);
             using var streamReader = new StreamReader(stream, System.Text.Encoding.UTF8,
                 Module1.xa<int>(2025745891u) != 0, Module1.wp<int>(2693147138u));
             while (stream.CanRead)
             {
-                var text2 = streamReader.ReadLine();
+                var line = streamReader.ReadLine();
                 // Reading stops at the first empty line, so entries after a blank line are never
                 // loaded.
-                if (IsNullOrEmpty(text2))
+                if (IsNullOrEmpty(line))
                     break;
-                if (text2.StartsWith(Module1.wp<string>(3265004246u)))
+                if (line.StartsWith(Module1.wp<string>(3265004246u)))
                 {
-                    var text3 = text2.Substring(Module1.xf<int>(887652438u),
-                        text2.IndexOf(Module1.ws<string>(4178092592u), (StringComparison)Module1.xf<int>(2534603165u)));
-                    var text4 = text2.Substring(text3.Length).Trim();
+                    var key = line.Substring(Module1.xf<int>(887652438u),
+                        line.IndexOf(Module1.ws<string>(4178092592u), (StringComparison)Module1.xf<int>(2534603165u)));
+                    var translation = line.Substring(key.Length).Trim();
                     // When a key appears more than once, the first value is kept.
-                    if (!dictionary.ContainsKey(text3))
-                        dictionary.Add(text3, text4);
+                    if (!translations.ContainsKey(key))
+                        translations.Add(key, translation);
                 }
             }
 
-            return dictionary;
+            return translations;
         }
         catch (Exception ex)
         {
@@ -618,26 +617,26 @@ internal class ImageListLoader(DocumentProperties b, Action<string> i)
     }
 }
 
-internal class RecordReader(DocumentProperties b, Action<string> i)
+internal class RecordReader(DocumentProperties context, Action<string> reporter)
 {
-    private readonly DocumentProperties Context = b;
+    private readonly DocumentProperties Context = context;
 
-    private readonly Action<string> Reporter = i;
+    private readonly Action<string> Reporter = reporter;
 
     private readonly Logger Log = LogManager.GetLogger(Module1.wp<string>(3263047026u));
 
-    public int LoadRecords(string b)
+    public int LoadRecords(string path)
     {
         Log.Debug(Module1.wr<string>(1873810932u));
         Reporter(Module1.xa<string>(1469037121u));
-        var result = Module1.xf<int>(887652438u);
-        if (!File.Exists(b))
+        var addedCount = Module1.xf<int>(887652438u);
+        if (!File.Exists(path))
         {
             Log.Info(Module1.wr<string>(881726695u));
-            return result;
+            return addedCount;
         }
 
-        using (var fs = File.OpenRead(b))
+        using (var fs = File.OpenRead(path))
         {
             using var binaryReader = new BinaryReader(fs);
             // The loop needs more than a minimum number of bytes left before it starts a record,
@@ -659,8 +658,8 @@ internal class RecordReader(DocumentProperties b, Action<string> i)
 
                 // The name is prefixed by a single length byte, so it can be at most 255 ASCII
                 // bytes.
-                var b2 = binaryReader.ReadByte();
-                glyph.Name = System.Text.Encoding.ASCII.GetString(binaryReader.ReadBytes(b2));
+                var nameLength = binaryReader.ReadByte();
+                glyph.Name = System.Text.Encoding.ASCII.GetString(binaryReader.ReadBytes(nameLength));
                 // A code that is already present is logged and not counted, so the result counts
                 // only the records actually added.
                 if (Context.Metadata.Groups.ContainsKey(glyph.Code))
@@ -669,17 +668,17 @@ internal class RecordReader(DocumentProperties b, Action<string> i)
                 }
                 else
                 {
-                    result += Module1.wp<int>(2385525470u);
+                    addedCount += Module1.wp<int>(2385525470u);
                     Context.Metadata.Insert(glyph);
                 }
 
                 // Progress is reported only when the count of added records reaches a multiple of
                 // the interval.
-                if (result % Module1.wr<int>(3569135111u) == 0)
-                    Reporter(string.Format(Module1.xa<string>(2434063193u), result));
+                if (addedCount % Module1.wr<int>(3569135111u) == 0)
+                    Reporter(string.Format(Module1.xa<string>(2434063193u), addedCount));
             }
         }
 
-        return result;
+        return addedCount;
     }
 }
