@@ -7,26 +7,25 @@ using System;
 internal sealed class ScenerySlotPair : SceneryObject
 {
     #region Constructor
-    public ScenerySlotPair(byte[] b, int i, SceneryObject j)
+    public ScenerySlotPair(byte[] data, int position, SceneryObject parent)
     {
-        base.Parent = j;
-        base.index = i;
+        base.Parent = parent;
+        base.index = position;
         base.objectType = (SceneryObjectType)Module1.xf<int>(1175576397U);
-        bool flag = b.Length > Module1.ws<int>(3943356771U);
-        if (flag)
+        if (data.Length > Module1.ws<int>(3943356771U))
         {
-            this.Load(b);
+            this.Load(data);
         }
     }
     #endregion
 
     #region Override Methode: Load
-    public override void Load(byte[] b)
+    public override void Load(byte[] data)
     {
-        base.Load(b);
+        base.Load(data);
         // Both values are read as signed 32-bit integers.
-        this.placement.RawValue = BitConverter.ToInt32(b, Module1.wr<int>(4136959822U));
-        this.boundingBox.RawValue = BitConverter.ToInt32(b, Module1.xa<int>(288298111U));
+        this.placement.RawValue = BitConverter.ToInt32(data, Module1.wr<int>(4136959822U));
+        this.boundingBox.RawValue = BitConverter.ToInt32(data, Module1.xa<int>(288298111U));
     }
     #endregion
 }
