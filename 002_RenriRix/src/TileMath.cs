@@ -81,7 +81,7 @@ internal sealed class TileMath
 	public static PointD PixelToPlane(int pixelX, int pixelY, int zoom)
 	{
 		// Pixel size in plane units, the inverse of the resolution at this zoom.
-		double num = Module.aau<double>(2296061243u) / TileMath.GetResolution(zoom);
-		return new PointD(num * (double)pixelX - Module.aas<double>(667234957u), Module.aau<double>(1801465833u) - num * (double)pixelY);
+		double pixelSize = Module.aau<double>(2296061243u) / TileMath.GetResolution(zoom);
+		return new PointD(pixelSize * (double)pixelX - Module.aas<double>(667234957u), Module.aau<double>(1801465833u) - pixelSize * (double)pixelY);
 	}
 }
