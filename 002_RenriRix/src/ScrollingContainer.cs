@@ -61,14 +61,14 @@ class ScrollingContainer : ContainerControl
         {
             // Clamped to a fixed floor below and ScrollMaximum above. An unchanged value does
             // nothing.
-            int i = value;
-            if (i < Module1.xf<int>(887652438u))
-                i = Module1.xa<int>(3702629010u);
-            else if (i > this.ScrollMaximum)
-                i = this.ScrollMaximum;
-            if (i == this.verticalScrollBar.Value)
+            int position = value;
+            if (position < Module1.xf<int>(887652438u))
+                position = Module1.xa<int>(3702629010u);
+            else if (position > this.ScrollMaximum)
+                position = this.ScrollMaximum;
+            if (position == this.verticalScrollBar.Value)
                 return;
-            this.verticalScrollBar.Value = i;
+            this.verticalScrollBar.Value = position;
             this.ScrollTo(this.verticalScrollBar.Value);
         }
     }
@@ -166,16 +166,16 @@ class ScrollingContainer : ContainerControl
         // flag, it goes either to the child's width or to its left edge.
         if (this.Width != this.contentPanel.Width)
         {
-            int num = this.Width - this.contentPanel.Width;
+            int widthChange = this.Width - this.contentPanel.Width;
             this.contentPanel.Width = this.Width;
             foreach (Control control in this.contentPanel.Controls)
             {
                 if (control.Anchor.HasFlag((Enum)(AnchorStyles)Module1.xa<int>(2592648602u)))
                 {
                     if (control.Anchor.HasFlag((Enum)(AnchorStyles)Module1.ws<int>(1607521439u)))
-                        control.Width -= num;
+                        control.Width -= widthChange;
                     else
-                        control.Left -= num;
+                        control.Left -= widthChange;
                 }
             }
         }
@@ -239,18 +239,18 @@ class ScrollingContainer : ContainerControl
         this.lastContentTop = this.contentPanel.Top;
         // Content height is the lowest child Bottom. With no children it stays at the starting
         // value.
-        int num1 = Module1.xa<int>(3702629010u);
+        int contentHeight = Module1.xa<int>(3702629010u);
         foreach (Control control in this.contentPanel.Controls)
         {
-            if (control.Bottom > num1)
-                num1 = control.Bottom;
+            if (control.Bottom > contentHeight)
+                contentHeight = control.Bottom;
         }
         // Overflow beyond the visible height. Children ending at 500 in a 300-high container give
         // 200.
-        int num2 = num1 - this.Height;
+        int overflow = contentHeight - this.Height;
         // No overflow: the panel goes back to the top and fills the container, and the bar is
         // hidden.
-        if (num2 <= Module1.xf<int>(887652438u))
+        if (overflow <= Module1.xf<int>(887652438u))
         {
             this.layoutEnabled = Module1.xf<int>(887652438u) != 0;
             this.contentPanel.Top = Module1.xa<int>(3702629010u);
@@ -268,7 +268,7 @@ class ScrollingContainer : ContainerControl
             // any nested call returns immediately.
             this.layoutEnabled = Module1.xa<int>(3702629010u) != 0;
             this.contentPanel.Width = this.Width - this.verticalScrollBar.Width;
-            this.contentPanel.Height = num1;
+            this.contentPanel.Height = contentHeight;
             WindowButtonPainter.RevealControl(this.verticalScrollBar);
             this.scrollBarVisible = Module1.xa<int>(2025745891u) != 0;
             if (this.ContentSizeChanged != null)
@@ -276,7 +276,7 @@ class ScrollingContainer : ContainerControl
             // LargeChange and Maximum are set before Value. Value is the negated panel Top, since
             // ScrollTo sets Top to minus the offset.
             this.verticalScrollBar.LargeChange = this.Height;
-            this.verticalScrollBar.Maximum = num2;
+            this.verticalScrollBar.Maximum = overflow;
             this.verticalScrollBar.Value = -this.contentPanel.Top;
             this.layoutEnabled = Module1.wp<int>(2385525470u) != 0;
         }
