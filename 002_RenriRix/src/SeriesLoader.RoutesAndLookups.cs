@@ -15,7 +15,7 @@ internal static partial class SeriesLoader
 		{
 			CoordinatePair wp = set.Pairs[i];
 
-			waypoint[i] = new SphericalGeoMath.GeoPoint(((double)wp.X), ((double)wp.Y));
+			waypoint[i] = new SphericalGeoMath.GeoPoint(wp.X, wp.Y);
 		}
 
 		return waypoint;
@@ -38,7 +38,7 @@ internal static partial class SeriesLoader
 			{
 				// X is scaled by 1e4 and Y by 1e7, then truncated to long; the same factors undo
 				// it below. Example: X 12.34567 becomes 123456 and returns as 12.3456.
-				polygon.Add(new LongPoint((long)(((double)wp.X) * 10000.0), (long)(((double)wp.Y) * 10000000.0)));
+				polygon.Add(new LongPoint((long)(wp.X * 10000.0), (long)(wp.Y * 10000000.0)));
 			}
 			polygons.Add(polygon);
 		}
@@ -46,23 +46,23 @@ internal static partial class SeriesLoader
 		Clusterer clipper = new Clusterer(Clusterer.NoOptions);
 		clipper.AddPaths(polygons, ClusterMode.Mode0, Clusterer.ClosedPaths);
 
-		List<List<LongPoint>> result = new List<List<LongPoint>>();
-		clipper.Execute(ClusterSink.Sink1, result, ClusterOptions.Option1);
+		List<List<LongPoint>> outlines = new List<List<LongPoint>>();
+		clipper.Execute(ClusterSink.Sink1, outlines, ClusterOptions.Option1);
 
-		if (result.Count == 0)
+		if (outlines.Count == 0)
 		{
 			Log.Error("Invalid route file. Intersections is null.", group.Name);
 			return null;
 		}
 
 		// Keeps the outline with the most vertices; on a tie the first one wins.
-		List<LongPoint> max = result[0];
+		List<LongPoint> max = outlines[0];
 
-		foreach (List<LongPoint> l in result)
+		foreach (List<LongPoint> outline in outlines)
 		{
-			if (l.Count > max.Count)
+			if (outline.Count > max.Count)
 			{
-				max = l;
+				max = outline;
 			}
 		}
 
@@ -175,10 +175,10 @@ internal static partial class SeriesLoader
 
 	private static LookupResult FindSessionEntry(string key)
 	{
-		var x = ResolveKey(key);
+		var resolvedKey = ResolveKey(key);
 
-		if (!string.IsNullOrEmpty(x))
-			return new LookupResult(x, Context.Session.Metadata.ItemsById[x]);
+		if (!string.IsNullOrEmpty(resolvedKey))
+			return new LookupResult(resolvedKey, Context.Session.Metadata.ItemsById[resolvedKey]);
 
 		return null;
 	}
@@ -187,18 +187,18 @@ internal static partial class SeriesLoader
 	{
 		// Throws when key has no KeySeparator. The prefix is tried directly, then through at most
 		// one Labels alias.
-		string str = key.Substring(0, key.IndexOf(KeySeparator, StringComparison.Ordinal));
+		string itemId = key.Substring(0, key.IndexOf(KeySeparator, StringComparison.Ordinal));
 
-		if (Context.Session.Metadata.ItemsById.ContainsKey(str))
-			return str;
+		if (Context.Session.Metadata.ItemsById.ContainsKey(itemId))
+			return itemId;
 
-		if (!Context.Simulation.Layout.Labels.ContainsKey(str))
+		if (!Context.Simulation.Layout.Labels.ContainsKey(itemId))
 			return null;
 
-		str = Context.Simulation.Layout.Labels[str];
+		itemId = Context.Simulation.Layout.Labels[itemId];
 
-		if (Context.Session.Metadata.ItemsById.ContainsKey(str))
-			return str;
+		if (Context.Session.Metadata.ItemsById.ContainsKey(itemId))
+			return itemId;
 
 		return null;
 	}
