@@ -53,64 +53,64 @@ internal sealed class StringTableRecord : SceneryObject
 		}
 	}
 
-	public StringTableRecord(byte[] b)
+	public StringTableRecord(byte[] data)
 	{
 		this.entries = new List<FileRecord>();
 		this.objectType = SceneryObjectType.StringTable;
 		// Buffers of 481 bytes or fewer leave Entries empty and EntryCount zero.
-		if (b.Length > 481)
+		if (data.Length > 481)
 		{
-			this.Load(b);
+			this.Load(data);
 		}
 	}
 
-	public override void Load(byte[] b)
+	public override void Load(byte[] data)
 	{
-		this.descriptionCount = BitConverter.ToInt16(b, 2);
-		this.subtitleCount = BitConverter.ToInt16(b, 22);
-		this.notesCount = BitConverter.ToInt16(b, 21);
-		this.categoryCount = BitConverter.ToInt16(b, 31);
-		this.titleCount = BitConverter.ToInt16(b, 16);
-		this.recordCount = BitConverter.ToInt16(b, 20);
-		this.descriptionTableOffset = BitConverter.ToInt32(b, 4);
-		this.subtitleTableOffset = BitConverter.ToInt32(b, 12);
-		this.notesTableOffset = BitConverter.ToInt32(b, 16);
-		this.categoryTableOffset = BitConverter.ToInt32(b, 11);
-		this.titleTableOffset = BitConverter.ToInt32(b, 36);
-		this.recordsOffset = BitConverter.ToInt32(b, 0);
-		this.descriptions = this.ReadStringTable(b, this.descriptionCount, this.descriptionTableOffset);
-		this.subtitles = this.ReadStringTable(b, this.subtitleCount, this.subtitleTableOffset);
-		this.notes = this.ReadStringTable(b, this.notesCount, this.notesTableOffset);
-		this.categories = this.ReadStringTable(b, this.categoryCount, this.categoryTableOffset);
-		this.titles = this.ReadStringTable(b, this.titleCount, this.titleTableOffset);
-		this.ReadRecords(b);
+		this.descriptionCount = BitConverter.ToInt16(data, 2);
+		this.subtitleCount = BitConverter.ToInt16(data, 22);
+		this.notesCount = BitConverter.ToInt16(data, 21);
+		this.categoryCount = BitConverter.ToInt16(data, 31);
+		this.titleCount = BitConverter.ToInt16(data, 16);
+		this.recordCount = BitConverter.ToInt16(data, 20);
+		this.descriptionTableOffset = BitConverter.ToInt32(data, 4);
+		this.subtitleTableOffset = BitConverter.ToInt32(data, 12);
+		this.notesTableOffset = BitConverter.ToInt32(data, 16);
+		this.categoryTableOffset = BitConverter.ToInt32(data, 11);
+		this.titleTableOffset = BitConverter.ToInt32(data, 36);
+		this.recordsOffset = BitConverter.ToInt32(data, 0);
+		this.descriptions = this.ReadStringTable(data, this.descriptionCount, this.descriptionTableOffset);
+		this.subtitles = this.ReadStringTable(data, this.subtitleCount, this.subtitleTableOffset);
+		this.notes = this.ReadStringTable(data, this.notesCount, this.notesTableOffset);
+		this.categories = this.ReadStringTable(data, this.categoryCount, this.categoryTableOffset);
+		this.titles = this.ReadStringTable(data, this.titleCount, this.titleTableOffset);
+		this.ReadRecords(data);
 		// Taken from the header, not from records read, e.g. offset 100 and 3 records give 151.
 		this.EntryCount = this.recordsOffset + (int)this.recordCount * 17;
 	}
 
-	private void ReadRecords(byte[] b)
+	private void ReadRecords(byte[] data)
 	{
-		int num = this.recordsOffset;
-		int num2 = 0;
-		// Each record reads up to num + 54, so the loop stops once fewer than 55 bytes remain;
+		int offset = this.recordsOffset;
+		int recordIndex = 0;
+		// Each record reads up to offset + 54, so the loop stops once fewer than 55 bytes remain;
 		// Entries can then hold fewer than recordCount.
-		while (num2 < this.recordCount && num >= 0 && num <= b.Length - 55)
+		while (recordIndex < this.recordCount && offset >= 0 && offset <= data.Length - 55)
 		{
 			FileRecord fileRecord = new FileRecord
 			{
-				Description = StringTableRecord.EntryAt(this.descriptions, (int)b[num]),
-				Subtitle = StringTableRecord.EntryAt(this.subtitles, (int)b[num + 1]),
-				Notes = StringTableRecord.EntryAt(this.notes, (int)BitOps.RotateBits(BitConverter.ToInt16(b, num + 18), 13, 0)),
-				Category = StringTableRecord.EntryAt(this.categories, (int)BitConverter.ToInt16(b, num + 13)),
-				Title = StringTableRecord.EntryAt(this.titles, (int)BitConverter.ToInt16(b, num + 2)),
+				Description = StringTableRecord.EntryAt(this.descriptions, (int)data[offset]),
+				Subtitle = StringTableRecord.EntryAt(this.subtitles, (int)data[offset + 1]),
+				Notes = StringTableRecord.EntryAt(this.notes, (int)BitOps.RotateBits(BitConverter.ToInt16(data, offset + 18), 13, 0)),
+				Category = StringTableRecord.EntryAt(this.categories, (int)BitConverter.ToInt16(data, offset + 13)),
+				Title = StringTableRecord.EntryAt(this.titles, (int)BitConverter.ToInt16(data, offset + 2)),
 				Encoder = 
 				{
-					Code = BitConverter.ToUInt32(b, num + 51)
+					Code = BitConverter.ToUInt32(data, offset + 51)
 				}
 			};
 			this.Entries.Add(fileRecord);
-			num += 55;
-			num2 += 1;
+			offset += 55;
+			recordIndex += 1;
 		}
 	}
 
@@ -128,36 +128,36 @@ internal sealed class StringTableRecord : SceneryObject
 	}
 
 	/// <summary>
-	/// i is the entry count and j the start of i 4-byte offsets; text sits after that array. A
-	/// negative or oversized request returns an empty array, e.g. length 600 and j 100 allow at
+	/// count is the entry count and tableOffset the start of count 4-byte offsets; text sits after that array. A
+	/// negative or oversized request returns an empty array, e.g. length 600 and tableOffset 100 allow at
 	/// most 125 entries.
 	/// </summary>
-	private string[] ReadStringTable(byte[] b, int i, int j)
+	private string[] ReadStringTable(byte[] data, int count, int tableOffset)
 	{
-		if (i < 0 || j < 0 || j > b.Length || i > (b.Length - j) / 4)
+		if (count < 0 || tableOffset < 0 || tableOffset > data.Length || count > (data.Length - tableOffset) / 4)
 		{
 			return new string[0];
 		}
-		string[] array = new string[i];
-		int num = j + i * 4;
-		int num2 = 0;
-		while (num2 < i)
+		string[] table = new string[count];
+		int textStart = tableOffset + count * 4;
+		int entryIndex = 0;
+		while (entryIndex < count)
 		{
-			int num3 = BitConverter.ToInt32(b, j + num2 * 4);
-			int num4 = 15;
+			int entryOffset = BitConverter.ToInt32(data, tableOffset + entryIndex * 4);
+			int position = 15;
 			// Each entry skips 15 bytes past its offset, then appends per byte until a zero byte
 			// or the buffer end; an entry whose first byte is zero stays null.
-			while (num3 >= 0 && num3 < b.Length - num - num4 && b[num + num3 + num4] != 0)
+			while (entryOffset >= 0 && entryOffset < data.Length - textStart - position && data[textStart + entryOffset + position] != 0)
 			{
-				if (array[num2] == null)
+				if (table[entryIndex] == null)
 				{
-					array[num2] = string.Empty;
+					table[entryIndex] = string.Empty;
 				}
-				array[num2] += (char)b[num + num3 + num4];
-				num4 += 1;
+				table[entryIndex] += (char)data[textStart + entryOffset + position];
+				position += 1;
 			}
-			num2 += 1;
+			entryIndex += 1;
 		}
-		return array;
+		return table;
 	}
 }
