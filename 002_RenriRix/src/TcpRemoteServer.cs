@@ -114,75 +114,75 @@ internal class TcpRemoteServer
     this.ActiveReaders++;
     try
     {
-      byte[] dst = new byte[0];
+      byte[] received = new byte[0];
       NetworkStream stream = this._tcpClient.GetStream();
       int length = 0;
-      byte[] numArray1 = new byte[this._tcpClient.ReceiveBufferSize];
-      while (!this._c.Simulation.IsShuttingDown && this._tcpClient.Connected && ((length = stream.Read(numArray1, 0, numArray1.Length)) > 0))
+      byte[] readBuffer = new byte[this._tcpClient.ReceiveBufferSize];
+      while (!this._c.Simulation.IsShuttingDown && this._tcpClient.Connected && ((length = stream.Read(readBuffer, 0, readBuffer.Length)) > 0))
       {
         if (length > 0)
         {
           try
           {
-            Array.Resize<byte>(ref dst, dst.Length + length);
-            Array.Copy(numArray1, 0, dst, dst.Length - length, length);
-            while (dst.Length != 0 && dst[0] == 59)
+            Array.Resize<byte>(ref received, received.Length + length);
+            Array.Copy(readBuffer, 0, received, received.Length - length, length);
+            while (received.Length != 0 && received[0] == 59)
             {
-              int index1 = 200;
-              for (int index2 = 1; index2 < dst.Length; ++index2)
+              int commandEnd = 200;
+              for (int position = 1; position < received.Length; ++position)
               {
-                if (dst[index2] == 13)
+                if (received[position] == 13)
                 {
-                  index1 = index2;
+                  commandEnd = position;
                   break;
                 }
               }
-              if (index1 == 200)
+              if (commandEnd == 200)
                 break;
               try
               {
-              string[] strArray = Encoding.ASCII.GetString(dst, 1, index1 - 1).Split(';');
-              if (strArray.Length >= 5)
+              string[] parts = Encoding.ASCII.GetString(received, 1, commandEnd - 1).Split(';');
+              if (parts.Length >= 5)
               {
                 this._dateTimeLastDataToClient = DateTime.Now;
-                this.ProtocolVersion = int.Parse(strArray[0]);
+                this.ProtocolVersion = int.Parse(parts[0]);
                 if (this.ProtocolVersion >= 1)
                   this.SendPosition = true;
-                string str = strArray[1];
-                if (str == "resize")
+                string action = parts[1];
+                if (action == "resize")
                 {
-                  int width = int.Parse(strArray[2]);
-                  int height = int.Parse(strArray[3]);
+                  int width = int.Parse(parts[2]);
+                  int height = int.Parse(parts[3]);
                   if (this.Resized != null)
                     this.Resized(width, height);
                 }
-                else if (str.StartsWith("userchange"))
+                else if (action.StartsWith("userchange"))
                 {
-                  int posX = int.Parse(strArray[2]);
-                  int posY = int.Parse(strArray[3]);
+                  int posX = int.Parse(parts[2]);
+                  int posY = int.Parse(parts[3]);
                   if (this.Command != null)
-                    this.Command(str, posX, posY);
+                    this.Command(action, posX, posY);
                 }
-                else if (str == "viewreposition")
+                else if (action == "viewreposition")
                 {
-                  int posX = int.Parse(strArray[2]);
-                  int posY = int.Parse(strArray[3]);
-                  float scaleFactor = float.Parse(strArray[4], this._c.Simulation.NumberFormat);
+                  int posX = int.Parse(parts[2]);
+                  int posY = int.Parse(parts[3]);
+                  float scaleFactor = float.Parse(parts[4], this._c.Simulation.NumberFormat);
                   if (this.Zoomed != null)
                     this.Zoomed(posX, posY, scaleFactor);
                 }
-                else if (str == "simplebroadcast")
+                else if (action == "simplebroadcast")
                   l.Debug("broadcast only");
                 else
-                    l.Error("unknow action {0}", str);
+                    l.Error("unknow action {0}", action);
               }
               }
               catch (Exception ex)
               {
                 l.Debug(ex, "invalid command from client");
               }
-              Array.Copy(dst, index1 + 1, dst, 0, dst.Length - (index1 + 1));
-              Array.Resize<byte>(ref dst, dst.Length - (index1 + 1));
+              Array.Copy(received, commandEnd + 1, received, 0, received.Length - (commandEnd + 1));
+              Array.Resize<byte>(ref received, received.Length - (commandEnd + 1));
             }
           }
           catch (Exception ex)
@@ -302,23 +302,23 @@ internal class TcpRemoteServer
           {
             if (this.FrameReady && this.Frame != null)
             {
-              int num = 0;
+              int headerLength = 0;
               if (this.ProtocolVersion == 0)
-                num = 18;
+                headerLength = 18;
               else
-                num = 22;
+                headerLength = 22;
 
-              byte[] array;
+              byte[] packet;
               lock(this.Frame)
               {
                 using (MemoryStream memoryStream = new MemoryStream())
                 {
                   this.Frame.Save(memoryStream, this.ImageFormat);
-                  array = new byte[memoryStream.Length + num];
+                  packet = new byte[memoryStream.Length + headerLength];
 
-                  using (MemoryStream memoryStream2 = new MemoryStream(array))
+                  using (MemoryStream packetStream = new MemoryStream(packet))
                   {
-                    using (BinaryWriter binaryWriter = new BinaryWriter(memoryStream2))
+                    using (BinaryWriter binaryWriter = new BinaryWriter(packetStream))
                     {
                       binaryWriter.Write('\r');
 
@@ -332,18 +332,18 @@ internal class TcpRemoteServer
                     }
                   }
                   memoryStream.Position = 0L;
-                  memoryStream.Read(array, num, (int) memoryStream.Length);
+                  memoryStream.Read(packet, headerLength, (int) memoryStream.Length);
                 }
                }
-              stream.Write(array, 0, array.Length);
+              stream.Write(packet, 0, packet.Length);
               stream.Flush();
               this.FrameReady = false;
             }
             if (this.SendPosition && this.PendingText != null)
             {
-              byte[] array = new byte[this.PendingText.Length + 14];
+              byte[] packet = new byte[this.PendingText.Length + 14];
               byte[] bytes = Encoding.ASCII.GetBytes(this.PendingText);
-              using (MemoryStream memoryStream = new MemoryStream(array))
+              using (MemoryStream memoryStream = new MemoryStream(packet))
               {
                 using (BinaryWriter binaryWriter = new BinaryWriter(memoryStream))
                 {
@@ -354,7 +354,7 @@ internal class TcpRemoteServer
                   binaryWriter.Write(bytes);
                 }
               }
-              stream.Write(array, 0, array.Length);
+              stream.Write(packet, 0, packet.Length);
               stream.Flush();
               this.PendingText = null;
             }
