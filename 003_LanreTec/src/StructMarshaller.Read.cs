@@ -88,13 +88,13 @@ internal partial class StructMarshaller
         if (field.FieldType.IsArray && field.FieldType != typeof(object[]))
         {
             var elementType = size.FixedType ?? field.FieldType.GetElementType();
-            var array = Array.CreateInstance(elementType, count);
+            var elements = Array.CreateInstance(elementType, count);
             for (var i = 0; i < count; i++)
             {
-                array.SetValue(Marshal.PtrToStructure(pointer + cursor.Position, elementType), i);
+                elements.SetValue(Marshal.PtrToStructure(pointer + cursor.Position, elementType), i);
                 cursor.Position += Marshal.SizeOf(elementType);
             }
-            return array;
+            return elements;
         }
 
         // An object[] holds the records of a data definition: the registered struct when there
