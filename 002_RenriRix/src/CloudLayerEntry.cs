@@ -202,13 +202,13 @@ internal class CloudLayerEntry : IComparable
 		// suffix are shown.
 		if (this.context.Simulation.Settings.Control.Mode == 0)
 		{
-			string[] array = new string[5];
-			array[0] = Formatter.FormatRatioRounded(this.BaseHeight.Primary, 0, true, 1);
-			array[1] = " ";
-			array[2] = Formatter.FormatRatioRounded(this.TopHeight.Primary, 0, false, 1);
-			array[3] = " ";
-			array[4] = Formatter.RatioUnitSuffix();
-			return string.Concat(array);
+			string[] parts = new string[5];
+			parts[0] = Formatter.FormatRatioRounded(this.BaseHeight.Primary, 0, true, 1);
+			parts[1] = " ";
+			parts[2] = Formatter.FormatRatioRounded(this.TopHeight.Primary, 0, false, 1);
+			parts[3] = " ";
+			parts[4] = Formatter.RatioUnitSuffix();
+			return string.Concat(parts);
 		}
 		return string.Concat(new string[]
 		{
