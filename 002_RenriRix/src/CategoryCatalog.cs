@@ -2,11 +2,11 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Written from its callers: PageSearchDialog (searches its entries by name). The program's one
-/// list of categories; e2b stays null until a list is loaded.
+/// list of categories; Entries stays null until a list is loaded.
 /// </summary>
 internal class CategoryCatalog
 {
     public static readonly CategoryCatalog QE = new CategoryCatalog();
 
-    public List<SourceEntry> e2b { get; set; }
+    public List<SourceEntry> Entries { get; set; }
 }

@@ -171,9 +171,9 @@ internal class PageSearchDialog : FormBase
                     }
                 }
             }
-            if (!limitReached && chkCategories.Checked && categoryCatalog.e2b != null)
+            if (!limitReached && chkCategories.Checked && categoryCatalog.Entries != null)
             {
-                foreach (SourceEntry entry in categoryCatalog.e2b)
+                foreach (SourceEntry entry in categoryCatalog.Entries)
                 {
                     if (entry.Name.ToLower().StartsWith(prefix))
                     {
