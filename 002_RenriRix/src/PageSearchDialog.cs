@@ -156,9 +156,9 @@ internal class PageSearchDialog : FormBase
                     }
                 }
             }
-            if (!limitReached && chkRecent.Checked && recentCatalog.e2b != null)
+            if (!limitReached && chkRecent.Checked && recentCatalog.Entries != null)
             {
-                foreach (SourceEntry entry in recentCatalog.e2b)
+                foreach (SourceEntry entry in recentCatalog.Entries)
                 {
                     if (entry.Name.ToLower().StartsWith(prefix))
                     {

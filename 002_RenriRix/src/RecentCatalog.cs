@@ -2,11 +2,11 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Written from its callers: PageSearchDialog (searches its entries by name). The program's one
-/// list of recently used sources; e2b stays null until a list is loaded.
+/// list of recently used sources; Entries stays null until a list is loaded.
 /// </summary>
 internal class RecentCatalog
 {
     public static readonly RecentCatalog QE = new RecentCatalog();
 
-    public List<SourceEntry> e2b { get; set; }
+    public List<SourceEntry> Entries { get; set; }
 }
