@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using LanreTec.SimConnect;
 
 /// <summary>
-/// The program's link to the simulator. One current source (qRB) opens a session through
+/// The program's link to the simulator. One current source (GetCurrent) opens a session through
 /// LanreTec.SimConnect, keeps the latest value of every variable it was asked for, and reports
 /// the connection (Fg), the simulator's name and version (Ygb) and changes of the pressure
 /// setting (euz). A session the library refuses leaves the source disconnected.
@@ -53,7 +53,7 @@ public class DataSource : IDisposable
         this.texts[PressureName] = false;
     }
 
-    public static DataSource qRB()
+    public static DataSource GetCurrent()
     {
         if (current == null)
         {

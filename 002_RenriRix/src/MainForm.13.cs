@@ -402,7 +402,7 @@ internal class MainForm : Form
 
     private void OnBlockedChanged(bool change)
     {
-        DataSource source = DataSource.qRB();
+        DataSource source = DataSource.GetCurrent();
         if (source != null)
         {
             // Blocking turns off euy and disables the button bar; unblocking turns both back on.
@@ -431,9 +431,9 @@ internal class MainForm : Form
             this.dataSource.brh();
         }
 
-        // Handlers are attached to whatever qRB returns; the previous source's handlers are not
+        // Handlers are attached to whatever GetCurrent returns; the previous source's handlers are not
         // detached here.
-        this.dataSource = DataSource.qRB();
+        this.dataSource = DataSource.GetCurrent();
         this.dataSource.euz += this.OnPressureChanged;
         this.dataSource.Ygb += this.OnVersionReceived;
         this.dataSource.Fg += this.OnConnectionStatus;

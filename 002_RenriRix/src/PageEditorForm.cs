@@ -172,7 +172,7 @@ internal class PageEditorForm : MainWindowPage
     /// whether the data-folder hint is shown.
     /// </summary>
     private void UpdateDataSource() {
-        dataSource = DataSource.qRB();
+        dataSource = DataSource.GetCurrent();
         DisplayPageList();
 
         if (dataSource is LiveMode) {

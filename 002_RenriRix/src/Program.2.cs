@@ -175,7 +175,7 @@ internal static class Program
       shutdownManager.Broadcast(action);
     }
 
-    var formMessage = DataSource.qRB();
+    var formMessage = DataSource.GetCurrent();
     if (formMessage != null) {
       formMessage?.brh();
     }

@@ -65,7 +65,7 @@ internal class StatusReporter
     /// </summary>
     private void RefreshDataSource()
     {
-        _dataManager = DataSource.qRB();
+        _dataManager = DataSource.GetCurrent();
     }
     #endregion
     #region Public Method(s)

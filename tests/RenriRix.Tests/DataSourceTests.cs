@@ -7,7 +7,7 @@ public class DataSourceTests
 	[Fact]
 	public void RefusedSessionLeavesSourceDisconnected()
 	{
-		DataSource source = DataSource.qRB();
+		DataSource source = DataSource.GetCurrent();
 		Assert.IsType<LiveMode>(source);
 		bool? status = null;
 		source.Fg += isSet => status = isSet;
@@ -17,6 +17,6 @@ public class DataSourceTests
 		Assert.Equal(string.Empty, source.brk("TITLE"));
 		Assert.Equal(0.0, source.WN);
 		source.Dispose();
-		Assert.NotSame(source, DataSource.qRB());
+		Assert.NotSame(source, DataSource.GetCurrent());
 	}
 }
