@@ -7,7 +7,7 @@ using LanreTec.SimConnect;
 /// <summary>
 /// The program's link to the simulator. One current source (GetCurrent) opens a session through
 /// LanreTec.SimConnect, keeps the latest value of every variable it was asked for, and reports
-/// the connection (Fg), the simulator's name and version (Ygb) and changes of the pressure
+/// the connection (ConnectionChanged), the simulator's name and version (Ygb) and changes of the pressure
 /// setting (euz). A session the library refuses leaves the source disconnected.
 /// </summary>
 public class DataSource : IDisposable
@@ -20,7 +20,7 @@ public class DataSource : IDisposable
 
     public event PressureChangedHandler euz;
     public event VersionReceivedHandler Ygb;
-    public event ConnectionStatusHandler Fg;
+    public event ConnectionStatusHandler ConnectionChanged;
 
     private static DataSource current;
 
@@ -275,7 +275,7 @@ public class DataSource : IDisposable
 
     private void RaiseStatus(bool isSet)
     {
-        ConnectionStatusHandler handler = this.Fg;
+        ConnectionStatusHandler handler = this.ConnectionChanged;
         if (this.euy && handler != null)
         {
             handler(isSet);

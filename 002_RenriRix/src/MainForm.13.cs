@@ -436,7 +436,7 @@ internal class MainForm : Form
         this.dataSource = DataSource.GetCurrent();
         this.dataSource.euz += this.OnPressureChanged;
         this.dataSource.Ygb += this.OnVersionReceived;
-        this.dataSource.Fg += this.OnConnectionStatus;
+        this.dataSource.ConnectionChanged += this.OnConnectionStatus;
     }
 
     private void StartTrialTimer()

@@ -10,7 +10,7 @@ public class DataSourceTests
 		DataSource source = DataSource.GetCurrent();
 		Assert.IsType<LiveMode>(source);
 		bool? status = null;
-		source.Fg += isSet => status = isSet;
+		source.ConnectionChanged += isSet => status = isSet;
 		source.euy = true;
 		source.U9();
 		Assert.False(status);
