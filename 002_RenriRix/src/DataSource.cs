@@ -7,7 +7,7 @@ using LanreTec.SimConnect;
 /// <summary>
 /// The program's link to the simulator. One current source (GetCurrent) opens a session through
 /// LanreTec.SimConnect, keeps the latest value of every variable it was asked for, and reports
-/// the connection (ConnectionChanged), the simulator's name and version (Ygb) and changes of the pressure
+/// the connection (ConnectionChanged), the simulator's name and version (VersionReceived) and changes of the pressure
 /// setting (euz). A session the library refuses leaves the source disconnected.
 /// </summary>
 public class DataSource : IDisposable
@@ -19,7 +19,7 @@ public class DataSource : IDisposable
     public delegate void ConnectionStatusHandler(bool isSet);
 
     public event PressureChangedHandler euz;
-    public event VersionReceivedHandler Ygb;
+    public event VersionReceivedHandler VersionReceived;
     public event ConnectionStatusHandler ConnectionChanged;
 
     private static DataSource current;
@@ -240,7 +240,7 @@ public class DataSource : IDisposable
                 this.Define(name);
             }
         }
-        VersionReceivedHandler handler = this.Ygb;
+        VersionReceivedHandler handler = this.VersionReceived;
         if (this.euy && handler != null)
         {
             handler();

@@ -435,7 +435,7 @@ internal class MainForm : Form
         // detached here.
         this.dataSource = DataSource.GetCurrent();
         this.dataSource.euz += this.OnPressureChanged;
-        this.dataSource.Ygb += this.OnVersionReceived;
+        this.dataSource.VersionReceived += this.OnVersionReceived;
         this.dataSource.ConnectionChanged += this.OnConnectionStatus;
     }
 
