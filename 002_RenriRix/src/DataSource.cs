@@ -42,7 +42,7 @@ public class DataSource : IDisposable
 
     public double WN
     {
-        get { return this.H4A(PressureName); }
+        get { return this.ReadNumber(PressureName); }
     }
 
     protected DataSource()
@@ -118,10 +118,10 @@ public class DataSource : IDisposable
 
     public bool dRC(string name)
     {
-        return this.H4A(name) != 0.0;
+        return this.ReadNumber(name) != 0.0;
     }
 
-    public double H4A(string name)
+    public double ReadNumber(string name)
     {
         object value = this.Read(name, false);
         return value == null ? 0.0 : Convert.ToDouble(value);

@@ -133,8 +133,8 @@ internal class StatusReporter
         try
         {
             string value;
-            double altitude = _dataManager.H4A(CDB.Sjb);
-            double pressure = _dataManager.H4A(CDB.Wgb);
+            double altitude = _dataManager.ReadNumber(CDB.Sjb);
+            double pressure = _dataManager.ReadNumber(CDB.Wgb);
             // A zero altitude and a zero pressure together are taken as no data yet, so the
             // previous values are kept.
             if (altitude == 0 && pressure == 0)
@@ -205,7 +205,7 @@ internal class StatusReporter
                 // Time remaining is distance divided by ground speed, valid only above the
                 // threshold; for example, 150 at 300 knots gives 0.5 hours, shown as 30 minutes,
                 // and the arrival time is now plus 30 minutes.
-                double gsKnots = _dataManager.H4A(CDB.BVB);
+                double gsKnots = _dataManager.ReadNumber(CDB.BVB);
                 if (gsKnots > BAB.Fhb)
                 {
                     double timeRemainingHours = _dataStore.TotalRemaining / gsKnots;
@@ -223,23 +223,23 @@ internal class StatusReporter
                     _jsonData.AddOrUpdate(CDB.VST, CDB.YOB, (k, v) => CDB.YOB);
                 }
             }
-            value = Formatter.FormatRatioRounded(_dataManager.H4A(CDB.BSB), 0, true);
+            value = Formatter.FormatRatioRounded(_dataManager.ReadNumber(CDB.BSB), 0, true);
             _jsonData.AddOrUpdate(CDB.kUB, value, (k, v) => value);
-            value = Formatter.FormatRatioRounded(_dataManager.H4A(CDB.cUB), 0, true);
+            value = Formatter.FormatRatioRounded(_dataManager.ReadNumber(CDB.cUB), 0, true);
             _jsonData.AddOrUpdate(CDB.FUB, value, (k, v) => value);
-            value = Formatter.FormatRatioRounded(_dataManager.H4A(CDB.idg), 0, true);
+            value = Formatter.FormatRatioRounded(_dataManager.ReadNumber(CDB.idg), 0, true);
             _jsonData.AddOrUpdate(CDB.hCB, value, (k, v) => value);
-            value = Formatter.FormatPrimaryUnit(_dataManager.H4A(CDB.eSB), 0, true);
+            value = Formatter.FormatPrimaryUnit(_dataManager.ReadNumber(CDB.eSB), 0, true);
             _jsonData.AddOrUpdate(CDB.OTB, value, (k, v) => value);
-            value = Formatter.FormatPrimaryUnit(_dataManager.H4A(CDB.fSB), 0, true);
+            value = Formatter.FormatPrimaryUnit(_dataManager.ReadNumber(CDB.fSB), 0, true);
             _jsonData.AddOrUpdate(CDB.LCB, value, (k, v) => value);
-            value = Formatter.FormatPrimaryUnit(_dataManager.H4A(CDB.VRB), 0, true);
+            value = Formatter.FormatPrimaryUnit(_dataManager.ReadNumber(CDB.VRB), 0, true);
             _jsonData.AddOrUpdate(CDB.fUB, value, (k, v) => value);
-            value = Formatter.FormatArea(_dataManager.H4A(CDB.dVB), 0, true).Replace(EAB.elb, EAB.zlb);
+            value = Formatter.FormatArea(_dataManager.ReadNumber(CDB.dVB), 0, true).Replace(EAB.elb, EAB.zlb);
             _jsonData.AddOrUpdate(CDB.dCB, value, (k, v) => value);
-            value = Formatter.FormatArea(_dataManager.H4A(CDB.eVB), 0, true).Replace(EAB.plb, EAB.ylb);
+            value = Formatter.FormatArea(_dataManager.ReadNumber(CDB.eVB), 0, true).Replace(EAB.plb, EAB.ylb);
             _jsonData.AddOrUpdate(CDB.kCB, value, (k, v) => value);
-            value = Formatter.FormatOffsetScaled(_dataManager.H4A(CDB.fVB), 1, true).Replace(EAB.elb, EAB.zlb);
+            value = Formatter.FormatOffsetScaled(_dataManager.ReadNumber(CDB.fVB), 1, true).Replace(EAB.elb, EAB.zlb);
             _jsonData.AddOrUpdate(CDB.GTB, value, (k, v) => value);
             // The add and update paths both store the configured value, so it always reflects the
             // current settings.
