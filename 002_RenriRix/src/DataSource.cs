@@ -116,7 +116,7 @@ public class DataSource : IDisposable
         return value == null ? string.Empty : Convert.ToString(value).TrimEnd('\0');
     }
 
-    public bool dRC(string name)
+    public bool ReadFlag(string name)
     {
         return this.ReadNumber(name) != 0.0;
     }

@@ -557,7 +557,7 @@ internal class MainForm : Form
                 this.context.Simulation.RaiseTitleChanged(this.aircraftType);
             }
 
-            var b = this.dataSource.dRC(Module.ve<string>(3761260796u));
+            var b = this.dataSource.ReadFlag(Module.ve<string>(3761260796u));
             // Buttons are refreshed only when the Check or Apply flag changes, not on every
             // update.
             if (this.checkFlag != b)
@@ -566,7 +566,7 @@ internal class MainForm : Form
                 this.UpdateButtonStates();
             }
 
-            var c = this.dataSource.dRC(Module.va<string>(2222653222u));
+            var c = this.dataSource.ReadFlag(Module.va<string>(2222653222u));
             if (this.applyFlag != c)
             {
                 this.applyFlag = c;
@@ -1199,7 +1199,7 @@ internal class MainForm : Form
 
         if (btnCheck != null)
         {
-            if (this.dataSource.dRC(Module.ve<string>(3761260796u)))
+            if (this.dataSource.ReadFlag(Module.ve<string>(3761260796u)))
             {
                 btnCheck.State = ActionButton.ButtonVisualState.Active;
             }
@@ -1210,7 +1210,7 @@ internal class MainForm : Form
         }
         if (btnApply != null)
         {
-            if (this.dataSource.dRC(Module.uk<string>(1447568878u)))
+            if (this.dataSource.ReadFlag(Module.uk<string>(1447568878u)))
             {
                 btnApply.State = ActionButton.ButtonVisualState.Active;
                 // The return only leaves the method early; nothing follows it.

@@ -162,9 +162,9 @@ internal class StatusReporter
 
             // Ground contact is checked before sliding, so a reading with both flags set is
             // reported as on the ground.
-            if (_dataManager.dRC(EOB.GND_FLAG))
+            if (_dataManager.ReadFlag(EOB.GND_FLAG))
                 value = SimConnectObject.TXT_GROUND;
-            else if (_dataManager.dRC(EOB.GND_SLIDE_FLAG))
+            else if (_dataManager.ReadFlag(EOB.GND_SLIDE_FLAG))
                 value = SimConnectObject.TXT_GROUND_SLIDE;
             else
                 value = SimConnectObject.TXT_FLYING;
