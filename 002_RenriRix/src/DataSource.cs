@@ -134,7 +134,7 @@ public class DataSource : IDisposable
     }
 
     // APPLY: sets the apply flag the button shows.
-    public void gSb()
+    public void SetApplyFlag()
     {
         this.Write(Module.uk<string>(1447568878u), 1.0);
     }

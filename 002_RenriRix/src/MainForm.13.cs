@@ -1228,7 +1228,7 @@ internal class MainForm : Form
 
     private void OnApplyClick(object sender, EventArgs e)
     {
-        this.dataSource.gSb();
+        this.dataSource.SetApplyFlag();
     }
 
     private void OnExitClick(object sender, EventArgs e)
@@ -1472,7 +1472,7 @@ internal class MainForm : Form
                     this.dataSource.qwb();
                     break;
                 case Keys.U:
-                    this.dataSource.gSb();
+                    this.dataSource.SetApplyFlag();
                     break;
                 case Keys.E:
                     this.ExitApplication();
