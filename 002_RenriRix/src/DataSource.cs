@@ -128,7 +128,7 @@ public class DataSource : IDisposable
     }
 
     // CHECK: sets the check flag the button shows.
-    public void qwb()
+    public void SetCheckFlag()
     {
         this.Write(Module.ve<string>(3761260796u), 1.0);
     }

@@ -1223,7 +1223,7 @@ internal class MainForm : Form
     // EVENTS
     private void OnCheckClick(object sender, EventArgs e)
     {
-        this.dataSource.qwb();
+        this.dataSource.SetCheckFlag();
     }
 
     private void OnApplyClick(object sender, EventArgs e)
@@ -1469,7 +1469,7 @@ internal class MainForm : Form
                     this.ShowPage(ColorEntry.Seaplane68);
                     break;
                 case Keys.Z:
-                    this.dataSource.qwb();
+                    this.dataSource.SetCheckFlag();
                     break;
                 case Keys.U:
                     this.dataSource.SetApplyFlag();
