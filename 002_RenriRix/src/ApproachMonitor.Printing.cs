@@ -82,7 +82,7 @@ internal partial class ApproachMonitor : ThemedControl
 				for(int n = Module1.wp<int>(3761960705u); n < loadedItems.Count; n += Module1.wp<int>(2385525470u))
 				{
 					Facility facility = (Facility)loadedItems[n];
-					var button = new ThemedButton { Name = Module1.xa<string>(1417303994u) + facility.Key, Text = facility.Key, Font = FontFactory.ctD(Module1.wp<float>(3781461749u), (System.Drawing.FontStyle)Module1.xa<int>(2025745891u)), Size = new System.Drawing.Size(Module1.wp<int>(3809245400u), Module1.wp<int>(2780555546u)), Location = new System.Drawing.Point(Module1.ws<int>(2436543299u) * n, Module1.wr<int>(4136959822u)) };
+					var button = new ThemedButton { Name = Module1.xa<string>(1417303994u) + facility.Key, Text = facility.Key, Font = FontFactory.GetCachedFont(Module1.wp<float>(3781461749u), (System.Drawing.FontStyle)Module1.xa<int>(2025745891u)), Size = new System.Drawing.Size(Module1.wp<int>(3809245400u), Module1.wp<int>(2780555546u)), Location = new System.Drawing.Point(Module1.ws<int>(2436543299u) * n, Module1.wr<int>(4136959822u)) };
 					button.Click += new System.EventHandler(OnFacilityButtonClick);
 					// The Tag carries the Facility so the click handler can recover it without
 					// searching loadedItems.
@@ -231,8 +231,8 @@ internal partial class ApproachMonitor : ThemedControl
 
 			var bounds = PrintHelper.DrawReportFooter(e.Graphics);
 
-			var labelFont = FontFactory.ctD(Module1.xa<float>(957402755u), (System.Drawing.FontStyle)Module1.xf<int>(887652438u));
-			var valueFont = FontFactory.ctD(Module1.wr<float>(2031315259u), (System.Drawing.FontStyle)Module1.ws<int>(3943356771u));
+			var labelFont = FontFactory.GetCachedFont(Module1.xa<float>(957402755u), (System.Drawing.FontStyle)Module1.xf<int>(887652438u));
+			var valueFont = FontFactory.GetCachedFont(Module1.wr<float>(2031315259u), (System.Drawing.FontStyle)Module1.ws<int>(3943356771u));
 
 			float labelWidth = Module1.xa<float>(3702629010u);
 			string title = Module1.xf<string>(1449266455u);

@@ -487,7 +487,7 @@ public partial class BudgetControl : UserControl, IBudgetView
                 // pageCount is set before the controls are built, so a later refresh with the same
                 // count skips the rebuild and only updates values.
                 pageCount = rowCount;
-                Font font = FontFactory.ctD(12F, FontStyle.Bold);
+                Font font = FontFactory.GetCachedFont(12F, FontStyle.Bold);
                 WindowButtonPainter.HideControl(pageRowsPanel);
                 // Clearing and rebuilding drops the old row controls and their handlers together,
                 // so the handlers are never attached twice.

@@ -34,9 +34,9 @@ internal class CalendarDialog : DialogBase
 
 	private void FormCalendar_Load(object sender, EventArgs e)
 	{
-		System.Drawing.Font normalFont = FontFactory.ctD(Module1.wr<float>(3419189653u), (System.Drawing.FontStyle)Module1.wp<int>(3761960705u));
-		System.Drawing.Font boldFont = FontFactory.ctD(Module1.wr<float>(3419189653u), (System.Drawing.FontStyle)Module1.ws<int>(3943356771u));
-		System.Drawing.Font footerFont = FontFactory.ctD(Module1.xa<float>(957402755u), (System.Drawing.FontStyle)Module1.xa<int>(3702629010u));
+		System.Drawing.Font normalFont = FontFactory.GetCachedFont(Module1.wr<float>(3419189653u), (System.Drawing.FontStyle)Module1.wp<int>(3761960705u));
+		System.Drawing.Font boldFont = FontFactory.GetCachedFont(Module1.wr<float>(3419189653u), (System.Drawing.FontStyle)Module1.ws<int>(3943356771u));
+		System.Drawing.Font footerFont = FontFactory.GetCachedFont(Module1.xa<float>(957402755u), (System.Drawing.FontStyle)Module1.xa<int>(3702629010u));
 		System.Drawing.Color backColor = WindowButtonPainter.GetBorderColor(base.DesignMode);
 		System.Drawing.Color foreColor = WindowButtonPainter.GetButtonColor(base.DesignMode, base.Enabled);
 		System.Drawing.Color highlightColor = WindowButtonPainter.GetSuccessColor(base.DesignMode);

@@ -258,7 +258,7 @@ internal class DialogBase : UserControl
 
         this.Font = this.designMode
             ? new Font(Module1.wr<string>(1417873065u), Module1.ws<float>(3574886915u), FontStyle.Regular, (GraphicsUnit)Module1.xf<int>(3096000459u), 0)
-            : FontFactory.ctD(Module1.wp<float>(105501950u), FontStyle.Regular);
+            : FontFactory.GetCachedFont(Module1.wp<float>(105501950u), FontStyle.Regular);
 
         // headerText is still null here. The HeaderText setter passes later values on to the
         // renderer.

@@ -111,7 +111,7 @@ internal partial class EntryContainer : ThemedControl
 
                     // set label to a smaller font, so more text is visible.
                     if (ev.Value.Length > 22)
-                        builder.Font = FontFactory.ctD(8F, FontStyle.Regular);
+                        builder.Font = FontFactory.GetCachedFont(8F, FontStyle.Regular);
 
                     // What to do when button is pressed
                     builder.Click += OnControlButtonClicked;

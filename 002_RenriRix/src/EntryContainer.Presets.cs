@@ -621,23 +621,23 @@ internal partial class EntryContainer : ThemedControl
             // checked from largest to smallest.
             if (num >= Module1.wp<int>(1084040248u))
             {
-                font = FontFactory.ctD(Module1.ws<float>(670565901u), (FontStyle)Module1.ws<int>(458507554u));
+                font = FontFactory.GetCachedFont(Module1.ws<float>(670565901u), (FontStyle)Module1.ws<int>(458507554u));
             }
             else if (num >= Module1.ws<int>(2297663319u))
             {
-                font = FontFactory.ctD(Module1.xf<float>(3112116457u), (FontStyle)Module1.ws<int>(458507554u));
+                font = FontFactory.GetCachedFont(Module1.xf<float>(3112116457u), (FontStyle)Module1.ws<int>(458507554u));
             }
             else if (num >= Module1.xa<int>(1500480452u))
             {
-                font = FontFactory.ctD(Module1.xf<float>(1084991126u), (FontStyle)Module1.wp<int>(3761960705u));
+                font = FontFactory.GetCachedFont(Module1.xf<float>(1084991126u), (FontStyle)Module1.wp<int>(3761960705u));
             }
             else if (num >= Module1.xf<int>(3184933393u))
             {
-                font = FontFactory.ctD(Module1.ws<float>(3919271729u), (FontStyle)Module1.wp<int>(3761960705u));
+                font = FontFactory.GetCachedFont(Module1.ws<float>(3919271729u), (FontStyle)Module1.wp<int>(3761960705u));
             }
             else
             {
-                font = FontFactory.ctD(Module1.ws<float>(1545321088u), (FontStyle)Module1.wr<int>(4136959822u));
+                font = FontFactory.GetCachedFont(Module1.ws<float>(1545321088u), (FontStyle)Module1.wr<int>(4136959822u));
             }
             int num2 = Module1.wp<int>(4124807017u);
             // The previous-page button is drawn above the items and pushes their y positions down.

@@ -32,7 +32,7 @@ internal sealed class FontFactory
 
     public static Font CreateFont(float size, FontStyle style = FontStyle.Regular) => YIB(size, style);
 
-    public static Font ctD(float size, FontStyle style = FontStyle.Regular) => YIB(size, style);
+    public static Font GetCachedFont(float size, FontStyle style = FontStyle.Regular) => YIB(size, style);
 
     public static string DefaultFamily => FontName;
 

@@ -256,11 +256,11 @@ internal class FormChrome
 		Control control = (Control)b;
 		c.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(255, 51, 16, 235)), borderWidth, borderWidth, control.Width - borderWidth * 2, titleBarHeight - 1);
 		c.Graphics.DrawLine(Pens.White, 0, titleBarHeight, control.Width, titleBarHeight);
-		Font font = FontFactory.ctD(15f, FontStyle.Bold);
+		Font font = FontFactory.GetCachedFont(15f, FontStyle.Bold);
 		c.Graphics.DrawString(d, font, Brushes.White, textMargin, textMargin);
 		if (!IsNullOrEmpty(f))
 		{
-			Font font2 = FontFactory.ctD(12f, FontStyle.Regular);
+			Font font2 = FontFactory.GetCachedFont(12f, FontStyle.Regular);
 			// The separator is placed after the title width measured from borderWidth, while the
 			// title itself starts at textMargin. With a 100 px title the separator starts at x =
 			// 102.

@@ -142,7 +142,7 @@ class GaugeControl : PolarPlotControl
             return;
         }
 
-        Font font = FontFactory.ctD( Module1.ws<float>(3919271729u), (FontStyle)Module1.wp<int>(3761960705u) );
+        Font font = FontFactory.GetCachedFont( Module1.ws<float>(3919271729u), (FontStyle)Module1.wp<int>(3761960705u) );
         Color textColor = GetTextColor();
 
         // Every scaled size comes from Width alone. Height only positions the heading tape and
@@ -281,7 +281,7 @@ class GaugeControl : PolarPlotControl
 
             SolidBrush textBrush = FontFactory.ziB( lineColor );
             Pen pen1 = FontFactory.ARB( lineColor, Module1.wp<float>(1659832846u), (DashStyle)Module1.xa<int>(3702629010u) );
-            Font font1 = FontFactory.ctD( Module1.wp<float>(1991816662u), (FontStyle)Module1.xa<int>(3702629010u) );
+            Font font1 = FontFactory.GetCachedFont( Module1.wp<float>(1991816662u), (FontStyle)Module1.xa<int>(3702629010u) );
             double    pixelsPerUnit   = height/Module1.ws<double>(1874585911u);
             // The first tick is aligned down to a multiple and then raised by Math.Max to a lower
             // bound, so the tape never shows ticks below that bound. last spans a fixed count
@@ -354,7 +354,7 @@ class GaugeControl : PolarPlotControl
             Color lineColor = GetTextColor();
             SolidBrush textBrush = FontFactory.ziB( lineColor );
             Pen pen1 = FontFactory.ARB( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.xa<int>(3702629010u) );
-            Font font1 = FontFactory.ctD( Module1.xa<float>(3608218075u), (FontStyle)Module1.wr<int>(4136959822u) );
+            Font font1 = FontFactory.GetCachedFont( Module1.xa<float>(3608218075u), (FontStyle)Module1.wr<int>(4136959822u) );
             double    pixelsPerUnit   = height/Module1.ws<double>(706668245u);
             // This tape follows the same layout as the left tape: first is aligned and bounded
             // from below, the current value is at the centre, and larger values are higher.
@@ -430,7 +430,7 @@ class GaugeControl : PolarPlotControl
             Color lineColor = GetTextColor();
             SolidBrush textBrush = FontFactory.ziB( lineColor );
             Pen pen1 = FontFactory.ARB( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.wr<int>(4136959822u) );
-            Font font1 = FontFactory.ctD( Module1.wr<float>(2031315259u), (FontStyle)Module1.wp<int>(3761960705u) );
+            Font font1 = FontFactory.GetCachedFont( Module1.wr<float>(2031315259u), (FontStyle)Module1.wp<int>(3761960705u) );
             float y;
             // The scale is laid out in the height less a margin, with zero at mid-height and
             // positive rates above it.
@@ -495,7 +495,7 @@ class GaugeControl : PolarPlotControl
 
             SolidBrush textBrush = FontFactory.ziB( lineColor );
             Pen pen1 = FontFactory.ARB( lineColor, Module1.xf<float>(3657397753u), (DashStyle)Module1.xf<int>(887652438u) );
-            Font font1 = FontFactory.ctD( Module1.wp<float>(1991816662u), (FontStyle)Module1.wr<int>(4136959822u) );
+            Font font1 = FontFactory.GetCachedFont( Module1.wp<float>(1991816662u), (FontStyle)Module1.wr<int>(4136959822u) );
             double pixelsPerUnit = width/Module1.wp<double>(345558912u);
             // The first tick is aligned down to a multiple, and last lies a fixed span beyond it,
             // so the tick count does not depend on the heading.
@@ -591,7 +591,7 @@ class GaugeControl : PolarPlotControl
     /// <returns>The counter image.</returns>
     private Bitmap RenderRollingDigits( Graphics graphics, int width, double value, int digit, int step = 1 )
     {
-        Font font = FontFactory.ctD( Module1.wr<float>(3942268819u), (FontStyle)Module1.xa<int>(2025745891u) );
+        Font font = FontFactory.GetCachedFont( Module1.wr<float>(3942268819u), (FontStyle)Module1.xa<int>(2025745891u) );
         // This text is measured only to get the line height. The digits actually drawn come from
         // upper and lower below.
         string text = Math.Floor( value ).ToString( CultureInfo.CurrentCulture );

@@ -266,7 +266,7 @@ internal static class IconRenderer
                 Alignment = (System.Drawing.StringAlignment)Module1.wp<int>(2385525470u),
             };
 
-            System.Drawing.Font font = FontFactory.ctD(fontSize + Module1.ws<float>(466292055u), (System.Drawing.FontStyle)Module1.xa<int>(2025745891u));
+            System.Drawing.Font font = FontFactory.GetCachedFont(fontSize + Module1.ws<float>(466292055u), (System.Drawing.FontStyle)Module1.xa<int>(2025745891u));
             // The text offset is scaled by the ratio of the new height to the resource's own
             // height. This keeps the text at the same relative position on the resized background.
             // For example, halving the height halves the offset.

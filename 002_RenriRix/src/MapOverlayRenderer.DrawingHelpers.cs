@@ -29,7 +29,7 @@ internal partial class MapOverlayRenderer
 	{
 		// determine the size of the string
 
-		Font font = FontFactory.ctD(fontSize, fontStyle);
+		Font font = FontFactory.GetCachedFont(fontSize, fontStyle);
 		Brush textBrush = FontFactory.ziB(textColor);
 
 		var size = g.MeasureString(text, font);

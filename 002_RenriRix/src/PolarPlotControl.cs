@@ -445,7 +445,7 @@ internal class PolarPlotControl : Control
             fontSize = 7;
             textOffset = 0;
         }
-        Font font = FontFactory.ctD(fontSize, FontStyle.Bold);
+        Font font = FontFactory.GetCachedFont(fontSize, FontStyle.Bold);
         SolidBrush textBrush = FontFactory.ziB(GetTextColor());
         Color secondaryColor = GetSecondaryColor();
         SolidBrush borderBrush = FontFactory.ziB(secondaryColor);

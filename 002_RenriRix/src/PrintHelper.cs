@@ -34,7 +34,7 @@ internal static class PrintHelper
             text = text + Module1.xf<string>(953525970u) + notice;
         }
 
-        System.Drawing.Font font = FontFactory.ctD(Module1.xa<float>(957402755u), (System.Drawing.FontStyle)Module1.wp<int>(3761960705u));
+        System.Drawing.Font font = FontFactory.GetCachedFont(Module1.xa<float>(957402755u), (System.Drawing.FontStyle)Module1.wp<int>(3761960705u));
         System.Drawing.StringFormat format = new System.Drawing.StringFormat
         {
             Alignment = (System.Drawing.StringAlignment)Module1.wp<int>(2385525470u),

@@ -591,7 +591,7 @@ internal partial class SettingsForm : ThemedControl {
             } else {
                 this.rowCount = stationCount;
             }
-            var font = FontFactory.ctD(23, System.Drawing.FontStyle.Bold);
+            var font = FontFactory.GetCachedFont(23, System.Drawing.FontStyle.Bold);
             WindowButtonPainter.HideControl(this.rowListHost);
             this.rowListHost.HostedControls.Clear();
             if (stationCount > 0) {

@@ -418,7 +418,7 @@ internal class WindowButtonPainter {
             // drawn at y 14.
             e.Graphics.FillRectangle(FontFactory.ziB(BackgroundColor), ButtonMargin, ButtonMargin, control.Width - ButtonMargin * 2, TitleBarHeight - 1);
             e.Graphics.DrawLine(FontFactory.ARB(lineColor, 1.5f, DashStyle.Solid), 0, TitleBarHeight, control.Width, TitleBarHeight);
-            Font titleFont = FontFactory.ctD(9.75f, FontStyle.Bold);
+            Font titleFont = FontFactory.GetCachedFont(9.75f, FontStyle.Bold);
             e.Graphics.DrawString(title, titleFont, Brushes.White, TitleTextOffset, TitleTextOffset);
             // Icons are laid out right to left in slots of IconSize + IconSpacing = 21 px. With
             // Width 300, close is at x 282, help at 261, and pin at 240, or at 261 when HelpUrl is
@@ -466,8 +466,8 @@ internal class WindowButtonPainter {
 			// It is drawn red only when subtitleWarning is set.
 			if (!string.IsNullOrEmpty(subtitle))
             {
-                Font regularFont = FontFactory.ctD(8.25f, FontStyle.Regular);
-                Font boldFont = FontFactory.ctD(8.25f, FontStyle.Bold);
+                Font regularFont = FontFactory.GetCachedFont(8.25f, FontStyle.Regular);
+                Font boldFont = FontFactory.GetCachedFont(8.25f, FontStyle.Bold);
                 float textX = ButtonMargin + e.Graphics.MeasureString(title, boldFont).Width;
 				e.Graphics.DrawString(Separator, regularFont, Brushes.White, textX, TitleTextOffset);
 				Brush subtitleBrush = subtitleWarning ? Brushes.Red : Brushes.White;
@@ -501,7 +501,7 @@ internal class WindowButtonPainter {
             Bitmap settingsIcon = ImageTools.TintImage(LocalizedResources.Image176, settingsColor);
             e.Graphics.DrawImage(settingsIcon, left, ButtonMargin, IconSize, IconSize);
             TextFormatFlags flags = GetTextFormatFlags(ContentAlignment.MiddleLeft, false, RightToLeft.No);
-            Font textFont = FontFactory.ctD(8.25f, FontStyle.Bold);
+            Font textFont = FontFactory.GetCachedFont(8.25f, FontStyle.Bold);
             // Text blocks continue leftward past the settings icon: secondary first, then primary,
             // each preceded by an IconSpacing gap. Each rectangle is TitleBarHeight - ButtonMargin
             // = 12 px high.
@@ -520,7 +520,7 @@ internal class WindowButtonPainter {
                 TextRenderer.DrawText(e.Graphics, PrimaryText, textFont, bounds, Color.White, flags);
 				// The ":" label sits immediately left of the primary text with no gap.
 				string label = ":";
-                Font labelFont = FontFactory.ctD(7.5f, FontStyle.Regular);
+                Font labelFont = FontFactory.GetCachedFont(7.5f, FontStyle.Regular);
                 int labelWidth = TextRenderer.MeasureText(e.Graphics, label, labelFont).Width;
                 left -= labelWidth;
                 bounds = new Rectangle(left, ButtonMargin, labelWidth, TitleBarHeight - ButtonMargin);
@@ -645,7 +645,7 @@ internal class WindowButtonPainter {
 			// handle, because no paint Graphics is available in a mouse event.
 			if (showSecondary) {
 				Graphics graphics = Graphics.FromHwnd(control.Handle);
-				Font textFont = FontFactory.ctD(7.5f, FontStyle.Bold);
+				Font textFont = FontFactory.GetCachedFont(7.5f, FontStyle.Bold);
 				int textWidth = TextRenderer.MeasureText(graphics, SecondaryText, textFont).Width;
 				left = left - textWidth - IconSpacing;
 				Rectangle textBounds = new Rectangle(left, ButtonMargin, textWidth, TitleBarHeight - ButtonMargin);
@@ -797,7 +797,7 @@ internal class WindowButtonPainter {
             // context.Simulation.nM is false.
             if (showSecondary && !context.Simulation.nM)
             {
-                Font textFont = FontFactory.ctD(8.25f, FontStyle.Bold);
+                Font textFont = FontFactory.GetCachedFont(8.25f, FontStyle.Bold);
                 int textWidth;
                 using (Graphics graphics = Graphics.FromHwnd(control.Handle))
                     textWidth = TextRenderer.MeasureText(graphics, SecondaryText, textFont).Width;
