@@ -208,6 +208,6 @@ internal class BrightnessBar : RotatedLabel {
 			float tip = farSide ? x + size : x - size;
 			points = new[] { new PointF(x, y), new PointF(tip, y - size), new PointF(tip, y + size) };
 		}
-		graphics.FillPolygon(FontFactory.ziB(color), points);
+		graphics.FillPolygon(FontFactory.GetSharedBrush(color), points);
 	}
 }

@@ -241,8 +241,8 @@ public class ColorPicker : UserControl
 		// / 7 = 56 px wide and 125 px high.
 		var area = new Rectangle(previewLabel.ClientRectangle.X + 8, previewLabel.ClientRectangle.Y + 2, (previewLabel.ClientRectangle.Width - 13) / 7, previewLabel.ClientRectangle.Height - 5);
 		var rowStartsLight = false;
-		var darkBrush = FontFactory.ziB(Color.FromArgb(51, 51, 51));
-		var lightBrush = FontFactory.ziB(foreColor);
+		var darkBrush = FontFactory.GetSharedBrush(Color.FromArgb(51, 51, 51));
+		var lightBrush = FontFactory.GetSharedBrush(foreColor);
 		for(var row = 0; row < Math.Ceiling(area.Height / 20.0); row += 1)
 		{
 			var light = rowStartsLight;
@@ -260,7 +260,7 @@ public class ColorPicker : UserControl
 
         // Translucent colour
 		var fill = Color.FromArgb((int)Math.Floor(100f * opacity), colour);
-		e.Graphics.FillRectangle(FontFactory.ziB(fill), area);
+		e.Graphics.FillRectangle(FontFactory.GetSharedBrush(fill), area);
 
 		// Divider and opaque colour
 		area.X += area.Width;
@@ -271,7 +271,7 @@ public class ColorPicker : UserControl
 		e.Graphics.FillRectangle(lightBrush, area);
 
 		fill = Color.FromArgb(255, colour);
-		e.Graphics.FillRectangle(FontFactory.ziB(fill), area);
+		e.Graphics.FillRectangle(FontFactory.GetSharedBrush(fill), area);
 
 
         // Borders

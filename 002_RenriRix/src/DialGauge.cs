@@ -56,7 +56,7 @@ using System.Windows.Forms;
             // turns. Its sizes follow Width: at 200 px the dot radius is 3 and the wing lines run
             // 6 to 10 px from the centre.
             this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, Color.DarkOrange, 0.0, 40.0, false, (float)this.Width * 0.265f, (float)this.Width * 0.185f, false);
-            SolidBrush brush = FontFactory.ziB(Color.DarkOrange);
+            SolidBrush brush = FontFactory.GetSharedBrush(Color.DarkOrange);
             Pen pen5 = FontFactory.ARB(Color.DarkOrange, 2f, DashStyle.Solid);
             PointF pointF = new PointF((float)this.Width / 2f, (float)this.Height / 2f);
             float num2 = (float)this.Width * 0.015f;

@@ -76,7 +76,7 @@ using System.Windows.Forms;
             this.DrawDigitBox(pePainte.Graphics, 1, this.speedValue, boxLocation, boxSize, 14);
             pePainte.Graphics.DrawLine(FontFactory.ARB(this.GetSecondaryColor(), 3f, DashStyle.Solid), boxLocation.X + boxSize.Width * 0.1f + 5f, boxLocation.Y - 2f, boxLocation.X + boxSize.Width * 0.7f + 5f, boxLocation.Y + boxSize.Height + 2f);
             Font font = FontFactory.GetCachedFont(20f, FontStyle.Regular);
-            SolidBrush brush = FontFactory.ziB(this.GetTextColor());
+            SolidBrush brush = FontFactory.GetSharedBrush(this.GetTextColor());
             SizeF textSize = pePainte.Graphics.MeasureString(speedUnit, font);
             pePainte.Graphics.DrawString(speedUnit, font, brush, boxLocation.X + boxSize.Width * 0.8f - textSize.Width, boxLocation.Y + boxSize.Height + 3f);
             double displayedPressure = this.pressureValue;

@@ -51,7 +51,7 @@ internal sealed class FontFactory
 
     public static SolidBrush GetCachedBrush(Color color) => GetBrush(color);
 
-    public static SolidBrush ziB(Color color) => GetBrush(color);
+    public static SolidBrush GetSharedBrush(Color color) => GetBrush(color);
 
     public static SolidBrush CreateBrush(Color color) => GetBrush(color);
 

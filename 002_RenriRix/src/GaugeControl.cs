@@ -274,12 +274,12 @@ class GaugeControl : PolarPlotControl
         result = new Bitmap( width, height, (PixelFormat)Module1.xf<int>(2580735006u) );
         using ( Graphics graphics = Graphics.FromImage( result ) )
         {
-            SolidBrush backgroundBrush = FontFactory.ziB( GetHighlightColor() );
+            SolidBrush backgroundBrush = FontFactory.GetSharedBrush( GetHighlightColor() );
             graphics.FillRectangle( backgroundBrush, Module1.ws<int>(458507554u), Module1.xa<int>(3702629010u), result.Width, result.Height );
 
             Color lineColor = GetTextColor();
 
-            SolidBrush textBrush = FontFactory.ziB( lineColor );
+            SolidBrush textBrush = FontFactory.GetSharedBrush( lineColor );
             Pen pen1 = FontFactory.ARB( lineColor, Module1.wp<float>(1659832846u), (DashStyle)Module1.xa<int>(3702629010u) );
             Font font1 = FontFactory.GetCachedFont( Module1.wp<float>(1991816662u), (FontStyle)Module1.xa<int>(3702629010u) );
             double    pixelsPerUnit   = height/Module1.ws<double>(1874585911u);
@@ -324,7 +324,7 @@ class GaugeControl : PolarPlotControl
             points[Module1.xa<int>(288298111u)] = new PointF( Module1.wp<float>(3761960705u), height/Module1.ws<float>(2068073443u) + digits.Height/Module1.wp<float>(2949083998u) );
             points[Module1.wp<int>(646243923u)] = new PointF( (float)digits.Width, height/Module1.wr<float>(191279323u) + digits.Height/Module1.xa<float>(1102357091u) );
             points[Module1.wp<int>(3793483835u)] = new PointF( (float)digits.Width, height/Module1.wr<float>(191279323u) + Module1.xf<float>(3112116457u) );
-            SolidBrush boxBrush = FontFactory.ziB( GetLineColor() );
+            SolidBrush boxBrush = FontFactory.GetSharedBrush( GetLineColor() );
             // The order is fill, then digits, then outline. The box hides the scale lines behind
             // the counter, and the outline is drawn last so the digit image cannot cover it.
             graphics.FillPolygon( boxBrush, points );
@@ -348,11 +348,11 @@ class GaugeControl : PolarPlotControl
         Bitmap result = new Bitmap( width, height, (PixelFormat)Module1.ws<int>(3331882266u) );
         using ( Graphics graphics = Graphics.FromImage( result ) )
         {
-            SolidBrush backgroundBrush = FontFactory.ziB( GetHighlightColor() );
+            SolidBrush backgroundBrush = FontFactory.GetSharedBrush( GetHighlightColor() );
             graphics.FillRectangle( backgroundBrush, Module1.wp<int>(3761960705u), Module1.wr<int>(4136959822u), width - Module1.wr<int>(2219625989u), result.Height );
 
             Color lineColor = GetTextColor();
-            SolidBrush textBrush = FontFactory.ziB( lineColor );
+            SolidBrush textBrush = FontFactory.GetSharedBrush( lineColor );
             Pen pen1 = FontFactory.ARB( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.xa<int>(3702629010u) );
             Font font1 = FontFactory.GetCachedFont( Module1.xa<float>(3608218075u), (FontStyle)Module1.wr<int>(4136959822u) );
             double    pixelsPerUnit   = height/Module1.ws<double>(706668245u);
@@ -393,7 +393,7 @@ class GaugeControl : PolarPlotControl
             points[Module1.wr<int>(2373059199u)] = new PointF( (float)( Module1.wr<int>(3964925268u) + digits.Width ), height/Module1.xa<float>(1102357091u) + digits.Height/Module1.ws<float>(2068073443u) );
             points[Module1.xf<int>(1449049732u)] = new PointF( Module1.ws<float>(1778719973u), height/Module1.xa<float>(1102357091u) + digits.Height/Module1.xa<float>(1102357091u) );
             points[Module1.xa<int>(638771444u)] = new PointF( Module1.xa<float>(3750293957u), height/Module1.ws<float>(2068073443u) + Module1.wr<float>(2031315259u) );
-            SolidBrush boxBrush = FontFactory.ziB( GetLineColor() );
+            SolidBrush boxBrush = FontFactory.GetSharedBrush( GetLineColor() );
             graphics.FillPolygon( boxBrush, points );
             graphics.DrawImage( digits, Module1.xa<float>(3750293957u), height/Module1.xf<float>(1549653321u) - digits.Height/Module1.xf<float>(1549653321u) );
             digits.Dispose();
@@ -424,11 +424,11 @@ class GaugeControl : PolarPlotControl
         Bitmap result = new Bitmap( width, height, (PixelFormat)Module1.wp<int>(941525529u) );
         using ( Graphics graphics = Graphics.FromImage( result ) )
         {
-            SolidBrush backgroundBrush = FontFactory.ziB( GetHighlightColor() );
+            SolidBrush backgroundBrush = FontFactory.GetSharedBrush( GetHighlightColor() );
             graphics.FillRectangle( backgroundBrush, Module1.wr<int>(4136959822u), Module1.wp<int>(3761960705u), width, result.Height );
 
             Color lineColor = GetTextColor();
-            SolidBrush textBrush = FontFactory.ziB( lineColor );
+            SolidBrush textBrush = FontFactory.GetSharedBrush( lineColor );
             Pen pen1 = FontFactory.ARB( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.wr<int>(4136959822u) );
             Font font1 = FontFactory.GetCachedFont( Module1.wr<float>(2031315259u), (FontStyle)Module1.wp<int>(3761960705u) );
             float y;
@@ -488,12 +488,12 @@ class GaugeControl : PolarPlotControl
         Bitmap result = new Bitmap( width, height, (PixelFormat)Module1.wp<int>(941525529u) );
         using ( Graphics graphics = Graphics.FromImage( result ) )
         {
-            SolidBrush backgroundBrush = FontFactory.ziB( GetHighlightColor() );
+            SolidBrush backgroundBrush = FontFactory.GetSharedBrush( GetHighlightColor() );
             graphics.FillRectangle( backgroundBrush, Module1.xf<int>(887652438u), Module1.xf<int>(887652438u), width, result.Height );
 
             Color lineColor = GetTextColor();
 
-            SolidBrush textBrush = FontFactory.ziB( lineColor );
+            SolidBrush textBrush = FontFactory.GetSharedBrush( lineColor );
             Pen pen1 = FontFactory.ARB( lineColor, Module1.xf<float>(3657397753u), (DashStyle)Module1.xf<int>(887652438u) );
             Font font1 = FontFactory.GetCachedFont( Module1.wp<float>(1991816662u), (FontStyle)Module1.wr<int>(4136959822u) );
             double pixelsPerUnit = width/Module1.wp<double>(345558912u);
@@ -551,7 +551,7 @@ class GaugeControl : PolarPlotControl
             points[Module1.wr<int>(2373059199u)] = new PointF( width/Module1.ws<float>(2068073443u) - digits.Width/Module1.xf<float>(1549653321u), (float)( Module1.ws<int>(2783672617u) + digits.Height ) );
             points[Module1.wp<int>(646243923u)] = new PointF( width/Module1.ws<float>(2068073443u) - digits.Width/Module1.wr<float>(191279323u), Module1.ws<float>(1778719973u) );
             points[Module1.wp<int>(3793483835u)] = new PointF( width/Module1.wr<float>(191279323u) - Module1.wp<float>(105501950u), Module1.xf<float>(533573039u) );
-            SolidBrush boxBrush = FontFactory.ziB( GetLineColor() );
+            SolidBrush boxBrush = FontFactory.GetSharedBrush( GetLineColor() );
             graphics.FillPolygon( boxBrush, points );
             graphics.DrawImage( digits, width/Module1.wr<float>(191279323u) - digits.Width/Module1.xf<float>(1549653321u), Module1.ws<float>(1778719973u) );
             digits.Dispose();
@@ -602,7 +602,7 @@ class GaugeControl : PolarPlotControl
         Bitmap result = new Bitmap( width, (int)Math.Ceiling( lineHeight*Module1.wp<float>(620560507u) ), (PixelFormat)Module1.wp<int>(941525529u) );
         using ( Graphics graphics2 = Graphics.FromImage( result ) )
         {
-            var backgroundBrush = FontFactory.ziB( GetLineColor() );
+            var backgroundBrush = FontFactory.GetSharedBrush( GetLineColor() );
             graphics2.FillRectangle( backgroundBrush,
                                     Module1.wr<int>(4136959822u),
                                     Module1.xa<int>(3702629010u),
@@ -627,7 +627,7 @@ class GaugeControl : PolarPlotControl
             {
                 fraction = (float)( lower%step )/step;
             }
-            var textBrush = FontFactory.ziB( GetTextColor() );
+            var textBrush = FontFactory.GetSharedBrush( GetTextColor() );
 
             var upperText = string.Empty;
             // The upper text is suppressed only when upper does not exceed the threshold and step
@@ -780,7 +780,7 @@ class GaugeControl : PolarPlotControl
 
             Color      markColor = GetBackgroundColor();
             Pen arcPen = FontFactory.ARB( markColor, Module1.wr<float>(191279323u), (DashStyle)Module1.xf<int>(887652438u) );
-            SolidBrush maskBrush = FontFactory.ziB( BackColor );
+            SolidBrush maskBrush = FontFactory.GetSharedBrush( BackColor );
 
             Pen borderPen = FontFactory.ARB( BackColor, Module1.wp<float>(1991816662u), (DashStyle)Module1.ws<int>(458507554u) );
 
@@ -812,7 +812,7 @@ class GaugeControl : PolarPlotControl
             DrawTriangle( graphics, (float)width, (float)width, Color.Black, Module1.wp<double>(2837949394u), Module1.ws<double>(363988649u), Module1.wr<int>(4136959822u) != 0, Module1.wr<float>(2031315259u), Module1.wr<float>(2921092104u) * sizeFactor, Module1.wp<int>(3761960705u) != 0 );
 
             // Draws the pointer.
-            SolidBrush arrowPaint = FontFactory.ziB( Color.White );
+            SolidBrush arrowPaint = FontFactory.GetSharedBrush( Color.White );
             Pen arrowOutline = FontFactory.ARB( Color.Black, Module1.xf<float>(1549653321u), (DashStyle)Module1.xa<int>(3702629010u) );
 
             var    arrowCenter       = new PointF( width/Module1.xa<float>(1102357091u), width/Module1.wp<float>(2949083998u) );
@@ -837,7 +837,7 @@ class GaugeControl : PolarPlotControl
             float  arrowMargin   = width*Module1.wp<float>(720059970u);
             float  arrowTop      = width*Module1.xf<float>(1856538432u);
             float  arrowDistance = width*Module1.ws<float>(2817222159u);
-            SolidBrush    arrowHeadPaint = FontFactory.ziB( Color.Black );
+            SolidBrush    arrowHeadPaint = FontFactory.GetSharedBrush( Color.Black );
             graphics.FillRectangle( arrowHeadPaint, arrowCenter.X - Module1.wr<float>(1956370408u), arrowCenter.Y - Module1.wr<float>(1956370408u), Module1.wr<float>(2354969452u), Module1.ws<float>(1545321088u) );
             graphics.FillRectangle( arrowPaint, arrowCenter.X - Module1.wp<float>(1659832846u), arrowCenter.Y - Module1.ws<float>(3189950035u), Module1.wp<float>(2949083998u), Module1.ws<float>(2068073443u) );
             graphics.FillRectangle( arrowHeadPaint, arrowCenter.X - arrowDistance - arrowMargin - Module1.wp<float>(2949083998u), arrowCenter.Y - Module1.ws<float>(2038807140u), arrowMargin + Module1.wp<float>(3220664090u), Module1.wp<float>(2966378815u) );

@@ -272,7 +272,7 @@ internal static class IconRenderer
             // For example, halving the height halves the offset.
             int top = (int)(Module1.xf<double>(3237306321u) * ((double)height / (double)LocalizedResources.Image135.Height));
             System.Drawing.Rectangle textBounds = new System.Drawing.Rectangle(Module1.ws<int>(458507554u), top, image.Width, image.Height - top);
-            graphics.DrawString(name, font, FontFactory.ziB(System.Drawing.Color.Black), textBounds, format);
+            graphics.DrawString(name, font, FontFactory.GetSharedBrush(System.Drawing.Color.Black), textBounds, format);
             if (showIcon)
             {
                 System.Drawing.Bitmap icon = IconRenderer.SelectIcon((IconRenderer.IconStyle)Module1.wp<int>(3761960705u), status, kind, level, overrideKey);

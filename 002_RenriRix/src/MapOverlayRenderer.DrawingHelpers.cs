@@ -30,7 +30,7 @@ internal partial class MapOverlayRenderer
 		// determine the size of the string
 
 		Font font = FontFactory.GetCachedFont(fontSize, fontStyle);
-		Brush textBrush = FontFactory.ziB(textColor);
+		Brush textBrush = FontFactory.GetSharedBrush(textColor);
 
 		var size = g.MeasureString(text, font);
 		if (angle > 0)
@@ -62,14 +62,14 @@ internal partial class MapOverlayRenderer
 				switch (shape)
 				{
 					case LabelAnchor.Above:
-						g.FillRectangle(FontFactory.ziB(shapeColor), 0, 0, size.Width, size.Height);
+						g.FillRectangle(FontFactory.GetSharedBrush(shapeColor), 0, 0, size.Width, size.Height);
 						if (withBorder)
 						{
 							g.DrawRectangle(FontFactory.ARB(textColor, 1, DashStyle.Solid), 0, 0, size.Width, size.Height);
 						}
 						break;
 					case LabelAnchor.Below:
-						g.FillEllipse(FontFactory.ziB(shapeColor), 0, 0, size.Width, size.Height);
+						g.FillEllipse(FontFactory.GetSharedBrush(shapeColor), 0, 0, size.Width, size.Height);
 						if (withBorder)
 						{
 							g.DrawEllipse(FontFactory.ARB(textColor, 3, DashStyle.Solid), 0, 0, size.Width, size.Height);
@@ -77,7 +77,7 @@ internal partial class MapOverlayRenderer
 						break;
 					case LabelAnchor.Beside:
 						float d = Math.Max(size.Width, size.Height);
-						g.FillEllipse(FontFactory.ziB(shapeColor), 0, 0, d, d);
+						g.FillEllipse(FontFactory.GetSharedBrush(shapeColor), 0, 0, d, d);
 						if (withBorder)
 						{
 							g.DrawEllipse(FontFactory.ARB(textColor, 1, DashStyle.Solid), 0, 0, d, d);
@@ -100,14 +100,14 @@ internal partial class MapOverlayRenderer
 				switch (shape)
 				{
 					case LabelAnchor.Above:
-						g.FillRectangle(FontFactory.ziB(shapeColor), point.X - size.Width / 2, point.Y - size.Height / 2, size.Width, size.Height);
+						g.FillRectangle(FontFactory.GetSharedBrush(shapeColor), point.X - size.Width / 2, point.Y - size.Height / 2, size.Width, size.Height);
 						if (withBorder)
 						{
 							g.DrawRectangle(FontFactory.ARB(textColor, 1, DashStyle.Solid), point.X - size.Width / 2, point.Y - size.Height / 2, size.Width, size.Height);
 						}
 						break;
 					case LabelAnchor.Below:
-						g.FillEllipse(FontFactory.ziB(shapeColor), point.X - size.Width / 2, point.Y - size.Height / 2, size.Width, size.Height);
+						g.FillEllipse(FontFactory.GetSharedBrush(shapeColor), point.X - size.Width / 2, point.Y - size.Height / 2, size.Width, size.Height);
 						if (withBorder)
 						{
 							g.DrawEllipse(FontFactory.ARB(textColor, 2, DashStyle.Solid), point.X - size.Width / 2, point.Y - size.Height / 2, size.Width, size.Height);
@@ -115,7 +115,7 @@ internal partial class MapOverlayRenderer
 						break;
 					case LabelAnchor.Beside:
 						float d = Math.Max(size.Width, size.Height);
-						g.FillEllipse(FontFactory.ziB(shapeColor), point.X - d / 2, point.Y - d / 2, d, d);
+						g.FillEllipse(FontFactory.GetSharedBrush(shapeColor), point.X - d / 2, point.Y - d / 2, d, d);
 						if (withBorder)
 						{
 							g.DrawEllipse(FontFactory.ARB(textColor, 1, DashStyle.Solid), point.X - d / 2, point.Y - d / 2, d, d);
@@ -176,7 +176,7 @@ internal partial class MapOverlayRenderer
 			}
 		}
 		// Drawn after the spokes, this disc of radius 36.5 * width hides their inner ends.
-		SolidBrush sb = FontFactory.ziB(fC);
+		SolidBrush sb = FontFactory.GetSharedBrush(fC);
 		float r = 36.5f * width;
 		g.FillEllipse(sb, center.X - r, center.Y - r, r * 2, r * 2);
 		using (Pen p2 = new Pen(c, a))

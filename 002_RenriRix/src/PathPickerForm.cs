@@ -397,10 +397,10 @@ internal class SelectionListControl : DialogBase {
     {
         // Unselectable entries use NormalColor for their text, which is how they appear greyed.
         System.Drawing.Color textColor = entry.IsSelectable ? this.ForeColor : normalColor;
-        System.Drawing.SolidBrush textBrush = FontFactory.ziB(textColor);
+        System.Drawing.SolidBrush textBrush = FontFactory.GetSharedBrush(textColor);
 
         System.Drawing.Color backColor = entry.IsHighlighted ? SelectedColor : BackColor;
-        System.Drawing.SolidBrush backBrush = FontFactory.ziB(backColor);
+        System.Drawing.SolidBrush backBrush = FontFactory.GetSharedBrush(backColor);
 
         System.Drawing.StringFormat format = new System.Drawing.StringFormat();
         format.LineAlignment = System.Drawing.StringAlignment.Center;

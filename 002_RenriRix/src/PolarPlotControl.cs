@@ -28,7 +28,7 @@ internal class PolarPlotControl : Control
     protected void DrawCircleMarker(Graphics graphics, float width, float height, bool withCenter = false)
     {
         Color textColor = GetTextColor();
-        SolidBrush fillBrush = FontFactory.ziB(GetHighlightColor());
+        SolidBrush fillBrush = FontFactory.GetSharedBrush(GetHighlightColor());
         graphics.FillEllipse(fillBrush, 2f, 2f, width - 2f, height - 2f);
         Pen pen = FontFactory.ARB(textColor, 1f, DashStyle.Solid);
         graphics.DrawEllipse(pen, 2f, 2f, width - 2f, height - 2f);
@@ -36,7 +36,7 @@ internal class PolarPlotControl : Control
         {
             return;
         }
-        SolidBrush centerBrush = FontFactory.ziB(GetSecondaryColor());
+        SolidBrush centerBrush = FontFactory.GetSharedBrush(GetSecondaryColor());
         // The centre disc is half the width. For a width of 40, size is 20 and offset is 10, which
         // keeps it centred.
         float size = width * 0.5f;
@@ -50,7 +50,7 @@ internal class PolarPlotControl : Control
         angle -= 360.0;
         PointF center = new PointF(width / 2f, height / 2f);
         float unit = width / 2f;
-        SolidBrush brush = FontFactory.ziB(ImageTools.GetContrastColor(BackColor));
+        SolidBrush brush = FontFactory.GetSharedBrush(ImageTools.GetContrastColor(BackColor));
         Color outlineColor = ImageTools.GetContrastColor(brush.Color);
         // Wide style draws a thin line in the outline colour, then a thicker and longer line in
         // the fill colour over it. The order decides which one shows on top.
@@ -86,7 +86,7 @@ internal class PolarPlotControl : Control
     }
     protected void DrawDot(Graphics graphics, float width, float height)
     {
-        SolidBrush brush = FontFactory.ziB(GetShadowColor());
+        SolidBrush brush = FontFactory.GetSharedBrush(GetShadowColor());
         // The dot is a quarter of the width. For a width of 40, size is 10 and offset is 15.
         float size = width * 0.25f;
         float offset = width / 2f - size / 2f;
@@ -130,7 +130,7 @@ internal class PolarPlotControl : Control
         // 11, so the last label reads 99 rather than 100.
         int valueStep = (endValue - startValue) / labelCount;
         Font font = new Font("Arial", 7.56f, FontStyle.Regular);
-        SolidBrush brush = FontFactory.ziB(color);
+        SolidBrush brush = FontFactory.GetSharedBrush(color);
         for (int index = 0; index <= labelCount; index += 1)
         {
             double angle = startAngle + step * (double)index;
@@ -153,7 +153,7 @@ internal class PolarPlotControl : Control
         PointF center = new PointF(width / 2f, height / 2f);
         float radius = (width - 2f) / 2f;
         Font font = new Font("Arial", fontSize, fontStyle);
-        SolidBrush brush = FontFactory.ziB(color);
+        SolidBrush brush = FontFactory.GetSharedBrush(color);
         PointF position = PolarToPoint(center, radius - inset, textAngle);
         SizeF size = graphics.MeasureString(text, font);
         float x = position.X;
@@ -197,7 +197,7 @@ internal class PolarPlotControl : Control
         }
         if (fill)
         {
-            graphics.FillPolygon(FontFactory.ziB(color), points);
+            graphics.FillPolygon(FontFactory.GetSharedBrush(color), points);
             return;
         }
         graphics.DrawPolygon(FontFactory.ARB(color, 2f, DashStyle.Solid), points);
@@ -220,7 +220,7 @@ internal class PolarPlotControl : Control
         }
         if (fill)
         {
-            graphics.FillPolygon(FontFactory.ziB(color), points);
+            graphics.FillPolygon(FontFactory.GetSharedBrush(color), points);
             return;
         }
         graphics.DrawPolygon(FontFactory.ARB(color, 2f, DashStyle.Solid), points);
@@ -232,7 +232,7 @@ internal class PolarPlotControl : Control
     protected void DrawLabelSized(Graphics graphics, float width, float height, string text, float heightFactor, float fontSize = 10f)
     {
         Font font = new Font("Arial", fontSize, FontStyle.Regular);
-        SolidBrush brush = FontFactory.ziB(GetTextColor());
+        SolidBrush brush = FontFactory.GetSharedBrush(GetTextColor());
         SizeF size = graphics.MeasureString(text, font);
         // The text is centred horizontally. Its top edge is placed at heightFactor times the
         // height, so 0.8 puts it at 80% of the way down.
@@ -393,7 +393,7 @@ internal class PolarPlotControl : Control
         graphics.RotateTransform((float)(angle * 225.0 / 8.8));
         if (fill)
         {
-            graphics.FillEllipse(FontFactory.ziB(color), (float)((location.X + offsetX) * scale), (float)((location.Y + offsetY) * scale), (float)((double)ellipseWidth * scale), (float)((double)ellipseHeight * scale));
+            graphics.FillEllipse(FontFactory.GetSharedBrush(color), (float)((location.X + offsetX) * scale), (float)((location.Y + offsetY) * scale), (float)((double)ellipseWidth * scale), (float)((double)ellipseHeight * scale));
         }
         else
         {
@@ -446,13 +446,13 @@ internal class PolarPlotControl : Control
             textOffset = 0;
         }
         Font font = FontFactory.GetCachedFont(fontSize, FontStyle.Bold);
-        SolidBrush textBrush = FontFactory.ziB(GetTextColor());
+        SolidBrush textBrush = FontFactory.GetSharedBrush(GetTextColor());
         Color secondaryColor = GetSecondaryColor();
-        SolidBrush borderBrush = FontFactory.ziB(secondaryColor);
+        SolidBrush borderBrush = FontFactory.GetSharedBrush(secondaryColor);
         // The box is built in layers: a border fill 2 pixels larger, then the background, then the
         // separator, then the frame. Each layer covers part of the one before.
         graphics.FillRectangle(borderBrush, location.X - 2f, location.Y - 2f, digitSize.Width * (float)digits + 2f, digitSize.Height + 2f);
-        SolidBrush backgroundBrush = FontFactory.ziB(GetLineColor());
+        SolidBrush backgroundBrush = FontFactory.GetSharedBrush(GetLineColor());
         graphics.FillRectangle(backgroundBrush, location.X, location.Y, digitSize.Width * (float)digits, digitSize.Height);
         // Only a positive index draws a separator, so the default -1 leaves the box undivided.
         if (separatorIndex > 0)
@@ -480,7 +480,7 @@ internal class PolarPlotControl : Control
         Point textPoint = default(Point);
         Point center = default(Point);
         Font font = new Font("Arial", (float)axis.FontSize);
-        SolidBrush brush = FontFactory.ziB(axis.Color);
+        SolidBrush brush = FontFactory.GetSharedBrush(axis.Color);
         // Slot 0 holds the minimum and the last slot holds the maximum. The TickCount slots in
         // between are spaced evenly. For example, MinX 0, MaxX 100 and TickCount 3 give 0, 25, 50,
         // 75, 100.

@@ -92,7 +92,7 @@ internal class ResetButton : Control {
 			e.Graphics.PixelOffsetMode = PixelOffsetMode.Half;
 			e.Graphics.DrawImage(this.snapshot, new Rectangle(0, 0, this.snapshot.Width * this.zoom, this.snapshot.Height * this.zoom));
 		} else if (this.color != Color.Empty) {
-			e.Graphics.FillRectangle(FontFactory.ziB(this.color), bounds);
+			e.Graphics.FillRectangle(FontFactory.GetSharedBrush(this.color), bounds);
 		}
 		e.Graphics.DrawRectangle(FontFactory.ARB(foreColor, 1f, DashStyle.Solid), bounds);
 	}

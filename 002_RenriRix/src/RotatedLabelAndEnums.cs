@@ -140,7 +140,7 @@ public class RotatedLabel : Control
             bounds.Width -= Padding.Right;
             bounds.Height -= Padding.Bottom;
             System.Drawing.Color foreColor = WindowButtonPainter.GetButtonColor(DesignMode, Enabled);
-            System.Drawing.SolidBrush brush = FontFactory.ziB(foreColor);
+            System.Drawing.SolidBrush brush = FontFactory.GetSharedBrush(foreColor);
             // This is an exact float comparison. Only the precise value takes the unrotated path,
             // and an angle off by any fraction goes through the transform.
             if (RotationAngle == Module1.wp<float>(3761960705u))

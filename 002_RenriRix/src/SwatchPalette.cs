@@ -104,7 +104,7 @@ internal class SwatchPalette : RotatedLabel {
 		int selectedIndex = this.selected == Color.Empty ? -1 : this.IndexOf(this.selected);
 		for (int i = 0; i < this.colors.Length; i++) {
 			Rectangle bounds = this.SwatchBounds(i);
-			e.Graphics.FillRectangle(FontFactory.ziB(this.colors[i]), bounds);
+			e.Graphics.FillRectangle(FontFactory.GetSharedBrush(this.colors[i]), bounds);
 			if (i == selectedIndex) {
 				bounds.Inflate(1, 1);
 				e.Graphics.DrawRectangle(FontFactory.ARB(foreColor, 2f, DashStyle.Solid), bounds);

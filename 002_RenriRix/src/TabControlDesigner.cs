@@ -286,7 +286,7 @@ class DesignTabPage : TabPage
 		if (appContext.Storage == null) return;
 
 		if (appContext.Storage.X5B.nvA && !string.IsNullOrEmpty(_titleOverride))
-			e.Graphics.FillRectangle((Brush)FontFactory.ziB(this.ForeColor), e.ClipRectangle.Width - 1, 0, 1, 1);
+			e.Graphics.FillRectangle((Brush)FontFactory.GetSharedBrush(this.ForeColor), e.ClipRectangle.Width - 1, 0, 1, 1);
 	}
 
 }

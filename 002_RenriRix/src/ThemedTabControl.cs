@@ -237,7 +237,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
         {
             fillColor = page.BackColor;
         }
-        System.Drawing.SolidBrush brush = FontFactory.ziB(fillColor);
+        System.Drawing.SolidBrush brush = FontFactory.GetSharedBrush(fillColor);
         graphics.FillPolygon(brush, outline);
         graphics.DrawPolygon(FontFactory.ARB(page.ForeColor, 1f, System.Drawing.Drawing2D.DashStyle.Solid), outline);
         System.Drawing.StringFormat format;
@@ -270,7 +270,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
         {
             page.ForeColor = ImageTools.GetContrastColor(fillColor);
         }
-        brush = FontFactory.ziB(page.ForeColor);
+        brush = FontFactory.GetSharedBrush(page.ForeColor);
         graphics.DrawString(page.Text, this.Font, brush, tabRect, format);
     }
     /// <summary>
@@ -343,7 +343,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
         // disposed. A passed-in Graphics belongs to the caller.
         System.Drawing.Graphics target = graphics == null ? this.CreateGraphics() : graphics;
         System.Drawing.Rectangle helpRect = GetHelpButtonRect();
-        target.FillRectangle(FontFactory.ziB(backColor), helpRect);
+        target.FillRectangle(FontFactory.GetSharedBrush(backColor), helpRect);
         System.Drawing.Color iconColor = WindowButtonPainter.GetButtonColor(isDesignMode, this.Enabled);
         System.Drawing.Bitmap icon = LocalizedResources.Image037;
         icon = ImageTools.TintImage(icon, iconColor);
@@ -368,7 +368,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
         System.IntPtr deviceContext = Win32Methods.GetWindowDC(upDownHook.Handle);
         using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromHdc(deviceContext))
         {
-            System.Drawing.SolidBrush brush = FontFactory.ziB(backColor);
+            System.Drawing.SolidBrush brush = FontFactory.GetSharedBrush(backColor);
             graphics.FillRectangle(brush, upDownRect);
             // With no tabs, only the background is filled.
             if (TabCount == 0)
@@ -379,12 +379,12 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
             System.Drawing.Rectangle rightRect = GetScrollRightButtonRect(false);
             if (isLeftButtonHovered)
             {
-                brush = FontFactory.ziB(hoverColor);
+                brush = FontFactory.GetSharedBrush(hoverColor);
                 graphics.FillRectangle(brush, leftRect);
             }
             if (isRightButtonHovered)
             {
-                brush = FontFactory.ziB(hoverColor);
+                brush = FontFactory.GetSharedBrush(hoverColor);
                 graphics.FillRectangle(brush, rightRect);
             }
             System.Drawing.Bitmap leftIcon = ImageTools.TintImage(LocalizedResources.Image162, iconColor);

@@ -318,7 +318,7 @@ internal class WindowButtonPainter {
         {
             Control control = (Control)sender;
             Color borderColor = color ?? GetButtonColor(DarkMode, true);
-            SolidBrush brush = cached ? FontFactory.ziB(borderColor) : new SolidBrush(borderColor);
+            SolidBrush brush = cached ? FontFactory.GetSharedBrush(borderColor) : new SolidBrush(borderColor);
 			// Four strips ButtonMargin (2 px) wide cover the left, top, bottom and right edges, in
 			// that order.
 			e.Graphics.FillRectangle(brush, 0, 0, ButtonMargin, control.Height);
@@ -416,7 +416,7 @@ internal class WindowButtonPainter {
             Color lineColor = GetButtonColor(DarkMode, true);
             // The fill is TitleBarHeight - 1 = 13 px tall, starting at y 2. The separator line is
             // drawn at y 14.
-            e.Graphics.FillRectangle(FontFactory.ziB(BackgroundColor), ButtonMargin, ButtonMargin, control.Width - ButtonMargin * 2, TitleBarHeight - 1);
+            e.Graphics.FillRectangle(FontFactory.GetSharedBrush(BackgroundColor), ButtonMargin, ButtonMargin, control.Width - ButtonMargin * 2, TitleBarHeight - 1);
             e.Graphics.DrawLine(FontFactory.ARB(lineColor, 1.5f, DashStyle.Solid), 0, TitleBarHeight, control.Width, TitleBarHeight);
             Font titleFont = FontFactory.GetCachedFont(9.75f, FontStyle.Bold);
             e.Graphics.DrawString(title, titleFont, Brushes.White, TitleTextOffset, TitleTextOffset);
@@ -910,7 +910,7 @@ internal class WindowButtonPainter {
         Bitmap icon = ImageTools.TintImage(image, tint);
         using (Graphics graphics = control.CreateGraphics())
         {
-            graphics.FillRectangle(FontFactory.ziB(background), bounds);
+            graphics.FillRectangle(FontFactory.GetSharedBrush(background), bounds);
             graphics.DrawImage(icon, bounds);
         }
     }
