@@ -10,7 +10,7 @@ namespace JalnerelFlightControl
 {
     class MotionControlEngine
     {
-        private readonly AppContext _P2;
+        private readonly AppContext _appContext;
         private readonly NLog.Logger log;
         private readonly MotionControlClient.MotionControlClient Client;
 
@@ -45,7 +45,7 @@ namespace JalnerelFlightControl
 
         private MotionControlEngine()
         {
-            _P2 = AppContext.Instance;
+            _appContext = AppContext.Instance;
             log = LogManager.GetLogger(nameof(MotionControlEngine));
             Client = new MotionControlClient.MotionControlClient();
             // No notification is sent here because no handlers can be attached yet.
@@ -139,7 +139,7 @@ namespace JalnerelFlightControl
                         // Connect's third argument is the logging port; the client's default
                         // one is used. A failed attempt is simply retried on the next cycle,
                         // about once a second.
-                        var res = Client.Connect(_P2.Simulation.Settings.Link.Description, _P2.Simulation.Settings.Link.Rank);
+                        var res = Client.Connect(_appContext.Simulation.Settings.Link.Description, _appContext.Simulation.Settings.Link.Rank);
                         UpdateMlConnected(res == ConnectionResult.SUCCESS);
                         log.Debug(@"ML connection state: {0}", res);
                     }
