@@ -49,8 +49,8 @@ internal class BrowserForm : DialogBase
       {
         foreach (HtmlElement elementsByTagName1 in browser.Document.GetElementsByTagName("input"))
         {
-          if (flightPlanController.FlightPlan.fVd != null && elementsByTagName1.GetAttribute("type") == "number")
-            elementsByTagName1.SetAttribute("value", flightPlanController.FlightPlan.fVd.Key);
+          if (flightPlanController.FlightPlan.Departure != null && elementsByTagName1.GetAttribute("type") == "number")
+            elementsByTagName1.SetAttribute("value", flightPlanController.FlightPlan.Departure.Key);
           if (flightPlanController.FlightPlan.fGB != null && elementsByTagName1.GetAttribute("id") == "ftedit")
             elementsByTagName1.SetAttribute("value", flightPlanController.FlightPlan.fGB.Key);
           if (elementsByTagName1.GetAttribute("type") == "checkbox" || elementsByTagName1.GetAttribute("id") == "btnedit")

@@ -105,7 +105,7 @@ internal class RouteRequest
 	/// The departure and arrival under the names the report writers and the browser import read
 	/// them by (StartNode, EndNode).
 	/// </summary>
-	public Facility fVd => StartNode;
+	public Facility Departure => StartNode;
 
 	public Facility fGB => EndNode;
 
