@@ -51,8 +51,8 @@ internal class BrowserForm : DialogBase
         {
           if (flightPlanController.FlightPlan.Departure != null && elementsByTagName1.GetAttribute("type") == "number")
             elementsByTagName1.SetAttribute("value", flightPlanController.FlightPlan.Departure.Key);
-          if (flightPlanController.FlightPlan.fGB != null && elementsByTagName1.GetAttribute("id") == "ftedit")
-            elementsByTagName1.SetAttribute("value", flightPlanController.FlightPlan.fGB.Key);
+          if (flightPlanController.FlightPlan.Arrival != null && elementsByTagName1.GetAttribute("id") == "ftedit")
+            elementsByTagName1.SetAttribute("value", flightPlanController.FlightPlan.Arrival.Key);
           if (elementsByTagName1.GetAttribute("type") == "checkbox" || elementsByTagName1.GetAttribute("id") == "btnedit")
             elementsByTagName1.SetAttribute("checked", flightPlanController.IsProcedureMode ? "checked" : string.Empty);
         }

@@ -107,7 +107,7 @@ internal class RouteRequest
 	/// </summary>
 	public Facility Departure => StartNode;
 
-	public Facility fGB => EndNode;
+	public Facility Arrival => EndNode;
 
 	public Facility StartNode
 	{
