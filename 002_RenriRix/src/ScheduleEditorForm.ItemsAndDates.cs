@@ -685,7 +685,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	{
 		try
 		{
-			DateTime fromUtc = this.cacheStore.E7d(this.baseRatio);
+			DateTime fromUtc = this.cacheStore.SpringDay(this.baseRatio);
 			DateTime dateTime = this.cacheStore.cie(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.startCenterButton, Module1.ws<int>(458507554u) != 0);
@@ -704,7 +704,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	{
 		try
 		{
-			DateTime fromUtc = this.cacheStore.E7d(this.baseRatio);
+			DateTime fromUtc = this.cacheStore.SpringDay(this.baseRatio);
 			DateTime dateTime = this.cacheStore.HdD(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.startNextButton, Module1.xf<int>(887652438u) != 0);
@@ -723,7 +723,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	{
 		try
 		{
-			DateTime fromUtc = this.cacheStore.E7d(this.baseRatio);
+			DateTime fromUtc = this.cacheStore.SpringDay(this.baseRatio);
 			DateTime dateTime = this.cacheStore.E7B(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.startPrevButton, Module1.wr<int>(4136959822u) != 0);
@@ -742,7 +742,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	{
 		try
 		{
-			DateTime fromUtc = this.cacheStore.E7d(this.baseRatio);
+			DateTime fromUtc = this.cacheStore.SpringDay(this.baseRatio);
 			DateTime dateTime = this.cacheStore.n7(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.startLastButton, Module1.wr<int>(4136959822u) != 0);

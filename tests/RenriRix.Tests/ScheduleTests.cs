@@ -22,8 +22,8 @@ public class ScheduleTests
 		TimeCalculator calc = TimeCalculator.Instance;
 		int year = DateTime.UtcNow.Year;
 		// Spring and winter days swap between the hemispheres.
-		Assert.Equal(new DateTime(year, 3, 20), calc.E7d(47.0));
-		Assert.Equal(new DateTime(year, 9, 22), calc.E7d(-33.9));
+		Assert.Equal(new DateTime(year, 3, 20), calc.SpringDay(47.0));
+		Assert.Equal(new DateTime(year, 9, 22), calc.SpringDay(-33.9));
 		Assert.Equal(new DateTime(year, 6, 21), calc.jEB(10.0));
 		Assert.Equal(new DateTime(year, 12, 21), calc.AFD(10.0));
 		Assert.Equal(new DateTime(year, 6, 21), calc.AFD(-10.0));
@@ -31,7 +31,7 @@ public class ScheduleTests
 
 		// Zurich at the spring equinox: noon near 11:30 UTC, dawn and dusk symmetric about it,
 		// night twelve hours after noon.
-		DateTime day = calc.E7d(47.4);
+		DateTime day = calc.SpringDay(47.4);
 		DateTime dawn = calc.cie(47.4, 8.5, day);
 		DateTime noon = calc.HdD(47.4, 8.5, day);
 		DateTime dusk = calc.E7B(47.4, 8.5, day);
