@@ -761,7 +761,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	{
 		try
 		{
-			DateTime fromUtc = this.cacheStore.jEB(this.baseRatio);
+			DateTime fromUtc = this.cacheStore.SummerDay(this.baseRatio);
 			DateTime dateTime = this.cacheStore.cie(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.endCenterButton, Module1.wp<int>(3761960705u) != 0);
@@ -780,7 +780,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	{
 		try
 		{
-			DateTime fromUtc = this.cacheStore.jEB(this.baseRatio);
+			DateTime fromUtc = this.cacheStore.SummerDay(this.baseRatio);
 			DateTime dateTime = this.cacheStore.HdD(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.endNextButton, Module1.wr<int>(4136959822u) != 0);
@@ -799,7 +799,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	{
 		try
 		{
-			DateTime fromUtc = this.cacheStore.jEB(this.baseRatio);
+			DateTime fromUtc = this.cacheStore.SummerDay(this.baseRatio);
 			DateTime dateTime = this.cacheStore.E7B(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.endPrevButton, Module1.ws<int>(458507554u) != 0);
@@ -818,7 +818,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	{
 		try
 		{
-			DateTime fromUtc = this.cacheStore.jEB(this.baseRatio);
+			DateTime fromUtc = this.cacheStore.SummerDay(this.baseRatio);
 			DateTime dateTime = this.cacheStore.n7(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.endLastButton, Module1.xf<int>(887652438u) != 0);
