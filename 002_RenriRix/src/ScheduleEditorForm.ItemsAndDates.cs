@@ -837,7 +837,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	{
 		try
 		{
-			DateTime fromUtc = this.cacheStore.LLD(this.baseRatio);
+			DateTime fromUtc = this.cacheStore.AutumnDay(this.baseRatio);
 			DateTime dateTime = this.cacheStore.cie(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.spanCenterButton, Module1.xa<int>(3702629010u) != 0);
@@ -856,7 +856,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	{
 		try
 		{
-			DateTime fromUtc = this.cacheStore.LLD(this.baseRatio);
+			DateTime fromUtc = this.cacheStore.AutumnDay(this.baseRatio);
 			DateTime dateTime = this.cacheStore.HdD(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.spanNextButton, Module1.xf<int>(887652438u) != 0);
@@ -875,7 +875,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	{
 		try
 		{
-			DateTime fromUtc = this.cacheStore.LLD(this.baseRatio);
+			DateTime fromUtc = this.cacheStore.AutumnDay(this.baseRatio);
 			DateTime dateTime = this.cacheStore.E7B(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.spanPrevButton, Module1.xa<int>(3702629010u) != 0);
@@ -894,7 +894,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	{
 		try
 		{
-			DateTime fromUtc = this.cacheStore.LLD(this.baseRatio);
+			DateTime fromUtc = this.cacheStore.AutumnDay(this.baseRatio);
 			DateTime dateTime = this.cacheStore.n7(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.spanLastButton, Module1.wr<int>(4136959822u) != 0);

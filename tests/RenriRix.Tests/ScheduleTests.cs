@@ -27,7 +27,7 @@ public class ScheduleTests
 		Assert.Equal(new DateTime(year, 6, 21), calc.SummerDay(10.0));
 		Assert.Equal(new DateTime(year, 12, 21), calc.AFD(10.0));
 		Assert.Equal(new DateTime(year, 6, 21), calc.AFD(-10.0));
-		Assert.Equal(new DateTime(year, 3, 20), calc.LLD(-10.0));
+		Assert.Equal(new DateTime(year, 3, 20), calc.AutumnDay(-10.0));
 
 		// Zurich at the spring equinox: noon near 11:30 UTC, dawn and dusk symmetric about it,
 		// night twelve hours after noon.
