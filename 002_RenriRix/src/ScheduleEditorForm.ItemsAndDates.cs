@@ -913,7 +913,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	{
 		try
 		{
-			DateTime fromUtc = this.cacheStore.AFD(this.baseRatio);
+			DateTime fromUtc = this.cacheStore.WinterDay(this.baseRatio);
 			DateTime dateTime = this.cacheStore.cie(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.anchorCenterButton, Module1.wr<int>(4136959822u) != 0);
@@ -932,7 +932,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	{
 		try
 		{
-			DateTime fromUtc = this.cacheStore.AFD(this.baseRatio);
+			DateTime fromUtc = this.cacheStore.WinterDay(this.baseRatio);
 			DateTime dateTime = this.cacheStore.HdD(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.anchorNextButton, Module1.xa<int>(3702629010u) != 0);
@@ -951,7 +951,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	{
 		try
 		{
-			DateTime fromUtc = this.cacheStore.AFD(this.baseRatio);
+			DateTime fromUtc = this.cacheStore.WinterDay(this.baseRatio);
 			DateTime dateTime = this.cacheStore.E7B(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.anchorPrevButton, Module1.xa<int>(3702629010u) != 0);
@@ -970,7 +970,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	{
 		try
 		{
-			DateTime fromUtc = this.cacheStore.AFD(this.baseRatio);
+			DateTime fromUtc = this.cacheStore.WinterDay(this.baseRatio);
 			DateTime dateTime = this.cacheStore.n7(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.anchorLastButton, Module1.xa<int>(3702629010u) != 0);

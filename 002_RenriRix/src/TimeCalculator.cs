@@ -3,7 +3,7 @@ using System;
 /// <summary>
 /// Written from its callers: ScheduleEditorForm (the sixteen season and time-of-day jump buttons,
 /// OnStart/End/Span/Anchor + Center/Next/Prev/Last). Each jump takes a season day from one call
-/// (SpringDay, SummerDay, AutumnDay, AFD: the aircraft's latitude picks the hemisphere) and a time on that day from
+/// (SpringDay, SummerDay, AutumnDay, WinterDay: the aircraft's latitude picks the hemisphere) and a time on that day from
 /// a second call (cie, HdD, E7B, n7: from the latitude and longitude, by the sun's position).
 /// All times are UTC. A time the sun never reaches on that day (polar day or night) throws, and
 /// the caller's handler logs it and leaves the clock alone.
@@ -39,7 +39,7 @@ internal class TimeCalculator
     }
 
     /// <summary>Winter: 21 December in the north, 21 June in the south.</summary>
-    public DateTime AFD(double latitude)
+    public DateTime WinterDay(double latitude)
     {
         return latitude >= 0.0 ? SeasonDay(12, 21) : SeasonDay(6, 21);
     }

@@ -25,8 +25,8 @@ public class ScheduleTests
 		Assert.Equal(new DateTime(year, 3, 20), calc.SpringDay(47.0));
 		Assert.Equal(new DateTime(year, 9, 22), calc.SpringDay(-33.9));
 		Assert.Equal(new DateTime(year, 6, 21), calc.SummerDay(10.0));
-		Assert.Equal(new DateTime(year, 12, 21), calc.AFD(10.0));
-		Assert.Equal(new DateTime(year, 6, 21), calc.AFD(-10.0));
+		Assert.Equal(new DateTime(year, 12, 21), calc.WinterDay(10.0));
+		Assert.Equal(new DateTime(year, 6, 21), calc.WinterDay(-10.0));
 		Assert.Equal(new DateTime(year, 3, 20), calc.AutumnDay(-10.0));
 
 		// Zurich at the spring equinox: noon near 11:30 UTC, dawn and dusk symmetric about it,
@@ -43,7 +43,7 @@ public class ScheduleTests
 		Assert.True(Math.Abs((noon - calc.HdD(47.4, 98.5, day)).TotalHours - 6.0) < 0.01);
 		// Summer days are longer than winter days in the north.
 		TimeSpan summer = calc.E7B(47.4, 8.5, calc.SummerDay(47.4)) - calc.cie(47.4, 8.5, calc.SummerDay(47.4));
-		TimeSpan winter = calc.E7B(47.4, 8.5, calc.AFD(47.4)) - calc.cie(47.4, 8.5, calc.AFD(47.4));
+		TimeSpan winter = calc.E7B(47.4, 8.5, calc.WinterDay(47.4)) - calc.cie(47.4, 8.5, calc.WinterDay(47.4));
 		Assert.True(summer > winter.Add(TimeSpan.FromHours(6)));
 	}
 
@@ -52,10 +52,10 @@ public class ScheduleTests
 	{
 		TimeCalculator calc = TimeCalculator.Instance;
 		// Polar night: no dawn in the northern winter at 80 N; polar day: no dusk in summer.
-		Assert.Throws<InvalidOperationException>(() => calc.cie(80.0, 15.0, calc.AFD(80.0)));
+		Assert.Throws<InvalidOperationException>(() => calc.cie(80.0, 15.0, calc.WinterDay(80.0)));
 		Assert.Throws<InvalidOperationException>(() => calc.E7B(80.0, 15.0, calc.SummerDay(80.0)));
 		// Noon and night exist there all the same.
-		Assert.Equal(calc.HdD(80.0, 15.0, calc.AFD(80.0)).AddHours(12), calc.n7(80.0, 15.0, calc.AFD(80.0)));
+		Assert.Equal(calc.HdD(80.0, 15.0, calc.WinterDay(80.0)).AddHours(12), calc.n7(80.0, 15.0, calc.WinterDay(80.0)));
 		// A latitude or longitude outside the globe, or none at all, is refused.
 		Assert.Throws<ArgumentOutOfRangeException>(() => calc.HdD(95.0, 0.0, DateTime.UtcNow));
 		Assert.Throws<ArgumentOutOfRangeException>(() => calc.cie(45.0, 200.0, DateTime.UtcNow));
