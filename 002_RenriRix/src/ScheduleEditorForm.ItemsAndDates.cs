@@ -686,7 +686,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		try
 		{
 			DateTime fromUtc = this.cacheStore.SpringDay(this.baseRatio);
-			DateTime dateTime = this.cacheStore.cie(this.baseRatio, this.scaleRatio, fromUtc);
+			DateTime dateTime = this.cacheStore.Dawn(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.startCenterButton, Module1.ws<int>(458507554u) != 0);
 		}
@@ -762,7 +762,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		try
 		{
 			DateTime fromUtc = this.cacheStore.SummerDay(this.baseRatio);
-			DateTime dateTime = this.cacheStore.cie(this.baseRatio, this.scaleRatio, fromUtc);
+			DateTime dateTime = this.cacheStore.Dawn(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.endCenterButton, Module1.wp<int>(3761960705u) != 0);
 		}
@@ -838,7 +838,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		try
 		{
 			DateTime fromUtc = this.cacheStore.AutumnDay(this.baseRatio);
-			DateTime dateTime = this.cacheStore.cie(this.baseRatio, this.scaleRatio, fromUtc);
+			DateTime dateTime = this.cacheStore.Dawn(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.spanCenterButton, Module1.xa<int>(3702629010u) != 0);
 		}
@@ -914,7 +914,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		try
 		{
 			DateTime fromUtc = this.cacheStore.WinterDay(this.baseRatio);
-			DateTime dateTime = this.cacheStore.cie(this.baseRatio, this.scaleRatio, fromUtc);
+			DateTime dateTime = this.cacheStore.Dawn(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.anchorCenterButton, Module1.wr<int>(4136959822u) != 0);
 		}
