@@ -705,7 +705,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		try
 		{
 			DateTime fromUtc = this.cacheStore.SpringDay(this.baseRatio);
-			DateTime dateTime = this.cacheStore.HdD(this.baseRatio, this.scaleRatio, fromUtc);
+			DateTime dateTime = this.cacheStore.SolarNoon(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.startNextButton, Module1.xf<int>(887652438u) != 0);
 		}
@@ -781,7 +781,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		try
 		{
 			DateTime fromUtc = this.cacheStore.SummerDay(this.baseRatio);
-			DateTime dateTime = this.cacheStore.HdD(this.baseRatio, this.scaleRatio, fromUtc);
+			DateTime dateTime = this.cacheStore.SolarNoon(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.endNextButton, Module1.wr<int>(4136959822u) != 0);
 		}
@@ -857,7 +857,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		try
 		{
 			DateTime fromUtc = this.cacheStore.AutumnDay(this.baseRatio);
-			DateTime dateTime = this.cacheStore.HdD(this.baseRatio, this.scaleRatio, fromUtc);
+			DateTime dateTime = this.cacheStore.SolarNoon(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.spanNextButton, Module1.xf<int>(887652438u) != 0);
 		}
@@ -933,7 +933,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		try
 		{
 			DateTime fromUtc = this.cacheStore.WinterDay(this.baseRatio);
-			DateTime dateTime = this.cacheStore.HdD(this.baseRatio, this.scaleRatio, fromUtc);
+			DateTime dateTime = this.cacheStore.SolarNoon(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.anchorNextButton, Module1.xa<int>(3702629010u) != 0);
 		}
