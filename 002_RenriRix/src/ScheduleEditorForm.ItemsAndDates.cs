@@ -724,7 +724,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		try
 		{
 			DateTime fromUtc = this.cacheStore.SpringDay(this.baseRatio);
-			DateTime dateTime = this.cacheStore.E7B(this.baseRatio, this.scaleRatio, fromUtc);
+			DateTime dateTime = this.cacheStore.Dusk(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.startPrevButton, Module1.wr<int>(4136959822u) != 0);
 		}
@@ -800,7 +800,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		try
 		{
 			DateTime fromUtc = this.cacheStore.SummerDay(this.baseRatio);
-			DateTime dateTime = this.cacheStore.E7B(this.baseRatio, this.scaleRatio, fromUtc);
+			DateTime dateTime = this.cacheStore.Dusk(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.endPrevButton, Module1.ws<int>(458507554u) != 0);
 		}
@@ -876,7 +876,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		try
 		{
 			DateTime fromUtc = this.cacheStore.AutumnDay(this.baseRatio);
-			DateTime dateTime = this.cacheStore.E7B(this.baseRatio, this.scaleRatio, fromUtc);
+			DateTime dateTime = this.cacheStore.Dusk(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.spanPrevButton, Module1.xa<int>(3702629010u) != 0);
 		}
@@ -952,7 +952,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		try
 		{
 			DateTime fromUtc = this.cacheStore.WinterDay(this.baseRatio);
-			DateTime dateTime = this.cacheStore.E7B(this.baseRatio, this.scaleRatio, fromUtc);
+			DateTime dateTime = this.cacheStore.Dusk(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.anchorPrevButton, Module1.xa<int>(3702629010u) != 0);
 		}

@@ -34,7 +34,7 @@ public class ScheduleTests
 		DateTime day = calc.SpringDay(47.4);
 		DateTime dawn = calc.Dawn(47.4, 8.5, day);
 		DateTime noon = calc.SolarNoon(47.4, 8.5, day);
-		DateTime dusk = calc.E7B(47.4, 8.5, day);
+		DateTime dusk = calc.Dusk(47.4, 8.5, day);
 		Assert.InRange(noon, day.AddHours(11.2), day.AddHours(11.6));
 		Assert.InRange(dawn, day.AddHours(4.7), day.AddHours(5.4));
 		Assert.True(Math.Abs(((noon - dawn) - (dusk - noon)).TotalMinutes) < 0.01);
@@ -42,8 +42,8 @@ public class ScheduleTests
 		// Ninety degrees east brings the sun six hours earlier.
 		Assert.True(Math.Abs((noon - calc.SolarNoon(47.4, 98.5, day)).TotalHours - 6.0) < 0.01);
 		// Summer days are longer than winter days in the north.
-		TimeSpan summer = calc.E7B(47.4, 8.5, calc.SummerDay(47.4)) - calc.Dawn(47.4, 8.5, calc.SummerDay(47.4));
-		TimeSpan winter = calc.E7B(47.4, 8.5, calc.WinterDay(47.4)) - calc.Dawn(47.4, 8.5, calc.WinterDay(47.4));
+		TimeSpan summer = calc.Dusk(47.4, 8.5, calc.SummerDay(47.4)) - calc.Dawn(47.4, 8.5, calc.SummerDay(47.4));
+		TimeSpan winter = calc.Dusk(47.4, 8.5, calc.WinterDay(47.4)) - calc.Dawn(47.4, 8.5, calc.WinterDay(47.4));
 		Assert.True(summer > winter.Add(TimeSpan.FromHours(6)));
 	}
 
@@ -53,13 +53,13 @@ public class ScheduleTests
 		TimeCalculator calc = TimeCalculator.Instance;
 		// Polar night: no dawn in the northern winter at 80 N; polar day: no dusk in summer.
 		Assert.Throws<InvalidOperationException>(() => calc.Dawn(80.0, 15.0, calc.WinterDay(80.0)));
-		Assert.Throws<InvalidOperationException>(() => calc.E7B(80.0, 15.0, calc.SummerDay(80.0)));
+		Assert.Throws<InvalidOperationException>(() => calc.Dusk(80.0, 15.0, calc.SummerDay(80.0)));
 		// Noon and night exist there all the same.
 		Assert.Equal(calc.SolarNoon(80.0, 15.0, calc.WinterDay(80.0)).AddHours(12), calc.n7(80.0, 15.0, calc.WinterDay(80.0)));
 		// A latitude or longitude outside the globe, or none at all, is refused.
 		Assert.Throws<ArgumentOutOfRangeException>(() => calc.SolarNoon(95.0, 0.0, DateTime.UtcNow));
 		Assert.Throws<ArgumentOutOfRangeException>(() => calc.Dawn(45.0, 200.0, DateTime.UtcNow));
-		Assert.Throws<ArgumentOutOfRangeException>(() => calc.E7B(double.NaN, 0.0, DateTime.UtcNow));
+		Assert.Throws<ArgumentOutOfRangeException>(() => calc.Dusk(double.NaN, 0.0, DateTime.UtcNow));
 	}
 
 	[Fact]
