@@ -743,7 +743,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		try
 		{
 			DateTime fromUtc = this.cacheStore.SpringDay(this.baseRatio);
-			DateTime dateTime = this.cacheStore.n7(this.baseRatio, this.scaleRatio, fromUtc);
+			DateTime dateTime = this.cacheStore.SolarMidnight(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.startLastButton, Module1.wr<int>(4136959822u) != 0);
 		}
@@ -819,7 +819,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		try
 		{
 			DateTime fromUtc = this.cacheStore.SummerDay(this.baseRatio);
-			DateTime dateTime = this.cacheStore.n7(this.baseRatio, this.scaleRatio, fromUtc);
+			DateTime dateTime = this.cacheStore.SolarMidnight(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.endLastButton, Module1.xf<int>(887652438u) != 0);
 		}
@@ -895,7 +895,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		try
 		{
 			DateTime fromUtc = this.cacheStore.AutumnDay(this.baseRatio);
-			DateTime dateTime = this.cacheStore.n7(this.baseRatio, this.scaleRatio, fromUtc);
+			DateTime dateTime = this.cacheStore.SolarMidnight(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.spanLastButton, Module1.wr<int>(4136959822u) != 0);
 		}
@@ -971,7 +971,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		try
 		{
 			DateTime fromUtc = this.cacheStore.WinterDay(this.baseRatio);
-			DateTime dateTime = this.cacheStore.n7(this.baseRatio, this.scaleRatio, fromUtc);
+			DateTime dateTime = this.cacheStore.SolarMidnight(this.baseRatio, this.scaleRatio, fromUtc);
 			this.ApplyDate(dateTime);
 			this.ChangeTracker.SetItemState(this.anchorLastButton, Module1.xa<int>(3702629010u) != 0);
 		}

@@ -4,7 +4,7 @@ using System;
 /// Written from its callers: ScheduleEditorForm (the sixteen season and time-of-day jump buttons,
 /// OnStart/End/Span/Anchor + Center/Next/Prev/Last). Each jump takes a season day from one call
 /// (SpringDay, SummerDay, AutumnDay, WinterDay: the aircraft's latitude picks the hemisphere) and a time on that day from
-/// a second call (Dawn, SolarNoon, Dusk, n7: from the latitude and longitude, by the sun's position).
+/// a second call (Dawn, SolarNoon, Dusk, SolarMidnight: from the latitude and longitude, by the sun's position).
 /// All times are UTC. A time the sun never reaches on that day (polar day or night) throws, and
 /// the caller's handler logs it and leaves the clock alone.
 /// </summary>
@@ -64,7 +64,7 @@ internal class TimeCalculator
     }
 
     /// <summary>Night: solar midnight after the day of fromUtc (twelve hours after solar noon).</summary>
-    public DateTime n7(double latitude, double longitude, DateTime fromUtc)
+    public DateTime SolarMidnight(double latitude, double longitude, DateTime fromUtc)
     {
         return SolarNoon(latitude, longitude, fromUtc).AddHours(12.0);
     }

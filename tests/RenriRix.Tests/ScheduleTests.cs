@@ -38,7 +38,7 @@ public class ScheduleTests
 		Assert.InRange(noon, day.AddHours(11.2), day.AddHours(11.6));
 		Assert.InRange(dawn, day.AddHours(4.7), day.AddHours(5.4));
 		Assert.True(Math.Abs(((noon - dawn) - (dusk - noon)).TotalMinutes) < 0.01);
-		Assert.Equal(noon.AddHours(12), calc.n7(47.4, 8.5, day));
+		Assert.Equal(noon.AddHours(12), calc.SolarMidnight(47.4, 8.5, day));
 		// Ninety degrees east brings the sun six hours earlier.
 		Assert.True(Math.Abs((noon - calc.SolarNoon(47.4, 98.5, day)).TotalHours - 6.0) < 0.01);
 		// Summer days are longer than winter days in the north.
@@ -55,7 +55,7 @@ public class ScheduleTests
 		Assert.Throws<InvalidOperationException>(() => calc.Dawn(80.0, 15.0, calc.WinterDay(80.0)));
 		Assert.Throws<InvalidOperationException>(() => calc.Dusk(80.0, 15.0, calc.SummerDay(80.0)));
 		// Noon and night exist there all the same.
-		Assert.Equal(calc.SolarNoon(80.0, 15.0, calc.WinterDay(80.0)).AddHours(12), calc.n7(80.0, 15.0, calc.WinterDay(80.0)));
+		Assert.Equal(calc.SolarNoon(80.0, 15.0, calc.WinterDay(80.0)).AddHours(12), calc.SolarMidnight(80.0, 15.0, calc.WinterDay(80.0)));
 		// A latitude or longitude outside the globe, or none at all, is refused.
 		Assert.Throws<ArgumentOutOfRangeException>(() => calc.SolarNoon(95.0, 0.0, DateTime.UtcNow));
 		Assert.Throws<ArgumentOutOfRangeException>(() => calc.Dawn(45.0, 200.0, DateTime.UtcNow));
