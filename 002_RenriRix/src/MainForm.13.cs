@@ -632,7 +632,7 @@ internal class MainForm : Form
             return;
         }
         this.log.Debug("Network Changed: {0} version {1}", this.dataSource.je, this.dataSource.E0);
-        this.context.Storage.dVA = true;
+        this.context.Storage.SimulatorVersionKnown = true;
         this.context.Storage.fdt = this.dataSource.je;
         this.context.Storage.qiB = this.dataSource.E0.ToString();
 
@@ -675,7 +675,7 @@ internal class MainForm : Form
             this.dialogs.ShowMessage(this, "Detected some modules using method available with Facebook Harmony premium plan." + Environment.NewLine + Environment.NewLine + "You may see some requests to check option to turn-off some features in give-up to another module installed." + Environment.NewLine + Environment.NewLine + "You may kill them and recheck them if needed or ask module dev and users for any new update that will take care of this detection." + Environment.NewLine + Environment.NewLine + Module.uk<string>(2930990334u) + Environment.NewLine + Environment.NewLine + Module.va<string>(2316130591u), "Modules uses premium plan", AlertKind.Notice, AlertStyle.Warning, null);
         }
 
-        if (!this.connectionWarningShown && !this.context.Storage.dVA)
+        if (!this.connectionWarningShown && !this.context.Storage.SimulatorVersionKnown)
         {
             this.connectionWarningShown = true;
             this.dialogs.ShowMessage(this, "Error communicating with MSFS." + Environment.NewLine + Environment.NewLine + "Check all modules are UP and Running.", "Check modules!", AlertKind.Notice, AlertStyle.Information, null);

@@ -1440,11 +1440,11 @@ internal class UserStorage
     public MovePreferences Preferences { get; set; } = new MovePreferences();
 
     /// <summary>
-    /// Session state, not serialized: dVA is set when the simulator has reported its version (the
+    /// Session state, not serialized: SimulatorVersionKnown is set when the simulator has reported its version (the
     /// connection warning is shown only without it), uzA once the companion version warning has
     /// been shown in this session.
     /// </summary>
-    public bool dVA { get; set; }
+    public bool SimulatorVersionKnown { get; set; }
 
     public bool uzA { get; set; }
 }
