@@ -636,9 +636,9 @@ internal class MainForm : Form
         this.context.Storage.fdt = this.dataSource.je;
         this.context.Storage.qiB = this.dataSource.E0.ToString();
 
-        // The companion version warning shows once per session because uzA is set afterward, and
+        // The companion version warning shows once per session because CompanionWarningShown is set afterward, and
         // only for LiveMode sources below the required version.
-        if (!this.context.Storage.uzA && this.dataSource is LiveMode && this.dataSource.E0 < new Version(Module.ve<int>(231569476u), 0))
+        if (!this.context.Storage.CompanionWarningShown && this.dataSource is LiveMode && this.dataSource.E0 < new Version(Module.ve<int>(231569476u), 0))
         {
             if (this.dataSource.E0 < new Version(10, Module.ve<int>(920164194u)))
             {
@@ -647,7 +647,7 @@ internal class MainForm : Form
             {
                 this.dialogs.ShowMessage(this, "You must install the latest version of Flight Control Companion module:" + Environment.NewLine + Environment.NewLine + "It is no incompatible." + Environment.NewLine + Environment.NewLine + "Please, install it and restart the program and the sim.", "Companion was updated", AlertKind.Notice, AlertStyle.Warning, null);
             }
-            this.context.Storage.uzA = true;
+            this.context.Storage.CompanionWarningShown = true;
         }
     }
 

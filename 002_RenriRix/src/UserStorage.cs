@@ -1441,10 +1441,10 @@ internal class UserStorage
 
     /// <summary>
     /// Session state, not serialized: SimulatorVersionKnown is set when the simulator has reported its version (the
-    /// connection warning is shown only without it), uzA once the companion version warning has
+    /// connection warning is shown only without it), CompanionWarningShown once the companion version warning has
     /// been shown in this session.
     /// </summary>
     public bool SimulatorVersionKnown { get; set; }
 
-    public bool uzA { get; set; }
+    public bool CompanionWarningShown { get; set; }
 }
