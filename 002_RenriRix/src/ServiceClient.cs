@@ -319,7 +319,7 @@ internal abstract class ServiceClient : IDisposable
   /// <summary>
   /// Marks the link as synced (the simulator side answers) and tells the Reconnecting listeners.
   /// </summary>
-  protected void Ece()
+  protected void MarkSynced()
   {
     this.IsSynced = true;
     Action reconnecting = this.Reconnecting;

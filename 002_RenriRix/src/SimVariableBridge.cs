@@ -425,7 +425,7 @@ class SimVariableBridge : ServiceClient
         if (!IsActive) return;
         if (!IsSynced)
         {
-            Ece();
+            MarkSynced();
         }
 
         try

@@ -199,7 +199,7 @@ class TelemetryBridge: ServiceClient {
     }
     private void OnIdle() {
         Log.Debug("MFQ.OnIdle()");
-        Ece( );
+        MarkSynced( );
 
         SendDistanceSteps( );
     }
