@@ -332,7 +332,7 @@ internal abstract class ServiceClient : IDisposable
   /// Marks the link as no longer synced (disconnected or its status changed) and tells the
   /// Reconnecting listeners.
   /// </summary>
-  protected void qpB()
+  protected void MarkUnsynced()
   {
     this.IsSynced = false;
     Action reconnecting = this.Reconnecting;

@@ -130,7 +130,7 @@ class SimVariableBridge : ServiceClient
         // With IsInitialized false, the flight and flight plan calls below return without doing
         // anything.
         IsInitialized = false;
-        qpB();
+        MarkUnsynced();
     }
 
     protected override bool HandleFallback(string name, object data = null)

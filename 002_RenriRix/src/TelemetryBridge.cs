@@ -213,7 +213,7 @@ class TelemetryBridge: ServiceClient {
         // A status change forces initialization to run again before LogMessage, Track or Record
         // will send anything.
         IsInitialized = false;
-        qpB( );
+        MarkUnsynced( );
     }
     protected override bool HandleFallback(string key, object sender = null) {
         if(key==Wh.usA) {
