@@ -410,12 +410,12 @@ internal abstract class ServiceClient : IDisposable
   }
 
   /// <summary>
-  /// The names the status presenter subscribes under (it refreshes its label on each): rQ is
+  /// The names the status presenter subscribes under (it refreshes its label on each): SyncStateChanged is
   /// Reconnecting (the link's sync state changed either way), Uk is Stopped (the link was switched
   /// off), ttA is Flushed (a batch of simulator values has been handled), Opb is Failed (the
   /// simulator reported a failure).
   /// </summary>
-  public event Action rQ
+  public event Action SyncStateChanged
   {
     add => this.Reconnecting += value;
     remove => this.Reconnecting -= value;

@@ -251,7 +251,7 @@ internal class StatusPresenter
 	private void InitMonitor()
 	{
 		_monitor = ServiceClient.GetInstance();
-		_monitor.rQ += OnMonitorStateChanged;
+		_monitor.SyncStateChanged += OnMonitorStateChanged;
 		_monitor.Refreshed += OnConnected;
 		_monitor.Uk += OnDisconnected;
 		_monitor.ttA += FlightPlanDeleted;
