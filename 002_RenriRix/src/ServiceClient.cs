@@ -411,7 +411,7 @@ internal abstract class ServiceClient : IDisposable
 
   /// <summary>
   /// The names the status presenter subscribes under (it refreshes its label on each): SyncStateChanged is
-  /// Reconnecting (the link's sync state changed either way), Uk is Stopped (the link was switched
+  /// Reconnecting (the link's sync state changed either way), LinkStopped is Stopped (the link was switched
   /// off), ttA is Flushed (a batch of simulator values has been handled), Opb is Failed (the
   /// simulator reported a failure).
   /// </summary>
@@ -421,7 +421,7 @@ internal abstract class ServiceClient : IDisposable
     remove => this.Reconnecting -= value;
   }
 
-  public event Action Uk
+  public event Action LinkStopped
   {
     add => this.Stopped += value;
     remove => this.Stopped -= value;

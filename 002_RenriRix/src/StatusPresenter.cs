@@ -253,7 +253,7 @@ internal class StatusPresenter
 		_monitor = ServiceClient.GetInstance();
 		_monitor.SyncStateChanged += OnMonitorStateChanged;
 		_monitor.Refreshed += OnConnected;
-		_monitor.Uk += OnDisconnected;
+		_monitor.LinkStopped += OnDisconnected;
 		_monitor.ttA += FlightPlanDeleted;
 		_monitor.VersionChecked += OnManagingChanged;
 		_monitor.Opb += OnPollTimerStopped;
