@@ -412,7 +412,7 @@ internal abstract class ServiceClient : IDisposable
   /// <summary>
   /// The names the status presenter subscribes under (it refreshes its label on each): SyncStateChanged is
   /// Reconnecting (the link's sync state changed either way), LinkStopped is Stopped (the link was switched
-  /// off), ttA is Flushed (a batch of simulator values has been handled), Opb is Failed (the
+  /// off), ValuesFlushed is Flushed (a batch of simulator values has been handled), Opb is Failed (the
   /// simulator reported a failure).
   /// </summary>
   public event Action SyncStateChanged
@@ -427,7 +427,7 @@ internal abstract class ServiceClient : IDisposable
     remove => this.Stopped -= value;
   }
 
-  public event Action ttA
+  public event Action ValuesFlushed
   {
     add => this.Flushed += value;
     remove => this.Flushed -= value;

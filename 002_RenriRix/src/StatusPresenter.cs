@@ -254,7 +254,7 @@ internal class StatusPresenter
 		_monitor.SyncStateChanged += OnMonitorStateChanged;
 		_monitor.Refreshed += OnConnected;
 		_monitor.LinkStopped += OnDisconnected;
-		_monitor.ttA += FlightPlanDeleted;
+		_monitor.ValuesFlushed += FlightPlanDeleted;
 		_monitor.VersionChecked += OnManagingChanged;
 		_monitor.Opb += OnPollTimerStopped;
 	}
