@@ -412,7 +412,7 @@ internal abstract class ServiceClient : IDisposable
   /// <summary>
   /// The names the status presenter subscribes under (it refreshes its label on each): SyncStateChanged is
   /// Reconnecting (the link's sync state changed either way), LinkStopped is Stopped (the link was switched
-  /// off), ValuesFlushed is Flushed (a batch of simulator values has been handled), Opb is Failed (the
+  /// off), ValuesFlushed is Flushed (a batch of simulator values has been handled), SimulatorFailed is Failed (the
   /// simulator reported a failure).
   /// </summary>
   public event Action SyncStateChanged
@@ -433,7 +433,7 @@ internal abstract class ServiceClient : IDisposable
     remove => this.Flushed -= value;
   }
 
-  public event Action Opb
+  public event Action SimulatorFailed
   {
     add => this.Failed += value;
     remove => this.Failed -= value;

@@ -256,7 +256,7 @@ internal class StatusPresenter
 		_monitor.LinkStopped += OnDisconnected;
 		_monitor.ValuesFlushed += FlightPlanDeleted;
 		_monitor.VersionChecked += OnManagingChanged;
-		_monitor.Opb += OnPollTimerStopped;
+		_monitor.SimulatorFailed += OnPollTimerStopped;
 	}
 
 	private void OnPollTimerStopped()
