@@ -8,7 +8,7 @@ using LanreTec.SimConnect;
 /// The program's link to the simulator. One current source (GetCurrent) opens a session through
 /// LanreTec.SimConnect, keeps the latest value of every variable it was asked for, and reports
 /// the connection (ConnectionChanged), the simulator's name and version (VersionReceived) and changes of the pressure
-/// setting (euz). A session the library refuses leaves the source disconnected.
+/// setting (PressureChanged). A session the library refuses leaves the source disconnected.
 /// </summary>
 public class DataSource : IDisposable
 {
@@ -18,7 +18,7 @@ public class DataSource : IDisposable
     public delegate void VersionReceivedHandler();
     public delegate void ConnectionStatusHandler(bool isSet);
 
-    public event PressureChangedHandler euz;
+    public event PressureChangedHandler PressureChanged;
     public event VersionReceivedHandler VersionReceived;
     public event ConnectionStatusHandler ConnectionChanged;
 
@@ -49,7 +49,7 @@ public class DataSource : IDisposable
     {
         this.je = string.Empty;
         this.E0 = new Version(0, 0);
-        // The pressure setting is always followed, so euz can report its changes.
+        // The pressure setting is always followed, so PressureChanged can report its changes.
         this.texts[PressureName] = false;
     }
 
@@ -266,7 +266,7 @@ public class DataSource : IDisposable
             this.values.TryGetValue(name, out old);
             this.values[name] = data.dwData[0];
         }
-        PressureChangedHandler handler = this.euz;
+        PressureChangedHandler handler = this.PressureChanged;
         if (name == PressureName && !object.Equals(old, data.dwData[0]) && this.euy && handler != null)
         {
             handler();

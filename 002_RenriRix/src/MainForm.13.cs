@@ -434,7 +434,7 @@ internal class MainForm : Form
         // Handlers are attached to whatever GetCurrent returns; the previous source's handlers are not
         // detached here.
         this.dataSource = DataSource.GetCurrent();
-        this.dataSource.euz += this.OnPressureChanged;
+        this.dataSource.PressureChanged += this.OnPressureChanged;
         this.dataSource.VersionReceived += this.OnVersionReceived;
         this.dataSource.ConnectionChanged += this.OnConnectionStatus;
     }
