@@ -33,8 +33,8 @@ public class DataSource : IDisposable
     private EventWaitHandle signal;
     private Thread receiver;
 
-    // Events are passed on only while euy is set; the caller turns it off while it is blocked.
-    public bool euy;
+    // Events are passed on only while EventsEnabled is set; the caller turns it off while it is blocked.
+    public bool EventsEnabled;
 
     public string je { get; private set; }
 
@@ -141,7 +141,7 @@ public class DataSource : IDisposable
 
     public void Dispose()
     {
-        this.euy = false;
+        this.EventsEnabled = false;
         this.brh();
         if (current == this)
         {
@@ -241,7 +241,7 @@ public class DataSource : IDisposable
             }
         }
         VersionReceivedHandler handler = this.VersionReceived;
-        if (this.euy && handler != null)
+        if (this.EventsEnabled && handler != null)
         {
             handler();
         }
@@ -267,7 +267,7 @@ public class DataSource : IDisposable
             this.values[name] = data.dwData[0];
         }
         PressureChangedHandler handler = this.PressureChanged;
-        if (name == PressureName && !object.Equals(old, data.dwData[0]) && this.euy && handler != null)
+        if (name == PressureName && !object.Equals(old, data.dwData[0]) && this.EventsEnabled && handler != null)
         {
             handler();
         }
@@ -276,7 +276,7 @@ public class DataSource : IDisposable
     private void RaiseStatus(bool isSet)
     {
         ConnectionStatusHandler handler = this.ConnectionChanged;
-        if (this.euy && handler != null)
+        if (this.EventsEnabled && handler != null)
         {
             handler(isSet);
         }

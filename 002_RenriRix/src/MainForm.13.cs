@@ -342,7 +342,7 @@ internal class MainForm : Form
         // same step, so the stop runs again on the new reference.
         if (this.dataSource != null)
         {
-            this.dataSource.euy = false;
+            this.dataSource.EventsEnabled = false;
             this.dataSource.brh();
         }
         this.AttachDataSource();
@@ -406,7 +406,7 @@ internal class MainForm : Form
         if (source != null)
         {
             // Blocking turns off euy and disables the button bar; unblocking turns both back on.
-            source.euy = change == false;
+            source.EventsEnabled = change == false;
         }
 
         Control mapctr = this.layoutTable.GetControlFromPosition(0, 1);
@@ -427,7 +427,7 @@ internal class MainForm : Form
     {
         if (this.dataSource != null)
         {
-            this.dataSource.euy = false;
+            this.dataSource.EventsEnabled = false;
             this.dataSource.brh();
         }
 
@@ -581,7 +581,7 @@ internal class MainForm : Form
     private void RestartConnection()
     {
         this.log.Debug("Hiding & disable timer due to process netowrk startup.");
-        this.dataSource.euy = true;
+        this.dataSource.EventsEnabled = true;
         this.dataSource.U9();
     }
 

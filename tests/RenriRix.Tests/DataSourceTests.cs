@@ -11,7 +11,7 @@ public class DataSourceTests
 		Assert.IsType<LiveMode>(source);
 		bool? status = null;
 		source.ConnectionChanged += isSet => status = isSet;
-		source.euy = true;
+		source.EventsEnabled = true;
 		source.U9();
 		Assert.False(status);
 		Assert.Equal(string.Empty, source.brk("TITLE"));
