@@ -36,7 +36,7 @@ public class DataSource : IDisposable
     // Events are passed on only while EventsEnabled is set; the caller turns it off while it is blocked.
     public bool EventsEnabled;
 
-    public string je { get; private set; }
+    public string ApplicationName { get; private set; }
 
     public Version E0 { get; private set; }
 
@@ -47,7 +47,7 @@ public class DataSource : IDisposable
 
     protected DataSource()
     {
-        this.je = string.Empty;
+        this.ApplicationName = string.Empty;
         this.E0 = new Version(0, 0);
         // The pressure setting is always followed, so PressureChanged can report its changes.
         this.texts[PressureName] = false;
@@ -231,7 +231,7 @@ public class DataSource : IDisposable
 
     private void OnOpen(SimConnect sender, SIMCONNECT_RECV_OPEN data)
     {
-        this.je = data.szApplicationName;
+        this.ApplicationName = data.szApplicationName;
         this.E0 = new Version((int)data.dwApplicationVersionMajor, (int)data.dwApplicationVersionMinor);
         lock (this.sync)
         {

@@ -631,9 +631,9 @@ internal class MainForm : Form
             this.BeginInvoke(new DataSource.VersionReceivedHandler(this.OnVersionReceived));
             return;
         }
-        this.log.Debug("Network Changed: {0} version {1}", this.dataSource.je, this.dataSource.E0);
+        this.log.Debug("Network Changed: {0} version {1}", this.dataSource.ApplicationName, this.dataSource.E0);
         this.context.Storage.SimulatorVersionKnown = true;
-        this.context.Storage.fdt = this.dataSource.je;
+        this.context.Storage.fdt = this.dataSource.ApplicationName;
         this.context.Storage.qiB = this.dataSource.E0.ToString();
 
         // The companion version warning shows once per session because CompanionWarningShown is set afterward, and
