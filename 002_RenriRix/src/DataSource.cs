@@ -38,7 +38,7 @@ public class DataSource : IDisposable
 
     public string ApplicationName { get; private set; }
 
-    public Version E0 { get; private set; }
+    public Version ApplicationVersion { get; private set; }
 
     public double WN
     {
@@ -48,7 +48,7 @@ public class DataSource : IDisposable
     protected DataSource()
     {
         this.ApplicationName = string.Empty;
-        this.E0 = new Version(0, 0);
+        this.ApplicationVersion = new Version(0, 0);
         // The pressure setting is always followed, so PressureChanged can report its changes.
         this.texts[PressureName] = false;
     }
@@ -232,7 +232,7 @@ public class DataSource : IDisposable
     private void OnOpen(SimConnect sender, SIMCONNECT_RECV_OPEN data)
     {
         this.ApplicationName = data.szApplicationName;
-        this.E0 = new Version((int)data.dwApplicationVersionMajor, (int)data.dwApplicationVersionMinor);
+        this.ApplicationVersion = new Version((int)data.dwApplicationVersionMajor, (int)data.dwApplicationVersionMinor);
         lock (this.sync)
         {
             foreach (string name in new List<string>(this.texts.Keys))

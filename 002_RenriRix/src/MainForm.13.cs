@@ -631,16 +631,16 @@ internal class MainForm : Form
             this.BeginInvoke(new DataSource.VersionReceivedHandler(this.OnVersionReceived));
             return;
         }
-        this.log.Debug("Network Changed: {0} version {1}", this.dataSource.ApplicationName, this.dataSource.E0);
+        this.log.Debug("Network Changed: {0} version {1}", this.dataSource.ApplicationName, this.dataSource.ApplicationVersion);
         this.context.Storage.SimulatorVersionKnown = true;
         this.context.Storage.fdt = this.dataSource.ApplicationName;
-        this.context.Storage.qiB = this.dataSource.E0.ToString();
+        this.context.Storage.qiB = this.dataSource.ApplicationVersion.ToString();
 
         // The companion version warning shows once per session because CompanionWarningShown is set afterward, and
         // only for LiveMode sources below the required version.
-        if (!this.context.Storage.CompanionWarningShown && this.dataSource is LiveMode && this.dataSource.E0 < new Version(Module.ve<int>(231569476u), 0))
+        if (!this.context.Storage.CompanionWarningShown && this.dataSource is LiveMode && this.dataSource.ApplicationVersion < new Version(Module.ve<int>(231569476u), 0))
         {
-            if (this.dataSource.E0 < new Version(10, Module.ve<int>(920164194u)))
+            if (this.dataSource.ApplicationVersion < new Version(10, Module.ve<int>(920164194u)))
             {
                 this.dialogs.ShowMessage(this, "You must install the latest version of Flight Control Companion module:" + Environment.NewLine + Environment.NewLine + "It contains new SimVars to improve your experience." + Environment.NewLine + Environment.NewLine + "Please, install it and restart the program and the sim.", "Companion version", AlertKind.Notice, AlertStyle.Warning, null);
             } else
