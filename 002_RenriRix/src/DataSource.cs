@@ -40,7 +40,7 @@ public class DataSource : IDisposable
 
     public Version ApplicationVersion { get; private set; }
 
-    public double WN
+    public double Pressure
     {
         get { return this.ReadNumber(PressureName); }
     }

@@ -9,7 +9,7 @@ using AqlaSerializer;
 internal class LabelSource
 {
     /// <summary>
-    /// The pressure, in the unit the data source reports it (DataSource.WN).
+    /// The pressure, in the unit the data source reports it (DataSource.Pressure).
     /// </summary>
     [SerializableMember(1, ValueFormat.NotSpecified)]
     public double B6C { get; set; }

@@ -596,14 +596,14 @@ internal class MainForm : Form
 
         // The warning appears only when the pressure differs from InitialPressure.B6C; the text then says
         // whether the new value matches one of the CwA presets.
-        if (this.dataSource.WN != this.context.Simulation.InitialPressure.B6C)
+        if (this.dataSource.Pressure != this.context.Simulation.InitialPressure.B6C)
         {
-            this.log.Debug("Pressure change: {0} to {1} initial {2}", EnumLabels.PressureForLog(this.dataSource.WN), EnumLabels.PressureForLog(this.dataSource.WN), this.context.Simulation.InitialPressure.B6C);
+            this.log.Debug("Pressure change: {0} to {1} initial {2}", EnumLabels.PressureForLog(this.dataSource.Pressure), EnumLabels.PressureForLog(this.dataSource.Pressure), this.context.Simulation.InitialPressure.B6C);
 
             var find = false;
             foreach (LabelSource fact1 in this.context.Storage.CwA)
             {
-                if (fact1.B6C == this.dataSource.WN)
+                if (fact1.B6C == this.dataSource.Pressure)
                 {
                     find = true;
                     break;
@@ -620,7 +620,7 @@ internal class MainForm : Form
                 msg = "Beware to use different QNH settings than the standard.";
             }
 
-            this.dialogs.ShowMessage(this, string.Format("New QNH is {0} vs {1}, the initial value" + Environment.NewLine + "If it is an update send from simconnect aircraft variable" + Environment.NewLine + Module.um<string>(618349714u) + Environment.NewLine + "Click cancel to reject update." + Environment.NewLine + Environment.NewLine + msg, EnumLabels.PressureWithUnit(this.dataSource.WN), EnumLabels.PressureWithUnit(this.context.Simulation.InitialPressure.B6C)), "QNH change detected", AlertKind.Notice, AlertStyle.Warning, null);
+            this.dialogs.ShowMessage(this, string.Format("New QNH is {0} vs {1}, the initial value" + Environment.NewLine + "If it is an update send from simconnect aircraft variable" + Environment.NewLine + Module.um<string>(618349714u) + Environment.NewLine + "Click cancel to reject update." + Environment.NewLine + Environment.NewLine + msg, EnumLabels.PressureWithUnit(this.dataSource.Pressure), EnumLabels.PressureWithUnit(this.context.Simulation.InitialPressure.B6C)), "QNH change detected", AlertKind.Notice, AlertStyle.Warning, null);
         }
     }
 

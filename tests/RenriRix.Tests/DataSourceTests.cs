@@ -15,7 +15,7 @@ public class DataSourceTests
 		source.U9();
 		Assert.False(status);
 		Assert.Equal(string.Empty, source.brk("TITLE"));
-		Assert.Equal(0.0, source.WN);
+		Assert.Equal(0.0, source.Pressure);
 		source.Dispose();
 		Assert.NotSame(source, DataSource.GetCurrent());
 	}
