@@ -63,7 +63,7 @@ public class DataSource : IDisposable
     }
 
     // Opens the session if none is open. A refused or failed open reports a lost connection.
-    public void U9()
+    public void OpenSession()
     {
         lock (this.sync)
         {

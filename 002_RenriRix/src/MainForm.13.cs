@@ -582,7 +582,7 @@ internal class MainForm : Form
     {
         this.log.Debug("Hiding & disable timer due to process netowrk startup.");
         this.dataSource.EventsEnabled = true;
-        this.dataSource.U9();
+        this.dataSource.OpenSession();
     }
 
     private void OnPressureChanged()

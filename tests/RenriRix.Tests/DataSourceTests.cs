@@ -12,7 +12,7 @@ public class DataSourceTests
 		bool? status = null;
 		source.ConnectionChanged += isSet => status = isSet;
 		source.EventsEnabled = true;
-		source.U9();
+		source.OpenSession();
 		Assert.False(status);
 		Assert.Equal(string.Empty, source.brk("TITLE"));
 		Assert.Equal(0.0, source.Pressure);
