@@ -93,7 +93,7 @@ public class DataSource : IDisposable
     }
 
     // Stops the session; the values read so far are kept.
-    public void brh()
+    public void CloseSession()
     {
         lock (this.sync)
         {
@@ -142,7 +142,7 @@ public class DataSource : IDisposable
     public void Dispose()
     {
         this.EventsEnabled = false;
-        this.brh();
+        this.CloseSession();
         if (current == this)
         {
             current = null;
@@ -223,7 +223,7 @@ public class DataSource : IDisposable
         {
             if (this.session == owner)
             {
-                this.brh();
+                this.CloseSession();
                 this.RaiseStatus(false);
             }
         }
@@ -249,7 +249,7 @@ public class DataSource : IDisposable
 
     private void OnQuit(SimConnect sender, SIMCONNECT_RECV data)
     {
-        this.brh();
+        this.CloseSession();
         this.RaiseStatus(false);
     }
 

@@ -343,7 +343,7 @@ internal class MainForm : Form
         if (this.dataSource != null)
         {
             this.dataSource.EventsEnabled = false;
-            this.dataSource.brh();
+            this.dataSource.CloseSession();
         }
         this.AttachDataSource();
         this.RestartConnection();
@@ -428,7 +428,7 @@ internal class MainForm : Form
         if (this.dataSource != null)
         {
             this.dataSource.EventsEnabled = false;
-            this.dataSource.brh();
+            this.dataSource.CloseSession();
         }
 
         // Handlers are attached to whatever GetCurrent returns; the previous source's handlers are not

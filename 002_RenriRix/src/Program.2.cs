@@ -177,7 +177,7 @@ internal static class Program
 
     var formMessage = DataSource.GetCurrent();
     if (formMessage != null) {
-      formMessage?.brh();
+      formMessage?.CloseSession();
     }
 
     // Each subsystem is closed in turn; one exception stops the rest of this list but never blocks
