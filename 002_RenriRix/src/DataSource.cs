@@ -110,7 +110,7 @@ public class DataSource : IDisposable
         }
     }
 
-    public string brk(string name)
+    public string ReadText(string name)
     {
         object value = this.Read(name, true);
         return value == null ? string.Empty : Convert.ToString(value).TrimEnd('\0');

@@ -548,7 +548,7 @@ internal class MainForm : Form
 
         try
         {
-            string acType = this.dataSource.brk(Module.um<string>(3061950814u));
+            string acType = this.dataSource.ReadText(Module.um<string>(3061950814u));
             if (!string.IsNullOrEmpty(acType) && this.aircraftType != acType)
             {
                 this.log.Debug("Aircraft initial loaded type is {0}", acType);

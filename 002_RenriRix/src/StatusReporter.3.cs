@@ -151,7 +151,7 @@ internal class StatusReporter
             // A configured name takes precedence over the one reported by the data source.
             if (String.IsNullOrEmpty(_settings.Storage.Theme.Summary))
             {
-                value = _dataManager.brk(NAB.unitName);
+                value = _dataManager.ReadText(NAB.unitName);
 
             }
             else

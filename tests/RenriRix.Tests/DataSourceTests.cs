@@ -14,7 +14,7 @@ public class DataSourceTests
 		source.EventsEnabled = true;
 		source.OpenSession();
 		Assert.False(status);
-		Assert.Equal(string.Empty, source.brk("TITLE"));
+		Assert.Equal(string.Empty, source.ReadText("TITLE"));
 		Assert.Equal(0.0, source.Pressure);
 		source.Dispose();
 		Assert.NotSame(source, DataSource.GetCurrent());
