@@ -13,7 +13,7 @@ internal sealed class FontFactory
     /// Fonts are cached per style and size and never disposed, so each distinct pair keeps one GDI
     /// font for the life of the process. The cache is not thread-safe.
     /// </summary>
-    public static Font YIB(float b, FontStyle c = FontStyle.Regular)
+    public static Font GetOrCreateFont(float b, FontStyle c = FontStyle.Regular)
     {
         if (!fontCache.ContainsKey(c))
         {
@@ -28,11 +28,11 @@ internal sealed class FontFactory
         return fontCache[c][b];
     }
 
-    public static Font GetFont(float size, FontStyle style = FontStyle.Regular) => YIB(size, style);
+    public static Font GetFont(float size, FontStyle style = FontStyle.Regular) => GetOrCreateFont(size, style);
 
-    public static Font CreateFont(float size, FontStyle style = FontStyle.Regular) => YIB(size, style);
+    public static Font CreateFont(float size, FontStyle style = FontStyle.Regular) => GetOrCreateFont(size, style);
 
-    public static Font GetCachedFont(float size, FontStyle style = FontStyle.Regular) => YIB(size, style);
+    public static Font GetCachedFont(float size, FontStyle style = FontStyle.Regular) => GetOrCreateFont(size, style);
 
     public static string DefaultFamily => FontName;
 
