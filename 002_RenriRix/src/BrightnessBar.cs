@@ -186,7 +186,7 @@ internal class BrightnessBar : RotatedLabel {
 				vertical ? this.tintColor : this.startColor, vertical ? this.startColor : this.tintColor);
 		}
 		Color foreColor = WindowButtonPainter.GetButtonColor(this.DesignMode, this.Enabled);
-		e.Graphics.DrawRectangle(FontFactory.ARB(foreColor, 1f, System.Drawing.Drawing2D.DashStyle.Solid), bar.X, bar.Y, bar.Width, bar.Height);
+		e.Graphics.DrawRectangle(FontFactory.GetSharedPen(foreColor, 1f, System.Drawing.Drawing2D.DashStyle.Solid), bar.X, bar.Y, bar.Width, bar.Height);
 		this.DrawMarker(e.Graphics, bar, foreColor, false);
 		if (this.markers == DockMode.Both) {
 			this.DrawMarker(e.Graphics, bar, foreColor, true);

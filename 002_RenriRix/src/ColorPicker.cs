@@ -235,8 +235,8 @@ public class ColorPicker : UserControl
 		// Paint checkered board.
 		var borderColor = WindowButtonPainter.GetBorderColor(DesignMode);
 		var foreColor = WindowButtonPainter.GetButtonColor(DesignMode, Enabled);
-		var borderPen = FontFactory.ARB(borderColor, 1.5f, DashStyle.Solid);
-		var framePen = FontFactory.ARB(foreColor, 1f, DashStyle.Solid);
+		var borderPen = FontFactory.GetSharedPen(borderColor, 1.5f, DashStyle.Solid);
+		var framePen = FontFactory.GetSharedPen(foreColor, 1f, DashStyle.Solid);
 		// The translucent sample is a seventh of the inner width. A 409 px label gives (409 - 13)
 		// / 7 = 56 px wide and 125 px high.
 		var area = new Rectangle(previewLabel.ClientRectangle.X + 8, previewLabel.ClientRectangle.Y + 2, (previewLabel.ClientRectangle.Width - 13) / 7, previewLabel.ClientRectangle.Height - 5);

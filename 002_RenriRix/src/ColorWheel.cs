@@ -73,12 +73,12 @@ internal class ColorWheel : Control {
 		}
 		e.Graphics.FillPie(this.gradientBrush, GraphicsHelpers.ToRectangle(bounds), Module1.pj<float>(2365775144u), Module1.pe<float>(2197529974u));
 		e.Graphics.DrawEllipse(
-			pen: FontFactory.ARB(backColor, Module1.pn<float>(1815396794u), (DashStyle)Module1.pj<int>(2365775144u)),
+			pen: FontFactory.GetSharedPen(backColor, Module1.pn<float>(1815396794u), (DashStyle)Module1.pj<int>(2365775144u)),
 			rect: GraphicsHelpers.ToRectangle(bounds)
 			);
 		bounds.Inflate(Module1.pe<float>(954333004u), Module1.pf<float>(597052204u));
 		e.Graphics.DrawEllipse(
-			pen: FontFactory.ARB(foreColor, Module1.pj<float>(2567770991u), (DashStyle)Module1.pe<int>(3704882161u)),
+			pen: FontFactory.GetSharedPen(foreColor, Module1.pj<float>(2567770991u), (DashStyle)Module1.pe<int>(3704882161u)),
 			rect: GraphicsHelpers.ToRectangle(bounds)
 			);
 

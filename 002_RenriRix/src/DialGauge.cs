@@ -36,28 +36,28 @@ using System.Windows.Forms;
             this.DrawRotatedImageOffset(pePainte.Graphics, this.dialImage, this.DegreesToRadians(this.angleValue), 0.0, point, (int)(2.0 * this.offsetValue), endPoint, num, (float)this.Width / (float)this.dialImage.Width);
             // This ring is drawn after the picture, so it covers the picture's outer edge in the
             // background colour.
-            Pen pen = FontFactory.ARB(this.BackColor, 5f * num, DashStyle.Solid);
+            Pen pen = FontFactory.GetSharedPen(this.BackColor, 5f * num, DashStyle.Solid);
             pePainte.Graphics.DrawEllipse(pen, 1f * num, 1f * num, (float)this.Width - 2f * num, (float)this.Height - 2f * num);
             Color highlightColor = this.GetHighlightColor();
             Color color = this.GetTextColor();
-            Pen pen2 = FontFactory.ARB(highlightColor, 2f, DashStyle.Solid);
+            Pen pen2 = FontFactory.GetSharedPen(highlightColor, 2f, DashStyle.Solid);
             pePainte.Graphics.DrawEllipse(pen2, 10, 10, this.Width - 20, this.Height - 20);
             // Every tick set starts from angleValue, so the ticks turn together with the picture.
             this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, this.angleValue + 90.0, this.angleValue + 0.0, 40.0, 200.0, 2f, color, 100.0);
             this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, this.angleValue - 5.0, this.angleValue + 45.0, 20.0, 25.0, 2f, color, 40.0);
             this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, this.angleValue + 20.0, this.angleValue + 15.0, 20.0, 25.0, 2f, color, 0.0);
             this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, this.angleValue + 160.0, this.angleValue + 165.0, 20.0, 30.0, 2f, color, 0.0);
-            Pen pen3 = FontFactory.ARB(color, 5f, DashStyle.Dot);
+            Pen pen3 = FontFactory.GetSharedPen(color, 5f, DashStyle.Dot);
             pePainte.Graphics.DrawEllipse(pen3, 5, 5, this.Width - 10, this.Height - 10);
             // This repeats the ring drawn earlier so that it sits on top of the dotted ring.
-            Pen pen4 = FontFactory.ARB(highlightColor, 2f, DashStyle.Solid);
+            Pen pen4 = FontFactory.GetSharedPen(highlightColor, 2f, DashStyle.Solid);
             pePainte.Graphics.DrawEllipse(pen4, 10, 10, this.Width - 20, this.Height - 20);
             // The symbol uses neither angleValue nor offsetValue, so it stays still while the dial
             // turns. Its sizes follow Width: at 200 px the dot radius is 3 and the wing lines run
             // 6 to 10 px from the centre.
             this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, Color.DarkOrange, 0.0, 40.0, false, (float)this.Width * 0.265f, (float)this.Width * 0.185f, false);
             SolidBrush brush = FontFactory.GetSharedBrush(Color.DarkOrange);
-            Pen pen5 = FontFactory.ARB(Color.DarkOrange, 2f, DashStyle.Solid);
+            Pen pen5 = FontFactory.GetSharedPen(Color.DarkOrange, 2f, DashStyle.Solid);
             PointF pointF = new PointF((float)this.Width / 2f, (float)this.Height / 2f);
             float num2 = (float)this.Width * 0.015f;
             float num3 = (float)this.Width * 0.03f;

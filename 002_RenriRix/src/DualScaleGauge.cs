@@ -74,7 +74,7 @@ using System.Windows.Forms;
             SizeF boxSize = new SizeF(50f, 35f);
             PointF boxLocation = new PointF((float)this.Width * 0.7f, (float)this.Height * 0.15f);
             this.DrawDigitBox(pePainte.Graphics, 1, this.speedValue, boxLocation, boxSize, 14);
-            pePainte.Graphics.DrawLine(FontFactory.ARB(this.GetSecondaryColor(), 3f, DashStyle.Solid), boxLocation.X + boxSize.Width * 0.1f + 5f, boxLocation.Y - 2f, boxLocation.X + boxSize.Width * 0.7f + 5f, boxLocation.Y + boxSize.Height + 2f);
+            pePainte.Graphics.DrawLine(FontFactory.GetSharedPen(this.GetSecondaryColor(), 3f, DashStyle.Solid), boxLocation.X + boxSize.Width * 0.1f + 5f, boxLocation.Y - 2f, boxLocation.X + boxSize.Width * 0.7f + 5f, boxLocation.Y + boxSize.Height + 2f);
             Font font = FontFactory.GetCachedFont(20f, FontStyle.Regular);
             SolidBrush brush = FontFactory.GetSharedBrush(this.GetTextColor());
             SizeF textSize = pePainte.Graphics.MeasureString(speedUnit, font);

@@ -68,7 +68,7 @@ internal sealed class FontFactory
 
     public static Pen GetCachedPen(Color color, float width, DashStyle style) => GetPen(color, width, style);
 
-    public static Pen ARB(Color color, float width, DashStyle style) => GetPen(color, width, style);
+    public static Pen GetSharedPen(Color color, float width, DashStyle style) => GetPen(color, width, style);
 
     public static Pen CreatePen(Color color, float width, DashStyle style) => GetPen(color, width, style);
 

@@ -280,7 +280,7 @@ class GaugeControl : PolarPlotControl
             Color lineColor = GetTextColor();
 
             SolidBrush textBrush = FontFactory.GetSharedBrush( lineColor );
-            Pen pen1 = FontFactory.ARB( lineColor, Module1.wp<float>(1659832846u), (DashStyle)Module1.xa<int>(3702629010u) );
+            Pen pen1 = FontFactory.GetSharedPen( lineColor, Module1.wp<float>(1659832846u), (DashStyle)Module1.xa<int>(3702629010u) );
             Font font1 = FontFactory.GetCachedFont( Module1.wp<float>(1991816662u), (FontStyle)Module1.xa<int>(3702629010u) );
             double    pixelsPerUnit   = height/Module1.ws<double>(1874585911u);
             // The first tick is aligned down to a multiple and then raised by Math.Max to a lower
@@ -330,7 +330,7 @@ class GaugeControl : PolarPlotControl
             graphics.FillPolygon( boxBrush, points );
             graphics.DrawImage( digits, Module1.xa<float>(3702629010u), height/Module1.xf<float>(1549653321u) - digits.Height/Module1.wr<float>(191279323u) );
             digits.Dispose();
-            graphics.DrawPolygon( FontFactory.ARB( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.xf<int>(887652438u) ), points );
+            graphics.DrawPolygon( FontFactory.GetSharedPen( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.xf<int>(887652438u) ), points );
         }
         return result;
     }
@@ -353,7 +353,7 @@ class GaugeControl : PolarPlotControl
 
             Color lineColor = GetTextColor();
             SolidBrush textBrush = FontFactory.GetSharedBrush( lineColor );
-            Pen pen1 = FontFactory.ARB( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.xa<int>(3702629010u) );
+            Pen pen1 = FontFactory.GetSharedPen( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.xa<int>(3702629010u) );
             Font font1 = FontFactory.GetCachedFont( Module1.xa<float>(3608218075u), (FontStyle)Module1.wr<int>(4136959822u) );
             double    pixelsPerUnit   = height/Module1.ws<double>(706668245u);
             // This tape follows the same layout as the left tape: first is aligned and bounded
@@ -397,7 +397,7 @@ class GaugeControl : PolarPlotControl
             graphics.FillPolygon( boxBrush, points );
             graphics.DrawImage( digits, Module1.xa<float>(3750293957u), height/Module1.xf<float>(1549653321u) - digits.Height/Module1.xf<float>(1549653321u) );
             digits.Dispose();
-            graphics.DrawPolygon( FontFactory.ARB( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.ws<int>(458507554u) ), points );
+            graphics.DrawPolygon( FontFactory.GetSharedPen( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.ws<int>(458507554u) ), points );
         }
         return result;
     }
@@ -429,7 +429,7 @@ class GaugeControl : PolarPlotControl
 
             Color lineColor = GetTextColor();
             SolidBrush textBrush = FontFactory.GetSharedBrush( lineColor );
-            Pen pen1 = FontFactory.ARB( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.wr<int>(4136959822u) );
+            Pen pen1 = FontFactory.GetSharedPen( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.wr<int>(4136959822u) );
             Font font1 = FontFactory.GetCachedFont( Module1.wr<float>(2031315259u), (FontStyle)Module1.wp<int>(3761960705u) );
             float y;
             // The scale is laid out in the height less a margin, with zero at mid-height and
@@ -449,7 +449,7 @@ class GaugeControl : PolarPlotControl
                                     y - size.Height/Module1.wp<float>(2949083998u) );
                 if ( i == 0 )
                 {
-                    Pen pen2 = FontFactory.ARB( lineColor, Module1.wr<float>(191279323u), (DashStyle)Module1.xf<int>(887652438u) );
+                    Pen pen2 = FontFactory.GetSharedPen( lineColor, Module1.wr<float>(191279323u), (DashStyle)Module1.xf<int>(887652438u) );
                     graphics.DrawLine( pen2, Module1.wp<float>(105501950u), y, Module1.wr<float>(1143184717u), y );
                 }
                 else
@@ -465,7 +465,7 @@ class GaugeControl : PolarPlotControl
             }
             y = (float)( height/Module1.xa<double>(1186746766u) - rate*pixelsPerUnit );
 
-            var pen3 = FontFactory.ARB( lineColor, Module1.wp<float>(2949083998u), (DashStyle)Module1.xf<int>(887652438u) );
+            var pen3 = FontFactory.GetSharedPen( lineColor, Module1.wp<float>(2949083998u), (DashStyle)Module1.xf<int>(887652438u) );
 
             // The needle runs from a fixed point at mid-height to the height of the clamped rate,
             // so its slope shows both direction and size.
@@ -494,7 +494,7 @@ class GaugeControl : PolarPlotControl
             Color lineColor = GetTextColor();
 
             SolidBrush textBrush = FontFactory.GetSharedBrush( lineColor );
-            Pen pen1 = FontFactory.ARB( lineColor, Module1.xf<float>(3657397753u), (DashStyle)Module1.xf<int>(887652438u) );
+            Pen pen1 = FontFactory.GetSharedPen( lineColor, Module1.xf<float>(3657397753u), (DashStyle)Module1.xf<int>(887652438u) );
             Font font1 = FontFactory.GetCachedFont( Module1.wp<float>(1991816662u), (FontStyle)Module1.wr<int>(4136959822u) );
             double pixelsPerUnit = width/Module1.wp<double>(345558912u);
             // The first tick is aligned down to a multiple, and last lies a fixed span beyond it,
@@ -555,7 +555,7 @@ class GaugeControl : PolarPlotControl
             graphics.FillPolygon( boxBrush, points );
             graphics.DrawImage( digits, width/Module1.wr<float>(191279323u) - digits.Width/Module1.xf<float>(1549653321u), Module1.ws<float>(1778719973u) );
             digits.Dispose();
-            graphics.DrawPolygon( FontFactory.ARB( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.wp<int>(3761960705u) ), points );
+            graphics.DrawPolygon( FontFactory.GetSharedPen( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.wp<int>(3761960705u) ), points );
         }
         return result;
     }
@@ -770,7 +770,7 @@ class GaugeControl : PolarPlotControl
 
             // The ring is drawn in BackColor, so it blends into the control background around the
             // rotated image.
-            Pen ringPen = FontFactory.ARB( BackColor, Module1.xa<float>(2946708257u) * unit, (DashStyle)Module1.xa<int>(3702629010u) );
+            Pen ringPen = FontFactory.GetSharedPen( BackColor, Module1.xa<float>(2946708257u) * unit, (DashStyle)Module1.xa<int>(3702629010u) );
             graphics.DrawEllipse(
                                 ringPen,
                                 Module1.wp<float>(3366457297u)*unit,
@@ -779,10 +779,10 @@ class GaugeControl : PolarPlotControl
                                 width + Module1.xf<float>(1332382293u)*unit );
 
             Color      markColor = GetBackgroundColor();
-            Pen arcPen = FontFactory.ARB( markColor, Module1.wr<float>(191279323u), (DashStyle)Module1.xf<int>(887652438u) );
+            Pen arcPen = FontFactory.GetSharedPen( markColor, Module1.wr<float>(191279323u), (DashStyle)Module1.xf<int>(887652438u) );
             SolidBrush maskBrush = FontFactory.GetSharedBrush( BackColor );
 
-            Pen borderPen = FontFactory.ARB( BackColor, Module1.wp<float>(1991816662u), (DashStyle)Module1.ws<int>(458507554u) );
+            Pen borderPen = FontFactory.GetSharedPen( BackColor, Module1.wp<float>(1991816662u), (DashStyle)Module1.ws<int>(458507554u) );
 
             graphics.DrawEllipse(borderPen,
                                 Module1.wr<int>(3065252520u),
@@ -813,7 +813,7 @@ class GaugeControl : PolarPlotControl
 
             // Draws the pointer.
             SolidBrush arrowPaint = FontFactory.GetSharedBrush( Color.White );
-            Pen arrowOutline = FontFactory.ARB( Color.Black, Module1.xf<float>(1549653321u), (DashStyle)Module1.xa<int>(3702629010u) );
+            Pen arrowOutline = FontFactory.GetSharedPen( Color.Black, Module1.xf<float>(1549653321u), (DashStyle)Module1.xa<int>(3702629010u) );
 
             var    arrowCenter       = new PointF( width/Module1.xa<float>(1102357091u), width/Module1.wp<float>(2949083998u) );
             // The integer division truncates, so the pointer radius moves in whole pixels as the

@@ -396,7 +396,7 @@ internal partial class LoadingCircleControl : Control
 
     private void DrawSpoke(Graphics graphics, PointF start, PointF end, Color color, int width)
     {
-        var m = FontFactory.ARB(color, width, DashStyle.Solid);
+        var m = FontFactory.GetSharedPen(color, width, DashStyle.Solid);
         m.StartCap = LineCap.Round;
         m.EndCap = LineCap.RoundAnchor;
 

@@ -2018,7 +2018,7 @@ internal class MapForm : ThemedControl
 
         using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(image))
         {
-            graphics.DrawRectangle(FontFactory.ARB(System.Drawing.Color.Black, Module1.xf<float>(3657397753u), (System.Drawing.Drawing2D.DashStyle)Module1.wr<int>(4136959822u)), Module1.wp<int>(3761960705u), Module1.xf<int>(887652438u), image.Width, image.Height);
+            graphics.DrawRectangle(FontFactory.GetSharedPen(System.Drawing.Color.Black, Module1.xf<float>(3657397753u), (System.Drawing.Drawing2D.DashStyle)Module1.wr<int>(4136959822u)), Module1.wp<int>(3761960705u), Module1.xf<int>(887652438u), image.Width, image.Height);
             if ((int)this.style.MapKind == 0)
             {
                 this.style.MapKind = (MapStyleConfig.MapType)Module1.wp<int>(2385525470u);

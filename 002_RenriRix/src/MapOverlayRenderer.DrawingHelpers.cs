@@ -65,14 +65,14 @@ internal partial class MapOverlayRenderer
 						g.FillRectangle(FontFactory.GetSharedBrush(shapeColor), 0, 0, size.Width, size.Height);
 						if (withBorder)
 						{
-							g.DrawRectangle(FontFactory.ARB(textColor, 1, DashStyle.Solid), 0, 0, size.Width, size.Height);
+							g.DrawRectangle(FontFactory.GetSharedPen(textColor, 1, DashStyle.Solid), 0, 0, size.Width, size.Height);
 						}
 						break;
 					case LabelAnchor.Below:
 						g.FillEllipse(FontFactory.GetSharedBrush(shapeColor), 0, 0, size.Width, size.Height);
 						if (withBorder)
 						{
-							g.DrawEllipse(FontFactory.ARB(textColor, 3, DashStyle.Solid), 0, 0, size.Width, size.Height);
+							g.DrawEllipse(FontFactory.GetSharedPen(textColor, 3, DashStyle.Solid), 0, 0, size.Width, size.Height);
 						}
 						break;
 					case LabelAnchor.Beside:
@@ -80,7 +80,7 @@ internal partial class MapOverlayRenderer
 						g.FillEllipse(FontFactory.GetSharedBrush(shapeColor), 0, 0, d, d);
 						if (withBorder)
 						{
-							g.DrawEllipse(FontFactory.ARB(textColor, 1, DashStyle.Solid), 0, 0, d, d);
+							g.DrawEllipse(FontFactory.GetSharedPen(textColor, 1, DashStyle.Solid), 0, 0, d, d);
 						}
 						break;
 				}
@@ -103,14 +103,14 @@ internal partial class MapOverlayRenderer
 						g.FillRectangle(FontFactory.GetSharedBrush(shapeColor), point.X - size.Width / 2, point.Y - size.Height / 2, size.Width, size.Height);
 						if (withBorder)
 						{
-							g.DrawRectangle(FontFactory.ARB(textColor, 1, DashStyle.Solid), point.X - size.Width / 2, point.Y - size.Height / 2, size.Width, size.Height);
+							g.DrawRectangle(FontFactory.GetSharedPen(textColor, 1, DashStyle.Solid), point.X - size.Width / 2, point.Y - size.Height / 2, size.Width, size.Height);
 						}
 						break;
 					case LabelAnchor.Below:
 						g.FillEllipse(FontFactory.GetSharedBrush(shapeColor), point.X - size.Width / 2, point.Y - size.Height / 2, size.Width, size.Height);
 						if (withBorder)
 						{
-							g.DrawEllipse(FontFactory.ARB(textColor, 2, DashStyle.Solid), point.X - size.Width / 2, point.Y - size.Height / 2, size.Width, size.Height);
+							g.DrawEllipse(FontFactory.GetSharedPen(textColor, 2, DashStyle.Solid), point.X - size.Width / 2, point.Y - size.Height / 2, size.Width, size.Height);
 						}
 						break;
 					case LabelAnchor.Beside:
@@ -118,7 +118,7 @@ internal partial class MapOverlayRenderer
 						g.FillEllipse(FontFactory.GetSharedBrush(shapeColor), point.X - d / 2, point.Y - d / 2, d, d);
 						if (withBorder)
 						{
-							g.DrawEllipse(FontFactory.ARB(textColor, 1, DashStyle.Solid), point.X - d / 2, point.Y - d / 2, d, d);
+							g.DrawEllipse(FontFactory.GetSharedPen(textColor, 1, DashStyle.Solid), point.X - d / 2, point.Y - d / 2, d, d);
 						}
 						break;
 				}
@@ -154,7 +154,7 @@ internal partial class MapOverlayRenderer
 		int r2 = ldX * 2;
 		float width = (float)(ldX / 341.15);
 		float a = 3.2f * width;
-		var p = FontFactory.ARB(c, a, DashStyle.Dash);
+		var p = FontFactory.GetSharedPen(c, a, DashStyle.Dash);
 		// The bounding box starts at user.X, so the circle is centred on center only when user
 		// lies on center's row, to its left.
 		g.DrawEllipse(p, user.X, user.Y - ldX, r2, r2);

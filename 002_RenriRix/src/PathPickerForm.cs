@@ -301,7 +301,7 @@ internal class SelectionListControl : DialogBase {
     private void SelectionListControl_Paint(object sender,
       System.Windows.Forms.PaintEventArgs e)
     {
-        System.Drawing.Pen pen = FontFactory.ARB(ForeColor,1.5F,System.Drawing.Drawing2D.DashStyle.Solid);
+        System.Drawing.Pen pen = FontFactory.GetSharedPen(ForeColor,1.5F,System.Drawing.Drawing2D.DashStyle.Solid);
         float y = ItemPadding;
 
         foreach (SelectionListControl.Entry entry in Entries)

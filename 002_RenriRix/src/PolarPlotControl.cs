@@ -30,7 +30,7 @@ internal class PolarPlotControl : Control
         Color textColor = GetTextColor();
         SolidBrush fillBrush = FontFactory.GetSharedBrush(GetHighlightColor());
         graphics.FillEllipse(fillBrush, 2f, 2f, width - 2f, height - 2f);
-        Pen pen = FontFactory.ARB(textColor, 1f, DashStyle.Solid);
+        Pen pen = FontFactory.GetSharedPen(textColor, 1f, DashStyle.Solid);
         graphics.DrawEllipse(pen, 2f, 2f, width - 2f, height - 2f);
         if (!withCenter)
         {
@@ -42,7 +42,7 @@ internal class PolarPlotControl : Control
         float size = width * 0.5f;
         float offset = width / 2f - size / 2f;
         graphics.FillEllipse(centerBrush, offset, offset, size, size);
-        Pen centerPen = FontFactory.ARB(GetLineColor(), 2f, DashStyle.Solid);
+        Pen centerPen = FontFactory.GetSharedPen(GetLineColor(), 2f, DashStyle.Solid);
         graphics.DrawEllipse(centerPen, offset, offset, size, size);
     }
     protected void DrawArrowMarker(Graphics graphics, float width, float height, double angle, MarkerStyle style = MarkerStyle.Standard)
@@ -56,9 +56,9 @@ internal class PolarPlotControl : Control
         // the fill colour over it. The order decides which one shows on top.
         if (style == MarkerStyle.Wide)
         {
-            Pen pen = FontFactory.ARB(outlineColor, 2.8f, DashStyle.Solid);
+            Pen pen = FontFactory.GetSharedPen(outlineColor, 2.8f, DashStyle.Solid);
             graphics.DrawLine(pen, center, PolarToPoint(center, unit * 2.5, angle));
-            Pen pen2 = FontFactory.ARB(brush.Color, 6f, DashStyle.Solid);
+            Pen pen2 = FontFactory.GetSharedPen(brush.Color, 6f, DashStyle.Solid);
             graphics.DrawLine(pen2, center, PolarToPoint(center, unit * 3.5, angle));
             return;
         }
@@ -81,7 +81,7 @@ internal class PolarPlotControl : Control
         points[3] = PolarToPoint(center, unit * (tipLength - 1.0), angle + spread);
         points[4] = PolarToPoint(center, unit * 1.0, angle + 0.0);
         graphics.FillPolygon(brush, points);
-        Pen outlinePen = FontFactory.ARB(outlineColor, 3f, DashStyle.Solid);
+        Pen outlinePen = FontFactory.GetSharedPen(outlineColor, 3f, DashStyle.Solid);
         graphics.DrawPolygon(outlinePen, points);
     }
     protected void DrawDot(Graphics graphics, float width, float height)
@@ -91,7 +91,7 @@ internal class PolarPlotControl : Control
         float size = width * 0.25f;
         float offset = width / 2f - size / 2f;
         graphics.FillEllipse(brush, offset, offset, size, size);
-        Pen pen = FontFactory.ARB(GetLineColor(), 2f, DashStyle.Solid);
+        Pen pen = FontFactory.GetSharedPen(GetLineColor(), 2f, DashStyle.Solid);
         graphics.DrawEllipse(pen, offset, offset, size, size);
     }
     protected void DrawTickMarks(Graphics graphics, float width, float height, double startAngle, double endAngle, double step, double length, float lineWidth, Color color, double inset = 0.0)
@@ -100,7 +100,7 @@ internal class PolarPlotControl : Control
         endAngle -= 90.0;
         PointF center = new PointF(width / 2f, height / 2f);
         float radius = (width - 2f) / 2f;
-        Pen pen = FontFactory.ARB(color, lineWidth, DashStyle.Solid);
+        Pen pen = FontFactory.GetSharedPen(color, lineWidth, DashStyle.Solid);
         // The loop compares values rounded to one decimal, so float drift from adding step still
         // reaches the last tick. For example, ten steps of 0.1 sum to 0.9999999, which rounds to
         // 1.0 and still draws the end tick.
@@ -200,7 +200,7 @@ internal class PolarPlotControl : Control
             graphics.FillPolygon(FontFactory.GetSharedBrush(color), points);
             return;
         }
-        graphics.DrawPolygon(FontFactory.ARB(color, 2f, DashStyle.Solid), points);
+        graphics.DrawPolygon(FontFactory.GetSharedPen(color, 2f, DashStyle.Solid), points);
     }
     protected void DrawTriangle(Graphics graphics, float width, float height, Color color, PointF apex, bool pointsDown, float length, float halfWidth, bool fill = false)
     {
@@ -223,7 +223,7 @@ internal class PolarPlotControl : Control
             graphics.FillPolygon(FontFactory.GetSharedBrush(color), points);
             return;
         }
-        graphics.DrawPolygon(FontFactory.ARB(color, 2f, DashStyle.Solid), points);
+        graphics.DrawPolygon(FontFactory.GetSharedPen(color, 2f, DashStyle.Solid), points);
     }
     protected void DrawLabel(Graphics graphics, float width, float height, string text)
     {
@@ -397,7 +397,7 @@ internal class PolarPlotControl : Control
         }
         else
         {
-            graphics.DrawEllipse(FontFactory.ARB(color, 3f, DashStyle.Solid), (float)((location.X + offsetX) * scale), (float)((location.Y + offsetY) * scale), (float)((double)ellipseWidth * scale), (float)((double)ellipseHeight * scale));
+            graphics.DrawEllipse(FontFactory.GetSharedPen(color, 3f, DashStyle.Solid), (float)((location.X + offsetX) * scale), (float)((location.Y + offsetY) * scale), (float)((double)ellipseWidth * scale), (float)((double)ellipseHeight * scale));
         }
         graphics.ResetTransform();
     }
@@ -457,10 +457,10 @@ internal class PolarPlotControl : Control
         // Only a positive index draws a separator, so the default -1 leaves the box undivided.
         if (separatorIndex > 0)
         {
-            Pen pen = FontFactory.ARB(secondaryColor, 3.8f, DashStyle.Solid);
+            Pen pen = FontFactory.GetSharedPen(secondaryColor, 3.8f, DashStyle.Solid);
             graphics.DrawLine(pen, location.X + digitSize.Width * (float)separatorIndex, location.Y, location.X + digitSize.Width * (float)separatorIndex, location.Y + digitSize.Height);
         }
-        Pen framePen = FontFactory.ARB(GetLineColor(), 3.8f, DashStyle.Solid);
+        Pen framePen = FontFactory.GetSharedPen(GetLineColor(), 3.8f, DashStyle.Solid);
         graphics.DrawRectangle(framePen, location.X - 2f, location.Y - 2f, digitSize.Width * (float)digits + 3f, digitSize.Height + 3f);
         for (int position = 0; position < digits; position += 1)
         {

@@ -100,7 +100,7 @@ public partial class RateLimitedToolTip : ToolTip
 
         e.DrawBackground();
         // Width and height are reduced by 1 so the 1-pixel border stays inside the tip's bounds.
-        e.Graphics.DrawRectangle(FontFactory.ARB(ForeColor, 1f, DashStyle.Solid), 0, 0, e.Bounds.Width - 1, e.Bounds.Height - 1);
+        e.Graphics.DrawRectangle(FontFactory.GetSharedPen(ForeColor, 1f, DashStyle.Solid), 0, 0, e.Bounds.Width - 1, e.Bounds.Height - 1);
         e.DrawText();
     }
 }

@@ -94,7 +94,7 @@ internal class ResetButton : Control {
 		} else if (this.color != Color.Empty) {
 			e.Graphics.FillRectangle(FontFactory.GetSharedBrush(this.color), bounds);
 		}
-		e.Graphics.DrawRectangle(FontFactory.ARB(foreColor, 1f, DashStyle.Solid), bounds);
+		e.Graphics.DrawRectangle(FontFactory.GetSharedPen(foreColor, 1f, DashStyle.Solid), bounds);
 	}
 
 	protected override void Dispose(bool disposing) {

@@ -336,9 +336,9 @@ internal class GraphicsHelpers
 
         if (orientation == Orientation.Horizontal)
         {
-            System.Drawing.Pen startPen = FontFactory.ARB(startColor, Module1.ws<float>(3189950035u), (System.Drawing.Drawing2D.DashStyle)Module1.ws<int>(458507554u));
-            System.Drawing.Pen middlePen = FontFactory.ARB(middleColor, Module1.wr<float>(2066192779u), (System.Drawing.Drawing2D.DashStyle)Module1.ws<int>(458507554u));
-            System.Drawing.Pen endPen = FontFactory.ARB(endColor, Module1.xa<float>(4100752371u), (System.Drawing.Drawing2D.DashStyle)Module1.xf<int>(887652438u));
+            System.Drawing.Pen startPen = FontFactory.GetSharedPen(startColor, Module1.ws<float>(3189950035u), (System.Drawing.Drawing2D.DashStyle)Module1.ws<int>(458507554u));
+            System.Drawing.Pen middlePen = FontFactory.GetSharedPen(middleColor, Module1.wr<float>(2066192779u), (System.Drawing.Drawing2D.DashStyle)Module1.ws<int>(458507554u));
+            System.Drawing.Pen endPen = FontFactory.GetSharedPen(endColor, Module1.xa<float>(4100752371u), (System.Drawing.Drawing2D.DashStyle)Module1.xf<int>(887652438u));
             // The three lines mark the left edge, the seam between the parts, and the right edge.
             // Each stops short of the bottom by the amount subtracted.
             graphics.DrawLine(startPen, startPart.Left, startPart.Top, startPart.Left, startPart.Bottom - Module1.ws<float>(3189950035u));
@@ -349,8 +349,8 @@ internal class GraphicsHelpers
         {
             // The vertical layout draws only two lines, at the top of endPart and at the seam. No
             // line is drawn in the start colour.
-            System.Drawing.Pen middlePen = FontFactory.ARB(middleColor, Module1.wp<float>(1659832846u), (System.Drawing.Drawing2D.DashStyle)Module1.ws<int>(458507554u));
-            System.Drawing.Pen endPen = FontFactory.ARB(endColor, Module1.wr<float>(2066192779u), (System.Drawing.Drawing2D.DashStyle)Module1.xf<int>(887652438u));
+            System.Drawing.Pen middlePen = FontFactory.GetSharedPen(middleColor, Module1.wp<float>(1659832846u), (System.Drawing.Drawing2D.DashStyle)Module1.ws<int>(458507554u));
+            System.Drawing.Pen endPen = FontFactory.GetSharedPen(endColor, Module1.wr<float>(2066192779u), (System.Drawing.Drawing2D.DashStyle)Module1.xf<int>(887652438u));
             graphics.DrawLine(endPen, endPart.Left, endPart.Top, endPart.Right - Module1.ws<float>(3189950035u), endPart.Top);
             graphics.DrawLine(middlePen, startPart.Left, startPart.Top, startPart.Right - Module1.wp<float>(1659832846u), startPart.Top);
         }

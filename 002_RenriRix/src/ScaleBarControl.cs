@@ -58,7 +58,7 @@ internal class ScaleBarControl : PolarPlotControl
         Color textColor = this.GetTextColor();
         Rectangle frame = new Rectangle(2, this.Height / 2, this.Width - 5, this.Height / 2 - 3);
         e.Graphics.FillRectangle(FontFactory.GetSharedBrush(this.GetSecondaryColor()), frame.X, frame.Y, (float)(frame.Width * fraction), frame.Height);
-        e.Graphics.DrawRectangle(FontFactory.ARB(this.GetHighlightColor(), 2f, DashStyle.Solid), frame);
+        e.Graphics.DrawRectangle(FontFactory.GetSharedPen(this.GetHighlightColor(), 2f, DashStyle.Solid), frame);
         string text = EnumLabels.GradeLabel(this.mode) + " " + Math.Round(this.value) + " " + this.caption;
         TextRenderer.DrawText(e.Graphics, text, this.Font, new Rectangle(0, 0, this.Width, this.Height / 2), textColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
     }

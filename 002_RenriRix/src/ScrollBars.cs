@@ -307,9 +307,9 @@ public abstract class ScrollBarBase : UserControl
             Color backColor = WindowButtonPainter.GetBorderColor(this.DesignMode);
 
             // Define pens for drawing
-            Pen trackPen = FontFactory.ARB(trackColor, Module1.ws<float>(3189950035u), DashStyle.Solid);
-            Pen borderPen = FontFactory.ARB(borderColor, Module1.wp<float>(1659832846u), DashStyle.Solid);
-            Pen focusPen = FontFactory.ARB(focusColor, Module1.wr<float>(2066192779u), DashStyle.Solid);
+            Pen trackPen = FontFactory.GetSharedPen(trackColor, Module1.ws<float>(3189950035u), DashStyle.Solid);
+            Pen borderPen = FontFactory.GetSharedPen(borderColor, Module1.wp<float>(1659832846u), DashStyle.Solid);
+            Pen focusPen = FontFactory.GetSharedPen(focusColor, Module1.wr<float>(2066192779u), DashStyle.Solid);
 
             // Same enabled rule as the click checks in HandleMouseDown; it picks both the tint and
             // the pen of each button.

@@ -546,14 +546,14 @@ internal partial class SettingsForm : ThemedControl {
 
     private void PaintTopRule(object sender, PaintEventArgs e) {
         var color = WindowButtonPainter.GetButtonColor(this.DesignMode, true);
-        var pen = FontFactory.ARB(color, 1.75f, System.Drawing.Drawing2D.DashStyle.Solid);
+        var pen = FontFactory.GetSharedPen(color, 1.75f, System.Drawing.Drawing2D.DashStyle.Solid);
         e.Graphics.DrawLine(pen, 22, 622, 966, 622);
         e.Graphics.DrawLine(pen, 862, 840, 566, 445);
     }
 
     private void PaintBottomRule(object sender, PaintEventArgs e) {
         var color = WindowButtonPainter.GetButtonColor(this.DesignMode, true);
-        var pen = FontFactory.ARB(color, 3.25f, System.Drawing.Drawing2D.DashStyle.Solid);
+        var pen = FontFactory.GetSharedPen(color, 3.25f, System.Drawing.Drawing2D.DashStyle.Solid);
         e.Graphics.DrawLine(pen, 0, this.dividerTop.Height - 1, this.dividerTop.Width - 2, this.dividerTop.Height - 1);
     }
 

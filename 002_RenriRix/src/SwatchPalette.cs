@@ -107,7 +107,7 @@ internal class SwatchPalette : RotatedLabel {
 			e.Graphics.FillRectangle(FontFactory.GetSharedBrush(this.colors[i]), bounds);
 			if (i == selectedIndex) {
 				bounds.Inflate(1, 1);
-				e.Graphics.DrawRectangle(FontFactory.ARB(foreColor, 2f, DashStyle.Solid), bounds);
+				e.Graphics.DrawRectangle(FontFactory.GetSharedPen(foreColor, 2f, DashStyle.Solid), bounds);
 			}
 		}
 	}

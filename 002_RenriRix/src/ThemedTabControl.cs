@@ -173,7 +173,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
         frame.Height += ButtonInset;
         System.Drawing.Color backColor = WindowButtonPainter.GetBorderColor(isDesignMode);
         graphics.Clear(backColor);
-        System.Drawing.Pen framePen = FontFactory.ARB(foreColor, 0.5f, System.Drawing.Drawing2D.DashStyle.Solid);
+        System.Drawing.Pen framePen = FontFactory.GetSharedPen(foreColor, 0.5f, System.Drawing.Drawing2D.DashStyle.Solid);
         frame.Inflate(0, 2);
         graphics.DrawRectangle(framePen, frame);
         if (ShouldShowHelpButton())
@@ -239,13 +239,13 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
         }
         System.Drawing.SolidBrush brush = FontFactory.GetSharedBrush(fillColor);
         graphics.FillPolygon(brush, outline);
-        graphics.DrawPolygon(FontFactory.ARB(page.ForeColor, 1f, System.Drawing.Drawing2D.DashStyle.Solid), outline);
+        graphics.DrawPolygon(FontFactory.GetSharedPen(page.ForeColor, 1f, System.Drawing.Drawing2D.DashStyle.Solid), outline);
         System.Drawing.StringFormat format;
         if (isSelected)
         {
             // The selected tab's edge next to the page is overpainted in the page colour, so the
             // tab joins the page without a frame line between them.
-            System.Drawing.Pen joinPen = FontFactory.ARB(page.BackColor, 2f, System.Drawing.Drawing2D.DashStyle.Solid);
+            System.Drawing.Pen joinPen = FontFactory.GetSharedPen(page.BackColor, 2f, System.Drawing.Drawing2D.DashStyle.Solid);
             System.Windows.Forms.TabAlignment placement = TabPlacement;
             if (placement == System.Windows.Forms.TabAlignment.Top)
             {

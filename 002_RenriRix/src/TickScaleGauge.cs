@@ -28,7 +28,7 @@ using System.Windows.Forms;
             this.DrawCircleMarker(pePainte.Graphics, this.Width, this.Height, false);
             Color lineColor = this.GetLineColor();
             Color color = this.GetTextColor();
-            Pen pen = FontFactory.ARB(lineColor, 2f, DashStyle.Solid);
+            Pen pen = FontFactory.GetSharedPen(lineColor, 2f, DashStyle.Solid);
             pePainte.Graphics.DrawEllipse(pen, 5, 5, this.Width - 10, this.Height - 10);
             // Ticks and labels are all offset from num, so they rotate as a group with the card.
             this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, num, num + 143.0, 30.0, 98.0, 2f, color, 100.0);

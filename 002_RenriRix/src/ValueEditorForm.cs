@@ -379,7 +379,7 @@ internal class ValueEditorForm : DialogBase
     private void ArrangeOrPaint(bool arrangeOnly, Graphics graphics = null)
     {
         Color lineColor = WindowButtonPainter.GetButtonColor(this.DesignMode, true);
-        Pen linePen = FontFactory.ARB(lineColor, Module1.wp<float>(620560507u), DashStyle.Solid);
+        Pen linePen = FontFactory.GetSharedPen(lineColor, Module1.wp<float>(620560507u), DashStyle.Solid);
         // Width of a field together with its unit label, which is the space reserved beside the
         // symbol.
         int editWidth = premiumTextBox.Width + premiumUnitLabel.Width;
@@ -520,7 +520,7 @@ internal class ValueEditorForm : DialogBase
                         }
                         if (!arrangeOnly)
                         {
-                            Pen dotPen = FontFactory.ARB(lineColor, Module1.xf<float>(839304444u), DashStyle.Dot);
+                            Pen dotPen = FontFactory.GetSharedPen(lineColor, Module1.xf<float>(839304444u), DashStyle.Dot);
                             // The dotted extension continues the stem downward by two gaps, and
                             // the rate field sits beside it.
                             graphics.DrawLine(dotPen, CenterX, lineEnd, CenterX, lineEnd + Gap * 2);
@@ -555,7 +555,7 @@ internal class ValueEditorForm : DialogBase
                         }
                         if (!arrangeOnly)
                         {
-                            Pen dotPen = FontFactory.ARB(lineColor, Module1.ws<float>(2038807140u), DashStyle.Dot);
+                            Pen dotPen = FontFactory.GetSharedPen(lineColor, Module1.ws<float>(2038807140u), DashStyle.Dot);
                             graphics.DrawLine(dotPen, CenterX, lineEnd, CenterX, lineEnd + Gap * 2);
                         }
                         else

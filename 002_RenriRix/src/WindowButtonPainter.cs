@@ -385,9 +385,9 @@ internal class WindowButtonPainter {
             // hit-test sizes.
             int size = sender is MainForm ? MainGripSize : GripSize;
             Color lineColor = GetButtonColor(DarkMode, true);
-            Pen linePen = FontFactory.ARB(lineColor, 1.5f, DashStyle.Solid);
+            Pen linePen = FontFactory.GetSharedPen(lineColor, 1.5f, DashStyle.Solid);
             Color shadowColor = GetBorderColor(DarkMode);
-            Pen shadowPen = FontFactory.ARB(shadowColor, 1.75f, DashStyle.Solid);
+            Pen shadowPen = FontFactory.GetSharedPen(shadowColor, 1.75f, DashStyle.Solid);
             Rectangle grip = new Rectangle(control.ClientSize.Width - size, control.ClientSize.Height - size, size, size);
             int extent = Math.Min(grip.Width, grip.Height);
             int right = grip.X + grip.Width - 1;
@@ -417,7 +417,7 @@ internal class WindowButtonPainter {
             // The fill is TitleBarHeight - 1 = 13 px tall, starting at y 2. The separator line is
             // drawn at y 14.
             e.Graphics.FillRectangle(FontFactory.GetSharedBrush(BackgroundColor), ButtonMargin, ButtonMargin, control.Width - ButtonMargin * 2, TitleBarHeight - 1);
-            e.Graphics.DrawLine(FontFactory.ARB(lineColor, 1.5f, DashStyle.Solid), 0, TitleBarHeight, control.Width, TitleBarHeight);
+            e.Graphics.DrawLine(FontFactory.GetSharedPen(lineColor, 1.5f, DashStyle.Solid), 0, TitleBarHeight, control.Width, TitleBarHeight);
             Font titleFont = FontFactory.GetCachedFont(9.75f, FontStyle.Bold);
             e.Graphics.DrawString(title, titleFont, Brushes.White, TitleTextOffset, TitleTextOffset);
             // Icons are laid out right to left in slots of IconSize + IconSpacing = 21 px. With
