@@ -6,16 +6,16 @@ internal sealed class Fnv1aHasher
 	internal static uint ComputeHash(string text)
 	{
 		// Null hashes to 0; an empty string returns the offset basis.
-		uint num = 0u;
+		uint hash = 0u;
 		if (text != null)
 		{
-			num = 2166136261u;
+			hash = 2166136261u;
 			for (int i = 0; i < text.Length; i++)
 			{
 				// Overflow wraps modulo 2^32 unless the build checks arithmetic.
-				num = (uint)((text[i] ^ num) * 16777619);
+				hash = (uint)((text[i] ^ hash) * 16777619);
 			}
 		}
-		return num;
+		return hash;
 	}
 }
