@@ -24,31 +24,31 @@ using System.Windows.Forms;
                 return;
             }
             // The rotation is negated so the card turns opposite to the value.
-            var num = SphericalGeoMath.NormalizeDegrees(-this.rotation);
+            var cardAngle = SphericalGeoMath.NormalizeDegrees(-this.rotation);
             this.DrawCircleMarker(pePainte.Graphics, this.Width, this.Height, false);
             Color lineColor = this.GetLineColor();
             Color color = this.GetTextColor();
             Pen pen = FontFactory.GetSharedPen(lineColor, 2f, DashStyle.Solid);
             pePainte.Graphics.DrawEllipse(pen, 5, 5, this.Width - 10, this.Height - 10);
-            // Ticks and labels are all offset from num, so they rotate as a group with the card.
-            this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, num, num + 143.0, 30.0, 98.0, 2f, color, 100.0);
-            this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, num, num + 53.0, 20.0, 196.0, 3f, color, 20.0);
-            this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, num, num + 33.0, 30.0, 52.0, 2f, color, 40.0);
+            // Ticks and labels are all offset from cardAngle, so they rotate as a group with the card.
+            this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, cardAngle, cardAngle + 143.0, 30.0, 98.0, 2f, color, 100.0);
+            this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, cardAngle, cardAngle + 53.0, 20.0, 196.0, 3f, color, 20.0);
+            this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, cardAngle, cardAngle + 33.0, 30.0, 52.0, 2f, color, 40.0);
             // All the labels share this font size.
             int size = 11;
-            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "33", num, color, size, 20f, FontStyle.Regular);
-            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "3", num + 68.0, color, size, 20f, FontStyle.Regular);
-            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "E", num + 125.0, color, size, 20f, FontStyle.Regular);
-            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "30", num + 50.0, color, size, 20f, FontStyle.Bold);
-            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "S", num + 113.0, color, size, 20f, FontStyle.Regular);
-            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "34", num + 38.0, color, size, 20f, FontStyle.Regular);
-            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "Y", num + 45.0, color, size, 20f, FontStyle.Bold);
-            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "N", num + 99.0, color, size, 20f, FontStyle.Regular);
-            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "26", num + 69.0, color, size, 20f, FontStyle.Regular);
-            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "25", num + 80.0, color, size, 20f, FontStyle.Bold);
-            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "W", num + 117.0, color, size, 20f, FontStyle.Regular);
-            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "18", num + 123.0, color, size, 20f, FontStyle.Italic);
-            // No triangle uses num, so they stay fixed while the card turns. Their sizes scale
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "33", cardAngle, color, size, 20f, FontStyle.Regular);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "3", cardAngle + 68.0, color, size, 20f, FontStyle.Regular);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "E", cardAngle + 125.0, color, size, 20f, FontStyle.Regular);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "30", cardAngle + 50.0, color, size, 20f, FontStyle.Bold);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "S", cardAngle + 113.0, color, size, 20f, FontStyle.Regular);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "34", cardAngle + 38.0, color, size, 20f, FontStyle.Regular);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "Y", cardAngle + 45.0, color, size, 20f, FontStyle.Bold);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "N", cardAngle + 99.0, color, size, 20f, FontStyle.Regular);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "26", cardAngle + 69.0, color, size, 20f, FontStyle.Regular);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "25", cardAngle + 80.0, color, size, 20f, FontStyle.Bold);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "W", cardAngle + 117.0, color, size, 20f, FontStyle.Regular);
+            this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "18", cardAngle + 123.0, color, size, 20f, FontStyle.Italic);
+            // No triangle uses cardAngle, so they stay fixed while the card turns. Their sizes scale
             // with Width.
             this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, System.Drawing.Color.DarkOrange, 2.0, 40.0, true, (float)this.Width * 0.06f, (float)this.Width * 0.265f, false);
             this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, System.Drawing.Color.DarkOrange, 168.0, 23.0, true, (float)this.Width * 0.185f, (float)this.Width * 0.265f, true);
@@ -86,10 +86,10 @@ using System.Windows.Forms;
         /// </summary>
         public void SetOverlayImage(Image image, string unitname)
         {
-            var num = unitname == "km/h" ? 0.065 : 0.04;
-            var num2 = (double)this.Width * num;
-            var num3 = (double)image.Height * (num2 / (double)image.Width);
-            this.overlay = new Bitmap(image, (int)num2, (int)num3);
+            var widthFraction = unitname == "km/h" ? 0.065 : 0.04;
+            var overlayWidth = (double)this.Width * widthFraction;
+            var overlayHeight = (double)image.Height * (overlayWidth / (double)image.Width);
+            this.overlay = new Bitmap(image, (int)overlayWidth, (int)overlayHeight);
             // The tint uses the background colour as it is at the time of this call.
             this.overlay = ImageTools.TintImage(this.overlay, this.GetBackgroundColor());
             this.Refresh();
