@@ -13,48 +13,48 @@ internal class HelpForm : DialogArgs {
         try {
             using (System.IO.FileStream fileStream = System.IO.File.OpenRead(System.AppDomain.CurrentDomain.BaseDirectory + "CHANGELOG.txt")) {
                 using (System.IO.StreamReader streamReader = new System.IO.StreamReader(fileStream, System.Text.Encoding.UTF8, true, 128)) {
-                    string text;
-                    string text2 = string.Empty;
-                    string text3 = string.Empty;
-                    string text4 = string.Empty;
-                    string text5 = string.Empty;
-                    bool flag = true;
+                    string line;
+                    string changelogHtml = string.Empty;
+                    string releaseLines = string.Empty;
+                    string version = string.Empty;
+                    string releaseDate = string.Empty;
+                    bool expectHeader = true;
                     // A blank line closes the current release; the next non-blank line is then
                     // read as its header.
-                    while ((text = streamReader.ReadLine()) != null) {
-                        if (text.Trim() == string.Empty) {
-                            text2 += string.Format(FormatStrings.ChangelogRelease, text4, text5, text3);
-                            text3 = string.Empty;
-                            flag = true;
-                        } else if (flag) {
+                    while ((line = streamReader.ReadLine()) != null) {
+                        if (line.Trim() == string.Empty) {
+                            changelogHtml += string.Format(FormatStrings.ChangelogRelease, version, releaseDate, releaseLines);
+                            releaseLines = string.Empty;
+                            expectHeader = true;
+                        } else if (expectHeader) {
                             // A header is expected as version, tab, then a value wrapped in one
                             // character on each side, e.g. "1.2\t(date)" gives "1.2" and "date". A
                             // line without a tab throws and aborts the whole page.
-                            string[] array = text.Split('\t');
-                            text4 = array[0];
-                            text5 = array[1].Substring(1, array[1].Length - 2);
-                            flag = false;
+                            string[] headerFields = line.Split('\t');
+                            version = headerFields[0];
+                            releaseDate = headerFields[1].Substring(1, headerFields[1].Length - 2);
+                            expectHeader = false;
                         } else {
-                            text = text.TrimStart(" ".ToCharArray());
-                            string arg = string.Empty;
-                            string arg2 = string.Empty;
+                            line = line.TrimStart(" ".ToCharArray());
+                            string entryTag = string.Empty;
+                            string entryText = string.Empty;
                             // Text up to and including the first ")" becomes the first column and
                             // the rest the second, so "(fix) crash" splits into "(fix)" and "
                             // crash".
-                            if (text.Contains("(")) {
-                                arg = text.Substring(0, text.IndexOf(")") + 1);
-                                arg2 = text.Substring(arg.Length);
+                            if (line.Contains("(")) {
+                                entryTag = line.Substring(0, line.IndexOf(")") + 1);
+                                entryText = line.Substring(entryTag.Length);
                             } else {
-                                arg = text;
+                                entryTag = line;
                             }
-                            text3 += string.Format(FormatStrings.ChangelogLine, arg, arg2);
+                            releaseLines += string.Format(FormatStrings.ChangelogLine, entryTag, entryText);
                         }
                     }
                     // Flushes the last release when the file does not end with a blank line.
-                    if (!string.IsNullOrEmpty(text3)) {
-                        text2 += string.Format(FormatStrings.ChangelogRelease, text4, text5, text3);
+                    if (!string.IsNullOrEmpty(releaseLines)) {
+                        changelogHtml += string.Format(FormatStrings.ChangelogRelease, version, releaseDate, releaseLines);
                     }
-                    this.changelogRenderer.Text = string.Format(FormatStrings.ChangelogDocument, text2);
+                    this.changelogRenderer.Text = string.Format(FormatStrings.ChangelogDocument, changelogHtml);
                 }
             }
         } catch (System.Exception ex) {
