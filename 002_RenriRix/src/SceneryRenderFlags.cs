@@ -16,38 +16,38 @@ internal class SceneryRenderFlags : SceneryObject
 		set
 		{
 			this.flags = value;
-			bool flag = BitFlags.TestBit(this.flags, Module1.xf<int>(887652438U));
-			bool flag2 = BitFlags.TestBit(this.flags, Module1.xa<int>(2025745891U));
-			bool flag3 = BitFlags.TestBit(this.flags, Module1.ws<int>(420699992U));
-			bool flag4 = BitFlags.TestBit(this.flags, Module1.ws<int>(2398735737U));
+			bool leftFirstBit = BitFlags.TestBit(this.flags, Module1.xf<int>(887652438U));
+			bool leftSecondBit = BitFlags.TestBit(this.flags, Module1.xa<int>(2025745891U));
+			bool rightFirstBit = BitFlags.TestBit(this.flags, Module1.ws<int>(420699992U));
+			bool rightSecondBit = BitFlags.TestBit(this.flags, Module1.ws<int>(2398735737U));
 
 			// Two bits pick one of several face states, with a default when neither matches. The
 			// checks run in order, so a later match overrides an earlier one.
 			this.LeftFace = (FaceState)Module1.xf<int>(887652438U);
-			if (flag && !flag2)
+			if (leftFirstBit && !leftSecondBit)
 			{
 				this.LeftFace = (FaceState)Module1.xf<int>(2291145673U);
 			}
-			if ((flag ? 1 : 0) == Module1.wr<int>(4136959822U) & flag2)
+			if ((leftFirstBit ? 1 : 0) == Module1.wr<int>(4136959822U) & leftSecondBit)
 			{
 				this.LeftFace = (FaceState)Module1.xa<int>(4016362696U);
 			}
-			if (flag && flag2)
+			if (leftFirstBit && leftSecondBit)
 			{
 				this.LeftFace = (FaceState)Module1.ws<int>(2398735737U);
 			}
 
 			// Same scheme as LeftFace, using the second pair of bits.
 			this.RightFace = (FaceState)Module1.xf<int>(887652438U);
-			if (flag3 && !flag4)
+			if (rightFirstBit && !rightSecondBit)
 			{
 				this.RightFace = (FaceState)Module1.xf<int>(2291145673U);
 			} 
-			if ((flag3 ? 1 : 0) == Module1.wr<int>(4136959822U) & flag4)
+			if ((rightFirstBit ? 1 : 0) == Module1.wr<int>(4136959822U) & rightSecondBit)
 			{
 				this.RightFace = (FaceState)Module1.xf<int>(3254970360U);
 			}
-			if (flag3 && flag4)
+			if (rightFirstBit && rightSecondBit)
 			{
 				this.RightFace = (FaceState)Module1.xa<int>(2194525241U);
 			}
