@@ -42,16 +42,16 @@ internal class DialPanel : PolarPlotControl
 		if (dialImage == null || cachedBackColor != BackColor || cachedWidth != Width)
 		{
 			Metafile metafile = new Metafile((Stream)new MemoryStream(LocalizedResources.Data032));
-			float num = (float)Width * Module1.xa<float>(136019716u);
+			float dialWidth = (float)Width * Module1.xa<float>(136019716u);
 			// The height follows the metafile's aspect ratio. For example, a 200x100 metafile
 			// drawn 300 wide becomes 150 high.
-			float num2 = (float)metafile.Height * (num / (float)metafile.Width);
-			dialImage = new Bitmap((Image)metafile, (int)num, (int)num2);
+			float dialHeight = (float)metafile.Height * (dialWidth / (float)metafile.Width);
+			dialImage = new Bitmap((Image)metafile, (int)dialWidth, (int)dialHeight);
 			dialImage = ImageTools.TintImage(dialImage, GetBackgroundColor());
 			Metafile metafile2 = new Metafile((Stream)new MemoryStream(LocalizedResources.Data033));
-			float num3 = (float)Width * Module1.xa<float>(3236616929u);
-			float num4 = (float)metafile2.Height * (num3 / (float)metafile2.Width);
-			overlayImage = new Bitmap((Image)metafile2, (int)num3, (int)num4);
+			float overlayWidth = (float)Width * Module1.xa<float>(3236616929u);
+			float overlayHeight = (float)metafile2.Height * (overlayWidth / (float)metafile2.Width);
+			overlayImage = new Bitmap((Image)metafile2, (int)overlayWidth, (int)overlayHeight);
 			overlayImage = ImageTools.TintImage(overlayImage, GetLineColor());
 			// The color is recorded only after both images are built, so a throw above leaves the
 			// cache marked stale.
@@ -65,30 +65,30 @@ internal class DialPanel : PolarPlotControl
 		Point point4 = new Point(Module1.ws<int>(613546811u), Module1.xf<int>(3970328396u));
 		Point point5 = new Point(point4.X - Module1.ws<int>(1607521439u), point4.Y - Module1.xa<int>(288298111u));
 		Size size = new Size(Module1.wp<int>(2369433588u), Module1.xa<int>(2960934193u));
-		double num5 = MapScaledValue(primaryOffset, Module1.xf<double>(1257899983u), Module1.wp<double>(2488801435u), Module1.xa<double>(702922427u), Module1.wr<double>(3345323752u));
+		double dialAngle = MapScaledValue(primaryOffset, Module1.xf<double>(1257899983u), Module1.wp<double>(2488801435u), Module1.xa<double>(702922427u), Module1.wr<double>(3345323752u));
 		// The secondary value is negated before mapping, so the ellipse turns the opposite way to
 		// the sign of the value.
-		double num6 = MapScaledValue(-secondaryOffset, Module1.xf<double>(818231435u), Module1.xa<double>(2295415871u), Module1.wr<double>(2807670469u), Module1.xa<double>(1812902835u));
+		double ellipseAngle = MapScaledValue(-secondaryOffset, Module1.xf<double>(818231435u), Module1.xa<double>(2295415871u), Module1.wr<double>(2807670469u), Module1.xa<double>(1812902835u));
 		// This is the scale factor from design coordinates to pixels. A control twice the
 		// reference width doubles every coordinate and size it multiplies.
-		float num7 = (float)Width / Module1.wr<float>(2425831320u);
-		Pen pen = FontFactory.CreatePen(BackColor, Module1.wr<float>(1338787402u) * num7, (System.Drawing.Drawing2D.DashStyle)Module1.xa<int>(3702629010u));
-		e.Graphics.DrawRectangle(pen, Module1.xa<float>(3702629010u), Module1.xf<float>(887652438u), Module1.xf<float>(1613080940u) * num7, Module1.ws<float>(1516786324u) * num7);
+		float pixelScale = (float)Width / Module1.wr<float>(2425831320u);
+		Pen pen = FontFactory.CreatePen(BackColor, Module1.wr<float>(1338787402u) * pixelScale, (System.Drawing.Drawing2D.DashStyle)Module1.xa<int>(3702629010u));
+		e.Graphics.DrawRectangle(pen, Module1.xa<float>(3702629010u), Module1.xf<float>(887652438u), Module1.xf<float>(1613080940u) * pixelScale, Module1.ws<float>(1516786324u) * pixelScale);
 		DrawCircleMarker(e.Graphics, Width, Height, Module1.xf<int>(887652438u) != 0);
 		DrawLabelSized(e.Graphics, Width, Height, Module1.xf<string>(2575587346u), Module1.xf<float>(135105395u), Module1.xf<float>(29440499u));
 		DrawLabelSized(e.Graphics, Width, Height, Module1.wp<string>(1885477825u), Module1.wp<float>(2368629939u), Module1.wp<float>(2966378815u));
 		// The order of these steps sets the layering. The dial goes first, then the ticks over it,
 		// then the overlay on top of both.
-		DrawRotatedImage(e, dialImage, num5, point2, point, num7, Module1.wr<double>(1956937761u));
+		DrawRotatedImage(e, dialImage, dialAngle, point2, point, pixelScale, Module1.wr<double>(1956937761u));
 		DrawTickMarks(e.Graphics, Width, Height, Module1.xa<double>(1340607231u), Module1.xf<double>(4261097509u), Module1.wr<double>(1888401061u), Module1.wp<double>(1982649096u), Module1.xf<float>(2329514460u), GetTextColor(), Module1.wr<double>(1299026729u));
 		DrawTickMarks(e.Graphics, Width, Height, Module1.xf<double>(4002100872u), Module1.wr<double>(2312949160u), Module1.xa<double>(2837122589u), Module1.ws<double>(3188910749u), Module1.wp<float>(1299959387u), GetTextColor(), Module1.xf<double>(3292211515u));
 		// The overlay position is in design units, scaled and truncated to whole pixels.
-		e.Graphics.DrawImage((Image)overlayImage, (int)(pointF.X * num7), (int)(pointF.Y * num7));
+		e.Graphics.DrawImage((Image)overlayImage, (int)(pointF.X * pixelScale), (int)(pointF.Y * pixelScale));
 		Pen pen2 = FontFactory.CreatePen(GetHighlightColor(), Module1.ws<float>(2068073443u), (System.Drawing.Drawing2D.DashStyle)Module1.xa<int>(3702629010u));
 		// The highlight box starts at a fixed offset from the ellipse position and is enlarged
 		// beyond the ellipse size on both axes.
-		e.Graphics.DrawRectangle(pen2, (float)(int)((float)point5.X * num7), (float)(int)((float)point5.Y * num7), ((float)size.Width + (float)Module1.xa<int>(2592648602u)) * num7, ((float)size.Height + (float)Module1.ws<int>(835210922u)) * num7);
-		DrawRotatedEllipse(e.Graphics, num6, point4, point3, size.Width, size.Height, num7, ImageTools.GetContrastColor(BackColor), Module1.ws<int>(3943356771u) != 0);
+		e.Graphics.DrawRectangle(pen2, (float)(int)((float)point5.X * pixelScale), (float)(int)((float)point5.Y * pixelScale), ((float)size.Width + (float)Module1.xa<int>(2592648602u)) * pixelScale, ((float)size.Height + (float)Module1.ws<int>(835210922u)) * pixelScale);
+		DrawRotatedEllipse(e.Graphics, ellipseAngle, point4, point3, size.Width, size.Height, pixelScale, ImageTools.GetContrastColor(BackColor), Module1.ws<int>(3943356771u) != 0);
 		Color color = GetTextColor();
 		Font font = FontFactory.CreateFont(Module1.xa<float>(957402755u), (FontStyle)Module1.ws<int>(3943356771u));
 		SolidBrush brush = FontFactory.CreateBrush(color);
@@ -151,19 +151,19 @@ internal class LabelPanel : PolarPlotControl
 		SolidBrush brush = FontFactory.CreateBrush(color);
 		// This is the same fraction of Width passed as the first triangle's width argument, and it
 		// is reused as the horizontal gap before both triangle labels.
-		float num = (float)Width * Module1.xa<float>(3911734329u);
+		float labelGap = (float)Width * Module1.xa<float>(3911734329u);
 		PointF pointF = new PointF((float)Width * Module1.wr<float>(3650971832u), (float)Height * Module1.xa<float>(3091662593u));
 		DrawTriangle(e.Graphics, (float)Width, (float)Height, color, pointF, Module1.wr<int>(4136959822u) != 0, (float)Width * Module1.xa<float>(811137116u), (float)Width * Module1.xa<float>(3911734329u), Module1.ws<int>(3943356771u) != 0);
-		e.Graphics.DrawString(Module1.xa<string>(1342302306u), font, (System.Drawing.Brush)brush, pointF.X + num, pointF.Y - Module1.xa<float>(4100752371u));
+		e.Graphics.DrawString(Module1.xa<string>(1342302306u), font, (System.Drawing.Brush)brush, pointF.X + labelGap, pointF.Y - Module1.xa<float>(4100752371u));
 		PointF pointF2 = new PointF((float)Width * Module1.wp<float>(2005783627u), (float)Height * Module1.ws<float>(2345808184u));
 		DrawTriangle(e.Graphics, (float)Width, (float)Height, color, pointF2, Module1.xf<int>(2291145673u) != 0, (float)Width * Module1.xa<float>(811137116u), (float)Width * Module1.wp<float>(810771548u), Module1.ws<int>(3943356771u) != 0);
 		// The measured text height is subtracted, so the label's bottom edge sits near the
 		// triangle point rather than its top.
-		e.Graphics.DrawString(Module1.xf<string>(672879471u), font, (System.Drawing.Brush)brush, pointF2.X + num, pointF2.Y - e.Graphics.MeasureString(Module1.xf<string>(672879471u), font).Height + Module1.xf<float>(1549653321u));
+		e.Graphics.DrawString(Module1.xf<string>(672879471u), font, (System.Drawing.Brush)brush, pointF2.X + labelGap, pointF2.Y - e.Graphics.MeasureString(Module1.xf<string>(672879471u), font).Height + Module1.xf<float>(1549653321u));
 		DrawLabel(e.Graphics, Width, Height, Module1.xf<string>(2467077296u));
 		DrawLabelSized(e.Graphics, Width, Height, Module1.wr<string>(4034264211u) + caption, Module1.wr<float>(4111271462u), Module1.xa<float>(3487088753u));
-		double num2 = MapValue(level, Module1.xa<double>(2922883243u), Module1.xa<double>(3159551313u), Module1.xf<double>(1773742289u), Module1.wr<double>(3957838252u));
-		DrawArrowMarker(e.Graphics, Width, Height, num2, (PolarPlotControl.MarkerStyle)Module1.xa<int>(3702629010u));
+		double arrowAngle = MapValue(level, Module1.xa<double>(2922883243u), Module1.xa<double>(3159551313u), Module1.xf<double>(1773742289u), Module1.wr<double>(3957838252u));
+		DrawArrowMarker(e.Graphics, Width, Height, arrowAngle, (PolarPlotControl.MarkerStyle)Module1.xa<int>(3702629010u));
 		// The dot is drawn last so it stays above the arrow.
 		DrawDot(e.Graphics, Width, Height);
 	}
