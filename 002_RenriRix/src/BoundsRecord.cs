@@ -162,13 +162,13 @@ internal sealed class BoundsRecord : SceneryObject
     /// </summary>
     private void FindOffsets(byte[] b)
     {
-        string str = BitConverter.ToString(b);
+        string hexText = BitConverter.ToString(b);
         this.headerOffset = 4;
-        this.attributeOffset = Strings.InStr(str, "27-41-27", CompareMethod.Binary) / 3 + 4;
-        this.positionOffset = Strings.InStr(str, "27-50-27", CompareMethod.Text) / 3 + 4;
-        this.referenceOffset = Strings.InStr(str, "28-79-29", CompareMethod.Text) / 3 + 4;
-        this.guidOffset = Strings.InStr(str, "27-56-27", CompareMethod.Binary) / 3 + 13;
-        this.nameOffset = Strings.InStr(str, "28-6E-29", CompareMethod.Text) / 3 + 13;
+        this.attributeOffset = Strings.InStr(hexText, "27-41-27", CompareMethod.Binary) / 3 + 4;
+        this.positionOffset = Strings.InStr(hexText, "27-50-27", CompareMethod.Text) / 3 + 4;
+        this.referenceOffset = Strings.InStr(hexText, "28-79-29", CompareMethod.Text) / 3 + 4;
+        this.guidOffset = Strings.InStr(hexText, "27-56-27", CompareMethod.Binary) / 3 + 13;
+        this.nameOffset = Strings.InStr(hexText, "28-6E-29", CompareMethod.Text) / 3 + 13;
     }
 
     private void ReadReference(byte[] b)
@@ -203,8 +203,8 @@ internal sealed class BoundsRecord : SceneryObject
     {
         this.offset = this.nameOffset;
         // The 4-byte length prefix is one more than the characters decoded, e.g. 6 reads 5.
-        int num = BitConverter.ToInt32(b, this.offset) - 1;
+        int nameLength = BitConverter.ToInt32(b, this.offset) - 1;
         this.offset += 4;
-        this.soundName = NumericText.DecodeAsciiLine(b, this.offset, num);
+        this.soundName = NumericText.DecodeAsciiLine(b, this.offset, nameLength);
     }
 }
