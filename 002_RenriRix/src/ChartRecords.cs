@@ -659,9 +659,9 @@ internal class ChartItem : IComparable
     {
         if (!string.IsNullOrEmpty(this.DisplayText))
             return this.DisplayText;
-        string str = EnumLabels.ConfigKeyLabel(this.Category);
-        if (!string.IsNullOrEmpty(str))
-            return string.Format(Module1.xf<string>(2499413588U), (object)str, (object)this.Index);
+        string categoryLabel = EnumLabels.ConfigKeyLabel(this.Category);
+        if (!string.IsNullOrEmpty(categoryLabel))
+            return string.Format(Module1.xf<string>(2499413588U), (object)categoryLabel, (object)this.Index);
         return this.Index.ToString();
     }
 
