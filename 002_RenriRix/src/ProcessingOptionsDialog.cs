@@ -144,17 +144,17 @@ internal class ProcessingOptionsDialog : DialogBase
 			return;
 		}
 		double givenRatio = Formatter.ParseLength(ratioBox.Text);
-		double num = givenRatio / speed * Module1.rk<double>(127605108u);
+		double exactRate = givenRatio / speed * Module1.rk<double>(127605108u);
 		// The rate is rounded to a whole number before display, so a rate-to-ratio-to-rate round
 		// trip may not return the exact starting rate.
-		double num2 = Math.Round(num);
+		double roundedRate = Math.Round(exactRate);
 		// Rounded rates that meet either remainder test are snapped again to a coarser step,
 		// computed from the unrounded value.
-		if (num2 % Module1.ri<double>(2094340342u) == Module1.re<double>(2472506923u) || num2 % Module1.rk<double>(2771245854u) == Module1.rk<double>(1559307773u))
+		if (roundedRate % Module1.ri<double>(2094340342u) == Module1.re<double>(2472506923u) || roundedRate % Module1.rk<double>(2771245854u) == Module1.rk<double>(1559307773u))
 		{
-			num2 = Math.Round(num / Module1.rg<double>(1674761647u)) * Module1.rk<double>(2771245854u);
+			roundedRate = Math.Round(exactRate / Module1.rg<double>(1674761647u)) * Module1.rk<double>(2771245854u);
 		}
-		rateBox.Text = Formatter.FormatForce(num2, Module1.rm<int>(106970207u), Module1.rk<int>(3762804008u) != 0);
+		rateBox.Text = Formatter.FormatForce(roundedRate, Module1.rm<int>(106970207u), Module1.rk<int>(3762804008u) != 0);
 	}
 
 	private void OnOverrideCheckedChanged(object c, EventArgs d)
