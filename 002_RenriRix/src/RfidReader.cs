@@ -48,8 +48,7 @@ internal static class RfidReader
   {
     if (!RfidReader.isOpen)
     {
-      int num = RfidReader.InitCom(RfidReader.Port, RfidReader.BaudRate);
-      if (num == 0)
+      if (RfidReader.InitCom(RfidReader.Port, RfidReader.BaudRate) == 0)
         RfidReader.isOpen = Module1.wr<int>(3293658459U) != 0;
     }
     return RfidReader.isOpen;
