@@ -66,9 +66,9 @@ internal class TelemetryReporter
             return;
         }
 
-        string text = GetTargetHost();
+        string targetHost = GetTargetHost();
 
-        log.Debug("Perf IP=" + text + " shortPeriod=" + context.Storage.ExportSettings.RefreshRate + " longPeriod=" + context.Storage.ExportSettings.ShowRadar + " ke=" + context.Storage.ExportSettings.ShowMap + " full=" + context.Storage.ExportSettings.ShowNotes);
+        log.Debug("Perf IP=" + targetHost + " shortPeriod=" + context.Storage.ExportSettings.RefreshRate + " longPeriod=" + context.Storage.ExportSettings.ShowRadar + " ke=" + context.Storage.ExportSettings.ShowMap + " full=" + context.Storage.ExportSettings.ShowNotes);
 
         // The report timer serves two message kinds, so it runs if either one is enabled.
         if (context.Storage.ExportSettings.ShowRadar || context.Storage.ExportSettings.ShowNotes)
@@ -166,7 +166,7 @@ internal class TelemetryReporter
                 string h = pair.Value.Offset.ToString(" #0.00;-#0.00", context.Simulation.NumberFormat);
                 string hc = pair.Value.Host;
 
-                string str = String.Format("PER,DC={0},#BUS=0,#PI=0,BUS={1},AF={2},N1={3},N2={4},LP={5},{6}={7},H={8},HC={9}",
+                string perfMessage = String.Format("PER,DC={0},#BUS=0,#PI=0,BUS={1},AF={2},N1={3},N2={4},LP={5},{6}={7},H={8},HC={9}",
                         DataChannel,
                         bus,
                         af,
@@ -176,7 +176,7 @@ internal class TelemetryReporter
                         kind, kindValue, h,
                         hc
                       );
-                NetworkHelper.SendUdpText(str, host, context.Storage.ExportSettings.RefreshRate);
+                NetworkHelper.SendUdpText(perfMessage, host, context.Storage.ExportSettings.RefreshRate);
             }
         }
     }
