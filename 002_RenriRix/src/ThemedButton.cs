@@ -182,14 +182,14 @@ class ThemedButton : Button
 
         // Text size follows the width: Width 200 with FontScaleFactor 10 gives 20pt, while Width
         // 50 gives 5, which is raised to MinFontSize 8.
-        var num = (float)Width / _designWidth;
-        num = Math.Max(num, MinFontSize);
-        num = Math.Min(num, MaxFontSize);
+        var fontSize = (float)Width / _designWidth;
+        fontSize = Math.Max(fontSize, MinFontSize);
+        fontSize = Math.Min(fontSize, MaxFontSize);
         // A new Font is created only when the size changes, so repeated resizes at the same size
         // do not replace it.
-        if (Font.Size != num)
+        if (Font.Size != fontSize)
         {
-            Font = new System.Drawing.Font(Font.FontFamily, num, Font.Style);
+            Font = new System.Drawing.Font(Font.FontFamily, fontSize, Font.Style);
         }
     }
 
@@ -223,9 +223,8 @@ class ThemedButton : Button
             // The image is placed by hand with a 4px margin from the nearest edges. For example,
             // TopCenter with a client width of 100 and a 16px image gives x = 42. Any alignment
             // not listed draws at 0,0 with no margin.
-            var num = ImageAlign;
             Point point;
-            switch (num)
+            switch (ImageAlign)
             {
                 case ContentAlignment.TopLeft:
                     point = new Point(ImageMargin, ImageMargin);
