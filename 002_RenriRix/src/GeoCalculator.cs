@@ -357,19 +357,19 @@ internal sealed class GeoCalculator {
         double areaSumLat = 0.0;
         double areaSumLon = 0.0;
 
-        int a = 0;
-        // b starts at the last vertex so the first term closes the ring from last to first.
-        int b = positions.Length - 1;
+        int current = 0;
+        // previous starts at the last vertex so the first term closes the ring from last to first.
+        int previous = positions.Length - 1;
 
-        while(a < positions.Length) {
-            areaNow = positions[a].Longitude * positions[b].Latitude - positions[b].Longitude * positions[a].Latitude;
+        while(current < positions.Length) {
+            areaNow = positions[current].Longitude * positions[previous].Latitude - positions[previous].Longitude * positions[current].Latitude;
             areaSum += areaNow;
 
-            areaSumLat += (positions[a].Latitude + positions[b].Latitude) * areaNow;
-            areaSumLon += (positions[a].Longitude + positions[b].Longitude) * areaNow;
+            areaSumLat += (positions[current].Latitude + positions[previous].Latitude) * areaNow;
+            areaSumLon += (positions[current].Longitude + positions[previous].Longitude) * areaNow;
 
-            b = a;
-            a++;
+            previous = current;
+            current++;
         }
 
         // Shoelace area; with an empty array or zero area the division yields NaN or infinity
@@ -384,18 +384,18 @@ internal sealed class GeoCalculator {
         double areaSumLat = 0.0;
         double areaSumLon = 0.0;
 
-        int a = 0;
-        int b = lat.Length - 1;
+        int current = 0;
+        int previous = lat.Length - 1;
 
-        while(a < lat.Length) {
-            areaNow = lon[a] * lat[b] - lon[b] * lat[a];
+        while(current < lat.Length) {
+            areaNow = lon[current] * lat[previous] - lon[previous] * lat[current];
             areaSum += areaNow;
 
-            areaSumLat += (lat[a] + lat[b]) * areaNow;
-            areaSumLon += (lon[a] + lon[b]) * areaNow;
+            areaSumLat += (lat[current] + lat[previous]) * areaNow;
+            areaSumLon += (lon[current] + lon[previous]) * areaNow;
 
-            b = a;
-            a++;
+            previous = current;
+            current++;
         }
 
         areaSum *= 0.5;
@@ -446,12 +446,12 @@ internal sealed class GeoCalculator {
         heading1 = NormalizeDegrees(heading1);
         heading2 = NormalizeDegrees(heading2);
 
-        double result1 = Math.Abs(heading1 - heading2);
-        // Handles the wrap across zero, e.g. 0.1 and 6.2 rad give result1 6.1 but result2 0.183,
+        double directGap = Math.Abs(heading1 - heading2);
+        // Handles the wrap across zero, e.g. 0.1 and 6.2 rad give directGap 6.1 but wrappedGap 0.183,
         // which is returned.
-        double result2 = (Math.PI * 2.0) - Math.Max(heading1, heading2) + Math.Min(heading1, heading2);
+        double wrappedGap = (Math.PI * 2.0) - Math.Max(heading1, heading2) + Math.Min(heading1, heading2);
 
-        return Math.Min(result1, result2);
+        return Math.Min(directGap, wrappedGap);
     }
 
     /// <summary>
@@ -509,10 +509,10 @@ internal sealed class GeoCalculator {
         return points;
     }
 
-    public static string CompassPointName(double b) {
-        int num = CompassSector(b);
+    public static string CompassPointName(double heading) {
+        int sector = CompassSector(heading);
 
-        switch (num) {
+        switch (sector) {
             case 0:
                 return "N";
             case 1:
@@ -531,15 +531,15 @@ internal sealed class GeoCalculator {
                 return "NW";
             default:
                 // Any sector outside 0 to 7 is logged and reported as variable.
-                logger.Error("An invalid wind heading was : {0}", b);
+                logger.Error("An invalid wind heading was : {0}", heading);
                 return "VRB";
         }
     }
 
-    public static string CompassPointAbbreviation(double b) {
-        int num = CompassSector(b);
+    public static string CompassPointAbbreviation(double heading) {
+        int sector = CompassSector(heading);
 
-        switch (num) {
+        switch (sector) {
             case 0:
                 return "N";
             case 1:
@@ -557,7 +557,7 @@ internal sealed class GeoCalculator {
             case 7:
                 return "SEbE";
             default:
-                logger.Error("An invalid Bearing wind was : {0}", b);
+                logger.Error("An invalid Bearing wind was : {0}", heading);
                 return "VRB";
         }
     }
@@ -565,14 +565,14 @@ internal sealed class GeoCalculator {
     private static int CompassSector(double heading) {
         heading = NormalizeDegrees(heading);
         // Adding half a sector centres each 45-wide sector on its compass point before truncating.
-        int num = (int)((heading + 22.5) / 45.0);
+        int sector = (int)((heading + 22.5) / 45.0);
 
         // The top of the circle would fall into a ninth sector, so it is folded back into north.
-        if (num == 8) {
-            num = 0;
+        if (sector == 8) {
+            sector = 0;
         }
 
-        return num;
+        return sector;
     }
 
     /// <summary>
