@@ -583,13 +583,13 @@ internal sealed class SceneryObject2 : SceneryObject
 	{
 		base.Load(b);
 		DataLength = BitConverter.ToInt32(b, Module1.xf<int>(3254970360u));
-		int num = (int)BitConverter.ToInt16(b, Module1.wp<int>(3793483835u));
+		int kindCode = (int)BitConverter.ToInt16(b, Module1.wp<int>(3793483835u));
 		// Values above the threshold mark a mirrored record. Subtracting the offset restores the
 		// base code before the mapping below.
-		if (num > Module1.ws<int>(611110054u))
+		if (kindCode > Module1.ws<int>(611110054u))
 		{
 			IsMirrored = Module1.wr<int>(3293658459u) != 0;
-			num -= Module1.wp<int>(518275493u);
+			kindCode -= Module1.wp<int>(518275493u);
 		}
 		else
 		{
@@ -597,19 +597,19 @@ internal sealed class SceneryObject2 : SceneryObject
 		}
 		// Several raw codes are collapsed into shared values before the cast, so those aliases are
 		// not stored as Kind.
-		if (num == Module1.ws<int>(3077450590u))
+		if (kindCode == Module1.ws<int>(3077450590u))
 		{
-			num = Module1.wr<int>(397735556u);
+			kindCode = Module1.wr<int>(397735556u);
 		}
-		if (num == Module1.ws<int>(2756535324u) || num == Module1.ws<int>(1400952100u))
+		if (kindCode == Module1.ws<int>(2756535324u) || kindCode == Module1.ws<int>(1400952100u))
 		{
-			num = Module1.wp<int>(2385525470u);
+			kindCode = Module1.wp<int>(2385525470u);
 		}
-		else if (num == Module1.xa<int>(1002159410u) || num == Module1.wr<int>(3368631188u))
+		else if (kindCode == Module1.xa<int>(1002159410u) || kindCode == Module1.wr<int>(3368631188u))
 		{
-			num = Module1.xa<int>(2194525241u);
+			kindCode = Module1.xa<int>(2194525241u);
 		}
-		Kind = (StatusCode)num;
+		Kind = (StatusCode)kindCode;
 		PrimaryCode = (EquipmentKind)((int)b[Module1.xa<int>(2592648602u)]);
 		PrimaryKind = (BehaviorKind)((int)b[Module1.wr<int>(3907391299u)]);
 		// SecondaryCode is derived from PrimaryCode, not read from the record.
