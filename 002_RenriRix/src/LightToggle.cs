@@ -152,27 +152,27 @@ internal class LightToggle
                 return;
             }
             IniFile iniFile = new IniFile(path);
-            // Key numbers start at n3b, and each later row adds 3. The primary key uses num and
-            // the secondary uses num + 1, so num + 2 is never used. With a base of 100, row 0 gets
+            // Key numbers start at n3b, and each later row adds 3. The primary key uses keyNumber and
+            // the secondary uses keyNumber + 1, so keyNumber + 2 is never used. With a base of 100, row 0 gets
             // A0100/A0101 and row 1 gets A0103/A0104.
-            int num = appContext.Simulation.Settings.Gbe.n3b;
+            int keyNumber = appContext.Simulation.Settings.Gbe.n3b;
             for (int i = 0; i < EntryRows.Length; i++)
             {
                 if (i > 0)
                 {
-                    num += 3;
+                    keyNumber += 3;
                 }
                 string[] row = EntryRows[i];
                 // N0 formats with the current culture's group separator, so numbers of 1000 and
                 // above produce keys that contain one.
-                string text = "A0" + num.ToString("N0");
-                var num2 = num + 1;
-                string text2 = "A0" + num2.ToString("N0");
-                iniFile.WriteValue(row[0], row[1], text);
-                iniFile.WriteValue(row[2], row[3], text2);
+                string primaryKey = "A0" + keyNumber.ToString("N0");
+                var secondaryNumber = keyNumber + 1;
+                string secondaryKey = "A0" + secondaryNumber.ToString("N0");
+                iniFile.WriteValue(row[0], row[1], primaryKey);
+                iniFile.WriteValue(row[2], row[3], secondaryKey);
                 // Entries is keyed by the primary key. The step of 3 keeps keys distinct, so Add
                 // does not throw on a duplicate.
-                Entries.Add(text, new EntryRecord(text, text2, row[4], row[5], row[6]));
+                Entries.Add(primaryKey, new EntryRecord(primaryKey, secondaryKey, row[4], row[5], row[6]));
             }
             // The backup is kept only if the writes above changed the file's contents.
             string currentHash = Sha1Hasher.HashFile(path);
@@ -195,13 +195,13 @@ internal class LightToggle
 
     private void RequestKeys()
     {
-        List<string> list = new List<string>();
-        foreach (EntryRecord value in Entries.Values)
+        List<string> keys = new List<string>();
+        foreach (EntryRecord entry in Entries.Values)
         {
-            list.Add(value.PrimaryKey);
-            list.Add(value.SecondaryKey);
+            keys.Add(entry.PrimaryKey);
+            keys.Add(entry.SecondaryKey);
         }
-        client.RequestKey(list, false);
+        client.RequestKey(keys, false);
     }
 
     public void ReloadIfPending()
