@@ -85,8 +85,8 @@ internal class DataFileLoader : CacheResolverBase
 				using (StreamReader streamReader = new StreamReader(fileStream, Encoding.UTF8, true, 8388608))
 				{
 					streamReader.ReadLine();
-					string s = streamReader.ReadLine();
-					int size = LegacyLoader.ParseVersionNumber(s);
+					string line = streamReader.ReadLine();
+					int size = LegacyLoader.ParseVersionNumber(line);
 					if (size >= 4000000)
 					{
 						string fullPath = Path.GetFullPath(_filename);
@@ -111,76 +111,76 @@ internal class DataFileLoader : CacheResolverBase
 						{
 							break;
 						}
-						s = streamReader.ReadLine();
-						if (s == null)
+						line = streamReader.ReadLine();
+						if (line == null)
 						{
 							break;
 						}
 						// Points become commas before splitting. The numeric fields are then
 						// parsed with the application culture.
-						s = s.Replace(".", ",");
-						string[] array = s.Split(new char[]
+						line = line.Replace(".", ",");
+						string[] fields = line.Split(new char[]
 						{
 							';'
 						}, StringSplitOptions.RemoveEmptyEntries);
 						// RemoveEmptyEntries drops empty fields, so one empty field shifts every
 						// later index. Lines with fewer than 13 fields are skipped without
 						// logging.
-						if (array.Length >= 13)
+						if (fields.Length >= 13)
 						{
 							// A bad line is logged and skipped, and the rest of the file still
 							// loads.
 							try
 							{
-								string text = array[0];
-								if (text != "cDAMAGEFACTORPERSQUAREINCH" && text != "DAMAGEFACTORPERSQUAREINCH" && text != "FAILUREGROUP" && text != "ASSIGNFAILURE" && text != "CorrodedHingeMomentModifier" && text != "SKINTHICKNESSINCH" && text != "SPEEDLIMIT" && text != "INCH" && text != "PERSQUAREINCH" && text != "HINGEINCREASEFACTOR" && text != "NumberOfGeneratorChangeOvers" && text != "NumberOfGeneratorSinglePhaseFails")
+								string recordType = fields[0];
+								if (recordType != "cDAMAGEFACTORPERSQUAREINCH" && recordType != "DAMAGEFACTORPERSQUAREINCH" && recordType != "FAILUREGROUP" && recordType != "ASSIGNFAILURE" && recordType != "CorrodedHingeMomentModifier" && recordType != "SKINTHICKNESSINCH" && recordType != "SPEEDLIMIT" && recordType != "INCH" && recordType != "PERSQUAREINCH" && recordType != "HINGEINCREASEFACTOR" && recordType != "NumberOfGeneratorChangeOvers" && recordType != "NumberOfGeneratorSinglePhaseFails")
 								{
 									continue;
 								}
-								double num = double.Parse(array[1], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
-								double num2 = double.Parse(array[5], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
-								int num3 = int.Parse(array[3], NumberStyles.Integer, AppConfig.Simulation.NumberFormat);
-								int num4 = int.Parse(array[9], NumberStyles.Integer, AppConfig.Simulation.NumberFormat);
-								string text2 = array[7];
-								if (text == "cDAMAGEFACTORPERSQUAREINCH")
+								double firstCoordinate = double.Parse(fields[1], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
+								double secondCoordinate = double.Parse(fields[5], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
+								int strokeWidth = int.Parse(fields[3], NumberStyles.Integer, AppConfig.Simulation.NumberFormat);
+								int num4 = int.Parse(fields[9], NumberStyles.Integer, AppConfig.Simulation.NumberFormat);
+								string recordName = fields[7];
+								if (recordType == "cDAMAGEFACTORPERSQUAREINCH")
 								{
 									// The key joins the name and both coordinates with no
 									// separator. For example, name X at 10 and 20 gives "X1020".
 									// Formatting follows the current culture.
-									string text3 = text2 + num.ToString() + num2.ToString();
+									string layoutKey = recordName + firstCoordinate.ToString() + secondCoordinate.ToString();
 									LabeledShape ssToEdit;
-									if (this.Cache.LayoutEntries.ContainsKey(text3))
+									if (this.Cache.LayoutEntries.ContainsKey(layoutKey))
 									{
-										ssToEdit = this.Cache.LayoutEntries[text3];
+										ssToEdit = this.Cache.LayoutEntries[layoutKey];
 									}
 									else
 									{
 										ssToEdit = new LabeledShape();
 									}
-									ssToEdit.Ev = num;
-									ssToEdit.bD = num2;
-									ssToEdit.StrokeWidth = num3;
+									ssToEdit.Ev = firstCoordinate;
+									ssToEdit.bD = secondCoordinate;
+									ssToEdit.StrokeWidth = strokeWidth;
 									ssToEdit.Opacity = num4;
-									int num5 = int.Parse(array[10], NumberStyles.Integer, AppConfig.Simulation.NumberFormat);
+									int rawMargin = int.Parse(fields[10], NumberStyles.Integer, AppConfig.Simulation.NumberFormat);
 									// For example, a field value of 2 gives a Margin of 110000.
-									ssToEdit.Margin = num5 * 55000;
-									ssToEdit.Name = text2;
-									ssToEdit.Title = this.JoinLines(array, 12);
+									ssToEdit.Margin = rawMargin * 55000;
+									ssToEdit.Name = recordName;
+									ssToEdit.Title = this.JoinLines(fields, 12);
 									// Thresholds apply to the raw field, not to Margin. For
 									// example, 40000 gives Third, and 10700 or less gives Fifth.
-									if (num5 > 60000)
+									if (rawMargin > 60000)
 									{
 										ssToEdit.Alignment = LabeledShape.TextAlignment.First;
 									}
-									else if (num5 > 45000)
+									else if (rawMargin > 45000)
 									{
 										ssToEdit.Alignment = LabeledShape.TextAlignment.Second;
 									}
-									else if (num5 > 32100)
+									else if (rawMargin > 32100)
 									{
 										ssToEdit.Alignment = LabeledShape.TextAlignment.Third;
 									}
-									else if (num5 > 10700)
+									else if (rawMargin > 10700)
 									{
 										ssToEdit.Alignment = LabeledShape.TextAlignment.Fourth;
 									}
@@ -199,120 +199,120 @@ internal class DataFileLoader : CacheResolverBase
 									// The duplicate check runs after editing. An existing entry
 									// therefore takes the later line's values but is not added
 									// again to the cache or to Metadata.
-									if (this.Cache.LayoutEntries.ContainsKey(text3))
+									if (this.Cache.LayoutEntries.ContainsKey(layoutKey))
 									{
 										Log.Info("Skipping duplicate SpeedQueryVelocity " + _filename, ssToEdit.Title);
 									}
 									else
 									{
-										this.Cache.LayoutEntries.Add(text3, ssToEdit);
+										this.Cache.LayoutEntries.Add(layoutKey, ssToEdit);
 										this.Context.Metadata.Insert(ssToEdit);
 									}
 								}
-								else if (text == "DAMAGEFACTORPERSQUAREINCH" || text == "FAILUREGROUP" || text == "ASSIGNFAILURE")
+								else if (recordType == "DAMAGEFACTORPERSQUAREINCH" || recordType == "FAILUREGROUP" || recordType == "ASSIGNFAILURE")
 								{
-									string text4 = text2 + num.ToString() + num2.ToString();
-									ChartArea2 ssToEdit2;
-									if (this.Cache.Entries.ContainsKey(text4))
+									string entryKey = recordName + firstCoordinate.ToString() + secondCoordinate.ToString();
+									ChartArea2 areaToEdit;
+									if (this.Cache.Entries.ContainsKey(entryKey))
 									{
-										ssToEdit2 = this.Cache.Entries[text4];
+										areaToEdit = this.Cache.Entries[entryKey];
 									}
 									else
 									{
-										ssToEdit2 = new ChartArea2();
+										areaToEdit = new ChartArea2();
 									}
-									ssToEdit2.Ev = num;
-									ssToEdit2.bD = num2;
-									ssToEdit2.Thickness = num3;
+									areaToEdit.Ev = firstCoordinate;
+									areaToEdit.bD = secondCoordinate;
+									areaToEdit.Thickness = strokeWidth;
 									// This is float division, so 12 gives 2.4.
-									ssToEdit2.Stroke = num4 / 5f;
+									areaToEdit.Stroke = num4 / 5f;
 									// For example, a field value of 3 gives a Corner of 165000.
-									ssToEdit2.Corner = int.Parse(array[10], NumberStyles.Integer, AppConfig.Simulation.NumberFormat) * 55000;
-									ssToEdit2.Name = text2;
-									ssToEdit2.Placement = ChartArea2.AnchorPoint.Unset;
-									ssToEdit2.Description = this.JoinLines(array, 11);
+									areaToEdit.Corner = int.Parse(fields[10], NumberStyles.Integer, AppConfig.Simulation.NumberFormat) * 55000;
+									areaToEdit.Name = recordName;
+									areaToEdit.Placement = ChartArea2.AnchorPoint.Unset;
+									areaToEdit.Description = this.JoinLines(fields, 11);
 									// Flags are read before the tokens are stripped below, and
 									// stripping first would lose them. Flags are only ever set to
 									// true, so a merged entry keeps a flag set by an earlier line.
-									if (ssToEdit2.Description.Contains("DONT_USE_WITHOUT_IDC"))
+									if (areaToEdit.Description.Contains("DONT_USE_WITHOUT_IDC"))
 									{
-										ssToEdit2.Visible = true;
+										areaToEdit.Visible = true;
 									}
-									if (ssToEdit2.Description.Contains("USE_WITH_IDC"))
+									if (areaToEdit.Description.Contains("USE_WITH_IDC"))
 									{
-										ssToEdit2.Locked = true;
+										areaToEdit.Locked = true;
 									}
-									if (ssToEdit2.Description.Contains("USE_WITH_CDA"))
+									if (areaToEdit.Description.Contains("USE_WITH_CDA"))
 									{
-										ssToEdit2.Enabled = true;
+										areaToEdit.Enabled = true;
 									}
-									if (ssToEdit2.Description.Contains("MILE"))
+									if (areaToEdit.Description.Contains("MILE"))
 									{
-										ssToEdit2.Placement = ChartArea2.AnchorPoint.Extended;
+										areaToEdit.Placement = ChartArea2.AnchorPoint.Extended;
 									}
-									ssToEdit2.Description = ssToEdit2.Description.Replace("DONT_USE_WITHOUT_IDC", string.Empty);
-									ssToEdit2.Description = ssToEdit2.Description.Replace("MILE", string.Empty);
-									ssToEdit2.Description = ssToEdit2.Description.Replace("ASSIGNFAILURE", string.Empty);
-									ssToEdit2.Description = ssToEdit2.Description.Replace("USE_WITH_IDC", string.Empty);
-									ssToEdit2.Description = ssToEdit2.Description.Replace("MILE", string.Empty);
-									ssToEdit2.Description = ssToEdit2.Description.Replace("USE_WITH_CDA", string.Empty);
-									ssToEdit2.Description = ssToEdit2.Description.Trim();
-									if (ssToEdit2.SourceFiles == null)
+									areaToEdit.Description = areaToEdit.Description.Replace("DONT_USE_WITHOUT_IDC", string.Empty);
+									areaToEdit.Description = areaToEdit.Description.Replace("MILE", string.Empty);
+									areaToEdit.Description = areaToEdit.Description.Replace("ASSIGNFAILURE", string.Empty);
+									areaToEdit.Description = areaToEdit.Description.Replace("USE_WITH_IDC", string.Empty);
+									areaToEdit.Description = areaToEdit.Description.Replace("MILE", string.Empty);
+									areaToEdit.Description = areaToEdit.Description.Replace("USE_WITH_CDA", string.Empty);
+									areaToEdit.Description = areaToEdit.Description.Trim();
+									if (areaToEdit.SourceFiles == null)
 									{
-										ssToEdit2.SourceFiles = new List<LabelItem>();
+										areaToEdit.SourceFiles = new List<LabelItem>();
 									}
-									if (!ssToEdit2.SourceFiles.Contains(labelItem))
+									if (!areaToEdit.SourceFiles.Contains(labelItem))
 									{
-										ssToEdit2.SourceFiles.Add(labelItem);
+										areaToEdit.SourceFiles.Add(labelItem);
 									}
-									if (this.Cache.Entries.ContainsKey(text4))
+									if (this.Cache.Entries.ContainsKey(entryKey))
 									{
-										Log.Info("Skipping duplicate DamageTableSkinFrequency ", ssToEdit2.Description);
+										Log.Info("Skipping duplicate DamageTableSkinFrequency ", areaToEdit.Description);
 									}
 									else
 									{
-										this.Cache.Entries.Add(text4, ssToEdit2);
-										this.Context.Metadata.Insert(ssToEdit2);
+										this.Cache.Entries.Add(entryKey, areaToEdit);
+										this.Context.Metadata.Insert(areaToEdit);
 									}
 								}
-								else if (text == "CorrodedHingeMomentModifier" || text == "HINGEಗMಯINCREASEಗFACTOR" || text == "HINGEINCREASEFACTOR")
+								else if (recordType == "CorrodedHingeMomentModifier" || recordType == "HINGEಗMಯINCREASEಗFACTOR" || recordType == "HINGEINCREASEFACTOR")
 								{
-									float num6 = float.Parse(array[6], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
+									float scale = float.Parse(fields[6], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
 									// This key has no name. Shapes at the same point with the same
 									// scale and stroke width merge into one.
-									string key = num.ToString(CultureInfo.CurrentCulture) + num2.ToString() + num6.ToString() + num3.ToString();
-									PlacedShape ssToEdit3;
+									string key = firstCoordinate.ToString(CultureInfo.CurrentCulture) + secondCoordinate.ToString() + scale.ToString() + strokeWidth.ToString();
+									PlacedShape shapeToEdit;
 									if (this.Cache.NodeGroups.ContainsKey(key))
 									{
-										ssToEdit3 = this.Cache.NodeGroups[key];
+										shapeToEdit = this.Cache.NodeGroups[key];
 									}
 									else
 									{
-										ssToEdit3 = new PlacedShape();
+										shapeToEdit = new PlacedShape();
 									}
-									ssToEdit3.Ev = num;
-									ssToEdit3.bD = num2;
-									ssToEdit3.StrokeWidth = num3;
-									ssToEdit3.Scale = num6;
-									if (text == "CorrodedHingeMomentModifier")
+									shapeToEdit.Ev = firstCoordinate;
+									shapeToEdit.bD = secondCoordinate;
+									shapeToEdit.StrokeWidth = strokeWidth;
+									shapeToEdit.Scale = scale;
+									if (recordType == "CorrodedHingeMomentModifier")
 									{
-										ssToEdit3.Kind = PlacedShape.ShapeKind.First;
+										shapeToEdit.Kind = PlacedShape.ShapeKind.First;
 									}
-									else if (text == "HINGEಗMಯINCREASEಗFACTOR")
+									else if (recordType == "HINGEಗMಯINCREASEಗFACTOR")
 									{
-										ssToEdit3.Kind = PlacedShape.ShapeKind.Second;
+										shapeToEdit.Kind = PlacedShape.ShapeKind.Second;
 									}
-									else if (text == "HINGEINCREASEFACTOR")
+									else if (recordType == "HINGEINCREASEFACTOR")
 									{
-										ssToEdit3.Kind = PlacedShape.ShapeKind.Third;
+										shapeToEdit.Kind = PlacedShape.ShapeKind.Third;
 									}
-									if (ssToEdit3.SourceFiles == null)
+									if (shapeToEdit.SourceFiles == null)
 									{
-										ssToEdit3.SourceFiles = new List<LabelItem>();
+										shapeToEdit.SourceFiles = new List<LabelItem>();
 									}
-									if (!ssToEdit3.SourceFiles.Contains(labelItem))
+									if (!shapeToEdit.SourceFiles.Contains(labelItem))
 									{
-										ssToEdit3.SourceFiles.Add(labelItem);
+										shapeToEdit.SourceFiles.Add(labelItem);
 									}
 									if (this.Cache.NodeGroups.ContainsKey(key))
 									{
@@ -320,92 +320,92 @@ internal class DataFileLoader : CacheResolverBase
 									}
 									else
 									{
-										this.Cache.NodeGroups.Add(key, ssToEdit3);
-										this.Context.Metadata.Insert(ssToEdit3);
+										this.Cache.NodeGroups.Add(key, shapeToEdit);
+										this.Context.Metadata.Insert(shapeToEdit);
 									}
 								}
-								else if (text == "SKINTHICKNESSINCH")
+								else if (recordType == "SKINTHICKNESSINCH")
 								{
 									// Field 12 names the facility. The line is skipped if the
 									// facility is unknown or has no features.
-									string item = array[12];
-									if (!this.Context.Metadata.ItemsById.ContainsKey(item))
+									string facilityId = fields[12];
+									if (!this.Context.Metadata.ItemsById.ContainsKey(facilityId))
 									{
 										continue;
 									}
-									Facility facility = this.Context.Metadata.ItemsById[item];
+									Facility facility = this.Context.Metadata.ItemsById[facilityId];
 									if (facility.Features == null)
 									{
 										continue;
 									}
-									float num7 = float.Parse(array[6], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
-									string text5 = array[9];
+									float num7 = float.Parse(fields[6], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
+									string featureName = fields[9];
 									// Only the first matching feature is updated. Title is tested
 									// before Label on each feature.
 									foreach (Metrics metrics in facility.Features)
 									{
-										if (metrics.Title == text5)
+										if (metrics.Title == featureName)
 										{
-											metrics.Caption = text2;
+											metrics.Caption = recordName;
 											// For example, 10 gives 4.
 											metrics.Padding = num4 / 2.5f;
 											metrics.Offset = num7;
-											metrics.Left = num;
-											metrics.Top = num2;
+											metrics.Left = firstCoordinate;
+											metrics.Top = secondCoordinate;
 											break;
 										}
-										if (metrics.Label == text5)
+										if (metrics.Label == featureName)
 										{
-											metrics.Footer = text2;
+											metrics.Footer = recordName;
 											metrics.Width = num4 / 5f;
 											metrics.Right = num7;
-											metrics.Radius = num;
-											metrics.Angle = num2;
+											metrics.Radius = firstCoordinate;
+											metrics.Angle = secondCoordinate;
 											break;
 										}
 									}
 								}
-								else if (text == "INCLUDEDEQUIPMENTINCLUSIVEตOFᛜᑌᛞᛊTIPPING")
+								else if (recordType == "INCLUDEDEQUIPMENTINCLUSIVEตOFᛜᑌᛞᛊTIPPING")
 								{
-									string item2 = array[12];
-									if (!this.Context.Metadata.ItemsById.ContainsKey(item2))
+									string facilityId = fields[12];
+									if (!this.Context.Metadata.ItemsById.ContainsKey(facilityId))
 									{
 										continue;
 									}
-									Facility facility2 = this.Context.Metadata.ItemsById[item2];
-									if (facility2.Features == null)
+									Facility facility = this.Context.Metadata.ItemsById[facilityId];
+									if (facility.Features == null)
 									{
 										continue;
 									}
-									string text6 = array[6];
+									string featureName = fields[6];
 									// Only the first two characters of field 9 are used, so "75"
 									// gives 0.75. A shorter field throws, and the per-line catch
 									// skips the line.
-									float num8 = int.Parse(array[9].Substring(0, 2).Trim(), NumberStyles.Integer, AppConfig.Simulation.NumberFormat) / 100f;
-									foreach (Metrics metrics2 in facility2.Features)
+									float fraction = int.Parse(fields[9].Substring(0, 2).Trim(), NumberStyles.Integer, AppConfig.Simulation.NumberFormat) / 100f;
+									foreach (Metrics metrics in facility.Features)
 									{
-										if (metrics2.Title == text6)
+										if (metrics.Title == featureName)
 										{
-											metrics2.Opacity = num;
-											metrics2.Scale = num2;
-											metrics2.Spacing = num8;
+											metrics.Opacity = firstCoordinate;
+											metrics.Scale = secondCoordinate;
+											metrics.Spacing = fraction;
 											break;
 										}
-										if (metrics2.Label == text6)
+										if (metrics.Label == featureName)
 										{
-											metrics2.Rotation = num;
-											metrics2.Tilt = num2;
-											metrics2.Depth = num8;
+											metrics.Rotation = firstCoordinate;
+											metrics.Tilt = secondCoordinate;
+											metrics.Depth = fraction;
 											break;
 										}
 									}
 								}
 							}
-							catch (Exception arg)
+							catch (Exception lineError)
 							{
-								Log.Info(arg, "Exception caught processing line - See below -", new object[]
+								Log.Info(lineError, "Exception caught processing line - See below -", new object[]
 								{
-									s
+									line
 								});
 							}
 						}
@@ -413,13 +413,13 @@ internal class DataFileLoader : CacheResolverBase
 				}
 			}
 		}
-		catch (IOException value)
+		catch (IOException readError)
 		{
-			Log.Info(value, "The File could not be read:");
+			Log.Info(readError, "The File could not be read:");
 		}
-		catch (UnauthorizedAccessException value2)
+		catch (UnauthorizedAccessException accessError)
 		{
-			Log.Info(value2, "FailOpenFailure List read fail:");
+			Log.Info(accessError, "FailOpenFailure List read fail:");
 		}
 		catch (Exception ex)
 		{
@@ -437,8 +437,8 @@ internal class DataFileLoader : CacheResolverBase
 				using (StreamReader streamReader = new StreamReader(fileStream, Encoding.UTF8, true, 131072))
 				{
 					streamReader.ReadLine();
-					string s = streamReader.ReadLine();
-					int size = LegacyLoader.ParseVersionNumber(s);
+					string line = streamReader.ReadLine();
+					int size = LegacyLoader.ParseVersionNumber(line);
 					if (size >= 3000)
 					{
 						string fullPath = Path.GetFullPath(_filename);
@@ -461,23 +461,23 @@ internal class DataFileLoader : CacheResolverBase
 						{
 							break;
 						}
-						s = streamReader.ReadLine();
-						if (s == null)
+						line = streamReader.ReadLine();
+						if (line == null)
 						{
 							break;
 						}
-						s = s.Replace(".", ",");
-						string[] array = s.Split(new char[]
+						line = line.Replace(".", ",");
+						string[] fields = line.Split(new char[]
 						{
 							';'
 						}, StringSplitOptions.RemoveEmptyEntries);
-						if (array.Length >= 10)
+						if (fields.Length >= 10)
 						{
 							try
 							{
-								double lat = double.Parse(array[0], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
-								double lon = double.Parse(array[1], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
-								string name = array[2];
+								double lat = double.Parse(fields[0], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
+								double lon = double.Parse(fields[1], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
+								string name = fields[2];
 								// This key follows the same name-plus-coordinates scheme as the
 								// record file.
 								string key = name + lat.ToString() + lon.ToString();
@@ -495,11 +495,11 @@ internal class DataFileLoader : CacheResolverBase
 									this.Cache.Nodes.Add(key, node);
 								}
 							}
-							catch (Exception arg)
+							catch (Exception lineError)
 							{
-								Log.Info(arg, "Exception caught processing line - See below -", new object[]
+								Log.Info(lineError, "Exception caught processing line - See below -", new object[]
 								{
-									s
+									line
 								});
 							}
 						}
@@ -507,13 +507,13 @@ internal class DataFileLoader : CacheResolverBase
 				}
 			}
 		}
-		catch (IOException value)
+		catch (IOException readError)
 		{
-			Log.Info(value, "The File could not be read:");
+			Log.Info(readError, "The File could not be read:");
 		}
-		catch (UnauthorizedAccessException value2)
+		catch (UnauthorizedAccessException accessError)
 		{
-			Log.Info(value2, "The File could not be read:");
+			Log.Info(accessError, "The File could not be read:");
 		}
 		catch (Exception ex)
 		{
@@ -531,10 +531,10 @@ internal class DataFileLoader : CacheResolverBase
 				using (StreamReader streamReader = new StreamReader(fileStream, Encoding.UTF8, true, 2621440))
 				{
 					streamReader.ReadLine();
-					string s = streamReader.ReadLine();
-					int size = LegacyLoader.ParseVersionNumber(s);
-					List<Edge> list;
-					List<Edge> list2;
+					string line = streamReader.ReadLine();
+					int size = LegacyLoader.ParseVersionNumber(line);
+					List<Edge> previousLineEdges;
+					List<Edge> addedEdges;
 					if (size >= 20000)
 					{
 						string fullPath = Path.GetFullPath(_filename);
@@ -551,64 +551,64 @@ internal class DataFileLoader : CacheResolverBase
 						return;
 					}
 					streamReader.ReadLine();
-					list = new List<Edge>();
-					list2 = new List<Edge>();
+					previousLineEdges = new List<Edge>();
+					addedEdges = new List<Edge>();
 					while (fileStream.CanRead)
 					{
 						if (_bAbortLoadProcess)
 						{
 							break;
 						}
-						s = streamReader.ReadLine();
-						if (s == null)
+						line = streamReader.ReadLine();
+						if (line == null)
 						{
 							break;
 						}
 						// Unlike the other two files, points are kept here rather than turned into
 						// commas.
-						s = s.Replace("Ï", ".");
-						string[] array = s.Split(new char[]
+						line = line.Replace("Ï", ".");
+						string[] fields = line.Split(new char[]
 						{
 							';'
 						}, StringSplitOptions.RemoveEmptyEntries);
-						if (array.Length >= 16)
+						if (fields.Length >= 16)
 						{
 							try
 							{
-								double lat = double.Parse(array[1], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
-								double lon = double.Parse(array[2], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
-								Node startNode = this.ResolveNode(array[0], lat, lon);
-								double lat2 = double.Parse(array[4], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
-								double lon2 = double.Parse(array[5], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
-								Node endNode = this.ResolveNode(array[3], lat2, lon2);
-								Edge.EdgeKind kind = array[6] == "ON-GROUND" ? Edge.EdgeKind.Horizontal : Edge.EdgeKind.Vertical;
+								double startLat = double.Parse(fields[1], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
+								double startLon = double.Parse(fields[2], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
+								Node startNode = this.ResolveNode(fields[0], startLat, startLon);
+								double endLat = double.Parse(fields[4], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
+								double endLon = double.Parse(fields[5], NumberStyles.Float, AppConfig.Simulation.NumberFormat);
+								Node endNode = this.ResolveNode(fields[3], endLat, endLon);
+								Edge.EdgeKind kind = fields[6] == "ON-GROUND" ? Edge.EdgeKind.Horizontal : Edge.EdgeKind.Vertical;
 								// For example, width 3 gives 30000 and height 5 gives 5000.
-								int width = int.Parse(array[7], NumberStyles.Integer, AppConfig.Simulation.NumberFormat) * 10000;
-								int height = int.Parse(array[8], NumberStyles.Integer, AppConfig.Simulation.NumberFormat) * 1000;
-								// list2 collects only the edges this line actually adds. list
+								int width = int.Parse(fields[7], NumberStyles.Integer, AppConfig.Simulation.NumberFormat) * 10000;
+								int height = int.Parse(fields[8], NumberStyles.Integer, AppConfig.Simulation.NumberFormat) * 1000;
+								// addedEdges collects only the edges this line actually adds. previousLineEdges
 								// keeps those added by the previous line.
-								list2.Clear();
+								addedEdges.Clear();
 								// One edge is made per dash-separated label, so "A-B" yields two
 								// edges.
-								string[] array2 = array[9].Split(new char[]
+								string[] labels = fields[9].Split(new char[]
 								{
 									'-'
 								});
-								for (int i = 0; i < array2.Length; i++)
+								for (int i = 0; i < labels.Length; i++)
 								{
-									string text = array2[i];
-									Edge item = new Edge
+									string label = labels[i];
+									Edge edge = new Edge
 									{
-										Label = text,
+										Label = label,
 										Width = width,
 										Height = height,
 										Kind = kind,
 										Start = startNode,
 										End = endNode
 									};
-									if (list.Count == array2.Length && item.Label == list[i].Label && (object)item.Start == (object)list[i].Start && (object)item.End == (object)list[i].End && item.Kind != list[i].Kind)
+									if (previousLineEdges.Count == labels.Length && edge.Label == previousLineEdges[i].Label && (object)edge.Start == (object)previousLineEdges[i].Start && (object)edge.End == (object)previousLineEdges[i].End && edge.Kind != previousLineEdges[i].Kind)
 									{
-										list[i].Kind = Edge.EdgeKind.Diagonal;
+										previousLineEdges[i].Kind = Edge.EdgeKind.Diagonal;
 									}
 									else
 									{
@@ -616,25 +616,25 @@ internal class DataFileLoader : CacheResolverBase
 										{
 											startNode.Edges = new List<Edge>();
 										}
-										startNode.Edges.Add(item);
+										startNode.Edges.Add(edge);
 										if (endNode.Edges == null)
 										{
 											endNode.Edges = new List<Edge>();
 										}
-										endNode.Edges.Add(item);
+										endNode.Edges.Add(edge);
 										// Generation rises once for each edge attached to nodes.
 										// Merged edges do not count.
 										this.Cache.Generation++;
-										list2.Add(item);
+										addedEdges.Add(edge);
 									}
 								}
-								list = new List<Edge>(list2);
+								previousLineEdges = new List<Edge>(addedEdges);
 							}
-							catch (Exception arg)
+							catch (Exception lineError)
 							{
-								Log.Info(arg, "Exception caught processing line - See below -", new object[]
+								Log.Info(lineError, "Exception caught processing line - See below -", new object[]
 								{
-									s
+									line
 								});
 							}
 						}
@@ -642,13 +642,13 @@ internal class DataFileLoader : CacheResolverBase
 				}
 			}
 		}
-		catch (IOException value)
+		catch (IOException readError)
 		{
-			Log.Info(value, "The File could not be read:");
+			Log.Info(readError, "The File could not be read:");
 		}
-		catch (UnauthorizedAccessException value2)
+		catch (UnauthorizedAccessException accessError)
 		{
-			Log.Info(value2, "The File could not be read:");
+			Log.Info(accessError, "The File could not be read:");
 		}
 		catch (Exception ex)
 		{
