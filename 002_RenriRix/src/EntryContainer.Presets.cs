@@ -22,12 +22,12 @@ internal partial class EntryContainer : ThemedControl
             presetMidButton.State = (ThemedButton.ButtonVisualState)((backend.GetBool(Module1.xf<string>(1712209804u))) ? Module1.xa<int>(2025745891u) : Module1.xa<int>(3702629010u));
             presetMaxButton.State = (ThemedButton.ButtonVisualState)((backend.GetBool(Module1.wr<string>(2319815225u))) ? Module1.wp<int>(2385525470u) : Module1.wr<int>(4136959822u));
             modeCButton.State = (ThemedButton.ButtonVisualState)((backend.GetBool(Module1.wr<string>(3528112208u))) ? Module1.ws<int>(3943356771u) : Module1.wr<int>(4136959822u));
-            int num = backend.GetInt(Module1.xa<string>(3874203647u));
+            int itemCount = backend.GetInt(Module1.xa<string>(3874203647u));
             // Counts above the threshold are shown with a prefix and the number. Any other count
             // shows a fixed text.
-            if (num > Module1.xf<int>(887652438u))
+            if (itemCount > Module1.xf<int>(887652438u))
             {
-                countLabel.Text = Module1.xf<string>(3512596568u) + num;
+                countLabel.Text = Module1.xf<string>(3512596568u) + itemCount;
             }
             else
             {
@@ -154,10 +154,10 @@ internal partial class EntryContainer : ThemedControl
 
     private void LoadSelectedItem()
     {
-        string text = backend.GetString(Module1.xa<string>(3112903411u));
+        string selectedName = backend.GetString(Module1.xa<string>(3112903411u));
         // An empty name is ignored. The list is rebuilt only when the backend names an item not
         // yet in it.
-        if (!string.IsNullOrEmpty(text) && !selectionState.Contains2(text))
+        if (!string.IsNullOrEmpty(selectedName) && !selectionState.Contains2(selectedName))
         {
             RefreshList();
         }
@@ -170,26 +170,26 @@ internal partial class EntryContainer : ThemedControl
         {
             return;
         }
-        string text = backend.GetString(Module1.ws<string>(1285814099u));
-        if (string.IsNullOrEmpty(text))
+        string selectedName = backend.GetString(Module1.ws<string>(1285814099u));
+        if (string.IsNullOrEmpty(selectedName))
         {
             return;
         }
         // The selection follows the backend name only when the list holds it. Otherwise the
         // current choice stays.
-        if (selectionState.Contains2(text))
+        if (selectionState.Contains2(selectedName))
         {
-            selectionState.DataSource = text;
+            selectionState.DataSource = selectedName;
         }
-        double num = backend.GetDouble(Module1.ws<string>(1833882484u));
+        double displayValue = backend.GetDouble(Module1.ws<string>(1833882484u));
         // The backend value is scaled and rounded to a whole number before display.
-        num = Math.Round(num * Module1.wr<double>(1353584543u));
+        displayValue = Math.Round(displayValue * Module1.wr<double>(1353584543u));
         // One specific rounded result is replaced by a fixed value before it is shown.
-        if (num == Module1.xa<double>(4269531721u))
+        if (displayValue == Module1.xa<double>(4269531721u))
         {
-            num = Module1.xf<double>(280123303u);
+            displayValue = Module1.xf<double>(280123303u);
         }
-        resultBox.Text = Formatter.FormatPrimaryUnit(num, Module1.xf<int>(887652438u), Module1.xf<int>(887652438u) != 0);
+        resultBox.Text = Formatter.FormatPrimaryUnit(displayValue, Module1.xf<int>(887652438u), Module1.xf<int>(887652438u) != 0);
     }
 
     private void RefreshList()
@@ -200,18 +200,18 @@ internal partial class EntryContainer : ThemedControl
         {
             return;
         }
-        List<string> list = new List<string>();
-        foreach (KeyValuePair<string, ChartSettings> item in AppContext2.ActiveDatabase.AsB)
+        List<string> names = new List<string>();
+        foreach (KeyValuePair<string, ChartSettings> entry in AppContext2.ActiveDatabase.AsB)
         {
             // With a TelemetryBridge backend, entries without a description are left out.
-            if (!(backend is TelemetryBridge) || !string.IsNullOrEmpty(item.Value.Description))
+            if (!(backend is TelemetryBridge) || !string.IsNullOrEmpty(entry.Value.Description))
             {
-                list.Add(item.Key);
+                names.Add(entry.Key);
             }
         }
         // List<string>.Sort uses the current culture's string comparison.
-        list.Sort();
-        selectionState.AddItems(list.ToArray());
+        names.Sort();
+        selectionState.AddItems(names.ToArray());
         if (selectionState.ItemCount > Module1.wr<int>(4136959822u))
         {
             selectionState.SelectedIndex = Module1.xf<int>(887652438u);
@@ -220,9 +220,9 @@ internal partial class EntryContainer : ThemedControl
 
     private void OnPresetClicked(object sender, EventArgs e)
     {
-        ThemedButton s = (ThemedButton)sender;
+        ThemedButton button = (ThemedButton)sender;
         // The button's Tag must hold an integer string, or int.Parse throws FormatException.
-        presetValueBox.Text = Formatter.FormatArea(int.Parse((string)s.Tag), Module1.wr<int>(4136959822u), Module1.xf<int>(887652438u) != 0);
+        presetValueBox.Text = Formatter.FormatArea(int.Parse((string)button.Tag), Module1.wr<int>(4136959822u), Module1.xf<int>(887652438u) != 0);
         SyncPresetButtons();
         presetEnabledCheckBox.Checked = Module1.wp<int>(3761960705u) != 0;
     }
@@ -230,15 +230,15 @@ internal partial class EntryContainer : ThemedControl
     private void SyncPresetButtons()
     {
         // The cast truncates, so 12.9 compares as 12 against the integer Tags.
-        int num = (int)Formatter.ParseArea(presetValueBox.Text);
-        thumbMediumThree.State = (ThemedButton.ButtonVisualState)((int.Parse((string)thumbMediumThree.Tag) == num) ? Module1.xa<int>(2025745891u) : Module1.xa<int>(3702629010u));
-        thumbMediumTwo.State = (ThemedButton.ButtonVisualState)((int.Parse((string)thumbMediumTwo.Tag) == num) ? Module1.wp<int>(2385525470u) : Module1.xf<int>(887652438u));
-        thumbMediumOne.State = (ThemedButton.ButtonVisualState)((int.Parse((string)thumbMediumOne.Tag) == num) ? Module1.xf<int>(2291145673u) : Module1.wp<int>(3761960705u));
-        thumbLargeTwo.State = (ThemedButton.ButtonVisualState)((int.Parse((string)thumbLargeTwo.Tag) == num) ? Module1.ws<int>(3943356771u) : Module1.wp<int>(3761960705u));
-        thumbSmallTwo.State = (ThemedButton.ButtonVisualState)((int.Parse((string)thumbSmallTwo.Tag) == num) ? Module1.xa<int>(2025745891u) : Module1.ws<int>(458507554u));
-        thumbSmallOne.State = (ThemedButton.ButtonVisualState)((int.Parse((string)thumbSmallOne.Tag) == num) ? Module1.xa<int>(2025745891u) : Module1.xf<int>(887652438u));
-        thumbLargeOne.State = (ThemedButton.ButtonVisualState)((int.Parse((string)thumbLargeOne.Tag) == num) ? Module1.xa<int>(2025745891u) : Module1.ws<int>(458507554u));
-        thumbSmallThree.State = (ThemedButton.ButtonVisualState)((int.Parse((string)thumbSmallThree.Tag) == num) ? Module1.ws<int>(3943356771u) : Module1.ws<int>(458507554u));
+        int presetValue = (int)Formatter.ParseArea(presetValueBox.Text);
+        thumbMediumThree.State = (ThemedButton.ButtonVisualState)((int.Parse((string)thumbMediumThree.Tag) == presetValue) ? Module1.xa<int>(2025745891u) : Module1.xa<int>(3702629010u));
+        thumbMediumTwo.State = (ThemedButton.ButtonVisualState)((int.Parse((string)thumbMediumTwo.Tag) == presetValue) ? Module1.wp<int>(2385525470u) : Module1.xf<int>(887652438u));
+        thumbMediumOne.State = (ThemedButton.ButtonVisualState)((int.Parse((string)thumbMediumOne.Tag) == presetValue) ? Module1.xf<int>(2291145673u) : Module1.wp<int>(3761960705u));
+        thumbLargeTwo.State = (ThemedButton.ButtonVisualState)((int.Parse((string)thumbLargeTwo.Tag) == presetValue) ? Module1.ws<int>(3943356771u) : Module1.wp<int>(3761960705u));
+        thumbSmallTwo.State = (ThemedButton.ButtonVisualState)((int.Parse((string)thumbSmallTwo.Tag) == presetValue) ? Module1.xa<int>(2025745891u) : Module1.ws<int>(458507554u));
+        thumbSmallOne.State = (ThemedButton.ButtonVisualState)((int.Parse((string)thumbSmallOne.Tag) == presetValue) ? Module1.xa<int>(2025745891u) : Module1.xf<int>(887652438u));
+        thumbLargeOne.State = (ThemedButton.ButtonVisualState)((int.Parse((string)thumbLargeOne.Tag) == presetValue) ? Module1.xa<int>(2025745891u) : Module1.ws<int>(458507554u));
+        thumbSmallThree.State = (ThemedButton.ButtonVisualState)((int.Parse((string)thumbSmallThree.Tag) == presetValue) ? Module1.ws<int>(3943356771u) : Module1.ws<int>(458507554u));
     }
 
     private void OnOverrideChanged(object sender, EventArgs e)
@@ -273,78 +273,78 @@ internal partial class EntryContainer : ThemedControl
         WindowButtonPainter.HideControl(gateFlagC);
         WindowButtonPainter.HideControl(gateFlagA);
         WindowButtonPainter.HideControl(gateFlagB);
-        double num = Formatter.ParseArea(presetValueBox.Text);
-        double ei = backend.GetDouble(Module1.wp<string>(35123379u));
+        double bearingOffset = Formatter.ParseArea(presetValueBox.Text);
+        double currentHeading = backend.GetDouble(Module1.wp<string>(35123379u));
         // The target bearing is the current heading plus the chosen offset, normalized.
-        double num2 = SphericalGeoMath.AddNormalizedAngle(ei, num);
-        double p = Formatter.ParseOffsetUnit(angleInputBox.Text);
-        double aU = backend.GetDouble(Module1.ws<string>(872226410u));
-        double bc = backend.GetDouble(Module1.ws<string>(3226965523u));
+        double targetBearing = SphericalGeoMath.AddNormalizedAngle(currentHeading, bearingOffset);
+        double distance = Formatter.ParseOffsetUnit(angleInputBox.Text);
+        double currentLatitude = backend.GetDouble(Module1.ws<string>(872226410u));
+        double currentLongitude = backend.GetDouble(Module1.ws<string>(3226965523u));
         double d = backend.GetDouble(Module1.wp<string>(1239502667u));
         double alt = backend.GetDouble(Module1.wr<string>(1720061271u));
-        // The new point lies at distance p along bearing num2 from (aU, bc).
-        SphericalGeoMath.GeoPoint obj = SphericalGeoMath.DestinationPoint(aU, bc, num2, p, (SphericalGeoMath.DistanceUnit)Module1.wp<int>(1931967580u));
-        ChartSettings y5A = null;
-        // y5A stays null when no chart is selected or the name is not in the catalog, and Record
+        // The new point lies at the given distance along bearing targetBearing from (currentLatitude, currentLongitude).
+        SphericalGeoMath.GeoPoint targetPoint = SphericalGeoMath.DestinationPoint(currentLatitude, currentLongitude, targetBearing, distance, (SphericalGeoMath.DistanceUnit)Module1.wp<int>(1931967580u));
+        ChartSettings chart = null;
+        // chart stays null when no chart is selected or the name is not in the catalog, and Record
         // then receives null.
-        string text = (string)selectionState.DataSource;
-        if (!string.IsNullOrEmpty(text) && AppContext2.ActiveDatabase.AsB.ContainsKey(text))
+        string chartName = (string)selectionState.DataSource;
+        if (!string.IsNullOrEmpty(chartName) && AppContext2.ActiveDatabase.AsB.ContainsKey(chartName))
         {
-            y5A = AppContext2.ActiveDatabase.AsB[text];
+            chart = AppContext2.ActiveDatabase.AsB[chartName];
         }
         // The altitude is the current value plus the entered offset, rounded to a whole number.
         // For example, 1200.4 + 300 gives 1500.
         int altitude = (int)Math.Round(alt + Formatter.ParseRatioBase(durationInputBox.Text));
         double windSpeed = Formatter.ParsePrimaryUnit(resultBox.Text);
         double windAngle = Formatter.ParseWithStyles(speedInputBox.Text);
-        double num3 = Module1.xa<double>(4269531721u);
-        bool flag = Module1.xf<int>(2291145673u) != 0;
+        double placementHeading = Module1.xa<double>(4269531721u);
+        bool canRecord = Module1.xf<int>(2291145673u) != 0;
         // The two special offset values skip the intersection test and use the branches below.
-        if (num != Module1.ws<double>(363988649u) && num != Module1.ws<double>(225108669u))
+        if (bearingOffset != Module1.ws<double>(363988649u) && bearingOffset != Module1.ws<double>(225108669u))
         {
-            CircleIntersection jv2 = new CircleIntersection
+            CircleIntersection intersection = new CircleIntersection
             {
-                EndPoint = new Vector2(aU, bc)
+                EndPoint = new Vector2(currentLatitude, currentLongitude)
             };
             // Math.Cos and Math.Sin take radians, so the heading is converted first.
-            double num4 = GeoMath.ToRadians(ei);
-            jv2.ControlPoint = new Vector2(d * Math.Cos(num4), d * Math.Sin(num4));
-            jv2.StartPoint = new Vector2(obj.Latitude, obj.Longitude);
-            jv2.Radius = windSpeed;
-            if (jv2.HasHit)
+            double headingRadians = GeoMath.ToRadians(currentHeading);
+            intersection.ControlPoint = new Vector2(d * Math.Cos(headingRadians), d * Math.Sin(headingRadians));
+            intersection.StartPoint = new Vector2(targetPoint.Latitude, targetPoint.Longitude);
+            intersection.Radius = windSpeed;
+            if (intersection.HasHit)
             {
                 // Math.Atan2 returns radians in [-π, π], so the result lies in [-180, 180] degrees
                 // after conversion.
-                num3 = GeoMath.ToDegrees(Math.Atan2(jv2.SecondIntersection.Y, jv2.SecondIntersection.X));
+                placementHeading = GeoMath.ToDegrees(Math.Atan2(intersection.SecondIntersection.Y, intersection.SecondIntersection.X));
                 // Angles below this bound are shifted by a fixed angle and normalized.
-                if (num3 < Module1.wp<double>(4109045452u))
+                if (placementHeading < Module1.wp<double>(4109045452u))
                 {
-                    num3 = SphericalGeoMath.AddNormalizedAngle(num3, Module1.wp<double>(446958967u));
+                    placementHeading = SphericalGeoMath.AddNormalizedAngle(placementHeading, Module1.wp<double>(446958967u));
                 }
             }
             else
             {
-                // When there is no intersection, flag is set to a fixed value, and the branch
+                // When there is no intersection, canRecord is set to a fixed value, and the branch
                 // below then chooses between recording and the error labels.
-                flag = Module1.wp<int>(3761960705u) != 0;
+                canRecord = Module1.wp<int>(3761960705u) != 0;
             }
         }
-        else if (num == Module1.wr<double>(1299026729u))
+        else if (bearingOffset == Module1.wr<double>(1299026729u))
         {
-            num3 = SphericalGeoMath.AddNormalizedAngle(ei, Module1.ws<double>(225108669u));
+            placementHeading = SphericalGeoMath.AddNormalizedAngle(currentHeading, Module1.ws<double>(225108669u));
         }
         else if (windSpeed > d)
         {
-            num3 = ei;
+            placementHeading = currentHeading;
         }
         else
         {
-            flag = Module1.ws<int>(458507554u) != 0;
+            canRecord = Module1.ws<int>(458507554u) != 0;
         }
-        // flag chooses between recording the placement and revealing the two error labels.
-        if (flag)
+        // canRecord chooses between recording the placement and revealing the two error labels.
+        if (canRecord)
         {
-            backend.Record(text, y5A, obj.Latitude, obj.Longitude, altitude, num3, windSpeed, windAngle);
+            backend.Record(chartName, chart, targetPoint.Latitude, targetPoint.Longitude, altitude, placementHeading, windSpeed, windAngle);
             gateFlagC.State = (ThemedLabel.LabelVisualState)Module1.xf<int>(2291145673u);
             WindowButtonPainter.RevealControl(gateFlagC);
             controlHelper.SetItemState(launchButton, Module1.xa<int>(3702629010u) != 0);
@@ -379,18 +379,18 @@ internal partial class EntryContainer : ThemedControl
         {
             return;
         }
-        List<string> list = new List<string>();
-        foreach (KeyValuePair<string, ChartSettings> item in AppContext2.ActiveDatabase.AsB)
+        List<string> names = new List<string>();
+        foreach (KeyValuePair<string, ChartSettings> entry in AppContext2.ActiveDatabase.AsB)
         {
             // Keys already in vAA are excluded, on top of the same description filter that
             // RefreshList applies.
-            if (!AppContext2.AppHub.mMd.aab.vAA.Contains(item.Key) && (!(backend is TelemetryBridge) || !string.IsNullOrEmpty(item.Value.Description)))
+            if (!AppContext2.AppHub.mMd.aab.vAA.Contains(entry.Key) && (!(backend is TelemetryBridge) || !string.IsNullOrEmpty(entry.Value.Description)))
             {
-                list.Add(item.Key);
+                names.Add(entry.Key);
             }
         }
-        list.Sort();
-        secondarySelection.AddItems(list.ToArray());
+        names.Sort();
+        secondarySelection.AddItems(names.ToArray());
         if (!string.IsNullOrEmpty(previousSelectedItem) && secondarySelection.Contains2(previousSelectedItem))
         {
             secondarySelection.DataSource = previousSelectedItem;
@@ -404,20 +404,20 @@ internal partial class EntryContainer : ThemedControl
     private void UpdatePreviewState(object sender, EventArgs e)
     {
         Bitmap bitmap = null;
-        bool flag = Module1.ws<int>(458507554u) != 0;
+        bool hasThumbnail = Module1.ws<int>(458507554u) != 0;
         if (secondarySelection.SelectedIndex > Module1.wp<int>(955080867u))
         {
             string key = (string)secondarySelection.DataSource;
-            ChartSettings y5A = AppContext2.ActiveDatabase.AsB[key];
-            if (y5A.Thumbnail != null)
+            ChartSettings chart = AppContext2.ActiveDatabase.AsB[key];
+            if (chart.Thumbnail != null)
             {
                 // The toggle shows a new Bitmap built from the thumbnail, not the thumbnail object
                 // itself.
-                bitmap = new Bitmap(y5A.Thumbnail);
-                flag = Module1.xf<int>(2291145673u) != 0;
+                bitmap = new Bitmap(chart.Thumbnail);
+                hasThumbnail = Module1.xf<int>(2291145673u) != 0;
             }
         }
-        if (flag)
+        if (hasThumbnail)
         {
             previewToggle.Enabled = Module1.xf<int>(2291145673u) != 0;
         }
@@ -428,15 +428,15 @@ internal partial class EntryContainer : ThemedControl
             previewToggle.Enabled = Module1.ws<int>(458507554u) != 0;
         }
         previewToggle.Image = bitmap;
-        previewToggle.TintImage = (flag ? 1 : 0) == Module1.wr<int>(4136959822u);
+        previewToggle.TintImage = (hasThumbnail ? 1 : 0) == Module1.wr<int>(4136959822u);
         removeButton.Enabled = secondarySelection.SelectedIndex > Module1.ws<int>(2179059372u);
     }
 
     private void OnRemoveClicked(object sender, EventArgs e)
     {
-        string text = (string)secondarySelection.DataSource;
-        ChartSettings i2 = AppContext2.ActiveDatabase.AsB[text];
-        backend.Attach(text, i2);
+        string chartName = (string)secondarySelection.DataSource;
+        ChartSettings chart = AppContext2.ActiveDatabase.AsB[chartName];
+        backend.Attach(chartName, chart);
         controlHelper.SetItemState(removeButton, Module1.xf<int>(887652438u) != 0);
     }
 
@@ -444,49 +444,49 @@ internal partial class EntryContainer : ThemedControl
     {
         try
         {
-            List<EntryItem> list = new List<EntryItem>();
+            List<EntryItem> staleItems = new List<EntryItem>();
             // Matches are gathered first and removed in a second pass, because removing from a
             // List inside its own foreach throws InvalidOperationException.
             lock (items)
             {
-                foreach (EntryItem item in items)
+                foreach (EntryItem entry in items)
                 {
                     // Only entries whose Status is below this bound are replaced here.
                     // ReloadFromCatalog removes only those equal to the same bound, so each reload
                     // leaves the other's entries in place.
-                    if ((int)item.Status < Module1.wr<int>(1836624256u))
+                    if ((int)entry.Status < Module1.wr<int>(1836624256u))
                     {
-                        list.Add(item);
+                        staleItems.Add(entry);
                     }
                 }
-                foreach (EntryItem item2 in list)
+                foreach (EntryItem staleItem in staleItems)
                 {
-                    items.Remove(item2);
+                    items.Remove(staleItem);
                 }
             }
-            foreach (KeyValuePair<string, List<ScenarioEntry>> item3 in modeState.GroupedItems)
+            foreach (KeyValuePair<string, List<ScenarioEntry>> group in modeState.GroupedItems)
             {
-                string key = item3.Key;
-                foreach (ScenarioEntry item4 in item3.Value)
+                string key = group.Key;
+                foreach (ScenarioEntry scenario in group.Value)
                 {
-                    EntryItem y0A = new EntryItem
+                    EntryItem newItem = new EntryItem
                     {
                         Key = key,
-                        Value = item4.Name,
-                        Description = item4.Title,
-                        Category = item4.Visibility,
-                        Status = item4.Category,
-                        Title = item4.Tag,
-                        Priority = item4.Status,
-                        Owner = item4.Remarks,
-                        Source = item4.Path,
-                        Path = item4.Owner
+                        Value = scenario.Name,
+                        Description = scenario.Title,
+                        Category = scenario.Visibility,
+                        Status = scenario.Category,
+                        Title = scenario.Tag,
+                        Priority = scenario.Status,
+                        Owner = scenario.Remarks,
+                        Source = scenario.Path,
+                        Path = scenario.Owner
                     };
                     // The lock is taken once per add, so a reader on another thread may see the
                     // list partly refilled.
                     lock (items)
                     {
-                        items.Add(y0A);
+                        items.Add(newItem);
                     }
                 }
             }
@@ -516,36 +516,36 @@ internal partial class EntryContainer : ThemedControl
             {
                 return;
             }
-            List<EntryItem> list = new List<EntryItem>();
+            List<EntryItem> staleItems = new List<EntryItem>();
             lock (items)
             {
-                foreach (EntryItem item in items)
+                foreach (EntryItem entry in items)
                 {
-                    if ((int)item.Status == Module1.wr<int>(1836624256u))
+                    if ((int)entry.Status == Module1.wr<int>(1836624256u))
                     {
-                        list.Add(item);
+                        staleItems.Add(entry);
                     }
                 }
-                foreach (EntryItem item2 in list)
+                foreach (EntryItem staleItem in staleItems)
                 {
-                    items.Remove(item2);
+                    items.Remove(staleItem);
                 }
             }
-            foreach (TelemetryClient.SensorEntry value in boolStore.Sensors.Values)
+            foreach (TelemetryClient.SensorEntry sensor in boolStore.Sensors.Values)
             {
-                EntryItem item3 = new EntryItem
+                EntryItem newItem = new EntryItem
                 {
-                    Value = value.Value,
-                    Key = value.Category,
-                    Description = value.Status,
-                    Category = (ScenarioEntry.EntryVisibility)(value.IsOnline ? Module1.xf<int>(2291145673u) : Module1.xf<int>(887652438u)),
+                    Value = sensor.Value,
+                    Key = sensor.Category,
+                    Description = sensor.Status,
+                    Category = (ScenarioEntry.EntryVisibility)(sensor.IsOnline ? Module1.xf<int>(2291145673u) : Module1.xf<int>(887652438u)),
                     Status = (ScenarioEntry.EntryCategory)Module1.wp<int>(646243923u),
-                    Title = value.Name,
-                    Enabled = value.IsHidden
+                    Title = sensor.Name,
+                    Enabled = sensor.IsHidden
                 };
                 lock (items)
                 {
-                    items.Add(item3);
+                    items.Add(newItem);
                 }
             }
             RebuildButtons(currentFilter);
@@ -560,21 +560,21 @@ internal partial class EntryContainer : ThemedControl
     {
         try
         {
-            List<string> list = new List<string>();
+            List<string> keys = new List<string>();
             lock (items)
             {
                 // Keys are collected without duplicates, giving one button per distinct Key.
-                foreach (EntryItem item in items)
+                foreach (EntryItem entry in items)
                 {
-                    if (!list.Contains(item.Key))
+                    if (!keys.Contains(entry.Key))
                     {
-                        list.Add(item.Key);
+                        keys.Add(entry.Key);
                     }
                 }
             }
             // A selection that no longer names a key is dropped. The first item button built below
             // then becomes the selected one.
-            if (!list.Contains(selected))
+            if (!keys.Contains(selected))
             {
                 selected = null;
             }
@@ -587,7 +587,7 @@ internal partial class EntryContainer : ThemedControl
             {
                 oldButton.Dispose();
             }
-            if (list.Count == 0)
+            if (keys.Count == 0)
             {
                 if ((int)pageNavigator.State == Module1.wr<int>(3293658459u))
                 {
@@ -596,42 +596,42 @@ internal partial class EntryContainer : ThemedControl
                 WindowButtonPainter.HideControl(pageNavigator);
                 return;
             }
-            list.Sort();
+            keys.Sort();
             // The button height is the panel height less a margin, shared among the items plus a
             // fixed number of extra rows, less the gap between buttons, and capped at a maximum.
-            int num = Math.Min((buttonPanel.Height - Module1.xa<int>(4245706707u)) / (list.Count + Module1.ws<int>(420699992u)) - Module1.wp<int>(4124807017u), Module1.wr<int>(1602405397u));
+            int buttonHeight = Math.Min((buttonPanel.Height - Module1.xa<int>(4245706707u)) / (keys.Count + Module1.ws<int>(420699992u)) - Module1.wp<int>(4124807017u), Module1.wr<int>(1602405397u));
             // When that height falls below the minimum, the list is paged. The height is then
             // recomputed for one page of buttons.
-            if (num < Module1.wr<int>(342387365u))
+            if (buttonHeight < Module1.wr<int>(342387365u))
             {
                 // pagesPerView is the number of item buttons placed per page. The loop below
                 // breaks once that many are placed.
-                pagesPerView = (int)Math.Ceiling(list.Count / Module1.wp<double>(937667717u));
-                num = Math.Min((buttonPanel.Height - Module1.wp<int>(1750544424u)) / (pagesPerView + Module1.ws<int>(2398735737u)) - Module1.ws<int>(835210922u), Module1.xf<int>(2663557223u));
+                pagesPerView = (int)Math.Ceiling(keys.Count / Module1.wp<double>(937667717u));
+                buttonHeight = Math.Min((buttonPanel.Height - Module1.wp<int>(1750544424u)) / (pagesPerView + Module1.ws<int>(2398735737u)) - Module1.ws<int>(835210922u), Module1.xf<int>(2663557223u));
             }
             else
             {
                 // Everything fits on one page, so the offset returns to the start and all items
                 // show at once.
-                pagesPerView = list.Count;
+                pagesPerView = keys.Count;
                 pageOffset = Module1.wr<int>(4136959822u);
             }
             Font font;
             // The font size steps down as the button height falls through these thresholds,
             // checked from largest to smallest.
-            if (num >= Module1.wp<int>(1084040248u))
+            if (buttonHeight >= Module1.wp<int>(1084040248u))
             {
                 font = FontFactory.GetCachedFont(Module1.ws<float>(670565901u), (FontStyle)Module1.ws<int>(458507554u));
             }
-            else if (num >= Module1.ws<int>(2297663319u))
+            else if (buttonHeight >= Module1.ws<int>(2297663319u))
             {
                 font = FontFactory.GetCachedFont(Module1.xf<float>(3112116457u), (FontStyle)Module1.ws<int>(458507554u));
             }
-            else if (num >= Module1.xa<int>(1500480452u))
+            else if (buttonHeight >= Module1.xa<int>(1500480452u))
             {
                 font = FontFactory.GetCachedFont(Module1.xf<float>(1084991126u), (FontStyle)Module1.wp<int>(3761960705u));
             }
-            else if (num >= Module1.xf<int>(3184933393u))
+            else if (buttonHeight >= Module1.xf<int>(3184933393u))
             {
                 font = FontFactory.GetCachedFont(Module1.ws<float>(3919271729u), (FontStyle)Module1.wp<int>(3761960705u));
             }
@@ -639,70 +639,70 @@ internal partial class EntryContainer : ThemedControl
             {
                 font = FontFactory.GetCachedFont(Module1.ws<float>(1545321088u), (FontStyle)Module1.wr<int>(4136959822u));
             }
-            int num2 = Module1.wp<int>(4124807017u);
+            int buttonY = Module1.wp<int>(4124807017u);
             // The previous-page button is drawn above the items and pushes their y positions down.
             if (pageOffset > Module1.xf<int>(887652438u))
             {
-                ThemedButton s = new ThemedButton
+                ThemedButton prevPageButton = new ThemedButton
                 {
                     Text = Module1.ws<string>(867186413u),
                     Font = font,
                     UseMnemonic = (Module1.ws<int>(458507554u) != 0),
-                    Location = new Point((int)Module1.wp<int>(4124807017u), num2),
-                    Size = new Size((int)Module1.ws<int>(319627574u), num),
+                    Location = new Point((int)Module1.wp<int>(4124807017u), buttonY),
+                    Size = new Size((int)Module1.ws<int>(319627574u), buttonHeight),
                     Margin = new Padding((int)Module1.ws<int>(1607521439u))
                 };
-                s.Click += OnPrevPageClicked;
-                buttonPanel.Controls.Add(s);
-                num2 += num + (int)Module1.xf<int>(2094934617u);
+                prevPageButton.Click += OnPrevPageClicked;
+                buttonPanel.Controls.Add(prevPageButton);
+                buttonY += buttonHeight + (int)Module1.xf<int>(2094934617u);
             }
-            bool flag = Module1.xa<int>(2025745891u) != 0;
-            int num3 = Module1.xf<int>(887652438u);
-            for (int i = pageOffset; i < list.Count; i += (int)Module1.xf<int>(2291145673u))
+            bool selectFirst = Module1.xa<int>(2025745891u) != 0;
+            int placedCount = Module1.xf<int>(887652438u);
+            for (int i = pageOffset; i < keys.Count; i += (int)Module1.xf<int>(2291145673u))
             {
-                string text = list[i];
-                ThemedButton s2 = new ThemedButton
+                string key = keys[i];
+                ThemedButton itemButton = new ThemedButton
                 {
-                    Text = text,
-                    Tag = text,
+                    Text = key,
+                    Tag = key,
                     Font = font,
                     UseMnemonic = (Module1.ws<int>(458507554u) != 0),
-                    Location = new Point((int)Module1.wp<int>(4124807017u), num2),
-                    Size = new Size((int)Module1.ws<int>(319627574u), num),
+                    Location = new Point((int)Module1.wp<int>(4124807017u), buttonY),
+                    Size = new Size((int)Module1.ws<int>(319627574u), buttonHeight),
                     Margin = new Padding((int)Module1.ws<int>(1607521439u))
                 };
-                s2.Click += OnItemButtonClicked;
-                buttonPanel.Controls.Add(s2);
-                // With no selection, flag lets only the first button created be selected. It is
+                itemButton.Click += OnItemButtonClicked;
+                buttonPanel.Controls.Add(itemButton);
+                // With no selection, selectFirst lets only the first button created be selected. It is
                 // cleared as soon as that happens.
-                if (text == selected || (string.IsNullOrEmpty(selected) & flag))
+                if (key == selected || (string.IsNullOrEmpty(selected) & selectFirst))
                 {
-                    flag = (Module1.ws<int>(458507554u) != 0);
-                    SelectButton(s2);
+                    selectFirst = (Module1.ws<int>(458507554u) != 0);
+                    SelectButton(itemButton);
                 }
-                // num2 is the running y position of the next button.
-                num2 += num + (int)Module1.ws<int>(835210922u);
-                num3 += (int)Module1.xf<int>(2291145673u);
-                if (num3 == pagesPerView)
+                // buttonY is the running y position of the next button.
+                buttonY += buttonHeight + (int)Module1.ws<int>(835210922u);
+                placedCount += (int)Module1.xf<int>(2291145673u);
+                if (placedCount == pagesPerView)
                 {
                     break;
                 }
             }
-            num2 += Module1.xf<int>(1570778478u);
-            if (pageOffset == 0 && pagesPerView != list.Count)
+            buttonY += Module1.xf<int>(1570778478u);
+            if (pageOffset == 0 && pagesPerView != keys.Count)
             {
-                ThemedButton s3 = new ThemedButton
+                ThemedButton nextPageButton = new ThemedButton
                 {
                     Text = Module1.ws<string>(3617532675u),
                     Font = font,
                     UseMnemonic = (Module1.xf<int>(887652438u) != 0),
-                    Location = new Point((int)Module1.ws<int>(835210922u), num2),
-                    Size = new Size((int)Module1.ws<int>(319627574u), num),
+                    Location = new Point((int)Module1.ws<int>(835210922u), buttonY),
+                    Size = new Size((int)Module1.ws<int>(319627574u), buttonHeight),
                     Margin = new Padding((int)Module1.xf<int>(2534603165u))
                 };
-                s3.Click += OnNextPageClicked;
-                buttonPanel.Controls.Add(s3);
-                num2 += num + (int)Module1.xa<int>(4245706707u);
+                nextPageButton.Click += OnNextPageClicked;
+                buttonPanel.Controls.Add(nextPageButton);
+                buttonY += buttonHeight + (int)Module1.xa<int>(4245706707u);
             }
             WindowButtonPainter.RevealControl(pageNavigator);
         }
@@ -714,19 +714,19 @@ internal partial class EntryContainer : ThemedControl
 
     private void OnPrevPageClicked(object sender, EventArgs e)
     {
-        ThemedButton obj = (ThemedButton)sender;
+        ThemedButton button = (ThemedButton)sender;
         // Clamped so that stepping back never goes below the lower bound.
         pageOffset = Math.Max(pageOffset - pagesPerView, Module1.wr<int>(4136959822u));
         RebuildButtons(currentFilter);
-        controlHelper.SetItemState(obj, Module1.ws<int>(458507554u) != 0);
+        controlHelper.SetItemState(button, Module1.ws<int>(458507554u) != 0);
     }
 
     private void OnNextPageClicked(object sender, EventArgs e)
     {
-        ThemedButton obj = (ThemedButton)sender;
+        ThemedButton button = (ThemedButton)sender;
         pageOffset += pagesPerView;
         RebuildButtons(currentFilter);
-        controlHelper.SetItemState(obj, Module1.ws<int>(458507554u) != 0);
+        controlHelper.SetItemState(button, Module1.ws<int>(458507554u) != 0);
     }
 
     private void OnItemButtonClicked(object sender, EventArgs e)
@@ -737,7 +737,7 @@ internal partial class EntryContainer : ThemedControl
 
     private void SelectButton(ThemedButton button)
     {
-        string text = (string)button.Tag;
+        string key = (string)button.Tag;
         // Every control in buttonPanel must be a ThemedButton. Any other control makes this cast
         // throw InvalidCastException.
         foreach (ThemedButton control in buttonPanel.Controls)
@@ -745,7 +745,7 @@ internal partial class EntryContainer : ThemedControl
             control.State = (ThemedButton.ButtonVisualState)Module1.xf<int>(887652438u);
         }
         pageOffset2 = Module1.xf<int>(887652438u);
-        UpdatePerPage(text);
+        UpdatePerPage(key);
         // All buttons were reset above, so this one ends as the only button in the selected state.
         button.State = (ThemedButton.ButtonVisualState)Module1.xf<int>(2291145673u);
     }
