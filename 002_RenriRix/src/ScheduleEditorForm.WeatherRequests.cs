@@ -4,35 +4,35 @@ using System.Windows.Forms;
 
 internal partial class ScheduleEditorForm : ThemedControl
 {
-  private void ExportClicked(object b, EventArgs i)
+  private void ExportClicked(object sender, EventArgs e)
   {
     this.connection.Probe();
-    this.ChangeTracker.SetItemState((ThemedButton)b, false);
+    this.ChangeTracker.SetItemState((ThemedButton)sender, false);
   }
 
-  private void SendReport(object b, EventArgs i)
+  private void SendReport(object sender, EventArgs e)
   {
-    bool flag = this.connection.GetBool("b8TwZYnDWbOu5zbargC5ahDHDRacl7gg-q3dIPa3_RBM");
+    bool currentValue = this.connection.GetBool("b8TwZYnDWbOu5zbargC5ahDHDRacl7gg-q3dIPa3_RBM");
     // This toggles the flag by sending the negation of the value just read.
-    this.connection.Send("cwAfIfk3oQByNU-BTYcnL-YFpn8_ljcMtuRrnFCqBHv4", (object) !flag, false);
+    this.connection.Send("cwAfIfk3oQByNU-BTYcnL-YFpn8_ljcMtuRrnFCqBHv4", (object) !currentValue, false);
   }
 
   /// <summary>
   /// Callers may raise this off the UI thread. BeginInvoke re-queues it on the UI thread and
   /// returns at once, so the control updates happen later and not before this call returns.
   /// </summary>
-  private void ApplyMode(RenriRix.MetarController.WeatherMode b)
+  private void ApplyMode(RenriRix.MetarController.WeatherMode mode)
   {
     if (this.InvokeRequired)
     {
       this.BeginInvoke((Delegate) new RenriRix.MetarController.WeatherModeHandler(this.ApplyMode), new object[1]
       {
-        (object) b
+        (object) mode
       });
     }
     else
     {
-      switch (b)
+      switch (mode)
       {
         // Day and Week share one selection, and both set IsEngaged. Custom and None leave that
         // flag untouched.
@@ -49,16 +49,16 @@ internal partial class ScheduleEditorForm : ThemedControl
           break;
         default:
           // Unknown values change no selection, but the status label below is still updated.
-          Log.Debug<RenriRix.MetarController.WeatherMode>("vFgKOyVsdbhxrWHBIRfLC2x7ZyfigoBxX6uu_jgIaeDg", b);
+          Log.Debug<RenriRix.MetarController.WeatherMode>("vFgKOyVsdbhxrWHBIRfLC2x7ZyfigoBxX6uu_jgIaeDg", mode);
           break;
       }
-      this.statusLabel2.Text = EnumLabels.StatusLabel(b);
+      this.statusLabel2.Text = EnumLabels.StatusLabel(mode);
     }
   }
 
-  private void CustomTimeToggled(object b, EventArgs i) => this.timeGroup.Enabled = this.customModeOption.Checked;
+  private void CustomTimeToggled(object sender, EventArgs e) => this.timeGroup.Enabled = this.customModeOption.Checked;
 
-  private void StartDateChanged(object b, EventArgs i)
+  private void StartDateChanged(object sender, EventArgs e)
   {
     DateTime time = Formatter.ParseDate(this.rangeStartBox.Text, false);
     // The button stays pressed while the dialog is open. The close handler restores it whether or
@@ -69,17 +69,17 @@ internal partial class ScheduleEditorForm : ThemedControl
     this.dialogService.AttachDialog((Control) this, (DialogBase) stateObject, new DialogBase.ClosedHandler(this.OnStartDateResolved));
   }
 
-  private void OnStartDateResolved(DialogBase b)
+  private void OnStartDateResolved(DialogBase dialog)
   {
     this.startDateState.State = ThemedButton.ButtonVisualState.Normal;
-    CalendarDialog calendarDialog = (CalendarDialog) b;
+    CalendarDialog calendarDialog = (CalendarDialog) dialog;
     // Cancelling leaves the text box unchanged.
     if (calendarDialog.DialogResult == DialogResult.Cancel)
       return;
     this.rangeStartBox.Text = Formatter.FormatDate(calendarDialog.SelectedDate, false);
   }
 
-  private void EndDateChanged(object b, EventArgs i)
+  private void EndDateChanged(object sender, EventArgs e)
   {
     DateTime time = Formatter.ParseDateTime(this.endDateBox.Text, false);
     this.endDateState.State = ThemedButton.ButtonVisualState.Pressed;
@@ -88,38 +88,38 @@ internal partial class ScheduleEditorForm : ThemedControl
     this.dialogService.AttachDialog((Control) this, (DialogBase) stateObject, new DialogBase.ClosedHandler(this.OnEndDateResolved));
   }
 
-  private void OnEndDateResolved(DialogBase b)
+  private void OnEndDateResolved(DialogBase dialog)
   {
     this.endDateState.State = ThemedButton.ButtonVisualState.Normal;
-    TimePickerDialog timePickerDialog = (TimePickerDialog) b;
+    TimePickerDialog timePickerDialog = (TimePickerDialog) dialog;
     if (timePickerDialog.DialogResult == DialogResult.Cancel)
       return;
     this.endDateBox.Text = Formatter.FormatDateTime(timePickerDialog.CurrentTime, false);
   }
 
-  private void ApplySchedule(object b, EventArgs i)
+  private void ApplySchedule(object sender, EventArgs e)
   {
-    RenriRix.MetarController.WeatherMode b1;
-    DateTime? nullable;
+    RenriRix.MetarController.WeatherMode mode;
+    DateTime? requestTime;
     if (this.dayModeOption.Checked)
     {
-      b1 = RenriRix.MetarController.WeatherMode.Live;
-      nullable = new DateTime?();
+      mode = RenriRix.MetarController.WeatherMode.Live;
+      requestTime = new DateTime?();
     }
     else if (this.weekModeOption.Checked)
     {
-      b1 = RenriRix.MetarController.WeatherMode.Fallback;
-      nullable = new DateTime?();
+      mode = RenriRix.MetarController.WeatherMode.Fallback;
+      requestTime = new DateTime?();
     }
     else if (this.customModeOption.Checked)
     {
       // Only Custom carries a time. It takes the date from startDateBox and only the hour and
       // minute from endDateInput, so seconds are dropped. A date with a picked time of 14:30
       // yields that date at 14:30.
-      b1 = RenriRix.MetarController.WeatherMode.Dated;
+      mode = RenriRix.MetarController.WeatherMode.Dated;
       DateTime date = Formatter.ParseDate(this.startDateBox.Text, false);
       DateTime time = Formatter.ParseDateTime(this.endDateInput.Text, false);
-      nullable = new DateTime?(date.AddHours((double) time.Hour).AddMinutes((double) time.Minute));
+      requestTime = new DateTime?(date.AddHours((double) time.Hour).AddMinutes((double) time.Minute));
     }
     else
     {
@@ -127,14 +127,14 @@ internal partial class ScheduleEditorForm : ThemedControl
       // applying a mode.
       if (!this.noneModeOption.Checked)
         throw new InvalidOperationException();
-      b1 = RenriRix.MetarController.WeatherMode.Unavailable;
-      nullable = new DateTime?();
+      mode = RenriRix.MetarController.WeatherMode.Unavailable;
+      requestTime = new DateTime?();
     }
-    this.alarmNotifier.RequestAirportWeather(b1, nullable);
+    this.alarmNotifier.RequestAirportWeather(mode, requestTime);
     this.ChangeTracker.SetItemState(this.saveButton4, false);
   }
 
-  private void RefreshList(RenriRix.MetarController.MetarRequest b = null)
+  private void RefreshList(RenriRix.MetarController.MetarRequest selected = null)
   {
     // Records is sorted and copied under a lock on the list itself, so anything else that locks
     // the same list cannot change it during the enumeration.
@@ -142,15 +142,15 @@ internal partial class ScheduleEditorForm : ThemedControl
     {
       this.alarmNotifier.Requests.Sort();
       this.listState.ClearItems();
-      foreach (RenriRix.MetarController.MetarRequest x in this.alarmNotifier.Requests)
-        this.listState.AddItem(x);
+      foreach (RenriRix.MetarController.MetarRequest request in this.alarmNotifier.Requests)
+        this.listState.AddItem(request);
     }
     // With no record given, the current selection is reloaded. Otherwise the given record becomes
     // the list's current item.
-    if (b == null)
+    if (selected == null)
       this.LoadSelectedDetails();
     else
-      this.listState.DataSource = (object) b;
+      this.listState.DataSource = (object) selected;
   }
 
   private void LoadSelectedDetails()
@@ -171,8 +171,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         if (this.listState.ItemCount > 0)
         {
           FilteredTextBox nameBox = this.nameBox;
-          string text = nameBox.Text + this.listState.ItemCount.ToString();
-          nameBox.Text = text;
+          nameBox.Text = nameBox.Text + this.listState.ItemCount.ToString();
         }
         this.kindSelector2.SelectedIndex = 0;
         this.offsetSelector.SelectedIndex = 0;
@@ -188,9 +187,9 @@ internal partial class ScheduleEditorForm : ThemedControl
       }
       else
       {
-        RenriRix.MetarController.MetarRequest qL = (RenriRix.MetarController.MetarRequest) this.listState.DataSource;
-        this.nameBox.Text = qL.Code;
-        switch (qL.Mode)
+        RenriRix.MetarController.MetarRequest request = (RenriRix.MetarController.MetarRequest) this.listState.DataSource;
+        this.nameBox.Text = request.Code;
+        switch (request.Mode)
         {
           case 0:
             this.kindSelector2.SelectedIndex = 0;
@@ -212,17 +211,17 @@ internal partial class ScheduleEditorForm : ThemedControl
         }
         // Kinds 0 to 2 keep a free amount. Kinds 3 and 4 store Amount as a 1-based offset index,
         // so Amount 1 shows as selector index 0. SaveDetails writes it back as SelectedIndex + 1.
-        if (qL.Mode == 0 || qL.Mode == RenriRix.MetarController.UpdateMode.OnRequest || qL.Mode == RenriRix.MetarController.UpdateMode.Auto)
+        if (request.Mode == 0 || request.Mode == RenriRix.MetarController.UpdateMode.OnRequest || request.Mode == RenriRix.MetarController.UpdateMode.Auto)
         {
           this.offsetSelector.SelectedIndex = 0;
-          this.amountBox.Text = Formatter.FormatAlternateUnit((double) qL.Duration, 0, false);
+          this.amountBox.Text = Formatter.FormatAlternateUnit((double) request.Duration, 0, false);
         }
         else
         {
-          this.offsetSelector.SelectedIndex = qL.Duration - 1;
+          this.offsetSelector.SelectedIndex = request.Duration - 1;
           this.amountBox.Text = Formatter.FormatAlternateUnit(0.0, 0, false);
         }
-        switch (qL.State)
+        switch (request.State)
         {
           case RenriRix.MetarController.DisplayState.NoData:
             this.noRepeatOption.Checked = true;
@@ -236,25 +235,25 @@ internal partial class ScheduleEditorForm : ThemedControl
           default:
             throw new InvalidOperationException();
         }
-        this.buttonLayout.CurrentValue = new SphericalGeoMath.GeoPoint(qL.Latitude, qL.Longitude);
-        this.costBox.Text = Formatter.FormatArea((double) qL.CloudCover, 0, false);
-        this.rateBox.Text = Formatter.FormatOffsetUnit((double) qL.Altitude, 0, false);
-        this.weightBox.Text = Formatter.FormatScaledValue((double) qL.Offset, 0, false);
+        this.buttonLayout.CurrentValue = new SphericalGeoMath.GeoPoint(request.Latitude, request.Longitude);
+        this.costBox.Text = Formatter.FormatArea((double) request.CloudCover, 0, false);
+        this.rateBox.Text = Formatter.FormatOffsetUnit((double) request.Altitude, 0, false);
+        this.weightBox.Text = Formatter.FormatScaledValue((double) request.Offset, 0, false);
         // A Limit of 0 means no limit. Any positive value turns the limit option on.
-        if (qL.Height > 0)
+        if (request.Height > 0)
         {
           this.limitOption.Checked = true;
-          this.minutesBox.Text = Formatter.FormatRatioRounded((double) qL.Height, 0, false, 1);
+          this.minutesBox.Text = Formatter.FormatRatioRounded((double) request.Height, 0, false, 1);
         }
         else
         {
           this.noLimitOption.Checked = true;
           this.minutesBox.Text = Formatter.FormatRatioRounded(0.0, 0, false, 1);
         }
-        this.hoursBox.Text = Formatter.FormatRatioRounded((double) qL.Minutes, 0, false, 1);
+        this.hoursBox.Text = Formatter.FormatRatioRounded((double) request.Minutes, 0, false, 1);
         // Built-in records cannot have their repeat or end settings edited. Only their other
         // fields remain editable.
-        if (qL.IsActive)
+        if (request.IsActive)
         {
           this.repeatGroup.Enabled = false;
           this.endGroupA.Enabled = false;
@@ -273,9 +272,9 @@ internal partial class ScheduleEditorForm : ThemedControl
     }
   }
 
-  private void OnSelectionChanged(object b, EventArgs i) => this.LoadSelectedDetails();
+  private void OnSelectionChanged(object sender, EventArgs e) => this.LoadSelectedDetails();
 
-  private void UpdateRepeatOptions(object b, EventArgs i)
+  private void UpdateRepeatOptions(object sender, EventArgs e)
   {
     // Monthly enables the time text and weekly enables the duration. With no repeat, both are
     // disabled.
@@ -296,63 +295,63 @@ internal partial class ScheduleEditorForm : ThemedControl
     }
   }
 
-  private void AddEntry(object b, EventArgs i)
+  private void AddEntry(object sender, EventArgs e)
   {
-    RenriRix.MetarController.MetarRequest n = new RenriRix.MetarController.MetarRequest()
+    RenriRix.MetarController.MetarRequest request = new RenriRix.MetarController.MetarRequest()
     {
       Code = this.alarmNotifier.GetFreeCode()
     };
     // The current item count is appended, so with 3 items the name gets a "3" suffix. This does
     // not check whether the name is already taken.
     if (this.listState.ItemCount > 0)
-      n.Code += this.listState.ItemCount.ToString();
-    n.Mode = 0;
-    n.Duration = 0;
-    n.State = RenriRix.MetarController.DisplayState.NoData;
-    n.Offset = 0;
-    n.Height = 0;
-    n.Minutes = 0;
-    this.alarmNotifier.Add(n);
-    this.RefreshList(n);
+      request.Code += this.listState.ItemCount.ToString();
+    request.Mode = 0;
+    request.Duration = 0;
+    request.State = RenriRix.MetarController.DisplayState.NoData;
+    request.Offset = 0;
+    request.Height = 0;
+    request.Minutes = 0;
+    this.alarmNotifier.Add(request);
+    this.RefreshList(request);
     this.ChangeTracker.SetItemState(this.addButton, false);
   }
 
-  private void DeleteEntry(object b, EventArgs i)
+  private void DeleteEntry(object sender, EventArgs e)
   {
-    RenriRix.MetarController.MetarRequest nb = (RenriRix.MetarController.MetarRequest) this.listState.DataSource;
-    this.alarmNotifier.Remove(nb);
+    RenriRix.MetarController.MetarRequest request = (RenriRix.MetarController.MetarRequest) this.listState.DataSource;
+    this.alarmNotifier.Remove(request);
     this.RefreshList();
     this.canvas.Invalidate();
     this.ChangeTracker.SetItemState(this.deleteButton, false);
   }
 
-  private void DuplicateEntry(object b, EventArgs i)
+  private void DuplicateEntry(object sender, EventArgs e)
   {
-    RenriRix.MetarController.MetarRequest nb = (RenriRix.MetarController.MetarRequest) this.listState.DataSource;
-    RenriRix.MetarController.MetarRequest n2 = ObjectCloner.DeepClone<RenriRix.MetarController.MetarRequest>(nb);
+    RenriRix.MetarController.MetarRequest source = (RenriRix.MetarController.MetarRequest) this.listState.DataSource;
+    RenriRix.MetarController.MetarRequest copy = ObjectCloner.DeepClone<RenriRix.MetarController.MetarRequest>(source);
     // If "_copy" is already taken, suffixes 1 to 499 are tried, so "A_copy" becomes "A_copy1". If
     // all of them are taken, the name stays "A_copy" even though it is a duplicate.
-    n2.Code = n2.Code + "_copy";
-    if (this.alarmNotifier.Contains(n2.Code))
+    copy.Code = copy.Code + "_copy";
+    if (this.alarmNotifier.Contains(copy.Code))
     {
       for (int index = 1; index < 500; ++index)
       {
-        string name = n2.Code + index.ToString();
+        string name = copy.Code + index.ToString();
         if (!this.alarmNotifier.Contains(name))
         {
-          n2.Code = name;
+          copy.Code = name;
           break;
         }
       }
     }
     // A copy is always user-owned, so fields that are locked on a built-in source become editable.
-    n2.IsActive = false;
-    this.alarmNotifier.Add(n2);
-    this.RefreshList(n2);
+    copy.IsActive = false;
+    this.alarmNotifier.Add(copy);
+    this.RefreshList(copy);
     this.ChangeTracker.SetItemState(this.copyButton, false);
   }
 
-  private void UpdateAmountLayout(object b, EventArgs i)
+  private void UpdateAmountLayout(object sender, EventArgs e)
   {
     // The threshold of 3 matches the kind split in LoadSelectedDetails and SaveDetails. Kinds 0 to
     // 2 use the amount box, and higher kinds use the offset selector.
@@ -370,64 +369,64 @@ internal partial class ScheduleEditorForm : ThemedControl
     }
   }
 
-  private void SaveDetails(object b, EventArgs i)
+  private void SaveDetails(object sender, EventArgs e)
   {
-    string text = this.nameBox.Text;
+    string enteredName = this.nameBox.Text;
     // An empty name shows a warning and nothing is saved.
-    if (string.IsNullOrEmpty(text))
+    if (string.IsNullOrEmpty(enteredName))
     {
       this.dialogService.ShowDialog((Control) this, "zIPydEFXSRkJ2lwscPbs6faMsfJh", "kv0bLb6lmwg721GHPC0M2KCLdmt2vqBn", MessageIcon.OK, MessageButtons.Warning, (ControlDialogRegistry.DialogClosedHandler) null);
     }
     else
     {
-      RenriRix.MetarController.MetarRequest qa = (RenriRix.MetarController.MetarRequest) this.listState.DataSource;
+      RenriRix.MetarController.MetarRequest request = (RenriRix.MetarController.MetarRequest) this.listState.DataSource;
       // Keeping the current name is allowed. Renaming to a name held by another record is
       // rejected, and nothing is saved.
-      if (text != qa.Code && this.alarmNotifier.Contains(text))
+      if (enteredName != request.Code && this.alarmNotifier.Contains(enteredName))
       {
         this.dialogService.ShowDialog((Control) this, "UpnCIe" + Environment.NewLine + Environment.NewLine + "U6RTS8YS2OZbOjiga3N0kZkjXV3_", "VkGYgIE7k-gMieFcUD7hpp2_oZCPG1kCPH6_Soh-Xb8E", MessageIcon.OK, MessageButtons.Warning, (ControlDialogRegistry.DialogClosedHandler) null);
       }
       else
       {
-        qa.Code = text;
+        request.Code = enteredName;
         // This cast relies on the selector's item order matching the RecordKind values 0 to 4.
-        qa.Mode = (RenriRix.MetarController.UpdateMode) this.kindSelector2.SelectedIndex;
-        if (qa.Mode == 0 || qa.Mode == RenriRix.MetarController.UpdateMode.OnRequest || qa.Mode == RenriRix.MetarController.UpdateMode.Auto)
-          qa.Duration = (int) Formatter.ParseWithStyles(this.amountBox.Text);
+        request.Mode = (RenriRix.MetarController.UpdateMode) this.kindSelector2.SelectedIndex;
+        if (request.Mode == 0 || request.Mode == RenriRix.MetarController.UpdateMode.OnRequest || request.Mode == RenriRix.MetarController.UpdateMode.Auto)
+          request.Duration = (int) Formatter.ParseWithStyles(this.amountBox.Text);
         else
-          qa.Duration = this.offsetSelector.SelectedIndex + 1;
+          request.Duration = this.offsetSelector.SelectedIndex + 1;
         // The parsed weight is divided by ScaleEnc and rounded to an int, so the stored value is
         // in encoded units.
-        qa.Offset = (int) Math.Round(Formatter.ParseScaledValue(this.weightBox.Text) / Formatter.ScaleEnc);
+        request.Offset = (int) Math.Round(Formatter.ParseScaledValue(this.weightBox.Text) / Formatter.ScaleEnc);
         if (this.noLimitOption.Checked)
-          qa.Height = 0;
+          request.Height = 0;
         else
-          qa.Height = (int) Formatter.ParseRatioBase(this.minutesBox.Text);
-        qa.Minutes = (int) Formatter.ParseRatioBase(this.hoursBox.Text);
+          request.Height = (int) Formatter.ParseRatioBase(this.minutesBox.Text);
+        request.Minutes = (int) Formatter.ParseRatioBase(this.hoursBox.Text);
         // No repeat clears cost and rate. Weekly stores cost 0 when the default rate is chosen.
         // Monthly sets the position and leaves cost and rate as they were.
         if (this.noRepeatOption.Checked)
         {
-          qa.State = RenriRix.MetarController.DisplayState.NoData;
-          qa.CloudCover = 0;
-          qa.Altitude = 0;
+          request.State = RenriRix.MetarController.DisplayState.NoData;
+          request.CloudCover = 0;
+          request.Altitude = 0;
         }
         else if (this.weeklyRepeatOption.Checked)
         {
-          qa.State = RenriRix.MetarController.DisplayState.Requested;
+          request.State = RenriRix.MetarController.DisplayState.Requested;
           if (this.useDefaultRateOption.Checked)
-            qa.CloudCover = 0;
+            request.CloudCover = 0;
           else
-            qa.CloudCover = (int) Formatter.ParseArea(this.costBox.Text);
-          qa.Altitude = (int) Formatter.ParseOffsetUnit(this.rateBox.Text);
+            request.CloudCover = (int) Formatter.ParseArea(this.costBox.Text);
+          request.Altitude = (int) Formatter.ParseOffsetUnit(this.rateBox.Text);
         }
         else
         {
-          qa.State = RenriRix.MetarController.DisplayState.Available;
-          qa.Latitude = this.buttonLayout.CurrentValue.Latitude;
-          qa.Longitude = this.buttonLayout.CurrentValue.Longitude;
+          request.State = RenriRix.MetarController.DisplayState.Available;
+          request.Latitude = this.buttonLayout.CurrentValue.Latitude;
+          request.Longitude = this.buttonLayout.CurrentValue.Longitude;
         }
-        this.alarmNotifier.Activate(qa);
+        this.alarmNotifier.Activate(request);
         // Reloading redisplays the stored values in their formatted form.
         this.LoadSelectedDetails();
         this.canvas.Invalidate();
@@ -435,7 +434,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     }
   }
 
-  private void UpdateLimitControls(object b, EventArgs i)
+  private void UpdateLimitControls(object sender, EventArgs e)
   {
     if (this.noLimitOption.Checked)
     {
@@ -449,7 +448,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     }
   }
 
-  private void UpdateCostControls(object b, EventArgs i)
+  private void UpdateCostControls(object sender, EventArgs e)
   {
     if (this.useDefaultRateOption.Checked)
     {
@@ -486,7 +485,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     this.customModeOption.SendToBack();
   }
 
-  public override void HandleKeyDown(KeyEventArgs b)
+  public override void HandleKeyDown(KeyEventArgs e)
   {
   }
 
