@@ -162,9 +162,9 @@ namespace LanreTec.LVarBridge
                                 break;
                             case VarType.String:
                                 int length = br.ReadInt32();
-                                byte[] bstr = br.ReadBytes(length);
-                                string str = System.Text.Encoding.UTF8.GetString(bstr);
-                                values.Add(new VarValue(var.Name, var.Type, str));
+                                byte[] textBytes = br.ReadBytes(length);
+                                string text = System.Text.Encoding.UTF8.GetString(textBytes);
+                                values.Add(new VarValue(var.Name, var.Type, text));
                                 break;
                         }
                     }
