@@ -108,10 +108,10 @@ internal class FormChrome
 
 	private readonly string subtitleSeparator = " - ";
 
-	public FormChrome(string b, bool c = false)
+	public FormChrome(string titleText, bool showPin = false)
 	{
-		Title = b;
-		ShowPinButton = c;
+		Title = titleText;
+		ShowPinButton = showPin;
 		flashTimers = new Dictionary<string, Timer>();
 		focusTimers = new Dictionary<string, Timer>();
 	}
@@ -120,20 +120,20 @@ internal class FormChrome
 	{
 		if (appContext.Storage.G2B.FCB == "Support1" || appContext.Storage.G2B.FCB == "Support2" || appContext.Storage.G2B.FCB == "Support3")
 		{
-			string[] b = new string[12];
-			b[0] = "SupportLine1";
-			b[1] = Environment.NewLine;
-			b[2] = Environment.NewLine;
-			b[3] = "SupportLine2";
-			b[4] = Environment.NewLine;
-			b[5] = Environment.NewLine;
-			b[6] = "SupportLine3";
-			b[7] = Environment.NewLine;
-			b[8] = Environment.NewLine;
-			b[9] = "SupportLine4";
-			b[10] = Environment.NewLine;
-			b[11] = "SupportLine5";
-			MessageBox.Show(string.Concat(b));
+			string[] messageParts = new string[12];
+			messageParts[0] = "SupportLine1";
+			messageParts[1] = Environment.NewLine;
+			messageParts[2] = Environment.NewLine;
+			messageParts[3] = "SupportLine2";
+			messageParts[4] = Environment.NewLine;
+			messageParts[5] = Environment.NewLine;
+			messageParts[6] = "SupportLine3";
+			messageParts[7] = Environment.NewLine;
+			messageParts[8] = Environment.NewLine;
+			messageParts[9] = "SupportLine4";
+			messageParts[10] = Environment.NewLine;
+			messageParts[11] = "SupportLine5";
+			MessageBox.Show(string.Concat(messageParts));
 		}
 	}
 
@@ -141,9 +141,9 @@ internal class FormChrome
 	/// CreateParams is a class, so the flags are added to the object passed in and that same object
 	/// is returned.
 	/// </summary>
-	public static CreateParams ApplyCreateParams(CreateParams b)
+	public static CreateParams ApplyCreateParams(CreateParams createParams)
 	{
-		CreateParams result = b;
+		CreateParams result = createParams;
 		result.Style |= ExtraWindowStyle;
 		result.ClassStyle |= ExtraClassStyle;
 		return result;
@@ -153,16 +153,16 @@ internal class FormChrome
 	/// The result always starts at (0,0); only the size of the screen or of its working area is
 	/// kept.
 	/// </summary>
-	public static Rectangle GetScreenBounds(Form b)
+	public static Rectangle GetScreenBounds(Form form)
 	{
 		Rectangle bounds;
 		if (appContext.Storage.ExportSettings.goB)
 		{
-			bounds = Screen.FromHandle(b.Handle).Bounds;
+			bounds = Screen.FromHandle(form.Handle).Bounds;
 		}
 		else
 		{
-			bounds = Screen.FromHandle(b.Handle).WorkingArea;
+			bounds = Screen.FromHandle(form.Handle).WorkingArea;
 		}
 		return new Rectangle(default(Point), bounds.Size);
 	}
@@ -171,35 +171,35 @@ internal class FormChrome
 	/// Returns true only when the message was answered here; on false the caller is expected to
 	/// pass the message to default processing. Any exception is logged and reported as not handled.
 	/// </summary>
-	public bool TryHandleNcHitTest(Control b, ref Message c, bool d)
+	public bool TryHandleNcHitTest(Control control, ref Message message, bool allowResize)
 	{
 		try
 		{
-			if (c.Msg == Win32Methods.WmNcHitTest)
+			if (message.Msg == Win32Methods.WmNcHitTest)
 			{
 				// LParam packs screen coordinates as 16-bit signed values; the low word is read as
 				// a short, so on a monitor left of the primary X = -10 stays -10.
-				Point location = new Point((short)(c.LParam.ToInt32() & 0xFFFF), c.LParam.ToInt32() >> 16);
-				location = b.PointToClient(location);
+				Point location = new Point((short)(message.LParam.ToInt32() & 0xFFFF), message.LParam.ToInt32() >> 16);
+				location = control.PointToClient(location);
 				// This check runs before the grip test, so on a window shorter than the title bar
 				// the whole area drags instead of resizing.
 				if (location.Y < titleBarHeight)
 				{
-					c.Result = (IntPtr)HitTestCaption;
+					message.Result = (IntPtr)HitTestCaption;
 					return true;
 				}
-				// The grip counts only when resizing is allowed (d). It is the 16x16 square in the
+				// The grip counts only when resizing is allowed (allowResize). It is the 16x16 square in the
 				// bottom-right client corner, the same square PaintSizeGrip draws.
-				if (d && location.X >= b.ClientSize.Width - sizeGripSize && location.Y >= b.ClientSize.Height - sizeGripSize)
+				if (allowResize && location.X >= control.ClientSize.Width - sizeGripSize && location.Y >= control.ClientSize.Height - sizeGripSize)
 				{
-					c.Result = (IntPtr)HitTestBottomRight;
+					message.Result = (IntPtr)HitTestBottomRight;
 					return true;
 				}
 			}
 		}
-		catch (Exception p)
+		catch (Exception ex)
 		{
-			logger.Error(p, "Error in title bar hit test");
+			logger.Error(ex, "Error in title bar hit test");
 		}
 		return false;
 	}
@@ -208,66 +208,66 @@ internal class FormChrome
 	/// Same decoding as TryHandleNcHitTest, but only the resize corner is reported; the title bar
 	/// gives no caption hit here.
 	/// </summary>
-	public bool TryHandleCornerHitTest(Control b, ref Message c)
+	public bool TryHandleCornerHitTest(Control control, ref Message message)
 	{
 		try
 		{
-			if (c.Msg == Win32Methods.WmNcHitTest)
+			if (message.Msg == Win32Methods.WmNcHitTest)
 			{
-				Point location = new Point((short)(c.LParam.ToInt32() & 0xFFFF), c.LParam.ToInt32() >> 16);
-				location = b.PointToClient(location);
-				if (location.X >= b.ClientSize.Width - sizeGripSize && location.Y >= b.ClientSize.Height - sizeGripSize)
+				Point location = new Point((short)(message.LParam.ToInt32() & 0xFFFF), message.LParam.ToInt32() >> 16);
+				location = control.PointToClient(location);
+				if (location.X >= control.ClientSize.Width - sizeGripSize && location.Y >= control.ClientSize.Height - sizeGripSize)
 				{
-					c.Result = (IntPtr)HitTestBottomRight;
+					message.Result = (IntPtr)HitTestBottomRight;
 					return true;
 				}
 			}
 		}
-		catch (Exception p)
+		catch (Exception ex)
 		{
-			logger.Error(p, "Error in corner hit test");
+			logger.Error(ex, "Error in corner hit test");
 		}
 		return false;
 	}
 
-	public void PaintBorders(object b, PaintEventArgs c)
+	public void PaintBorders(object sender, PaintEventArgs e)
 	{
-		Control control = (Control)b;
-		c.Graphics.FillRectangle(Brushes.White, 0, 0, borderWidth, control.Height);
-		c.Graphics.FillRectangle(Brushes.White, 0, 0, control.Width, borderWidth);
-		c.Graphics.FillRectangle(Brushes.White, 0, control.Height - borderWidth, control.Width, borderWidth);
-		c.Graphics.FillRectangle(Brushes.White, control.Width - borderWidth, 0, borderWidth, control.Height);
+		Control control = (Control)sender;
+		e.Graphics.FillRectangle(Brushes.White, 0, 0, borderWidth, control.Height);
+		e.Graphics.FillRectangle(Brushes.White, 0, 0, control.Width, borderWidth);
+		e.Graphics.FillRectangle(Brushes.White, 0, control.Height - borderWidth, control.Width, borderWidth);
+		e.Graphics.FillRectangle(Brushes.White, control.Width - borderWidth, 0, borderWidth, control.Height);
 	}
 
-	public void PaintSizeGrip(object b, PaintEventArgs c)
+	public void PaintSizeGrip(object sender, PaintEventArgs e)
 	{
-		Control control = (Control)b;
+		Control control = (Control)sender;
 		Rectangle bounds = new Rectangle(control.ClientSize.Width - sizeGripSize, control.ClientSize.Height - sizeGripSize, sizeGripSize, sizeGripSize);
-		ControlPaint.DrawSizeGrip(c.Graphics, control.ForeColor, bounds);
+		ControlPaint.DrawSizeGrip(e.Graphics, control.ForeColor, bounds);
 	}
 
 	/// <summary>
-	/// d is the title and f an optional subtitle drawn after a separator, in red when g is set. A
-	/// non-empty e shows the help icon, and the pin icon appears only when ShowPinButton is set and
-	/// b is a Form.
+	/// titleText is the title and subtitle an optional subtitle drawn after a separator, in red when highlightSubtitle is set. A
+	/// non-empty helpTopic shows the help icon, and the pin icon appears only when ShowPinButton is set and
+	/// sender is a Form.
 	/// </summary>
-	public void PaintTitleBar(object b, PaintEventArgs c, string d, string e = null, string f = null, bool g = false)
+	public void PaintTitleBar(object sender, PaintEventArgs e, string titleText, string helpTopic = null, string subtitle = null, bool highlightSubtitle = false)
 	{
-		Control control = (Control)b;
-		c.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(255, 51, 16, 235)), borderWidth, borderWidth, control.Width - borderWidth * 2, titleBarHeight - 1);
-		c.Graphics.DrawLine(Pens.White, 0, titleBarHeight, control.Width, titleBarHeight);
+		Control control = (Control)sender;
+		e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(255, 51, 16, 235)), borderWidth, borderWidth, control.Width - borderWidth * 2, titleBarHeight - 1);
+		e.Graphics.DrawLine(Pens.White, 0, titleBarHeight, control.Width, titleBarHeight);
 		Font font = FontFactory.GetCachedFont(15f, FontStyle.Bold);
-		c.Graphics.DrawString(d, font, Brushes.White, textMargin, textMargin);
-		if (!IsNullOrEmpty(f))
+		e.Graphics.DrawString(titleText, font, Brushes.White, textMargin, textMargin);
+		if (!IsNullOrEmpty(subtitle))
 		{
-			Font font2 = FontFactory.GetCachedFont(12f, FontStyle.Regular);
+			Font subtitleFont = FontFactory.GetCachedFont(12f, FontStyle.Regular);
 			// The separator is placed after the title width measured from borderWidth, while the
 			// title itself starts at textMargin. With a 100 px title the separator starts at x =
 			// 102.
-			float num = borderWidth + c.Graphics.MeasureString(d, font).Width;
-			c.Graphics.DrawString(subtitleSeparator, font2, Brushes.White, num, textMargin);
+			float textX = borderWidth + e.Graphics.MeasureString(titleText, font).Width;
+			e.Graphics.DrawString(subtitleSeparator, subtitleFont, Brushes.White, textX, textMargin);
 			Brush brush;
-			if (g)
+			if (highlightSubtitle)
 			{
 				brush = Brushes.Red;
 			}
@@ -275,8 +275,8 @@ internal class FormChrome
 			{
 				brush = Brushes.White;
 			}
-			num += c.Graphics.MeasureString(subtitleSeparator, font2).Width;
-			c.Graphics.DrawString(f, font2, brush, num, textMargin);
+			textX += e.Graphics.MeasureString(subtitleSeparator, subtitleFont).Width;
+			e.Graphics.DrawString(subtitle, subtitleFont, brush, textX, textMargin);
 		}
 		Bitmap bitmap = ImageResources.WZB;
 		if (HideCloseButton)
@@ -289,41 +289,41 @@ internal class FormChrome
 		}
 		// The close icon is drawn at its own bitmap size, but clicks and hover test a buttonSize
 		// square. The two line up only when the bitmap is 32x32.
-		c.Graphics.DrawImage(bitmap, control.Width - bitmap.Width - borderWidth, borderWidth, bitmap.Width, bitmap.Height);
-		if (!IsNullOrEmpty(e))
+		e.Graphics.DrawImage(bitmap, control.Width - bitmap.Width - borderWidth, borderWidth, bitmap.Width, bitmap.Height);
+		if (!IsNullOrEmpty(helpTopic))
 		{
 			Bitmap image = ImageTools.TintImage(ImageResources.qnb, Color.White);
 			// Help sits one button plus one spacing left of close. With width 400 it starts at 400
 			// - 64 - 4 - 2 = 330.
-			c.Graphics.DrawImage(image, control.Width - buttonSize * 2 - buttonSpacing - borderWidth, borderWidth, buttonSize, buttonSize);
+			e.Graphics.DrawImage(image, control.Width - buttonSize * 2 - buttonSpacing - borderWidth, borderWidth, buttonSize, buttonSize);
 		}
 		if (ShowPinButton)
 		{
 			Form form = (Form)control;
-			Bitmap image2;
+			Bitmap pinImage;
 			if (form.TopMost)
 			{
-				image2 = ImageResources.H7B;
+				pinImage = ImageResources.H7B;
 			}
 			else
 			{
-				image2 = ImageResources.cM;
+				pinImage = ImageResources.cM;
 			}
-			image2 = ImageTools.TintImage(image2, Color.White);
+			pinImage = ImageTools.TintImage(pinImage, Color.White);
 			// Pin sits left of help. With width 400 it starts at 400 - 96 - 8 - 2 = 294.
-			c.Graphics.DrawImage(image2, control.Width - buttonSize * 3 - buttonSpacing * 2 - borderWidth, borderWidth, buttonSize, buttonSize);
+			e.Graphics.DrawImage(pinImage, control.Width - buttonSize * 3 - buttonSpacing * 2 - borderWidth, borderWidth, buttonSize, buttonSize);
 		}
 	}
 
 	/// <summary>
-	/// d runs for a close click and e for a pin click. The help button reacts whenever Title is
-	/// non-empty, while painting depends on the e argument of PaintTitleBar instead.
+	/// onCloseClick runs for a close click and onPinClick for a pin click. The help button reacts whenever Title is
+	/// non-empty, while painting depends on the helpTopic argument of PaintTitleBar instead.
 	/// </summary>
-	public void HandleMouseDown(object b, MouseEventArgs c, EventHandler d, EventHandler e = null)
+	public void HandleMouseDown(object sender, MouseEventArgs e, EventHandler onCloseClick, EventHandler onPinClick = null)
 	{
-		if (c.Button == MouseButtons.Left && c.Y <= titleBarHeight)
+		if (e.Button == MouseButtons.Left && e.Y <= titleBarHeight)
 		{
-			Control control = (Control)b;
+			Control control = (Control)sender;
 			// Mouse capture is released and a caption-click message is sent first, so a press
 			// anywhere in the title bar starts a window drag. The button checks still run after
 			// this.
@@ -331,26 +331,26 @@ internal class FormChrome
 			Win32Methods.SendMessage(control.Handle, Win32Methods.WmNcLButtonDown, HitTestCaption, 0);
 			if (!HideCloseButton)
 			{
-				Rectangle rectangle = new Rectangle(control.Width - buttonSize - borderWidth, borderWidth, buttonSize, buttonSize);
-				if (rectangle.Contains(c.Location) && d != null)
+				Rectangle closeBounds = new Rectangle(control.Width - buttonSize - borderWidth, borderWidth, buttonSize, buttonSize);
+				if (closeBounds.Contains(e.Location) && onCloseClick != null)
 				{
-					d(b, new EventArgs());
+					onCloseClick(sender, new EventArgs());
 				}
 			}
 			if (!IsNullOrEmpty(Title))
 			{
-				Rectangle rectangle2 = new Rectangle(control.Width - buttonSize * 2 - buttonSpacing - borderWidth, borderWidth, buttonSize, buttonSize);
-				if (rectangle2.Contains(c.Location))
+				Rectangle helpBounds = new Rectangle(control.Width - buttonSize * 2 - buttonSpacing - borderWidth, borderWidth, buttonSize, buttonSize);
+				if (helpBounds.Contains(e.Location))
 				{
-					SupportHelper.OpenLink((Control)b, "Help", Title);
+					SupportHelper.OpenLink((Control)sender, "Help", Title);
 				}
 			}
 			if (ShowPinButton)
 			{
-				Rectangle rectangle3 = new Rectangle(control.Width - buttonSize * 3 - buttonSpacing * 2 - borderWidth, borderWidth, buttonSize, buttonSize);
-				if (rectangle3.Contains(c.Location) && e != null)
+				Rectangle pinBounds = new Rectangle(control.Width - buttonSize * 3 - buttonSpacing * 2 - borderWidth, borderWidth, buttonSize, buttonSize);
+				if (pinBounds.Contains(e.Location) && onPinClick != null)
 				{
-					e(b, new EventArgs());
+					onPinClick(sender, new EventArgs());
 				}
 			}
 		}
@@ -360,16 +360,16 @@ internal class FormChrome
 	/// Each button repaints only when its hover state flips, so moving inside or outside a button
 	/// does not redraw on every mouse move.
 	/// </summary>
-	public void HandleMouseMove(object b, MouseEventArgs c)
+	public void HandleMouseMove(object sender, MouseEventArgs e)
 	{
-		Control control = (Control)b;
+		Control control = (Control)sender;
 		if (!HideCloseButton)
 		{
-			Rectangle rectangle = new Rectangle(control.Width - buttonSize - borderWidth, borderWidth, buttonSize, buttonSize);
-			bool flag = rectangle.Contains(c.Location);
-			if (flag != closeHovered)
+			Rectangle closeBounds = new Rectangle(control.Width - buttonSize - borderWidth, borderWidth, buttonSize, buttonSize);
+			bool overClose = closeBounds.Contains(e.Location);
+			if (overClose != closeHovered)
 			{
-				closeHovered = flag;
+				closeHovered = overClose;
 				Color backColor;
 				if (closeHovered)
 				{
@@ -388,11 +388,11 @@ internal class FormChrome
 		}
 		if (!IsNullOrEmpty(Title))
 		{
-			Rectangle rectangle2 = new Rectangle(control.Width - buttonSize * 2 - buttonSpacing - borderWidth, borderWidth, buttonSize, buttonSize);
-			bool flag2 = rectangle2.Contains(c.Location);
-			if (flag2 != helpHovered)
+			Rectangle helpBounds = new Rectangle(control.Width - buttonSize * 2 - buttonSpacing - borderWidth, borderWidth, buttonSize, buttonSize);
+			bool overHelp = helpBounds.Contains(e.Location);
+			if (overHelp != helpHovered)
 			{
-				helpHovered = flag2;
+				helpHovered = overHelp;
 				Color backColor;
 				if (helpHovered)
 				{
@@ -409,11 +409,11 @@ internal class FormChrome
 		}
 		if (ShowPinButton)
 		{
-			Rectangle rectangle3 = new Rectangle(control.Width - buttonSize * 3 - buttonSpacing * 2 - borderWidth, borderWidth, buttonSize, buttonSize);
-			bool flag3 = rectangle3.Contains(c.Location);
-			if (flag3 != pinHovered)
+			Rectangle pinBounds = new Rectangle(control.Width - buttonSize * 3 - buttonSpacing * 2 - borderWidth, borderWidth, buttonSize, buttonSize);
+			bool overPin = pinBounds.Contains(e.Location);
+			if (overPin != pinHovered)
 			{
-				pinHovered = flag3;
+				pinHovered = overPin;
 				Color backColor;
 				if (pinHovered)
 				{
@@ -432,15 +432,15 @@ internal class FormChrome
 		}
 	}
 
-	public void ClearButtonHover(object b, EventArgs c)
+	public void ClearButtonHover(object sender, EventArgs e)
 	{
-		Control control = (Control)b;
+		Control control = (Control)sender;
 		DrawCloseButton(control, Color.FromArgb(255, 27, 71, 51));
 	}
 
-	private void DrawCloseButton(Control b, Color c)
+	private void DrawCloseButton(Control control, Color backColor)
 	{
-		Rectangle rectangle = new Rectangle(b.Width - buttonSize - borderWidth, borderWidth, buttonSize, buttonSize);
+		Rectangle rectangle = new Rectangle(control.Width - buttonSize - borderWidth, borderWidth, buttonSize, buttonSize);
 		Bitmap bitmap = ImageResources.WZB;
 		if (HideCloseButton)
 		{
@@ -452,25 +452,25 @@ internal class FormChrome
 		}
 		// These draw straight onto the window outside a paint cycle, so the next full repaint from
 		// PaintTitleBar overwrites them.
-		Graphics graphics = b.CreateGraphics();
-		graphics.FillRectangle(new SolidBrush(c), rectangle);
+		Graphics graphics = control.CreateGraphics();
+		graphics.FillRectangle(new SolidBrush(backColor), rectangle);
 		graphics.DrawImage(bitmap, rectangle);
 	}
 
-	private void DrawHelpButton(Control b, Color c)
+	private void DrawHelpButton(Control control, Color backColor)
 	{
-		Rectangle rectangle = new Rectangle(b.Width - buttonSize * 2 - buttonSpacing - borderWidth, borderWidth, buttonSize, buttonSize);
+		Rectangle rectangle = new Rectangle(control.Width - buttonSize * 2 - buttonSpacing - borderWidth, borderWidth, buttonSize, buttonSize);
 		Bitmap image = ImageTools.TintImage(ImageResources.qnb, Color.White);
-		Graphics graphics = b.CreateGraphics();
-		graphics.FillRectangle(new SolidBrush(c), rectangle);
+		Graphics graphics = control.CreateGraphics();
+		graphics.FillRectangle(new SolidBrush(backColor), rectangle);
 		graphics.DrawImage(image, rectangle);
 	}
 
-	private void DrawPinButton(Form b, Color c)
+	private void DrawPinButton(Form form, Color backColor)
 	{
-		Rectangle rectangle = new Rectangle(b.Width - buttonSize * 3 - buttonSpacing * 2 - borderWidth, borderWidth, buttonSize, buttonSize);
+		Rectangle rectangle = new Rectangle(form.Width - buttonSize * 3 - buttonSpacing * 2 - borderWidth, borderWidth, buttonSize, buttonSize);
 		Bitmap bitmap;
-		if (b.TopMost)
+		if (form.TopMost)
 		{
 			bitmap = ImageResources.H7B;
 		}
@@ -479,47 +479,47 @@ internal class FormChrome
 			bitmap = ImageResources.cM;
 		}
 		bitmap = ImageTools.TintImage(bitmap, Color.White);
-		Graphics graphics = b.CreateGraphics();
-		graphics.FillRectangle(new SolidBrush(c), rectangle);
+		Graphics graphics = form.CreateGraphics();
+		graphics.FillRectangle(new SolidBrush(backColor), rectangle);
 		graphics.DrawImage(bitmap, rectangle);
 	}
 
 	/// <summary>
-	/// c true leaves '&amp;' active as a mnemonic prefix; otherwise it is drawn literally.
+	/// useMnemonic true leaves '&amp;' active as a mnemonic prefix; otherwise it is drawn literally.
 	/// ContentAlignment values map one-to-one onto horizontal and vertical flags.
 	/// </summary>
-	public static TextFormatFlags GetTextFormatFlags(ContentAlignment b, bool c, RightToLeft d)
+	public static TextFormatFlags GetTextFormatFlags(ContentAlignment alignment, bool useMnemonic, RightToLeft rightToLeft)
 	{
 		TextFormatFlags textFormatFlags = TextFormatFlags.WordBreak;
-		if (b == ContentAlignment.TopCenter || b == ContentAlignment.MiddleCenter || b == ContentAlignment.BottomCenter)
+		if (alignment == ContentAlignment.TopCenter || alignment == ContentAlignment.MiddleCenter || alignment == ContentAlignment.BottomCenter)
 		{
 			textFormatFlags |= TextFormatFlags.HorizontalCenter;
 		}
-		if (b == ContentAlignment.MiddleLeft || b == ContentAlignment.MiddleCenter || b == ContentAlignment.MiddleRight)
+		if (alignment == ContentAlignment.MiddleLeft || alignment == ContentAlignment.MiddleCenter || alignment == ContentAlignment.MiddleRight)
 		{
 			textFormatFlags |= TextFormatFlags.VerticalCenter;
 		}
-		if (b == ContentAlignment.TopLeft || b == ContentAlignment.MiddleLeft || b == ContentAlignment.BottomLeft)
+		if (alignment == ContentAlignment.TopLeft || alignment == ContentAlignment.MiddleLeft || alignment == ContentAlignment.BottomLeft)
 		{
 			textFormatFlags |= TextFormatFlags.Left;
 		}
-		if (b == ContentAlignment.TopRight || b == ContentAlignment.MiddleRight || b == ContentAlignment.BottomRight)
+		if (alignment == ContentAlignment.TopRight || alignment == ContentAlignment.MiddleRight || alignment == ContentAlignment.BottomRight)
 		{
 			textFormatFlags |= TextFormatFlags.Right;
 		}
-		if (b == ContentAlignment.TopCenter || b == ContentAlignment.TopLeft || b == ContentAlignment.TopRight)
+		if (alignment == ContentAlignment.TopCenter || alignment == ContentAlignment.TopLeft || alignment == ContentAlignment.TopRight)
 		{
 			textFormatFlags |= TextFormatFlags.Top;
 		}
-		if (b == ContentAlignment.BottomLeft || b == ContentAlignment.BottomCenter || b == ContentAlignment.BottomRight)
+		if (alignment == ContentAlignment.BottomLeft || alignment == ContentAlignment.BottomCenter || alignment == ContentAlignment.BottomRight)
 		{
 			textFormatFlags |= TextFormatFlags.Bottom;
 		}
-		if (!c)
+		if (!useMnemonic)
 		{
 			textFormatFlags |= TextFormatFlags.NoPrefix;
 		}
-		if (d == RightToLeft.Yes)
+		if (rightToLeft == RightToLeft.Yes)
 		{
 			textFormatFlags |= TextFormatFlags.RightToLeft;
 		}
@@ -527,18 +527,18 @@ internal class FormChrome
 	}
 
 	/// <summary>
-	/// c true recolors the text, otherwise the background. Flashing the same name again stops the
+	/// recolorText true recolors the text, otherwise the background. Flashing the same name again stops the
 	/// running timer and starts it over, so the color is reset 500 ms after the last call.
 	/// </summary>
-	public void FlashControl(ActionButton b, bool c = false)
+	public void FlashControl(ActionButton button, bool recolorText = false)
 	{
-		if (c)
+		if (recolorText)
 		{
-			b.ForeColor = appContext.Storage.ExportSettings.ColorPalette["HighlightForeColor"];
+			button.ForeColor = appContext.Storage.ExportSettings.ColorPalette["HighlightForeColor"];
 		}
 		else
 		{
-			b.BackColor = appContext.Storage.ExportSettings.ColorPalette["HighlightBackColor"];
+			button.BackColor = appContext.Storage.ExportSettings.ColorPalette["HighlightBackColor"];
 		}
 		// Lets the new color paint at once, even if the caller keeps the UI thread busy
 		// afterwards.
@@ -546,34 +546,34 @@ internal class FormChrome
 		Timer timer;
 		// Timers are keyed by Name, so two buttons with the same name share one timer, and the Tag
 		// keeps the first button.
-		if (flashTimers.ContainsKey(b.Name))
+		if (flashTimers.ContainsKey(button.Name))
 		{
-			timer = flashTimers[b.Name];
+			timer = flashTimers[button.Name];
 			timer.Enabled = false;
 		}
 		else
 		{
 			timer = new Timer();
 			timer.Interval = 500;
-			timer.Tag = b;
+			timer.Tag = button;
 			timer.Tick += OnFlashTimerTick;
-			flashTimers.Add(b.Name, timer);
+			flashTimers.Add(button.Name, timer);
 		}
 		timer.Enabled = true;
 	}
 
-	public bool IsFlashing(ActionButton b)
+	public bool IsFlashing(ActionButton button)
 	{
-		return flashTimers.ContainsKey(b.Name);
+		return flashTimers.ContainsKey(button.Name);
 	}
 
 	/// <summary>
 	/// Always restores white on black, whatever the colors were before the flash, and drops the
 	/// entry so IsFlashing turns false.
 	/// </summary>
-	public void OnFlashTimerTick(object b, EventArgs c)
+	public void OnFlashTimerTick(object sender, EventArgs e)
 	{
-		Timer timer = (Timer)b;
+		Timer timer = (Timer)sender;
 		timer.Enabled = false;
 		ActionButton button = (ActionButton)timer.Tag;
 		button.ForeColor = Color.White;
@@ -581,23 +581,23 @@ internal class FormChrome
 		flashTimers.Remove(button.Name);
 	}
 
-	public void StartFocusHighlight(Control b)
+	public void StartFocusHighlight(Control control)
 	{
 		try
 		{
 			Timer timer;
-			if (focusTimers.ContainsKey(b.Name))
+			if (focusTimers.ContainsKey(control.Name))
 			{
-				timer = focusTimers[b.Name];
+				timer = focusTimers[control.Name];
 				timer.Enabled = false;
 			}
 			else
 			{
 				timer = new Timer();
 				timer.Interval = 500;
-				timer.Tag = b;
+				timer.Tag = control;
 				timer.Tick += OnFocusTimerTick;
-				focusTimers.Add(b.Name, timer);
+				focusTimers.Add(control.Name, timer);
 			}
 			timer.Enabled = true;
 		}
@@ -610,18 +610,18 @@ internal class FormChrome
 	/// True while the control has focus, or for 500 ms after the last StartFocusHighlight call for
 	/// that name.
 	/// </summary>
-	public bool IsFocusHighlighted(Control b)
+	public bool IsFocusHighlighted(Control control)
 	{
-		if (!b.Focused)
+		if (!control.Focused)
 		{
-			return focusTimers.ContainsKey(b.Name);
+			return focusTimers.ContainsKey(control.Name);
 		}
 		return true;
 	}
 
-	public void OnFocusTimerTick(object b, EventArgs c)
+	public void OnFocusTimerTick(object sender, EventArgs e)
 	{
-		Timer timer = (Timer)b;
+		Timer timer = (Timer)sender;
 		timer.Enabled = false;
 		Control control = (Control)timer.Tag;
 		focusTimers.Remove(control.Name);
@@ -631,43 +631,43 @@ internal class FormChrome
 	/// Paired with HideControl. Controls are hidden by moving them 10000 px up, and this moves them
 	/// back only if they are still above -5000, so repeated calls do not drift.
 	/// </summary>
-	public static void ShowControl(Control b)
+	public static void ShowControl(Control control)
 	{
 		try
 		{
-			b.Visible = true;
-			if (b.Top < -5000)
+			control.Visible = true;
+			if (control.Top < -5000)
 			{
-				b.Top += 10000;
+				control.Top += 10000;
 			}
-			b.BringToFront();
+			control.BringToFront();
 		}
 		catch (Exception)
 		{
 		}
 	}
 
-	public static void HideControl(Control b)
+	public static void HideControl(Control control)
 	{
 		try
 		{
-			b.Visible = false;
-			if (b.Top > -5000)
+			control.Visible = false;
+			if (control.Top > -5000)
 			{
-				b.Top -= 10000;
+				control.Top -= 10000;
 			}
-			b.SendToBack();
+			control.SendToBack();
 		}
 		catch (Exception)
 		{
 		}
 	}
 
-	public static void ResetBackColor(ActionButton b)
+	public static void ResetBackColor(ActionButton button)
 	{
-		if (b != null)
+		if (button != null)
 		{
-			b.BackColor = appContext.Storage.ExportSettings.ColorPalette["ButtonBackColor"];
+			button.BackColor = appContext.Storage.ExportSettings.ColorPalette["ButtonBackColor"];
 		}
 	}
 
@@ -676,80 +676,80 @@ internal class FormChrome
 	/// mirror for right-to-left use. Flow and table panels keep their order, but their children are
 	/// still visited.
 	/// </summary>
-	public static void ReverseChildOrder(Control b)
+	public static void ReverseChildOrder(Control parent)
 	{
-		if (!b.Visible)
+		if (!parent.Visible)
 		{
 			return;
 		}
-		if (b.Controls.Count == 0)
+		if (parent.Controls.Count == 0)
 		{
 			return;
 		}
-		if (!(b is FlowLayoutPanel) && !(b is TableLayoutPanel))
+		if (!(parent is FlowLayoutPanel) && !(parent is TableLayoutPanel))
 		{
-			List<Control> list = new List<Control>();
-			List<Control> list2 = new List<Control>();
-			foreach (Control item in b.Controls)
+			List<Control> remaining = new List<Control>();
+			List<Control> ordered = new List<Control>();
+			foreach (Control child in parent.Controls)
 			{
-				list.Add(item);
+				remaining.Add(child);
 			}
 			// Sorts the children by their current child index, lowest first; this takes quadratic
 			// time in the number of children.
-			while (list.Count > 0)
+			while (remaining.Count > 0)
 			{
-				Control control = FindLowestChild(b, list);
-				list2.Add(control);
-				list.Remove(control);
+				Control lowest = FindLowestChild(parent, remaining);
+				ordered.Add(lowest);
+				remaining.Remove(lowest);
 			}
 			// Swaps the pairs from both ends toward the middle; with an odd count the middle
 			// control stays where it is.
-			for (int i = 0; i < list2.Count / 2; i++)
+			for (int i = 0; i < ordered.Count / 2; i++)
 			{
-				Control control2 = list2[i];
-				Control control3 = list2[list2.Count - 1 - i];
-				int childIndex = b.Controls.GetChildIndex(control2);
-				int childIndex2 = b.Controls.GetChildIndex(control3);
-				b.Controls.SetChildIndex(control2, childIndex2);
-				b.Controls.SetChildIndex(control3, childIndex);
+				Control front = ordered[i];
+				Control back = ordered[ordered.Count - 1 - i];
+				int frontIndex = parent.Controls.GetChildIndex(front);
+				int backIndex = parent.Controls.GetChildIndex(back);
+				parent.Controls.SetChildIndex(front, backIndex);
+				parent.Controls.SetChildIndex(back, frontIndex);
 			}
 		}
-		foreach (Control control4 in b.Controls)
+		foreach (Control child in parent.Controls)
 		{
-			ReverseChildOrder(control4);
+			ReverseChildOrder(child);
 		}
 	}
 
-	private static Control FindLowestChild(Control b, List<Control> c)
+	private static Control FindLowestChild(Control parent, List<Control> children)
 	{
-		if (c.Count == 0)
+		if (children.Count == 0)
 		{
 			return null;
 		}
-		Control control = c[0];
-		foreach (Control item in c)
+		Control lowest = children[0];
+		foreach (Control child in children)
 		{
-			if (b.Controls.GetChildIndex(item) < b.Controls.GetChildIndex(control))
+			if (parent.Controls.GetChildIndex(child) < parent.Controls.GetChildIndex(lowest))
 			{
-				control = item;
+				lowest = child;
 			}
 		}
-		return control;
+		return lowest;
 	}
 
 	/// <summary>
-	/// c is in screen coordinates. The search descends to the deepest child under that point and
-	/// returns b itself when no child is there.
+	/// screenPoint is in screen coordinates. The search descends to the deepest child under that point and
+	/// returns control itself when no child is there.
 	/// </summary>
-	public Control FindControlAtPoint(Control b, Point c)
+	public Control FindControlAtPoint(Control control, Point screenPoint)
 	{
-		Point point = b.PointToClient(c);
-		Control childAtPoint = b.GetChildAtPoint(point);
+		Point point = control.PointToClient(screenPoint);
+		Control childAtPoint = control.GetChildAtPoint(point);
 		if (childAtPoint == null)
 		{
-			return b;
+			return control;
 		}
-		return FindControlAtPoint(childAtPoint, c);
+		return FindControlAtPoint(childAtPoint, screenPoint);
 	}
 
 	/// <summary>
