@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// </summary>
 internal class CategoryCatalog
 {
-    public static readonly CategoryCatalog QE = new CategoryCatalog();
+    public static readonly CategoryCatalog Instance = new CategoryCatalog();
 
     public List<SourceEntry> Entries { get; set; }
 }

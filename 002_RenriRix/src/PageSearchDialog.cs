@@ -43,7 +43,7 @@ internal class PageSearchDialog : FormBase
     private AppConfig settings = AppConfig.QE;
     private PageCatalog pageCatalog = PageCatalog.QE;
     private RecentCatalog recentCatalog = RecentCatalog.QE;
-    private CategoryCatalog categoryCatalog = CategoryCatalog.QE;
+    private CategoryCatalog categoryCatalog = CategoryCatalog.Instance;
     private DialogService dialogs = DialogService.QE;
 
     /// <summary>

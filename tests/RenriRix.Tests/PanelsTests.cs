@@ -27,7 +27,7 @@ public class PanelsTests : IDisposable
 	{
 		PageCatalog.QE.Entries = null;
 		RecentCatalog.QE.Entries = null;
-		CategoryCatalog.QE.Entries = null;
+		CategoryCatalog.Instance.Entries = null;
 		AppConfig.QE.Map.Worker.Groups.Clear();
 		// Message boxes the search put up over the dialog.
 		foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
