@@ -42,7 +42,7 @@ internal class PageSearchDialog : FormBase
 
     private AppConfig settings = AppConfig.QE;
     private PageCatalog pageCatalog = PageCatalog.QE;
-    private RecentCatalog recentCatalog = RecentCatalog.QE;
+    private RecentCatalog recentCatalog = RecentCatalog.Instance;
     private CategoryCatalog categoryCatalog = CategoryCatalog.Instance;
     private DialogService dialogs = DialogService.QE;
 

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// </summary>
 internal class RecentCatalog
 {
-    public static readonly RecentCatalog QE = new RecentCatalog();
+    public static readonly RecentCatalog Instance = new RecentCatalog();
 
     public List<SourceEntry> Entries { get; set; }
 }

@@ -26,7 +26,7 @@ public class PanelsTests : IDisposable
 	public void Dispose()
 	{
 		PageCatalog.QE.Entries = null;
-		RecentCatalog.QE.Entries = null;
+		RecentCatalog.Instance.Entries = null;
 		CategoryCatalog.Instance.Entries = null;
 		AppConfig.QE.Map.Worker.Groups.Clear();
 		// Message boxes the search put up over the dialog.
@@ -59,7 +59,7 @@ public class PanelsTests : IDisposable
 	public void SearchFindsSourcesByNamePrefixIgnoringCaseSortedAndGoCentresTheMapOnThePick()
 	{
 		PageCatalog.QE.Entries = new List<SourceEntry> { Entry("Lisbon Tower", 38.78, -9.13), Entry("london Radar", 51.47, -0.45), Entry("Madrid"), Entry("LIMA") };
-		RecentCatalog.QE.Entries = new List<SourceEntry> { Entry("Lido") };
+		RecentCatalog.Instance.Entries = new List<SourceEntry> { Entry("Lido") };
 		using (var dialog = new PageSearchDialog())
 		{
 			dialog.Show();
