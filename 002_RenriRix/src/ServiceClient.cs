@@ -446,7 +446,7 @@ internal abstract class ServiceClient : IDisposable
   public static ServiceClient GetInstance()
   {
     if (AppState.Simulation.Settings == null)
-      return (ServiceClient) null;
+      return null;
     return (int) AppState.Simulation.Settings.Header == Module1.xf<int>(1449049732U) ? (ServiceClient) TelemetryBridge.Instance : (ServiceClient) SimVariableBridge.Instance;
   }
 
@@ -1426,7 +1426,7 @@ internal abstract class ServiceClient : IDisposable
   /// </summary>
   public string GetString(string dataId)
   {
-    return (this.GetValue(dataId) is string str ? str : (string) null) ?? string.Empty;
+    return (this.GetValue(dataId) is string str ? str : null) ?? string.Empty;
   }
 
   /// <summary>
@@ -1447,21 +1447,21 @@ internal abstract class ServiceClient : IDisposable
     {
     }
     if (!this.dataHandlers.ContainsKey(dataId) || this.dataHandlers[dataId] == null)
-      return (object) null;
+      return null;
     try
     {
       // As a getter, the handler receives null as its value. Its result is returned but not
       // written to the DataStore.
-      return this.dataHandlers[dataId](dataId, (object) null);
+      return this.dataHandlers[dataId](dataId, null);
     }
     catch (NullReferenceException ex)
     {
-      return (object) null;
+      return null;
     }
     catch (Exception ex)
     {
       this.Log.Error(Module1.xf<string>(178097137U), dataId);
-      return (object) null;
+      return null;
     }
   }
 
@@ -1568,7 +1568,7 @@ internal abstract class ServiceClient : IDisposable
     {
       // TelemetryBridge links, and setups with both startup delays at zero, fire the event at once
       // on the calling thread. All others wait on a separate thread.
-      if ((object) this is TelemetryBridge || ServiceClient.AppState.Storage.Startup.InitialDelay == 0 && ServiceClient.AppState.Storage.Startup.SecondDelay == 0)
+      if (this is TelemetryBridge || ServiceClient.AppState.Storage.Startup.InitialDelay == 0 && ServiceClient.AppState.Storage.Startup.SecondDelay == 0)
       {
         this.Log.Debug(Module1.ws<string>(3808084001U));
         this.TryInvokeEvent(Module1.wr<string>(755906928U), (object) Module1.xa<int>(3702629010U));
@@ -1619,7 +1619,7 @@ internal abstract class ServiceClient : IDisposable
       this.TryInvokeEvent(Module1.xf<string>(1452662388U), (object) Module1.wr<int>(4136959822U));
       // When this stored value is above the limit, both probes are skipped and only an Info line
       // is written.
-      if ((double) this.GetDouble(Module1.ws<string>(3356855233U)) > Module1.wp<double>(3877576732U))
+      if (this.GetDouble(Module1.ws<string>(3356855233U)) > Module1.wp<double>(3877576732U))
       {
         this.Log.Info(Module1.wp<string>(1639381506U));
       }
