@@ -325,7 +325,7 @@ internal class WindowButtonPainter {
             e.Graphics.FillRectangle(brush, 0, 0, control.Width, ButtonMargin);
             e.Graphics.FillRectangle(brush, 0, control.Height - ButtonMargin, control.Width, ButtonMargin);
             e.Graphics.FillRectangle(brush, control.Width - ButtonMargin, 0, ButtonMargin, control.Height);
-            // Only a brush created here is disposed. A brush returned by FontFactory.ziB is left
+            // Only a brush created here is disposed. A brush returned by FontFactory.GetSharedBrush is left
             // alone.
             if (!cached)
                 brush.Dispose();
