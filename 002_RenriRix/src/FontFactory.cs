@@ -13,19 +13,19 @@ internal sealed class FontFactory
     /// Fonts are cached per style and size and never disposed, so each distinct pair keeps one GDI
     /// font for the life of the process. The cache is not thread-safe.
     /// </summary>
-    public static Font GetOrCreateFont(float b, FontStyle c = FontStyle.Regular)
+    public static Font GetOrCreateFont(float size, FontStyle style = FontStyle.Regular)
     {
-        if (!fontCache.ContainsKey(c))
+        if (!fontCache.ContainsKey(style))
         {
-            fontCache.Add(c, new Dictionary<float, Font>());
+            fontCache.Add(style, new Dictionary<float, Font>());
         }
 
-        if (!fontCache[c].ContainsKey(b))
+        if (!fontCache[style].ContainsKey(size))
         {
-            fontCache[c].Add(b, new Font(FontName, b, c));
+            fontCache[style].Add(size, new Font(FontName, size, style));
         }
 
-        return fontCache[c][b];
+        return fontCache[style][size];
     }
 
     public static Font GetFont(float size, FontStyle style = FontStyle.Regular) => GetOrCreateFont(size, style);
