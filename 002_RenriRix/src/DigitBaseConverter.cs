@@ -25,11 +25,11 @@ internal sealed class DigitBaseConverter
     /// </summary>
     private static uint Convert(uint value, uint fromBase, uint toBase)
     {
-        uint num = value % fromBase;
-        uint num2 = value / fromBase;
-        if (num2 != 0u || num != 0u)
+        uint lowestDigit = value % fromBase;
+        uint higherDigits = value / fromBase;
+        if (higherDigits != 0u || lowestDigit != 0u)
         {
-            return Convert(num2, fromBase, toBase) * toBase + num;
+            return Convert(higherDigits, fromBase, toBase) * toBase + lowestDigit;
         }
         return 0u;
     }
