@@ -17,15 +17,15 @@ internal sealed class RecordList : SceneryObject
 	public override void Load(byte[] b)
 	{
 		base.Load(b);
-		int num = (int)BitConverter.ToInt16(b, Module1.xf<int>(1354556860u));
-		int num2 = Module1.wr<int>(455725366u);
-		// Records are fixed-size slices laid back to back after the header. index + num2 gives
+		int recordCount = (int)BitConverter.ToInt16(b, Module1.xf<int>(1354556860u));
+		int offset = Module1.wr<int>(455725366u);
+		// Records are fixed-size slices laid back to back after the header. index + offset gives
 		// each child its absolute position. A count of zero or less yields no children.
-		for (int i = Module1.wp<int>(3761960705u); i < num; i += Module1.ws<int>(3943356771u))
+		for (int i = Module1.wp<int>(3761960705u); i < recordCount; i += Module1.ws<int>(3943356771u))
 		{
-			StringRecord edit = new StringRecord(i, ByteSlices.Slice(b, num2, Module1.xf<int>(1570778478u)), index + num2, this);
+			StringRecord edit = new StringRecord(i, ByteSlices.Slice(b, offset, Module1.xf<int>(1570778478u)), index + offset, this);
 			Children.Add(edit);
-			num2 += Module1.wp<int>(4124807017u);
+			offset += Module1.wp<int>(4124807017u);
 		}
 	}
 }
