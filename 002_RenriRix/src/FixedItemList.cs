@@ -20,9 +20,9 @@ internal sealed class FixedItemList : SceneryObject
 	public override void Load(byte[] b)
 	{
 		base.Load(b);
-		short num = BitConverter.ToInt16(b, Module1.xf<int>(1354556860u));
+		short waypointCount = BitConverter.ToInt16(b, Module1.xf<int>(1354556860u));
 
-		int num2;
+		int waypointSize;
 
 		FormatVersion currentVersion = formatVersion;
 		// The record size depends on the format version; unsupported versions throw
@@ -31,11 +31,11 @@ internal sealed class FixedItemList : SceneryObject
 		{
 			if ((int)currentVersion == Module1.wr<int>(1505343572u))
 			{
-				num2 = Module1.wr<int>(2491614889u);
+				waypointSize = Module1.wr<int>(2491614889u);
 			}
 			else if ((int)currentVersion == Module1.wp<int>(1084040248u))
 			{
-				num2 = Module1.ws<int>(1329453732u);
+				waypointSize = Module1.ws<int>(1329453732u);
 			}
 			else
 			{
@@ -46,11 +46,11 @@ internal sealed class FixedItemList : SceneryObject
 		{
 			if ((int)currentVersion == Module1.xf<int>(3102111176u))
 			{
-				num2 = Module1.wp<int>(1202417144u);
+				waypointSize = Module1.wp<int>(1202417144u);
 			}
 			else if ((int)currentVersion == Module1.ws<int>(542996903u))
 			{
-				num2 = Module1.wr<int>(2411424471u);
+				waypointSize = Module1.wr<int>(2411424471u);
 			}
 			else
 			{
@@ -58,13 +58,13 @@ internal sealed class FixedItemList : SceneryObject
 			}
 		}
 
-		int num3 = Module1.xa<int>(2592648602u);
-		for (int i = Module1.wp<int>(3761960705u); i < num; i += Module1.ws<int>(3943356771u))
+		int offset = Module1.xa<int>(2592648602u);
+		for (int i = Module1.wp<int>(3761960705u); i < waypointCount; i += Module1.ws<int>(3943356771u))
 		{
-			// Waypoints are fixed-size slices laid back to back from num3. index + num3 keeps each
+			// Waypoints are fixed-size slices laid back to back from offset. index + offset keeps each
 			// one's absolute offset.
-			ActorObject editSceneryObjectWaypoint = new ActorObject(ByteSlices.Slice(b, num3, num2), index + num3, this, formatVersion);
-			num3 += num2;
+			ActorObject editSceneryObjectWaypoint = new ActorObject(ByteSlices.Slice(b, offset, waypointSize), index + offset, this, formatVersion);
+			offset += waypointSize;
 			Children.Add(editSceneryObjectWaypoint);
 		}
 	}
