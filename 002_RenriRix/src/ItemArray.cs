@@ -56,19 +56,19 @@ internal sealed class ItemArray : SceneryObject
 			}
 		}
 
-		short num = BitConverter.ToInt16(b, Module1.wr<int>(3065252520u));
-		int num2 = Module1.wr<int>(455725366u);
-		for (int i = Module1.xa<int>(3702629010u); i < num; i += Module1.ws<int>(3943356771u))
+		short itemCount = BitConverter.ToInt16(b, Module1.wr<int>(3065252520u));
+		int offset = Module1.wr<int>(455725366u);
+		for (int i = Module1.xa<int>(3702629010u); i < itemCount; i += Module1.ws<int>(3943356771u))
 		{
-			int num3 = BitConverter.ToInt32(b, num2);
+			int firstWord = BitConverter.ToInt32(b, offset);
 			// An item's length is the fixed header plus a count, taken from bits of its first int,
-			// times the element size. num2 advances by that length, so items are contiguous.
-			int num4 = (int)BitOps.RotateBits(num3, Module1.xf<int>(1290079831u), Module1.ws<int>(2302844580u)) * Module1.wp<int>(1841256002u);
-			int num5 = Start + num4;
-			SceneryObject3 edit = new SceneryObject3(i, ByteSlices.Slice(b, num2, num5), index + num2, this);
+			// times the element size. offset advances by that length, so items are contiguous.
+			int elementBytes = (int)BitOps.RotateBits(firstWord, Module1.xf<int>(1290079831u), Module1.ws<int>(2302844580u)) * Module1.wp<int>(1841256002u);
+			int itemLength = Start + elementBytes;
+			SceneryObject3 edit = new SceneryObject3(i, ByteSlices.Slice(b, offset, itemLength), index + offset, this);
 			// A wrong length here shifts every later item, since each one starts where the
 			// previous one ended.
-			num2 += num5;
+			offset += itemLength;
 			Children.Add(edit);
 		}
 	}
