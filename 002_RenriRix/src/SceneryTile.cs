@@ -38,9 +38,9 @@ internal sealed class SceneryTile : SceneryObject
     public override void Load(byte[] source)
     {
         base.Load(source);
-        int num = BitConverter.ToInt16(source, Module1.xa<int>(3702629010u));
+        int surfaceCode = BitConverter.ToInt16(source, Module1.xa<int>(3702629010u));
         // The code is rebased so that the known surfaces fall on cases 0 to 5.
-        switch (num - Module1.xa<int>(65915653u))
+        switch (surfaceCode - Module1.xa<int>(65915653u))
         {
             case 0:
                 Primary = (ScenePart) Module1.ws<int>(458507554u);
@@ -69,7 +69,7 @@ internal sealed class SceneryTile : SceneryObject
             // Any other code aborts loading, and the message carries the raw code rather than the
             // rebased one.
             default:
-                throw new Exception("Unknown surface: " + num);
+                throw new Exception("Unknown surface: " + surfaceCode);
         }
     }
 }
