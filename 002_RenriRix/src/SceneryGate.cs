@@ -62,8 +62,7 @@ internal sealed class SceneryGate : SceneryObject
         this.SetObjectType(b);
         // Short buffers skip Load, so Gate comes from the object type alone and Model, Side and
         // positions stay at their defaults.
-        bool flag = i.Length > Module1.xf<int>(2291145673U);
-        if (flag)
+        if (i.Length > Module1.xf<int>(2291145673U))
         {
             this.Load(i);
         }
@@ -113,7 +112,7 @@ internal sealed class SceneryGate : SceneryObject
     private void ApplyGateCode()
     {
         int code = this.gateCode;
-        switch (code - (int)Module1.xf<int>(1449049732U))
+        switch (code - Module1.xf<int>(1449049732U))
         {
             case 0:
                 this.Gate = (GateKind)Module1.wp<int>(2385525470U);
