@@ -68,8 +68,7 @@ internal sealed class SceneryGroup : SceneryObject
         base.Parent = j;
         base.index = i;
         base.objectType = (SceneryObjectType)Module1.ws<int>(2720100014U);
-        bool flag = b.Length > Module1.ws<int>(3943356771U);
-        if (flag)
+        if (b.Length > Module1.ws<int>(3943356771U))
         {
             this.Load(b);
         }
@@ -83,48 +82,45 @@ internal sealed class SceneryGroup : SceneryObject
         this.Kind = (ChildKind)b[Module1.wp<int>(3793483835U)];
         this.Count = (int)b[Module1.wr<int>(1220566248U)];
         int value = BitConverter.ToInt32(b, Module1.xf<int>(1570778478U));
-        this.PayloadKind = (Category2)(int)BitOps.RotateBits(value, (int)Module1.wp<int>(3761960705U), (int)Module1.ws<int>(1607521439U));
-        this.nameEncoder.Code = BitOps.RotateBits(BitConverter.ToUInt32(b, Module1.wr<int>(455725366U)), (int)Module1.xf<int>(1449049732U), (int)Module1.wr<int>(3670847272U));
-        uint value2 = BitConverter.ToUInt32(b, Module1.wr<int>(1451297355U));
-        this.pathId.Number = (int)BitOps.RotateBits(value2, (int)Module1.ws<int>(458507554U), (int)Module1.wp<int>(2428952353U));
-        this.keyEncoder.Code = BitOps.RotateBits(value2, (int)Module1.xf<int>(1496296168U), (int)Module1.wr<int>(3670847272U));
+        this.PayloadKind = (Category2)(int)BitOps.RotateBits(value, Module1.wp<int>(3761960705U), Module1.ws<int>(1607521439U));
+        this.nameEncoder.Code = BitOps.RotateBits(BitConverter.ToUInt32(b, Module1.wr<int>(455725366U)), Module1.xf<int>(1449049732U), Module1.wr<int>(3670847272U));
+        uint packedCodes = BitConverter.ToUInt32(b, Module1.wr<int>(1451297355U));
+        this.pathId.Number = (int)BitOps.RotateBits(packedCodes, Module1.ws<int>(458507554U), Module1.wp<int>(2428952353U));
+        this.keyEncoder.Code = BitOps.RotateBits(packedCodes, Module1.xf<int>(1496296168U), Module1.wr<int>(3670847272U));
         this.extents.Value = BitConverter.ToSingle(b, Module1.ws<int>(1683136563U));
-        // num is the read cursor and starts just after the fixed header.
-        int num = (int)Module1.ws<int>(2783672617U);
+        // The read cursor starts just after the fixed header.
+        int cursor = Module1.ws<int>(2783672617U);
         // The cursor then jumps to a fixed position rather than advancing by the slice length.
-        bool flag = this.Kind == (ChildKind)Module1.wp<int>(101974455U);
-        if (flag)
+        if (this.Kind == (ChildKind)Module1.wp<int>(101974455U))
         {
-            int length = (int)Module1.wp<int>(208447598U);
+            int length = Module1.wp<int>(208447598U);
             // Child indexes are absolute: the group's index plus the offset inside this record.
-            this.namedPart = new NamedPart(ByteSlices.Slice(b, num, length), base.index + num, this);
+            this.namedPart = new NamedPart(ByteSlices.Slice(b, cursor, length), base.index + cursor, this);
             base.Children.Add(this.namedPart);
-            num = (int)Module1.xf<int>(1768654908U);
+            cursor = Module1.xf<int>(1768654908U);
         }
         // A record that ends exactly at the cursor has no part list, so Count keeps the header
         // byte. A shorter record makes the ToInt16 read below throw.
-        bool flag2 = b.Length == num;
-        if (flag2)
+        if (b.Length == cursor)
         {
             return;
         }
-        this.marker = (int)BitConverter.ToInt16(b, num);
+        this.marker = (int)BitConverter.ToInt16(b, cursor);
         // A wrong marker throws after the named part has already been added to Children.
-        bool flag3 = this.marker != (int)Module1.wr<int>(1400738890U);
-        if (flag3)
+        if (this.marker != Module1.wr<int>(1400738890U))
         {
             throw new Exception(Module1.ws<string>(2511290692U));
         }
-        this.Count = (int)BitConverter.ToInt16(b, num + (int)Module1.xa<int>(638771444U));
-        num += (int)Module1.wp<int>(4124807017U);
-        int partLength = (int)Module1.wr<int>(1438508931U);
+        this.Count = (int)BitConverter.ToInt16(b, cursor + Module1.xa<int>(638771444U));
+        cursor += Module1.wp<int>(4124807017U);
+        int partLength = Module1.wr<int>(1438508931U);
         // The loop stops at Count or when the next part would run past the buffer. An inflated
         // count yields fewer children without an error, and a negative one yields none.
-        for (int i = (int)Module1.wr<int>(4136959822U); i < this.Count && num >= 0 && num <= b.Length - partLength; i += (int)Module1.xf<int>(2291145673U))
+        for (int i = Module1.wr<int>(4136959822U); i < this.Count && cursor >= 0 && cursor <= b.Length - partLength; i += Module1.xf<int>(2291145673U))
         {
-            DetailedPart item = new DetailedPart((SceneryObjectType)Module1.xa<int>(2747398188U), ByteSlices.Slice(b, num, partLength), base.index + num, this);
+            DetailedPart item = new DetailedPart((SceneryObjectType)Module1.xa<int>(2747398188U), ByteSlices.Slice(b, cursor, partLength), base.index + cursor, this);
             base.Children.Add(item);
-            num += (int)Module1.xa<int>(625856811U);
+            cursor += Module1.xa<int>(625856811U);
         }
     }
     #endregion
