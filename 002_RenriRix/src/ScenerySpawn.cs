@@ -14,8 +14,7 @@ internal sealed class ScenerySpawn : SceneryObject
     {
         get
         {
-            bool flag = (int)this.trigger == 0;
-            if (flag)
+            if ((int)this.trigger == 0)
             {
                 this.trigger = (TriggerKind)Module1.xf<int>(887652438U);
             }
@@ -24,8 +23,7 @@ internal sealed class ScenerySpawn : SceneryObject
         set
         {
             this.trigger = value;
-            bool flag = (int)this.trigger == 0;
-            if (flag)
+            if ((int)this.trigger == 0)
             {
                 this.trigger = (TriggerKind)Module1.wr<int>(4136959822U);
             }
@@ -135,8 +133,7 @@ internal sealed class ScenerySpawn : SceneryObject
         base.index = i;
         this.SetObjectType();
         // Short buffers skip Load, so trigger stays zero until the getter is read.
-        bool flag = b.Length > Module1.wr<int>(3293658459U);
-        if (flag)
+        if (b.Length > Module1.wr<int>(3293658459U))
         {
             this.Load(b);
         }
@@ -157,8 +154,7 @@ internal sealed class ScenerySpawn : SceneryObject
         this.ApplyShape();
         // The field is written directly, so zero is replaced here rather than by the setter.
         this.trigger = (TriggerKind)BitConverter.ToInt16(b, Module1.wp<int>(3793483835U));
-        bool flag = (int)this.trigger == 0;
-        if (flag)
+        if ((int)this.trigger == 0)
         {
             this.trigger = (TriggerKind)Module1.xa<int>(2025745891U);
         }
