@@ -124,54 +124,54 @@ internal sealed class ChildListPart : SceneryObject
 		base.Load(data);
 		ReadSlots(data);
 		childCount = BitConverter.ToInt32(data, Module1.ws<int>(1607521439u));
-		int num = Module1.xf<int>(1570778478u);
+		int offset = Module1.xf<int>(1570778478u);
 		// The record's own count drives the loop. Children are fixed-size slices taken back to
 		// back, because the slice length and the step are the same value.
 		for (int i = Module1.wp<int>(3761960705u); i < childCount; i += Module1.wp<int>(2385525470u))
 		{
 			// A child's position is this record's index plus its local offset. For that reason
 			// index must be set before Load, as the constructor does.
-			OffsetPart item = new OffsetPart(ByteSlices.Slice(data, num, Module1.wp<int>(4124807017u)), index + num, this);
+			OffsetPart item = new OffsetPart(ByteSlices.Slice(data, offset, Module1.wp<int>(4124807017u)), index + offset, this);
 			Children.Add(item);
-			num += Module1.wp<int>(4124807017u);
+			offset += Module1.wp<int>(4124807017u);
 		}
 	}
 
 	private void ReadSlots(byte[] data)
 	{
-		uint num = BitConverter.ToUInt32(data, Module1.ws<int>(458507554u));
-		PageSlot[] array = new PageSlot[Module1.xa<int>(2508258927u)];
+		uint packedSlots = BitConverter.ToUInt32(data, Module1.ws<int>(458507554u));
+		PageSlot[] slots = new PageSlot[Module1.xa<int>(2508258927u)];
 		int mask = Module1.xa<int>(2194525241u);
 		// Each pass tests one bit field through the moving mask. A zero field leaves that array
 		// entry at default(PageSlot).
 		for (int i = Module1.xa<int>(3702629010u); i < Module1.wp<int>(2566948626u); i += Module1.xa<int>(2025745891u))
 		{
-			int num3;
-			// num is widened to long so the uint and the int mask combine. Only the low 32 bits
+			int slotField;
+			// packedSlots is widened to long so the uint and the int mask combine. Only the low 32 bits
 			// survive the cast back to int.
-			if ((num3 = (int)((long)num & mask)) != 0)
+			if ((slotField = (int)((long)packedSlots & mask)) != 0)
 			{
 				// Multiplication binds before &, so the shift count is the product masked. This
 				// brings the field down to the low bits.
-				num3 >>= i * Module1.xf<int>(3254970360u) & Module1.xa<int>(1218588788u);
-				array[i] = (PageSlot)num3;
+				slotField >>= i * Module1.xf<int>(3254970360u) & Module1.xa<int>(1218588788u);
+				slots[i] = (PageSlot)slotField;
 			}
 			mask <<= Module1.ws<int>(420699992u);
 		}
 		// Each slot maps to a fixed array position, so reordering these lines changes which field
 		// each slot shows.
-		Slot1 = array[Module1.wr<int>(4136959822u)];
-		Slot2 = array[Module1.wp<int>(2385525470u)];
-		Slot3 = array[Module1.xa<int>(4016362696u)];
-		Slot4 = array[Module1.xa<int>(2194525241u)];
-		Slot5 = array[Module1.xf<int>(2534603165u)];
-		Slot6 = array[Module1.xf<int>(1449049732u)];
-		Slot7 = array[Module1.ws<int>(1400952100u)];
-		Slot8 = array[Module1.wp<int>(2401287035u)];
-		Slot9 = array[Module1.ws<int>(835210922u)];
-		Slot10 = array[Module1.xf<int>(2974271713u)];
-		Slot11 = array[Module1.xf<int>(4019804022u)];
-		Slot12 = array[Module1.xf<int>(1496296168u)];
-		Slot13 = array[Module1.wr<int>(1451297355u)];
+		Slot1 = slots[Module1.wr<int>(4136959822u)];
+		Slot2 = slots[Module1.wp<int>(2385525470u)];
+		Slot3 = slots[Module1.xa<int>(4016362696u)];
+		Slot4 = slots[Module1.xa<int>(2194525241u)];
+		Slot5 = slots[Module1.xf<int>(2534603165u)];
+		Slot6 = slots[Module1.xf<int>(1449049732u)];
+		Slot7 = slots[Module1.ws<int>(1400952100u)];
+		Slot8 = slots[Module1.wp<int>(2401287035u)];
+		Slot9 = slots[Module1.ws<int>(835210922u)];
+		Slot10 = slots[Module1.xf<int>(2974271713u)];
+		Slot11 = slots[Module1.xf<int>(4019804022u)];
+		Slot12 = slots[Module1.xf<int>(1496296168u)];
+		Slot13 = slots[Module1.wr<int>(1451297355u)];
 	}
 }
