@@ -87,11 +87,11 @@ internal class ModuleImage
 
     public unsafe bool FindExport(string name, out IntPtr address, out uint size)
     {
-        byte[] array = Encoding.UTF8.GetBytes(name + "\0\0");
+        byte[] nameBytes = Encoding.UTF8.GetBytes(name + "\0\0");
         for (int i = 0; i < sectionCount; i++)
         {
             byte* ptr = (byte*)(void*)sectionTable + i * 40;
-            if (NameMatches(ptr, array))
+            if (NameMatches(ptr, nameBytes))
             {
                 address = (IntPtr)((byte*)(void*)imageBase + *(uint*)(ptr + 12));
                 size = Math.Max(*(uint*)(ptr + 8), *(uint*)(ptr + 16));
