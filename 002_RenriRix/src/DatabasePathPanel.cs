@@ -145,17 +145,17 @@ class DatabasePathPanel : UserControl
         }
         else
         {
-            string text = this.pathTextBox.Text;
-            if (text == string.Empty)
+            string folderPath = this.pathTextBox.Text;
+            if (folderPath == string.Empty)
             {
                 this.dialogs.ShowDialog(this, Module1.wp<string>(2507233850u), Module1.wp<string>(1071610167u), (MessageIcon)Module1.wp<int>(3761960705u), (MessageButtons)Module1.wp<int>(1931967580u), null);
             }
             else
             {
-                text = PathHelper.AppendTrailingSeparator(text);
+                folderPath = PathHelper.AppendTrailingSeparator(folderPath);
                 // The chosen folder is accepted only if the expected subfolder exists beneath it.
                 // The separator added above keeps the concatenation valid.
-                if (!Directory.Exists(text + Module1.xf<string>(1647312366u)))
+                if (!Directory.Exists(folderPath + Module1.xf<string>(1647312366u)))
                 {
                     this.dialogs.ShowDialog(this, Module1.wp<string>(2629468558u) + Environment.NewLine + Module1.wp<string>(2976553305u), Module1.wp<string>(4080853806u), (MessageIcon)Module1.ws<int>(458507554u), (MessageButtons)Module1.xa<int>(2194525241u), null);
                 }
@@ -163,7 +163,7 @@ class DatabasePathPanel : UserControl
                 {
                     System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                     this.isScanning = (Module1.wp<int>(2385525470u) != 0);
-                    bool flag = Module1.xa<int>(3702629010u) != 0;
+                    bool successful = Module1.xa<int>(3702629010u) != 0;
                     this.scanButton.Text = Module1.xf<string>(4220846625u);
                     this.appContext.Simulation.SetBusy(Module1.wr<int>(3293658459u) != 0, Module1.wr<int>(4136959822u) != 0);
                     // Lets the cursor, button text and busy state repaint before the blocking scan
@@ -172,7 +172,7 @@ class DatabasePathPanel : UserControl
                     DocumentProperties database = null;
                     try
                     {
-                        database = this.scanner.Scan(text, string.Empty, string.Empty, string.Empty);
+                        database = this.scanner.Scan(folderPath, string.Empty, string.Empty, string.Empty);
                         // OnCancelScanConfirmed can change Enabled during the scan. In this branch
                         // nothing is saved, and the database file and its backup stay untouched.
                         if (this.scanner.Enabled)
@@ -224,7 +224,7 @@ class DatabasePathPanel : UserControl
                             {
                                 this.dialogs.ShowDialog(this, errorMessage, Module1.ws<string>(3746140959u), (MessageIcon)Module1.xf<int>(887652438u), (MessageButtons)Module1.xa<int>(4016362696u), null);
                             }
-                            flag = (Module1.wp<int>(2385525470u) != 0);
+                            successful = (Module1.wp<int>(2385525470u) != 0);
                             // Runs after every save attempt, even when SaveState reported an
                             // error.
                             this.appContext.Simulation.Reload();
@@ -232,7 +232,7 @@ class DatabasePathPanel : UserControl
                     }
                     catch (System.Exception ex)
                     {
-                        // On an exception, flag keeps its initial value and database may still be
+                        // On an exception, successful keeps its initial value and database may still be
                         // null when passed to Completed.
                         this.SetStatus(Module1.xa<string>(3776506995u));
                         this.logger.Error(ex, Module1.wr<string>(1459986784u));
@@ -242,7 +242,7 @@ class DatabasePathPanel : UserControl
                     // busy state, Enabled and isScanning are restored before the next click.
                     this.scanButton.Text = Module1.wr<string>(1842988517u);
                     this.appContext.Simulation.SetBusy(Module1.wr<int>(4136959822u) != 0, Module1.xf<int>(887652438u) != 0);
-                    Completed?.Invoke(flag, database);
+                    Completed?.Invoke(successful, database);
                     this.scanner.Enabled = (Module1.xf<int>(887652438u) != 0);
                     this.isScanning = (Module1.ws<int>(458507554u) != 0);
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
