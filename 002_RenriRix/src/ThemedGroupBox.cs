@@ -132,18 +132,18 @@ class ThemedGroupBox : GroupBox
 
         Bitmap bitmap = LocalizedResources.Image037;
         bitmap = ImageTools.TintImage(bitmap, ForeColor);
-        int num = bitmap.Width / 2;
+        int halfIconWidth = bitmap.Width / 2;
         var pen = FontFactory.GetCachedPen(ForeColor, 3f, DashStyle.Dot);
 
         e.Graphics.DrawLine(pen, clientRectangle.X, clientRectangle.Y, clientRectangle.X, clientRectangle.Y + clientRectangle.Height);
         // The right edge is pulled in by half the help icon's width, so the icon sits centred over
         // the right line.
-        e.Graphics.DrawLine(pen, (clientRectangle.X + clientRectangle.Width) - num, clientRectangle.Y, (clientRectangle.X + clientRectangle.Width) - num, clientRectangle.Y + clientRectangle.Height);
-        e.Graphics.DrawLine(pen, clientRectangle.X, clientRectangle.Y + clientRectangle.Height, (clientRectangle.X + clientRectangle.Width) - num, clientRectangle.Y + clientRectangle.Height);
+        e.Graphics.DrawLine(pen, (clientRectangle.X + clientRectangle.Width) - halfIconWidth, clientRectangle.Y, (clientRectangle.X + clientRectangle.Width) - halfIconWidth, clientRectangle.Y + clientRectangle.Height);
+        e.Graphics.DrawLine(pen, clientRectangle.X, clientRectangle.Y + clientRectangle.Height, (clientRectangle.X + clientRectangle.Width) - halfIconWidth, clientRectangle.Y + clientRectangle.Height);
         // The top line stops at TitleOffset and resumes just after the measured title width,
         // leaving a gap where the title is drawn.
         e.Graphics.DrawLine(pen, clientRectangle.X, clientRectangle.Y, clientRectangle.X + TitleOffset, clientRectangle.Y);
-        e.Graphics.DrawLine(pen, clientRectangle.X + TitleOffset + measureText.Width - 2, clientRectangle.Y, (clientRectangle.X + clientRectangle.Width) - num, clientRectangle.Y);
+        e.Graphics.DrawLine(pen, clientRectangle.X + TitleOffset + measureText.Width - 2, clientRectangle.Y, (clientRectangle.X + clientRectangle.Width) - halfIconWidth, clientRectangle.Y);
 
         // PostPaint is raised before the help icon is drawn, so anything a handler paints cannot
         // cover the icon.
