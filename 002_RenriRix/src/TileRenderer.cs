@@ -108,8 +108,8 @@ internal class TileRenderer
 			BitmapData bitmapData = bitmap.LockBits(rect, ImageLockMode.ReadWrite, bitmap.PixelFormat);
 			IntPtr scan = bitmapData.Scan0;
 			int length = Math.Abs(bitmapData.Stride) * bitmap.Height;
-			byte[] array = new byte[length];
-			System.Runtime.InteropServices.Marshal.Copy(scan, array, 0, length);
+			byte[] pixelBytes = new byte[length];
+			System.Runtime.InteropServices.Marshal.Copy(scan, pixelBytes, 0, length);
 			// Rows of a 24bpp bitmap are padded to 4 bytes. For example, width 5 uses 15 bytes,
 			// stride is 16, and padding is 1.
 			int padding = bitmapData.Stride - bitmapData.Width * 3;
@@ -131,15 +131,15 @@ internal class TileRenderer
 						byte value = source.GetPixel(column, row).R;
 						Color color = (value == 0) ? background : palette[value];
 						// Format24bppRgb stores bytes in blue, green, red order.
-						array[index] = color.B;
-						array[index + 1] = color.G;
-						array[index + 2] = color.R;
+						pixelBytes[index] = color.B;
+						pixelBytes[index + 1] = color.G;
+						pixelBytes[index + 2] = color.R;
 						index += 3;
 					}
 					index += padding;
 				}
 			}
-			System.Runtime.InteropServices.Marshal.Copy(array, 0, scan, length);
+			System.Runtime.InteropServices.Marshal.Copy(pixelBytes, 0, scan, length);
 			bitmap.UnlockBits(bitmapData);
 			Bitmap tile = new Bitmap(256, 256, PixelFormat.Format24bppRgb);
 			using (Graphics graphics = Graphics.FromImage(tile))
