@@ -89,13 +89,13 @@ internal class CachedTile : MapTileBase
 	{
 		try
 		{
-			string text = TileGrid.CacheDirectory() + string.Format(Module1.ws<string>(3145245897u), Zoom, TileX, TileY);
-			if (File.Exists(text))
+			string tilePath = TileGrid.CacheDirectory() + string.Format(Module1.ws<string>(3145245897u), Zoom, TileX, TileY);
+			if (File.Exists(tilePath))
 			{
 				// GDI+ keeps the file locked until this bitmap is disposed, which Draw does.
-				return new Bitmap(text);
+				return new Bitmap(tilePath);
 			}
-			StartRender(text);
+			StartRender(tilePath);
 		}
 		catch (Exception ex)
 		{
@@ -160,8 +160,8 @@ internal class CachedTile : MapTileBase
 					using (FileStream fileStream = new FileStream(filePath, FileMode.Create, FileAccess.ReadWrite))
 					{
 						tile.Save(memoryStream, ImageFormat.Png);
-						byte[] array = memoryStream.ToArray();
-						fileStream.Write(array, 0, array.Length);
+						byte[] pngBytes = memoryStream.ToArray();
+						fileStream.Write(pngBytes, 0, pngBytes.Length);
 					}
 				}
 				// The next paint then loads the tile from the cache.
@@ -353,14 +353,14 @@ internal class OnlineTile : MapTileBase
 		// version.
 		string platformName = (Environment.OSVersion.Platform == PlatformID.Win32NT) ? Module1.xf<string>(2109667149u) : string.Empty;
 		string format = Module1.xa<string>(761792013u);
-		object[] array = new object[4];
-		array[0] = platformName;
-		array[1] = Environment.OSVersion.Version.Major;
-		array[2] = Environment.OSVersion.Version.Minor;
-		array[3] = Environment.Version;
-		string value = string.Format(format, array);
+		object[] formatArgs = new object[4];
+		formatArgs[0] = platformName;
+		formatArgs[1] = Environment.OSVersion.Version.Major;
+		formatArgs[2] = Environment.OSVersion.Version.Minor;
+		formatArgs[3] = Environment.Version;
+		string headerValue = string.Format(format, formatArgs);
 		webClient = new WebClient();
-		webClient.Headers.Add(Module1.wp<string>(2265880302u), value);
+		webClient.Headers.Add(Module1.wp<string>(2265880302u), headerValue);
 		webClient.DownloadDataCompleted += OnDownloadCompleted;
 		// The tile itself is the user state. The completion handler reads it back from there.
 		webClient.DownloadDataAsync(new Uri(url), this);
@@ -410,8 +410,8 @@ internal class OnlineTile : MapTileBase
 							using (FileStream fileStream = new FileStream(tile.filePath, FileMode.Create, FileAccess.ReadWrite))
 							{
 								image.Save(pngStream, ImageFormat.Png);
-								byte[] array = pngStream.ToArray();
-								fileStream.Write(array, 0, array.Length);
+								byte[] pngBytes = pngStream.ToArray();
+								fileStream.Write(pngBytes, 0, pngBytes.Length);
 							}
 						}
 					}
