@@ -173,13 +173,13 @@ internal class SettingsCache
 	{
 		get
 		{
-			object obj = instance;
-			if (obj == null)
+			object cached = instance;
+			if (cached == null)
 			{
-				obj = new SettingsCache();
-				instance = (SettingsCache)obj;
+				cached = new SettingsCache();
+				instance = (SettingsCache)cached;
 			}
-			return (SettingsCache)obj;
+			return (SettingsCache)cached;
 		}
 	}
 
@@ -375,52 +375,52 @@ internal class SettingsCache
 		}
 		try
 		{
-			string text = client.GetString("SdkUseAdditionalEvents");
+			string additionalEvents = client.GetString("SdkUseAdditionalEvents");
 			// An empty or null reply leaves Items and the active flags untouched.
-			if (!string.IsNullOrEmpty(text))
+			if (!string.IsNullOrEmpty(additionalEvents))
 			{
-				bool flag = false;
-				int num = client.GetInt("ATC ID");
+				bool itemsChanged = false;
+				int version = client.GetInt("ATC ID");
 				lock (Items)
 				{
 					// The set of settings is rebuilt only when the version changes. Active flags
 					// are rechecked on every call.
-					if (num != lastVersion)
+					if (version != lastVersion)
 					{
-						lastVersion = num;
+						lastVersion = version;
 						foreach (KeyValuePair<string, SettingDefinition> item in definitions)
 						{
 							// A setting applies when MinVersion <= version. With MinVersion 5 and
 							// version 4, it is removed.
-							if (item.Value.MinVersion <= num && !Items.ContainsKey(item.Key))
+							if (item.Value.MinVersion <= version && !Items.ContainsKey(item.Key))
 							{
-								TrackedSetting value = new TrackedSetting(item.Key, item.Value);
-								Items.Add(item.Key, value);
-								flag = true;
+								TrackedSetting trackedSetting = new TrackedSetting(item.Key, item.Value);
+								Items.Add(item.Key, trackedSetting);
+								itemsChanged = true;
 							}
-							else if (item.Value.MinVersion > num && Items.ContainsKey(item.Key))
+							else if (item.Value.MinVersion > version && Items.ContainsKey(item.Key))
 							{
 								Items.Remove(item.Key);
-								flag = true;
+								itemsChanged = true;
 							}
 						}
 					}
-					foreach (KeyValuePair<string, TrackedSetting> item2 in Items)
+					foreach (KeyValuePair<string, TrackedSetting> tracked in Items)
 					{
 						// An expected value of 999 is matched against a read value of 30.
-						int num2 = (definitions[item2.Key].ExpectedValue == 999) ? 30 : definitions[item2.Key].ExpectedValue;
-						int num3 = client.GetInt(item2.Key);
-						bool flag2 = num3 == num2;
-						if (item2.Value.IsActive != flag2)
+						int expected = (definitions[tracked.Key].ExpectedValue == 999) ? 30 : definitions[tracked.Key].ExpectedValue;
+						int actual = client.GetInt(tracked.Key);
+						bool matches = actual == expected;
+						if (tracked.Value.IsActive != matches)
 						{
-							item2.Value.IsActive = flag2;
-							flag = true;
+							tracked.Value.IsActive = matches;
+							itemsChanged = true;
 						}
 					}
 				}
 				// Changed is raised outside the lock, so listeners don't run while Items is
 				// locked.
-				if (flag && this.Changed != null)
+				if (itemsChanged && this.Changed != null)
 				{
 					this.Changed();
 				}
