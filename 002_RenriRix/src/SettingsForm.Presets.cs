@@ -26,25 +26,25 @@ using System.Windows.Forms;
         {
             ThemedButton themedButton;
             themedButton = (ThemedButton)b;
-            int num;
+            int slot;
             // The slot number is the button name after a fixed prefix. A non-numeric suffix throws
             // FormatException.
-            num = int.Parse(themedButton.Name.Substring(Module1.ws<int>(1495471005u)));
+            slot = int.Parse(themedButton.Name.Substring(Module1.ws<int>(1495471005u)));
 
-            string str;
-            str = Module1.ws<string>(3474419894u) + num.ToString();
+            string editorName;
+            editorName = Module1.ws<string>(3474419894u) + slot.ToString();
 
             FilteredTextBox textBox;
             // The editor is found by a name built from the same slot number. Indexing throws if no
             // control matches.
-            textBox = (FilteredTextBox)this.rowListHost.HostedControls.Find(str, Module1.wp<int>(2385525470u) != 0)[Module1.ws<int>(458507554u)];
+            textBox = (FilteredTextBox)this.rowListHost.HostedControls.Find(editorName, Module1.wp<int>(2385525470u) != 0)[Module1.ws<int>(458507554u)];
 
-            double XA;
-            XA = Formatter.ParseTemperatureUnit(textBox.Text);
-            SetValue(num, XA);
+            double level;
+            level = Formatter.ParseTemperatureUnit(textBox.Text);
+            SetValue(slot, level);
 
             // SetValue runs before SaveValue, so the saved value is the one just parsed.
-            SaveValue(num);
+            SaveValue(slot);
             host.SetItemState(themedButton, Module1.wp<int>(3761960705u) != 0);
         }
 
@@ -52,16 +52,16 @@ using System.Windows.Forms;
         {
             ThemedButton themedButton;
             themedButton = (ThemedButton)b;
-            int num;
-            num = int.Parse(themedButton.Name.Substring(Module1.wr<int>(452237614u)));
+            int slot;
+            slot = int.Parse(themedButton.Name.Substring(Module1.wr<int>(452237614u)));
 
-            double XA;
+            double level;
             // The new level is the current level plus the computed step, divided by the converted
             // value.
-            XA = this.levels[num] + ComputeStep(num, Module1.wr<int>(4136959822u) != 0) / Formatter.ToTemperatureUnit(Module1.wp<double>(575812356u));
+            level = this.levels[slot] + ComputeStep(slot, Module1.wr<int>(4136959822u) != 0) / Formatter.ToTemperatureUnit(Module1.wp<double>(575812356u));
 
-            SetValue(num, XA);
-            SaveValue(num);
+            SetValue(slot, level);
+            SaveValue(slot);
             host.SetItemState(themedButton, Module1.wp<int>(3761960705u) != 0);
         }
 
@@ -69,14 +69,14 @@ using System.Windows.Forms;
         {
             ThemedButton themedButton;
             themedButton = (ThemedButton)b;
-            int num;
-            num = int.Parse(themedButton.Name.Substring(Module1.ws<int>(948633608u)));
+            int slot;
+            slot = int.Parse(themedButton.Name.Substring(Module1.ws<int>(948633608u)));
 
-            double XA;
-            XA = this.levels[num] + ComputeStep(num, Module1.wr<int>(3293658459u) != 0) / Formatter.ToTemperatureUnit(Module1.xa<double>(1412082273u));
+            double level;
+            level = this.levels[slot] + ComputeStep(slot, Module1.wr<int>(3293658459u) != 0) / Formatter.ToTemperatureUnit(Module1.xa<double>(1412082273u));
 
-            SetValue(num, XA);
-            SaveValue(num);
+            SetValue(slot, level);
+            SaveValue(slot);
             host.SetItemState(themedButton, Module1.wr<int>(4136959822u) != 0);
         }
 
@@ -91,14 +91,14 @@ using System.Windows.Forms;
 
         private void ResizeSliders(Size b, bool i)
         {
-            int num;
+            int margin;
             // Which margin is subtracted from the available width depends on i.
-            num = (i ? Module1.xf<int>(2974271713u) : Module1.xf<int>(3977002929u));
+            margin = (i ? Module1.xf<int>(2974271713u) : Module1.xf<int>(3977002929u));
 
             // The cast in foreach throws if a hosted control is not a ContentPanel.
             foreach (ContentPanel panel in this.rowListHost.HostedControls)
             {
-                panel.Width = b.Width - num;
+                panel.Width = b.Width - margin;
             }
         }
 
@@ -109,13 +109,13 @@ using System.Windows.Forms;
             // needs a rebuild.
             this.detailTable.Controls.Clear();
             this.store.Items.Sort();
-            int num;
+            int remaining;
             // pageIndex is the index into the sorted list of the first preset on this page, and
-            // num is how many presets remain from there. Next is enabled only while more than one
+            // remaining is how many presets remain from there. Next is enabled only while more than one
             // page's worth remain.
-            num = this.store.Items.Count - this.pageIndex;
+            remaining = this.store.Items.Count - this.pageIndex;
             this.previousPageButton.Enabled = (this.pageIndex > Module1.wr<int>(4136959822u));
-            this.nextPageButton.Enabled = (num > ControlKey);
+            this.nextPageButton.Enabled = (remaining > ControlKey);
             // With no presets, a single disabled placeholder button spans the columns, and paging
             // is skipped.
             if (this.store.Items.Count == 0)
@@ -132,27 +132,27 @@ using System.Windows.Forms;
                 this.detailTable.SetColumnSpan(themedButton, Module1.ws<int>(420699992u));
                 return;
             }
-            int num2;
-            num2 = Module1.wr<int>(916024996u);
-            int num3;
+            int columnCount;
+            columnCount = Module1.wr<int>(916024996u);
+            int buttonRows;
             // Rows needed are the remaining presets, capped at one page, divided by the columns
             // and rounded up. For instance, 5 remaining with 3 columns gives 2 rows.
-            num3 = (int)Math.Ceiling((double)Math.Min(num, ControlKey) / (double)num2);
-            int num4;
-            num4 = this.pageIndex;
-            for (int i = Module1.ws<int>(458507554u); i < num3; i += Module1.wp<int>(2385525470u))
+            buttonRows = (int)Math.Ceiling((double)Math.Min(remaining, ControlKey) / (double)columnCount);
+            int presetIndex;
+            presetIndex = this.pageIndex;
+            for (int i = Module1.ws<int>(458507554u); i < buttonRows; i += Module1.wp<int>(2385525470u))
             {
-                for (int j = Module1.xf<int>(887652438u); j < num2; j += Module1.ws<int>(3943356771u))
+                for (int j = Module1.xf<int>(887652438u); j < columnCount; j += Module1.ws<int>(3943356771u))
                 {
                     // This stops once the list is exhausted, so the last page can be partly
                     // filled.
-                    if (num4 == this.store.Items.Count)
+                    if (presetIndex == this.store.Items.Count)
                     {
                         break;
                     }
 
                     NamedSeries series;
-                    series = this.store.Items[num4];
+                    series = this.store.Items[presetIndex];
 
                     ThemedButton themedButton2;
                     themedButton2 = new ThemedButton
@@ -168,7 +168,7 @@ using System.Windows.Forms;
                     themedButton2.Click += LoadPreset;
                     themedButton2.MouseDown += this.ShowPresetMenu;
                     this.detailTable.Controls.Add(themedButton2, j, i);
-                    num4 += Module1.wr<int>(3293658459u);
+                    presetIndex += Module1.wr<int>(3293658459u);
                     this.detailHost.SetToolTip(themedButton2, series.Name);
                 }
             }
@@ -212,8 +212,8 @@ using System.Windows.Forms;
             }
             ThemedButton themedButton;
             themedButton = (ThemedButton)b;
-            List<SelectionListControl.Entry> list;
-            list = new List<SelectionListControl.Entry>();
+            List<SelectionListControl.Entry> menuEntries;
+            menuEntries = new List<SelectionListControl.Entry>();
             SelectionListControl.Entry item;
             item = new SelectionListControl.Entry
             {
@@ -221,15 +221,15 @@ using System.Windows.Forms;
                 Text = Module1.wr<string>(2267666213u),
                 Tag = themedButton.Tag
             };
-            list.Add(item);
+            menuEntries.Add(item);
             item = new SelectionListControl.Entry
             {
                 Category = (SelectionListControl.EntryKind)Module1.ws<int>(3040092039u),
                 Text = Module1.ws<string>(4124882511u),
                 Tag = themedButton.Tag
             };
-            list.Add(item);
-            this.dialogs.ShowContextMenu(this, themedButton.PointToScreen(i.Location), list, new DialogBase.ClosedHandler(this.HandleMenuAction));
+            menuEntries.Add(item);
+            this.dialogs.ShowContextMenu(this, themedButton.PointToScreen(i.Location), menuEntries, new DialogBase.ClosedHandler(this.HandleMenuAction));
         }
 
         private void HandleMenuAction(DialogBase b)
