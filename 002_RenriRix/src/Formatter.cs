@@ -90,13 +90,13 @@ internal static class Formatter
 		// "F" plus precision gives that many decimals in the current culture: 29.921 with
 		// precision 2 prints "29.92". A negative precision builds an invalid format string, and
 		// ToString throws.
-		string text = value.ToPrimaryUnit().ToString("F" + precision);
+		string formatted = value.ToPrimaryUnit().ToString("F" + precision);
 		if (withUnit)
 		{
 			// The suffix follows the number after one space, for example "29.92 in.Hg".
-			text = text + " " + PrimaryUnitSuffix();
+			formatted = formatted + " " + PrimaryUnitSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double FromPrimaryUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.C7()] switch
@@ -109,12 +109,12 @@ internal static class Formatter
 
 	public static string FormatFromPrimary(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.FromPrimaryUnit().ToString("F" + precision);
+		string formatted = value.FromPrimaryUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + PrimaryUnitSuffix();
+			formatted = formatted + " " + PrimaryUnitSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ToSecondaryUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.Tbc()] switch
@@ -127,12 +127,12 @@ internal static class Formatter
 
 	public static string FormatSecondaryUnit(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToSecondaryUnit().ToString("F" + precision);
+		string formatted = value.ToSecondaryUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + PrimaryUnitSuffix();
+			formatted = formatted + " " + PrimaryUnitSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	/// <summary>
@@ -148,12 +148,12 @@ internal static class Formatter
 
 	public static string FormatTertiaryUnit(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToTertiaryUnit().ToString("F" + precision);
+		string formatted = value.ToTertiaryUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + PrimaryUnitSuffix();
+			formatted = formatted + " " + PrimaryUnitSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ParsePrimaryUnit(this string text)
@@ -192,13 +192,13 @@ internal static class Formatter
 
 	public static string FormatIdentityValue(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.IdentityValue().ToString("F" + precision);
+		string formatted = value.IdentityValue().ToString("F" + precision);
 		if (withUnit)
 		{
 			// The identity prefix goes before the number, not after it.
-			text = IdentityPrefix() + " " + text;
+			formatted = IdentityPrefix() + " " + formatted;
 		}
-		return text;
+		return formatted;
 	}
 
 	public static string SecondaryUnitSuffix() => Context.Storage.ExportSettings.KeyBindings[Context.X4()] switch
@@ -217,12 +217,12 @@ internal static class Formatter
 
 	public static string FormatAlternateUnit(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToAlternateUnit().ToString("F" + precision);
+		string formatted = value.ToAlternateUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + SecondaryUnitSuffix();
+			formatted = formatted + " " + SecondaryUnitSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ParseWithStyles(this string text)
@@ -260,12 +260,12 @@ internal static class Formatter
 
 	public static string FormatFromAlternate(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.FromAlternateUnit().ToString("F" + precision);
+		string formatted = value.FromAlternateUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + AlternateUnitSuffix();
+			formatted = formatted + " " + AlternateUnitSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ParseToAlternateUnit(this string text)
@@ -305,21 +305,21 @@ internal static class Formatter
 
 	public static string FormatRatioRounded(this double value, int precision, bool withUnit = false, int roundedToInt = 1)
 	{
-		double num = value.FromRatioBase();
+		double converted = value.FromRatioBase();
 		if (roundedToInt > 1)
 		{
 			// Snaps the value to the nearest multiple of roundedToInt. Values of 1 or less,
 			// including zero and negatives, skip this step, so there is no division by zero. With
 			// 5, 1013.4 gives 202.68 → 203 → 1015. Math.Round rounds halves to even, so 1012.5
 			// gives 202.5 → 202 → 1010.
-			num = Math.Round(num / roundedToInt) * roundedToInt;
+			converted = Math.Round(converted / roundedToInt) * roundedToInt;
 		}
-		string text = num.ToString("F" + precision);
+		string formatted = converted.ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + RatioUnitSuffix();
+			formatted = formatted + " " + RatioUnitSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ToRatioBase(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.X4()] switch
@@ -331,18 +331,18 @@ internal static class Formatter
 
 	public static string FormatRatioBase(this double value, int precision, bool withUnit = false, int roundedToInt = 1)
 	{
-		double num = value.ToRatioBase();
+		double converted = value.ToRatioBase();
 		if (roundedToInt > 1)
 		{
 			// Same snapping as FormatRatioRounded, applied after converting with ToRatioBase.
-			num = Math.Round(num / roundedToInt) * roundedToInt;
+			converted = Math.Round(converted / roundedToInt) * roundedToInt;
 		}
-		string text = num.ToString("F" + precision);
+		string formatted = converted.ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + RatioUnitSuffix();
+			formatted = formatted + " " + RatioUnitSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ParseRatioBase(this string text)
@@ -379,12 +379,12 @@ internal static class Formatter
 		// Rounds to a whole number (halves to even, so 2.5 → 2) before formatting. With precision
 		// 2 an int prints as "12.00", so the decimals are always zeros. The prefix goes before the
 		// number with no space.
-		string text = ((int)Math.Round(value.RoundedValue())).ToString("F" + precision);
+		string formatted = ((int)Math.Round(value.RoundedValue())).ToString("F" + precision);
 		if (withUnit)
 		{
-			text = DecimalPrefix() + text;
+			formatted = DecimalPrefix() + formatted;
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ParseDoubleSafe(this string text)
@@ -420,12 +420,12 @@ internal static class Formatter
 
 	public static string FormatOffsetUnit(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToOffsetUnit().ToString("F" + precision);
+		string formatted = value.ToOffsetUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + OffsetUnitSuffix();
+			formatted = formatted + " " + OffsetUnitSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double FromOffsetUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.Eux()] switch
@@ -437,12 +437,12 @@ internal static class Formatter
 
 	public static string FormatFromOffset(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.FromOffsetUnit().ToString("F" + precision);
+		string formatted = value.FromOffsetUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + OffsetUnitSuffix();
+			formatted = formatted + " " + OffsetUnitSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ParseOffsetUnit(this string text)
@@ -484,12 +484,12 @@ internal static class Formatter
 
 	public static string FormatScaleUnit(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToScaleUnit().ToString("F" + precision);
+		string formatted = value.ToScaleUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + ScaleUnitSuffix();
+			formatted = formatted + " " + ScaleUnitSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double FromScaleUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.Euc()] switch
@@ -501,12 +501,12 @@ internal static class Formatter
 
 	public static string FormatFromScale(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.FromScaleUnit().ToString("F" + precision);
+		string formatted = value.FromScaleUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + ScaleUnitSuffix();
+			formatted = formatted + " " + ScaleUnitSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ToScaledValue(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.Euc()] switch
@@ -518,12 +518,12 @@ internal static class Formatter
 
 	public static string FormatScaledValue(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToScaledValue().ToString("F" + precision);
+		string formatted = value.ToScaledValue().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + ScaleUnitSuffix();
+			formatted = formatted + " " + ScaleUnitSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ParseScaledValue(this string text)
@@ -597,12 +597,12 @@ internal static class Formatter
 
 	public static string FormatExtendedUnit(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToExtendedUnit().ToString("F" + precision);
+		string formatted = value.ToExtendedUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + ExtendedUnitSuffix();
+			formatted = formatted + " " + ExtendedUnitSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double FromExtendedUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.C7()] switch
@@ -616,12 +616,12 @@ internal static class Formatter
 
 	public static string FormatFromExtended(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.FromExtendedUnit().ToString("F" + precision);
+		string formatted = value.FromExtendedUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + ExtendedUnitSuffix();
+			formatted = formatted + " " + ExtendedUnitSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ToLegacyUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.iEB()] switch
@@ -635,12 +635,12 @@ internal static class Formatter
 
 	public static string FormatLegacyUnit(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToLegacyUnit().ToString("F" + precision);
+		string formatted = value.ToLegacyUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + ExtendedUnitSuffix();
+			formatted = formatted + " " + ExtendedUnitSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ParseLegacyUnit(this string text)
@@ -688,13 +688,13 @@ internal static class Formatter
 
 	public static string FormatOffsetScaled(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToOffsetScaled().ToString("F" + precision);
+		string formatted = value.ToOffsetScaled().ToString("F" + precision);
 		if (withUnit)
 		{
 			// The suffix is appended with no space, giving "15°C" rather than "15 °C".
-			text += SignSuffix();
+			formatted += SignSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double FromOffsetScaled(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.qjC()] switch
@@ -706,12 +706,12 @@ internal static class Formatter
 
 	public static string FormatFromOffsetScaled(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.FromOffsetScaled().ToString("F" + precision);
+		string formatted = value.FromOffsetScaled().ToString("F" + precision);
 		if (withUnit)
 		{
-			text += SignSuffix();
+			formatted += SignSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	/// <summary>
@@ -727,12 +727,12 @@ internal static class Formatter
 
 	public static string FormatShiftedUnit(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToShiftedUnit().ToString("F" + precision);
+		string formatted = value.ToShiftedUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text += SignSuffix();
+			formatted += SignSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ParseShiftedUnit(this string text)
@@ -777,26 +777,26 @@ internal static class Formatter
 	public static string FormatGradeUnit(this double value, int precision, bool withUnit = false)
 	{
 		double converted = value.ToGradeUnit();
-		string text;
+		string formatted;
 		switch (Context.Storage.ExportSettings.KeyBindings[Context.mkD()])
 		{
 		case ProfileSettings.BindingKey.Feet:
 			// For Feet, a precision of 0 or less prints every digit the culture gives instead of
 			// rounding, and avoids an invalid "F-1" format. For Meters, "F0" rounds instead:
 			// 1234.56 prints "1234.56" in feet but "1235" in meters.
-			text = ((precision <= 0) ? converted.ToString(CultureInfo.CurrentCulture) : converted.ToString("F" + precision));
+			formatted = ((precision <= 0) ? converted.ToString(CultureInfo.CurrentCulture) : converted.ToString("F" + precision));
 			break;
 		case ProfileSettings.BindingKey.Meters:
-			text = converted.ToString("F" + precision);
+			formatted = converted.ToString("F" + precision);
 			break;
 		default:
 			throw new NotImplementedException();
 		}
 		if (withUnit)
 		{
-			text = text + " " + GradeSuffix();
+			formatted = formatted + " " + GradeSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ParseGradeUnit(this string text)
@@ -841,12 +841,12 @@ internal static class Formatter
 
 	public static string FormatDensityUnit(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToDensityUnit().ToString("F" + precision);
+		string formatted = value.ToDensityUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + DensitySuffix();
+			formatted = formatted + " " + DensitySuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double FromDensityUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.ExC()] switch
@@ -859,12 +859,12 @@ internal static class Formatter
 
 	public static string FormatFromDensity(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.FromDensityUnit().ToString("F" + precision);
+		string formatted = value.FromDensityUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + DensitySuffix();
+			formatted = formatted + " " + DensitySuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ToPressureUnit(this double value) => Context.Storage.ExportSettings.KeyBindings[Context.hyA()] switch
@@ -877,12 +877,12 @@ internal static class Formatter
 
 	public static string FormatPressureUnit(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToPressureUnit().ToString("F" + precision);
+		string formatted = value.ToPressureUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + DensitySuffix();
+			formatted = formatted + " " + DensitySuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static string TemperatureSuffix() => Context.Storage.ExportSettings.KeyBindings[Context.cjr()] switch
@@ -908,22 +908,22 @@ internal static class Formatter
 
 	public static string FormatTemperatureUnit(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToTemperatureUnit().ToString("F" + precision);
+		string formatted = value.ToTemperatureUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + TemperatureSuffix();
+			formatted = formatted + " " + TemperatureSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static string FormatFromTemperature(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.FromTemperatureUnit().ToString("F" + precision);
+		string formatted = value.FromTemperatureUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + TemperatureSuffix();
+			formatted = formatted + " " + TemperatureSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ParseTemperatureUnit(this string text)
@@ -982,12 +982,12 @@ internal static class Formatter
 		{
 			scale = 1E-06;
 		}
-		string text = value.ToFlowUnit(scale).ToString("F" + precision);
+		string formatted = value.ToFlowUnit(scale).ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + FlowSuffix();
+			formatted = formatted + " " + FlowSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	/// <summary>
@@ -1029,12 +1029,12 @@ internal static class Formatter
 	public static string FormatArea(this double value, int precision, bool withUnit = false)
 	{
 		// The suffix is appended with no space.
-		string text = value.IdentityArea().ToString("F" + precision);
+		string formatted = value.IdentityArea().ToString("F" + precision);
 		if (withUnit)
 		{
-			text += AreaSuffix();
+			formatted += AreaSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ParseArea(this string text)
@@ -1059,12 +1059,12 @@ internal static class Formatter
 	public static string FormatVolume(this double value, int precision, bool withUnit = false)
 	{
 		// No unit conversion; the value is only formatted.
-		string text = value.ToString("F" + precision);
+		string formatted = value.ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + VolumeSuffix();
+			formatted = formatted + " " + VolumeSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static string MassSuffix() => Context.Storage.ExportSettings.KeyBindings[Context.uEC()] switch
@@ -1077,12 +1077,12 @@ internal static class Formatter
 	public static string FormatMass(this double value, int precision, bool withUnit = false)
 	{
 		// Uses ToSpeedUnit for the value; only the suffix differs from FormatSpeedUnit.
-		string text = value.ToSpeedUnit().ToString("F" + precision);
+		string formatted = value.ToSpeedUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + MassSuffix();
+			formatted = formatted + " " + MassSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static string SpeedSuffix() => Context.Storage.ExportSettings.KeyBindings[Context.uEC()] switch
@@ -1108,34 +1108,34 @@ internal static class Formatter
 
 	public static string FormatSpeedUnit(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToSpeedUnit().ToString("F" + precision);
+		string formatted = value.ToSpeedUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + SpeedSuffix();
+			formatted = formatted + " " + SpeedSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static string FormatDivided(this double value, int precision, bool withUnit = false)
 	{
 		// Converts a per-second figure to per-hour by dividing by 3600: 7200 with precision 2
 		// gives "2.00". "/h" is appended with no space.
-		string text = (value / 3600.0).ToString("F" + precision);
+		string formatted = (value / 3600.0).ToString("F" + precision);
 		if (withUnit)
 		{
-			text += "/h";
+			formatted += "/h";
 		}
-		return text;
+		return formatted;
 	}
 
 	public static string FormatFromSpeed(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.FromSpeedUnit().ToString("F" + precision);
+		string formatted = value.FromSpeedUnit().ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + SpeedSuffix();
+			formatted = formatted + " " + SpeedSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static string PowerSuffix() => Context.Storage.ExportSettings.KeyBindings[Context.Euc()] switch
@@ -1170,24 +1170,24 @@ internal static class Formatter
 		{
 			scale = 454.0;
 		}
-		string text = value.ToPowerUnit(scale).ToString("F" + precision);
+		string formatted = value.ToPowerUnit(scale).ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + PowerSuffix();
+			formatted = formatted + " " + PowerSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static string EnergySuffix() => "%";
 
 	public static string FormatEnergy(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToString("F" + precision);
+		string formatted = value.ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + EnergySuffix();
+			formatted = formatted + " " + EnergySuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ParseEnergy(this string text)
@@ -1212,36 +1212,36 @@ internal static class Formatter
 
 	public static string FormatFrequency(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToString("F" + precision);
+		string formatted = value.ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + FrequencySuffix();
+			formatted = formatted + " " + FrequencySuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static string TimeSuffix() => "°C";
 
 	public static string FormatTime(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToString("F" + precision);
+		string formatted = value.ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + TimeSuffix();
+			formatted = formatted + " " + TimeSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static string LengthSuffix() => "nm";
 
 	public static string FormatLength(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToString("F" + precision);
+		string formatted = value.ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + LengthSuffix();
+			formatted = formatted + " " + LengthSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ParseLength(this string text)
@@ -1266,12 +1266,12 @@ internal static class Formatter
 
 	public static string FormatForce(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToString("F" + precision);
+		string formatted = value.ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + ForceSuffix();
+			formatted = formatted + " " + ForceSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ParseForce(this string text)
@@ -1295,12 +1295,12 @@ internal static class Formatter
 
 	public static string FormatAngle(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToString("F" + precision);
+		string formatted = value.ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + AngleSuffix();
+			formatted = formatted + " " + AngleSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ParseAngle(this string text)
@@ -1325,12 +1325,12 @@ internal static class Formatter
 
 	public static string FormatTorque(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToString("F" + precision);
+		string formatted = value.ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + TorqueSuffix();
+			formatted = formatted + " " + TorqueSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ParseTorque(this string text)
@@ -1354,12 +1354,12 @@ internal static class Formatter
 
 	public static string FormatHumidity(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToString("F" + precision);
+		string formatted = value.ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + HumiditySuffix();
+			formatted = formatted + " " + HumiditySuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ParseHumidity(this string text)
@@ -1383,14 +1383,14 @@ internal static class Formatter
 
 	public static string FormatCurrent(this double value, int precision, bool withUnit = false)
 	{
-		string text = value.ToString("F" + precision);
+		string formatted = value.ToString("F" + precision);
 		if (withUnit)
 		{
 			// CurrentSuffix is two spaces, so with the unit the number is followed by three
 			// spaces.
-			text = text + " " + CurrentSuffix();
+			formatted = formatted + " " + CurrentSuffix();
 		}
-		return text;
+		return formatted;
 	}
 
 	public static double ParseCurrent(this string text)
@@ -1417,12 +1417,12 @@ internal static class Formatter
 
 	public static string FormatWithBoolSuffix(this double value, int precision, bool withUnit = false, bool withParentheses = false)
 	{
-		string text = value.ToString("F" + precision);
+		string formatted = value.ToString("F" + precision);
 		if (withUnit)
 		{
-			text = text + " " + BoolSuffix(withParentheses);
+			formatted = formatted + " " + BoolSuffix(withParentheses);
 		}
-		return text;
+		return formatted;
 	}
 
 	/// <summary>
@@ -1466,15 +1466,15 @@ internal static class Formatter
 		// → "12.5", and for 12 they are "12.000…" → "12." → "12.0". Precision must be positive.
 		// Otherwise there is no fractional part, and the trim would eat zeros from the integer
 		// digits.
-		string text = value.FormatArea(precision).TrimEnd('0');
+		string formatted = value.FormatArea(precision).TrimEnd('0');
 		string numberDecimalSeparator = NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
 		// Uses the current culture's separator because FormatArea's "F" format writes that same
 		// separator.
-		if (text.EndsWith(numberDecimalSeparator))
+		if (formatted.EndsWith(numberDecimalSeparator))
 		{
-			text += "0";
+			formatted += "0";
 		}
-		return text;
+		return formatted;
 	}
 
 	/// <summary>
