@@ -184,33 +184,33 @@ class SimVariableBridge : ServiceClient
             value = (object)(uint)0;
         }
 
-        uint result;
+        uint eventData;
         if (value is uint)
         {
             var number = (uint)value;
-            result = number;
+            eventData = number;
         }
         else if (value is int)
         {
             var number = (int)value;
             // The unchecked cast keeps the bit pattern, so -1 becomes 4294967295.
-            result = (uint)number;
+            eventData = (uint)number;
         }
         else if (value is float)
         {
             var number = (float)value;
             // The fractional part is dropped: 2.7 becomes 2.
-            result = (uint)number;
+            eventData = (uint)number;
         }
         else if (value is double)
         {
             var number = (double)value;
-            result = (uint)number;
+            eventData = (uint)number;
         }
         else if (value is bool)
         {
             var flag = (bool)value;
-            result = (uint)(flag ? 1u : 0u);
+            eventData = flag ? 1u : 0u;
         }
         else
         {
@@ -218,7 +218,7 @@ class SimVariableBridge : ServiceClient
             return 0;
         }
 
-        return result;
+        return eventData;
     }
 
     /// <summary>
