@@ -237,15 +237,15 @@ internal class MapForm : ThemedControl
 
         var prefix = Module1.wp<string>(3961392308u);
         var time = Formatter.FormatDateTime(System.DateTime.Now, Module1.wp<int>(2385525470u) != 0);
-        var text = prefix + time;
+        var toolTipText = prefix + time;
         switch (kind)
         {
             case TradeContract.NetworkKind.Primary:
-                this.toolTip.SetToolTip(this.primaryNetworkButton, text); break;
+                this.toolTip.SetToolTip(this.primaryNetworkButton, toolTipText); break;
             case TradeContract.NetworkKind.Secondary:
-                this.toolTip.SetToolTip(this.secondaryNetworkButton, text); break;
+                this.toolTip.SetToolTip(this.secondaryNetworkButton, toolTipText); break;
             case TradeContract.NetworkKind.Backup:
-                this.toolTip.SetToolTip(this.backupNetworkButton, text); break;
+                this.toolTip.SetToolTip(this.backupNetworkButton, toolTipText); break;
             default: break;
         }
 
@@ -1453,68 +1453,68 @@ internal class MapForm : ThemedControl
     /// </summary>
     private void OnContextMenuClosed(DialogBase dialog)
     {
-        var list = (SelectionListControl)dialog;
-        if(list.SelectedEntry == null)
+        var menu = (SelectionListControl)dialog;
+        if(menu.SelectedEntry == null)
             return;
 
-        switch ((int)list.SelectedEntry.Category - Module1.ws<int>(420699992u))
+        switch ((int)menu.SelectedEntry.Category - Module1.ws<int>(420699992u))
         {
             default: return;
 
             case 0:
-                this.ShowInfo((System.Drawing.RectangleF)list.SelectedEntry.Tag);
+                this.ShowInfo((System.Drawing.RectangleF)menu.SelectedEntry.Tag);
                 break;
             case 1:
-                this.ShowOutput((string)list.SelectedEntry.Tag);
+                this.ShowOutput((string)menu.SelectedEntry.Tag);
                 break;
             case 2:
-                this.OpenFacility((Facility)list.SelectedEntry.Tag);
+                this.OpenFacility((Facility)menu.SelectedEntry.Tag);
                 break;
             case 3:
-                this.ShowProcedures((Facility)list.SelectedEntry.Tag);
+                this.ShowProcedures((Facility)menu.SelectedEntry.Tag);
                 break;
             case 4:
-                this.ShowSettingsAt((SphericalGeoMath.GeoPoint)list.SelectedEntry.Tag);
+                this.ShowSettingsAt((SphericalGeoMath.GeoPoint)menu.SelectedEntry.Tag);
                 break;
             case 5:
-                this.EditSettings((ParameterDialog)list.SelectedEntry.Tag);
+                this.EditSettings((ParameterDialog)menu.SelectedEntry.Tag);
                 break;
             case 6:
-                this.SetFromItem((Facility)list.SelectedEntry.Tag);
+                this.SetFromItem((Facility)menu.SelectedEntry.Tag);
                 break;
             case 7:
-                this.SetToItem((Facility)list.SelectedEntry.Tag);
+                this.SetToItem((Facility)menu.SelectedEntry.Tag);
                 break;
             case 8:
-                this.AddLedgerEntry((MapItem)list.SelectedEntry.Tag);
+                this.AddLedgerEntry((MapItem)menu.SelectedEntry.Tag);
                 break;
             case 9:
-                this.AddEntryAt((SphericalGeoMath.GeoPoint)list.SelectedEntry.Tag);
+                this.AddEntryAt((SphericalGeoMath.GeoPoint)menu.SelectedEntry.Tag);
                 break;
             case 10:
-                this.EditEntry((NamedLocation)list.SelectedEntry.Tag);
+                this.EditEntry((NamedLocation)menu.SelectedEntry.Tag);
                 break;
             case 11:
-                this.ConfirmDeleteLocation((NamedLocation)list.SelectedEntry.Tag);
+                this.ConfirmDeleteLocation((NamedLocation)menu.SelectedEntry.Tag);
                 break;
             case 12:
-                this.AddProcessing((MapItem)list.SelectedEntry.Tag);
+                this.AddProcessing((MapItem)menu.SelectedEntry.Tag);
                 break;
             case 13:
-                this.EditProcessing((ProcessingOptions)list.SelectedEntry.Tag);
+                this.EditProcessing((ProcessingOptions)menu.SelectedEntry.Tag);
                 break;
             case 14:
-                this.ConfirmDeleteProcessing((ProcessingOptions)list.SelectedEntry.Tag);
+                this.ConfirmDeleteProcessing((ProcessingOptions)menu.SelectedEntry.Tag);
                 break;
             case 15:
-                this.RemoveLink((SourcePair)list.SelectedEntry.Tag);
+                this.RemoveLink((SourcePair)menu.SelectedEntry.Tag);
                 break;
             case 16:
             case 17:
                 // Cases 16 and 17 share one call. The flag is true when the chosen entry is the
                 // one ShowContextMenu offers for an unflipped link, because both use the same
                 // category constant.
-                this.SetLinkFlipped((SourcePair)list.SelectedEntry.Tag, (int)list.SelectedEntry.Category == Module1.xf<int>(747578504u));
+                this.SetLinkFlipped((SourcePair)menu.SelectedEntry.Tag, (int)menu.SelectedEntry.Category == Module1.xf<int>(747578504u));
                 break;
         }
 
@@ -1735,22 +1735,22 @@ internal class MapForm : ThemedControl
     /// </summary>
     private void ShowInfo(System.Drawing.RectangleF area)
     {
-        string text = string.Empty;
+        string descriptions = string.Empty;
         if ((int)this.style.ElementKinds[Module1.xf<string>(2886683134u)] != 0 && this.renderer.ZoomLevel >= this.renderer.GetIntSetting(Module1.wp<string>(1019052741u)) && area.Contains(new System.Drawing.PointF((float)this.longitude, (float)this.latitude)))
         {
-            bool flag = this.simClient.GetBool(Module1.xf<string>(662835079u));
-            double value1 = this.simClient.GetDouble(Module1.wp<string>(3710871194u));
-            double value2 = this.simClient.GetDouble(Module1.wp<string>(2989036382u));
-            double value3 = this.simClient.GetDouble(Module1.wr<string>(1886878136u));
-            double value4 = this.simClient.GetDouble(Module1.xf<string>(2807768518u));
-            double value5 = this.simClient.GetDouble(Module1.xf<string>(2423725424u));
-            double value6 = this.simClient.GetDouble(Module1.xf<string>(4229646052u));
-            double value7 = this.simClient.GetDouble(Module1.xa<string>(2228484520u));
-            double value8 = this.simClient.GetDouble(Module1.ws<string>(1852786265u));
-            string description = Describer.DescribeSchedule(this.latitude, this.longitude, flag, value1, value2, value3, value4, value5, value6, value7, value8);
-            if (text != string.Empty)
-                text += Module1.xa<string>(2940763749u);
-            text += description;
+            bool openStart = this.simClient.GetBool(Module1.xf<string>(662835079u));
+            double eachFlightDuration = this.simClient.GetDouble(Module1.wp<string>(3710871194u));
+            double startWaitTime = this.simClient.GetDouble(Module1.wp<string>(2989036382u));
+            double groundWaitTime = this.simClient.GetDouble(Module1.wr<string>(1886878136u));
+            double arkFromLtStart = this.simClient.GetDouble(Module1.xf<string>(2807768518u));
+            double arkFromLtEnd = this.simClient.GetDouble(Module1.xf<string>(2423725424u));
+            double depFromEgEnd = this.simClient.GetDouble(Module1.xf<string>(4229646052u));
+            double turnaround = this.simClient.GetDouble(Module1.xa<string>(2228484520u));
+            double takeoffAltitude = this.simClient.GetDouble(Module1.ws<string>(1852786265u));
+            string description = Describer.DescribeSchedule(this.latitude, this.longitude, openStart, eachFlightDuration, startWaitTime, groundWaitTime, arkFromLtStart, arkFromLtEnd, depFromEgEnd, turnaround, takeoffAltitude);
+            if (descriptions != string.Empty)
+                descriptions += Module1.xa<string>(2940763749u);
+            descriptions += description;
         }
         var center = new SphericalGeoMath.GeoPoint(area.Y + area.Height / Module1.xa<float>(1102357091u), area.X + area.Width / Module1.ws<float>(2068073443u));
         var items = AppContext2.ActiveDatabase.Metadata.Query(area);
@@ -1761,9 +1761,9 @@ internal class MapForm : ThemedControl
                 foreach (Facility facility in items.Where(x => x is Facility))
                 {
                     string description = Describer.DescribeFacility(facility);
-                    if (text != string.Empty)
-                        text += Module1.xa<string>(2940763749u);
-                    text += description;
+                    if (descriptions != string.Empty)
+                        descriptions += Module1.xa<string>(2940763749u);
+                    descriptions += description;
                 }
             }
             if (this.renderer.IsTypeVisible(typeof(PlacedShape), Module1.ws<int>(458507554u) != 0))
@@ -1771,9 +1771,9 @@ internal class MapForm : ThemedControl
                 foreach (PlacedShape shape in items.Where(x => x is PlacedShape))
                 {
                     string description = Describer.DescribePlacedShape(shape);
-                    if (text != string.Empty)
-                        text += Module1.wr<string>(3463742125u);
-                    text += description;
+                    if (descriptions != string.Empty)
+                        descriptions += Module1.wr<string>(3463742125u);
+                    descriptions += description;
                 }
             }
             if (this.renderer.IsTypeVisible(typeof(ChartArea2), Module1.ws<int>(458507554u) != 0))
@@ -1783,9 +1783,9 @@ internal class MapForm : ThemedControl
                     if ((int)chartArea.Placement != Module1.wr<int>(2373059199u))
                     {
                         string description = Describer.DescribeChartArea(chartArea);
-                        if (text != string.Empty)
-                            text += Module1.xa<string>(2940763749u);
-                        text += description;
+                        if (descriptions != string.Empty)
+                            descriptions += Module1.xa<string>(2940763749u);
+                        descriptions += description;
                     }
                 }
             }
@@ -1794,9 +1794,9 @@ internal class MapForm : ThemedControl
                 foreach (LabeledShape shape in items.Where(x => x is LabeledShape))
                 {
                     string description = Describer.DescribeLabeledShape(shape);
-                    if (text != string.Empty)
-                        text += Module1.ws<string>(1430374789u);
-                    text += description;
+                    if (descriptions != string.Empty)
+                        descriptions += Module1.ws<string>(1430374789u);
+                    descriptions += description;
                 }
             }
             if (this.renderer.IsTypeVisible(typeof(Glyph), Module1.xa<int>(3702629010u) != 0))
@@ -1804,9 +1804,9 @@ internal class MapForm : ThemedControl
                 foreach (Glyph glyph in items.Where(x => x is Glyph))
                 {
                     string description = Describer.DescribeGlyph(glyph);
-                    if (text != string.Empty)
-                        text += Module1.wp<string>(2758334288u);
-                    text += description;
+                    if (descriptions != string.Empty)
+                        descriptions += Module1.wp<string>(2758334288u);
+                    descriptions += description;
                 }
             }
             if (this.renderer.IsTypeVisible(typeof(Shape), Module1.xa<int>(3702629010u) != 0))
@@ -1814,9 +1814,9 @@ internal class MapForm : ThemedControl
                 foreach (Shape shape in items.Where(x => x is Shape))
                 {
                     string description = Describer.DescribeShape(shape);
-                    if (text != string.Empty)
-                        text += Module1.xa<string>(2940763749u);
-                    text += description;
+                    if (descriptions != string.Empty)
+                        descriptions += Module1.xa<string>(2940763749u);
+                    descriptions += description;
                 }
             }
             foreach (Node node in items.Where(x => x is Node))
@@ -1824,9 +1824,9 @@ internal class MapForm : ThemedControl
                 if (this.renderer.IsNodeVisible(node, this.ledger.GetLinkedItems()))
                 {
                     string description = Describer.DescribeNode(node);
-                    if (text != string.Empty)
-                        text += Module1.ws<string>(1430374789u);
-                    text += description;
+                    if (descriptions != string.Empty)
+                        descriptions += Module1.ws<string>(1430374789u);
+                    descriptions += description;
                 }
             }
         }
@@ -1837,9 +1837,9 @@ internal class MapForm : ThemedControl
                 if (area.IntersectsWith(location.GetBounds()))
                 {
                     string description = Describer.DescribeNamedLocation(location);
-                    if (text != string.Empty)
-                        text += Module1.xa<string>(2940763749u);
-                    text += description;
+                    if (descriptions != string.Empty)
+                        descriptions += Module1.xa<string>(2940763749u);
+                    descriptions += description;
                 }
             }
         }
@@ -1850,9 +1850,9 @@ internal class MapForm : ThemedControl
                 if (area.Contains(session.Location))
                 {
                     string description = Describer.DescribeSession(session);
-                    if (text != string.Empty)
-                        text += Module1.xa<string>(2940763749u);
-                    text += description;
+                    if (descriptions != string.Empty)
+                        descriptions += Module1.xa<string>(2940763749u);
+                    descriptions += description;
                 }
             }
         }
@@ -1863,9 +1863,9 @@ internal class MapForm : ThemedControl
                 string description = Describer.DescribeOrder(facility);
                 if (!string.IsNullOrEmpty(description))
                 {
-                    if (text != string.Empty)
-                        text += Module1.wr<string>(3463742125u);
-                    text += description;
+                    if (descriptions != string.Empty)
+                        descriptions += Module1.wr<string>(3463742125u);
+                    descriptions += description;
                 }
             }
             foreach (TradeContract contract in this.remoteProfiles.Contracts)
@@ -1873,9 +1873,9 @@ internal class MapForm : ThemedControl
                 if (this.renderer.IsItemVisible(contract, area, Module1.xf<int>(887652438u) != 0, center))
                 {
                     string description = Describer.DescribeContract(contract);
-                    if (text != string.Empty)
-                        text += Module1.wp<string>(2758334288u);
-                    text += description;
+                    if (descriptions != string.Empty)
+                        descriptions += Module1.wp<string>(2758334288u);
+                    descriptions += description;
                 }
             }
         }
@@ -1886,9 +1886,9 @@ internal class MapForm : ThemedControl
                 if (this.renderer.IsItemVisible(contract, area, Module1.wr<int>(4136959822u) != 0, center))
                 {
                     string description = Describer.DescribeContract(contract);
-                    if (text != string.Empty)
-                        text += Module1.xf<string>(1922858447u);
-                    text += description;
+                    if (descriptions != string.Empty)
+                        descriptions += Module1.xf<string>(1922858447u);
+                    descriptions += description;
                 }
             }
         }
@@ -1899,9 +1899,9 @@ internal class MapForm : ThemedControl
                 string description = Describer.DescribeContact(facility);
                 if (!string.IsNullOrEmpty(description))
                 {
-                    if (text != string.Empty)
-                        text += Module1.xf<string>(1922858447u);
-                    text += description;
+                    if (descriptions != string.Empty)
+                        descriptions += Module1.xf<string>(1922858447u);
+                    descriptions += description;
                 }
             }
             foreach (TradeContract contract in this.xmlWeather.Contracts)
@@ -1909,16 +1909,16 @@ internal class MapForm : ThemedControl
                 if (area.Contains(contract.Anchor))
                 {
                     string description = Describer.DescribeContract(contract);
-                    if (text != string.Empty)
-                        text += Module1.xf<string>(1922858447u);
-                    text += description;
+                    if (descriptions != string.Empty)
+                        descriptions += Module1.xf<string>(1922858447u);
+                    descriptions += description;
                 }
             }
         }
-        if (text == string.Empty)
+        if (descriptions == string.Empty)
             return;
 
-        var html = string.Format(LocalizedResources.Text043, text);
+        var html = string.Format(LocalizedResources.Text043, descriptions);
         this.infoLabel.Text = html;
         // The panel is placed only on its first show. Later shows keep whatever position it has.
         if (this.infoPanelFirstShow)
