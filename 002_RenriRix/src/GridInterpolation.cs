@@ -61,16 +61,16 @@ static class GridInterpolation
                 nextIndex = column + 192;
             }
 
-            var value1 = table[index] * 192.0 / 4096.0;
-            var value2 = table[index + 1] * 64.0 / 4096.0;
-            var value3 = table[nextIndex] * 128.0 / 64.0;
-            var value4 = table[nextIndex + 1] * 192.0 / 64.0;
+            var columnValue = table[index] * 192.0 / 4096.0;
+            var nextColumnValue = table[index + 1] * 64.0 / 4096.0;
+            var nextRowColumnValue = table[nextIndex] * 128.0 / 64.0;
+            var nextRowNextColumnValue = table[nextIndex + 1] * 192.0 / 64.0;
             // The fractional part of the wrapped longitude weights the blend between the two rows.
             var fraction = wrappedLongitude - row;
-            value1 += (value3 - value1) * fraction;
-            value2 += (value4 - value2) * fraction;
+            columnValue += (nextRowColumnValue - columnValue) * fraction;
+            nextColumnValue += (nextRowNextColumnValue - nextColumnValue) * fraction;
             fraction = latitude - column;
-            return value1 + (value2 - value1) * fraction;
+            return columnValue + (nextColumnValue - columnValue) * fraction;
         }
         catch (Exception exception)
         {
