@@ -73,12 +73,12 @@ class DatabasePathPanel : UserControl
     /// Shows the age of the existing database file, fills the path box and subscribes to scanner
     /// status. Errors are logged, not thrown, so the panel still opens.
     /// </summary>
-    public void LoadFile(ExtendedOptions b)
+    public void LoadFile(ExtendedOptions extendedOptions)
     {
-        this.options = b;
+        this.options = extendedOptions;
         try
         {
-            System.IO.FileInfo fileInfo = new System.IO.FileInfo(MapObjectRegistry.BuildFilePath(b, Module1.wr<int>(4136959822u) != 0));
+            System.IO.FileInfo fileInfo = new System.IO.FileInfo(MapObjectRegistry.BuildFilePath(extendedOptions, Module1.wr<int>(4136959822u) != 0));
             if (fileInfo.Exists)
             {
                 this.statusLabel.Text = string.Format(Module1.ws<string>(3539571620u), (object)fileInfo.LastWriteTime);
@@ -91,9 +91,9 @@ class DatabasePathPanel : UserControl
             // The session's path is reused only when these options are the simulation's current
             // ones and the session has a non-empty subject. Otherwise the install path is looked
             // up from the header.
-            if (!ReferenceEquals(this.appContext.Simulation.CurrentOptions, b) || this.appContext.Session == null || string.IsNullOrEmpty(this.appContext.Session.Subject))
+            if (!ReferenceEquals(this.appContext.Simulation.CurrentOptions, extendedOptions) || this.appContext.Session == null || string.IsNullOrEmpty(this.appContext.Session.Subject))
             {
-                this.pathTextBox.Text = InstallPathFinder.FindInstallPath(b.Header);
+                this.pathTextBox.Text = InstallPathFinder.FindInstallPath(extendedOptions.Header);
             }
             else
             {
@@ -108,7 +108,7 @@ class DatabasePathPanel : UserControl
         }
     }
 
-    private void OnBrowseClick(object b, System.EventArgs i)
+    private void OnBrowseClick(object sender, System.EventArgs e)
     {
         try
         {
@@ -137,7 +137,7 @@ class DatabasePathPanel : UserControl
     /// While a scan runs, this click asks to cancel instead of starting another. The scan blocks
     /// the UI thread, so the click can only arrive through the DoEvents calls.
     /// </summary>
-    private void OnScanClick(object b, System.EventArgs i)
+    private void OnScanClick(object sender, System.EventArgs e)
     {
         if (this.isScanning)
         {
@@ -250,10 +250,10 @@ class DatabasePathPanel : UserControl
             }
         }
     }
-    private void OnCancelScanConfirmed(IDialogResultSource b)
+    private void OnCancelScanConfirmed(IDialogResultSource result)
     {
         // Any other answer leaves the scan running.
-        if ((int)b.DialogResult != Module1.wp<int>(3793483835u))
+        if ((int)result.DialogResult != Module1.wp<int>(3793483835u))
         {
             return;
         }
@@ -261,9 +261,9 @@ class DatabasePathPanel : UserControl
         this.scanner.Enabled = (Module1.xf<int>(2291145673u) != 0);
     }
 
-    private void OnFewEntriesConfirmed(IDialogResultSource b)
+    private void OnFewEntriesConfirmed(IDialogResultSource result)
     {
-        if ((int)b.DialogResult != Module1.wp<int>(3793483835u))
+        if ((int)result.DialogResult != Module1.wp<int>(3793483835u))
         {
             return;
         }
@@ -274,13 +274,13 @@ class DatabasePathPanel : UserControl
     /// DoEvents repaints the label during the synchronous scan. It also lets queued clicks run
     /// re-entrantly inside the scan.
     /// </summary>
-    private void SetStatus(string b)
+    private void SetStatus(string status)
     {
-        this.statusLabel.Text = b;
+        this.statusLabel.Text = status;
         Application.DoEvents();
     }
 
-    private void OnFolderLinkClicked(object b, LinkLabelLinkClickedEventArgs i)
+    private void OnFolderLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
         try
         {
@@ -293,13 +293,13 @@ class DatabasePathPanel : UserControl
         }
     }
 
-    protected override void Dispose(bool b)
+    protected override void Dispose(bool disposing)
     {
-        if (b && this.components != null)
+        if (disposing && this.components != null)
         {
             this.components.Dispose();
         }
-        base.Dispose(b);
+        base.Dispose(disposing);
     }
 
     private void InitializeComponent()
