@@ -22,10 +22,10 @@ using System.Windows.Forms;
             }
         }
 
-        private void ApplyTypedValue(object b, EventArgs i)
+        private void ApplyTypedValue(object sender, EventArgs e)
         {
             ThemedButton themedButton;
-            themedButton = (ThemedButton)b;
+            themedButton = (ThemedButton)sender;
             int slot;
             // The slot number is the button name after a fixed prefix. A non-numeric suffix throws
             // FormatException.
@@ -48,10 +48,10 @@ using System.Windows.Forms;
             host.SetItemState(themedButton, Module1.wp<int>(3761960705u) != 0);
         }
 
-        private void StepUp(object b, EventArgs i)
+        private void StepUp(object sender, EventArgs e)
         {
             ThemedButton themedButton;
-            themedButton = (ThemedButton)b;
+            themedButton = (ThemedButton)sender;
             int slot;
             slot = int.Parse(themedButton.Name.Substring(Module1.wr<int>(452237614u)));
 
@@ -65,10 +65,10 @@ using System.Windows.Forms;
             host.SetItemState(themedButton, Module1.wp<int>(3761960705u) != 0);
         }
 
-        private void StepDown(object b, EventArgs i)
+        private void StepDown(object sender, EventArgs e)
         {
             ThemedButton themedButton;
-            themedButton = (ThemedButton)b;
+            themedButton = (ThemedButton)sender;
             int slot;
             slot = int.Parse(themedButton.Name.Substring(Module1.ws<int>(948633608u)));
 
@@ -80,25 +80,25 @@ using System.Windows.Forms;
             host.SetItemState(themedButton, Module1.wr<int>(4136959822u) != 0);
         }
 
-        private void PaintSeparator(object b, PaintEventArgs i)
+        private void PaintSeparator(object sender, PaintEventArgs e)
         {
             Color color;
             color = WindowButtonPainter.GetButtonColor(base.DesignMode, Module1.wp<int>(2385525470u) != 0);
             Pen pen;
             pen = FontFactory.CreatePen(color, Module1.xa<float>(4100752371u), (DashStyle)Module1.wr<int>(4136959822u));
-            i.Graphics.DrawLine(pen, Module1.wr<int>(455725366u), Module1.wp<int>(3486959110u), this.rowListHost.Width - Module1.xf<int>(747578504u), Module1.wr<int>(3366901251u));
+            e.Graphics.DrawLine(pen, Module1.wr<int>(455725366u), Module1.wp<int>(3486959110u), this.rowListHost.Width - Module1.xf<int>(747578504u), Module1.wr<int>(3366901251u));
         }
 
-        private void ResizeSliders(Size b, bool i)
+        private void ResizeSliders(Size size, bool scrolled)
         {
             int margin;
-            // Which margin is subtracted from the available width depends on i.
-            margin = (i ? Module1.xf<int>(2974271713u) : Module1.xf<int>(3977002929u));
+            // Which margin is subtracted from the available width depends on scrolled.
+            margin = (scrolled ? Module1.xf<int>(2974271713u) : Module1.xf<int>(3977002929u));
 
             // The cast in foreach throws if a hosted control is not a ContentPanel.
             foreach (ContentPanel panel in this.rowListHost.HostedControls)
             {
-                panel.Width = b.Width - margin;
+                panel.Width = size.Width - margin;
             }
         }
 
@@ -174,10 +174,10 @@ using System.Windows.Forms;
             }
         }
 
-        private void LoadPreset(object b, EventArgs i)
+        private void LoadPreset(object sender, EventArgs e)
         {
             ThemedButton themedButton;
-            themedButton = (ThemedButton)b;
+            themedButton = (ThemedButton)sender;
 
             NamedSeries tag;
             tag = (NamedSeries)themedButton.Tag;
@@ -202,16 +202,16 @@ using System.Windows.Forms;
             this.host.SetItemState(themedButton, Module1.ws<int>(458507554u) != 0);
         }
 
-        private void ShowPresetMenu(object b, MouseEventArgs i)
+        private void ShowPresetMenu(object sender, MouseEventArgs e)
         {
 
             // Left and middle clicks are left to the Click handler.
-            if (i.Button != MouseButtons.Right)
+            if (e.Button != MouseButtons.Right)
             {
                 return;
             }
             ThemedButton themedButton;
-            themedButton = (ThemedButton)b;
+            themedButton = (ThemedButton)sender;
             List<SelectionListControl.Entry> menuEntries;
             menuEntries = new List<SelectionListControl.Entry>();
             SelectionListControl.Entry item;
@@ -229,13 +229,13 @@ using System.Windows.Forms;
                 Tag = themedButton.Tag
             };
             menuEntries.Add(item);
-            this.dialogs.ShowContextMenu(this, themedButton.PointToScreen(i.Location), menuEntries, new DialogBase.ClosedHandler(this.HandleMenuAction));
+            this.dialogs.ShowContextMenu(this, themedButton.PointToScreen(e.Location), menuEntries, new DialogBase.ClosedHandler(this.HandleMenuAction));
         }
 
-        private void HandleMenuAction(DialogBase b)
+        private void HandleMenuAction(DialogBase dialog)
         {
             SelectionListControl selectionList;
-            selectionList = (SelectionListControl)b;
+            selectionList = (SelectionListControl)dialog;
             // A null selection means the menu was dismissed without choosing.
             if (selectionList.SelectedEntry == null)
             {
@@ -254,26 +254,26 @@ using System.Windows.Forms;
             this.RenamePreset((NamedSeries)selectionList.SelectedEntry.Tag);
         }
 
-        private void RenamePreset(NamedSeries b)
+        private void RenamePreset(NamedSeries preset)
         {
             InputDialog inputDialog;
             inputDialog = new InputDialog
             {
                 Text = Module1.xf<string>(98041852u),
                 Message = Module1.xa<string>(3987286123u),
-                InitialText = b.Name,
+                InitialText = preset.Name,
                 HeaderText = Module1.xf<string>(723916175u),
                 InputKind = (FilteredTextBox.InputFilter)Module1.xa<int>(3702629010u),
                 Result = (InputDialog.ButtonMode)Module1.xf<int>(2291145673u),
-                Tag = b
+                Tag = preset
             };
             this.dialogs.AttachDialog(this, inputDialog, new DialogBase.ClosedHandler(this.CompleteRename));
         }
 
-        private void CompleteRename(DialogBase b)
+        private void CompleteRename(DialogBase dialog)
         {
             InputDialog inputDialog;
-            inputDialog = (InputDialog)b;
+            inputDialog = (InputDialog)dialog;
             if ((int)inputDialog.DialogResult == Module1.xf<int>(3254970360u))
             {
                 return;
@@ -286,47 +286,47 @@ using System.Windows.Forms;
             this.RebuildPresetButtons();
         }
 
-        private void ConfirmDelete(NamedSeries b)
+        private void ConfirmDelete(NamedSeries preset)
         {
-            this.dialogs.ShowDialog(this, Module1.wr<string>(1965450129u), Module1.xf<string>(4214028685u), (MessageIcon)Module1.wp<int>(101974455u), (MessageButtons)Module1.ws<int>(3943356771u), b, new ControlDialogRegistry.DialogClosedHandler(this.DeleteConfirmed));
+            this.dialogs.ShowDialog(this, Module1.wr<string>(1965450129u), Module1.xf<string>(4214028685u), (MessageIcon)Module1.wp<int>(101974455u), (MessageButtons)Module1.ws<int>(3943356771u), preset, new ControlDialogRegistry.DialogClosedHandler(this.DeleteConfirmed));
         }
 
-        private void DeleteConfirmed(IDialogResultSource b)
+        private void DeleteConfirmed(IDialogResultSource result)
         {
             // Anything other than Yes leaves the preset in place.
-            if (b.DialogResult != System.Windows.Forms.DialogResult.Yes)
+            if (result.DialogResult != System.Windows.Forms.DialogResult.Yes)
             {
                 return;
             }
-            NamedSeries item;
-            item = (NamedSeries)b.Payload;
-            // Removes the first item the list considers equal to the payload.
-            this.store.Items.Remove(item);
+            NamedSeries preset;
+            preset = (NamedSeries)result.Payload;
+            // Removes the first preset the list considers equal to the payload.
+            this.store.Items.Remove(preset);
             this.RebuildPresetButtons();
         }
 
-        private void GoToPreviousPage(object b, EventArgs i)
+        private void GoToPreviousPage(object sender, EventArgs e)
         {
             // Clamped so the index never goes below the lower bound.
             this.pageIndex = Math.Max(this.pageIndex - ControlKey, Module1.xa<int>(3702629010u));
             this.RebuildPresetButtons();
-            this.host.SetItemState((ThemedButton)b, Module1.xf<int>(887652438u) != 0);
+            this.host.SetItemState((ThemedButton)sender, Module1.xf<int>(887652438u) != 0);
         }
 
-        private void AddPreset(object b, EventArgs i)
+        private void AddPreset(object sender, EventArgs e)
         {
             this.addButton.State = (ThemedButton.ButtonVisualState)Module1.wr<int>(3293658459u);
             this.BeginNewPreset(null);
         }
 
-        private void BeginNewPreset(string b = null)
+        private void BeginNewPreset(string initialName = null)
         {
             InputDialog inputDialog;
             inputDialog = new InputDialog
             {
                 Text = Module1.xf<string>(3811601292u),
                 Message = Module1.xf<string>(1566012116u),
-                InitialText = b,
+                InitialText = initialName,
                 HeaderText = Module1.xa<string>(3926721462u),
                 InputKind = (FilteredTextBox.InputFilter)Module1.wr<int>(4136959822u),
                 Result = (InputDialog.ButtonMode)Module1.wr<int>(3293658459u)
@@ -334,89 +334,89 @@ using System.Windows.Forms;
             this.dialogs.AttachDialog(this, inputDialog, new DialogBase.ClosedHandler(this.OnNewPresetNamed));
         }
 
-        private void OnNewPresetNamed(DialogBase b)
+        private void OnNewPresetNamed(DialogBase dialog)
         {
             // The add button's state is reset whether the dialog was confirmed or cancelled.
             this.addButton.State = (ThemedButton.ButtonVisualState)Module1.xf<int>(887652438u);
             InputDialog inputDialog;
-            inputDialog = (InputDialog)b;
+            inputDialog = (InputDialog)dialog;
             if ((int)inputDialog.DialogResult == Module1.wp<int>(101974455u))
             {
                 return;
             }
-            NamedSeries series;
-            series = new NamedSeries
+            NamedSeries newPreset;
+            newPreset = new NamedSeries
             {
                 Name = inputDialog.EnteredText.Trim()
             };
-            NamedSeries series2;
-            series2 = null;
+            NamedSeries existingPreset;
+            existingPreset = null;
             foreach (NamedSeries current in this.store.Items)
             {
                 bool sameName;
                 // This is an exact, case-sensitive string comparison, and the first match wins.
-                sameName = current.Name == series.Name;
+                sameName = current.Name == newPreset.Name;
                 if (sameName)
                 {
-                    series2 = current;
+                    existingPreset = current;
                     break;
                 }
             }
-            if (series2 != null)
+            if (existingPreset != null)
             {
                 // The existing preset goes as the payload and the new one as the second payload,
                 // so the answer handler can overwrite or retry.
-                this.dialogs.ShowDialog(this, Module1.wp<string>(2285487338u) + Environment.NewLine + Environment.NewLine + Module1.xa<string>(1745308373u), Module1.wp<string>(4024768885u), (MessageIcon)Module1.wr<int>(916024996u), (MessageButtons)Module1.ws<int>(3943356771u), series2, series, new ControlDialogRegistry.DialogClosedHandler(this.OnOverwriteAnswered));
+                this.dialogs.ShowDialog(this, Module1.wp<string>(2285487338u) + Environment.NewLine + Environment.NewLine + Module1.xa<string>(1745308373u), Module1.wp<string>(4024768885u), (MessageIcon)Module1.wr<int>(916024996u), (MessageButtons)Module1.ws<int>(3943356771u), existingPreset, newPreset, new ControlDialogRegistry.DialogClosedHandler(this.OnOverwriteAnswered));
                 return;
             }
-            this.SavePreset(Module1.ws<int>(3943356771u) != 0, series);
+            this.SavePreset(Module1.ws<int>(3943356771u) != 0, newPreset);
         }
 
-        private void OnOverwriteAnswered(IDialogResultSource b)
+        private void OnOverwriteAnswered(IDialogResultSource result)
         {
-            NamedSeries series;
-            series = (NamedSeries)b.SecondPayload;
-            if (b.DialogResult != System.Windows.Forms.DialogResult.Yes)
+            NamedSeries newPreset;
+            newPreset = (NamedSeries)result.SecondPayload;
+            if (result.DialogResult != System.Windows.Forms.DialogResult.Yes)
             {
                 // Declining to overwrite reopens the name prompt pre-filled with the rejected
                 // name, so the user can change it.
-                this.BeginNewPreset(series.Name);
+                this.BeginNewPreset(newPreset.Name);
                 return;
             }
-            NamedSeries series2;
-            series2 = (NamedSeries)b.Payload;
-            series2.Name = series.Name;
+            NamedSeries existingPreset;
+            existingPreset = (NamedSeries)result.Payload;
+            existingPreset.Name = newPreset.Name;
             // Overwriting updates the existing object in place, so it is not added to the store
             // again.
-            this.SavePreset(Module1.xa<int>(3702629010u) != 0, series2);
+            this.SavePreset(Module1.xa<int>(3702629010u) != 0, existingPreset);
         }
 
-        private void SavePreset(bool b, NamedSeries i)
+        private void SavePreset(bool isNew, NamedSeries preset)
         {
             try
             {
-                this.Log.Debug(Module1.wp<string>(3661922573u), i.Name);
+                this.Log.Debug(Module1.wp<string>(3661922573u), preset.Name);
                 // Values are rebuilt from scratch, so keys that no longer qualify drop out of an
                 // overwritten preset.
-                i.Values = new Dictionary<string, double>();
+                preset.Values = new Dictionary<string, double>();
                 foreach (KeyValuePair<string, double> current in this.shares)
                 {
-                    bool flag;
+                    bool shareDiffers;
                     // Only keys whose share differs from this value are stored. The amount is read
                     // from amounts, which throws if the key is missing there; that exception is
                     // caught below.
-                    flag = current.Value != Module1.ws<double>(363988649u);
-                    if (flag)
+                    shareDiffers = current.Value != Module1.ws<double>(363988649u);
+                    if (shareDiffers)
                     {
-                        i.Values.Add(current.Key, this.amounts[current.Key]);
+                        preset.Values.Add(current.Key, this.amounts[current.Key]);
                     }
                 }
-                i.Samples = ObjectCloner.DeepClone<double[]>(this.levels);
-                // b is true only for a new preset; an overwrite reuses an object already in the
+                preset.Samples = ObjectCloner.DeepClone<double[]>(this.levels);
+                // isNew is true only for a new preset; an overwrite reuses an object already in the
                 // store.
-                if (b)
+                if (isNew)
                 {
-                    this.store.Items.Add(i);
+                    this.store.Items.Add(preset);
                 }
                 this.RebuildPresetButtons();
             }
@@ -427,19 +427,19 @@ using System.Windows.Forms;
             }
         }
 
-        private void GoToNextPage(object b, EventArgs i)
+        private void GoToNextPage(object sender, EventArgs e)
         {
             // No upper clamp here; the next button is only enabled while more presets remain past
             // this page.
             this.pageIndex += ControlKey;
             this.RebuildPresetButtons();
-            this.host.SetItemState((ThemedButton)b, Module1.xa<int>(3702629010u) != 0);
+            this.host.SetItemState((ThemedButton)sender, Module1.xa<int>(3702629010u) != 0);
         }
 
-        private void OnEditorChanged(object b, EventArgs i)
+        private void OnEditorChanged(object sender, EventArgs e)
         {
             FilteredTextBox textBox;
-            textBox = (FilteredTextBox)b;
+            textBox = (FilteredTextBox)sender;
             this.host.BeginFocusHighlight(textBox);
         }
 
@@ -477,24 +477,20 @@ using System.Windows.Forms;
             this.amountCounter.SendToBack();
         }
 
-        public override void HandleKeyDown(KeyEventArgs b)
+        public override void HandleKeyDown(KeyEventArgs e)
         {
         }
 
-        protected override void Dispose(bool b)
+        protected override void Dispose(bool disposing)
         {
-            bool num;
-            num = b;
             // Managed components are disposed only when called from Dispose, not from a finalizer.
-            if (num)
+            if (disposing)
             {
-                bool flag;
-                flag = this.components != null;
-                if (flag)
+                if (this.components != null)
                 {
                     this.components.Dispose();
                 }
             }
-            base.Dispose(b);
+            base.Dispose(disposing);
         }
     }
