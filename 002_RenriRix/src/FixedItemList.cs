@@ -4,23 +4,23 @@ internal sealed class FixedItemList : SceneryObject
 {
 	private readonly FormatVersion formatVersion;
 
-	public FixedItemList(byte[] b, int i, SceneryObject j, FormatVersion k)
+	public FixedItemList(byte[] data, int absoluteIndex, SceneryObject parentObject, FormatVersion recordFormat)
 	{
-		Parent = j;
-		index = i;
-		formatVersion = k;
+		Parent = parentObject;
+		index = absoluteIndex;
+		formatVersion = recordFormat;
 		objectType = (SceneryObjectType)Module1.wr<int>(3891710354u);
 
-		if (b.Length > Module1.xf<int>(2291145673u))
+		if (data.Length > Module1.xf<int>(2291145673u))
 		{
-			Load(b);
+			Load(data);
 		}
 	}
 
-	public override void Load(byte[] b)
+	public override void Load(byte[] data)
 	{
-		base.Load(b);
-		short waypointCount = BitConverter.ToInt16(b, Module1.xf<int>(1354556860u));
+		base.Load(data);
+		short waypointCount = BitConverter.ToInt16(data, Module1.xf<int>(1354556860u));
 
 		int waypointSize;
 
@@ -63,7 +63,7 @@ internal sealed class FixedItemList : SceneryObject
 		{
 			// Waypoints are fixed-size slices laid back to back from offset. index + offset keeps each
 			// one's absolute offset.
-			ActorObject editSceneryObjectWaypoint = new ActorObject(ByteSlices.Slice(b, offset, waypointSize), index + offset, this, formatVersion);
+			ActorObject editSceneryObjectWaypoint = new ActorObject(ByteSlices.Slice(data, offset, waypointSize), index + offset, this, formatVersion);
 			offset += waypointSize;
 			Children.Add(editSceneryObjectWaypoint);
 		}
