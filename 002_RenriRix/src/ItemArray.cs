@@ -4,22 +4,22 @@ internal sealed class ItemArray : SceneryObject
 {
 	private readonly FormatVersion formatVersion;
 
-	public ItemArray(byte[] b, int i, SceneryObject j, FormatVersion k)
+	public ItemArray(byte[] data, int absoluteIndex, SceneryObject parentObject, FormatVersion recordFormat)
 	{
-		Parent = j;
-		index = i;
-		formatVersion = k;
+		Parent = parentObject;
+		index = absoluteIndex;
+		formatVersion = recordFormat;
 		objectType = (SceneryObjectType)Module1.ws<int>(3220139579u);
 
-		if (b.Length > Module1.xa<int>(2025745891u))
+		if (data.Length > Module1.xa<int>(2025745891u))
 		{
-			Load(b);
+			Load(data);
 		}
 	}
 
-	public override void Load(byte[] b)
+	public override void Load(byte[] data)
 	{
-		base.Load(b);
+		base.Load(data);
 
 		int Start;
 		FormatVersion currentVersion = formatVersion;
@@ -56,16 +56,16 @@ internal sealed class ItemArray : SceneryObject
 			}
 		}
 
-		short itemCount = BitConverter.ToInt16(b, Module1.wr<int>(3065252520u));
+		short itemCount = BitConverter.ToInt16(data, Module1.wr<int>(3065252520u));
 		int offset = Module1.wr<int>(455725366u);
 		for (int i = Module1.xa<int>(3702629010u); i < itemCount; i += Module1.ws<int>(3943356771u))
 		{
-			int firstWord = BitConverter.ToInt32(b, offset);
+			int firstWord = BitConverter.ToInt32(data, offset);
 			// An item's length is the fixed header plus a count, taken from bits of its first int,
 			// times the element size. offset advances by that length, so items are contiguous.
 			int elementBytes = (int)BitOps.RotateBits(firstWord, Module1.xf<int>(1290079831u), Module1.ws<int>(2302844580u)) * Module1.wp<int>(1841256002u);
 			int itemLength = Start + elementBytes;
-			SceneryObject3 edit = new SceneryObject3(i, ByteSlices.Slice(b, offset, itemLength), index + offset, this);
+			SceneryObject3 edit = new SceneryObject3(i, ByteSlices.Slice(data, offset, itemLength), index + offset, this);
 			// A wrong length here shifts every later item, since each one starts where the
 			// previous one ended.
 			offset += itemLength;
