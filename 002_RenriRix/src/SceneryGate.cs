@@ -48,23 +48,23 @@ internal sealed class SceneryGate : SceneryObject
     private int gateCode;
     #endregion
     #region Constructor
-    public SceneryGate(SceneryObjectType b, ModelKind i, SceneryObject j)
+    public SceneryGate(SceneryObjectType gateType, ModelKind modelKind, SceneryObject parentObject)
     {
-        base.Parent = j;
-        this.SetObjectType(b);
-        this.Model = i;
+        base.Parent = parentObject;
+        this.SetObjectType(gateType);
+        this.Model = modelKind;
     }
 
-    public SceneryGate(SceneryObjectType b, byte[] i, int j, SceneryObject k)
+    public SceneryGate(SceneryObjectType gateType, byte[] data, int absoluteIndex, SceneryObject parentObject)
     {
-        base.Parent = k;
-        base.index = j;
-        this.SetObjectType(b);
+        base.Parent = parentObject;
+        base.index = absoluteIndex;
+        this.SetObjectType(gateType);
         // Short buffers skip Load, so Gate comes from the object type alone and Model, Side and
         // positions stay at their defaults.
-        if (i.Length > Module1.xf<int>(2291145673U))
+        if (data.Length > Module1.xf<int>(2291145673U))
         {
-            this.Load(i);
+            this.Load(data);
         }
     }
 
@@ -72,9 +72,9 @@ internal sealed class SceneryGate : SceneryObject
     /// Three consecutive type values, counted from a Module1 base, map to gate kinds. Any other
     /// type leaves Gate unchanged.
     /// </summary>
-    private void SetObjectType(SceneryObjectType b)
+    private void SetObjectType(SceneryObjectType newType)
     {
-        base.objectType = b;
+        base.objectType = newType;
         SceneryObjectType type = base.objectType;
         switch ((int)type - Module1.ws<int>(3896251192U))
         {
@@ -94,15 +94,15 @@ internal sealed class SceneryGate : SceneryObject
     #endregion
 
     #region Override Methode: Load
-    public override void Load(byte[] b)
+    public override void Load(byte[] data)
     {
-        base.Load(b);
+        base.Load(data);
         // The signed 16-bit code is widened to int. ApplyGateCode must follow this read.
-        this.gateCode = (int)BitConverter.ToInt16(b, Module1.ws<int>(458507554U));
+        this.gateCode = (int)BitConverter.ToInt16(data, Module1.ws<int>(458507554U));
         this.ApplyGateCode();
-        this.Side = (StatusCode)BitConverter.ToInt16(b, Module1.xf<int>(1354556860U));
-        this.XPos = (double)BitConverter.ToSingle(b, Module1.wp<int>(4124807017U));
-        this.YPos = (double)BitConverter.ToSingle(b, Module1.wr<int>(1451297355U));
+        this.Side = (StatusCode)BitConverter.ToInt16(data, Module1.xf<int>(1354556860U));
+        this.XPos = (double)BitConverter.ToSingle(data, Module1.wp<int>(4124807017U));
+        this.YPos = (double)BitConverter.ToSingle(data, Module1.wr<int>(1451297355U));
     }
 
     /// <summary>
