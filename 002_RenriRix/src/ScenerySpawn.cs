@@ -113,11 +113,11 @@ internal sealed class ScenerySpawn : SceneryObject
     #endregion
 
     #region Constructor
-    public ScenerySpawn(ModelKind b, SpawnMode i, SceneryObject j)
+    public ScenerySpawn(ModelKind modelKind, SpawnMode spawnMode, SceneryObject parentObject)
     {
-        base.Parent = j;
-        this.Model = b;
-        this.Mode = i;
+        base.Parent = parentObject;
+        this.Model = modelKind;
+        this.Mode = spawnMode;
         // Set through the property, so a zero constant is replaced.
         this.Trigger = (TriggerKind)Module1.wp<int>(3761960705U);
         this.Z = Module1.xf<double>(280123303U);
@@ -125,17 +125,17 @@ internal sealed class ScenerySpawn : SceneryObject
         this.SetObjectType();
     }
 
-    public ScenerySpawn(byte[] b, int i, SceneryObject j)
+    public ScenerySpawn(byte[] data, int absoluteIndex, SceneryObject parentObject)
     {
         this.model = (ModelKind)Module1.xf<int>(2291145673U);
         this.mode = (SpawnMode)Module1.ws<int>(3943356771U);
-        base.Parent = j;
-        base.index = i;
+        base.Parent = parentObject;
+        base.index = absoluteIndex;
         this.SetObjectType();
         // Short buffers skip Load, so trigger stays zero until the getter is read.
-        if (b.Length > Module1.wr<int>(3293658459U))
+        if (data.Length > Module1.wr<int>(3293658459U))
         {
-            this.Load(b);
+            this.Load(data);
         }
     }
 
@@ -146,23 +146,23 @@ internal sealed class ScenerySpawn : SceneryObject
     #endregion
 
     #region Override Methode: Load
-    public override void Load(byte[] b)
+    public override void Load(byte[] data)
     {
-        base.Load(b);
+        base.Load(data);
         // ApplyShape must follow so Model and Mode match the shape just read.
-        this.Shape = (SceneryShape)BitConverter.ToInt16(b, Module1.xf<int>(887652438U));
+        this.Shape = (SceneryShape)BitConverter.ToInt16(data, Module1.xf<int>(887652438U));
         this.ApplyShape();
         // The field is written directly, so zero is replaced here rather than by the setter.
-        this.trigger = (TriggerKind)BitConverter.ToInt16(b, Module1.wp<int>(3793483835U));
+        this.trigger = (TriggerKind)BitConverter.ToInt16(data, Module1.wp<int>(3793483835U));
         if ((int)this.trigger == 0)
         {
             this.trigger = (TriggerKind)Module1.xa<int>(2025745891U);
         }
         // Stored as 32-bit singles and widened to double.
-        this.X = (double)BitConverter.ToSingle(b, Module1.xa<int>(2592648602U));
-        this.Y = (double)BitConverter.ToSingle(b, Module1.xa<int>(95693747U));
-        this.Z = (double)BitConverter.ToSingle(b, Module1.wr<int>(3291333291U));
-        this.Scale9 = BitConverter.ToSingle(b, Module1.xf<int>(2550719163U));
+        this.X = (double)BitConverter.ToSingle(data, Module1.xa<int>(2592648602U));
+        this.Y = (double)BitConverter.ToSingle(data, Module1.xa<int>(95693747U));
+        this.Z = (double)BitConverter.ToSingle(data, Module1.wr<int>(3291333291U));
+        this.Scale9 = BitConverter.ToSingle(data, Module1.xf<int>(2550719163U));
     }
     #endregion
 
