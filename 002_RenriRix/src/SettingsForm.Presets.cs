@@ -154,8 +154,8 @@ using System.Windows.Forms;
                     NamedSeries series;
                     series = this.store.Items[presetIndex];
 
-                    ThemedButton themedButton2;
-                    themedButton2 = new ThemedButton
+                    ThemedButton presetButton;
+                    presetButton = new ThemedButton
                     {
                         Name = series.Name,
                         Text = series.Name,
@@ -165,11 +165,11 @@ using System.Windows.Forms;
                     };
                     // A left click loads the preset. MouseDown opens the menu only for the right
                     // button.
-                    themedButton2.Click += LoadPreset;
-                    themedButton2.MouseDown += this.ShowPresetMenu;
-                    this.detailTable.Controls.Add(themedButton2, j, i);
+                    presetButton.Click += LoadPreset;
+                    presetButton.MouseDown += this.ShowPresetMenu;
+                    this.detailTable.Controls.Add(presetButton, j, i);
                     presetIndex += Module1.wr<int>(3293658459u);
-                    this.detailHost.SetToolTip(themedButton2, series.Name);
+                    this.detailHost.SetToolTip(presetButton, series.Name);
                 }
             }
         }
