@@ -66,7 +66,7 @@ internal partial class StructMarshaller
     internal static MarshalLayout BuildLayout(Type type)
     {
         // No need to cache, this gets cached by the dictionary now
-        var result = new MarshalLayout();
+        var layout = new MarshalLayout();
         var fields = type.GetFields();
         for (var i = 0; i < fields.Length; i++)
         {
@@ -78,43 +78,43 @@ internal partial class StructMarshaller
             if (sizeAttribute != null)
             {
                 var marshalAttr = field.GetCustomAttributes(typeof(MarshalAsAttribute), false).OfType<MarshalAsAttribute>().FirstOrDefault();
-                result.dataField = field;
-                result.offset = Marshal.OffsetOf(type, field.Name).ToInt32();
+                layout.dataField = field;
+                layout.offset = Marshal.OffsetOf(type, field.Name).ToInt32();
 
                 // Strings marshalled by value take the field type as their element type and stop
                 // here, so FixedType is never applied to them.
                 if (marshalAttr != null && marshalAttr.Value == UnmanagedType.ByValTStr)
                 {
-                    result.elementType = field.FieldType;
+                    layout.elementType = field.FieldType;
                     break;
                 }
 
                 if (sizeAttribute.FixedType != null)
                 {
-                    result.elementType = sizeAttribute.FixedType;
+                    layout.elementType = sizeAttribute.FixedType;
                 }
 
                 // Typed arrays such as int[] take their element type from the array. An object[]
                 // field instead names sibling fields that hold its element type and count.
                 if (!field.FieldType.IsAssignableFrom(typeof(object[])) && field.FieldType.IsArray)
                 {
-                    result.elementType = field.FieldType.GetElementType();
+                    layout.elementType = field.FieldType.GetElementType();
                     break;
                 }
 
                 if (field.FieldType.IsAssignableFrom(typeof(object[])))
                 {
-                    result.typeField = type.GetField(sizeAttribute.TypeMember);
-                    result.countField = type.GetField(sizeAttribute.CountMember);
+                    layout.typeField = type.GetField(sizeAttribute.TypeMember);
+                    layout.countField = type.GetField(sizeAttribute.CountMember);
                 }
                 break;
             }
         }
 
         // The base size is taken for every type, including types that have no variable field.
-        result.baseSize = UnsafeMemory.GetSizeOf(type);
+        layout.baseSize = UnsafeMemory.GetSizeOf(type);
 
-        return result;
+        return layout;
     }
 
     private Type GetFromRequest(SIMCONNECT_RECV instance, MarshalLayout cache)
@@ -324,22 +324,22 @@ internal partial class StructMarshaller
     }
 
     /// <summary>
-    /// Strings count their terminating zero. With thumbnail set, the length is padded up to a
+    /// Strings count their terminating zero. With padToFour set, the length is padded up to a
     /// multiple of 4, so "abcd" gives 5 + 3 = 8.
     /// </summary>
-    internal static int GetSize(object value, bool thumbnail)
+    internal static int GetSize(object value, bool padToFour)
     {
         if (value is string str)
         {
-            if (!thumbnail)
+            if (!padToFour)
             {
                 return str.Length + 1;
             }
 
             var stringLength = str.Length + 1;
-            var thumbnailSize = -stringLength & 3;
+            var padding = -stringLength & 3;
 
-            return stringLength + thumbnailSize;
+            return stringLength + padding;
         }
 
         var baseSize = UnsafeMemory.GetSizeOf(value);
@@ -386,8 +386,7 @@ internal partial class StructMarshaller
         // any array for client data.
         if ((value is object[] && !ContainsRequestId(defineId, type)) || (value.GetType().IsArray && type == RequestKind.ClientData))
         {
-            var array = value as Array;
-            return SerializeArray(defineId, type, array, out count, out protoSize);
+            return SerializeArray(defineId, type, value as Array, out count, out protoSize);
         }
 
         return SerializeObject(value, out count, out protoSize);
