@@ -103,10 +103,10 @@ class ThemedGroupBox : GroupBox
             {
                 BackColor = newColor;
             }
-            var fg = WindowButtonPainter.GetButtonColor(inDesigner, this.Enabled);
-            if (!ForeColor.Equals(fg))
+            var buttonColor = WindowButtonPainter.GetButtonColor(inDesigner, this.Enabled);
+            if (!ForeColor.Equals(buttonColor))
             {
-                ForeColor = fg;
+                ForeColor = buttonColor;
             }
         }
         Size measureText = TextRenderer.MeasureText(Text, this.Font);
@@ -159,9 +159,9 @@ class ThemedGroupBox : GroupBox
     {
         if (!ShowsHelpIcon()) return;
 
-        var rc = GetHelpIconRect();
+        var iconRect = GetHelpIconRect();
 
-        var inside = rc.Contains(e.Location);
+        var inside = iconRect.Contains(e.Location);
         // bool_3 holds whether the pointer was over the icon at the last move. The icon is redrawn
         // only when that changes, not on every move.
         if (inside == bool_3)
@@ -197,9 +197,9 @@ class ThemedGroupBox : GroupBox
         if (e.Button != System.Windows.Forms.MouseButtons.Left) return; // only react to left clicks
         if (!ShowsHelpIcon()) return;
 
-        var rc = GetHelpIconRect();
+        var iconRect = GetHelpIconRect();
 
-        if (rc.Contains(e.Location))
+        if (iconRect.Contains(e.Location))
         {
             SupportHelper.OpenLink(this, "Help", str);
         }
