@@ -354,9 +354,9 @@ internal class SettingsCache
 	public void AttachStore(ServiceClient store)
 	{
 		client = store;
-		foreach (string item in definitions.Keys)
+		foreach (string key in definitions.Keys)
 		{
-			store.AddPendingKey(item);
+			store.AddPendingKey(key);
 		}
 	}
 
@@ -388,19 +388,19 @@ internal class SettingsCache
 					if (version != lastVersion)
 					{
 						lastVersion = version;
-						foreach (KeyValuePair<string, SettingDefinition> item in definitions)
+						foreach (KeyValuePair<string, SettingDefinition> definition in definitions)
 						{
 							// A setting applies when MinVersion <= version. With MinVersion 5 and
 							// version 4, it is removed.
-							if (item.Value.MinVersion <= version && !Items.ContainsKey(item.Key))
+							if (definition.Value.MinVersion <= version && !Items.ContainsKey(definition.Key))
 							{
-								TrackedSetting trackedSetting = new TrackedSetting(item.Key, item.Value);
-								Items.Add(item.Key, trackedSetting);
+								TrackedSetting trackedSetting = new TrackedSetting(definition.Key, definition.Value);
+								Items.Add(definition.Key, trackedSetting);
 								itemsChanged = true;
 							}
-							else if (item.Value.MinVersion > version && Items.ContainsKey(item.Key))
+							else if (definition.Value.MinVersion > version && Items.ContainsKey(definition.Key))
 							{
-								Items.Remove(item.Key);
+								Items.Remove(definition.Key);
 								itemsChanged = true;
 							}
 						}
