@@ -160,13 +160,13 @@ internal class TileRenderer
 			}
 			return tile;
 		}
-		catch (OutOfMemoryException ex3)
+		catch (OutOfMemoryException ex)
 		{
-			log.Info(ex3, Module1.xf<string>(3110732991u));
+			log.Info(ex, Module1.xf<string>(3110732991u));
 		}
-		catch (ArgumentException ex2)
+		catch (ArgumentException ex)
 		{
-			log.Info(ex2, Module1.wp<string>(3445130816u));
+			log.Info(ex, Module1.wp<string>(3445130816u));
 		}
 		catch (Exception ex)
 		{
