@@ -168,13 +168,13 @@ internal class CachedTile : MapTileBase
 				Owner.InvalidateMap();
 			}
 		}
-		catch (IOException ex3)
+		catch (IOException ex)
 		{
-			Log.Info(ex3, Module1.ws<string>(3559756827u));
+			Log.Info(ex, Module1.ws<string>(3559756827u));
 		}
-		catch (UnauthorizedAccessException ex2)
+		catch (UnauthorizedAccessException ex)
 		{
-			Log.Info(ex2, Module1.xf<string>(3719376721u));
+			Log.Info(ex, Module1.xf<string>(3719376721u));
 		}
 		catch (Exception ex)
 		{
