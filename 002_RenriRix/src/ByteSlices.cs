@@ -3,17 +3,17 @@ using System;
 internal static class ByteSlices
 {
 	/// <summary>
-	/// Copies j bytes starting at i. Any failure, such as null, negative or out-of-range arguments,
+	/// Copies length bytes starting at start. Any failure, such as null, negative or out-of-range arguments,
 	/// returns the shared emptyBytes instead of throwing.
 	/// </summary>
-	internal static byte[] Slice(byte[] b, int i, int j)
+	internal static byte[] Slice(byte[] source, int start, int length)
 	{
 		byte[] result;
 		try
 		{
-            byte[] array = new byte[j];
-            System.Array.Copy(b, i, array, (int)Module1.wr<int>(4136959822U), j);
-			result = array;
+            byte[] slice = new byte[length];
+            System.Array.Copy(source, start, slice, (int)Module1.wr<int>(4136959822U), length);
+			result = slice;
 		}
 		catch (Exception)
 		{
