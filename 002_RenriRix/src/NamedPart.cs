@@ -65,9 +65,9 @@ internal sealed class NamedPart : SceneryObject
 		firstName.Code = BitConverter.ToUInt32(data, Module1.xf<int>(887652438u));
 		// One 32-bit word carries two values. Rotations split it into the third name's number and
 		// the second name's code.
-		uint num2 = BitConverter.ToUInt32(data, Module1.ws<int>(1607521439u));
-		thirdName.Number = (int)BitOps.RotateBits(num2, Module1.wp<int>(3761960705u), Module1.ws<int>(3697607618u));
-		secondName.Code = BitOps.RotateBits(num2, Module1.wr<int>(3368631188u), Module1.wp<int>(4030237627u));
+		uint packedWord = BitConverter.ToUInt32(data, Module1.ws<int>(1607521439u));
+		thirdName.Number = (int)BitOps.RotateBits(packedWord, Module1.wp<int>(3761960705u), Module1.ws<int>(3697607618u));
+		secondName.Code = BitOps.RotateBits(packedWord, Module1.wr<int>(3368631188u), Module1.wp<int>(4030237627u));
 		// Scale4 is read as a 32-bit integer, not a float, then converted. Values above 2^24 may
 		// round, for example 16777217 becomes 16777216.
 		Scale4 = BitConverter.ToInt32(data, Module1.xa<int>(2592648602u));
