@@ -33,15 +33,14 @@ internal sealed class SceneryId : SceneryObject
     #endregion
 
     #region Constructor
-    public SceneryId(byte[] b, int i, SceneryObject j)
+    public SceneryId(byte[] data, int position, SceneryObject parent)
     {
-        base.Parent = j;
-        base.index = i;
+        base.Parent = parent;
+        base.index = position;
         this.SetObjectType();
-        bool flag = b.Length > Module1.wp<int>(2385525470U);
-        if (flag)
+        if (data.Length > Module1.wp<int>(2385525470U))
         {
-            this.Load(b);
+            this.Load(data);
         }
     }
 
