@@ -27,46 +27,46 @@ using System.Windows.Forms;
             {
                 return;
             }
-            Point point = new Point(0, 15);
+            Point startPoint = new Point(0, 15);
             Point endPoint = new Point(310, 15);
             // Sizes are laid out for a 310 px wide face. A 155 px wide control gives a scale of
             // 0.5.
-            float num = (float)this.Width / 310f;
+            float scale = (float)this.Width / 310f;
             // The offset is doubled and then truncated, so 3.4 becomes 6.
-            this.DrawRotatedImageOffset(pePainte.Graphics, this.dialImage, this.DegreesToRadians(this.angleValue), 0.0, point, (int)(2.0 * this.offsetValue), endPoint, num, (float)this.Width / (float)this.dialImage.Width);
+            this.DrawRotatedImageOffset(pePainte.Graphics, this.dialImage, this.DegreesToRadians(this.angleValue), 0.0, startPoint, (int)(2.0 * this.offsetValue), endPoint, scale, (float)this.Width / (float)this.dialImage.Width);
             // This ring is drawn after the picture, so it covers the picture's outer edge in the
             // background colour.
-            Pen pen = FontFactory.GetSharedPen(this.BackColor, 5f * num, DashStyle.Solid);
-            pePainte.Graphics.DrawEllipse(pen, 1f * num, 1f * num, (float)this.Width - 2f * num, (float)this.Height - 2f * num);
+            Pen edgePen = FontFactory.GetSharedPen(this.BackColor, 5f * scale, DashStyle.Solid);
+            pePainte.Graphics.DrawEllipse(edgePen, 1f * scale, 1f * scale, (float)this.Width - 2f * scale, (float)this.Height - 2f * scale);
             Color highlightColor = this.GetHighlightColor();
-            Color color = this.GetTextColor();
-            Pen pen2 = FontFactory.GetSharedPen(highlightColor, 2f, DashStyle.Solid);
-            pePainte.Graphics.DrawEllipse(pen2, 10, 10, this.Width - 20, this.Height - 20);
+            Color textColor = this.GetTextColor();
+            Pen ringPen = FontFactory.GetSharedPen(highlightColor, 2f, DashStyle.Solid);
+            pePainte.Graphics.DrawEllipse(ringPen, 10, 10, this.Width - 20, this.Height - 20);
             // Every tick set starts from angleValue, so the ticks turn together with the picture.
-            this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, this.angleValue + 90.0, this.angleValue + 0.0, 40.0, 200.0, 2f, color, 100.0);
-            this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, this.angleValue - 5.0, this.angleValue + 45.0, 20.0, 25.0, 2f, color, 40.0);
-            this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, this.angleValue + 20.0, this.angleValue + 15.0, 20.0, 25.0, 2f, color, 0.0);
-            this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, this.angleValue + 160.0, this.angleValue + 165.0, 20.0, 30.0, 2f, color, 0.0);
-            Pen pen3 = FontFactory.GetSharedPen(color, 5f, DashStyle.Dot);
-            pePainte.Graphics.DrawEllipse(pen3, 5, 5, this.Width - 10, this.Height - 10);
+            this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, this.angleValue + 90.0, this.angleValue + 0.0, 40.0, 200.0, 2f, textColor, 100.0);
+            this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, this.angleValue - 5.0, this.angleValue + 45.0, 20.0, 25.0, 2f, textColor, 40.0);
+            this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, this.angleValue + 20.0, this.angleValue + 15.0, 20.0, 25.0, 2f, textColor, 0.0);
+            this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, this.angleValue + 160.0, this.angleValue + 165.0, 20.0, 30.0, 2f, textColor, 0.0);
+            Pen dottedRingPen = FontFactory.GetSharedPen(textColor, 5f, DashStyle.Dot);
+            pePainte.Graphics.DrawEllipse(dottedRingPen, 5, 5, this.Width - 10, this.Height - 10);
             // This repeats the ring drawn earlier so that it sits on top of the dotted ring.
-            Pen pen4 = FontFactory.GetSharedPen(highlightColor, 2f, DashStyle.Solid);
-            pePainte.Graphics.DrawEllipse(pen4, 10, 10, this.Width - 20, this.Height - 20);
+            Pen topRingPen = FontFactory.GetSharedPen(highlightColor, 2f, DashStyle.Solid);
+            pePainte.Graphics.DrawEllipse(topRingPen, 10, 10, this.Width - 20, this.Height - 20);
             // The symbol uses neither angleValue nor offsetValue, so it stays still while the dial
             // turns. Its sizes follow Width: at 200 px the dot radius is 3 and the wing lines run
             // 6 to 10 px from the centre.
             this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, Color.DarkOrange, 0.0, 40.0, false, (float)this.Width * 0.265f, (float)this.Width * 0.185f, false);
-            SolidBrush brush = FontFactory.GetSharedBrush(Color.DarkOrange);
-            Pen pen5 = FontFactory.GetSharedPen(Color.DarkOrange, 2f, DashStyle.Solid);
-            PointF pointF = new PointF((float)this.Width / 2f, (float)this.Height / 2f);
-            float num2 = (float)this.Width * 0.015f;
-            float num3 = (float)this.Width * 0.03f;
-            float num4 = (float)this.Width * 0.05f;
-            pePainte.Graphics.FillEllipse(brush, pointF.X - num2, pointF.Y - num2, num2 * 2f, num2 * 2f);
-            pePainte.Graphics.DrawLine(pen5, pointF.X - num4, pointF.Y, pointF.X - num3, pointF.Y);
-            pePainte.Graphics.DrawLine(pen5, pointF.X - num4, pointF.Y - 1f, pointF.X - num4, pointF.Y + num4 + 3f);
-            pePainte.Graphics.DrawLine(pen5, pointF.X + num4 + 1f, pointF.Y, pointF.X + num3 + 2f, pointF.Y);
-            pePainte.Graphics.DrawLine(pen5, pointF.X + num4 + 2f, pointF.Y - 3f, pointF.X + num4 + 2f, pointF.Y + num4 + 3f);
+            SolidBrush symbolBrush = FontFactory.GetSharedBrush(Color.DarkOrange);
+            Pen symbolPen = FontFactory.GetSharedPen(Color.DarkOrange, 2f, DashStyle.Solid);
+            PointF centre = new PointF((float)this.Width / 2f, (float)this.Height / 2f);
+            float dotRadius = (float)this.Width * 0.015f;
+            float wingStart = (float)this.Width * 0.03f;
+            float wingEnd = (float)this.Width * 0.05f;
+            pePainte.Graphics.FillEllipse(symbolBrush, centre.X - dotRadius, centre.Y - dotRadius, dotRadius * 2f, dotRadius * 2f);
+            pePainte.Graphics.DrawLine(symbolPen, centre.X - wingEnd, centre.Y, centre.X - wingStart, centre.Y);
+            pePainte.Graphics.DrawLine(symbolPen, centre.X - wingEnd, centre.Y - 1f, centre.X - wingEnd, centre.Y + wingEnd + 3f);
+            pePainte.Graphics.DrawLine(symbolPen, centre.X + wingEnd + 1f, centre.Y, centre.X + wingStart + 2f, centre.Y);
+            pePainte.Graphics.DrawLine(symbolPen, centre.X + wingEnd + 2f, centre.Y - 3f, centre.X + wingEnd + 2f, centre.Y + wingEnd + 3f);
         }
         /// <summary>
         /// Note the argument order: offset first, then angle. Both are stored unchecked.
