@@ -58,9 +58,9 @@ internal static partial class StringExtensions
 
 	public static string Reverse(this string text)
 	{
-		var array = text.ToCharArray();
-		Array.Reverse(array);
-		return new string(array);
+		var characters = text.ToCharArray();
+		Array.Reverse(characters);
+		return new string(characters);
 	}
 
 	/// <summary>
