@@ -322,10 +322,10 @@ internal class GridScrollHost : UserControl, ISupportInitialize
     /// </summary>
     private void UpdateGridWidth()
     {
-        int num = Module1.xa<int>(4016362696u);
+        int gridWidth = Module1.xa<int>(4016362696u);
         foreach (DataGridViewColumn column in this.grid.Columns)
-            num += column.Width;
-        this.grid.Width = num;
+            gridWidth += column.Width;
+        this.grid.Width = gridWidth;
         this.verticalScrollBar.Left = this.grid.Width + Module1.wr<int>(1220566248u);
     }
 
@@ -372,12 +372,12 @@ internal class GridScrollHost : UserControl, ISupportInitialize
         // Rows that fit, as a fraction, using the template row height only. Rows of other heights
         // are not counted. If 200 pixels remain below the header and rows are 20 high, 10 rows
         // fit.
-        double num1 = (double)(this.GridHeight - GridScrollHost.HeaderOffset - this.grid.ColumnHeadersHeight) / (double)this.grid.RowTemplate.Height;
+        double visibleRows = (double)(this.GridHeight - GridScrollHost.HeaderOffset - this.grid.ColumnHeadersHeight) / (double)this.grid.RowTemplate.Height;
         // Number of rows beyond the view. For example, 25 rows with 10 fitting gives 15, which
         // becomes Maximum.
-        double d = (double)this.grid.Rows.Count - num1;
+        double overflowRows = (double)this.grid.Rows.Count - visibleRows;
         // When the overflow is at or below this bound, every row fits and the bar is hidden.
-        if (d <= Module1.xf<double>(3292211515u))
+        if (overflowRows <= Module1.xf<double>(3292211515u))
         {
             WindowButtonPainter.HideControl(this.verticalScrollBar);
         }
@@ -386,14 +386,14 @@ internal class GridScrollHost : UserControl, ISupportInitialize
             WindowButtonPainter.RevealControl(this.verticalScrollBar);
             // Value falls back to a fixed start unless the first displayed row index exceeds the
             // given bound.
-            double num2 = Module1.xa<double>(4269531721u);
+            double scrollValue = Module1.xa<double>(4269531721u);
             if (this.grid.FirstDisplayedScrollingRowIndex > Module1.xa<int>(3702629010u))
-                num2 = (double)this.grid.FirstDisplayedScrollingRowIndex;
+                scrollValue = (double)this.grid.FirstDisplayedScrollingRowIndex;
             // Page size is the visible-row count less a fixed amount, rounded to whole rows.
-            this.verticalScrollBar.LargeChange = (int)Math.Round(num1 - Module1.xf<double>(2958155715u));
+            this.verticalScrollBar.LargeChange = (int)Math.Round(visibleRows - Module1.xf<double>(2958155715u));
             // Maximum is assigned before Value, so Value is set against the updated range.
-            this.verticalScrollBar.Maximum = (int)Math.Round(d);
-            this.verticalScrollBar.Value = (int)Math.Round(num2);
+            this.verticalScrollBar.Maximum = (int)Math.Round(overflowRows);
+            this.verticalScrollBar.Value = (int)Math.Round(scrollValue);
         }
     }
 
