@@ -138,10 +138,10 @@ class NetworkHelper
     public static void SendWakeOnLan(string macAddress, string ipAddress, string subnetMask = "255.255.255.0")
     {
         if (macAddress.Length != MacAddressLength) throw new System.ArgumentException("vc is not valid. " + macAddress);
-        string[] str = new string[6];
+        string[] macOctets = new string[6];
         for (int i = 0; i < 6; i++)
         {
-            str[i] = macAddress.Substring(i * 2, 2);
+            macOctets[i] = macAddress.Substring(i * 2, 2);
         }
         byte[] bytes = new byte[102];
         for (int i = 0; i <= 5; i++)
@@ -153,7 +153,7 @@ class NetworkHelper
         {
             for (int y = 0; y < 6; y++)
             {
-                bytes[temp + x * 6 + y] = (byte)System.Convert.ToInt32(str[y], 16);
+                bytes[temp + x * 6 + y] = (byte)System.Convert.ToInt32(macOctets[y], 16);
             }
         }
         var broadcastAddress = IPAddress.Parse(ipAddress);
