@@ -8,11 +8,11 @@ internal struct Int128Value
 
 	private ulong lo;
 
-	public Int128Value(long b)
+	public Int128Value(long value)
 	{
 		// Sign-extends the value, so -1 becomes hi = -1 and lo = all ones.
-		lo = (ulong)b;
-		if (b < 0)
+		lo = (ulong)value;
+		if (value < 0)
 		{
 			hi = -1;
 		}
@@ -22,16 +22,16 @@ internal struct Int128Value
 		}
 	}
 
-	public Int128Value(long b, ulong c)
+	public Int128Value(long high, ulong low)
 	{
-		lo = c;
-		hi = b;
+		lo = low;
+		hi = high;
 	}
 
-	public Int128Value(Int128Value b)
+	public Int128Value(Int128Value source)
 	{
-		hi = b.hi;
-		lo = b.lo;
+		hi = source.hi;
+		lo = source.lo;
 	}
 
 	public bool IsNegative()
@@ -39,37 +39,37 @@ internal struct Int128Value
 		return hi < 0;
 	}
 
-	public static bool Equal(Int128Value b, Int128Value c)
+	public static bool Equal(Int128Value left, Int128Value right)
 	{
 		// Both casts box separate copies of the structs, so the reference test is never true and
 		// the null test never fires; the result comes from the field comparison.
-		if ((object)b == (object)c)
+		if ((object)left == (object)right)
 		{
 			return true;
 		}
-		if ((object)b == null || (object)c == null)
+		if ((object)left == null || (object)right == null)
 		{
 			return false;
 		}
-		if (b.hi == c.hi)
+		if (left.hi == right.hi)
 		{
-			return b.lo == c.lo;
+			return left.lo == right.lo;
 		}
 		return false;
 	}
 
-	public static bool NotEqual(Int128Value b, Int128Value c)
+	public static bool NotEqual(Int128Value left, Int128Value right)
 	{
-		return !Equal(b, c);
+		return !Equal(left, right);
 	}
 
-	public override bool Equals(object b)
+	public override bool Equals(object obj)
 	{
-		if (b == null || !(b is Int128Value))
+		if (obj == null || !(obj is Int128Value))
 		{
 			return false;
 		}
-		Int128Value other = (Int128Value)b;
+		Int128Value other = (Int128Value)obj;
 		if (other.hi == hi)
 		{
 			return other.lo == lo;
@@ -82,98 +82,98 @@ internal struct Int128Value
 		return hi.GetHashCode() ^ lo.GetHashCode();
 	}
 
-	public static bool GreaterThan(Int128Value b, Int128Value c)
+	public static bool GreaterThan(Int128Value left, Int128Value right)
 	{
-		if (b.hi != c.hi)
+		if (left.hi != right.hi)
 		{
-			return b.hi > c.hi;
+			return left.hi > right.hi;
 		}
 		// When the upper halves match, the lower halves compare as unsigned values, which keeps
 		// two's-complement order correct.
-		return b.lo > c.lo;
+		return left.lo > right.lo;
 	}
 
-	public static bool LessThan(Int128Value b, Int128Value c)
+	public static bool LessThan(Int128Value left, Int128Value right)
 	{
-		if (b.hi != c.hi)
+		if (left.hi != right.hi)
 		{
-			return b.hi < c.hi;
+			return left.hi < right.hi;
 		}
-		return b.lo < c.lo;
+		return left.lo < right.lo;
 	}
 
-	public static Int128Value Add(Int128Value b, Int128Value c)
+	public static Int128Value Add(Int128Value left, Int128Value right)
 	{
-		b.hi += c.hi;
-		b.lo += c.lo;
+		left.hi += right.hi;
+		left.lo += right.lo;
 		// Unsigned wraparound shows up as a result smaller than an operand; a carry of 1 then goes
 		// into hi. Overflow past 128 bits wraps silently.
-		if (b.lo < c.lo)
+		if (left.lo < right.lo)
 		{
-			b.hi += 1;
+			left.hi += 1;
 		}
-		return b;
+		return left;
 	}
 
-	public static Int128Value Subtract(Int128Value b, Int128Value c)
+	public static Int128Value Subtract(Int128Value left, Int128Value right)
 	{
-		return Add(b, Negate(c));
+		return Add(left, Negate(right));
 	}
 
-	public static Int128Value Negate(Int128Value b)
+	public static Int128Value Negate(Int128Value value)
 	{
 		// With a zero low half, ~lo + 1 would carry into hi, so hi is negated directly instead.
-		if (b.lo == 0)
+		if (value.lo == 0)
 		{
-			return new Int128Value(-b.hi, 0);
+			return new Int128Value(-value.hi, 0);
 		}
-		return new Int128Value(~b.hi, ~b.lo + 1);
+		return new Int128Value(~value.hi, ~value.lo + 1);
 	}
 
-	public static double ToDouble(Int128Value b)
+	public static double ToDouble(Int128Value value)
 	{
-		if (b.hi < 0)
+		if (value.hi < 0)
 		{
-			if (b.lo == 0)
+			if (value.lo == 0)
 			{
 				// The constant is 2^64, the weight of the upper half.
-				return (double)b.hi * 1.8446744073709552E+19;
+				return (double)value.hi * 1.8446744073709552E+19;
 			}
-			return -((~b.lo + 1) + ~b.hi * 1.8446744073709552E+19);
+			return -((~value.lo + 1) + ~value.hi * 1.8446744073709552E+19);
 		}
-		return (double)b.lo + (double)b.hi * 1.8446744073709552E+19;
+		return (double)value.lo + (double)value.hi * 1.8446744073709552E+19;
 	}
 
-	public static Int128Value Multiply(long b, long c)
+	public static Int128Value Multiply(long left, long right)
 	{
 		// Multiplies magnitudes as four 32-bit partial products, then applies the sign.
 		// long.MinValue negates to itself and is read as 2^63 by the ulong casts.
-		bool flag = (b < 0) != (c < 0);
-		if (b < 0)
+		bool negative = (left < 0) != (right < 0);
+		if (left < 0)
 		{
-			b = -b;
+			left = -left;
 		}
-		if (c < 0)
+		if (right < 0)
 		{
-			c = -c;
+			right = -right;
 		}
-		ulong num = (ulong)b >> 32;
-		ulong num2 = (ulong)b & 0xFFFFFFFFuL;
-		ulong num3 = (ulong)c >> 32;
-		ulong num4 = (ulong)c & 0xFFFFFFFFuL;
-		ulong num5 = num * num3;
-		ulong num6 = num2 * num4;
-		ulong num7 = num * num4 + num2 * num3;
+		ulong leftHigh = (ulong)left >> 32;
+		ulong leftLow = (ulong)left & 0xFFFFFFFFuL;
+		ulong rightHigh = (ulong)right >> 32;
+		ulong rightLow = (ulong)right & 0xFFFFFFFFuL;
+		ulong highProduct = leftHigh * rightHigh;
+		ulong lowProduct = leftLow * rightLow;
+		ulong crossProduct = leftHigh * rightLow + leftLow * rightHigh;
 		// Cross-term overflow past 64 bits is not carried, so very large operands can lose a carry
 		// here; the low-half carry is handled just below.
-		long num8 = (long)num5 + (long)(num7 >> 32);
-		ulong num9 = (num7 << 32) + num6;
-		if (num9 < num6)
+		long resultHigh = (long)highProduct + (long)(crossProduct >> 32);
+		ulong resultLow = (crossProduct << 32) + lowProduct;
+		if (resultLow < lowProduct)
 		{
-			num8++;
+			resultHigh++;
 		}
-		Int128Value result = new Int128Value(num8, num9);
-		if (!flag)
+		Int128Value result = new Int128Value(resultHigh, resultLow);
+		if (!negative)
 		{
 			return result;
 		}
@@ -196,19 +196,19 @@ public struct LongRect
 
 	public long Bottom;
 
-	public LongRect(long b, long c, long d, long e)
+	public LongRect(long left, long top, long right, long bottom)
 	{
-		Left = b;
-		Top = c;
-		Right = d;
-		Bottom = e;
+		Left = left;
+		Top = top;
+		Right = right;
+		Bottom = bottom;
 	}
 
-	public LongRect(LongRect b)
+	public LongRect(LongRect source)
 	{
-		Left = b.Left;
-		Top = b.Top;
-		Right = b.Right;
-		Bottom = b.Bottom;
+		Left = source.Left;
+		Top = source.Top;
+		Right = source.Right;
+		Bottom = source.Bottom;
 	}
 }
