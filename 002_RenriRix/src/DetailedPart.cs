@@ -198,20 +198,20 @@ internal sealed class DetailedPart : SceneryObject
 		Kind = (Kind2)data[Module1.xf<int>(887652438u)];
 		Flag = (Flag)data[Module1.ws<int>(3943356771u)];
 		// This one 16-bit flag word feeds Mode, Shape, Tier and IsEnabled.
-		ushort num = BitConverter.ToUInt16(data, Module1.wr<int>(916024996u));
-		bool flag = BitFlags.TestBit(num, Module1.wp<int>(3761960705u));
-		bool flag2 = BitFlags.TestBit(num, Module1.wr<int>(3293658459u));
+		ushort flagWord = BitConverter.ToUInt16(data, Module1.wr<int>(916024996u));
+		bool firstModeBit = BitFlags.TestBit(flagWord, Module1.wp<int>(3761960705u));
+		bool secondModeBit = BitFlags.TestBit(flagWord, Module1.wr<int>(3293658459u));
 		// The branch order matters here: the later branches rely on the earlier ones having failed
 		// for the same two bits.
-		if (flag && !flag2)
+		if (firstModeBit && !secondModeBit)
 		{
 			Mode = (Priority)Module1.wp<int>(3761960705u);
 		}
-		else if ((flag ? 1 : 0) == Module1.xa<int>(3702629010u) & flag2)
+		else if ((firstModeBit ? 1 : 0) == Module1.xa<int>(3702629010u) & secondModeBit)
 		{
 			Mode = (Priority)Module1.xa<int>(2025745891u);
 		}
-		else if (flag)
+		else if (firstModeBit)
 		{
 			Mode = (Priority)Module1.xf<int>(3254970360u);
 		}
@@ -219,28 +219,28 @@ internal sealed class DetailedPart : SceneryObject
 		{
 			Mode = (Priority)Module1.ws<int>(2398735737u);
 		}
-		Shape = (Shape3)(BitFlags.TestBit(num, Module1.xa<int>(2592648602u)) ? Module1.wr<int>(3293658459u) : Module1.xf<int>(887652438u));
-		Tier = (Tier)(BitFlags.TestBit(num, Module1.wr<int>(3907391299u)) ? Module1.xa<int>(2025745891u) : Module1.xa<int>(3702629010u));
+		Shape = (Shape3)(BitFlags.TestBit(flagWord, Module1.xa<int>(2592648602u)) ? Module1.wr<int>(3293658459u) : Module1.xf<int>(887652438u));
+		Tier = (Tier)(BitFlags.TestBit(flagWord, Module1.wr<int>(3907391299u)) ? Module1.xa<int>(2025745891u) : Module1.xa<int>(3702629010u));
 		// This Kind override must follow the bit test. Tier must be final before the Weight and
 		// Margin branch below.
 		if ((int)Kind == Module1.xa<int>(2194525241u) || (int)Kind == Module1.xf<int>(2534603165u) || (int)Kind == Module1.wp<int>(3793483835u) || (int)Kind == Module1.xa<int>(1313888844u) || (int)Kind == Module1.wp<int>(2748371782u) || (int)Kind == Module1.ws<int>(3697607618u) || (int)Kind == Module1.wp<int>(3000556822u))
 		{
 			Tier = (Tier)Module1.wp<int>(3761960705u);
 		}
-		IsEnabled = BitFlags.TestBit(num, Module1.wr<int>(452237614u));
+		IsEnabled = BitFlags.TestBit(flagWord, Module1.wr<int>(452237614u));
 		// Category and Group both come from rotated 32-bit words, cast through int.
 		Category = (Category2)(int)BitOps.RotateBits(BitConverter.ToInt32(data, Module1.ws<int>(1607521439u)), Module1.xa<int>(3702629010u), Module1.wp<int>(1841256002u));
 		label.Code = BitConverter.ToUInt32(data, Module1.xa<int>(288298111u));
 		// This word holds two values, split by rotation into thirdName's number and code's code.
 		// The word read further down does the same for title and extraCode.
-		uint num2 = BitConverter.ToUInt32(data, Module1.xf<int>(1570778478u));
-		thirdName.Number = (int)BitOps.RotateBits(num2, Module1.wr<int>(4136959822u), Module1.xa<int>(1002159410u));
-		code.Code = BitOps.RotateBits(num2, Module1.wp<int>(768478631u), Module1.xa<int>(1218588788u));
+		uint packedWord = BitConverter.ToUInt32(data, Module1.xf<int>(1570778478u));
+		thirdName.Number = (int)BitOps.RotateBits(packedWord, Module1.wr<int>(4136959822u), Module1.xa<int>(1002159410u));
+		code.Code = BitOps.RotateBits(packedWord, Module1.wp<int>(768478631u), Module1.xa<int>(1218588788u));
 		Group = (Category2)(int)BitOps.RotateBits(BitConverter.ToInt32(data, Module1.xa<int>(95693747u)), Module1.ws<int>(458507554u), Module1.ws<int>(1607521439u));
 		description.Code = BitConverter.ToUInt32(data, Module1.xf<int>(532471481u));
-		num2 = BitConverter.ToUInt32(data, Module1.wp<int>(208447598u));
-		title.Number = (int)BitOps.RotateBits(num2, Module1.xa<int>(3702629010u), Module1.ws<int>(3697607618u));
-		extraCode.Code = BitOps.RotateBits(num2, Module1.ws<int>(948633608u), Module1.wr<int>(3670847272u));
+		packedWord = BitConverter.ToUInt32(data, Module1.wp<int>(208447598u));
+		title.Number = (int)BitOps.RotateBits(packedWord, Module1.xa<int>(3702629010u), Module1.ws<int>(3697607618u));
+		extraCode.Code = BitOps.RotateBits(packedWord, Module1.ws<int>(948633608u), Module1.wr<int>(3670847272u));
 		Radius = BitConverter.ToSingle(data, Module1.ws<int>(2783672617u));
 		// Size is a 32-bit float widened to double. Radius and Range stay float.
 		Size = BitConverter.ToSingle(data, Module1.ws<int>(439603773u));
