@@ -29,13 +29,13 @@ internal class BrowserForm : DialogBase
     InitializeComponent();
   }
 
-  private void BrowserForm_Load(object b, EventArgs i)
+  private void BrowserForm_Load(object sender, EventArgs e)
   {
     if (DesignMode) return;
     browser.Navigate("https://vdl.eurocontrol.int/projectordisplay");
   }
 
-  private void Browser_DocumentCompleted(object b, WebBrowserDocumentCompletedEventArgs i)
+  private void Browser_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
   {
     // Every page load starts with the controls disabled. Only a successful map scrape enables them
     // again.
@@ -47,37 +47,36 @@ internal class BrowserForm : DialogBase
     {
       if (browser.Document.Body.OuterHtml.Contains("CWP TEXT EDITOR"))
       {
-        foreach (HtmlElement elementsByTagName1 in browser.Document.GetElementsByTagName("input"))
+        foreach (HtmlElement inputElement in browser.Document.GetElementsByTagName("input"))
         {
-          if (flightPlanController.FlightPlan.Departure != null && elementsByTagName1.GetAttribute("type") == "number")
-            elementsByTagName1.SetAttribute("value", flightPlanController.FlightPlan.Departure.Key);
-          if (flightPlanController.FlightPlan.Arrival != null && elementsByTagName1.GetAttribute("id") == "ftedit")
-            elementsByTagName1.SetAttribute("value", flightPlanController.FlightPlan.Arrival.Key);
-          if (elementsByTagName1.GetAttribute("type") == "checkbox" || elementsByTagName1.GetAttribute("id") == "btnedit")
-            elementsByTagName1.SetAttribute("checked", flightPlanController.IsProcedureMode ? "checked" : string.Empty);
+          if (flightPlanController.FlightPlan.Departure != null && inputElement.GetAttribute("type") == "number")
+            inputElement.SetAttribute("value", flightPlanController.FlightPlan.Departure.Key);
+          if (flightPlanController.FlightPlan.Arrival != null && inputElement.GetAttribute("id") == "ftedit")
+            inputElement.SetAttribute("value", flightPlanController.FlightPlan.Arrival.Key);
+          if (inputElement.GetAttribute("type") == "checkbox" || inputElement.GetAttribute("id") == "btnedit")
+            inputElement.SetAttribute("checked", flightPlanController.IsProcedureMode ? "checked" : string.Empty);
         }
-        foreach (HtmlElement elementsByTagName2 in browser.Document.GetElementsByTagName("option"))
+        foreach (HtmlElement optionElement in browser.Document.GetElementsByTagName("option"))
         {
-          if (elementsByTagName2.GetAttribute("selected") == "selected")
+          if (optionElement.GetAttribute("selected") == "selected")
           {
             switch (flightPlanController.ProcedureKind)
             {
               case Edge.EdgeKind.Horizontal:
-                elementsByTagName2.SetAttribute("selected", "selected");
+                optionElement.SetAttribute("selected", "selected");
                 break;
               case Edge.EdgeKind.Vertical:
-                elementsByTagName2.SetAttribute("selected", "checked");
+                optionElement.SetAttribute("selected", "checked");
                 break;
               default:
-                elementsByTagName2.SetAttribute("id", "no");
+                optionElement.SetAttribute("id", "no");
                 break;
             }
           }
-          if (elementsByTagName2.GetAttribute("selected") == "xsel")
+          if (optionElement.GetAttribute("selected") == "xsel")
           {
             // "X6" gives at least six uppercase hex digits for an integer, e.g. 255 → "0000FF".
-            var str = appContext.Session.AwD.ToString("X6");
-            elementsByTagName2.SetAttribute("selected", str);
+            optionElement.SetAttribute("selected", appContext.Session.AwD.ToString("X6"));
           }
         }
       }
@@ -86,13 +85,13 @@ internal class BrowserForm : DialogBase
         if (!browser.Document.Body.OuterHtml.Contains("No GEO Map")) return;
         // If any marker is missing, IndexOf returns -1 and Substring throws, which the catch below
         // handles.
-        var str1 = browser.Document.Body.OuterHtml.Substring(browser.Document.Body.OuterHtml.IndexOf("Armed boundaries", StringComparison.Ordinal));
-        var str2 = str1.Substring(str1.IndexOf("<BODY>", StringComparison.OrdinalIgnoreCase));
-        var str3 = str2.Substring(0, str2.IndexOf("</BODY>", StringComparison.Ordinal));
+        var mapHtml = browser.Document.Body.OuterHtml.Substring(browser.Document.Body.OuterHtml.IndexOf("Armed boundaries", StringComparison.Ordinal));
+        var fromBody = mapHtml.Substring(mapHtml.IndexOf("<BODY>", StringComparison.OrdinalIgnoreCase));
+        var bodyHtml = fromBody.Substring(0, fromBody.IndexOf("</BODY>", StringComparison.Ordinal));
         // Line breaks use the same "##" separator that ScrapedText uses between items.
-        var str4 = str3.Replace("<BR>", "##");
+        var bodyText = bodyHtml.Replace("<BR>", "##");
         ScrapedText = string.Empty;
-        var matches = Regex.Matches(str4, TextItemPattern, RegexOptions.IgnoreCase);
+        var matches = Regex.Matches(bodyText, TextItemPattern, RegexOptions.IgnoreCase);
         // Every match is read. Indices 0 and 1 never get the group 1
         // number, and the last match only gets it when its index is below Count - 1.
         for (var matchIndex = 0; matchIndex < matches.Count; matchIndex += 1)
@@ -104,23 +103,23 @@ internal class BrowserForm : DialogBase
         // An empty trim set trims only whitespace, so the trailing "##" separator stays.
         ScrapedText = ScrapedText.TrimEnd(new char[0]);
         // Skips 18 characters from where the match starts: the 12-character marker plus 6 more.
-        var str5 = str1.Substring(str1.ToLower().IndexOf("added shapes", StringComparison.Ordinal) + 18);
-        var str6 = str5.Substring(0, str5.ToLower().IndexOf("-->", StringComparison.OrdinalIgnoreCase));
-        var str7 = str6.Replace("globn.addpoly", "<-->");
+        var shapesText = mapHtml.Substring(mapHtml.ToLower().IndexOf("added shapes", StringComparison.Ordinal) + 18);
+        var shapesScript = shapesText.Substring(0, shapesText.ToLower().IndexOf("-->", StringComparison.OrdinalIgnoreCase));
+        var polygonsText = shapesScript.Replace("globn.addpoly", "<-->");
         DataPoints = new List<SphericalGeoMath.GeoPoint>();
-        var strArray1 = str7.Split(new char[1] { ';' });
+        var segments = polygonsText.Split(new char[1] { ';' });
         // The first three and the last two ';'-separated segments are never parsed as points.
-        for (var index = 3; index < strArray1.Length - 2; index += 1)
+        for (var index = 3; index < segments.Length - 2; index += 1)
         {
           // The segment is split on '[' and NUL. The first piece is always skipped, so latitude is
           // the second piece and longitude the third. A segment with fewer pieces throws, and the
           // catch below handles it.
-          var strArray2 = strArray1[index].Split(new char[2] { '[', '\0' }, StringSplitOptions.RemoveEmptyEntries);
-          var num = 0;
-          if (strArray2.Length >= 1)
-            num += 1;
-          var latitude = SphericalGeoMath.ParseCoordinate(strArray2[num], appContext.Simulation.NumberFormat);
-          var longitude = SphericalGeoMath.ParseCoordinate(strArray2[num + 1], appContext.Simulation.NumberFormat);
+          var pieces = segments[index].Split(new char[2] { '[', '\0' }, StringSplitOptions.RemoveEmptyEntries);
+          var pieceIndex = 0;
+          if (pieces.Length >= 1)
+            pieceIndex += 1;
+          var latitude = SphericalGeoMath.ParseCoordinate(pieces[pieceIndex], appContext.Simulation.NumberFormat);
+          var longitude = SphericalGeoMath.ParseCoordinate(pieces[pieceIndex + 1], appContext.Simulation.NumberFormat);
           DataPoints.Add(new SphericalGeoMath.GeoPoint(latitude, longitude));
         }
         // The store button is enabled only when some text was scraped, even if DataPoints was
@@ -139,30 +138,30 @@ internal class BrowserForm : DialogBase
     }
   }
 
-  private void StoreButton_Click(object b, EventArgs i)
+  private void StoreButton_Click(object sender, EventArgs e)
   {
     CloseWithResult(DialogResult.OK);
   }
 
-  private void Browser_PreviewKeyDown(object b, PreviewKeyDownEventArgs i)
+  private void Browser_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
   {
-    if (i.KeyCode != Keys.Escape)
+    if (e.KeyCode != Keys.Escape)
       return;
     BOB();
   }
 
-  private void BrowserForm_KeyDown(object b, KeyEventArgs i)
+  private void BrowserForm_KeyDown(object sender, KeyEventArgs e)
   {
-    if (i.KeyCode != Keys.Escape) return;
+    if (e.KeyCode != Keys.Escape) return;
     BOB();
-    i.Handled = true;
+    e.Handled = true;
   }
 
-  protected override void Dispose(bool b)
+  protected override void Dispose(bool disposing)
   {
-    if (b && components != null)
+    if (disposing && components != null)
       components.Dispose();
-    base.Dispose(b);
+    base.Dispose(disposing);
   }
 
   private void InitializeComponent()
