@@ -280,8 +280,8 @@ class GaugeControl : PolarPlotControl
             Color lineColor = GetTextColor();
 
             SolidBrush textBrush = FontFactory.GetSharedBrush( lineColor );
-            Pen pen1 = FontFactory.GetSharedPen( lineColor, Module1.wp<float>(1659832846u), (DashStyle)Module1.xa<int>(3702629010u) );
-            Font font1 = FontFactory.GetCachedFont( Module1.wp<float>(1991816662u), (FontStyle)Module1.xa<int>(3702629010u) );
+            Pen tickPen = FontFactory.GetSharedPen( lineColor, Module1.wp<float>(1659832846u), (DashStyle)Module1.xa<int>(3702629010u) );
+            Font labelFont = FontFactory.GetCachedFont( Module1.wp<float>(1991816662u), (FontStyle)Module1.xa<int>(3702629010u) );
             double    pixelsPerUnit   = height/Module1.ws<double>(1874585911u);
             // The first tick is aligned down to a multiple and then raised by Math.Max to a lower
             // bound, so the tape never shows ticks below that bound. last spans a fixed count
@@ -298,13 +298,13 @@ class GaugeControl : PolarPlotControl
                 // label as well. Every other stride gets a short tick.
                 if ( i%Module1.xf<int>(4019804022u) == 0 )
                 {
-                    graphics.DrawLine( pen1, (float)( width - Module1.wp<int>(2428952353u) ), y, (float)width, y );
+                    graphics.DrawLine( tickPen, (float)( width - Module1.wp<int>(2428952353u) ), y, (float)width, y );
                     if ( i%Module1.xf<int>(2550719163u) == 0 )
                     {
-                        string text2 = i.ToString();
-                        SizeF size = graphics.MeasureString( text2, font1 );
-                        graphics.DrawString( text2,
-                                            font1,
+                        string labelText = i.ToString();
+                        SizeF size = graphics.MeasureString( labelText, labelFont );
+                        graphics.DrawString( labelText,
+                                            labelFont,
                                             textBrush,
                                             width - size.Width - Module1.xa<float>(3608218075u),
                                             y - size.Height/Module1.xa<float>(1102357091u) );
@@ -312,7 +312,7 @@ class GaugeControl : PolarPlotControl
                 }
                 else
                 {
-                    graphics.DrawLine( pen1, (float)( width - Module1.ws<int>(2756535324u) ), y, (float)width, y );
+                    graphics.DrawLine( tickPen, (float)( width - Module1.ws<int>(2756535324u) ), y, (float)width, y );
                 }
             }
             Bitmap digits   = RenderRollingDigits( graphics, Module1.wp<int>(862717704u), tapeValue, Module1.ws<int>(3943356771u), Module1.xf<int>(2291145673u) );
@@ -353,8 +353,8 @@ class GaugeControl : PolarPlotControl
 
             Color lineColor = GetTextColor();
             SolidBrush textBrush = FontFactory.GetSharedBrush( lineColor );
-            Pen pen1 = FontFactory.GetSharedPen( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.xa<int>(3702629010u) );
-            Font font1 = FontFactory.GetCachedFont( Module1.xa<float>(3608218075u), (FontStyle)Module1.wr<int>(4136959822u) );
+            Pen tickPen = FontFactory.GetSharedPen( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.xa<int>(3702629010u) );
+            Font labelFont = FontFactory.GetCachedFont( Module1.xa<float>(3608218075u), (FontStyle)Module1.wr<int>(4136959822u) );
             double    pixelsPerUnit   = height/Module1.ws<double>(706668245u);
             // This tape follows the same layout as the left tape: first is aligned and bounded
             // from below, the current value is at the centre, and larger values are higher.
@@ -365,15 +365,15 @@ class GaugeControl : PolarPlotControl
                 float y = (float)( height/Module1.xa<double>(1186746766u) - ( i - tapeValue )*pixelsPerUnit );
                 if ( i%Module1.wp<int>(3809245400u) == 0 )
                 {
-                    graphics.DrawLine( pen1, Module1.wp<float>(3761960705u), y, Module1.wp<float>(105501950u), y );
+                    graphics.DrawLine( tickPen, Module1.wp<float>(3761960705u), y, Module1.wp<float>(105501950u), y );
                     if ( i%Module1.wr<int>(2874616622u) == 0 )
                     {
                         // Labels show the tick value divided by the long-tick modulus, not the raw
                         // tick value.
-                        string text2 = ( i/Module1.wp<int>(3809245400u) ).ToString();
-                        SizeF size = graphics.MeasureString( text2, font1 );
-                        graphics.DrawString( text2,
-                                            font1,
+                        string labelText = ( i/Module1.wp<int>(3809245400u) ).ToString();
+                        SizeF size = graphics.MeasureString( labelText, labelFont );
+                        graphics.DrawString( labelText,
+                                            labelFont,
                                             textBrush,
                                             Module1.xa<float>(3608218075u),
                                             y - size.Height/Module1.xf<float>(1549653321u) );
@@ -381,7 +381,7 @@ class GaugeControl : PolarPlotControl
                 }
                 else
                 {
-                    graphics.DrawLine( pen1, Module1.xa<float>(3702629010u), y, Module1.wp<float>(1299959387u), y );
+                    graphics.DrawLine( tickPen, Module1.xa<float>(3702629010u), y, Module1.wp<float>(1299959387u), y );
                 }
             }
             Bitmap digits   = RenderRollingDigits( graphics, Module1.ws<int>(4063640717u), tapeValue, Module1.ws<int>(420699992u), Module1.wr<int>(2491614889u) );
@@ -429,8 +429,8 @@ class GaugeControl : PolarPlotControl
 
             Color lineColor = GetTextColor();
             SolidBrush textBrush = FontFactory.GetSharedBrush( lineColor );
-            Pen pen1 = FontFactory.GetSharedPen( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.wr<int>(4136959822u) );
-            Font font1 = FontFactory.GetCachedFont( Module1.wr<float>(2031315259u), (FontStyle)Module1.wp<int>(3761960705u) );
+            Pen tickPen = FontFactory.GetSharedPen( lineColor, Module1.wr<float>(2066192779u), (DashStyle)Module1.wr<int>(4136959822u) );
+            Font labelFont = FontFactory.GetCachedFont( Module1.wr<float>(2031315259u), (FontStyle)Module1.wp<int>(3761960705u) );
             float y;
             // The scale is laid out in the height less a margin, with zero at mid-height and
             // positive rates above it.
@@ -440,37 +440,37 @@ class GaugeControl : PolarPlotControl
                 y = (float)( height/Module1.wr<double>(2568912786u) - i*pixelsPerUnit );
                 // Labels are unsigned, so the same numbers appear above and below zero. Direction
                 // is shown only by position.
-                string text2 = Math.Abs( i/Module1.xf<int>(2861433653u) ).ToString();
-                SizeF size = graphics.MeasureString( text2, font1 );
-                graphics.DrawString( text2,
-                                    font1,
+                string labelText = Math.Abs( i/Module1.xf<int>(2861433653u) ).ToString();
+                SizeF size = graphics.MeasureString( labelText, labelFont );
+                graphics.DrawString( labelText,
+                                    labelFont,
                                     textBrush,
                                     Module1.wp<float>(3761960705u),
                                     y - size.Height/Module1.wp<float>(2949083998u) );
                 if ( i == 0 )
                 {
-                    Pen pen2 = FontFactory.GetSharedPen( lineColor, Module1.wr<float>(191279323u), (DashStyle)Module1.xf<int>(887652438u) );
-                    graphics.DrawLine( pen2, Module1.wp<float>(105501950u), y, Module1.wr<float>(1143184717u), y );
+                    Pen zeroLinePen = FontFactory.GetSharedPen( lineColor, Module1.wr<float>(191279323u), (DashStyle)Module1.xf<int>(887652438u) );
+                    graphics.DrawLine( zeroLinePen, Module1.wp<float>(105501950u), y, Module1.wr<float>(1143184717u), y );
                 }
                 else
                 {
-                    graphics.DrawLine( pen1, Module1.wr<float>(2031315259u), y, Module1.ws<float>(1778719973u), y );
+                    graphics.DrawLine( tickPen, Module1.wr<float>(2031315259u), y, Module1.ws<float>(1778719973u), y );
                 }
                 // An intermediate tick is added just below each mark above this threshold.
                 if ( i > Module1.ws<int>(3570437193u) )
                 {
                     y += (float)pixelsPerUnit*Module1.wp<float>(826533113u);
-                    graphics.DrawLine( pen1, Module1.wr<float>(2031315259u), y, Module1.wr<float>(4287816962u), y );
+                    graphics.DrawLine( tickPen, Module1.wr<float>(2031315259u), y, Module1.wr<float>(4287816962u), y );
                 }
             }
             y = (float)( height/Module1.xa<double>(1186746766u) - rate*pixelsPerUnit );
 
-            var pen3 = FontFactory.GetSharedPen( lineColor, Module1.wp<float>(2949083998u), (DashStyle)Module1.xf<int>(887652438u) );
+            var needlePen = FontFactory.GetSharedPen( lineColor, Module1.wp<float>(2949083998u), (DashStyle)Module1.xf<int>(887652438u) );
 
             // The needle runs from a fixed point at mid-height to the height of the clamped rate,
             // so its slope shows both direction and size.
             graphics.DrawLine(
-                             pen3, Module1.wp<float>(2546998932u), height/Module1.wp<float>(2949083998u), Module1.xf<float>(533573039u), y );
+                             needlePen, Module1.wp<float>(2546998932u), height/Module1.wp<float>(2949083998u), Module1.xf<float>(533573039u), y );
         }
         return result;
     }
@@ -494,8 +494,8 @@ class GaugeControl : PolarPlotControl
             Color lineColor = GetTextColor();
 
             SolidBrush textBrush = FontFactory.GetSharedBrush( lineColor );
-            Pen pen1 = FontFactory.GetSharedPen( lineColor, Module1.xf<float>(3657397753u), (DashStyle)Module1.xf<int>(887652438u) );
-            Font font1 = FontFactory.GetCachedFont( Module1.wp<float>(1991816662u), (FontStyle)Module1.wr<int>(4136959822u) );
+            Pen tickPen = FontFactory.GetSharedPen( lineColor, Module1.xf<float>(3657397753u), (DashStyle)Module1.xf<int>(887652438u) );
+            Font labelFont = FontFactory.GetCachedFont( Module1.wp<float>(1991816662u), (FontStyle)Module1.wr<int>(4136959822u) );
             double pixelsPerUnit = width/Module1.wp<double>(345558912u);
             // The first tick is aligned down to a multiple, and last lies a fixed span beyond it,
             // so the tick count does not depend on the heading.
@@ -504,25 +504,25 @@ class GaugeControl : PolarPlotControl
             for ( int i = first; i <= last; i += Module1.xf<int>(4019804022u) )
             {
                 float x = (float)( width/Module1.xf<double>(1952080714u) + ( i - value )*pixelsPerUnit );
-                graphics.DrawLine( pen1, x, Module1.wp<float>(3761960705u), x, Module1.wp<float>(105501950u) );
+                graphics.DrawLine( tickPen, x, Module1.wp<float>(3761960705u), x, Module1.wp<float>(105501950u) );
                 // Tick positions run past the wrap point, but their labels are wrapped
                 // individually. This lets the tape read continuously across the full-circle
                 // boundary.
-                string text2 = NormalizeAngle( i ).ToString( CultureInfo.CurrentCulture );
-                SizeF  size  = graphics.MeasureString( text2, font1 );
-                graphics.DrawString( text2,
-                                    font1,
+                string labelText = NormalizeAngle( i ).ToString( CultureInfo.CurrentCulture );
+                SizeF  size  = graphics.MeasureString( labelText, labelFont );
+                graphics.DrawString( labelText,
+                                    labelFont,
                                     textBrush,
                                     x - size.Width/Module1.xf<float>(1549653321u),
                                     Module1.wr<float>(2031315259u) );
                 x += (float)( pixelsPerUnit*Module1.wp<double>(1099577488u) );
-                graphics.DrawLine( pen1, x, Module1.xa<float>(3702629010u), x, Module1.xa<float>(1975428500u) );
+                graphics.DrawLine( tickPen, x, Module1.xa<float>(3702629010u), x, Module1.xa<float>(1975428500u) );
                 // The extra tick after the last mark is drawn only when the stride lands exactly
                 // on last. Otherwise the loop ends on its condition without it.
                 if ( i == last )
                 {
                     x += (float)( pixelsPerUnit*Module1.wp<double>(552665484u) );
-                    graphics.DrawLine( pen1, x, Module1.wr<float>(4136959822u), x, Module1.ws<float>(861899204u) );
+                    graphics.DrawLine( tickPen, x, Module1.wr<float>(4136959822u), x, Module1.ws<float>(861899204u) );
                     break;
                 }
             }
@@ -532,9 +532,9 @@ class GaugeControl : PolarPlotControl
             // counters do.
             int    halfHeight = digits.Height/Module1.ws<int>(2398735737u) + Module1.wp<int>(2385525470u);
             Bitmap cropped   = new Bitmap( digits.Width, halfHeight, (PixelFormat)Module1.xf<int>(2580735006u) );
-            using ( Graphics graphics2 = Graphics.FromImage( cropped ) )
+            using ( Graphics croppedGraphics = Graphics.FromImage( cropped ) )
             {
-                graphics2.DrawImage( digits,
+                croppedGraphics.DrawImage( digits,
                                     new Rectangle( Module1.ws<int>(458507554u), Module1.ws<int>(458507554u), cropped.Width, cropped.Height ),
                                     new Rectangle( Module1.wp<int>(3761960705u), halfHeight, digits.Width, halfHeight ),
                                     (GraphicsUnit)Module1.wr<int>(916024996u) );
@@ -600,10 +600,10 @@ class GaugeControl : PolarPlotControl
         // The bitmap is a fixed number of lines tall, and everything is drawn relative to its
         // vertical centre. Rows that fall outside it are clipped by the bitmap edge.
         Bitmap result = new Bitmap( width, (int)Math.Ceiling( lineHeight*Module1.wp<float>(620560507u) ), (PixelFormat)Module1.wp<int>(941525529u) );
-        using ( Graphics graphics2 = Graphics.FromImage( result ) )
+        using ( Graphics counterGraphics = Graphics.FromImage( result ) )
         {
             var backgroundBrush = FontFactory.GetSharedBrush( GetLineColor() );
-            graphics2.FillRectangle( backgroundBrush,
+            counterGraphics.FillRectangle( backgroundBrush,
                                     Module1.wr<int>(4136959822u),
                                     Module1.xa<int>(3702629010u),
                                     result.Width,
@@ -640,18 +640,17 @@ class GaugeControl : PolarPlotControl
             // The text is right-aligned against width less a margin. The width is summed per
             // character because the loop below advances x one character at a time. Measuring the
             // whole string at once would not match that advance.
-            float  x = width - MeasureTextWidth( graphics2, upperText + lowerText, font ) - Module1.xa<float>(3169798583u);
-            string text3 = upperText;
-            for ( int i = Module1.xf<int>(887652438u); i < text3.Length; i += Module1.xa<int>(2025745891u) )
+            float  x = width - MeasureTextWidth( counterGraphics, upperText + lowerText, font ) - Module1.xa<float>(3169798583u);
+            for ( int i = Module1.xf<int>(887652438u); i < upperText.Length; i += Module1.xa<int>(2025745891u) )
             {
-                char c = text3[i];
+                char c = upperText[i];
                 string character = c.ToString();
-                graphics2.DrawString( character,
+                counterGraphics.DrawString( character,
                                      font,
                                      textBrush,
                                      x,
                                      result.Height/Module1.wp<float>(2949083998u) - lineHeight/Module1.xa<float>(1102357091u) );
-                var characterSize = graphics2.MeasureString( character, font );
+                var characterSize = counterGraphics.MeasureString( character, font );
                 x += characterSize.Width - Module1.xa<float>(1975428500u);
             }
             // The rows are drawn one lineHeight apart, and all of them are pushed down by
@@ -660,19 +659,19 @@ class GaugeControl : PolarPlotControl
             // the slide.
             if ( step == Module1.wr<int>(3293658459u) )
             {
-                graphics2.DrawString( FormatDigits( lower + step*Module1.xf<int>(3254970360u), Module1.wp<int>(2385525470u) ), font, textBrush, x, result.Height/Module1.ws<float>(2068073443u) - lineHeight/Module1.ws<float>(2068073443u) + lineHeight*fraction - lineHeight*Module1.wr<float>(191279323u) );
-                graphics2.DrawString( FormatDigits( lower + step, Module1.wr<int>(3293658459u) ), font, textBrush, x, result.Height/Module1.xa<float>(1102357091u) - lineHeight/Module1.ws<float>(2068073443u) + lineHeight*fraction - lineHeight );
-                graphics2.DrawString( lowerText, font, textBrush, x, result.Height/Module1.ws<float>(2068073443u) - lineHeight/Module1.xa<float>(1102357091u) + lineHeight*fraction );
+                counterGraphics.DrawString( FormatDigits( lower + step*Module1.xf<int>(3254970360u), Module1.wp<int>(2385525470u) ), font, textBrush, x, result.Height/Module1.ws<float>(2068073443u) - lineHeight/Module1.ws<float>(2068073443u) + lineHeight*fraction - lineHeight*Module1.wr<float>(191279323u) );
+                counterGraphics.DrawString( FormatDigits( lower + step, Module1.wr<int>(3293658459u) ), font, textBrush, x, result.Height/Module1.xa<float>(1102357091u) - lineHeight/Module1.ws<float>(2068073443u) + lineHeight*fraction - lineHeight );
+                counterGraphics.DrawString( lowerText, font, textBrush, x, result.Height/Module1.ws<float>(2068073443u) - lineHeight/Module1.xa<float>(1102357091u) + lineHeight*fraction );
                 // A row below the centre is drawn only while the value minus that row's distance
                 // in steps stays at or above the threshold, so nothing is drawn under the lowest
                 // value.
                 if ( value - step >= Module1.xa<double>(4269531721u) )
                 {
-                    graphics2.DrawString( FormatDigits( lower - step, Module1.ws<int>(3943356771u) ), font, textBrush, x, result.Height/Module1.xa<float>(1102357091u) - lineHeight/Module1.ws<float>(2068073443u) + lineHeight*fraction + lineHeight );
+                    counterGraphics.DrawString( FormatDigits( lower - step, Module1.ws<int>(3943356771u) ), font, textBrush, x, result.Height/Module1.xa<float>(1102357091u) - lineHeight/Module1.ws<float>(2068073443u) + lineHeight*fraction + lineHeight );
                 }
                 if ( value - step*Module1.wp<int>(101974455u) >= Module1.wp<double>(4109045452u) )
                 {
-                    graphics2.DrawString( FormatDigits( lower - step*Module1.wp<int>(101974455u), Module1.wr<int>(3293658459u) ), font, textBrush, x, result.Height/Module1.wp<float>(2949083998u) - lineHeight/Module1.wr<float>(191279323u) + lineHeight*fraction + lineHeight*Module1.xa<float>(1102357091u) );
+                    counterGraphics.DrawString( FormatDigits( lower - step*Module1.wp<int>(101974455u), Module1.wr<int>(3293658459u) ), font, textBrush, x, result.Height/Module1.wp<float>(2949083998u) - lineHeight/Module1.wr<float>(191279323u) + lineHeight*fraction + lineHeight*Module1.xa<float>(1102357091u) );
                 }
             }
             else
@@ -681,20 +680,20 @@ class GaugeControl : PolarPlotControl
                 // the row past the top of the column restarts at its bottom. For example, with
                 // step 20 and divisor 100, lower 90 gives above1 = floor(110 / 20) * 20 % 100 = 0.
                 int above2 = (int)Math.Floor( (double)( lower + step*Module1.wp<int>(101974455u) )/step )*step%divisor;
-                graphics2.DrawString( FormatDigits( above2, step ), font, textBrush, x, result.Height/Module1.ws<float>(2068073443u) - lineHeight/Module1.ws<float>(2068073443u) + lineHeight*fraction - lineHeight*Module1.wr<float>(191279323u) );
+                counterGraphics.DrawString( FormatDigits( above2, step ), font, textBrush, x, result.Height/Module1.ws<float>(2068073443u) - lineHeight/Module1.ws<float>(2068073443u) + lineHeight*fraction - lineHeight*Module1.wr<float>(191279323u) );
                 int above1 = (int)Math.Floor( (double)( lower + step )/step )*step%divisor;
-                graphics2.DrawString( FormatDigits( above1, step ), font, textBrush, x, result.Height/Module1.xa<float>(1102357091u) - lineHeight/Module1.wp<float>(2949083998u) + lineHeight*fraction - lineHeight );
+                counterGraphics.DrawString( FormatDigits( above1, step ), font, textBrush, x, result.Height/Module1.xa<float>(1102357091u) - lineHeight/Module1.wp<float>(2949083998u) + lineHeight*fraction - lineHeight );
                 int current = (int)Math.Floor( (double)lower/step )*step%divisor;
-                graphics2.DrawString( FormatDigits( current, step ), font, textBrush, x, result.Height/Module1.ws<float>(2068073443u) - lineHeight/Module1.xf<float>(1549653321u) + lineHeight*fraction );
+                counterGraphics.DrawString( FormatDigits( current, step ), font, textBrush, x, result.Height/Module1.ws<float>(2068073443u) - lineHeight/Module1.xf<float>(1549653321u) + lineHeight*fraction );
                 if ( value - step >= Module1.ws<double>(363988649u) )
                 {
                     var below1 = (int)Math.Floor( (double)( lower - step )/step )*step%divisor;
-                    graphics2.DrawString( FormatDigits( below1, step ), font, textBrush, x, result.Height/Module1.xf<float>(1549653321u) - lineHeight/Module1.wp<float>(2949083998u) + lineHeight*fraction + lineHeight );
+                    counterGraphics.DrawString( FormatDigits( below1, step ), font, textBrush, x, result.Height/Module1.xf<float>(1549653321u) - lineHeight/Module1.wp<float>(2949083998u) + lineHeight*fraction + lineHeight );
                 }
                 if ( value - step*Module1.wp<int>(101974455u) >= Module1.ws<double>(363988649u) )
                 {
                     var below2 = (int)Math.Floor( (double)( lower - step*Module1.xf<int>(3254970360u) )/step )*step%divisor;
-                    graphics2.DrawString( FormatDigits( below2, step ), font, textBrush, x, result.Height/Module1.ws<float>(2068073443u) - lineHeight/Module1.ws<float>(2068073443u) + lineHeight*fraction + lineHeight*Module1.ws<float>(2068073443u) );
+                    counterGraphics.DrawString( FormatDigits( below2, step ), font, textBrush, x, result.Height/Module1.ws<float>(2068073443u) - lineHeight/Module1.ws<float>(2068073443u) + lineHeight*fraction + lineHeight*Module1.ws<float>(2068073443u) );
                 }
             }
         }
