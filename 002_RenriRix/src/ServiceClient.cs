@@ -219,14 +219,13 @@ internal abstract class ServiceClient : IDisposable
     this.Headers = new Dictionary<string, string>();
     using (StringReader stringReader = new StringReader(text))
     {
-      string str;
-      while ((str = stringReader.ReadLine()) != null)
+      string line;
+      while ((line = stringReader.ReadLine()) != null)
       {
-        string s = str;
-        char[] chArray = new char[Module1.xa<int>(2025745891U)];
-        chArray[Module1.xa<int>(3702629010U)] = (char) Module1.xf<int>(2974271713U);
-        string[] strArray = s.Split(chArray);
-        this.Headers.Add(strArray[Module1.wp<int>(3761960705U)], strArray[Module1.ws<int>(3943356771U)]);
+        char[] separators = new char[Module1.xa<int>(2025745891U)];
+        separators[Module1.xa<int>(3702629010U)] = (char) Module1.xf<int>(2974271713U);
+        string[] parts = line.Split(separators);
+        this.Headers.Add(parts[Module1.wp<int>(3761960705U)], parts[Module1.ws<int>(3943356771U)]);
       }
     }
   }
@@ -1148,22 +1147,22 @@ internal abstract class ServiceClient : IDisposable
   }
 
   /// <summary>
-  /// The flag is assigned whenever a key is new. Flush runs only after initialization and only when
-  /// the flag ends up true, and it receives the whole list, including keys that were already
+  /// changed is assigned whenever a key is new. Flush runs only after initialization and only when
+  /// changed ends up true, and it receives the whole list, including keys that were already
   /// pending.
   /// </summary>
   public void AddPendingKey(List<string> keys)
   {
-    bool flag = Module1.wp<int>(3761960705U) != 0;
-    foreach (string str in keys)
+    bool changed = Module1.wp<int>(3761960705U) != 0;
+    foreach (string key in keys)
     {
-      if (!this.PendingKeys.Contains(str))
+      if (!this.PendingKeys.Contains(key))
       {
-        this.PendingKeys.Add(str);
-        flag = Module1.wr<int>(3293658459U) != 0;
+        this.PendingKeys.Add(key);
+        changed = Module1.wr<int>(3293658459U) != 0;
       }
     }
-    if (!this.IsInitialized | !flag)
+    if (!this.IsInitialized | !changed)
       return;
     this.Flush(keys);
   }
@@ -1174,16 +1173,16 @@ internal abstract class ServiceClient : IDisposable
   /// </summary>
   public void RemovePendingKeys(List<string> keys)
   {
-    bool flag = Module1.wp<int>(3761960705U) != 0;
-    foreach (string str in keys)
+    bool changed = Module1.wp<int>(3761960705U) != 0;
+    foreach (string key in keys)
     {
-      if (this.PendingKeys.Contains(str))
+      if (this.PendingKeys.Contains(key))
       {
-        this.PendingKeys.Remove(str);
-        flag = Module1.ws<int>(3943356771U) != 0;
+        this.PendingKeys.Remove(key);
+        changed = Module1.ws<int>(3943356771U) != 0;
       }
     }
-    if (!this.IsInitialized | !flag)
+    if (!this.IsInitialized | !changed)
       return;
     this.RemoveKeys(keys);
   }
@@ -1194,39 +1193,39 @@ internal abstract class ServiceClient : IDisposable
   /// </summary>
   public void RequestKey(string key, bool persistent = false)
   {
-    bool flag = Module1.xf<int>(887652438U) != 0;
+    bool changed = Module1.xf<int>(887652438U) != 0;
     if (!this.RequestedKeys.Contains(key))
     {
-      flag = Module1.xf<int>(2291145673U) != 0;
+      changed = Module1.xf<int>(2291145673U) != 0;
       this.RequestedKeys.Add(key);
     }
     if (persistent && !this.PersistentKeys.Contains(key))
     {
-      flag = Module1.wr<int>(3293658459U) != 0;
+      changed = Module1.wr<int>(3293658459U) != 0;
       this.PersistentKeys.Add(key);
     }
-    if (!this.IsInitialized | !flag)
+    if (!this.IsInitialized | !changed)
       return;
     this.Sync(Module1.wp<int>(3761960705U) != 0);
   }
 
   public void RequestKey(List<string> keys, bool persistent = false)
   {
-    bool flag = Module1.xa<int>(3702629010U) != 0;
+    bool changed = Module1.xa<int>(3702629010U) != 0;
     foreach (string key in keys)
     {
       if (!this.RequestedKeys.Contains(key))
       {
-        flag = Module1.wp<int>(2385525470U) != 0;
+        changed = Module1.wp<int>(2385525470U) != 0;
         this.RequestedKeys.Add(key);
       }
       if (persistent && !this.PersistentKeys.Contains(key))
       {
-        flag = Module1.wp<int>(2385525470U) != 0;
+        changed = Module1.wp<int>(2385525470U) != 0;
         this.PersistentKeys.Add(key);
       }
     }
-    if (!this.IsInitialized | !flag)
+    if (!this.IsInitialized | !changed)
       return;
     this.Sync(Module1.xa<int>(3702629010U) != 0);
   }
@@ -1374,28 +1373,28 @@ internal abstract class ServiceClient : IDisposable
   /// </summary>
   public bool GetBool(string dataId)
   {
-    object obj = this.GetValue(dataId);
-    if (obj == null)
+    object stored = this.GetValue(dataId);
+    if (stored == null)
       return Module1.xa<int>(3702629010U) != 0;
-    if (obj is bool flag)
-      return flag;
+    if (stored is bool storedBool)
+      return storedBool;
     this.Log.Warn(Module1.xf<string>(4070637040U), (object) dataId);
     return Module1.wp<int>(3761960705U) != 0;
   }
 
   public int GetInt(string dataId)
   {
-    object obj = this.GetValue(dataId);
-    switch (obj)
+    object stored = this.GetValue(dataId);
+    switch (stored)
     {
       case null:
         return Module1.wr<int>(4136959822U);
       case int _:
-        return (int) obj;
+        return (int) stored;
       // The cast truncates toward zero: 2.9 becomes 2 and -2.9 becomes -2. Types other than int
       // and double give the fallback value.
-      case double num:
-        return (int) num;
+      case double storedDouble:
+        return (int) storedDouble;
       default:
         return Module1.wr<int>(4136959822U);
     }
@@ -1407,15 +1406,15 @@ internal abstract class ServiceClient : IDisposable
   /// </summary>
   public double GetDouble(string dataId)
   {
-    object obj = this.GetValue(dataId);
-    switch (obj)
+    object stored = this.GetValue(dataId);
+    switch (stored)
     {
       case null:
         return Module1.xa<double>(4269531721U);
       case double _:
-        return (double) obj;
-      case int num:
-        return (double) num;
+        return (double) stored;
+      case int storedInt:
+        return (double) storedInt;
       default:
         return Module1.wr<double>(1299026729U);
     }
@@ -1426,7 +1425,7 @@ internal abstract class ServiceClient : IDisposable
   /// </summary>
   public string GetString(string dataId)
   {
-    return (this.GetValue(dataId) is string str ? str : null) ?? string.Empty;
+    return (this.GetValue(dataId) is string storedString ? storedString : null) ?? string.Empty;
   }
 
   /// <summary>
@@ -1605,15 +1604,15 @@ internal abstract class ServiceClient : IDisposable
   {
     try
     {
-      int num1 = Module1.xa<int>(3702629010U);
+      int waitPasses = Module1.xa<int>(3702629010U);
       // This wait loop ignores IsClosing. It is bounded only by the iteration cap below, so its
       // longest duration is the cap times the sleep per pass.
       while (this.GetDouble(Module1.wr<string>(2588372129U)) > Module1.xa<double>(1496260857U))
       {
         this.WaitTick();
         Thread.Sleep(Module1.ws<int>(2248877741U));
-        num1 += Module1.wp<int>(2385525470U);
-        if (num1 >= Module1.xa<int>(1002159410U))
+        waitPasses += Module1.wp<int>(2385525470U);
+        if (waitPasses >= Module1.xa<int>(1002159410U))
           break;
       }
       this.TryInvokeEvent(Module1.xf<string>(1452662388U), (object) Module1.wr<int>(4136959822U));
@@ -1628,14 +1627,14 @@ internal abstract class ServiceClient : IDisposable
         // The delay settings are multiplied by a fixed factor and compared against
         // TotalMilliseconds, so the products are milliseconds. Both waits end early once the
         // application starts closing.
-        int num2 = ServiceClient.AppState.Storage.Startup.InitialDelay * Module1.wr<int>(3569135111U);
+        int initialDelayMs = ServiceClient.AppState.Storage.Startup.InitialDelay * Module1.wr<int>(3569135111U);
         DateTime now = DateTime.Now;
-        while (!ServiceClient.AppState.Simulation.IsShuttingDown && (DateTime.Now - now).TotalMilliseconds < (double) num2)
+        while (!ServiceClient.AppState.Simulation.IsShuttingDown && (DateTime.Now - now).TotalMilliseconds < (double) initialDelayMs)
           Thread.Sleep(Module1.ws<int>(2248877741U));
         this.Probe();
-        int num3 = ServiceClient.AppState.Storage.Startup.SecondDelay * Module1.xf<int>(2861433653U);
+        int secondDelayMs = ServiceClient.AppState.Storage.Startup.SecondDelay * Module1.xf<int>(2861433653U);
         now = DateTime.Now;
-        while (!ServiceClient.AppState.Simulation.IsShuttingDown && (DateTime.Now - now).TotalMilliseconds < (double) num3)
+        while (!ServiceClient.AppState.Simulation.IsShuttingDown && (DateTime.Now - now).TotalMilliseconds < (double) secondDelayMs)
           Thread.Sleep(Module1.wr<int>(1607055733U));
         this.Probe();
       }
@@ -1662,19 +1661,19 @@ internal abstract class ServiceClient : IDisposable
     int offsetMinutes = -this.GetInt(Module1.xf<string>(435493585U));
     // Math.Round keeps the offset a whole number. DateTimeOffset rejects offsets with a seconds
     // part or beyond ±14 hours.
-    int num1 = (int) Math.Round((double) offsetMinutes / Module1.wp<double>(345558912U));
-    int val1 = this.GetInt(Module1.wr<string>(2841759685U));
-    int val2 = this.GetInt(Module1.wp<string>(3851510003U));
-    int val3 = this.GetInt(Module1.ws<string>(1042642967U));
-    if (val1 > Module1.xa<int>(3702629010U) && val2 > Module1.xf<int>(887652438U) && val3 > Module1.ws<int>(458507554U))
+    int wholeOffsetMinutes = (int) Math.Round((double) offsetMinutes / Module1.wp<double>(345558912U));
+    int year = this.GetInt(Module1.wr<string>(2841759685U));
+    int month = this.GetInt(Module1.wp<string>(3851510003U));
+    int day = this.GetInt(Module1.ws<string>(1042642967U));
+    if (year > Module1.xa<int>(3702629010U) && month > Module1.xf<int>(887652438U) && day > Module1.ws<int>(458507554U))
     {
       try
       {
-        dateTimeOffset = new DateTimeOffset(val1, val2, val3, time.Hour, time.Minute, time.Second, TimeSpan.FromMinutes((double) num1));
+        dateTimeOffset = new DateTimeOffset(year, month, day, time.Hour, time.Minute, time.Second, TimeSpan.FromMinutes((double) wholeOffsetMinutes));
       }
       catch (ArgumentException ex)
       {
-        this.Log.Info((Exception) ex, Module1.ws<string>(1943470942U), (object) val1, (object) val2, (object) val3, (object) time.Hour, (object) time.Minute, (object) time.Second, (object) offsetMinutes);
+        this.Log.Info((Exception) ex, Module1.ws<string>(1943470942U), (object) year, (object) month, (object) day, (object) time.Hour, (object) time.Minute, (object) time.Second, (object) offsetMinutes);
       }
     }
     return dateTimeOffset;
