@@ -81,11 +81,11 @@ internal partial class UdpSyncClient : IDisposable
         return channels.Values.ToList();
     }
 
-    public ChannelInfo FindChannel(string b)
+    public ChannelInfo FindChannel(string channelId)
     {
-        if (channels.ContainsKey(b))
+        if (channels.ContainsKey(channelId))
         {
-            return channels[b];
+            return channels[channelId];
         }
         return null;
     }
@@ -95,11 +95,11 @@ internal partial class UdpSyncClient : IDisposable
         return Targets.Values.ToList();
     }
 
-    public TargetInfo FindTarget(string b)
+    public TargetInfo FindTarget(string targetId)
     {
-        if (Targets.ContainsKey(b))
+        if (Targets.ContainsKey(targetId))
         {
-            return Targets[b];
+            return Targets[targetId];
         }
         return null;
     }
@@ -314,15 +314,15 @@ internal partial class UdpSyncClient : IDisposable
             {
                 try
                 {
-                    IPEndPoint ipEndPoint2 = null;
-                    byte[] array = udpClient.Receive(ref ipEndPoint2);
+                    IPEndPoint replySender = null;
+                    byte[] reply = udpClient.Receive(ref replySender);
 
-                    if (array.Length == 0)
+                    if (reply.Length == 0)
                     {
                         continue;
                     }
 
-                    using (MemoryStream input = new MemoryStream(array))
+                    using (MemoryStream input = new MemoryStream(reply))
                     {
                         using (BinaryReader binaryReader = new BinaryReader(input))
                         {
@@ -333,21 +333,21 @@ internal partial class UdpSyncClient : IDisposable
                             // ReplyLevel is assigned before the kind check, so a reply that is
                             // skipped below still leaves its value here.
                             ReplyLevel = binaryReader.ReadInt32();
-                            uint num = binaryReader.ReadUInt32();
-                            ushort num2 = binaryReader.ReadUInt16();
+                            uint replyKind = binaryReader.ReadUInt32();
+                            ushort replyPort = binaryReader.ReadUInt16();
 
                             // Only answers whose kind field is 1 are used. Any other answer is
                             // logged with its sender and port and then ignored.
-                            if (num != 1)
+                            if (replyKind != 1)
                             {
-                                logger.Debug("「ヘか跳化:{0}、255.0」", ipEndPoint2.Address, num2);
+                                logger.Debug("「ヘか跳化:{0}、255.0」", replySender.Address, replyPort);
                                 continue;
                             }
 
                             logger.Debug("「FATの谄」");
                             logger.Debug("「****************************************」");
                             logger.Debug("「WasM攂:{0}」", ReplyLevel);
-                            logger.Debug("「WasM攃:{0}、255.0」", ipEndPoint2.Address, num2);
+                            logger.Debug("「WasM攃:{0}、255.0」", replySender.Address, replyPort);
 
                             // A module reporting 34 or higher raises VersionMismatch(true). The
                             // method then returns with no connection and without trying the
@@ -358,8 +358,7 @@ internal partial class UdpSyncClient : IDisposable
                                 return;
                             }
 
-                            IPEndPoint ipEndPoint3 = new IPEndPoint(ipEndPoint2.Address, num2);
-                            ConnectTo(ipEndPoint3);
+                            ConnectTo(new IPEndPoint(replySender.Address, replyPort));
                             return;
                         }
                     }
@@ -416,7 +415,7 @@ internal partial class UdpSyncClient : IDisposable
         }
     }
 
-    private void ConnectTo(IPEndPoint b)
+    private void ConnectTo(IPEndPoint endPoint)
     {
         try
         {
@@ -432,7 +431,7 @@ internal partial class UdpSyncClient : IDisposable
 
             // Connect gives the send socket its local endpoint. The Bind below reads that
             // endpoint, so it must come after this call.
-            sendClient.Connect(b);
+            sendClient.Connect(endPoint);
 
             receiveClient = new UdpClient
             {
@@ -446,7 +445,7 @@ internal partial class UdpSyncClient : IDisposable
             receiveClient.Client.Bind(sendClient.Client.LocalEndPoint);
             // Connected to the same peer, so that replies reach this socket on Linux too, where
             // the connected send socket would otherwise take them.
-            receiveClient.Connect(b);
+            receiveClient.Connect(endPoint);
             receiveClient.Client.ReceiveTimeout = 2000;
 
             receiveThread = new Thread(ReceiveLoop);
@@ -623,7 +622,7 @@ internal partial class UdpSyncClient : IDisposable
         IsActive = false;
     }
 
-    public void Subscribe(string b, string i, int j)
+    public void Subscribe(string group, string channelId, int sequence)
     {
         if (sendClient == null)
         {
@@ -632,24 +631,24 @@ internal partial class UdpSyncClient : IDisposable
 
         try
         {
-            // After the loop, num holds the number of pending requests across all groups, and it
+            // After the loop, nextId holds the number of pending requests across all groups, and it
             // becomes the next request id. Ids start again at 0 once ClearPending empties the
             // table.
-            int num = 0;
+            int nextId = 0;
 
             lock (pendingRequests)
             {
                 foreach (KeyValuePair<string, Dictionary<int, PendingRequest>> item in pendingRequests)
                 {
-                    num += item.Value.Count;
+                    nextId += item.Value.Count;
 
                     // If the same group already holds this channel with this sequence, the call
                     // returns and nothing is sent.
-                    if (!(item.Key != b))
+                    if (!(item.Key != group))
                     {
                         foreach (PendingRequest value in item.Value.Values)
                         {
-                            if (value.ChannelId == i && value.Sequence == j)
+                            if (value.ChannelId == channelId && value.Sequence == sequence)
                             {
                                 return;
                             }
@@ -658,7 +657,7 @@ internal partial class UdpSyncClient : IDisposable
                 }
             }
 
-            ChannelInfo channel = FindChannel(i);
+            ChannelInfo channel = FindChannel(channelId);
 
             if (channel == null)
             {
@@ -672,9 +671,9 @@ internal partial class UdpSyncClient : IDisposable
 
             lock (pendingRequests)
             {
-                if (!pendingRequests.ContainsKey(b))
+                if (!pendingRequests.ContainsKey(group))
                 {
-                    pendingRequests.Add(b, new Dictionary<int, PendingRequest>());
+                    pendingRequests.Add(group, new Dictionary<int, PendingRequest>());
                 }
             }
 
@@ -683,34 +682,34 @@ internal partial class UdpSyncClient : IDisposable
             {
                 // The text after "STRING" loses its last character and must then parse as an int.
                 // For example, "STRING16" followed by one closing character gives 16 requests with
-                // ids num to num+15 and addresses "<Address>:0:string" to "<Address>:15:string".
-                string text = channel.Range.Substring(6);
-                text = text.Substring(0, text.Length - 1);
-                int num2 = int.Parse(text);
+                // ids nextId to nextId+15 and addresses "<Address>:0:string" to "<Address>:15:string".
+                string countText = channel.Range.Substring(6);
+                countText = countText.Substring(0, countText.Length - 1);
+                int elementCount = int.Parse(countText);
 
-                for (int k = 0; k < num2; k++)
+                for (int k = 0; k < elementCount; k++)
                 {
-                    string text2 = channel.Address + ":" + k + ":string";
+                    string elementAddress = channel.Address + ":" + k + ":string";
                     // Each packet is sent before its request is recorded, and the lock is not held
                     // while sending.
-                    SendClientEvent(text2, j, num + k);
+                    SendClientEvent(elementAddress, sequence, nextId + k);
 
                     lock (pendingRequests)
                     {
                         // Index receives the element count and Total receives the element
                         // position. CheckIdle depends on this order to rebuild the same
                         // ":k:string" address.
-                        pendingRequests[b].Add(num + k, new PendingRequest(i, j, num2, k));
+                        pendingRequests[group].Add(nextId + k, new PendingRequest(channelId, sequence, elementCount, k));
                     }
                 }
             }
             else
             {
-                SendClientEvent(channel.Address, j, num);
+                SendClientEvent(channel.Address, sequence, nextId);
 
                 lock (pendingRequests)
                 {
-                    pendingRequests[b].Add(num, new PendingRequest(i, j));
+                    pendingRequests[group].Add(nextId, new PendingRequest(channelId, sequence));
                 }
             }
         }
@@ -735,8 +734,8 @@ internal partial class UdpSyncClient : IDisposable
 
         lastSend = DateTime.Now;
 
-        bool flag = false;
-        int num = 0;
+        bool resentOther = false;
+        int pendingCount = 0;
 
         lock (pendingRequests)
         {
@@ -752,33 +751,33 @@ internal partial class UdpSyncClient : IDisposable
                     }
 
                     ChannelInfo channel = FindChannel(item2.Value.ChannelId);
-                    string text = channel.Address;
+                    string address = channel.Address;
 
                     // Index is above 0 only for STRING sub-requests, where it holds the count.
                     // Total holds the position, so this reproduces the address that Subscribe
                     // sent.
                     if (item2.Value.Index > 0)
                     {
-                        text = text + ":" + item2.Value.Total + ":string";
+                        address = address + ":" + item2.Value.Total + ":string";
                     }
 
-                    SendClientEvent(text, item2.Value.Sequence, item2.Key);
+                    SendClientEvent(address, item2.Value.Sequence, item2.Key);
 
                     if (item2.Value.ChannelId != "AircraftLoaded")
                     {
-                        flag = true;
+                        resentOther = true;
                     }
                 }
 
-                num += item.Value.Count;
+                pendingCount += item.Value.Count;
             }
         }
 
-        logger.Debug("「{0}、{1}」", acknowledged.Count, num);
+        logger.Debug("「{0}、{1}」", acknowledged.Count, pendingCount);
 
         // BecameIdle fires once, when every unacknowledged request is an AircraftLoaded one. It
         // fires again only after Restart clears idleNotified.
-        if (flag || idleNotified)
+        if (resentOther || idleNotified)
         {
             return;
         }
@@ -787,23 +786,23 @@ internal partial class UdpSyncClient : IDisposable
         BecameIdle?.Invoke();
     }
 
-    private void SendClientEvent(string b, int i, int j)
+    private void SendClientEvent(string address, int sequence, int requestId)
     {
         try
         {
-            // The packet is at least 30 bytes, because Send uses the array length rather than the
-            // number of bytes written. The array is sized so that a longer address still fits, and
+            // The packet is at least 30 bytes, because Send uses the packet length rather than the
+            // number of bytes written. The packet is sized so that a longer address still fits, and
             // any bytes after the address stay zero.
-            byte[] array = new byte[Math.Max(30, 24 + Encoding.ASCII.GetByteCount(b))];
+            byte[] packet = new byte[Math.Max(30, 24 + Encoding.ASCII.GetByteCount(address))];
 
-            using (MemoryStream output = new MemoryStream(array))
+            using (MemoryStream output = new MemoryStream(packet))
             {
                 using (BinaryWriter binaryWriter = new BinaryWriter(output))
                 {
                     BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "ADDCLIENTEVENT", System.Text.Encoding.ASCII);
-                    binaryWriter.Write(i);
-                    binaryWriter.Write(j);
-                    BinaryWriterExtensions.WriteNullTerminated(binaryWriter, b, System.Text.Encoding.ASCII);
+                    binaryWriter.Write(sequence);
+                    binaryWriter.Write(requestId);
+                    BinaryWriterExtensions.WriteNullTerminated(binaryWriter, address, System.Text.Encoding.ASCII);
                 }
             }
 
@@ -812,7 +811,7 @@ internal partial class UdpSyncClient : IDisposable
                 return;
             }
 
-            sendClient.Send(array, array.Length);
+            sendClient.Send(packet, packet.Length);
             // Every subscription send moves lastSend forward, and CheckIdle waits on that
             // timestamp.
             lastSend = DateTime.Now;
@@ -850,32 +849,32 @@ internal partial class UdpSyncClient : IDisposable
         }
     }
 
-    public void SendChannelValue(string b, float i)
+    public void SendChannelValue(string channelName, float value)
     {
         try
         {
-            string text = b;
-            string text2 = string.Empty;
+            string lookupName = channelName;
+            string addressSuffix = string.Empty;
 
             // A name containing "+" must also contain "!". The part before "!" is looked up, and
             // everything from "!" onward is appended to the address. For example, "Gear!+1" sends
             // to Address + "!+1".
-            if (b.Contains("+"))
+            if (channelName.Contains("+"))
             {
-                int num = b.IndexOf("!");
-                text = b.Substring(0, num);
-                text2 = b.Substring(num);
+                int bangIndex = channelName.IndexOf("!");
+                lookupName = channelName.Substring(0, bangIndex);
+                addressSuffix = channelName.Substring(bangIndex);
             }
 
-            ChannelInfo channel = FindChannel(text);
+            ChannelInfo channel = FindChannel(lookupName);
 
             if (channel == null)
             {
-                logger.Info("「@{0}」", text);
+                logger.Info("「@{0}」", lookupName);
                 return;
             }
 
-            SendFloatValue(channel.Address + text2, i);
+            SendFloatValue(channel.Address + addressSuffix, value);
         }
         catch (Exception ex)
         {
@@ -883,7 +882,7 @@ internal partial class UdpSyncClient : IDisposable
         }
     }
 
-    public void SendFloatValue(string b, float i)
+    public void SendFloatValue(string address, float value)
     {
         if (sendClient == null)
         {
@@ -892,15 +891,15 @@ internal partial class UdpSyncClient : IDisposable
 
         try
         {
-            byte[] array = new byte[54];
+            byte[] packet = new byte[54];
 
-            using (MemoryStream output = new MemoryStream(array))
+            using (MemoryStream output = new MemoryStream(packet))
             {
                 using (BinaryWriter binaryWriter = new BinaryWriter(output))
                 {
                     BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "TRANSMITCLIENTEVENT", System.Text.Encoding.ASCII);
-                    binaryWriter.Write(i);
-                    BinaryWriterExtensions.WriteNullTerminated(binaryWriter, b, System.Text.Encoding.ASCII);
+                    binaryWriter.Write(value);
+                    BinaryWriterExtensions.WriteNullTerminated(binaryWriter, address, System.Text.Encoding.ASCII);
                     // The rest of the 54-byte buffer after the address is filled with char 0, so
                     // the packet is always exactly 54 bytes.
                     BinaryWriterExtensions.WriteString(binaryWriter, new string((char)0, (int)(54 - binaryWriter.BaseStream.Position)), System.Text.Encoding.ASCII);
@@ -912,7 +911,7 @@ internal partial class UdpSyncClient : IDisposable
                 return;
             }
 
-            sendClient.Send(array, array.Length);
+            sendClient.Send(packet, packet.Length);
         }
         catch (SocketException ex)
         {
@@ -924,7 +923,7 @@ internal partial class UdpSyncClient : IDisposable
         }
     }
 
-    public void SendOneShot(string b, string i, float j)
+    public void SendOneShot(string hostAddress, string i, float j)
     {
         try
         {
@@ -940,11 +939,11 @@ internal partial class UdpSyncClient : IDisposable
                 }
             };
 
-            IPEndPoint ipEndPoint = new IPEndPoint(IPAddress.Parse(b), ServerPort);
+            IPEndPoint ipEndPoint = new IPEndPoint(IPAddress.Parse(hostAddress), ServerPort);
             udpClient.Connect(ipEndPoint);
-            byte[] array = new byte[15];
+            byte[] packet = new byte[15];
 
-            using (MemoryStream output = new MemoryStream(array))
+            using (MemoryStream output = new MemoryStream(packet))
             {
                 using (BinaryWriter binaryWriter = new BinaryWriter(output))
                 {
@@ -961,7 +960,7 @@ internal partial class UdpSyncClient : IDisposable
                 return;
             }
 
-            udpClient.Send(array, array.Length);
+            udpClient.Send(packet, packet.Length);
         }
         catch (SocketException ex)
         {
@@ -973,15 +972,15 @@ internal partial class UdpSyncClient : IDisposable
         }
     }
 
-    public bool TryConnectTarget(string b)
+    public bool TryConnectTarget(string targetId)
     {
         try
         {
-            TargetInfo target = FindTarget(b);
+            TargetInfo target = FindTarget(targetId);
 
             if (target == null)
             {
-                logger.Info("「ぢ哿＞{0}」", b);
+                logger.Info("「ぢ哿＞{0}」", targetId);
                 return false;
             }
 
@@ -1008,9 +1007,9 @@ internal partial class UdpSyncClient : IDisposable
         {
             // New arrays are zero-filled, so bytes after the name stay 0 and the packet is always
             // 21 bytes. The name itself is written without a terminator.
-            byte[] array = new byte[21];
+            byte[] packet = new byte[21];
 
-            using (MemoryStream output = new MemoryStream(array))
+            using (MemoryStream output = new MemoryStream(packet))
             {
                 using (BinaryWriter binaryWriter = new BinaryWriter(output))
                 {
@@ -1024,7 +1023,7 @@ internal partial class UdpSyncClient : IDisposable
                 return false;
             }
 
-            sendClient.Send(array, array.Length);
+            sendClient.Send(packet, packet.Length);
             return true;
         }
         catch (SocketException ex)
@@ -1048,9 +1047,9 @@ internal partial class UdpSyncClient : IDisposable
 
         try
         {
-            byte[] array = new byte[54];
+            byte[] packet = new byte[54];
 
-            using (MemoryStream output = new MemoryStream(array))
+            using (MemoryStream output = new MemoryStream(packet))
             {
                 using (BinaryWriter binaryWriter = new BinaryWriter(output))
                 {
@@ -1072,7 +1071,7 @@ internal partial class UdpSyncClient : IDisposable
                 return;
             }
 
-            sendClient.Send(array, array.Length);
+            sendClient.Send(packet, packet.Length);
         }
         catch (SocketException ex)
         {
@@ -1093,9 +1092,9 @@ internal partial class UdpSyncClient : IDisposable
 
         try
         {
-            byte[] array = new byte[74];
+            byte[] packet = new byte[74];
 
-            using (MemoryStream output = new MemoryStream(array))
+            using (MemoryStream output = new MemoryStream(packet))
             {
                 using (BinaryWriter binaryWriter = new BinaryWriter(output))
                 {
@@ -1120,7 +1119,7 @@ internal partial class UdpSyncClient : IDisposable
                 return;
             }
 
-            sendClient.Send(array, array.Length);
+            sendClient.Send(packet, packet.Length);
         }
         catch (SocketException ex)
         {
@@ -1141,9 +1140,9 @@ internal partial class UdpSyncClient : IDisposable
 
         try
         {
-            byte[] array = new byte[48];
+            byte[] packet = new byte[48];
 
-            using (MemoryStream output = new MemoryStream(array))
+            using (MemoryStream output = new MemoryStream(packet))
             {
                 using (BinaryWriter binaryWriter = new BinaryWriter(output))
                 {
@@ -1163,7 +1162,7 @@ internal partial class UdpSyncClient : IDisposable
                 return;
             }
 
-            sendClient.Send(array, array.Length);
+            sendClient.Send(packet, packet.Length);
         }
         catch (SocketException ex)
         {
@@ -1184,9 +1183,9 @@ internal partial class UdpSyncClient : IDisposable
 
         try
         {
-            byte[] array = new byte[Math.Max(22, 12 + Encoding.ASCII.GetByteCount(b))];
+            byte[] packet = new byte[Math.Max(22, 12 + Encoding.ASCII.GetByteCount(b))];
 
-            using (MemoryStream output = new MemoryStream(array))
+            using (MemoryStream output = new MemoryStream(packet))
             {
                 using (BinaryWriter binaryWriter = new BinaryWriter(output))
                 {
@@ -1203,7 +1202,7 @@ internal partial class UdpSyncClient : IDisposable
                 return false;
             }
 
-            sendClient?.Send(array, array.Length);
+            sendClient?.Send(packet, packet.Length);
             return true;
         }
         catch (SocketException ex)
@@ -1227,9 +1226,9 @@ internal partial class UdpSyncClient : IDisposable
 
         try
         {
-            byte[] array = new byte[13 + Encoding.ASCII.GetByteCount(i)];
+            byte[] packet = new byte[13 + Encoding.ASCII.GetByteCount(i)];
 
-            using (MemoryStream output = new MemoryStream(array))
+            using (MemoryStream output = new MemoryStream(packet))
             {
                 using (BinaryWriter binaryWriter = new BinaryWriter(output))
                 {
@@ -1244,7 +1243,7 @@ internal partial class UdpSyncClient : IDisposable
                 return;
             }
 
-            sendClient.Send(array, array.Length);
+            sendClient.Send(packet, packet.Length);
         }
         catch (SocketException ex)
         {
@@ -1265,9 +1264,9 @@ internal partial class UdpSyncClient : IDisposable
 
         try
         {
-            byte[] array = new byte[94];
+            byte[] packet = new byte[94];
 
-            using (MemoryStream output = new MemoryStream(array))
+            using (MemoryStream output = new MemoryStream(packet))
             {
                 using (BinaryWriter binaryWriter = new BinaryWriter(output))
                 {
@@ -1296,7 +1295,7 @@ internal partial class UdpSyncClient : IDisposable
                 return;
             }
 
-            sendClient.Send(array, array.Length);
+            sendClient.Send(packet, packet.Length);
         }
         catch (SocketException ex)
         {
