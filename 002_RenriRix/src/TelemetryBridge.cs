@@ -222,9 +222,9 @@ class TelemetryBridge: ServiceClient {
             if(fallbackIndex>=fallbackVariables.Count) {
                 fallbackIndex = 0;
             }
-            bool flag = client.TryConnectTarget(fallbackVariables[fallbackIndex]);
+            bool connected = client.TryConnectTarget(fallbackVariables[fallbackIndex]);
             fallbackIndex++;
-            return flag;
+            return connected;
         } else {
             UdpSyncClient.TargetInfo target = client.FindTarget(key);
             if(target==null) {
@@ -243,16 +243,16 @@ class TelemetryBridge: ServiceClient {
                 }
                 return true;
             } else {
-                bool flag = client.TryConnectTarget(key);
+                bool connected = client.TryConnectTarget(key);
                 // These two keys get three more attempts, 50 ms apart, which blocks the caller for
                 // about 150 ms. Only the result of the last attempt is returned.
                 if(key==Wh.DzA || key==Wh.Wwb) {
                     for(int i = 0; i<3; i++) {
                         Thread.Sleep(50);
-                        flag = client.TryConnectTarget(key);
+                        connected = client.TryConnectTarget(key);
                     }
                 }
-                return flag;
+                return connected;
             }
         }
     }
@@ -302,29 +302,29 @@ class TelemetryBridge: ServiceClient {
         Dictionary<string, object> copy = new Dictionary<string, object>(values);
         foreach(KeyValuePair<string, object> entry in copy) {
             UdpSyncClient.ChannelInfo channel = client.FindChannel(entry.Key);
-            object obj = entry.Value;
+            object channelValue = entry.Value;
             // Float payloads pass through the channel's conversion steps first. The cast below
             // then picks the target type.
-            if(obj is float num) {
-                obj = ConvertIncoming(num, channel.Source);
+            if(channelValue is float floatValue) {
+                channelValue = ConvertIncoming(floatValue, channel.Source);
             }
             switch(channel.Options) {
                 case "System.Double":
-                    obj = (double) (float) obj;
+                    channelValue = (double) (float) channelValue;
                     break;
                 case "System.Int32":
                     // The cast truncates toward zero: 2.9 becomes 2 and -2.9 becomes -2.
-                    obj = (int) (float) obj;
+                    channelValue = (int) (float) channelValue;
                     break;
                 case "System.Boolean":
                     // True only for exactly 1. Any other value, including 0.999, is false.
-                    obj = 1f==(float) obj;
+                    channelValue = 1f==(float) channelValue;
                     break;
                 case "System.String":
                     // String channels carry a byte array read as ASCII up to the first null byte.
-                    using(MemoryStream input = new MemoryStream((byte[]) obj)) {
+                    using(MemoryStream input = new MemoryStream((byte[]) channelValue)) {
                         using(BinaryReader binaryReader = new BinaryReader(input)) {
-                            obj = BinaryReaderExtensions.ReadNullTerminated(binaryReader, Encoding.ASCII);
+                            channelValue = BinaryReaderExtensions.ReadNullTerminated(binaryReader, Encoding.ASCII);
                         }
                     }
                     break;
@@ -333,7 +333,7 @@ class TelemetryBridge: ServiceClient {
                     // and the derived values below are not recomputed.
                     throw new NotSupportedException( );
             }
-            SetData(entry.Key, obj);
+            SetData(entry.Key, channelValue);
         }
 
         // Derived values are computed only after every raw value of the batch has been stored, so
@@ -350,14 +350,14 @@ class TelemetryBridge: ServiceClient {
         double emptyWeight = GetDouble("EMPTY WEIGHT");
         // Payload is total minus empty weight. The scale is applied after the subtraction.
         SetData(Wh.mgv, (totalWeight-emptyWeight)/Formatter.ScaleEnc);
-        bool flag = false;
+        bool exceedsFrequency = false;
         double frequency = GetDouble("ADF_COMPLETE_FREQUENCY");
         if(frequency>0.0) {
             double compare = GetDouble("");
             // Stays false while the frequency is zero or negative.
-            flag = compare>frequency;
+            exceedsFrequency = compare>frequency;
         }
-        SetData(Wh.otv, flag);
+        SetData(Wh.otv, exceedsFrequency);
         SetData(Wh.nOz, true);
 
         // Order matters: report building at the end reads values written by the earlier steps, and
@@ -519,11 +519,11 @@ class TelemetryBridge: ServiceClient {
                 client.SendChannelValue(entry.Key, (float) uintValue);
             } else if(entry.Value is bool boolValue) {
                 client.SendChannelValue(entry.Key, boolValue?1:0);
-            } else if(entry.Value is string str) {
+            } else if(entry.Value is string stringValue) {
                 // Strings go out one character per channel, named key_0_, key_1_, ...: "AB" writes
                 // 'A' to key_0_ and 'B' to key_1_.
-                for(int n = 0; n<str.Length; n++) {
-                    client.SendChannelValue(entry.Key+"_"+n.ToString( )+"_", str[n]);
+                for(int n = 0; n<stringValue.Length; n++) {
+                    client.SendChannelValue(entry.Key+"_"+n.ToString( )+"_", stringValue[n]);
                 }
             } else {
                 throw new NotSupportedException( );
@@ -731,10 +731,10 @@ class TelemetryBridge: ServiceClient {
                         }
                         break;
                     case "<x":
-                        if(value is bool flag) {
+                        if(value is bool boolValue) {
                             // Returns at once, so steps to the left of "<x" are not applied to a
                             // bool.
-                            return flag?1:0;
+                            return boolValue?1:0;
                         }
                         Log.Error("ConvertOutgoing(), unhandled type");
                         break;
