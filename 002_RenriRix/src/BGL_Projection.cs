@@ -130,12 +130,12 @@ internal class LatitudeCoordinate
         set
         {
             // Convert from arcsecond to decimal degrees
-            double num = value * 0.25 / 60.0 / 60.0;
+            double degrees = value * 0.25 / 60.0 / 60.0;
             // Check if it is in the southern latitudes as a negative number
-            if (num > 0.5)
-                this.latitude = -(num - 180.5 + 90.0);
+            if (degrees > 0.5)
+                this.latitude = -(degrees - 180.5 + 90.0);
             else
-                this.latitude = 90.0 - num;
+                this.latitude = 90.0 - degrees;
         }
     }
 
@@ -172,9 +172,9 @@ internal class LongitudeCoordinate
         set
         {
             // Convert from arcsecond to decimal degrees
-            double num = value * 360.0 / 4294967296.0 / 60.0 / 60.0;
+            double degrees = value * 360.0 / 4294967296.0 / 60.0 / 60.0;
             // Check if it is in the west as a negative number
-            longitude = num - 180.0;
+            longitude = degrees - 180.0;
         }
     }
 
@@ -306,30 +306,30 @@ internal class IdCode
     /// This decodes the same way as CodeEncoder but without the shift. A zero or negative number
     /// leaves every slot '\0' and decodes to an empty string.
     /// </summary>
-    private static string Decode(int b)
+    private static string Decode(int encoded)
     {
-        char[] array = new char[7];
-        string j;
-        if (b == 0) {
-            j = string.Empty;
+        char[] letters = new char[7];
+        string decoded;
+        if (encoded == 0) {
+            decoded = string.Empty;
         }
         else {
             int i;
             for (i = 0; i < 6; i++) {
-                if (b <= 0) {
+                if (encoded <= 0) {
                     break;
                 }
-                array[i] = NumericText.DefaultLabel[b % Module1.xf<int>(24431340u)];
-                b /= Module1.xa<int>(1500480452u);
+                letters[i] = NumericText.DefaultLabel[encoded % Module1.xf<int>(24431340u)];
+                encoded /= Module1.xa<int>(1500480452u);
             }
 
-            string value = new string(array);
+            string value = new string(letters);
             if (!string.IsNullOrEmpty(value)) {
                 value = value.Split(new char[] { '\0' }).First<string>();
             }
-            j = StringExtensions.Reverse(value);
+            decoded = StringExtensions.Reverse(value);
         }
-        return j;
+        return decoded;
     }
 }
 
@@ -546,34 +546,34 @@ internal sealed class SceneryRecord : SceneryObject
         this.encoder.Code = BitConverter.ToUInt32(data, 52);
         PageTableRecord pageTable = new PageTableRecord(ByteSlices.Slice(data, 36, 16), this.index + 36, this);
         Children.Add(pageTable);
-        int num;
-        // recordVersion picks the header length (num) and where dataOffset is read from. An
+        int headerLength;
+        // recordVersion picks headerLength and where dataOffset is read from. An
         // unknown version is logged and parsing stops before any blocks are read.
         switch (recordVersion)
         {
             case 1:
                 this.Kind = FlagMode.FsxPWA;
                 this.dataOffset = 0;
-                num = 28;
+                headerLength = 28;
                 break;
 
             case 2:
                 this.Kind = FlagMode.Raw;
                 this.dataOffset = BitConverter.ToInt32(data, 56);
-                num = 32;
+                headerLength = 32;
                 break;
 
             case 3:
             case 4:
                 this.Kind = FlagMode.Arrv35;
                 this.dataOffset = BitConverter.ToInt32(data, 56);
-                num = 52;
+                headerLength = 52;
                 break;
 
             case 7:
                 this.Kind = FlagMode.CIN_BINARY;
                 this.dataOffset = BitConverter.ToInt32(data, 64);
-                num = 68;
+                headerLength = 68;
                 break;
 
             default:
@@ -582,8 +582,8 @@ internal sealed class SceneryRecord : SceneryObject
         }
         // Blocks are read only when the header length differs from the data length. A record that
         // is exactly header-sized has no blocks.
-        if (num != data.Length) {
-            this.ReadBlocks(data, num);
+        if (headerLength != data.Length) {
+            this.ReadBlocks(data, headerLength);
         }
     }
 
@@ -709,17 +709,17 @@ internal sealed class SceneryRecord : SceneryObject
                         // Every type except 11 carries a trailing section whose marker byte sits 4
                         // bytes past the block end. The marker must be ASCII '+', '-' or '|'.
                         if (this.blockType != (FormatVersion)11) {
-                            int num = i + this.blockSize - 6;
-                            if (data[num] != 43
-                             && data[num] != 45
-                             && data[num] != 124) {
+                            int markerIndex = i + this.blockSize - 6;
+                            if (data[markerIndex] != 43
+                             && data[markerIndex] != 45
+                             && data[markerIndex] != 124) {
                                 throw new Exception("Invalid section char");
                             }
                             // The Int32 at 10 bytes past the marker is added to blockSize, so the
                             // slice and the advance below cover the record and its trailing
                             // section together.
-                            int value = BitConverter.ToInt32(data, num + 10);
-                            this.blockSize += value;
+                            int sectionLength = BitConverter.ToInt32(data, markerIndex + 10);
+                            this.blockSize += sectionLength;
                         }
                         BoundaryBlock switchRecord = new BoundaryBlock(ByteSlices.Slice(data, i - 10, this.blockSize), this.index + i - 14, this, this.blockType);
 
@@ -816,9 +816,9 @@ internal sealed class TrackRecord : SceneryObject
         this.length = BitConverter.ToInt16(data, 16);
         // The text runs from the offset stored at 18 up to the total length at 16. For example, an
         // offset of 30 and a length of 40 decode 10 bytes.
-        int num = BitConverter.ToInt16(data, 18);
-        int count = this.length - num;
-        this.Text = NumericText.DecodeAsciiLine(data, num, count);
+        int textOffset = BitConverter.ToInt16(data, 18);
+        int count = this.length - textOffset;
+        this.Text = NumericText.DecodeAsciiLine(data, textOffset, count);
         
         // Positions and scale are stored in thousandths, so a raw 1500 gives 1.5.
         this.PositionX = BitConverter.ToInt16(data, 20) / 1000.0;
