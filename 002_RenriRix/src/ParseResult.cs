@@ -1862,13 +1862,13 @@ internal class ParseResult
 			{
 				if (this.Forecast.Bid > Module1.ws<double>(363988649u))
 				{
-					string value = Module1.wp<string>(309794657u) + Formatter.FormatEnergy(this.Forecast.Bid, Module1.wr<int>(4136959822u), Module1.wp<int>(2385525470u) != 0) + Module1.ws<string>(1487202177u);
-					text = this.AppendEntry(useTemplate, text, Module1.xa<string>(2356063699u), value);
+					string bidText = Module1.wp<string>(309794657u) + Formatter.FormatEnergy(this.Forecast.Bid, Module1.wr<int>(4136959822u), Module1.wp<int>(2385525470u) != 0) + Module1.ws<string>(1487202177u);
+					text = this.AppendEntry(useTemplate, text, Module1.xa<string>(2356063699u), bidText);
 				}
 				if (this.Forecast.Ask > Module1.wr<double>(1299026729u))
 				{
-					string value2 = Module1.ws<string>(3375143520u) + Formatter.FormatEnergy(this.Forecast.Ask, Module1.ws<int>(458507554u), Module1.xa<int>(2025745891u) != 0) + Module1.ws<string>(1487202177u);
-					text = this.AppendEntry(useTemplate, text, Module1.xf<string>(3799418969u), value2);
+					string askText = Module1.ws<string>(3375143520u) + Formatter.FormatEnergy(this.Forecast.Ask, Module1.ws<int>(458507554u), Module1.xa<int>(2025745891u) != 0) + Module1.ws<string>(1487202177u);
+					text = this.AppendEntry(useTemplate, text, Module1.xf<string>(3799418969u), askText);
 				}
 			}
 			counter = Module1.xa<int>(3702629010u);
@@ -1889,9 +1889,9 @@ internal class ParseResult
 					}
 					else if (memo == Module1.xf<string>(3159094022u))
 					{
-						string value3 = ((int)this.context.Storage.ExportSettings.KeyBindings[Module1.xa<string>(2835683362u)] == Module1.ws<int>(176323091u)) ? Formatter.FormatExtendedUnit(Module1.xa<double>(1041566420u), Module1.wr<int>(4136959822u), Module1.ws<int>(3943356771u) != 0) : Formatter.FormatLegacyUnit(Module1.ws<double>(3707521129u), Module1.wp<int>(3761960705u), Module1.ws<int>(3943356771u) != 0);
-						string value4 = Formatter.FormatRatioRounded(Module1.wr<double>(4192763854u), Module1.ws<int>(458507554u), Module1.xf<int>(2291145673u) != 0, Module1.wp<int>(2385525470u));
-						segmentText = segmentText + Module1.wr<string>(2965588820u) + value3 + Module1.wr<string>(4269189813u) + value4 + Module1.xf<string>(167567151u);
+						string unitText = ((int)this.context.Storage.ExportSettings.KeyBindings[Module1.xa<string>(2835683362u)] == Module1.ws<int>(176323091u)) ? Formatter.FormatExtendedUnit(Module1.xa<double>(1041566420u), Module1.wr<int>(4136959822u), Module1.ws<int>(3943356771u) != 0) : Formatter.FormatLegacyUnit(Module1.ws<double>(3707521129u), Module1.wp<int>(3761960705u), Module1.ws<int>(3943356771u) != 0);
+						string ratioText = Formatter.FormatRatioRounded(Module1.wr<double>(4192763854u), Module1.ws<int>(458507554u), Module1.xf<int>(2291145673u) != 0, Module1.wp<int>(2385525470u));
+						segmentText = segmentText + Module1.wr<string>(2965588820u) + unitText + Module1.wr<string>(4269189813u) + ratioText + Module1.xf<string>(167567151u);
 					}
 					else if (memo == Module1.wr<string>(4135520531u))
 					{
@@ -2203,8 +2203,8 @@ internal class ParseResult
 				{
 					spreadDecimals = Module1.wp<int>(101974455u);
 				}
-				string value5 = Formatter.FormatGradeUnit(this.Spread.BaseAmount, spreadDecimals, Module1.xa<int>(2025745891u) != 0) + Module1.wr<string>(1886338661u);
-				text = this.AppendEntry(useTemplate, text, Module1.ws<string>(3245561557u), value5);
+				string spreadText = Formatter.FormatGradeUnit(this.Spread.BaseAmount, spreadDecimals, Module1.xa<int>(2025745891u) != 0) + Module1.wr<string>(1886338661u);
+				text = this.AppendEntry(useTemplate, text, Module1.ws<string>(3245561557u), spreadText);
 			}
 			if (this.Forecast != null && this.Forecast.Premium.Primary > Module1.wp<double>(4109045452u))
 			{
