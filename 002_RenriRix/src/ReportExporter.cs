@@ -1004,8 +1004,8 @@ internal static class ReportExporter
     {
         try
         {
-            var flag1 = false;
-            var flag2 = false;
+            var hasNonNodeStep = false;
+            var hasMissingAirway = false;
             using (var writer = File.CreateText(fileName))
             {
                 writer.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
@@ -1044,16 +1044,16 @@ internal static class ReportExporter
                 {
                     var step = planController.FlightPlan.Legs[index];
                     var previous = planController.FlightPlan.Legs[index - 1];
-                    // Any pair that involves a non-Node place sets flag1. Pairs where either step
+                    // Any pair that involves a non-Node place sets hasNonNodeStep. Pairs where either step
                     // is in a segment are skipped without setting a flag.
                     if (!((object)step.Place is Node) || !((object)previous.Place is Node))
                     {
-                        flag1 = true;
+                        hasNonNodeStep = true;
                     }
                     else if (previous.Segment == null && step.Segment == null)
                     {
                         // The airway comes from the later step of the pair. Two free-route nodes
-                        // where the later one has no link set flag2 instead. number starts at 1
+                        // where the later one has no link set hasMissingAirway instead. number starts at 1
                         // and rises only when an airway is written.
                         if (step.Link != null)
                         {
@@ -1066,18 +1066,18 @@ internal static class ReportExporter
                         }
                         else
                         {
-                            flag2 = true;
+                            hasMissingAirway = true;
                         }
                     }
                 }
             }//-using(var writer = File.CreateText(fileName))
-            // At most one warning is shown, and flag1 takes precedence. The success dialog follows
+            // At most one warning is shown, and hasNonNodeStep takes precedence. The success dialog follows
             // either way.
-            if (flag1)
+            if (hasNonNodeStep)
             {
                 dialogs.ShowDialog(control, app.Simulation.Settings.Tag.ULD, app.Simulation.Settings.Tag.ipb, MessageIcon.OK, MessageButtons.Warning, null);
             }
-            else if (flag2)
+            else if (hasMissingAirway)
             {
                 dialogs.ShowDialog(control, app.Simulation.Settings.Tag.goD, app.Simulation.Settings.Tag.WXB, MessageIcon.OK, MessageButtons.Warning, null);
             }
