@@ -139,17 +139,17 @@ internal partial class UdpSyncClient : IDisposable
         };
         Targets = new Dictionary<string, TargetInfo>();
 
-        using (StringReader ajd = new StringReader(LocalizedResources.Text178))
+        using (StringReader reader = new StringReader(LocalizedResources.Text178))
         {
-            string text;
+            string line;
 
-            while ((text = ajd.ReadLine()) != null)
+            while ((line = reader.ReadLine()) != null)
             {
-                var tmp = text.Split('\t');
+                var fields = line.Split('\t');
                 // Each line must have at least three tab-separated fields. A repeated key makes
                 // Dictionary.Add throw, and that exception leaves the constructor and therefore
                 // Instance.
-                Targets.Add(tmp[0], new TargetInfo(tmp[1], tmp[2]));
+                Targets.Add(fields[0], new TargetInfo(fields[1], fields[2]));
             }
         }
     }
@@ -159,20 +159,20 @@ internal partial class UdpSyncClient : IDisposable
         // The threshold 34 matches MinUnsupportedVersion. Clear also removes the two built-in
         // channels. Each line needs seven tab-separated fields, and field 1 becomes both Address
         // and Label. When a key repeats, the first line with that key wins.
-        string t7 = ReplyLevel >= 34 ? LocalizedResources.Text182 : LocalizedResources.Text179;
+        string channelTable = ReplyLevel >= 34 ? LocalizedResources.Text182 : LocalizedResources.Text179;
         channels.Clear();
 
-        using (StringReader ajd = new StringReader(t7))
+        using (StringReader reader = new StringReader(channelTable))
         {
-            string text;
+            string line;
 
-            while ((text = ajd.ReadLine()) != null)
+            while ((line = reader.ReadLine()) != null)
             {
-                string[] tmp = text.Split('\t');
+                string[] fields = line.Split('\t');
 
-                if (!channels.ContainsKey(tmp[0]))
+                if (!channels.ContainsKey(fields[0]))
                 {
-                    channels.Add(tmp[0], new ChannelInfo(tmp[1], tmp[1], tmp[2], tmp[3], tmp[4], tmp[5] == "1", tmp[6]));
+                    channels.Add(fields[0], new ChannelInfo(fields[1], fields[1], fields[2], fields[3], fields[4], fields[5] == "1", fields[6]));
                 }
             }
         }
@@ -638,15 +638,15 @@ internal partial class UdpSyncClient : IDisposable
 
             lock (pendingRequests)
             {
-                foreach (KeyValuePair<string, Dictionary<int, PendingRequest>> item in pendingRequests)
+                foreach (KeyValuePair<string, Dictionary<int, PendingRequest>> groupEntry in pendingRequests)
                 {
-                    nextId += item.Value.Count;
+                    nextId += groupEntry.Value.Count;
 
                     // If the same group already holds this channel with this sequence, the call
                     // returns and nothing is sent.
-                    if (!(item.Key != group))
+                    if (!(groupEntry.Key != group))
                     {
-                        foreach (PendingRequest value in item.Value.Values)
+                        foreach (PendingRequest value in groupEntry.Value.Values)
                         {
                             if (value.ChannelId == channelId && value.Sequence == sequence)
                             {
@@ -739,37 +739,37 @@ internal partial class UdpSyncClient : IDisposable
 
         lock (pendingRequests)
         {
-            foreach (KeyValuePair<string, Dictionary<int, PendingRequest>> item in pendingRequests)
+            foreach (KeyValuePair<string, Dictionary<int, PendingRequest>> groupEntry in pendingRequests)
             {
-                foreach (KeyValuePair<int, PendingRequest> item2 in item.Value)
+                foreach (KeyValuePair<int, PendingRequest> requestEntry in groupEntry.Value)
                 {
                     // Ids listed in acknowledged are skipped. Every other pending request is sent
                     // again with its original sequence and id.
-                    if (acknowledged.Contains(item2.Key))
+                    if (acknowledged.Contains(requestEntry.Key))
                     {
                         continue;
                     }
 
-                    ChannelInfo channel = FindChannel(item2.Value.ChannelId);
+                    ChannelInfo channel = FindChannel(requestEntry.Value.ChannelId);
                     string address = channel.Address;
 
                     // Index is above 0 only for STRING sub-requests, where it holds the count.
                     // Total holds the position, so this reproduces the address that Subscribe
                     // sent.
-                    if (item2.Value.Index > 0)
+                    if (requestEntry.Value.Index > 0)
                     {
-                        address = address + ":" + item2.Value.Total + ":string";
+                        address = address + ":" + requestEntry.Value.Total + ":string";
                     }
 
-                    SendClientEvent(address, item2.Value.Sequence, item2.Key);
+                    SendClientEvent(address, requestEntry.Value.Sequence, requestEntry.Key);
 
-                    if (item2.Value.ChannelId != "AircraftLoaded")
+                    if (requestEntry.Value.ChannelId != "AircraftLoaded")
                     {
                         resentOther = true;
                     }
                 }
 
-                pendingCount += item.Value.Count;
+                pendingCount += groupEntry.Value.Count;
             }
         }
 
@@ -834,14 +834,14 @@ internal partial class UdpSyncClient : IDisposable
     {
         lock (pendingRequests)
         {
-            foreach (KeyValuePair<string, Dictionary<int, PendingRequest>> item in pendingRequests)
+            foreach (KeyValuePair<string, Dictionary<int, PendingRequest>> groupEntry in pendingRequests)
             {
-                foreach (KeyValuePair<int, PendingRequest> item2 in item.Value)
+                foreach (KeyValuePair<int, PendingRequest> requestEntry in groupEntry.Value)
                 {
-                    ChannelInfo channel = FindChannel(item2.Value.ChannelId);
+                    ChannelInfo channel = FindChannel(requestEntry.Value.ChannelId);
                     // Every pending id is sent again with sequence 0 before the table is emptied.
                     // STRING sub-requests are sent with the channel's base Address.
-                    SendClientEvent(channel.Address, 0, item2.Key);
+                    SendClientEvent(channel.Address, 0, requestEntry.Key);
                 }
             }
 
@@ -1352,12 +1352,12 @@ internal partial class UdpSyncClient : IDisposable
     /// </summary>
     public class PendingRequest
     {
-        public PendingRequest(string b, int i, int j = 0, int k = 0)
+        public PendingRequest(string channelId, int sequence, int index = 0, int total = 0)
         {
-            ChannelId = b;
-            Sequence = i;
-            Index = j;
-            Total = k;
+            ChannelId = channelId;
+            Sequence = sequence;
+            Index = index;
+            Total = total;
         }
 
         public string ChannelId { get; set; }
@@ -1375,15 +1375,15 @@ internal partial class UdpSyncClient : IDisposable
     /// </summary>
     public class ChannelInfo
     {
-        public ChannelInfo(string b, string i, string j, string k, string l, bool m, string n)
+        public ChannelInfo(string address, string label, string range, string options, string source, bool enabled, string extra)
         {
-            Address = b;
-            Label = i;
-            Range = j;
-            Options = k;
-            Source = l;
-            Enabled = m;
-            Extra = n;
+            Address = address;
+            Label = label;
+            Range = range;
+            Options = options;
+            Source = source;
+            Enabled = enabled;
+            Extra = extra;
         }
 
         public string Address { get; set; }
@@ -1406,10 +1406,10 @@ internal partial class UdpSyncClient : IDisposable
     /// </summary>
     public class TargetInfo
     {
-        public TargetInfo(string b, string i)
+        public TargetInfo(string name, string endpoint)
         {
-            Name = b;
-            Endpoint = i;
+            Name = name;
+            Endpoint = endpoint;
         }
 
         public string Name { get; set; }
