@@ -58,9 +58,9 @@ internal class CodeEncoder {
         }
     }
 
-    public CodeEncoder(bool b) 
+    public CodeEncoder(bool isShifted) 
     {
-        shifted = b;
+        shifted = isShifted;
     }
 
     public CodeEncoder()
@@ -72,36 +72,36 @@ internal class CodeEncoder {
     /// The code is read as up to six base-N digits, where N is the length of Constants.hsb, least
     /// significant first. Zero gives an empty string.
     /// </summary>
-    private string Decode(UInt32 b)
+    private string Decode(UInt32 encoded)
     {
-        char[] i = new char[7];
-        string j;
-        if (b == 0u) {
-            j = string.Empty;
+        char[] letters = new char[7];
+        string decoded;
+        if (encoded == 0u) {
+            decoded = string.Empty;
         }
         else {
             // In shifted mode the low 4 bits are dropped before decoding.
             if (this.shifted) {
-                b >>= 4;
+                encoded >>= 4;
             }
             int k ;
             for (k = 0; k < 6; k++) {
-                if (b <= 0u) {
+                if (encoded <= 0u) {
                     break;
                 }
-                int m = (int)(b % Constants.hsb.Length);
-                i[k] = NumericText.DefaultLabel[m];
-                b /= (uint)Constants.hsb.Length;
+                int digit = (int)(encoded % Constants.hsb.Length);
+                letters[k] = NumericText.DefaultLabel[digit];
+                encoded /= (uint)Constants.hsb.Length;
             }
             // Slots never filled stay '\0', so the split keeps only the digits that were written.
             // Reversing then puts the most significant digit first.
-            string l = new string(i);
-            if (!string.IsNullOrEmpty(l)) {
-                l = l.Split(new char[] { '\0' }).First<string>();
+            string digitText = new string(letters);
+            if (!string.IsNullOrEmpty(digitText)) {
+                digitText = digitText.Split(new char[] { '\0' }).First<string>();
             }
-            j = StringExtensions.Reverse(l);
+            decoded = StringExtensions.Reverse(digitText);
         }
-        return j; 
+        return decoded; 
     }
 }
 internal class LatitudeCoordinate
