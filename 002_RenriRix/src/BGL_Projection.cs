@@ -591,14 +591,14 @@ internal sealed class SceneryRecord : SceneryObject
     /// Each block starts with a 10-byte header: an Int16 type at +0 and an Int32 size at +4. The
     /// size counts the header itself.
     /// </summary>
-    private void ReadBlocks(byte[] data, int i)
+    private void ReadBlocks(byte[] data, int position)
     {
         // The loop stops when 10 or fewer bytes remain before DataLength, so no partial header is
         // read.
-        while (i < DataLength - 10) {
-            this.blockType = (FormatVersion)BitConverter.ToInt16(data, i);
-            this.blockSize = BitConverter.ToInt32(data, i + 4);
-            i += 10;
+        while (position < DataLength - 10) {
+            this.blockType = (FormatVersion)BitConverter.ToInt16(data, position);
+            this.blockSize = BitConverter.ToInt32(data, position + 4);
+            position += 10;
 
             // A type of 0 ends parsing of the remaining blocks; blocks already read are kept.
             if ((int)this.blockType == 0) {
@@ -609,7 +609,7 @@ internal sealed class SceneryRecord : SceneryObject
             switch (this.blockType) {
                 case FormatVersion.Chunk:
                     {
-                        SceneryObject2 label = new SceneryObject2(ByteSlices.Slice(data, i - 10, this.blockSize), this.index + i - 6, this, this.blockType);
+                        SceneryObject2 label = new SceneryObject2(ByteSlices.Slice(data, position - 10, this.blockSize), this.index + position - 6, this, this.blockType);
 
                         this.Labels.Add(label);
                         break;
@@ -622,7 +622,7 @@ internal sealed class SceneryRecord : SceneryObject
                 case FormatVersion.ImageRGBA:
                 case FormatVersion.ImageRGB:
                     {
-                        NamedLink point = new NamedLink(ByteSlices.Slice(data, i - 14, this.blockSize), this.index + i - 6, this);
+                        NamedLink point = new NamedLink(ByteSlices.Slice(data, position - 14, this.blockSize), this.index + position - 6, this);
 
                         this.Children.Add(point);
                         this.Points.Add(point);
@@ -633,7 +633,7 @@ internal sealed class SceneryRecord : SceneryObject
                 case FormatVersion.WER:
 
                     {
-                        LabelRecord2 path = new LabelRecord2(ByteSlices.Slice(data, i - 14, this.blockSize), this.index + i - 14, this);
+                        LabelRecord2 path = new LabelRecord2(ByteSlices.Slice(data, position - 14, this.blockSize), this.index + position - 14, this);
 
                         this.Children.Add(path);
                         this.Paths.Add(path);
@@ -643,12 +643,12 @@ internal sealed class SceneryRecord : SceneryObject
                     {
                         // Only the body is decoded, which is the block size minus the 10-byte
                         // header.
-                        this.Comment = NumericText.DecodeAsciiLine(data, i, this.blockSize - 10);
+                        this.Comment = NumericText.DecodeAsciiLine(data, position, this.blockSize - 10);
                         break;
                     }
                 case FormatVersion.e2bd:
                     {
-                        SizedItemList groupList = new SizedItemList(ByteSlices.Slice(data, i - 10, this.blockSize), this.index + i - 14, this);
+                        SizedItemList groupList = new SizedItemList(ByteSlices.Slice(data, position - 10, this.blockSize), this.index + position - 14, this);
 
                         this.Children.Add(groupList);
                         foreach (SceneryObject child in groupList.Children)
@@ -663,7 +663,7 @@ internal sealed class SceneryRecord : SceneryObject
                 case FormatVersion.Section:
                 case FormatVersion.e2mbd:
                     {
-                        ItemArray linkArray = new ItemArray(ByteSlices.Slice(data, i - 10, this.blockSize), this.index + i - 10, this, this.blockType);
+                        ItemArray linkArray = new ItemArray(ByteSlices.Slice(data, position - 10, this.blockSize), this.index + position - 10, this, this.blockType);
 
                         this.Children.Add(linkArray);
                         foreach (SceneryObject child in linkArray.Children)
@@ -673,7 +673,7 @@ internal sealed class SceneryRecord : SceneryObject
 
                 case FormatVersion.Properties:
                     {
-                        RecordList recordList = new RecordList(ByteSlices.Slice(data, i - 10, this.blockSize), this.index + i - 10, this);
+                        RecordList recordList = new RecordList(ByteSlices.Slice(data, position - 10, this.blockSize), this.index + position - 10, this);
 
                         this.Children.Add(recordList);
                         foreach (SceneryObject child in recordList.Children)
@@ -682,7 +682,7 @@ internal sealed class SceneryRecord : SceneryObject
                     }
                 case FormatVersion.Fsx2003:
                     {
-                        HelipadBlock region = new HelipadBlock(ByteSlices.Slice(data, i - 10, this.blockSize), this.index + i - 10, this);
+                        HelipadBlock region = new HelipadBlock(ByteSlices.Slice(data, position - 10, this.blockSize), this.index + position - 10, this);
 
                         this.Children.Add(region);
                         this.Regions.Add(region);
@@ -697,7 +697,7 @@ internal sealed class SceneryRecord : SceneryObject
                     }
                 case FormatVersion.FsxVAS2002:
                     {
-                        this.ObjectRecord = new FlagsRecord(ByteSlices.Slice(data, i - 14, this.blockSize), this.Kind, this.index + i - 10, this);
+                        this.ObjectRecord = new FlagsRecord(ByteSlices.Slice(data, position - 14, this.blockSize), this.Kind, this.index + position - 10, this);
 
                         this.Children.Add(this.ObjectRecord);
                         break;
@@ -709,7 +709,7 @@ internal sealed class SceneryRecord : SceneryObject
                         // Every type except 11 carries a trailing section whose marker byte sits 4
                         // bytes past the block end. The marker must be ASCII '+', '-' or '|'.
                         if (this.blockType != (FormatVersion)11) {
-                            int markerIndex = i + this.blockSize - 6;
+                            int markerIndex = position + this.blockSize - 6;
                             if (data[markerIndex] != 43
                              && data[markerIndex] != 45
                              && data[markerIndex] != 124) {
@@ -721,7 +721,7 @@ internal sealed class SceneryRecord : SceneryObject
                             int sectionLength = BitConverter.ToInt32(data, markerIndex + 10);
                             this.blockSize += sectionLength;
                         }
-                        BoundaryBlock switchRecord = new BoundaryBlock(ByteSlices.Slice(data, i - 10, this.blockSize), this.index + i - 14, this, this.blockType);
+                        BoundaryBlock switchRecord = new BoundaryBlock(ByteSlices.Slice(data, position - 10, this.blockSize), this.index + position - 14, this, this.blockType);
 
                         this.Children.Add(switchRecord);
                         this.Switches.Add(switchRecord);
@@ -729,7 +729,7 @@ internal sealed class SceneryRecord : SceneryObject
                     }
                 case FormatVersion.Exclude:
                     {
-                        ContainerRecord signal = new ContainerRecord(ByteSlices.Slice(data, i - 14, this.blockSize), this.index + i - 14, this);
+                        ContainerRecord signal = new ContainerRecord(ByteSlices.Slice(data, position - 14, this.blockSize), this.index + position - 14, this);
 
                         this.Children.Add(signal);
                         this.Signals.Add(signal);
@@ -738,7 +738,7 @@ internal sealed class SceneryRecord : SceneryObject
 
                 case FormatVersion.WER1:
                     {
-                        FixedItemList markerList = new FixedItemList(ByteSlices.Slice(data, i - 10, this.blockSize), this.index + i - 10, this, this.blockType);
+                        FixedItemList markerList = new FixedItemList(ByteSlices.Slice(data, position - 10, this.blockSize), this.index + position - 10, this, this.blockType);
 
                         this.Children.Add(markerList);
                         foreach (SceneryObject child in markerList.Children)
@@ -746,9 +746,9 @@ internal sealed class SceneryRecord : SceneryObject
                         break;
                     }
             }
-            // i already points past the header, so adding blockSize - 10 lands exactly at the next
-            // block header. A size below 10 would move i backwards.
-            i += this.blockSize - 10;
+            // position already points past the header, so adding blockSize - 10 lands exactly at the next
+            // block header. A size below 10 would move position backwards.
+            position += this.blockSize - 10;
         }
     }
 }
@@ -798,18 +798,18 @@ internal sealed class TrackRecord : SceneryObject
 
     public double Weight { get => weight; set => weight = value; }
 
-    public TrackRecord(byte[] data, FlagMode i, int offset, SceneryObject caller)
+    public TrackRecord(byte[] data, FlagMode mode, int offset, SceneryObject caller)
     {
         Parent = caller;
         index = offset;
         objectType = SceneryObjectType.Texture;
         if (data.Length > 2) {
-            ParseBody(data, i);
+            ParseBody(data, mode);
         }
     }
 
 
-    public void ParseBody(byte[] data, FlagMode i)
+    public void ParseBody(byte[] data, FlagMode mode)
     {
         base.Load(data);
         this.pointType = BitConverter.ToInt16(data, 12);
@@ -828,7 +828,7 @@ internal sealed class TrackRecord : SceneryObject
         int i_offset = 26;
         // The SGB mode adds the weight and origin fields, which moves the body start from 26 to
         // 30.
-        if (i == FlagMode.SGB) {
+        if (mode == FlagMode.SGB) {
             this.Weight = BitConverter.ToUInt16(data, 26) / 1000.0;
             this.Origin = (OriginKind)BitConverter.ToInt16(data, 28);
             i_offset = 30;
