@@ -923,7 +923,7 @@ internal partial class UdpSyncClient : IDisposable
         }
     }
 
-    public void SendOneShot(string hostAddress, string i, float j)
+    public void SendOneShot(string hostAddress, string name, float value)
     {
         try
         {
@@ -948,8 +948,8 @@ internal partial class UdpSyncClient : IDisposable
                 using (BinaryWriter binaryWriter = new BinaryWriter(output))
                 {
                     BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "XML", System.Text.Encoding.ASCII);
-                    binaryWriter.Write(j);
-                    BinaryWriterExtensions.WriteNullTerminated(binaryWriter, i, System.Text.Encoding.ASCII);
+                    binaryWriter.Write(value);
+                    BinaryWriterExtensions.WriteNullTerminated(binaryWriter, name, System.Text.Encoding.ASCII);
                     // The rest of the 15-byte buffer after the name is filled with char 250.
                     BinaryWriterExtensions.WriteString(binaryWriter, new string((char)250, (int)(binaryWriter.BaseStream.Length - binaryWriter.BaseStream.Position)), System.Text.Encoding.ASCII);
                 }
@@ -996,7 +996,7 @@ internal partial class UdpSyncClient : IDisposable
         return false;
     }
 
-    public bool SendNameQuery(string b)
+    public bool SendNameQuery(string name)
     {
         if (sendClient == null)
         {
@@ -1014,7 +1014,7 @@ internal partial class UdpSyncClient : IDisposable
                 using (BinaryWriter binaryWriter = new BinaryWriter(output))
                 {
                     BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "EXTERNCOMMAND", System.Text.Encoding.ASCII);
-                    BinaryWriterExtensions.WriteString(binaryWriter, b, System.Text.Encoding.ASCII);
+                    BinaryWriterExtensions.WriteString(binaryWriter, name, System.Text.Encoding.ASCII);
                 }
             }
 
@@ -1083,7 +1083,7 @@ internal partial class UdpSyncClient : IDisposable
         }
     }
 
-    public void SendPosition(int b, double i, double j, double k, double l, double m)
+    public void SendPosition(int version, double latitude, double longitude, double height, double heading, double speed)
     {
         if (sendClient == null)
         {
@@ -1100,17 +1100,17 @@ internal partial class UdpSyncClient : IDisposable
                 {
                     BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "SIMOBJECT", System.Text.Encoding.ASCII);
                     binaryWriter.Write(1);
-                    binaryWriter.Write(b);
+                    binaryWriter.Write(version);
                     // Write(byte[]) writes the raw bytes with no length prefix and no terminator,
                     // unlike Write(string). The tag therefore takes exactly 8 bytes.
                     binaryWriter.Write(Encoding.ASCII.GetBytes("AIRPLANE"));
                     binaryWriter.Write(0);
                     binaryWriter.Write(0);
-                    binaryWriter.Write(i);
-                    binaryWriter.Write(j);
-                    binaryWriter.Write(k);
-                    binaryWriter.Write(l);
-                    binaryWriter.Write(m);
+                    binaryWriter.Write(latitude);
+                    binaryWriter.Write(longitude);
+                    binaryWriter.Write(height);
+                    binaryWriter.Write(heading);
+                    binaryWriter.Write(speed);
                 }
             }
 
@@ -1131,7 +1131,7 @@ internal partial class UdpSyncClient : IDisposable
         }
     }
 
-    public void SendVector(int b, double i, double j, double k, float l, float m, float n)
+    public void SendVector(int version, double latitude, double longitude, double height, float heading, float pitch, float bank)
     {
         if (sendClient == null)
         {
@@ -1147,13 +1147,13 @@ internal partial class UdpSyncClient : IDisposable
                 using (BinaryWriter binaryWriter = new BinaryWriter(output))
                 {
                     BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "GRAVITY", System.Text.Encoding.ASCII);
-                    binaryWriter.Write(b);
-                    binaryWriter.Write(i);
-                    binaryWriter.Write(j);
-                    binaryWriter.Write(k);
-                    binaryWriter.Write(l);
-                    binaryWriter.Write(m);
-                    binaryWriter.Write(n);
+                    binaryWriter.Write(version);
+                    binaryWriter.Write(latitude);
+                    binaryWriter.Write(longitude);
+                    binaryWriter.Write(height);
+                    binaryWriter.Write(heading);
+                    binaryWriter.Write(pitch);
+                    binaryWriter.Write(bank);
                 }
             }
 
@@ -1174,7 +1174,7 @@ internal partial class UdpSyncClient : IDisposable
         }
     }
 
-    public bool SendStatus(string b, MessageKind i)
+    public bool SendStatus(string fileName, MessageKind kind)
     {
         if (sendClient == null)
         {
@@ -1183,7 +1183,7 @@ internal partial class UdpSyncClient : IDisposable
 
         try
         {
-            byte[] packet = new byte[Math.Max(22, 12 + Encoding.ASCII.GetByteCount(b))];
+            byte[] packet = new byte[Math.Max(22, 12 + Encoding.ASCII.GetByteCount(fileName))];
 
             using (MemoryStream output = new MemoryStream(packet))
             {
@@ -1192,8 +1192,8 @@ internal partial class UdpSyncClient : IDisposable
                     BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "SETMODE", System.Text.Encoding.ASCII);
                     // The enum is sent as a little-endian int32, from Unspecified = 0 to Tertiary
                     // = 3.
-                    binaryWriter.Write((int)i);
-                    BinaryWriterExtensions.WriteString(binaryWriter, b, System.Text.Encoding.ASCII);
+                    binaryWriter.Write((int)kind);
+                    BinaryWriterExtensions.WriteString(binaryWriter, fileName, System.Text.Encoding.ASCII);
                 }
             }
 
@@ -1217,7 +1217,7 @@ internal partial class UdpSyncClient : IDisposable
         return false;
     }
 
-    public void SendTextCommand(int b, string i)
+    public void SendTextCommand(int version, string text)
     {
         if (sendClient == null)
         {
@@ -1226,15 +1226,15 @@ internal partial class UdpSyncClient : IDisposable
 
         try
         {
-            byte[] packet = new byte[13 + Encoding.ASCII.GetByteCount(i)];
+            byte[] packet = new byte[13 + Encoding.ASCII.GetByteCount(text)];
 
             using (MemoryStream output = new MemoryStream(packet))
             {
                 using (BinaryWriter binaryWriter = new BinaryWriter(output))
                 {
                     BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "SETSLAVE", System.Text.Encoding.ASCII);
-                    binaryWriter.Write(b);
-                    BinaryWriterExtensions.WriteString(binaryWriter, i, System.Text.Encoding.ASCII);
+                    binaryWriter.Write(version);
+                    BinaryWriterExtensions.WriteString(binaryWriter, text, System.Text.Encoding.ASCII);
                 }
             }
 
@@ -1255,7 +1255,7 @@ internal partial class UdpSyncClient : IDisposable
         }
     }
 
-    public void SendDetailed(int b, string i, double j, double k, double l, double m, double n)
+    public void SendDetailed(int b, string stationId, double j, double k, double l, double m, double n)
     {
         if (sendClient == null)
         {
@@ -1272,7 +1272,7 @@ internal partial class UdpSyncClient : IDisposable
                 {
                     BinaryWriterExtensions.WriteNullTerminated(binaryWriter, "SIMOBJECTAPP", System.Text.Encoding.ASCII);
                     binaryWriter.Write(b);
-                    BinaryWriterExtensions.WriteString(binaryWriter, i, System.Text.Encoding.ASCII);
+                    BinaryWriterExtensions.WriteString(binaryWriter, stationId, System.Text.Encoding.ASCII);
                     // The object block always starts at byte 30, whatever the length of the name.
                     // Bytes between the end of the name and offset 30 stay zero. A name reaching
                     // past offset 30 is overwritten by the fields below.
