@@ -191,13 +191,13 @@ internal static class ReportExporter
             }
 
             // The flag is "1" when at least one step is a Node, "0" otherwise.
-            var strCR = hasNodes ? "1" : "0";
-            var s1 = LocalizedResources.Text027;
+            var nodeFlag = hasNodes ? "1" : "0";
+            var template = LocalizedResources.Text027;
             // These fill placeholders {0} to {10} of Text027 by position.
-            var s2 = new object[] { planController.FlightPlan.Name, strCR, planController.FlightPlan.Rank, departureKey, departurePosition, arrivalKey, arrivalPosition, departureRunway, departureLabel, arrivalLabel, waypoints };
-            var t1 = string.Format(s1, s2);
+            var fields = new object[] { planController.FlightPlan.Name, nodeFlag, planController.FlightPlan.Rank, departureKey, departurePosition, arrivalKey, arrivalPosition, departureRunway, departureLabel, arrivalLabel, waypoints };
+            var reportText = string.Format(template, fields);
             // WriteAllText replaces an existing file without asking here.
-            File.WriteAllText(fileName, t1);
+            File.WriteAllText(fileName, reportText);
             return true;
         }//--try
         catch (IOException exc)
@@ -895,14 +895,14 @@ internal static class ReportExporter
             }
             // For a UTC DateTime the "K" specifier writes "Z". The invariant culture keeps digits
             // and separators fixed whatever the user's locale.
-            var fD = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssK", CultureInfo.InvariantCulture).ToUpper();
+            var timestamp = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssK", CultureInfo.InvariantCulture).ToUpper();
             // Example: Rank = 35000 gives 35000 / 3.28084 ≈ 10667.99, rounded to 10668.
             var altitudeMeters = (int)Math.Round(planController.FlightPlan.Rank / 3.28084); //--feet to meters
             // The shape is "<departure key>/<location> <route> <arrival key>/<location>".
             var routeText = planController.FlightPlan.StartNode.Key + "/" + GeoHelper.GetLocationName(planController.FlightPlan.StartPlace) + " " + route + " " + planController.FlightPlan.EndNode.Key + "/" + GeoHelper.GetLocationName(planController.FlightPlan.EndPlace);
             // The arguments fill Text022 by position: Mode, timestamp, departure key, arrival key,
             // Limit, altitude in meters, route text. The template and this list must stay in step.
-            var content = string.Format(LocalizedResources.Text022, planController.FlightPlan.Mode, fD, planController.FlightPlan.StartNode.Key, planController.FlightPlan.EndNode.Key, planController.FlightPlan.Limit, altitudeMeters.ToString("0"), StringExtensions.WrapText(routeText, 35));
+            var content = string.Format(LocalizedResources.Text022, planController.FlightPlan.Mode, timestamp, planController.FlightPlan.StartNode.Key, planController.FlightPlan.EndNode.Key, planController.FlightPlan.Limit, altitudeMeters.ToString("0"), StringExtensions.WrapText(routeText, 35));
             File.WriteAllText(fileName, content);
             dialogs.ShowDialog(control, app.Simulation.Settings.Tag.uid, app.Simulation.Settings.Tag.kgB, MessageIcon.OK, MessageButtons.Information, null);
         }//--try
