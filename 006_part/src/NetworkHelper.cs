@@ -67,10 +67,10 @@ class NetworkHelper
                 NetworkInterface ni = niArray[i];
                 try
                 {
-                    string s = ni.GetPhysicalAddress().ToString();
-                    if (!string.IsNullOrEmpty(s) && s.Length == MacAddressLength)
+                    string physicalAddress = ni.GetPhysicalAddress().ToString();
+                    if (!string.IsNullOrEmpty(physicalAddress) && physicalAddress.Length == MacAddressLength)
                     {
-                        macs.Add(s);
+                        macs.Add(physicalAddress);
                     }
                 }
                 catch (Exception e2)
@@ -265,18 +265,18 @@ class NetworkHelper
     }
 
 
-    private static void OnClientAccepted(IAsyncResult x, TcpDataHandler callback, FramingMode mode)
+    private static void OnClientAccepted(IAsyncResult asyncResult, TcpDataHandler callback, FramingMode mode)
     {
         try
         {
-            TcpListener tcpListener = (TcpListener)x.AsyncState;
+            TcpListener tcpListener = (TcpListener)asyncResult.AsyncState;
             tcpListener.BeginAcceptTcpClient(result => OnClientAccepted(result, callback, mode), tcpListener);
 
-            TcpClient tcpClient = tcpListener.EndAcceptTcpClient(x);
+            TcpClient tcpClient = tcpListener.EndAcceptTcpClient(asyncResult);
             tcpClient.SendTimeout = 5000;
             tcpClient.ReceiveTimeout = 1000;
-            byte[] ff = ReceiveTcpPacket(tcpClient, mode);
-            callback(tcpClient, ff);
+            byte[] receivedData = ReceiveTcpPacket(tcpClient, mode);
+            callback(tcpClient, receivedData);
         }
         catch (Exception e)
         {
@@ -289,13 +289,13 @@ class NetworkHelper
         switch (mode)
         {
             case FramingMode.Hashed:
-                SHA1CryptoServiceProvider sH = new SHA1CryptoServiceProvider();
-                byte[] key = sH.ComputeHash(packet);
+                SHA1CryptoServiceProvider sha1 = new SHA1CryptoServiceProvider();
+                byte[] key = sha1.ComputeHash(packet);
                 Array.Resize(ref packet, packet.Length + key.Length);
                 Array.Copy(key, 0, packet, packet.Length - key.Length, key.Length);
-                byte[] add = Encoding.UTF8.GetBytes(PacketTerminator);
-                Array.Resize(ref packet, packet.Length + add.Length);
-                Array.Copy(add, 0, packet, packet.Length - add.Length, add.Length);
+                byte[] terminator = Encoding.UTF8.GetBytes(PacketTerminator);
+                Array.Resize(ref packet, packet.Length + terminator.Length);
+                Array.Copy(terminator, 0, packet, packet.Length - terminator.Length, terminator.Length);
                 break;
             case FramingMode.Marked:
                 Array.Resize(ref packet, packet.Length + 1);
@@ -324,13 +324,13 @@ class NetworkHelper
             System.Net.Sockets.NetworkStream nwStream;
             nwStream = tcpClient.GetStream();
             byte[] buffer = new byte[tcpClient.ReceiveBufferSize];
-            DateTime d = DateTime.Now;
+            DateTime lastDataTime = DateTime.Now;
             do
             {
                 bytesread = nwStream.Read(buffer, 0, buffer.Length);
                 if (bytesread > 0)
                 {
-                    d = DateTime.Now;
+                    lastDataTime = DateTime.Now;
                     // (re)allocate the buffer space
                     Array.Resize(ref bytearray, bytearray.Length + bytesread);
                     // append this recently read buffer to the packet
@@ -345,7 +345,7 @@ class NetworkHelper
                             break;
                         }
                  }
-                 var elapsedSpan = new TimeSpan(DateTime.Now.Ticks - d.Ticks);
+                 var elapsedSpan = new TimeSpan(DateTime.Now.Ticks - lastDataTime.Ticks);
 
                  if (elapsedSpan.TotalMilliseconds > PacketTimeout)
                 {
