@@ -260,9 +260,9 @@ internal partial class UdpSyncClient : IDisposable
                 }
             }
         }
-        catch (Exception ex2)
+        catch (Exception ex)
         {
-            logger.Error(ex2, "呵ｹ攄攃全涒流走呵");
+            logger.Error(ex, "呵ｹ攄攃全涒流走呵");
         }
     }
 
@@ -372,29 +372,29 @@ internal partial class UdpSyncClient : IDisposable
                     logger.Debug(ex, "「ウ㕔㰙㕚㕚㰙㔚霙隖㓛チ㘙トヂゼ易充対盪仙㕔」");
                     continue;
                 }
-                catch (SocketException ex2)
+                catch (SocketException ex)
                 {
-                    logger.Debug(ex2, "「敦将」");
+                    logger.Debug(ex, "「敦将」");
                     continue;
                 }
-                catch (Exception ex3)
+                catch (Exception ex)
                 {
-                    logger.Error(ex3, "「けどけ流走け」");
+                    logger.Error(ex, "「けどけ流走け」");
                     continue;
                 }
             }
         }
-        catch (ThreadAbortException ex4)
+        catch (ThreadAbortException ex)
         {
-            logger.Debug(ex4, "「ぜど❻まぷ撤󦺥けた流走け」");
+            logger.Debug(ex, "「ぜど❻まぷ撤󦺥けた流走け」");
         }
-        catch (SocketException ex5)
+        catch (SocketException ex)
         {
-            logger.Debug(ex5, "「齅梎」");
+            logger.Debug(ex, "「齅梎」");
         }
-        catch (Exception ex6)
+        catch (Exception ex)
         {
-            logger.Error(ex6, "「齅梎」");
+            logger.Error(ex, "「齅梎」");
         }
 
         try
@@ -405,13 +405,13 @@ internal partial class UdpSyncClient : IDisposable
             IPEndPoint ipEndPoint = new IPEndPoint(IPAddress.Parse(NetworkHelper.ProtocolName), ServerPort);
             ConnectTo(ipEndPoint);
         }
-        catch (ThreadAbortException ex7)
+        catch (ThreadAbortException ex)
         {
-            logger.Debug(ex7, "「ゼガ充善仙ゼコʸ」");
+            logger.Debug(ex, "「ゼガ充善仙ゼコʸ」");
         }
-        catch (Exception ex8)
+        catch (Exception ex)
         {
-            logger.Error(ex8, "「㘙㘛㕔㕚㕚㕔トゲゲ流走け」");
+            logger.Error(ex, "「㘙㘛㕔㕚㕚㕔トゲゲ流走け」");
         }
     }
 
@@ -461,13 +461,13 @@ internal partial class UdpSyncClient : IDisposable
         {
             logger.Debug(ex, "「䔲泤け」");
         }
-        catch (SocketException ex2)
+        catch (SocketException ex)
         {
-            logger.Debug(ex2, "「䔲泤け」");
+            logger.Debug(ex, "「䔲泤け」");
         }
-        catch (Exception ex3)
+        catch (Exception ex)
         {
-            logger.Error(ex3, "「齅水流走け」");
+            logger.Error(ex, "「齅水流走け」");
         }
 
     }
@@ -599,9 +599,9 @@ internal partial class UdpSyncClient : IDisposable
                 logger.Debug(ex, "UdpSyncClient receive socket closed");
                 break;
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                logger.Error(ex2, "UdpSyncClient receive loop");
+                logger.Error(ex, "UdpSyncClient receive loop");
             }
         }
 
@@ -717,9 +717,9 @@ internal partial class UdpSyncClient : IDisposable
         {
             logger.Debug(ex, "「協RRA迹」");
         }
-        catch (Exception ex2)
+        catch (Exception ex)
         {
-            logger.Error(ex2, "「−NIIRIII,IIRI:{0}、{1}、{2}」");
+            logger.Error(ex, "「−NIIRIII,IIRI:{0}、{1}、{2}」");
         }
     }
 
@@ -820,13 +820,13 @@ internal partial class UdpSyncClient : IDisposable
         {
             logger.Debug(ex, "「IRRIIQ IIRI気⑩隍厊I都遜匣気」");
         }
-        catch (ThreadAbortException ex2)
+        catch (ThreadAbortException ex)
         {
-            logger.Debug(ex2, "「ぜど❻まぷ撤󦺥⑩迹」");
+            logger.Debug(ex, "「ぜど❻まぷ撤󦺥⑩迹」");
         }
-        catch (Exception ex3)
+        catch (Exception ex)
         {
-            logger.Error(ex3, "「天宙IRRIIQ迹」");
+            logger.Error(ex, "「天宙IRRIIQ迹」");
         }
     }
 
@@ -917,9 +917,9 @@ internal partial class UdpSyncClient : IDisposable
         {
             logger.Debug(ex, "「16隍厊I都遜元送迹」");
         }
-        catch (Exception ex2)
+        catch (Exception ex)
         {
-            logger.Error(ex2, "「齅晣IᡛҊSՍ需叱迹」");
+            logger.Error(ex, "「齅晣IᡛҊSՍ需叱迹」");
         }
     }
 
@@ -966,9 +966,9 @@ internal partial class UdpSyncClient : IDisposable
         {
             logger.Debug(ex, "「らへ、鵞力で、$仙KFSΆ膊ら離ナ滘ΜΕυ≒りぱわη蚸コ座将」");
         }
-        catch (Exception ex2)
+        catch (Exception ex)
         {
-            logger.Error(ex2, "「IRRII盉觶最■」");
+            logger.Error(ex, "「IRRII盉觶最■」");
         }
     }
 
@@ -1030,9 +1030,9 @@ internal partial class UdpSyncClient : IDisposable
         {
             logger.Debug(ex, "「逡價嚁斬巨IRRIぢ緂IRRII盉觶最■」");
         }
-        catch (Exception ex2)
+        catch (Exception ex)
         {
-            logger.Error(ex2, "「GV/RHLWC盉觶最■」");
+            logger.Error(ex, "「GV/RHLWC盉觶最■」");
         }
 
         return false;
@@ -1077,9 +1077,9 @@ internal partial class UdpSyncClient : IDisposable
         {
             logger.Debug(ex, "「GV迹IRRIぢ眄盉觶」");
         }
-        catch (Exception ex2)
+        catch (Exception ex)
         {
-            logger.Error(ex2, "「GV迹IRRIぢ眄盉觶」");
+            logger.Error(ex, "「GV迹IRRIぢ眄盉觶」");
         }
     }
 
@@ -1125,9 +1125,9 @@ internal partial class UdpSyncClient : IDisposable
         {
             logger.Debug(ex, "「天宙無椆迹IRRIぢ眄盉觶」");
         }
-        catch (Exception ex2)
+        catch (Exception ex)
         {
-            logger.Error(ex2, "「無椆迹IRRIぢ眄盉觶」");
+            logger.Error(ex, "「無椆迹IRRIぢ眄盉觶」");
         }
     }
 
@@ -1168,9 +1168,9 @@ internal partial class UdpSyncClient : IDisposable
         {
             logger.Debug(ex, "「少芍乫﨑浈介」IRRIぢqd今男尓焰屭沄");
         }
-        catch (Exception ex2)
+        catch (Exception ex)
         {
-            logger.Error(ex2, "「天宙IRRIぢ眄盉觶」");
+            logger.Error(ex, "「天宙IRRIぢ眄盉觶」");
         }
     }
 
@@ -1209,9 +1209,9 @@ internal partial class UdpSyncClient : IDisposable
         {
             logger.Debug(ex, "「磛㵟FS㓙ヂゼo道」");
         }
-        catch (Exception ex2)
+        catch (Exception ex)
         {
-            logger.Error(ex2, "「天指Od天IRRIIQSETMODE编硟」");
+            logger.Error(ex, "「天指Od天IRRIIQSETMODE编硟」");
         }
 
         return false;
@@ -1249,9 +1249,9 @@ internal partial class UdpSyncClient : IDisposable
         {
             logger.Debug(ex, "「磛㵟KFS㓙易彐曪範高乚屭沄」");
         }
-        catch (Exception ex2)
+        catch (Exception ex)
         {
-            logger.Error(ex2, "「SETSLAVE编硟」");
+            logger.Error(ex, "「SETSLAVE编硟」");
         }
     }
 
@@ -1301,9 +1301,9 @@ internal partial class UdpSyncClient : IDisposable
         {
             logger.Debug(ex, "「磛㵟KFS㓙易彐曪範高乚屭沄」");
         }
-        catch (Exception ex2)
+        catch (Exception ex)
         {
-            logger.Error(ex2, "「磛㵟KFS㓙易彐曪範高乚屭沄」");
+            logger.Error(ex, "「磛㵟KFS㓙易彐曪範高乚屭沄」");
         }
     }
 
