@@ -91,7 +91,7 @@ internal abstract class ServiceClient : IDisposable
 
   public abstract void SetCoordinates(double x, double y, double z);
 
-  protected abstract void StoreSample(SphericalGeoMath.GeoPoint position, double value1, double value2, bool flag1, double value3, double value4, double value5, bool flag2, int count, double limit = -1.7976931348623157E+308);
+  protected abstract void StoreSample(SphericalGeoMath.GeoPoint position, double altitude, double heading, bool onGround, double pitch, double bank, double speed, bool flag2, int count, double limit = -1.7976931348623157E+308);
 
   public abstract void RegisterFile(string fileName);
 
@@ -1689,24 +1689,24 @@ internal abstract class ServiceClient : IDisposable
 
   /// <summary>
   /// The sample is always stored, even when no prompt is shown. The prompt opens only if none is
-  /// already open, the link is connected and ShowPrompt is set. SimVariableBridge also needs flag1
+  /// already open, the link is connected and ShowPrompt is set. SimVariableBridge also needs onGround
   /// or ShowPromptAlways.
   /// </summary>
   public void ShowPosition(
     Control owner,
     SphericalGeoMath.GeoPoint position,
-    double value1,
-    double value2,
-    bool flag1,
-    double value3,
-    double value4,
-    double value5,
+    double altitude,
+    double heading,
+    bool onGround,
+    double pitch,
+    double bank,
+    double speed,
     bool flag2,
     int count,
     double limit = -1.7976931348623157E+308)
   {
-    this.StoreSample(position, value1, value2, flag1, value3, value4, value5, flag2, count, limit);
-    if (this.promptDialog != null || !this.IsConnected || !ServiceClient.AppState.Simulation.Settings.Sensor.ShowPrompt || this is SimVariableBridge && !flag1 && !ServiceClient.AppState.Simulation.Settings.Sensor.ShowPromptAlways)
+    this.StoreSample(position, altitude, heading, onGround, pitch, bank, speed, flag2, count, limit);
+    if (this.promptDialog != null || !this.IsConnected || !ServiceClient.AppState.Simulation.Settings.Sensor.ShowPrompt || this is SimVariableBridge && !onGround && !ServiceClient.AppState.Simulation.Settings.Sensor.ShowPromptAlways)
       return;
     this.OpenPromptDialog(owner);
   }
