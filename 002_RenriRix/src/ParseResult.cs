@@ -346,39 +346,39 @@ internal class ParseResult
 					{
 						forecastPeriod.LowRange.Step = Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat);
 					}
-					string unit2 = captures[Module1.wp<int>(646243923u)];
-					if (unit2 == Module1.wp<string>(1146478870u))
+					string unit = captures[Module1.wp<int>(646243923u)];
+					if (unit == Module1.wp<string>(1146478870u))
 					{
 						forecastPeriod.StartTime.AsMiles = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.NumberFormat);
 					}
-					else if (unit2 == Module1.wp<string>(1055767292u))
+					else if (unit == Module1.wp<string>(1055767292u))
 					{
 						forecastPeriod.StartTime.AsMetres = Convert.ToDouble(captures[Module1.xf<int>(3254970360u)], this.context.Simulation.NumberFormat);
 					}
-					else if (unit2 == Module1.xf<string>(3432567357u))
+					else if (unit == Module1.xf<string>(3432567357u))
 					{
 						forecastPeriod.StartTime.AsFeet = Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.NumberFormat);
 					}
-					else if (unit2 == Module1.xa<string>(1279929565u))
+					else if (unit == Module1.xa<string>(1279929565u))
 					{
 						forecastPeriod.StartTime.AsYards = Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.NumberFormat);
 					}
 					if (!string.IsNullOrEmpty(captures[Module1.wr<int>(2526492409u)]))
 					{
-						string endUnit2 = captures[Module1.xa<int>(1313888844u)];
-						if (endUnit2 == Module1.wp<string>(1146478870u))
+						string endUnit = captures[Module1.xa<int>(1313888844u)];
+						if (endUnit == Module1.wp<string>(1146478870u))
 						{
 							forecastPeriod.EndTime.AsMiles = Convert.ToDouble(captures[Module1.wp<int>(1931967580u)], this.context.Simulation.NumberFormat);
 						}
-						else if (endUnit2 == Module1.ws<string>(2402817177u))
+						else if (endUnit == Module1.ws<string>(2402817177u))
 						{
 							forecastPeriod.EndTime.AsMetres = Convert.ToDouble(captures[Module1.wr<int>(2526492409u)], this.context.Simulation.NumberFormat);
 						}
-						else if (endUnit2 == Module1.xa<string>(2076176287u))
+						else if (endUnit == Module1.xa<string>(2076176287u))
 						{
 							forecastPeriod.EndTime.AsFeet = Convert.ToDouble(captures[Module1.ws<int>(2398735737u)], this.context.Simulation.NumberFormat);
 						}
-						else if (endUnit2 == Module1.wp<string>(874344136u))
+						else if (endUnit == Module1.wp<string>(874344136u))
 						{
 							forecastPeriod.EndTime.AsYards = Convert.ToDouble(captures[Module1.ws<int>(2398735737u)], this.context.Simulation.NumberFormat);
 						}
