@@ -450,48 +450,48 @@ internal class ParseResult
 				}
 				else if (RegexHelper.RegexMatch(Module1.wp<string>(468070941u), token, ref captures))
 				{
-					Sample sample2 = new Sample();
+					Sample sample = new Sample();
 					if (captures[Module1.ws<int>(3943356771u)] == Module1.xf<string>(6931876u))
 					{
-						sample2.Order = Module1.ws<int>(2179059372u);
-						sample2.Position.AsAlternate = Module1.wp<double>(316242009u);
+						sample.Order = Module1.ws<int>(2179059372u);
+						sample.Position.AsAlternate = Module1.wp<double>(316242009u);
 					}
 					else if (captures[Module1.xa<int>(2025745891u)] == Module1.xf<string>(2495978544u))
 					{
-						sample2.Order = Module1.wp<int>(2385525470u);
-						sample2.Position.AsAlternate = Module1.wp<double>(134818853u);
+						sample.Order = Module1.wp<int>(2385525470u);
+						sample.Position.AsAlternate = Module1.wp<double>(134818853u);
 					}
 					else
 					{
-						sample2.Order = Module1.xa<int>(3702629010u);
-						sample2.Position.AsAlternate = Convert.ToDouble(captures[Module1.wp<int>(2385525470u)], this.context.Simulation.NumberFormat);
+						sample.Order = Module1.xa<int>(3702629010u);
+						sample.Position.AsAlternate = Convert.ToDouble(captures[Module1.wp<int>(2385525470u)], this.context.Simulation.NumberFormat);
 					}
-					sample2.Label = ((!string.IsNullOrEmpty(captures[Module1.wr<int>(916024996u)])) ? captures[Module1.xa<int>(4016362696u)] : Module1.wp<string>(2191590923u));
+					sample.Label = ((!string.IsNullOrEmpty(captures[Module1.wr<int>(916024996u)])) ? captures[Module1.xa<int>(4016362696u)] : Module1.wp<string>(2191590923u));
 					if (!string.IsNullOrEmpty(captures[Module1.xf<int>(3096000459u)]))
 					{
-						sample2.Value.Secondary = int.Parse(captures[Module1.wp<int>(1931967580u)]);
+						sample.Value.Secondary = int.Parse(captures[Module1.wp<int>(1931967580u)]);
 					}
 					if (!string.IsNullOrEmpty(captures[Module1.xa<int>(288298111u)]))
 					{
-						sample2.Total.Secondary = int.Parse(captures[Module1.ws<int>(1607521439u)]);
+						sample.Total.Secondary = int.Parse(captures[Module1.ws<int>(1607521439u)]);
 					}
-					this.Brackets.Add(sample2);
+					this.Brackets.Add(sample);
 				}
 				else if (RegexHelper.RegexMatch(Module1.xa<string>(3995318050u), token, ref captures))
 				{
-					Sample sample3 = new Sample();
-					sample3.Order = Module1.xf<int>(887652438u);
-					sample3.Position.AsThird = Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.NumberFormat);
-					sample3.Label = Module1.wr<string>(1457996152u);
+					Sample sample = new Sample();
+					sample.Order = Module1.xf<int>(887652438u);
+					sample.Position.AsThird = Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.NumberFormat);
+					sample.Label = Module1.wr<string>(1457996152u);
 					if (!string.IsNullOrEmpty(captures[Module1.xa<int>(4016362696u)]))
 					{
-						sample3.Value.Secondary = int.Parse(captures[Module1.xa<int>(4016362696u)]);
+						sample.Value.Secondary = int.Parse(captures[Module1.xa<int>(4016362696u)]);
 					}
 					if (!string.IsNullOrEmpty(captures[Module1.wr<int>(2526492409u)]))
 					{
-						sample3.Total.Secondary = int.Parse(captures[Module1.wr<int>(2526492409u)]);
+						sample.Total.Secondary = int.Parse(captures[Module1.wr<int>(2526492409u)]);
 					}
-					this.Brackets.Add(sample3);
+					this.Brackets.Add(sample);
 				}
 				else if (RegexHelper.RegexMatch(Module1.ws<string>(4193187364u), token, ref captures))
 				{
@@ -561,64 +561,64 @@ internal class ParseResult
 				}
 				else if (RegexHelper.RegexMatch(Module1.wr<string>(1993268511u), token, ref captures))
 				{
-					CloudLayerEntry annotation2 = new CloudLayerEntry();
-					annotation2.Memo = captures[Module1.ws<int>(3943356771u)];
+					CloudLayerEntry cloudLayer = new CloudLayerEntry();
+					cloudLayer.Memo = captures[Module1.ws<int>(3943356771u)];
 					// The precision is read from a fixed slice of the capture, and only when the
 					// capture has the expected length. int.Parse throws on a non-digit there,
 					// which stops the parse.
 					if (captures[Module1.wr<int>(916024996u)].Length == Module1.ws<int>(2398735737u))
 					{
-						annotation2.Precision = int.Parse(captures[Module1.wp<int>(101974455u)].Substring(Module1.wr<int>(4136959822u), Module1.wr<int>(3293658459u)));
+						cloudLayer.Precision = int.Parse(captures[Module1.wp<int>(101974455u)].Substring(Module1.wr<int>(4136959822u), Module1.wr<int>(3293658459u)));
 						if (captures[Module1.xa<int>(1313888844u)] == string.Empty)
 						{
-							annotation2.Code = captures[Module1.xf<int>(3254970360u)].Substring(Module1.wr<int>(3293658459u));
+							cloudLayer.Code = captures[Module1.xf<int>(3254970360u)].Substring(Module1.wr<int>(3293658459u));
 						}
 					}
 					// Special capture values give fixed totals, and any other non-empty capture is
 					// scaled by a constant factor.
 					if (captures[Module1.xf<int>(3096000459u)] == Module1.xf<string>(3608767851u))
 					{
-						annotation2.BaseHeight.Primary = Module1.ws<double>(978515405u);
-						annotation2.Sequence = Module1.ws<int>(2179059372u);
+						cloudLayer.BaseHeight.Primary = Module1.ws<double>(978515405u);
+						cloudLayer.Sequence = Module1.ws<int>(2179059372u);
 					}
 					else if (captures[Module1.xf<int>(3096000459u)] == Module1.ws<string>(4102785215u))
 					{
-						annotation2.BaseHeight.Primary = Module1.xf<double>(3292211515u);
+						cloudLayer.BaseHeight.Primary = Module1.xf<double>(3292211515u);
 					}
 					else if (captures[Module1.ws<int>(2398735737u)] == Module1.ws<string>(2934867549u))
 					{
-						annotation2.BaseHeight.Primary = Module1.wr<double>(3980634091u);
+						cloudLayer.BaseHeight.Primary = Module1.wr<double>(3980634091u);
 					}
 					else if (captures[Module1.xf<int>(3096000459u)] != string.Empty)
 					{
-						annotation2.BaseHeight.Primary = Convert.ToDouble(captures[Module1.wp<int>(1931967580u)], this.context.Simulation.NumberFormat) * Module1.xf<double>(280123303u);
+						cloudLayer.BaseHeight.Primary = Convert.ToDouble(captures[Module1.wp<int>(1931967580u)], this.context.Simulation.NumberFormat) * Module1.xf<double>(280123303u);
 					}
 					if (captures[Module1.wr<int>(2373059199u)] != string.Empty)
 					{
-						annotation2.Code = captures[Module1.xa<int>(288298111u)];
+						cloudLayer.Code = captures[Module1.xa<int>(288298111u)];
 					}
 					else if (captures[Module1.xa<int>(1313888844u)] != string.Empty)
 					{
-						annotation2.Code = captures[Module1.xa<int>(1313888844u)];
+						cloudLayer.Code = captures[Module1.xa<int>(1313888844u)];
 					}
-					else if (string.IsNullOrEmpty(annotation2.Code))
+					else if (string.IsNullOrEmpty(cloudLayer.Code))
 					{
-						annotation2.Code = Module1.wp<string>(219413396u);
+						cloudLayer.Code = Module1.wp<string>(219413396u);
 					}
-					annotation2.Label = ((captures[Module1.wp<int>(2401287035u)] != string.Empty) ? captures[Module1.wp<int>(2401287035u)] : Module1.wr<string>(2600025847u));
-					annotation2.Note = ((captures[Module1.ws<int>(835210922u)] != string.Empty) ? captures[Module1.xa<int>(2592648602u)] : Module1.ws<string>(3194031475u));
-					annotation2.Reference = ((captures[Module1.wp<int>(2748371782u)] != string.Empty) ? captures[Module1.wp<int>(2748371782u)] : Module1.xa<string>(3205973205u));
-					annotation2.Description = ((captures[Module1.xa<int>(1002159410u)] != string.Empty) ? captures[Module1.ws<int>(3697607618u)] : Module1.ws<string>(3194031475u));
+					cloudLayer.Label = ((captures[Module1.wp<int>(2401287035u)] != string.Empty) ? captures[Module1.wp<int>(2401287035u)] : Module1.wr<string>(2600025847u));
+					cloudLayer.Note = ((captures[Module1.ws<int>(835210922u)] != string.Empty) ? captures[Module1.xa<int>(2592648602u)] : Module1.ws<string>(3194031475u));
+					cloudLayer.Reference = ((captures[Module1.wp<int>(2748371782u)] != string.Empty) ? captures[Module1.wp<int>(2748371782u)] : Module1.xa<string>(3205973205u));
+					cloudLayer.Description = ((captures[Module1.xa<int>(1002159410u)] != string.Empty) ? captures[Module1.ws<int>(3697607618u)] : Module1.ws<string>(3194031475u));
 					if (captures[Module1.ws<int>(948633608u)] != string.Empty)
 					{
-						annotation2.Discount.Secondary = Convert.ToDouble(captures[Module1.wp<int>(768478631u)], this.context.Simulation.NumberFormat) * Module1.wp<double>(2386186104u);
+						cloudLayer.Discount.Secondary = Convert.ToDouble(captures[Module1.wp<int>(768478631u)], this.context.Simulation.NumberFormat) * Module1.wp<double>(2386186104u);
 					}
-					annotation2.Tag = ((captures[Module1.xf<int>(532471481u)] != string.Empty) ? captures[Module1.xf<int>(532471481u)] : Module1.wp<string>(783632558u));
+					cloudLayer.Tag = ((captures[Module1.xf<int>(532471481u)] != string.Empty) ? captures[Module1.xf<int>(532471481u)] : Module1.wp<string>(783632558u));
 					if (captures[Module1.ws<int>(2360928175u)] != string.Empty)
 					{
-						annotation2.TopHeight.Primary = Convert.ToDouble(captures[Module1.xa<int>(2508258927u)], this.context.Simulation.NumberFormat) * Module1.ws<double>(978515405u);
+						cloudLayer.TopHeight.Primary = Convert.ToDouble(captures[Module1.xa<int>(2508258927u)], this.context.Simulation.NumberFormat) * Module1.ws<double>(978515405u);
 					}
-					this.Segments.Add(annotation2);
+					this.Segments.Add(cloudLayer);
 				}
 				else if (RegexHelper.RegexMatch(Module1.xa<string>(3954569899u), token, ref captures))
 				{
@@ -652,18 +652,18 @@ internal class ParseResult
 				}
 				else if (RegexHelper.RegexMatch(Module1.ws<string>(2728298210u), token, ref captures))
 				{
-					SortableReading reading2 = new SortableReading();
+					SortableReading reading = new SortableReading();
 					// The cast to int truncates toward zero after the division; for example, 7.9
 					// becomes "7" and -7.9 becomes "-7". The result is stored as text.
-					reading2.MinTemperature.Text = ((int)(Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat) / Module1.ws<double>(3707521129u))).ToString();
-					reading2.MaxTemperature.Text = ((int)(Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.NumberFormat) / Module1.xa<double>(865885193u))).ToString();
-					this.Grid.Readings.Add(reading2);
+					reading.MinTemperature.Text = ((int)(Convert.ToDouble(captures[Module1.xf<int>(2291145673u)], this.context.Simulation.NumberFormat) / Module1.ws<double>(3707521129u))).ToString();
+					reading.MaxTemperature.Text = ((int)(Convert.ToDouble(captures[Module1.wp<int>(101974455u)], this.context.Simulation.NumberFormat) / Module1.xa<double>(865885193u))).ToString();
+					this.Grid.Readings.Add(reading);
 				}
 				else if (RegexHelper.RegexMatch(Module1.xa<string>(1107141711u), token, ref captures))
 				{
-					SortableReading reading3 = new SortableReading();
-					reading3.MinTemperature.Text = ((int)(Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.NumberFormat) / Module1.wp<double>(552665484u))).ToString();
-					this.Grid.Readings.Add(reading3);
+					SortableReading reading = new SortableReading();
+					reading.MinTemperature.Text = ((int)(Convert.ToDouble(captures[Module1.xa<int>(2025745891u)], this.context.Simulation.NumberFormat) / Module1.wp<double>(552665484u))).ToString();
+					this.Grid.Readings.Add(reading);
 				}
 				else if (RegexHelper.RegexMatch(Module1.xf<string>(2448732108u), token, ref captures))
 				{
@@ -2172,16 +2172,16 @@ internal class ParseResult
 			counter = Module1.xf<int>(887652438u);
 			for (int l = Module1.ws<int>(458507554u); l < this.Grid.Readings.Count; l += Module1.xa<int>(2025745891u))
 			{
-				SortableReading reading2 = this.Grid.Readings[l];
+				SortableReading reading = this.Grid.Readings[l];
 				string readingText = string.Empty;
-				readingText += string.Format(Module1.ws<string>(320964510u), (object)reading2.MinTemperature);
+				readingText += string.Format(Module1.ws<string>(320964510u), (object)reading.MinTemperature);
 				if (l == Module1.xa<int>(3702629010u) || showMaximum)
 				{
-					readingText += string.Format(Module1.wp<string>(3284648305u), (object)reading2.MaxTemperature);
+					readingText += string.Format(Module1.wp<string>(3284648305u), (object)reading.MaxTemperature);
 				}
-				if (!shortForm && reading2.Rank.Amount > Module1.wp<double>(4109045452u))
+				if (!shortForm && reading.Rank.Amount > Module1.wp<double>(4109045452u))
 				{
-					readingText += string.Format(Module1.xa<string>(3952565647u), (object)reading2.Rank);
+					readingText += string.Format(Module1.xa<string>(3952565647u), (object)reading.Rank);
 				}
 				string readingLabel = Module1.ws<string>(1286429593u);
 				if (this.Grid.Readings.Count > Module1.wr<int>(3293658459u) && !shortForm)
