@@ -36,7 +36,7 @@ internal class AboutDialog : BaseForm
 	{
 		Icon = LocalizedResources.Icon038;
 		// The logo is tinted with a colour looked up in stored settings on every load.
-		logoPictureBox.Image = (Image)ImageTools.TintImage(LocalizedResources.Image073, appContext.Storage.ExportSettings.ColorPalette[Module1.xa<string>(3146583351u)]);
+		logoPictureBox.Image = ImageTools.TintImage(LocalizedResources.Image073, appContext.Storage.ExportSettings.ColorPalette[Module1.xa<string>(3146583351u)]);
 	}
 	private void WebsiteButton_Click(object sender, EventArgs e)
 	{

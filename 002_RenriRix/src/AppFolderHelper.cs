@@ -92,7 +92,7 @@ sealed class AppFolderHelper
         catch (Exception)
         {
             string text = Module.ut<string>(565663576u) + Environment.NewLine + Environment.NewLine + Module.um<string>(3618436107u) + Environment.NewLine + folder;
-            dialogService.ShowMessage(owner, text, Module.um<string>(3488110715u), AlertKind.OK, AlertStyle.Error, (DialogService.MessageOptions)null);
+            dialogService.ShowMessage(owner, text, Module.um<string>(3488110715u), AlertKind.OK, AlertStyle.Error, null);
         }
     }
 }

@@ -26,9 +26,9 @@ internal partial class ApproachMonitor : ThemedControl
             // 12.3, x is 13 and 14 points are added. Point 0 uses the observer altitude and the
             // others use ComputeOffsetX.
             for (int i = 0; i <= x; i += 1) {
-                this.DetailChart.Series["HA_Ref"].Points.AddXY((double)i, 0.0);
+                this.DetailChart.Series["HA_Ref"].Points.AddXY(i, 0.0);
                 double y = i > 0 ? GeoHelper.ComputeOffsetX(i * Formatter.ScaleKod) * Formatter.ScaleEnc : altObserver;
-                this.OverviewChart.Series["ALT_Ref"].Points.AddXY((double)i, y);
+                this.OverviewChart.Series["ALT_Ref"].Points.AddXY(i, y);
             }
         }
         // Only the plotted value is clamped to [0.5, 2.0]. A reading of 3.1 is drawn as 2.0, and

@@ -180,7 +180,7 @@ internal static class AssemblyIntegrity
 				if(certTableOffset == 0 || certTableSize == 0)
 					return (ValidationResult.Unsigned);
 
-				if(headersSize < securityDirectoryOffset + 8 || certTableOffset < headersSize || certTableSize < 8 || certTableSize > MaxTableSize || (Int64) certTableOffset + (Int64) certTableSize > fileLength)
+				if(headersSize < securityDirectoryOffset + 8 || certTableOffset < headersSize || certTableSize < 8 || certTableSize > MaxTableSize || certTableOffset + (Int64) certTableSize > fileLength)
 					return (ValidationResult.Malformed);
 
 				certTable = ReadBytes(file, certTableOffset, certTableSize);
@@ -199,7 +199,7 @@ internal static class AssemblyIntegrity
 					Int32 rawOffset = BitConverter.ToInt32(header, sectionTableOffset + i * 40 + 20);
 					if(rawSize > 0)
 					{
-						if(rawOffset < headersSize || (Int64) rawOffset + (Int64) rawSize > fileLength)
+						if(rawOffset < headersSize || rawOffset + (Int64) rawSize > fileLength)
 							return (ValidationResult.Malformed);
 
 						sections.Add(new KeyValuePair<Int32, Int32>(rawOffset, rawSize));

@@ -601,7 +601,7 @@ internal sealed class SceneryRecord : SceneryObject
             position += 10;
 
             // A type of 0 ends parsing of the remaining blocks; blocks already read are kept.
-            if ((int)this.blockType == 0) {
+            if (blockType == 0) {
                 this.log.Info("UNKNOWN BLOCK");
                 return;
             }

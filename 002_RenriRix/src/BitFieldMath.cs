@@ -29,14 +29,14 @@ internal static class BitFieldMath
 	{
 		int size = Module.aap<int>(3716356741u);
 		BitFieldMath.CheckRange(low, high, size);
-		int value = (int)source << (size - high & Module.aap<int>(3716356741u));
+		int value = source << (size - high & Module.aap<int>(3716356741u));
 		return value >> (size - high + low & Module.aan<int>(1861023538u));
 	}
 
 	public static int ExtractBits(short source, int low, int high)
 	{
 		BitFieldMath.CheckRange(low, high, Module.aam<int>(2757667369u));
-		int value = (int)source << (Module.aal<int>(2828052828u) - high & Module.aal<int>(2828052828u));
+		int value = source << (Module.aal<int>(2828052828u) - high & Module.aal<int>(2828052828u));
 		return value >> (Module.aap<int>(3716356741u) - high + low & Module.aal<int>(2828052828u));
 	}
 
@@ -55,7 +55,7 @@ internal static class BitFieldMath
 			bool bitSet = bitArray[i];
 			if (bitSet)
 			{
-				int bitValue = (int)Math.Pow(Module.aal<double>(567601054u), (double)(i - start));
+				int bitValue = (int)Math.Pow(Module.aal<double>(567601054u), i - start);
 				total += bitValue;
 			}
 		}

@@ -16,7 +16,7 @@ internal static class BitFlags
         {
             throw new ArgumentOutOfRangeException(Module1.vb<string>(671811729u));
         }
-        return ((int)value & BitFlags.Masks[bit]) > Module1.vc<int>(1588269992u);
+        return (value & BitFlags.Masks[bit]) > Module1.vc<int>(1588269992u);
     }
 
     public static bool TestBit(ushort value, int bit)
@@ -25,7 +25,7 @@ internal static class BitFlags
         {
             throw new ArgumentOutOfRangeException(Module1.uz<string>(491616242u));
         }
-        return ((int)value & BitFlags.Masks[bit]) > Module1.uz<int>(3581266006u);
+        return (value & BitFlags.Masks[bit]) > Module1.uz<int>(3581266006u);
     }
 
     public static void SetBit(ref byte value, int bit, bool state)

@@ -14,7 +14,7 @@ internal static class BitOps
 		// The value is shifted as a uint, so the bits above the field come
 		// out as zeros.
 		var shifted = (uint)value << (31 - endBit & 31);
-		return (uint)(shifted >> (31 - endBit + startBit & 31));
+		return shifted >> (31 - endBit + startBit & 31);
 	}
 
 	/// <summary>

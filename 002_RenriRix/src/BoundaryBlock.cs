@@ -108,17 +108,17 @@ internal sealed class BoundaryBlock : SceneryObject
         // own offsets. Any other version throws NotSupportedException after State is already set.
         if ((int)this.formatVersion == Module1.wr<int>(4118953709u))
         {
-            i = (int)BitConverter.ToInt16(data, Module1.xf<int>(569712636u));
+            i = BitConverter.ToInt16(data, Module1.xf<int>(569712636u));
             j = Module1.wr<int>(3907391299u);
         }
         else if ((int)this.formatVersion == Module1.wp<int>(2657329887u))
         {
-            i = (int)BitConverter.ToInt16(data, Module1.xa<int>(3192282456u));
+            i = BitConverter.ToInt16(data, Module1.xa<int>(3192282456u));
             j = Module1.xa<int>(1831137275u);
         }
         else if ((int)this.formatVersion == Module1.xf<int>(284555609u))
         {
-            i = (int)BitConverter.ToInt16(data, Module1.wr<int>(1438508931u));
+            i = BitConverter.ToInt16(data, Module1.wr<int>(1438508931u));
             j = Module1.ws<int>(2297663319u);
         }
         else

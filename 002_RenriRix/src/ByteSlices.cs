@@ -12,7 +12,7 @@ internal static class ByteSlices
 		try
 		{
             byte[] slice = new byte[length];
-            System.Array.Copy(source, start, slice, (int)Module1.wr<int>(4136959822U), length);
+            System.Array.Copy(source, start, slice, Module1.wr<int>(4136959822U), length);
 			result = slice;
 		}
 		catch (Exception)

@@ -661,7 +661,7 @@ internal class ChartItem : IComparable
             return this.DisplayText;
         string categoryLabel = EnumLabels.ConfigKeyLabel(this.Category);
         if (!string.IsNullOrEmpty(categoryLabel))
-            return string.Format(Module1.xf<string>(2499413588U), (object)categoryLabel, (object)this.Index);
+            return string.Format(Module1.xf<string>(2499413588U), categoryLabel, Index);
         return this.Index.ToString();
     }
 

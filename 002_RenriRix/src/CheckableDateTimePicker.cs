@@ -366,9 +366,9 @@ internal class CheckableDateTimePicker : DateTimePicker
         GraphicsPath graphicsPath = new GraphicsPath();
         // Arrow points are measured from the right edge, e.g. width 120 puts them at x 109, 114
         // and 112.
-        PointF arrowLeft = new PointF(Width - 11, (float)(Height - 5) / 2f);
-        PointF arrowRight = new PointF(Width - 6, (float)(Height - 6) / 2f);
-        PointF arrowTip = new PointF(Width - 8, (float)(Height + 2) / 2f);
+        PointF arrowLeft = new PointF(Width - 11, (Height - 5) / 2f);
+        PointF arrowRight = new PointF(Width - 6, (Height - 6) / 2f);
+        PointF arrowTip = new PointF(Width - 8, (Height + 2) / 2f);
         graphicsPath.AddLine(arrowLeft, arrowRight);
         graphicsPath.AddLine(arrowRight, arrowTip);
         e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
@@ -431,12 +431,12 @@ internal class CheckableDateTimePicker : DateTimePicker
             }
         }
         // When the text is as wide as the area or wider, x stays 0 and alignment is ignored.
-        if (textSize.Width < (float)bounds.Width)
+        if (textSize.Width < bounds.Width)
         {
             x = TextAlign switch
             {
                 HorizontalAlignment.Left => leftOffset + EditPadding.Left,
-                HorizontalAlignment.Right => Convert.ToInt32((float)bounds.Width - textSize.Width) - rightOffset - EditPadding.Right,
+                HorizontalAlignment.Right => Convert.ToInt32(bounds.Width - textSize.Width) - rightOffset - EditPadding.Right,
                 _ => Convert.ToInt32(bounds.Width / 2 - textSize.Width / 2f - rightOffset / 2 + leftOffset / 2),
             };
             // Only right alignment is clamped; the other cases can only be positive here.
@@ -445,7 +445,7 @@ internal class CheckableDateTimePicker : DateTimePicker
                 x = 0;
             }
         }
-        if (textSize.Height < (float)bounds.Height)
+        if (textSize.Height < bounds.Height)
         {
             y = Convert.ToInt32(bounds.Height / 2 - textSize.Height / 2f);
         }

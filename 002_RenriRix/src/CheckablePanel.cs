@@ -80,7 +80,7 @@ internal class CheckablePanel : ThemedGroupBox
         foreach (Control child in this.Controls)
         {
             // The checkbox is skipped so it stays clickable while the rest is disabled.
-            if ((object)child != (object)checkBox)
+            if (child != checkBox)
             {
                 child.Enabled = checkBox.Checked;
             }

@@ -149,7 +149,7 @@ internal sealed class ChildListPart : SceneryObject
 			int slotField;
 			// packedSlots is widened to long so the uint and the int mask combine. Only the low 32 bits
 			// survive the cast back to int.
-			if ((slotField = (int)((long)packedSlots & mask)) != 0)
+			if ((slotField = (int)(packedSlots & mask)) != 0)
 			{
 				// Multiplication binds before &, so the shift count is the product masked. This
 				// brings the field down to the low bits.

@@ -43,8 +43,8 @@ internal sealed class CollectionRecord : SceneryObject
         base.Load(source);
         ushort header = BitConverter.ToUInt16(source, Module1.xa<int>(638771444u));
         // Two bit fields of the header word give the slot count and the raw mode.
-        this.slotCount = (int) BitOps.RotateBits((int) header, 0, Module1.xa<int>(2508258927u));
-        uint mode = BitOps.RotateBits((int) header, Module1.wr<int>(379590053u), Module1.wp<int>(1707117541u));
+        this.slotCount = (int) BitOps.RotateBits(header, 0, Module1.xa<int>(2508258927u));
+        uint mode = BitOps.RotateBits(header, Module1.wr<int>(379590053u), Module1.wp<int>(1707117541u));
         // Kind is never the raw mode itself: one mode value maps to one SpinMode, and every other
         // value maps to the other.
         this.Kind = (SpinMode) ((int) mode == Module1.xa<int>(3741372909u) ? Module1.wr<int>(570765426u) : Module1.xa<int>(3741372909u));

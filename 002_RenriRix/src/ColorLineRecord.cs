@@ -56,16 +56,16 @@ internal sealed class ColorLineRecord : SceneryObject
         base.Load(data);
         // Below a minimum point count the record is left with the default colour, width and no
         // children.
-        int i = (int)BitConverter.ToInt16(data, Module1.ws<int>(835210922u));
+        int i = BitConverter.ToInt16(data, Module1.ws<int>(835210922u));
         if (i < Module1.xf<int>(3254970360u))
         {
             return;
         }
-        int j = (int)BitConverter.ToInt16(data, Module1.wp<int>(2428952353u));
-        int k = (int)data[Module1.wr<int>(1451297355u)];
-        int l = (int)data[Module1.xf<int>(1168351085u)];
-        int m = (int)data[Module1.xf<int>(1682501943u)];
-        int n = (int)data[Module1.ws<int>(685352926u)];
+        int j = BitConverter.ToInt16(data, Module1.wp<int>(2428952353u));
+        int k = data[Module1.wr<int>(1451297355u)];
+        int l = data[Module1.xf<int>(1168351085u)];
+        int m = data[Module1.xf<int>(1682501943u)];
+        int n = data[Module1.ws<int>(685352926u)];
         // FromArgb takes alpha, red, green, blue, so n is alpha, m red, l green and k blue.
         this.Color = Color.FromArgb(n, m, l, k);
         this.Width = BitConverter.ToSingle(data, Module1.wr<int>(3291333291u));
@@ -88,8 +88,8 @@ internal sealed class ColorLineRecord : SceneryObject
         int t = Module1.wp<int>(2385525470u);
         for (int q = Module1.wp<int>(3761960705u); q < j - Module1.xa<int>(2025745891u); q += Module1.xa<int>(2025745891u))
         {
-            int u = (int)BitConverter.ToInt16(data, o + Module1.xa<int>(288298111u));
-            int v = (int)BitConverter.ToInt16(data, o + Module1.ws<int>(1400952100u));
+            int u = BitConverter.ToInt16(data, o + Module1.xa<int>(288298111u));
+            int v = BitConverter.ToInt16(data, o + Module1.ws<int>(1400952100u));
             // A segment starting where the run ended extends it. Otherwise the run is closed as a
             // polyline and a new run starts with both points of this segment. Point indices
             // outside p throw ArgumentOutOfRangeException.

@@ -135,7 +135,7 @@ internal class ColorScheme
 	/// </summary>
 	public void ApplyStyle(ProfileSettings.ThemeKind style = ProfileSettings.ThemeKind.Standard)
 	{
-		if ((int)style == 0)
+		if (style == 0)
 		{
 			AddColor(Module.ww<string>(709575425u), Module.xt<string>(823418771u), Color.FromArgb(Module.xt<int>(2639202070u), Module.xt<int>(2639202070u), Module.xd<int>(770960683u)));
 			AddColor(Module.xa<string>(3645724940u), Module.xa<string>(1833310236u), Color.FromArgb(Module.xa<int>(2973623482u), Module.xa<int>(2973623482u), Module.xa<int>(2973623482u)));

@@ -130,7 +130,7 @@ internal class ComputerMonitor
 	{
 		try
 		{
-			if ((int)computer.Mode != 0)
+			if (computer.Mode != 0)
 			{
 				ConcurrentDictionary<GraphicsComputer, ComputerMonitor.WorkerState> threads = this._threads;
 				bool lockTaken = Module.ys<int>(2023876700u) != 0;
@@ -268,11 +268,11 @@ internal class ComputerMonitor
 									eventMessage.Events.Add(ObjectCloner.DeepClone<SerializedEntity>(configuredEvent));
 								}
 							}
-							if ((int)this.network.Layout.Variables.GetPRFMode == Module.za<int>(1257801853u) || (int)this.network.Layout.Variables.GetPRFMode == Module.yx<int>(2924111976u) || (int)this.network.Layout.Variables.GetPRFMode == Module.za<int>(1830582890u))
+							if (network.Layout.Variables.GetPRFMode == Module.za<int>(1257801853u) || network.Layout.Variables.GetPRFMode == Module.yx<int>(2924111976u) || network.Layout.Variables.GetPRFMode == Module.za<int>(1830582890u))
 							{
 								eventMessage.Priority = (Event.Priorities)this.network.Layout.Variables.VectorsMode;
 							}
-							else if ((int)this.network.Layout.Variables.GetPRFMode == Module.zg<int>(602918276u) || (int)this.network.Layout.Variables.GetPRFMode == Module.za<int>(1671378104u))
+							else if (network.Layout.Variables.GetPRFMode == Module.zg<int>(602918276u) || network.Layout.Variables.GetPRFMode == Module.za<int>(1671378104u))
 							{
 								eventMessage.Priority = (Event.Priorities)Module.yx<int>(1224805528u);
 							}

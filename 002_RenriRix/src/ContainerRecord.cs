@@ -78,7 +78,7 @@ internal sealed class ContainerRecord : SceneryObject
         // i is a length stored in the record. The nested record takes i minus a constant bytes,
         // starting at a fixed offset.
         int i = BitConverter.ToInt32(data, Module1.ws<int>(420699992u));
-        this.Count = (int)BitConverter.ToInt16(data, Module1.wp<int>(3793483835u));
+        this.Count = BitConverter.ToInt16(data, Module1.wp<int>(3793483835u));
         this.LinkKind = (CategoryKind)BitConverter.ToInt16(data, Module1.xa<int>(2592648602u));
         ObjectRecord3 j = new ObjectRecord3((SceneryObjectType)Module1.wp<int>(3052029646u), ByteSlices.Slice(data, Module1.ws<int>(1495471005u), i - Module1.xf<int>(1682501943u)), this.index + Module1.wr<int>(379590053u), this);
         if (this.boundingBox != null)

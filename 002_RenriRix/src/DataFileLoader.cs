@@ -606,7 +606,7 @@ internal class DataFileLoader : CacheResolverBase
 										Start = startNode,
 										End = endNode
 									};
-									if (previousLineEdges.Count == labels.Length && edge.Label == previousLineEdges[i].Label && (object)edge.Start == (object)previousLineEdges[i].Start && (object)edge.End == (object)previousLineEdges[i].End && edge.Kind != previousLineEdges[i].Kind)
+									if (previousLineEdges.Count == labels.Length && edge.Label == previousLineEdges[i].Label && edge.Start == previousLineEdges[i].Start && edge.End == previousLineEdges[i].End && edge.Kind != previousLineEdges[i].Kind)
 									{
 										previousLineEdges[i].Kind = Edge.EdgeKind.Diagonal;
 									}

@@ -81,7 +81,7 @@ class DatabasePathPanel : UserControl
             System.IO.FileInfo fileInfo = new System.IO.FileInfo(MapObjectRegistry.BuildFilePath(extendedOptions, Module1.wr<int>(4136959822u) != 0));
             if (fileInfo.Exists)
             {
-                this.statusLabel.Text = string.Format(Module1.ws<string>(3539571620u), (object)fileInfo.LastWriteTime);
+                this.statusLabel.Text = string.Format(Module1.ws<string>(3539571620u), fileInfo.LastWriteTime);
             }
             else
             {

@@ -247,7 +247,7 @@ internal sealed class DetailedPart : SceneryObject
 		Range = BitConverter.ToSingle(data, Module1.wr<int>(1505343572u));
 		// Tier decides which of Weight and Margin is read from the record; the other gets a fixed
 		// value.
-		if ((int)Tier == 0)
+		if (Tier == 0)
 		{
 			Weight = BitConverter.ToSingle(data, Module1.wr<int>(342387365u));
 			Margin = Module1.xa<float>(3702629010u);

@@ -31,13 +31,13 @@ using System.Windows.Forms;
             Point endPoint = new Point(310, 15);
             // Sizes are laid out for a 310 px wide face. A 155 px wide control gives a scale of
             // 0.5.
-            float scale = (float)this.Width / 310f;
+            float scale = Width / 310f;
             // The offset is doubled and then truncated, so 3.4 becomes 6.
-            this.DrawRotatedImageOffset(pePainte.Graphics, this.dialImage, this.DegreesToRadians(this.angleValue), 0.0, startPoint, (int)(2.0 * this.offsetValue), endPoint, scale, (float)this.Width / (float)this.dialImage.Width);
+            this.DrawRotatedImageOffset(pePainte.Graphics, this.dialImage, this.DegreesToRadians(this.angleValue), 0.0, startPoint, (int)(2.0 * this.offsetValue), endPoint, scale, Width / (float)this.dialImage.Width);
             // This ring is drawn after the picture, so it covers the picture's outer edge in the
             // background colour.
             Pen edgePen = FontFactory.GetSharedPen(this.BackColor, 5f * scale, DashStyle.Solid);
-            pePainte.Graphics.DrawEllipse(edgePen, 1f * scale, 1f * scale, (float)this.Width - 2f * scale, (float)this.Height - 2f * scale);
+            pePainte.Graphics.DrawEllipse(edgePen, 1f * scale, 1f * scale, Width - 2f * scale, Height - 2f * scale);
             Color highlightColor = this.GetHighlightColor();
             Color textColor = this.GetTextColor();
             Pen ringPen = FontFactory.GetSharedPen(highlightColor, 2f, DashStyle.Solid);
@@ -55,13 +55,13 @@ using System.Windows.Forms;
             // The symbol uses neither angleValue nor offsetValue, so it stays still while the dial
             // turns. Its sizes follow Width: at 200 px the dot radius is 3 and the wing lines run
             // 6 to 10 px from the centre.
-            this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, Color.DarkOrange, 0.0, 40.0, false, (float)this.Width * 0.265f, (float)this.Width * 0.185f, false);
+            this.DrawTriangle(pePainte.Graphics, Width, Height, Color.DarkOrange, 0.0, 40.0, false, Width * 0.265f, Width * 0.185f, false);
             SolidBrush symbolBrush = FontFactory.GetSharedBrush(Color.DarkOrange);
             Pen symbolPen = FontFactory.GetSharedPen(Color.DarkOrange, 2f, DashStyle.Solid);
-            PointF centre = new PointF((float)this.Width / 2f, (float)this.Height / 2f);
-            float dotRadius = (float)this.Width * 0.015f;
-            float wingStart = (float)this.Width * 0.03f;
-            float wingEnd = (float)this.Width * 0.05f;
+            PointF centre = new PointF(Width / 2f, Height / 2f);
+            float dotRadius = Width * 0.015f;
+            float wingStart = Width * 0.03f;
+            float wingEnd = Width * 0.05f;
             pePainte.Graphics.FillEllipse(symbolBrush, centre.X - dotRadius, centre.Y - dotRadius, dotRadius * 2f, dotRadius * 2f);
             pePainte.Graphics.DrawLine(symbolPen, centre.X - wingEnd, centre.Y, centre.X - wingStart, centre.Y);
             pePainte.Graphics.DrawLine(symbolPen, centre.X - wingEnd, centre.Y - 1f, centre.X - wingEnd, centre.Y + wingEnd + 3f);

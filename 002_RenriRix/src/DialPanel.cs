@@ -41,17 +41,17 @@ internal class DialPanel : PolarPlotControl
 		// Later paints reuse them.
 		if (dialImage == null || cachedBackColor != BackColor || cachedWidth != Width)
 		{
-			Metafile metafile = new Metafile((Stream)new MemoryStream(LocalizedResources.Data032));
-			float dialWidth = (float)Width * Module1.xa<float>(136019716u);
+			Metafile metafile = new Metafile(new MemoryStream(LocalizedResources.Data032));
+			float dialWidth = Width * Module1.xa<float>(136019716u);
 			// The height follows the metafile's aspect ratio. For example, a 200x100 metafile
 			// drawn 300 wide becomes 150 high.
-			float dialHeight = (float)metafile.Height * (dialWidth / (float)metafile.Width);
-			dialImage = new Bitmap((Image)metafile, (int)dialWidth, (int)dialHeight);
+			float dialHeight = metafile.Height * (dialWidth / metafile.Width);
+			dialImage = new Bitmap(metafile, (int)dialWidth, (int)dialHeight);
 			dialImage = ImageTools.TintImage(dialImage, GetBackgroundColor());
-			Metafile metafile2 = new Metafile((Stream)new MemoryStream(LocalizedResources.Data033));
-			float overlayWidth = (float)Width * Module1.xa<float>(3236616929u);
-			float overlayHeight = (float)metafile2.Height * (overlayWidth / (float)metafile2.Width);
-			overlayImage = new Bitmap((Image)metafile2, (int)overlayWidth, (int)overlayHeight);
+			Metafile metafile2 = new Metafile(new MemoryStream(LocalizedResources.Data033));
+			float overlayWidth = Width * Module1.xa<float>(3236616929u);
+			float overlayHeight = metafile2.Height * (overlayWidth / metafile2.Width);
+			overlayImage = new Bitmap(metafile2, (int)overlayWidth, (int)overlayHeight);
 			overlayImage = ImageTools.TintImage(overlayImage, GetLineColor());
 			// The color is recorded only after both images are built, so a throw above leaves the
 			// cache marked stale.
@@ -71,7 +71,7 @@ internal class DialPanel : PolarPlotControl
 		double ellipseAngle = MapScaledValue(-secondaryOffset, Module1.xf<double>(818231435u), Module1.xa<double>(2295415871u), Module1.wr<double>(2807670469u), Module1.xa<double>(1812902835u));
 		// This is the scale factor from design coordinates to pixels. A control twice the
 		// reference width doubles every coordinate and size it multiplies.
-		float pixelScale = (float)Width / Module1.wr<float>(2425831320u);
+		float pixelScale = Width / Module1.wr<float>(2425831320u);
 		Pen pen = FontFactory.CreatePen(BackColor, Module1.wr<float>(1338787402u) * pixelScale, (System.Drawing.Drawing2D.DashStyle)Module1.xa<int>(3702629010u));
 		e.Graphics.DrawRectangle(pen, Module1.xa<float>(3702629010u), Module1.xf<float>(887652438u), Module1.xf<float>(1613080940u) * pixelScale, Module1.ws<float>(1516786324u) * pixelScale);
 		DrawCircleMarker(e.Graphics, Width, Height, Module1.xf<int>(887652438u) != 0);
@@ -83,18 +83,18 @@ internal class DialPanel : PolarPlotControl
 		DrawTickMarks(e.Graphics, Width, Height, Module1.xa<double>(1340607231u), Module1.xf<double>(4261097509u), Module1.wr<double>(1888401061u), Module1.wp<double>(1982649096u), Module1.xf<float>(2329514460u), GetTextColor(), Module1.wr<double>(1299026729u));
 		DrawTickMarks(e.Graphics, Width, Height, Module1.xf<double>(4002100872u), Module1.wr<double>(2312949160u), Module1.xa<double>(2837122589u), Module1.ws<double>(3188910749u), Module1.wp<float>(1299959387u), GetTextColor(), Module1.xf<double>(3292211515u));
 		// The overlay position is in design units, scaled and truncated to whole pixels.
-		e.Graphics.DrawImage((Image)overlayImage, (int)(pointF.X * pixelScale), (int)(pointF.Y * pixelScale));
+		e.Graphics.DrawImage(overlayImage, (int)(pointF.X * pixelScale), (int)(pointF.Y * pixelScale));
 		Pen pen2 = FontFactory.CreatePen(GetHighlightColor(), Module1.ws<float>(2068073443u), (System.Drawing.Drawing2D.DashStyle)Module1.xa<int>(3702629010u));
 		// The highlight box starts at a fixed offset from the ellipse position and is enlarged
 		// beyond the ellipse size on both axes.
-		e.Graphics.DrawRectangle(pen2, (float)(int)((float)point5.X * pixelScale), (float)(int)((float)point5.Y * pixelScale), ((float)size.Width + (float)Module1.xa<int>(2592648602u)) * pixelScale, ((float)size.Height + (float)Module1.ws<int>(835210922u)) * pixelScale);
+		e.Graphics.DrawRectangle(pen2, (int)(point5.X * pixelScale), (int)(point5.Y * pixelScale), (size.Width + (float)Module1.xa<int>(2592648602u)) * pixelScale, (size.Height + (float)Module1.ws<int>(835210922u)) * pixelScale);
 		DrawRotatedEllipse(e.Graphics, ellipseAngle, point4, point3, size.Width, size.Height, pixelScale, ImageTools.GetContrastColor(BackColor), Module1.ws<int>(3943356771u) != 0);
 		Color color = GetTextColor();
 		Font font = FontFactory.CreateFont(Module1.xa<float>(957402755u), (FontStyle)Module1.ws<int>(3943356771u));
 		SolidBrush brush = FontFactory.CreateBrush(color);
-		e.Graphics.DrawString(Module1.wr<string>(2513427278u), font, (System.Drawing.Brush)brush, (float)Width * Module1.wp<float>(85078924u), (float)Height * Module1.wp<float>(2277918361u));
+		e.Graphics.DrawString(Module1.wr<string>(2513427278u), font, brush, Width * Module1.wp<float>(85078924u), Height * Module1.wp<float>(2277918361u));
 		SizeF sizeF = e.Graphics.MeasureString(Module1.xf<string>(108650060u), font);
-		e.Graphics.DrawString(Module1.xa<string>(1602569380u), font, (System.Drawing.Brush)brush, (float)Width * Module1.wr<float>(1733637999u) - sizeF.Width, (float)Height * Module1.xf<float>(3784187806u));
+		e.Graphics.DrawString(Module1.xa<string>(1602569380u), font, brush, Width * Module1.wr<float>(1733637999u) - sizeF.Width, Height * Module1.xf<float>(3784187806u));
 	}
 
 	public void SetOffset(double primary, double secondary)
@@ -151,15 +151,15 @@ internal class LabelPanel : PolarPlotControl
 		SolidBrush brush = FontFactory.CreateBrush(color);
 		// This is the same fraction of Width passed as the first triangle's width argument, and it
 		// is reused as the horizontal gap before both triangle labels.
-		float labelGap = (float)Width * Module1.xa<float>(3911734329u);
-		PointF pointF = new PointF((float)Width * Module1.wr<float>(3650971832u), (float)Height * Module1.xa<float>(3091662593u));
-		DrawTriangle(e.Graphics, (float)Width, (float)Height, color, pointF, Module1.wr<int>(4136959822u) != 0, (float)Width * Module1.xa<float>(811137116u), (float)Width * Module1.xa<float>(3911734329u), Module1.ws<int>(3943356771u) != 0);
-		e.Graphics.DrawString(Module1.xa<string>(1342302306u), font, (System.Drawing.Brush)brush, pointF.X + labelGap, pointF.Y - Module1.xa<float>(4100752371u));
-		PointF pointF2 = new PointF((float)Width * Module1.wp<float>(2005783627u), (float)Height * Module1.ws<float>(2345808184u));
-		DrawTriangle(e.Graphics, (float)Width, (float)Height, color, pointF2, Module1.xf<int>(2291145673u) != 0, (float)Width * Module1.xa<float>(811137116u), (float)Width * Module1.wp<float>(810771548u), Module1.ws<int>(3943356771u) != 0);
+		float labelGap = Width * Module1.xa<float>(3911734329u);
+		PointF pointF = new PointF(Width * Module1.wr<float>(3650971832u), Height * Module1.xa<float>(3091662593u));
+		DrawTriangle(e.Graphics, Width, Height, color, pointF, Module1.wr<int>(4136959822u) != 0, Width * Module1.xa<float>(811137116u), Width * Module1.xa<float>(3911734329u), Module1.ws<int>(3943356771u) != 0);
+		e.Graphics.DrawString(Module1.xa<string>(1342302306u), font, brush, pointF.X + labelGap, pointF.Y - Module1.xa<float>(4100752371u));
+		PointF pointF2 = new PointF(Width * Module1.wp<float>(2005783627u), Height * Module1.ws<float>(2345808184u));
+		DrawTriangle(e.Graphics, Width, Height, color, pointF2, Module1.xf<int>(2291145673u) != 0, Width * Module1.xa<float>(811137116u), Width * Module1.wp<float>(810771548u), Module1.ws<int>(3943356771u) != 0);
 		// The measured text height is subtracted, so the label's bottom edge sits near the
 		// triangle point rather than its top.
-		e.Graphics.DrawString(Module1.xf<string>(672879471u), font, (System.Drawing.Brush)brush, pointF2.X + labelGap, pointF2.Y - e.Graphics.MeasureString(Module1.xf<string>(672879471u), font).Height + Module1.xf<float>(1549653321u));
+		e.Graphics.DrawString(Module1.xf<string>(672879471u), font, brush, pointF2.X + labelGap, pointF2.Y - e.Graphics.MeasureString(Module1.xf<string>(672879471u), font).Height + Module1.xf<float>(1549653321u));
 		DrawLabel(e.Graphics, Width, Height, Module1.xf<string>(2467077296u));
 		DrawLabelSized(e.Graphics, Width, Height, Module1.wr<string>(4034264211u) + caption, Module1.wr<float>(4111271462u), Module1.xa<float>(3487088753u));
 		double arrowAngle = MapValue(level, Module1.xa<double>(2922883243u), Module1.xa<double>(3159551313u), Module1.xf<double>(1773742289u), Module1.wr<double>(3957838252u));

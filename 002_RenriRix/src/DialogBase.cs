@@ -119,7 +119,7 @@ internal class DialogBase : UserControl
         }
     }
 
-    [DefaultValue((string)null)]
+    [DefaultValue(null)]
     [Browsable(true)]
     public string HeaderText
     {
@@ -213,7 +213,7 @@ internal class DialogBase : UserControl
     public bool RememberLayout { get; set; }
 
     [Browsable(true)]
-    [DefaultValue((string)null)]
+    [DefaultValue(null)]
     public string ViewKey { get; set; }
 
     [Browsable(true)]

@@ -292,9 +292,9 @@ public class DropDownBox : UserControl
         Color arrowAreaColor = WindowButtonPainter.GetButtonColor(this.isDesignMode, this.Enabled);
         b.Graphics.FillRectangle(FontFactory.GetBrush(arrowAreaColor), arrowArea);
         GraphicsPath arrow = new GraphicsPath();
-        PointF left = new PointF((float)(this.Width - Module1.ws<int>(1495471005u)), (this.Height - Module1.wr<int>(1836624256u)) / Module1.wp<float>(2949083998u));
-        PointF tip = new PointF((float)(this.Width - Module1.wr<int>(1220566248u)), (this.Height - Module1.ws<int>(2756535324u)) / Module1.xf<float>(1549653321u));
-        PointF right = new PointF((float)(this.Width - Module1.xf<int>(1496296168u)), (this.Height + Module1.ws<int>(420699992u)) / Module1.wr<float>(191279323u));
+        PointF left = new PointF(this.Width - Module1.ws<int>(1495471005u), (this.Height - Module1.wr<int>(1836624256u)) / Module1.wp<float>(2949083998u));
+        PointF tip = new PointF(this.Width - Module1.wr<int>(1220566248u), (this.Height - Module1.ws<int>(2756535324u)) / Module1.xf<float>(1549653321u));
+        PointF right = new PointF(this.Width - Module1.xf<int>(1496296168u), (this.Height + Module1.ws<int>(420699992u)) / Module1.wr<float>(191279323u));
         arrow.AddLine(left, tip);
         arrow.AddLine(tip, right);
         Color arrowColor;

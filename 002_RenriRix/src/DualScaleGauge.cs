@@ -72,7 +72,7 @@ using System.Windows.Forms;
             this.DrawTickLabels(pePainte.Graphics, this.Width, this.Height, 40.0, 0.0, 40.0, 20.0, 2, 24, color);
             this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, 260.0 - 40.0 / 3.0, 261.3333333333333, 30.0, 196.0, 1f, color, 0.0);
             SizeF boxSize = new SizeF(50f, 35f);
-            PointF boxLocation = new PointF((float)this.Width * 0.7f, (float)this.Height * 0.15f);
+            PointF boxLocation = new PointF(Width * 0.7f, Height * 0.15f);
             this.DrawDigitBox(pePainte.Graphics, 1, this.speedValue, boxLocation, boxSize, 14);
             pePainte.Graphics.DrawLine(FontFactory.GetSharedPen(this.GetSecondaryColor(), 3f, DashStyle.Solid), boxLocation.X + boxSize.Width * 0.1f + 5f, boxLocation.Y - 2f, boxLocation.X + boxSize.Width * 0.7f + 5f, boxLocation.Y + boxSize.Height + 2f);
             Font font = FontFactory.GetCachedFont(20f, FontStyle.Regular);
@@ -87,14 +87,14 @@ using System.Windows.Forms;
                 displayedPressure *= 0.0295333728;
             }
             boxSize = new SizeF(115f, 30f);
-            boxLocation = new PointF((float)this.Width / 2f - boxSize.Width * 0.6f / 2f - 15f, (float)this.Height * 0.65f);
+            boxLocation = new PointF(Width / 2f - boxSize.Width * 0.6f / 2f - 15f, Height * 0.65f);
             this.DrawDigitBox(pePainte.Graphics, 5, displayedPressure, boxLocation, boxSize, 10);
             textSize = pePainte.Graphics.MeasureString(this.baroUnit, font);
             pePainte.Graphics.DrawString(this.baroUnit, font, brush, boxLocation.X + boxSize.Width * 0.7f - 5f, boxLocation.Y + boxSize.Height / 2f - textSize.Height / 2f + 2f);
             // This dot is drawn for "hPa" only.
             if (this.baroUnit == "hPa")
             {
-                pePainte.Graphics.FillEllipse(brush, boxLocation.X + boxSize.Width * 2f - 2f, (float)this.Height * 0.6f + boxSize.Height - 2f, 2f, 2f);
+                pePainte.Graphics.FillEllipse(brush, boxLocation.X + boxSize.Width * 2f - 2f, Height * 0.6f + boxSize.Height - 2f, 2f, 2f);
             }
             this.DrawLabel(pePainte.Graphics, this.Width, this.Height, "\u00e0");
             // Casting to int truncates, so a speed of 120.9 maps as 120.

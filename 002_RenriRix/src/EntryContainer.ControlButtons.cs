@@ -236,7 +236,7 @@ internal partial class EntryContainer : ThemedControl
             // Category 0 entries toggle: while Enabled the press sends Path, otherwise Source.
             // Enabled is flipped further down only when nothing failed, so the next press sends
             // the other value.
-            var val = (int)control.Category == 0 && control.Enabled ? control.Path : control.Source;
+            var val = control.Category == 0 && control.Enabled ? control.Path : control.Source;
             switch (control.Status)
             {
                 case EntryCategory.Unspecified:
@@ -392,7 +392,7 @@ internal partial class EntryContainer : ThemedControl
             // Only Category 0 entries with a status below 5 flip their own state. Status 5 sends
             // the inverse of Enabled to boolStore but leaves Enabled and the button as they are
             // here.
-            if ((int)control.Status < 5 && (int)control.Category == 0)
+            if ((int)control.Status < 5 && control.Category == 0)
             {
                 control.Enabled = !control.Enabled;
                 control.Options.State = (ThemedButton.ButtonVisualState)(control.Enabled ? 1 : 0);
@@ -408,7 +408,7 @@ internal partial class EntryContainer : ThemedControl
         }
         else
         {
-            messageDisplay.ShowDialog(this, message, @"Control Error", (MessageIcon)0, (MessageButtons)0, null);
+            messageDisplay.ShowDialog(this, message, @"Control Error", 0, 0, null);
         }
     }
 

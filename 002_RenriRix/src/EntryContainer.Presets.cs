@@ -648,17 +648,17 @@ internal partial class EntryContainer : ThemedControl
                     Text = Module1.ws<string>(867186413u),
                     Font = font,
                     UseMnemonic = (Module1.ws<int>(458507554u) != 0),
-                    Location = new Point((int)Module1.wp<int>(4124807017u), buttonY),
-                    Size = new Size((int)Module1.ws<int>(319627574u), buttonHeight),
-                    Margin = new Padding((int)Module1.ws<int>(1607521439u))
+                    Location = new Point(Module1.wp<int>(4124807017u), buttonY),
+                    Size = new Size(Module1.ws<int>(319627574u), buttonHeight),
+                    Margin = new Padding(Module1.ws<int>(1607521439u))
                 };
                 prevPageButton.Click += OnPrevPageClicked;
                 buttonPanel.Controls.Add(prevPageButton);
-                buttonY += buttonHeight + (int)Module1.xf<int>(2094934617u);
+                buttonY += buttonHeight + Module1.xf<int>(2094934617u);
             }
             bool selectFirst = Module1.xa<int>(2025745891u) != 0;
             int placedCount = Module1.xf<int>(887652438u);
-            for (int i = pageOffset; i < keys.Count; i += (int)Module1.xf<int>(2291145673u))
+            for (int i = pageOffset; i < keys.Count; i += Module1.xf<int>(2291145673u))
             {
                 string key = keys[i];
                 ThemedButton itemButton = new ThemedButton
@@ -667,9 +667,9 @@ internal partial class EntryContainer : ThemedControl
                     Tag = key,
                     Font = font,
                     UseMnemonic = (Module1.ws<int>(458507554u) != 0),
-                    Location = new Point((int)Module1.wp<int>(4124807017u), buttonY),
-                    Size = new Size((int)Module1.ws<int>(319627574u), buttonHeight),
-                    Margin = new Padding((int)Module1.ws<int>(1607521439u))
+                    Location = new Point(Module1.wp<int>(4124807017u), buttonY),
+                    Size = new Size(Module1.ws<int>(319627574u), buttonHeight),
+                    Margin = new Padding(Module1.ws<int>(1607521439u))
                 };
                 itemButton.Click += OnItemButtonClicked;
                 buttonPanel.Controls.Add(itemButton);
@@ -681,8 +681,8 @@ internal partial class EntryContainer : ThemedControl
                     SelectButton(itemButton);
                 }
                 // buttonY is the running y position of the next button.
-                buttonY += buttonHeight + (int)Module1.ws<int>(835210922u);
-                placedCount += (int)Module1.xf<int>(2291145673u);
+                buttonY += buttonHeight + Module1.ws<int>(835210922u);
+                placedCount += Module1.xf<int>(2291145673u);
                 if (placedCount == pagesPerView)
                 {
                     break;
@@ -696,13 +696,13 @@ internal partial class EntryContainer : ThemedControl
                     Text = Module1.ws<string>(3617532675u),
                     Font = font,
                     UseMnemonic = (Module1.xf<int>(887652438u) != 0),
-                    Location = new Point((int)Module1.ws<int>(835210922u), buttonY),
-                    Size = new Size((int)Module1.ws<int>(319627574u), buttonHeight),
-                    Margin = new Padding((int)Module1.xf<int>(2534603165u))
+                    Location = new Point(Module1.ws<int>(835210922u), buttonY),
+                    Size = new Size(Module1.ws<int>(319627574u), buttonHeight),
+                    Margin = new Padding(Module1.xf<int>(2534603165u))
                 };
                 nextPageButton.Click += OnNextPageClicked;
                 buttonPanel.Controls.Add(nextPageButton);
-                buttonY += buttonHeight + (int)Module1.xa<int>(4245706707u);
+                buttonY += buttonHeight + Module1.xa<int>(4245706707u);
             }
             WindowButtonPainter.RevealControl(pageNavigator);
         }

@@ -265,7 +265,7 @@ internal class ItemPickerForm : DialogBase
         // Items beyond this cap get no button. For example, with 7 items under the cap and 3
         // columns, rowCount is ceil(7/3) = 3 and the last row holds one button.
         int maxItems = columnCount * Module1.wp<int>(1841256002u);
-        int rowCount = (int)Math.Ceiling((double)Math.Min(appContext.Storage.Items.Count, maxItems) / (double)columnCount);
+        int rowCount = (int)Math.Ceiling(Math.Min(appContext.Storage.Items.Count, maxItems) / (double)columnCount);
         itemsPanel.RowCount = rowCount;
         ThemedButton firstButton = null;
         int index = Module1.wr<int>(4136959822u);

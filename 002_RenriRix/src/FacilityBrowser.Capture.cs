@@ -46,7 +46,7 @@ internal partial class FacilityBrowser : ThemedControl
             // The existing entry and the new item ride along as Original and Payload, so the close
             // handler needs no form state to finish the save.
             commandQueue.ShowDialog(this, "This mass category or key combination has already been used.\r\n\r\nPlease choose another.", "Duplicate found", MessageIcon.YesNo,
-                MessageButtons.Warning, existing, item, (ControlDialogRegistry.DialogClosedHandler)ApplyProfileOverwrite);
+                MessageButtons.Warning, existing, item, ApplyProfileOverwrite);
 
             return;
         }
@@ -114,7 +114,7 @@ internal partial class FacilityBrowser : ThemedControl
         {
             Log.Error(ex, "An error occurred while saving the seed mass category");
 
-            commandQueue.ShowDialog(this, "There was a problem saving the seed mass category.\r\n\r\nIf this problem persists, please contact us.", "Error saving category", MessageIcon.OK, MessageButtons.Error, (ControlDialogRegistry.DialogClosedHandler)null);
+            commandQueue.ShowDialog(this, "There was a problem saving the seed mass category.\r\n\r\nIf this problem persists, please contact us.", "Error saving category", MessageIcon.OK, MessageButtons.Error, null);
         }
     }
 

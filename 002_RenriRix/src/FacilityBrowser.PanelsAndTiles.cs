@@ -835,7 +835,7 @@ internal partial class FacilityBrowser : ThemedControl
             return;
         }
         SelectionListControl.EntryKind kind = menu.SelectedEntry.Category;
-        if ((int)kind == 0)
+        if (kind == 0)
         {
             RenameTile((NamedItem)menu.SelectedEntry.Tag);
         }
@@ -879,7 +879,7 @@ internal partial class FacilityBrowser : ThemedControl
 
     private void DeleteTile(NamedItem item)
     {
-        commandQueue.ShowDialog(this, Global.ValueB<string>(531611850u), Global.ValueC<string>(1699878881u), (MessageIcon)Global.ValueB<int>(916024996u), (MessageButtons)Global.ValueC<int>(2385525470u), (object)item, new ControlDialogRegistry.DialogClosedHandler(OnDeleteResult));
+        commandQueue.ShowDialog(this, Global.ValueB<string>(531611850u), Global.ValueC<string>(1699878881u), (MessageIcon)Global.ValueB<int>(916024996u), (MessageButtons)Global.ValueC<int>(2385525470u), item, new ControlDialogRegistry.DialogClosedHandler(OnDeleteResult));
     }
 
     /// <summary>

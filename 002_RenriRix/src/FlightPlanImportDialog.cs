@@ -319,11 +319,11 @@ internal class FlightPlanImportDialog : DialogBase
 		FlaggedLabel deleted = ProfileImporter.DeleteStoredEntry(entryName);
 		if (deleted.IsFlagged)
 		{
-			this.dialogs.ShowDialog(this, Module1.wr<string>(2972797141u), Module1.wp<string>(2490151017u), MessageIcon.Default, MessageButtons.Info, (ControlDialogRegistry.DialogClosedHandler)null);
+			this.dialogs.ShowDialog(this, Module1.wr<string>(2972797141u), Module1.wp<string>(2490151017u), MessageIcon.Default, MessageButtons.Info, null);
 		}
 		else
 		{
-			this.dialogs.ShowDialog(this, Module1.ws<string>(2066141207u) + Environment.NewLine + deleted.Label, Module1.xa<string>(4012978893u), MessageIcon.Default, MessageButtons.Error, (ControlDialogRegistry.DialogClosedHandler)null);
+			this.dialogs.ShowDialog(this, Module1.ws<string>(2066141207u) + Environment.NewLine + deleted.Label, Module1.xa<string>(4012978893u), MessageIcon.Default, MessageButtons.Error, null);
 		}
 		// The list is rebuilt after both success and failure, so it always reflects the store's
 		// current contents.
@@ -389,16 +389,16 @@ internal class FlightPlanImportDialog : DialogBase
 		{
 			if (string.IsNullOrEmpty(result.Label))
 			{
-				this.dialogs.ShowDialog(this, Module1.xa<string>(10135612u) + subject + Module1.xf<string>(2965754194u), CultureInfo.CurrentCulture.TextInfo.ToTitleCase(subject) + Module1.xf<string>(317737625u), MessageIcon.Default, MessageButtons.Info, (ControlDialogRegistry.DialogClosedHandler)null);
+				this.dialogs.ShowDialog(this, Module1.xa<string>(10135612u) + subject + Module1.xf<string>(2965754194u), CultureInfo.CurrentCulture.TextInfo.ToTitleCase(subject) + Module1.xf<string>(317737625u), MessageIcon.Default, MessageButtons.Info, null);
 			}
 			else
 			{
-				this.dialogs.ShowDialog(this, Module1.wr<string>(4117207760u) + subject + Module1.wp<string>(1204427360u) + Environment.NewLine + result.Label, CultureInfo.CurrentCulture.TextInfo.ToTitleCase(subject) + Module1.wp<string>(4154482551u), MessageIcon.Default, MessageButtons.Warning, (ControlDialogRegistry.DialogClosedHandler)null);
+				this.dialogs.ShowDialog(this, Module1.wr<string>(4117207760u) + subject + Module1.wp<string>(1204427360u) + Environment.NewLine + result.Label, CultureInfo.CurrentCulture.TextInfo.ToTitleCase(subject) + Module1.wp<string>(4154482551u), MessageIcon.Default, MessageButtons.Warning, null);
 			}
 			this.CloseWithResult(DialogResult.OK);
 			return;
 		}
-		this.dialogs.ShowDialog(this, Module1.ws<string>(1419462380u) + subject + Module1.ws<string>(220431929u) + Environment.NewLine + result.Label, CultureInfo.CurrentCulture.TextInfo.ToTitleCase(subject) + Module1.xa<string>(2626004446u), MessageIcon.Default, MessageButtons.Error, (ControlDialogRegistry.DialogClosedHandler)null);
+		this.dialogs.ShowDialog(this, Module1.ws<string>(1419462380u) + subject + Module1.ws<string>(220431929u) + Environment.NewLine + result.Label, CultureInfo.CurrentCulture.TextInfo.ToTitleCase(subject) + Module1.xa<string>(2626004446u), MessageIcon.Default, MessageButtons.Error, null);
 	}
 
 	/// <summary>

@@ -13,7 +13,7 @@ internal sealed class Fnv1aHasher
 			for (int i = 0; i < text.Length; i++)
 			{
 				// Overflow wraps modulo 2^32 unless the build checks arithmetic.
-				hash = (uint)((text[i] ^ hash) * 16777619);
+				hash = (text[i] ^ hash) * 16777619;
 			}
 		}
 		return hash;

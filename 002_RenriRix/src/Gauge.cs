@@ -34,7 +34,7 @@ internal struct Gauge
 		}
 		set
 		{
-			amount = Math.Round((double)value / Module.xd<double>(2337458143u), Module.xt<int>(2842981616u), (MidpointRounding)Module.xt<int>(3868118078u));
+			amount = Math.Round(value / Module.xd<double>(2337458143u), Module.xt<int>(2842981616u), (MidpointRounding)Module.xt<int>(3868118078u));
 		}
 	}
 

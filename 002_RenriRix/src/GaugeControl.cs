@@ -239,7 +239,7 @@ class GaugeControl : PolarPlotControl
 
         Bitmap headingTape = RenderHeadingTape( Module1.xa<int>(1500480452u), (int)Math.Round( Module1.wr<float>(2884968366u) * scale ) );
         e.Graphics.DrawImage( headingTape,
-                             centerX - headingTape.Width/Module1.ws<float>(2068073443u), (float)( Height - Module1.xa<int>(1500480452u) ) );
+                             centerX - headingTape.Width/Module1.ws<float>(2068073443u), Height - Module1.xa<int>(1500480452u));
         headingTape.Dispose();
     }
 
@@ -298,7 +298,7 @@ class GaugeControl : PolarPlotControl
                 // label as well. Every other stride gets a short tick.
                 if ( i%Module1.xf<int>(4019804022u) == 0 )
                 {
-                    graphics.DrawLine( tickPen, (float)( width - Module1.wp<int>(2428952353u) ), y, (float)width, y );
+                    graphics.DrawLine( tickPen, width - Module1.wp<int>(2428952353u), y, width, y );
                     if ( i%Module1.xf<int>(2550719163u) == 0 )
                     {
                         string labelText = i.ToString();
@@ -312,18 +312,18 @@ class GaugeControl : PolarPlotControl
                 }
                 else
                 {
-                    graphics.DrawLine( tickPen, (float)( width - Module1.ws<int>(2756535324u) ), y, (float)width, y );
+                    graphics.DrawLine( tickPen, width - Module1.ws<int>(2756535324u), y, width, y );
                 }
             }
             Bitmap digits   = RenderRollingDigits( graphics, Module1.wp<int>(862717704u), tapeValue, Module1.ws<int>(3943356771u), Module1.xf<int>(2291145673u) );
             var    points   = new PointF[Module1.xf<int>(569712636u)];
-            points[Module1.wr<int>(4136959822u)] = new PointF( (float)( width - Module1.xf<int>(4019804022u) ), height/Module1.ws<float>(2068073443u) );
-            points[Module1.xa<int>(2025745891u)] = new PointF( (float)digits.Width, height/Module1.ws<float>(2068073443u) - Module1.xa<float>(957402755u) );
-            points[Module1.wr<int>(916024996u)] = new PointF( (float)digits.Width, height/Module1.wr<float>(191279323u) - digits.Height/Module1.xa<float>(1102357091u) );
+            points[Module1.wr<int>(4136959822u)] = new PointF(width - Module1.xf<int>(4019804022u), height/Module1.ws<float>(2068073443u) );
+            points[Module1.xa<int>(2025745891u)] = new PointF(digits.Width, height/Module1.ws<float>(2068073443u) - Module1.xa<float>(957402755u) );
+            points[Module1.wr<int>(916024996u)] = new PointF(digits.Width, height/Module1.wr<float>(191279323u) - digits.Height/Module1.xa<float>(1102357091u) );
             points[Module1.xa<int>(2194525241u)] = new PointF( Module1.xf<float>(887652438u), height/Module1.ws<float>(2068073443u) - digits.Height/Module1.xa<float>(1102357091u) );
             points[Module1.xa<int>(288298111u)] = new PointF( Module1.wp<float>(3761960705u), height/Module1.ws<float>(2068073443u) + digits.Height/Module1.wp<float>(2949083998u) );
-            points[Module1.wp<int>(646243923u)] = new PointF( (float)digits.Width, height/Module1.wr<float>(191279323u) + digits.Height/Module1.xa<float>(1102357091u) );
-            points[Module1.wp<int>(3793483835u)] = new PointF( (float)digits.Width, height/Module1.wr<float>(191279323u) + Module1.xf<float>(3112116457u) );
+            points[Module1.wp<int>(646243923u)] = new PointF(digits.Width, height/Module1.wr<float>(191279323u) + digits.Height/Module1.xa<float>(1102357091u) );
+            points[Module1.wp<int>(3793483835u)] = new PointF(digits.Width, height/Module1.wr<float>(191279323u) + Module1.xf<float>(3112116457u) );
             SolidBrush boxBrush = FontFactory.GetSharedBrush( GetLineColor() );
             // The order is fill, then digits, then outline. The box hides the scale lines behind
             // the counter, and the outline is drawn last so the digit image cannot cover it.
@@ -389,8 +389,8 @@ class GaugeControl : PolarPlotControl
             points[Module1.ws<int>(458507554u)] = new PointF( Module1.ws<float>(3574886915u), height/Module1.xa<float>(1102357091u) );
             points[Module1.wp<int>(2385525470u)] = new PointF( Module1.ws<float>(1778719973u), height/Module1.xf<float>(1549653321u) - Module1.ws<float>(3574886915u) );
             points[Module1.xa<int>(4016362696u)] = new PointF( Module1.xa<float>(3750293957u), height/Module1.wp<float>(2949083998u) - digits.Height/Module1.xa<float>(1102357091u) );
-            points[Module1.xa<int>(2194525241u)] = new PointF( (float)( Module1.wp<int>(2960987751u) + digits.Width ), height/Module1.xf<float>(1549653321u) - digits.Height/Module1.xf<float>(1549653321u) );
-            points[Module1.wr<int>(2373059199u)] = new PointF( (float)( Module1.wr<int>(3964925268u) + digits.Width ), height/Module1.xa<float>(1102357091u) + digits.Height/Module1.ws<float>(2068073443u) );
+            points[Module1.xa<int>(2194525241u)] = new PointF(Module1.wp<int>(2960987751u) + digits.Width, height/Module1.xf<float>(1549653321u) - digits.Height/Module1.xf<float>(1549653321u) );
+            points[Module1.wr<int>(2373059199u)] = new PointF(Module1.wr<int>(3964925268u) + digits.Width, height/Module1.xa<float>(1102357091u) + digits.Height/Module1.ws<float>(2068073443u) );
             points[Module1.xf<int>(1449049732u)] = new PointF( Module1.ws<float>(1778719973u), height/Module1.xa<float>(1102357091u) + digits.Height/Module1.xa<float>(1102357091u) );
             points[Module1.xa<int>(638771444u)] = new PointF( Module1.xa<float>(3750293957u), height/Module1.ws<float>(2068073443u) + Module1.wr<float>(2031315259u) );
             SolidBrush boxBrush = FontFactory.GetSharedBrush( GetLineColor() );
@@ -547,8 +547,8 @@ class GaugeControl : PolarPlotControl
             points[Module1.ws<int>(458507554u)] = new PointF( width/Module1.ws<float>(2068073443u), Module1.wr<float>(2031315259u) );
             points[Module1.wp<int>(2385525470u)] = new PointF( width/Module1.ws<float>(2068073443u) + Module1.xa<float>(957402755u), Module1.xf<float>(533573039u) );
             points[Module1.xa<int>(4016362696u)] = new PointF( width/Module1.wp<float>(2949083998u) + digits.Width/Module1.xa<float>(1102357091u), Module1.wr<float>(1143184717u) );
-            points[Module1.xf<int>(3096000459u)] = new PointF( width/Module1.xf<float>(1549653321u) + digits.Width/Module1.xf<float>(1549653321u), (float)( Module1.xa<int>(3346142921u) + digits.Height ) );
-            points[Module1.wr<int>(2373059199u)] = new PointF( width/Module1.ws<float>(2068073443u) - digits.Width/Module1.xf<float>(1549653321u), (float)( Module1.ws<int>(2783672617u) + digits.Height ) );
+            points[Module1.xf<int>(3096000459u)] = new PointF( width/Module1.xf<float>(1549653321u) + digits.Width/Module1.xf<float>(1549653321u), Module1.xa<int>(3346142921u) + digits.Height);
+            points[Module1.wr<int>(2373059199u)] = new PointF( width/Module1.ws<float>(2068073443u) - digits.Width/Module1.xf<float>(1549653321u), Module1.ws<int>(2783672617u) + digits.Height);
             points[Module1.wp<int>(646243923u)] = new PointF( width/Module1.ws<float>(2068073443u) - digits.Width/Module1.wr<float>(191279323u), Module1.ws<float>(1778719973u) );
             points[Module1.wp<int>(3793483835u)] = new PointF( width/Module1.wr<float>(191279323u) - Module1.wp<float>(105501950u), Module1.xf<float>(533573039u) );
             SolidBrush boxBrush = FontFactory.GetSharedBrush( GetLineColor() );
@@ -765,7 +765,7 @@ class GaugeControl : PolarPlotControl
             // The background image is rotated by the bank angle and shifted by pitch times a
             // factor. It is scaled by width over the image width, so the metafile fills the bitmap
             // at any control size.
-            DrawRotatedImageOffset( graphics, backgroundImage, DegreesToRadians( bank ), Module1.ws<double>(363988649u), srcUpper, (int)( Module1.ws<double>(3217087328u) * pitch ), srcLower, unit, (float)width/(float)backgroundImage.Width );
+            DrawRotatedImageOffset( graphics, backgroundImage, DegreesToRadians( bank ), Module1.ws<double>(363988649u), srcUpper, (int)( Module1.ws<double>(3217087328u) * pitch ), srcLower, unit, width / (float)backgroundImage.Width );
 
             // The ring is drawn in BackColor, so it blends into the control background around the
             // rotated image.
@@ -792,7 +792,7 @@ class GaugeControl : PolarPlotControl
             float sizeFactor = Module1.xf<float>(929954900u) / Width;
 
             // The bank pointer triangle is passed the bank angle, so it turns with the image.
-            DrawTriangle( graphics, (float)width, (float)width, markColor, Module1.wr<double>(1956937761u), bank, Module1.xf<int>(2291145673u) != 0, Module1.ws<float>(3574886915u), Module1.xa<float>(1975428500u) * sizeFactor, Module1.xf<int>(2291145673u) != 0 );
+            DrawTriangle( graphics, width, width, markColor, Module1.wr<double>(1956937761u), bank, Module1.xf<int>(2291145673u) != 0, Module1.ws<float>(3574886915u), Module1.xa<float>(1975428500u) * sizeFactor, Module1.xf<int>(2291145673u) != 0 );
 
             // Each tick-mark range is offset by bank, so the scale turns with the horizon while
             // the pointer polygon below stays fixed.
@@ -806,9 +806,9 @@ class GaugeControl : PolarPlotControl
 
             graphics.DrawArc( arcPen, Module1.xa<int>(95693747u), Module1.xa<int>(95693747u), width - Module1.xa<int>(3787018685u), width - Module1.xa<int>(3787018685u), (int)bank + Module1.wp<int>(2561426888u), Module1.wr<int>(2125484563u) );
 
-            DrawTriangle( graphics, (float)width, (float)width, Color.White, Module1.xa<double>(220409391u), Module1.wp<double>(4109045452u), Module1.xa<int>(3702629010u) != 0, Module1.wr<float>(2031315259u), Module1.wr<float>(2921092104u) * sizeFactor, Module1.wr<int>(3293658459u) != 0 );
+            DrawTriangle( graphics, width, width, Color.White, Module1.xa<double>(220409391u), Module1.wp<double>(4109045452u), Module1.xa<int>(3702629010u) != 0, Module1.wr<float>(2031315259u), Module1.wr<float>(2921092104u) * sizeFactor, Module1.wr<int>(3293658459u) != 0 );
 
-            DrawTriangle( graphics, (float)width, (float)width, Color.Black, Module1.wp<double>(2837949394u), Module1.ws<double>(363988649u), Module1.wr<int>(4136959822u) != 0, Module1.wr<float>(2031315259u), Module1.wr<float>(2921092104u) * sizeFactor, Module1.wp<int>(3761960705u) != 0 );
+            DrawTriangle( graphics, width, width, Color.Black, Module1.wp<double>(2837949394u), Module1.ws<double>(363988649u), Module1.wr<int>(4136959822u) != 0, Module1.wr<float>(2031315259u), Module1.wr<float>(2921092104u) * sizeFactor, Module1.wp<int>(3761960705u) != 0 );
 
             // Draws the pointer.
             SolidBrush arrowPaint = FontFactory.GetSharedBrush( Color.White );

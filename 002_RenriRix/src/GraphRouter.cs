@@ -161,7 +161,7 @@ internal class GraphRouter
 		List<MapItem> list = new List<MapItem>();
 		foreach (GraphRouter.RouteNode current in this.path)
 		{
-			list.Add((MapItem)current.Node);
+			list.Add(current.Node);
 		}
 		list.Reverse();
 		return list;

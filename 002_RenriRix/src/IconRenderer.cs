@@ -270,7 +270,7 @@ internal static class IconRenderer
             // The text offset is scaled by the ratio of the new height to the resource's own
             // height. This keeps the text at the same relative position on the resized background.
             // For example, halving the height halves the offset.
-            int top = (int)(Module1.xf<double>(3237306321u) * ((double)height / (double)LocalizedResources.Image135.Height));
+            int top = (int)(Module1.xf<double>(3237306321u) * (height / (double)LocalizedResources.Image135.Height));
             System.Drawing.Rectangle textBounds = new System.Drawing.Rectangle(Module1.ws<int>(458507554u), top, image.Width, image.Height - top);
             graphics.DrawString(name, font, FontFactory.GetSharedBrush(System.Drawing.Color.Black), textBounds, format);
             if (showIcon)

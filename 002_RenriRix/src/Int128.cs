@@ -151,7 +151,7 @@ internal struct Int128
 
             // Make calculations double based on the upper 64 bits
             // shifted 64 bits worth, then add the lower 64 bits.
-            return ((double)value.lower + ((double)value.upper * 18446744073709551616.0));
+            return (value.lower + (value.upper * 18446744073709551616.0));
         }
         else
         {
@@ -162,7 +162,7 @@ internal struct Int128
             {
 
                 // The lower int64 is 0, thus just calculate it double, using the upper int64.
-                return (double)value.upper * 18446744073709551616.0;
+                return value.upper * 18446744073709551616.0;
             }
             else
             {

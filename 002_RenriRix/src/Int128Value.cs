@@ -137,11 +137,11 @@ internal struct Int128Value
 			if (value.lo == 0)
 			{
 				// The constant is 2^64, the weight of the upper half.
-				return (double)value.hi * 1.8446744073709552E+19;
+				return value.hi * 1.8446744073709552E+19;
 			}
 			return -((~value.lo + 1) + ~value.hi * 1.8446744073709552E+19);
 		}
-		return (double)value.lo + (double)value.hi * 1.8446744073709552E+19;
+		return value.lo + value.hi * 1.8446744073709552E+19;
 	}
 
 	public static Int128Value Multiply(long left, long right)

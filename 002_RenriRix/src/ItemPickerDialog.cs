@@ -160,7 +160,7 @@ internal class ItemPickerDialog : DialogBase
     selectButton.DialogResult = DialogResult.OK;
     selectButton.Enabled = false;
     selectButton.FlatStyle = FlatStyle.Flat;
-    selectButton.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+    selectButton.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
     selectButton.Location = new Point(200, 346);
     selectButton.Name = "selectButton";
     selectButton.Size = new Size(100, 30);

@@ -75,7 +75,7 @@ internal class LedgerView : UserControl
         try
         {
             // Inside a DraggablePanel the caption labels get different texts.
-            if ((object)Parent is ActionPanel)
+            if (Parent is ActionPanel)
             {
                 fromCaptionLabel.Text = Module1.xa<string>(584799483u);
                 distanceCaptionLabel.Text = Module1.ws<string>(741388240u);
@@ -109,7 +109,7 @@ internal class LedgerView : UserControl
     {
         // The hand cursor is shown only in mode 0, the only mode in which the endpoint label
         // handlers act on a left click.
-        if ((int)context.Storage.LayoutSettings.Mode == 0)
+        if (context.Storage.LayoutSettings.Mode == 0)
         {
             fromLabel.Cursor = Cursors.Hand;
             fromPositionLabel.Cursor = Cursors.Hand;
@@ -510,7 +510,7 @@ internal class LedgerView : UserControl
         {
             // The row menu opens only on a right-click over a cell, with a row selected and the
             // display in mode 0.
-            if (e.Button != MouseButtons.Right || legGrid.SelectedGridRows.Count == 0 || (int)context.Storage.LayoutSettings.Mode != 0)
+            if (e.Button != MouseButtons.Right || legGrid.SelectedGridRows.Count == 0 || context.Storage.LayoutSettings.Mode != 0)
             {
                 return;
             }
@@ -528,7 +528,7 @@ internal class LedgerView : UserControl
             // or orientation 1. Any other orientation disables Remove.
             if (controller.FlightPlan.Legs[index].Segment != null)
             {
-                if ((int)controller.FlightPlan.Legs[index].Segment.Kind == 0)
+                if (controller.FlightPlan.Legs[index].Segment.Kind == 0)
                 {
                     if (index == legGrid.GridRows.Count - 1 || index < legGrid.GridRows.Count - 1 && (controller.FlightPlan.Legs[index + 1].Segment == null || (int)controller.FlightPlan.Legs[index + 1].Segment.Kind == 1))
                     {
@@ -551,7 +551,7 @@ internal class LedgerView : UserControl
             entry = new SelectionListControl.Entry { Category = (SelectionListControl.EntryKind)Module1.xa<int>(3787018685u), Text = Module1.ws<string>(2717204149u) };
             // Move up needs a previous row. The leg must either have no segment, or have
             // orientation 0 while the previous leg has no segment.
-            if (index > 0 && (controller.FlightPlan.Legs[index].Segment == null || (int)controller.FlightPlan.Legs[index].Segment.Kind == 0 && controller.FlightPlan.Legs[index - 1].Segment == null))
+            if (index > 0 && (controller.FlightPlan.Legs[index].Segment == null || controller.FlightPlan.Legs[index].Segment.Kind == 0 && controller.FlightPlan.Legs[index - 1].Segment == null))
             {
                 entry.IsSelectable = true;
             }
@@ -592,7 +592,7 @@ internal class LedgerView : UserControl
     {
         // Tooltips are suppressed while a menu is open and outside mode 0. They are also limited
         // to one per ReshowDelay milliseconds since the last one shown.
-        if (menuOpen || (int)context.Storage.LayoutSettings.Mode != 0 || (DateTime.Now - lastToolTip).TotalMilliseconds < toolTip.ReshowDelay)
+        if (menuOpen || context.Storage.LayoutSettings.Mode != 0 || (DateTime.Now - lastToolTip).TotalMilliseconds < toolTip.ReshowDelay)
         {
             return;
         }
@@ -768,7 +768,7 @@ internal class LedgerView : UserControl
         // mode 0. Any other button opens the endpoint menu, provided an origin is set.
         if (e.Button == MouseButtons.Left)
         {
-            if ((int)context.Storage.LayoutSettings.Mode != 0)
+            if (context.Storage.LayoutSettings.Mode != 0)
             {
                 return;
             }
@@ -804,7 +804,7 @@ internal class LedgerView : UserControl
 
     private void OnFromPositionClick(object sender, EventArgs e)
     {
-        if ((int)context.Storage.LayoutSettings.Mode != 0)
+        if (context.Storage.LayoutSettings.Mode != 0)
         {
             return;
         }
@@ -815,7 +815,7 @@ internal class LedgerView : UserControl
     {
         if (e.Button == MouseButtons.Left)
         {
-            if ((int)context.Storage.LayoutSettings.Mode != 0)
+            if (context.Storage.LayoutSettings.Mode != 0)
             {
                 return;
             }
@@ -850,7 +850,7 @@ internal class LedgerView : UserControl
 
     private void OnToPositionClick(object sender, EventArgs e)
     {
-        if ((int)context.Storage.LayoutSettings.Mode != 0)
+        if (context.Storage.LayoutSettings.Mode != 0)
         {
             return;
         }
@@ -875,7 +875,7 @@ internal class LedgerView : UserControl
     /// </summary>
     private void OnUserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
     {
-        if ((int)context.Storage.LayoutSettings.Mode == 0)
+        if (context.Storage.LayoutSettings.Mode == 0)
         {
             int previous = e.Row.Index - 1;
             controller.RemoveLegAt(this, e.Row.Index);
@@ -984,8 +984,8 @@ internal class LedgerView : UserControl
                     // share works out to the column's own width. Columns are scaled so their total
                     // fills the page margin width. For example, widths 100, 200 and 100 (total
                     // 400) on a 600-wide margin print as 150, 300 and 150, rounded down.
-                    double share = (double)column.Width / (double)totalColumnWidth * totalColumnWidth;
-                    int columnWidth = (int)Math.Floor(share * ((double)e.MarginBounds.Width / (double)totalColumnWidth));
+                    double share = column.Width / (double)totalColumnWidth * totalColumnWidth;
+                    int columnWidth = (int)Math.Floor(share * (e.MarginBounds.Width / (double)totalColumnWidth));
                     // The height measured for the last column is kept. It is used both for the
                     // column header band and as the height of every printed row.
                     headerHeight = (int)e.Graphics.MeasureString(column.HeaderText, boldFont, columnWidth).Height + Module1.xa<int>(1313888844u);

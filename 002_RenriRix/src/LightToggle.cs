@@ -225,7 +225,7 @@ internal class LightToggle
     {
         logger.Debug("Toggling VATSIM parameter {0} to {1}", key, enabled);
         // The flag is sent as a boxed int, 1 or 0, not as a bool.
-        client.TryInvokeEvent(key, (object)(enabled ? 1 : 0));
+        client.TryInvokeEvent(key, enabled ? 1 : 0);
     }
 
     public void ApplyActiveEntries()

@@ -6,24 +6,24 @@ using System.ComponentModel;
 
 internal partial class LoadingCircleControl : Control
 {
-    readonly static private double FullCircleDegrees = (double)(360);
+    readonly static private double FullCircleDegrees = 360;
     readonly static private double HalfCircleDegrees = FullCircleDegrees / 2;
-    readonly static private int DefaultInnerRadius = (int)14;
-    readonly static private int DefaultOuterRadius = (int)30;
-    readonly static private int DefaultSpokeCount = (int)30;
-    readonly static private int DefaultSpokeWidth = (int)7;
-    readonly static private int CompactInnerRadius = (int)15;
-    readonly static private int CompactOuterRadius = (int)40;
-    readonly static private int CompactSpokeCount = (int)12;
-    readonly static private int CompactSpokeWidth = (int)2;
-    readonly static private int WideInnerRadius = (int)5;
-    readonly static private int WideOuterRadius = (int)30;
-    readonly static private int WideSpokeCount = (int)8;
-    readonly static private int WideSpokeWidth = (int)4;
-    readonly static private int ThickInnerRadius = (int)7;
-    readonly static private int ThickOuterRadius = (int)40;
-    readonly static private int ThickSpokeCount = (int)8;
-    readonly static private int ThickSpokeWidth = (int)7;
+    readonly static private int DefaultInnerRadius = 14;
+    readonly static private int DefaultOuterRadius = 30;
+    readonly static private int DefaultSpokeCount = 30;
+    readonly static private int DefaultSpokeWidth = 7;
+    readonly static private int CompactInnerRadius = 15;
+    readonly static private int CompactOuterRadius = 40;
+    readonly static private int CompactSpokeCount = 12;
+    readonly static private int CompactSpokeWidth = 2;
+    readonly static private int WideInnerRadius = 5;
+    readonly static private int WideOuterRadius = 30;
+    readonly static private int WideSpokeCount = 8;
+    readonly static private int WideSpokeWidth = 4;
+    readonly static private int ThickInnerRadius = 7;
+    readonly static private int ThickOuterRadius = 40;
+    readonly static private int ThickSpokeCount = 8;
+    readonly static private int ThickSpokeWidth = 7;
 
     readonly private bool isDesignTime;
 
@@ -360,7 +360,7 @@ internal partial class LoadingCircleControl : Control
     {
         var thecolor = new Color[SpokeCount];
         byte delta = (byte)((double)255 / SpokeCount);
-        byte offset = (byte)0;
+        byte offset = 0;
 
         for (int k = 0; k < SpokeCount; k += 1)
         {
@@ -439,7 +439,7 @@ internal partial class LoadingCircleControl : Control
         } else {
             timer.Stop();
             // Progress is reset so the next start begins at the first angle.
-            progress = (int)0;
+            progress = 0;
         }
 
         UpdateColors();
@@ -451,10 +451,10 @@ internal partial class LoadingCircleControl : Control
     {
         // SpokeCount is set first so that the colors and angles are rebuilt before the other
         // values trigger a repaint.
-        SpokeCount = (int)spokes;
-        SpokeWidth = (int)width;
-        InnerRadius = (int)inner;
-        OuterRadius = (int)outer;
+        SpokeCount = spokes;
+        SpokeWidth = width;
+        InnerRadius = inner;
+        OuterRadius = outer;
 
         Invalidate();
     }

@@ -95,7 +95,7 @@ internal class LogViewForm : FormBase
         this.SuspendLayout();
         logView.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
         logView.BackColor = Color.Black;
-        logView.Font = new Font("", 9.75F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+        logView.Font = new Font("", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
         logView.ForeColor = Color.White;
         logView.Location = new Point(4, 12);
         logView.Margin = new Padding(4);

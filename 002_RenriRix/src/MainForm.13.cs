@@ -1341,11 +1341,11 @@ internal class MainForm : Form
         if (this.captureTimer.Enabled)
         {
             this.refreshButton.Enabled = false;
-            this.refreshButton.Image = (Image) ImageTools.TintImage(AppResources.etv, Color.Gray);
+            this.refreshButton.Image = ImageTools.TintImage(AppResources.etv, Color.Gray);
         } else
         {
             this.refreshButton.Enabled = true;
-            this.refreshButton.Image = (Image) ImageTools.TintImage(AppResources.etv, Color.White);
+            this.refreshButton.Image = ImageTools.TintImage(AppResources.etv, Color.White);
         }
 
         if (this.WindowState == FormWindowState.Normal)
@@ -1353,29 +1353,29 @@ internal class MainForm : Form
             if (this.captureTimer.Enabled)
             {
                 this.maximizeButton.Enabled = false;
-                this.maximizeButton.Image = (Image) ImageTools.TintImage(AppResources.cOc, Color.Gray);
+                this.maximizeButton.Image = ImageTools.TintImage(AppResources.cOc, Color.Gray);
             } else
             {
                 this.maximizeButton.Enabled = true;
-                this.maximizeButton.Image = (Image) ImageTools.TintImage(AppResources.cOc, Color.White);
+                this.maximizeButton.Image = ImageTools.TintImage(AppResources.cOc, Color.White);
             }
         } else
         {
-            this.maximizeButton.Image = (Image) ImageTools.TintImage(AppResources.EIB, Color.White);
+            this.maximizeButton.Image = ImageTools.TintImage(AppResources.EIB, Color.White);
         }
 
         if (this.currentPage.ShowsToolbar)
         {
             this.newWindowButton.Enabled = true;
-            this.newWindowButton.Image = (Image) ImageTools.TintImage(AppResources.etu, Color.White);
+            this.newWindowButton.Image = ImageTools.TintImage(AppResources.etu, Color.White);
         } else
         {
             this.newWindowButton.Enabled = false;
-            this.newWindowButton.Image = (Image) ImageTools.TintImage(AppResources.etu, Color.Gray);
+            this.newWindowButton.Image = ImageTools.TintImage(AppResources.etu, Color.Gray);
         }
 
-        this.helpButton.Image = (Image) ImageTools.TintImage(AppResources.qfB, Color.White);
-        this.minimizeButton.Image = (Image) ImageTools.TintImage(AppResources.FIB, Color.White);
+        this.helpButton.Image = ImageTools.TintImage(AppResources.qfB, Color.White);
+        this.minimizeButton.Image = ImageTools.TintImage(AppResources.FIB, Color.White);
     }
 
     private void OnNewWindowClick(object sender, EventArgs e)
@@ -1594,7 +1594,7 @@ internal class MainForm : Form
             {
                 // JPEG is used on the Biplane page when the ery.oh.feo setting is non-zero; every
                 // other case uses PNG.
-                if (this.currentPage is BiplanePage && (int)this.context.Simulation.Settings.Control.Mode != 0)
+                if (this.currentPage is BiplanePage && context.Simulation.Settings.Control.Mode != 0)
                 {
                     this.remoteDisplay.ImageFormat = ImageFormat.Jpeg;
                 }

@@ -136,7 +136,7 @@ internal class MainWindow : BaseForm
       // An existing ExtendedEntry is reused and only its category changes. The constructor flag is
       // true only for the Other and Alternate buttons.
       if (!(this.CurrentDocument is ExtendedEntry))
-        this.CurrentDocument = (EntryBase) new ExtendedEntry(false);
+        this.CurrentDocument = new ExtendedEntry(false);
       this.SelectCategory(InstallPathFinder.SearchCategory.Category1);
       this.PrepareNoSimInfo();
     }
@@ -144,7 +144,7 @@ internal class MainWindow : BaseForm
     private void LookingButton_Click(object sender, EventArgs e)
     {
       if (!(this.CurrentDocument is ExtendedEntry))
-        this.CurrentDocument = (EntryBase) new ExtendedEntry(true);
+        this.CurrentDocument = new ExtendedEntry(true);
       this.SelectCategory(InstallPathFinder.SearchCategory.Category2);
       this.PrepareNoSimInfo();
     }
@@ -152,7 +152,7 @@ internal class MainWindow : BaseForm
     private void WelcomeButton_Click(object sender, EventArgs e)
     {
       if (!(this.CurrentDocument is ExtendedEntry))
-        this.CurrentDocument = (EntryBase) new ExtendedEntry(true);
+        this.CurrentDocument = new ExtendedEntry(true);
       this.SelectCategory(InstallPathFinder.SearchCategory.Category3);
       this.PrepareNoSimInfo();
     }
@@ -160,7 +160,7 @@ internal class MainWindow : BaseForm
     private void Simulator64Button_Click(object sender, EventArgs e)
     {
       if (!(this.CurrentDocument is ExtendedEntry))
-        this.CurrentDocument = (EntryBase) new ExtendedEntry(false);
+        this.CurrentDocument = new ExtendedEntry(false);
       this.SelectCategory(InstallPathFinder.SearchCategory.Category4);
       this.PrepareNoSimInfo();
     }
@@ -168,7 +168,7 @@ internal class MainWindow : BaseForm
     private void NoSimulatorButton_Click(object sender, EventArgs e)
     {
       if (!(this.CurrentDocument is ExtendedEntry))
-        this.CurrentDocument = (EntryBase) new ExtendedEntry(false);
+        this.CurrentDocument = new ExtendedEntry(false);
       this.SelectCategory(InstallPathFinder.SearchCategory.Category6);
       this.PrepareNoSimInfo();
     }
@@ -176,7 +176,7 @@ internal class MainWindow : BaseForm
     private void DirectoryButton_Click(object sender, EventArgs e)
     {
       if (!(this.CurrentDocument is ExtendedOptions))
-        this.CurrentDocument = (EntryBase) new ExtendedOptions(true);
+        this.CurrentDocument = new ExtendedOptions(true);
       this.SelectCategory(InstallPathFinder.SearchCategory.Category5);
       this.PrepareDirectoryForm();
     }
@@ -376,7 +376,7 @@ internal class MainWindow : BaseForm
       this.okButton.DialogResult = DialogResult.OK;
       this.okButton.Enabled = false;
       this.okButton.FlatStyle = FlatStyle.Flat;
-      this.okButton.Font = new Font("Arial", 12f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
+      this.okButton.Font = new Font("Arial", 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
       this.okButton.Location = new Point(250, 250);
       this.okButton.Name = "btnOk";
       this.okButton.Size = new Size(506, 40);
@@ -384,7 +384,7 @@ internal class MainWindow : BaseForm
       this.okButton.Text = "Ok";
       this.okButton.UseVisualStyleBackColor = true;
       this.simulatorsControl.BackColor = Color.Black;
-      this.simulatorsControl.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.simulatorsControl.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
       this.simulatorsControl.ForeColor = Color.White;
       this.simulatorsControl.Location = new Point(0, 209);
       this.simulatorsControl.OptionTag = "SimSel";
@@ -395,23 +395,23 @@ internal class MainWindow : BaseForm
       this.simulatorsControl.Size = new Size(887, 208);
       this.simulatorsControl.TabIndex = 1;
       this.simulatorsControl.Visible = true;
-      this.mainPanel.Controls.Add((Control) this.welcomeGroupBox);
-      this.mainPanel.Controls.Add((Control) this.titleLabel);
-      this.mainPanel.Controls.Add((Control) this.directoryLabel);
-      this.mainPanel.Controls.Add((Control) this.okButton);
-      this.mainPanel.Controls.Add((Control) this.directoryPanel);
-      this.mainPanel.Controls.Add((Control) this.simulatorsControl);
+      this.mainPanel.Controls.Add(welcomeGroupBox);
+      this.mainPanel.Controls.Add(titleLabel);
+      this.mainPanel.Controls.Add(directoryLabel);
+      this.mainPanel.Controls.Add(okButton);
+      this.mainPanel.Controls.Add(directoryPanel);
+      this.mainPanel.Controls.Add(simulatorsControl);
       this.mainPanel.Location = new Point(255, 20);
       this.mainPanel.Name = "pnlMain";
       this.mainPanel.Size = new Size(887, 320);
       this.mainPanel.TabIndex = 30;
-      this.welcomeGroupBox.Controls.Add((Control) this.lookingButton);
-      this.welcomeGroupBox.Controls.Add((Control) this.progressLabel);
-      this.welcomeGroupBox.Controls.Add((Control) this.simulatorButton);
-      this.welcomeGroupBox.Controls.Add((Control) this.directoryButton);
-      this.welcomeGroupBox.Controls.Add((Control) this.noSimulatorButton);
-      this.welcomeGroupBox.Controls.Add((Control) this.simulator64Button);
-      this.welcomeGroupBox.Controls.Add((Control) this.welcomeButton);
+      this.welcomeGroupBox.Controls.Add(lookingButton);
+      this.welcomeGroupBox.Controls.Add(progressLabel);
+      this.welcomeGroupBox.Controls.Add(simulatorButton);
+      this.welcomeGroupBox.Controls.Add(directoryButton);
+      this.welcomeGroupBox.Controls.Add(noSimulatorButton);
+      this.welcomeGroupBox.Controls.Add(simulator64Button);
+      this.welcomeGroupBox.Controls.Add(welcomeButton);
       this.welcomeGroupBox.FlatStyle = FlatStyle.Flat;
       this.welcomeGroupBox.Location = new Point(235, 150);
       this.welcomeGroupBox.LinkUrl = "WelcomePanel";
@@ -422,7 +422,7 @@ internal class MainWindow : BaseForm
       this.welcomeGroupBox.Text = "Welcome";
       this.welcomeGroupBox.Visible = true;
       this.lookingButton.FlatStyle = FlatStyle.Flat;
-      this.lookingButton.Font = new Font("Arial", 24f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
+      this.lookingButton.Font = new Font("Arial", 24f, FontStyle.Bold, GraphicsUnit.Point, 0);
       this.lookingButton.Location = new Point(389, 45);
       this.lookingButton.Name = "lblLooking";
       this.lookingButton.Size = new Size(254, 45);
@@ -434,7 +434,7 @@ internal class MainWindow : BaseForm
       this.progressLabel.BorderStyle = BorderStyle.None;
       this.progressLabel.ShowBorder = true;
       this.progressLabel.FlatStyle = FlatStyle.Flat;
-      this.progressLabel.Font = new Font("Arial", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
+      this.progressLabel.Font = new Font("Arial", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
       this.progressLabel.Location = new Point(150, 104);
       this.progressLabel.Name = "pgbWelcome";
       this.progressLabel.Size = new Size(490, 16);
@@ -443,7 +443,7 @@ internal class MainWindow : BaseForm
       this.progressLabel.TextAlign = ContentAlignment.BottomCenter;
       this.progressLabel.Visible = true;
       this.simulatorButton.FlatStyle = FlatStyle.Popup;
-      this.simulatorButton.Font = new Font("Segoe UI", 12f, FontStyle.Bold, GraphicsUnit.Point, (byte) 178);
+      this.simulatorButton.Font = new Font("Segoe UI", 12f, FontStyle.Bold, GraphicsUnit.Point, 178);
       this.simulatorButton.Location = new Point(502, 348);
       this.simulatorButton.Name = "btnFSX";
       this.simulatorButton.Size = new Size(290, 67);
@@ -452,7 +452,7 @@ internal class MainWindow : BaseForm
       this.simulatorButton.UseVisualStyleBackColor = true;
       this.simulatorButton.Click += new EventHandler(this.SimulatorButton_Click);
       this.directoryButton.FlatStyle = FlatStyle.Flat;
-      this.directoryButton.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
+      this.directoryButton.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
       this.directoryButton.Location = new Point(510, 250);
       this.directoryButton.Name = "btnDir";
       this.directoryButton.Size = new Size(274, 34);
@@ -461,7 +461,7 @@ internal class MainWindow : BaseForm
       this.directoryButton.UseVisualStyleBackColor = true;
       this.directoryButton.Click += new EventHandler(this.DirectoryButton_Click);
       this.noSimulatorButton.FlatStyle = FlatStyle.Flat;
-      this.noSimulatorButton.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
+      this.noSimulatorButton.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
       this.noSimulatorButton.Location = new Point(170, 250);
       this.noSimulatorButton.Name = "btnNoSim";
       this.noSimulatorButton.Size = new Size(274, 34);
@@ -470,7 +470,7 @@ internal class MainWindow : BaseForm
       this.noSimulatorButton.UseVisualStyleBackColor = true;
       this.noSimulatorButton.Click += new EventHandler(this.NoSimulatorButton_Click);
       this.simulator64Button.FlatStyle = FlatStyle.Flat;
-      this.simulator64Button.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
+      this.simulator64Button.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
       this.simulator64Button.Location = new Point(195, 295);
       this.simulator64Button.Name = "btnFSX64";
       this.simulator64Button.Size = new Size(403, 34);
@@ -479,7 +479,7 @@ internal class MainWindow : BaseForm
       this.simulator64Button.UseVisualStyleBackColor = true;
       this.simulator64Button.Click += new EventHandler(this.Simulator64Button_Click);
       this.welcomeButton.FlatStyle = FlatStyle.Flat;
-      this.welcomeButton.Font = new Font("Arial", 12f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
+      this.welcomeButton.Font = new Font("Arial", 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
       this.welcomeButton.Location = new Point(461, 0);
       this.welcomeButton.Name = "lblWelcome";
       this.welcomeButton.Size = new Size(254, 40);
@@ -488,7 +488,7 @@ internal class MainWindow : BaseForm
       this.welcomeButton.UseVisualStyleBackColor = true;
       this.welcomeButton.Click += new EventHandler(this.WelcomeButton_Click);
       this.directoryPanel.BackColor = Color.Black;
-      this.directoryPanel.Font = new Font("Segoe UI", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
+      this.directoryPanel.Font = new Font("Segoe UI", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
       this.directoryPanel.ForeColor = Color.White;
       this.directoryPanel.Location = new Point(250, 145);
       this.directoryPanel.Title = "DirSel";
@@ -500,12 +500,12 @@ internal class MainWindow : BaseForm
       this.directoryPanel.TabIndex = 2;
       this.directoryPanel.Visible = true;
       this.directoryPanel.Completed += new DatabasePathPanel.CompletedHandler(this.OnSearchCompleted);
-      this.AcceptButton = (IButtonControl) this.okButton;
+      this.AcceptButton = okButton;
       this.AutoScaleMode = AutoScaleMode.Font;
       this.BackColor = Color.Black;
       this.ClientSize = new Size(1368, 377);
-      this.Controls.Add((Control) this.mainPanel);
-      this.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.Controls.Add(mainPanel);
+      this.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
       this.ForeColor = Color.White;
       this.FormBorderStyle = FormBorderStyle.None;
       this.ThemeName = "lfLandM";

@@ -296,40 +296,40 @@ internal class MapForm : ThemedControl
         Edge edge;
         TradeContract contract;
 
-        if (item is Facility && (int)this.style.ElementKinds[Module1.wr<string>(22539448u)] == 0)
+        if (item is Facility && this.style.ElementKinds[Module1.wr<string>(22539448u)] == 0)
             this.style.ElementKinds[Module1.xf<string>(1485969868u)] = (MapStyleConfig.ElementKind)Module1.xf<int>(3254970360u);
-        else if (item is ChartArea2 && (int)this.style.ElementKinds[Module1.xf<string>(4255715183u)] == 0)
+        else if (item is ChartArea2 && this.style.ElementKinds[Module1.xf<string>(4255715183u)] == 0)
             this.style.ElementKinds[Module1.wp<string>(1662079728u)] = (MapStyleConfig.ElementKind)Module1.wr<int>(916024996u);
-        else if (item is LabeledShape && (int)this.style.ElementKinds[Module1.xa<string>(192644121u)] == 0)
+        else if (item is LabeledShape && this.style.ElementKinds[Module1.xa<string>(192644121u)] == 0)
             this.style.ElementKinds[Module1.wr<string>(1326140441u)] = (MapStyleConfig.ElementKind)Module1.wp<int>(101974455u);
-        else if (item is Node && (int)this.style.ElementKinds[Module1.ws<string>(4001546314u)] == 0)
+        else if (item is Node && this.style.ElementKinds[Module1.ws<string>(4001546314u)] == 0)
             this.style.ElementKinds[Module1.wr<string>(1604398102u)] = (MapStyleConfig.ElementKind)Module1.xa<int>(4016362696u);
         else if ((edge = item as Edge) != null)
         {
-            if (((int)edge.Kind == 0 || (int)edge.Kind == Module1.xf<int>(3096000459u)) && (int)this.style.ElementKinds[Module1.ws<string>(899696669u)] == 0 && (int)this.style.ElementKinds[Module1.xf<string>(3132920595u)] == 0)
+            if ((edge.Kind == 0 || (int)edge.Kind == Module1.xf<int>(3096000459u)) && this.style.ElementKinds[Module1.ws<string>(899696669u)] == 0 && this.style.ElementKinds[Module1.xf<string>(3132920595u)] == 0)
             {
                 this.style.ElementKinds[Module1.xa<string>(1302624529u)] = (MapStyleConfig.ElementKind)Module1.xf<int>(3254970360u);
             }
-            else if ((int)edge.Kind == Module1.wr<int>(3293658459u) && (int)this.style.ElementKinds[Module1.wp<string>(1299233416u)] == 0)
+            else if ((int)edge.Kind == Module1.wr<int>(3293658459u) && this.style.ElementKinds[Module1.wp<string>(1299233416u)] == 0)
             {
                 this.style.ElementKinds[Module1.ws<string>(899696669u)] = (MapStyleConfig.ElementKind)Module1.xa<int>(4016362696u);
             }
-            else if ((int)edge.Kind == Module1.ws<int>(420699992u) && (int)this.style.ElementKinds[Module1.wp<string>(1117810260u)] == 0)
+            else if ((int)edge.Kind == Module1.ws<int>(420699992u) && this.style.ElementKinds[Module1.wp<string>(1117810260u)] == 0)
             {
                 this.style.ElementKinds[Module1.ws<string>(2482125265u)] = (MapStyleConfig.ElementKind)Module1.wr<int>(916024996u);
             }
         }
-        else if (item is Glyph && (int)this.style.ElementKinds[Module1.xa<string>(2895117973u)] == 0)
+        else if (item is Glyph && this.style.ElementKinds[Module1.xa<string>(2895117973u)] == 0)
             this.style.ElementKinds[Module1.ws<string>(522993301u)] = (MapStyleConfig.ElementKind)Module1.wr<int>(916024996u);
-        else if (item is NamedLocation && (int)this.style.ElementKinds[Module1.xa<string>(3245591306u)] == 0)
+        else if (item is NamedLocation && this.style.ElementKinds[Module1.xa<string>(3245591306u)] == 0)
             this.style.ElementKinds[Module1.ws<string>(1823237434u)] = (MapStyleConfig.ElementKind)Module1.xa<int>(4016362696u);
         else if ((contract = item as TradeContract) != null)
         {
-            if ((int)contract.Network == 0 && (int)this.style.ElementKinds[Module1.xa<string>(1339364176u)] == 0)
+            if (contract.Network == 0 && this.style.ElementKinds[Module1.xa<string>(1339364176u)] == 0)
                 this.style.ElementKinds[Module1.wp<string>(4249288607u)] = (MapStyleConfig.ElementKind)Module1.wr<int>(916024996u);
-            else if ((int)contract.Network == Module1.xf<int>(2291145673u) && (int)this.style.ElementKinds[Module1.wp<string>(1875026014u)] == 0)
+            else if ((int)contract.Network == Module1.xf<int>(2291145673u) && this.style.ElementKinds[Module1.wp<string>(1875026014u)] == 0)
                 this.style.ElementKinds[Module1.wp<string>(1875026014u)] = (MapStyleConfig.ElementKind)Module1.wp<int>(101974455u);
-            else if ((int)contract.Network == Module1.wr<int>(916024996u) && (int)this.style.ElementKinds[Module1.wp<string>(1784314436u)] == 0)
+            else if ((int)contract.Network == Module1.wr<int>(916024996u) && this.style.ElementKinds[Module1.wp<string>(1784314436u)] == 0)
                 this.style.ElementKinds[Module1.ws<string>(3010058881u)] = (MapStyleConfig.ElementKind)Module1.xa<int>(4016362696u);
         }
 
@@ -426,7 +426,7 @@ internal class MapForm : ThemedControl
 
     private void ApplyBackground()
     {
-        if ((int)this.style.MapKind == 0 || (int)this.style.MapKind == Module1.xf<int>(2534603165u))
+        if (style.MapKind == 0 || (int)this.style.MapKind == Module1.xf<int>(2534603165u))
             this.map.BackgroundColor = this.renderer.GetColor(Module1.xf<string>(1866209657u));
         else
             this.map.BackgroundColor = System.Drawing.Color.Black;
@@ -704,10 +704,10 @@ internal class MapForm : ThemedControl
 
             this.renderer.ClampScrollOffset();
 
-            if ((int)this.style.MapKind != 0 && (int)this.style.MapKind != Module1.wr<int>(3293658459u))
+            if (style.MapKind != 0 && (int)this.style.MapKind != Module1.wr<int>(3293658459u))
                 this.renderer.Render(e.Graphics);
 
-            if ((int)this.style.MapKind == 0 || (int)this.style.MapKind == Module1.xf<int>(2291145673u) || (int)this.style.MapKind == Module1.wr<int>(2526492409u) || (int)this.style.MapKind == Module1.wp<int>(1841256002u))
+            if (style.MapKind == 0 || (int)this.style.MapKind == Module1.xf<int>(2291145673u) || (int)this.style.MapKind == Module1.wr<int>(2526492409u) || (int)this.style.MapKind == Module1.wp<int>(1841256002u))
                 this.renderer.Draw(e.Graphics);
         }
         catch (System.Exception ex)
@@ -1227,7 +1227,7 @@ internal class MapForm : ThemedControl
 
         // Ledger edit entries are offered only while the ledger is visible and a global mode is
         // zero.
-        if (this.ledgerVisible && (int)AppContext2.GlobalFlags.dQc.CYb == 0)
+        if (this.ledgerVisible && AppContext2.GlobalFlags.dQc.CYb == 0)
         {
             if (this.renderer.IsTypeVisible(typeof(Facility), Module1.wr<int>(4136959822u) != 0))
             {
@@ -1736,7 +1736,7 @@ internal class MapForm : ThemedControl
     private void ShowInfo(System.Drawing.RectangleF area)
     {
         string descriptions = string.Empty;
-        if ((int)this.style.ElementKinds[Module1.xf<string>(2886683134u)] != 0 && this.renderer.ZoomLevel >= this.renderer.GetIntSetting(Module1.wp<string>(1019052741u)) && area.Contains(new System.Drawing.PointF((float)this.longitude, (float)this.latitude)))
+        if (this.style.ElementKinds[Module1.xf<string>(2886683134u)] != 0 && this.renderer.ZoomLevel >= this.renderer.GetIntSetting(Module1.wp<string>(1019052741u)) && area.Contains(new System.Drawing.PointF((float)this.longitude, (float)this.latitude)))
         {
             bool openStart = this.simClient.GetBool(Module1.xf<string>(662835079u));
             double eachFlightDuration = this.simClient.GetDouble(Module1.wp<string>(3710871194u));
@@ -1962,7 +1962,7 @@ internal class MapForm : ThemedControl
     /// </summary>
     private void ArrangeButtons()
     {
-        if ((int)AppContext2.GlobalFlags.DisplaySettings.Mode == 0)
+        if (AppContext2.GlobalFlags.DisplaySettings.Mode == 0)
         {
             WindowButtonPainter.RevealControl(this.secondaryMapButton);
             this.templateMapButton.Top = this.secondaryMapButton.Bottom;
@@ -2019,7 +2019,7 @@ internal class MapForm : ThemedControl
         using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(image))
         {
             graphics.DrawRectangle(FontFactory.GetSharedPen(System.Drawing.Color.Black, Module1.xf<float>(3657397753u), (System.Drawing.Drawing2D.DashStyle)Module1.wr<int>(4136959822u)), Module1.wp<int>(3761960705u), Module1.xf<int>(887652438u), image.Width, image.Height);
-            if ((int)this.style.MapKind == 0)
+            if (style.MapKind == 0)
             {
                 this.style.MapKind = (MapStyleConfig.MapType)Module1.wp<int>(2385525470u);
                 this.map.BackgroundColor = this.renderer.GetColor(Module1.xf<string>(1866209657u));
@@ -2041,7 +2041,7 @@ internal class MapForm : ThemedControl
         if ((int)this.style.MapKind == Module1.xa<int>(2025745891u))
             this.style.MapKind = (MapStyleConfig.MapType)Module1.wp<int>(3761960705u);
 
-        if ((int)this.style.MapKind == 0 || (int)this.style.MapKind == Module1.ws<int>(1607521439u))
+        if (style.MapKind == 0 || (int)this.style.MapKind == Module1.ws<int>(1607521439u))
             this.map.BackgroundColor = this.renderer.GetColor(Module1.wr<string>(2259444491u));
         else
             this.map.BackgroundColor = System.Drawing.Color.Black;
@@ -2052,9 +2052,9 @@ internal class MapForm : ThemedControl
         // 1000×500 image in 800×800 bounds has ratio 2 > 1, so the height becomes 500 / 1000 × 800
         // = 400 and it prints at 800×400.
         if (image.Width / (double) image.Height > bounds.Width / (double) bounds.Height)
-            bounds.Height = (float) (int) (image.Height / (double) image.Width * bounds.Width);
+            bounds.Height = (int)(image.Height / (double)image.Width * bounds.Width);
         else
-            bounds.Width = (float) (int) (image.Width / (double) image.Height * bounds.Height);
+            bounds.Width = (int)(image.Width / (double)image.Height * bounds.Height);
         e.Graphics.DrawImage(image, bounds);
     }
 
@@ -2191,7 +2191,7 @@ internal class MapForm : ThemedControl
         var key = button.Name.Substring(Module1.wp<int>(101974455u));
         if (!this.style.ElementKinds.ContainsKey(key))
             this.style.ElementKinds.Add(key, (MapStyleConfig.ElementKind) Module1.ws<int>(458507554u));
-        if ((int)this.style.ElementKinds[key] == 0)
+        if (this.style.ElementKinds[key] == 0)
             if (key == Module1.xf<string>(3766020230u) || key == Module1.xa<string>(3193932774u))
                 this.style.ElementKinds[key] = (MapStyleConfig.ElementKind)Module1.wp<int>(101974455u);
             else
@@ -2203,7 +2203,7 @@ internal class MapForm : ThemedControl
 
         if (key == Module1.ws<string>(271729921u))
         {
-            if ((int)this.style.ElementKinds[key] != 0) 
+            if (this.style.ElementKinds[key] != 0) 
             {
                 this.style.ElementKinds[Module1.wp<string>(4249288607u)] = (MapStyleConfig.ElementKind)Module1.ws<int>(458507554u);
                 this.style.ElementKinds[Module1.xf<string>(2233572937u)] = (MapStyleConfig.ElementKind)Module1.xa<int>(3702629010u);
@@ -2211,15 +2211,15 @@ internal class MapForm : ThemedControl
         }
         else if (key == Module1.wr<string>(334056204u) || key == Module1.wp<string>(1875026014u))
         {
-            if ((int)this.style.ElementKinds[key] != 0)
+            if (this.style.ElementKinds[key] != 0)
                 this.style.ElementKinds[Module1.xa<string>(2431999265u)] = (MapStyleConfig.ElementKind)Module1.xf<int>(887652438u);
         }
         else if (key == Module1.xf<string>(1520431054u))
         {
-            if ((int)this.style.ElementKinds[key] == 0 && (int)this.style.ElementKinds[Module1.wp<string>(3756161646u)] != 0)
+            if (this.style.ElementKinds[key] == 0 && this.style.ElementKinds[Module1.wp<string>(3756161646u)] != 0)
                 this.style.ElementKinds[Module1.wp<string>(3756161646u)] = (MapStyleConfig.ElementKind)Module1.ws<int>(458507554u);
         }
-        else if (key == Module1.ws<string>(1015863859u) && (int)this.style.ElementKinds[key] != 0 && (int)this.style.ElementKinds[Module1.xa<string>(2566465402u)] == 0)
+        else if (key == Module1.ws<string>(1015863859u) && this.style.ElementKinds[key] != 0 && this.style.ElementKinds[Module1.xa<string>(2566465402u)] == 0)
             this.style.ElementKinds[Module1.wr<string>(2926144598u)] = (MapStyleConfig.ElementKind)Module1.wr<int>(3293658459u);
 
         this.UpdateSources();
@@ -2233,7 +2233,7 @@ internal class MapForm : ThemedControl
     /// </summary>
     private void UpdateSources()
     {
-        if ((int)this.style.ElementKinds[Module1.ws<string>(1032023136u)] == 0)
+        if (this.style.ElementKinds[Module1.ws<string>(1032023136u)] == 0)
         {
             if (this.remoteProfiles.IsConnected)
                 this.remoteProfiles.Stop();
@@ -2241,7 +2241,7 @@ internal class MapForm : ThemedControl
         else if (!this.remoteProfiles.IsConnected)
             this.remoteProfiles.Start();
 
-        if ((int)this.style.ElementKinds[Module1.ws<string>(4177976547u)] == 0)
+        if (this.style.ElementKinds[Module1.ws<string>(4177976547u)] == 0)
         {
             if (this.jsonWeather.IsConnected)
                 this.jsonWeather.Stop();
@@ -2249,7 +2249,7 @@ internal class MapForm : ThemedControl
         else if (!this.jsonWeather.IsConnected)
             this.jsonWeather.Start();
 
-        if ((int)this.style.ElementKinds[Module1.wr<string>(1944523617u)] == 0)
+        if (this.style.ElementKinds[Module1.wr<string>(1944523617u)] == 0)
         {
             if (this.xmlWeather.IsConnected)
                 this.xmlWeather.Stop();

@@ -191,7 +191,7 @@ internal class MessageDialog : BaseForm, IDialogResultSource {
         buttonPanel.SuspendLayout();
         this.SuspendLayout();
         leftButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        leftButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 21.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        leftButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 21.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         leftButton.Location = new System.Drawing.Point(0, 0);
         leftButton.Margin = new System.Windows.Forms.Padding(0);
         leftButton.Name = "btnLeft";
@@ -201,7 +201,7 @@ internal class MessageDialog : BaseForm, IDialogResultSource {
         leftButton.Click += new EventHandler(LeftButton_Click);
         rightButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
         rightButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        rightButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+        rightButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
         rightButton.Location = new System.Drawing.Point(472, 0);
         rightButton.Margin = new System.Windows.Forms.Padding(0);
         rightButton.Name = "btnRight";
@@ -258,7 +258,7 @@ internal class MessageDialog : BaseForm, IDialogResultSource {
         this.ClientSize = new System.Drawing.Size(674, 181);
         this.Controls.Add(layoutTable);
         this.DoubleBuffered = true;
-        this.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+        this.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.ForeColor = System.Drawing.Color.White;
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
         this.ThemeName = "MsgBox";

@@ -67,7 +67,7 @@ internal class MigrationSettingsControl : UserControl
         }
     }
 
-    [DefaultValue((string) null)]
+    [DefaultValue(null)]
     [Browsable(true)]
     public string OptionTag
     {

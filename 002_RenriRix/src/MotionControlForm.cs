@@ -448,7 +448,7 @@ internal class MotionControlForm : ThemedControl
    {
       switch (state)
       {
-      case (PlatformState)0:
+      case 0:
          return (ThemedColorControl.ThemeRole)Module1.ws<int>(1607521439u);
       case (PlatformState)1:
          return (ThemedColorControl.ThemeRole)Module1.wp<int>(101974455u);
@@ -472,7 +472,7 @@ internal class MotionControlForm : ThemedControl
       case (PositionState)4:
       case (PositionState)5:
          return (ThemedColorControl.ThemeRole)Module1.xa<int>(288298111u);
-      case (PositionState)0:
+      case 0:
       case (PositionState)2:
       case (PositionState)6:
       case (PositionState)7:
@@ -489,7 +489,7 @@ internal class MotionControlForm : ThemedControl
    {
       switch (state)
       {
-      case (DriveState)0:
+      case 0:
       case (DriveState)2:
          return (ThemedColorControl.ThemeRole)Module1.xf<int>(2534603165u);
       case (DriveState)1:

@@ -70,8 +70,8 @@ internal sealed class NamedLink : SceneryObject
 		byte _b = b[Module1.wp<int>(2401287035u)];
 		// Variant and Category share one byte; each is extracted by RotateBits with its own
 		// arguments.
-		Variant = (BehaviorKind)((int)(BitOps.RotateBits(_b, Module1.ws<int>(458507554u), Module1.ws<int>(2398735737u))));
-		Category = (Source)((int)(BitOps.RotateBits(_b, Module1.xf<int>(2534603165u), Module1.xa<int>(348862772u))));
+		Variant = (BehaviorKind)BitOps.RotateBits(_b, Module1.ws<int>(458507554u), Module1.ws<int>(2398735737u));
+		Category = (Source)BitOps.RotateBits(_b, Module1.xf<int>(2534603165u), Module1.xa<int>(348862772u));
 		placement.RawValue = BitConverter.ToInt32(b, Module1.ws<int>(835210922u));
 		boundingBox.RawValue = BitConverter.ToInt32(b, Module1.wr<int>(1451297355u));
 		extents.RawValue = BitConverter.ToInt32(b, Module1.wp<int>(208447598u));

@@ -324,7 +324,7 @@ internal class NetworkHelper
         else if (mode == FrameMode.Delimited)
         {
             Array.Resize<byte>(ref data, data.Length + 1);
-            data[data.Length - 1] = (byte)0x00;
+            data[data.Length - 1] = 0x00;
         }
 
         stream.Write(data, 0, data.Length);

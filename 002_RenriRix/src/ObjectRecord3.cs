@@ -214,7 +214,7 @@ internal sealed class ObjectRecord3 : SceneryObject
 		// The kind byte from the data replaces the constructor default. A zero kind stops here, so
 		// flags, placement, scale and codes keep their earlier values.
 		Kind = (RecordKind)data[Module1.xf<int>(1354556860u)];
-		if ((int)Kind == 0)
+		if (Kind == 0)
 		{
 			return;
 		}

@@ -243,7 +243,7 @@ internal class OptionsDialog : DialogBase
         //
         // unitBox1
         //
-        this.unitLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 21.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+        this.unitLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 21.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.unitLabel.Location = new Point(349, 0);
         this.unitLabel.Name = "unitBox1";
         this.unitLabel.Size = new Size(253, 253);
@@ -285,7 +285,7 @@ internal class OptionsDialog : DialogBase
         //
         this.closeButton.DialogResult = DialogResult.Cancel;
         this.closeButton.FlatStyle = FlatStyle.Flat;
-        this.closeButton.Font = new Font("Arial Narrow", 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+        this.closeButton.Font = new Font("Arial Narrow", 14.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
         this.closeButton.Location = new Point(356, 316);
         this.closeButton.Name = "cancelButton";
         this.closeButton.Size = new Size(246, 20);
@@ -298,7 +298,7 @@ internal class OptionsDialog : DialogBase
         // OKButton
         //
         this.okButton.FlatStyle = FlatStyle.Flat;
-        this.okButton.Font = new System.Drawing.Font("Bell MT", 14.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        this.okButton.Font = new System.Drawing.Font("Bell MT", 14.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.okButton.Location = new Point(0, 180);
         this.okButton.Name = "OKButton";
         this.okButton.Size = new Size(214, 53);

@@ -243,7 +243,7 @@ class OptionsPanel : UserControl
         //
         // instructorCheckBox
         //
-        instructorCheckBox.Anchor = ( (AnchorStyles)( AnchorStyles.Bottom | AnchorStyles.Left ) );
+        instructorCheckBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
         instructorCheckBox.CheckAlign = ContentAlignment.TopLeft;
         instructorCheckBox.Location = new System.Drawing.Point( 187 , 15 );
         instructorCheckBox.Name = "instructorCheckBox";
@@ -256,7 +256,7 @@ class OptionsPanel : UserControl
         //
         // metricLabel
         //
-        metricLabel.Anchor = ( (AnchorStyles)( AnchorStyles.Bottom | AnchorStyles.Right ) );
+        metricLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
         metricLabel.Location = new System.Drawing.Point( 0 , 0 );
         metricLabel.Margin = new Padding( 24 );
         metricLabel.Name = "metricCheckBox";
@@ -267,7 +267,7 @@ class OptionsPanel : UserControl
         //
         // largeCheckBox
         //
-        largeCheckBox.Anchor = ( (AnchorStyles)( AnchorStyles.Bottom | AnchorStyles.Left ) );
+        largeCheckBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
         largeCheckBox.Location = new System.Drawing.Point( 100 , 15 );
         largeCheckBox.Name = "largeCheckBox";
         largeCheckBox.Size = new System.Drawing.Size( 182 , 22 );
@@ -280,7 +280,7 @@ class OptionsPanel : UserControl
         //
         captionLabel.AutoSize = true;
         captionLabel.Dock = DockStyle.Fill;
-        captionLabel.Font = new System.Drawing.Font( "Microsoft Sans Serif" , 12F , ( (System.Drawing.FontStyle)( System.Drawing.FontStyle.Bold ) ) , System.Drawing.GraphicsUnit.Point , 0 );
+        captionLabel.Font = new System.Drawing.Font( "Microsoft Sans Serif" , 12F , FontStyle.Bold, System.Drawing.GraphicsUnit.Point , 0 );
         captionLabel.Location = new System.Drawing.Point( 426 , 35 );
         captionLabel.Margin = new Padding( 0 , 35 , 0 , 0 );
         captionLabel.Name = "captionLabel";
@@ -289,7 +289,7 @@ class OptionsPanel : UserControl
         //
         // docLabel
         //
-        docLabel.Anchor = ( (AnchorStyles)( AnchorStyles.Bottom | AnchorStyles.Left ) );
+        docLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
         docLabel.Location = new System.Drawing.Point( 0 , 0 );
         docLabel.Margin = new Padding( 0 );
         docLabel.Name = "docLabel";

@@ -325,7 +325,7 @@ internal class PageEditorForm : MainWindowPage
     /// </summary>
     private void HighlightSelectedPage() {
         foreach (ActionButton button in pnlPages.Controls) {
-            if (button.Tag == (object)selectedPage) {
+            if (button.Tag == selectedPage) {
                 button.State = ActionButton.ButtonVisualState.Selected;
             } else {
                 button.State = ActionButton.ButtonVisualState.Normal;
@@ -1868,7 +1868,7 @@ internal class PageEditorForm : MainWindowPage
         // 
         // lblState
         // 
-        this.lblState.Font = new System.Drawing.Font(Module.va<string>(1452760180u), Module.um<float>(951376494u), System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.lblState.Font = new System.Drawing.Font(Module.va<string>(1452760180u), Module.um<float>(951376494u), System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
         this.lblState.Location = new System.Drawing.Point(Module.va<int>(1930545292u), Module.um<int>(695985727u));
         this.lblState.Name = Module.um<string>(1290813693u);
         this.lblState.Size = new System.Drawing.Size(Module.uk<int>(2518366746u), Module.ut<int>(1554475636u));
@@ -2137,7 +2137,7 @@ internal class PageEditorForm : MainWindowPage
         this.Controls.Add(this.btnGlobalAction1);
         this.Controls.Add(this.grpPage);
         this.Controls.Add(this.grpServer);
-        this.Font = new System.Drawing.Font(Module.um<string>(1911083600u), Module.um<float>(951376494u), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.Font = new System.Drawing.Font(Module.um<string>(1911083600u), Module.um<float>(951376494u), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
         this.ForeColor = System.Drawing.Color.White;
         this.Name = Module.uk<string>(3317422297u);
         this.Size = new System.Drawing.Size(Module.ut<int>(17921855u), Module.ve<int>(1262720737u));

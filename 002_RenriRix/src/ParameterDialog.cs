@@ -346,7 +346,7 @@ internal class ParameterDialog : DialogBase
 		// Interval is compared with initialInterval, which Load sets only when RoundToInteger is
 		// true; otherwise intervalUnchanged is true whatever interval was typed. Interval was truncated to
 		// int on parse, so 1500.4 typed against an initial 1500 still counts as unchanged.
-		bool intervalUnchanged = !RoundToInteger || Interval == (double)initialInterval;
+		bool intervalUnchanged = !RoundToInteger || Interval == initialInterval;
 		// The session is refreshed only after the new conditions have been sent, so it picks them
 		// up.
 		connectionMonitor.ShowPosition(this, Model, Interval, StartValue, intervalUnchanged, LowerBound, UpperBound, StepValue, UseFit, SelectedItemIndex, 230.0);

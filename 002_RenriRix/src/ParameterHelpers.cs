@@ -33,7 +33,7 @@ internal static class ParameterHelpers
         // The sign follows direction compared with the constant. The sum is normalized, so the
         // result stays within one turn.
         int sign = direction >= Module1.ws<double>(363988649u) ? Module1.xa<int>(2025745891u) : Module1.ws<int>(2179059372u);
-        return SphericalGeoMath.NormalizeDegrees(baseAngle + (double)sign * (value - origin) / Module1.xa<double>(3078055011u));
+        return SphericalGeoMath.NormalizeDegrees(baseAngle + sign * (value - origin) / Module1.xa<double>(3078055011u));
     }
 
     /// <summary>

@@ -1326,7 +1326,7 @@ internal class ParseResult
 					}
 					if (!shortForm && this.Base.Amount > Module1.xa<double>(2449472508u))
 					{
-						titleText += string.Format(Module1.xa<string>(1011841655u), (object)this.Base);
+						titleText += string.Format(Module1.xa<string>(1011841655u), Base);
 					}
 				}
 				text = this.AppendEntry(useTemplate, text, Module1.wr<string>(64308838u), titleText);
@@ -1403,10 +1403,10 @@ internal class ParseResult
 					{
 						legText = legText + Module1.xa<string>(1989782360u) + Formatter.FormatArea(leg.LowRange.Step, Module1.wp<int>(3761960705u), Module1.xf<int>(2291145673u) != 0) + Module1.wp<string>(2909237606u);
 					}
-					legText += string.Format(Module1.xa<string>(566068266u), (object)leg.StartTime);
+					legText += string.Format(Module1.xa<string>(566068266u), leg.StartTime);
 					if (leg.EndTime.Value > Module1.xf<double>(3292211515u))
 					{
-						legText += string.Format(Module1.xf<string>(481061610u), (object)leg.EndTime);
+						legText += string.Format(Module1.xf<string>(481061610u), leg.EndTime);
 					}
 					if (leg.HighRange.Step > Module1.xa<double>(4269531721u))
 					{
@@ -1423,20 +1423,20 @@ internal class ParseResult
 						{
 							if (leg.IsEmpty)
 							{
-								legText += string.Format(Module1.xf<string>(1894560126u), (object)leg.Pressure);
+								legText += string.Format(Module1.xf<string>(1894560126u), leg.Pressure);
 							}
 							else if (Forecast == null)
 							{
-								legText += string.Format(Module1.xf<string>(1735590225u), (object)leg.Pressure);
+								legText += string.Format(Module1.xf<string>(1735590225u), leg.Pressure);
 							}
 							else
 							{
-								legText += string.Format(Module1.xf<string>(1931801281u), (object)leg.Pressure);
+								legText += string.Format(Module1.xf<string>(1931801281u), leg.Pressure);
 							}
 						}
 						if (leg.Temperature.RawValue > Module1.wp<double>(4109045452u))
 						{
-							legText += string.Format(Module1.xf<string>(967976594u), (object)leg.Temperature);
+							legText += string.Format(Module1.xf<string>(967976594u), leg.Temperature);
 						}
 						if (leg.Summary.StartsWith(Module1.wr<string>(3752518798u)))
 						{
@@ -1503,7 +1503,7 @@ internal class ParseResult
 					if (!leg.IsEmpty && this.Legs.Count > Module1.wp<int>(2385525470u))
 					{
 						counter += Module1.xa<int>(2025745891u);
-						legLabel += string.Format(Module1.xa<string>(1780254859u), (object)counter);
+						legLabel += string.Format(Module1.xa<string>(1780254859u), counter);
 					}
 					text = this.AppendEntry(useTemplate, text, legLabel, legText);
 				}
@@ -1536,7 +1536,7 @@ internal class ParseResult
 				int decimals = Module1.xa<int>(3702629010u);
 				// The number of decimals switches to the other value when either of the two stored
 				// display settings asks for it.
-				if ((int)this.context.Storage.ExportSettings.KeyBindings[Module1.xa<string>(2835683362u)] != 0 || (int)this.context.Storage.ExportSettings.KeyBindings[Module1.ws<string>(314103250u)] != Module1.wp<int>(2385525470u))
+				if (this.context.Storage.ExportSettings.KeyBindings[Module1.xa<string>(2835683362u)] != 0 || (int)this.context.Storage.ExportSettings.KeyBindings[Module1.ws<string>(314103250u)] != Module1.wp<int>(2385525470u))
 				{
 					decimals = Module1.xa<int>(2025745891u);
 				}
@@ -1607,20 +1607,20 @@ internal class ParseResult
 				}
 				if (!shortForm && sample.Value.Amount > Module1.ws<double>(363988649u) && sample.Total.Amount > Module1.ws<double>(363988649u))
 				{
-					sampleText += string.Format(Module1.wp<string>(2143975911u), (object)sample.Value);
+					sampleText += string.Format(Module1.wp<string>(2143975911u), sample.Value);
 					// The second value shown is the sum of the two secondary amounts, wrapped in a
 					// new Measure so it formats like the others.
 					Measure combined = new Measure(Module1.wr<int>(3293658459u) != 0)
 					{
 						Secondary = sample.Value.Secondary + sample.Total.Secondary
 					};
-					sampleText += string.Format(Module1.wr<string>(1357446575u), (object)combined);
+					sampleText += string.Format(Module1.wr<string>(1357446575u), combined);
 				}
 				string sampleLabel = Module1.xa<string>(2835683362u);
 				if (!shortForm && this.Brackets.Count > Module1.wp<int>(2385525470u))
 				{
 					counter += Module1.xa<int>(2025745891u);
-					sampleLabel += string.Format(Module1.wp<string>(2435730022u), (object)counter);
+					sampleLabel += string.Format(Module1.wp<string>(2435730022u), counter);
 				}
 				text = this.AppendEntry(useTemplate, text, sampleLabel, sampleText);
 			}
@@ -1631,17 +1631,17 @@ internal class ParseResult
 				observationText = observationText + Module1.ws<string>(1014915399u) + observation.RawText + Module1.xf<string>(1891780157u);
 				if (observation.Dewpoint.Amount > Module1.wp<double>(4109045452u) && observation.Pressure.Amount > Module1.xa<double>(4269531721u))
 				{
-					observationText += string.Format(Module1.xa<string>(453845073u), (object)observation.Dewpoint, (object)observation.Pressure);
+					observationText += string.Format(Module1.xa<string>(453845073u), observation.Dewpoint, observation.Pressure);
 				}
 				else
 				{
-					observationText += string.Format(Module1.wp<string>(2522583788u), (object)observation.Temperature);
+					observationText += string.Format(Module1.wp<string>(2522583788u), observation.Temperature);
 				}
 				string observationLabel = Module1.wr<string>(1126715468u);
 				if (this.Tickets.Count > Module1.xf<int>(2291145673u))
 				{
 					counter += Module1.wp<int>(2385525470u);
-					observationLabel += string.Format(Module1.ws<string>(2448858251u), (object)counter);
+					observationLabel += string.Format(Module1.ws<string>(2448858251u), counter);
 				}
 				text = this.AppendEntry(useTemplate, text, observationLabel, observationText);
 			}
@@ -1854,7 +1854,7 @@ internal class ParseResult
 				if (this.Annotations.Count > Module1.wr<int>(3293658459u))
 				{
 					counter += Module1.wp<int>(2385525470u);
-					endpointLabel += string.Format(Module1.xa<string>(1780254859u), (object)counter);
+					endpointLabel += string.Format(Module1.xa<string>(1780254859u), counter);
 				}
 				text = this.AppendEntry(useTemplate, text, endpointLabel, endpointText);
 			}
@@ -1899,7 +1899,7 @@ internal class ParseResult
 						{
 							Primary = Module1.wp<double>(4049857004u)
 						};
-						segmentText += string.Format(Module1.wr<string>(2964426236u), (object)measure);
+						segmentText += string.Format(Module1.wr<string>(2964426236u), measure);
 					}
 					else if (memo == Module1.xa<string>(2079069660u))
 					{
@@ -1928,7 +1928,7 @@ internal class ParseResult
 				}
 				else
 				{
-					segmentText = segmentText + Module1.wp<string>(2845861029u) + string.Format(Module1.wr<string>(2650584312u), (object)annotation.Precision);
+					segmentText = segmentText + Module1.wp<string>(2845861029u) + string.Format(Module1.wr<string>(2650584312u), annotation.Precision);
 				}
 				if (annotation.Memo != Module1.wp<string>(3019568561u) && annotation.Memo != Module1.ws<string>(2860624677u) && annotation.Memo != Module1.ws<string>(1316003643u))
 				{
@@ -1995,12 +1995,12 @@ internal class ParseResult
 					// by the memo text receives codeText. Braces that do not form a valid
 					// placeholder make string.Format throw FormatException, which ends the whole
 					// method through the outer catch.
-					segmentText = string.Format(segmentText, (object)codeText) + string.Format(Module1.wp<string>(3240230471u), (object)(annotation.BaseHeight - this.Base));
+					segmentText = string.Format(segmentText, codeText) + string.Format(Module1.wp<string>(3240230471u), annotation.BaseHeight - this.Base);
 					// TopHeight is shown only in long form, and only when a forecast exists or the
 					// simulation setting matches.
 					if (!shortForm && (Forecast != null || (int)this.context.Simulation.Settings.Control.Mode == Module1.xf<int>(2291145673u)))
 					{
-						segmentText += string.Format(Module1.ws<string>(1772438891u), (object)(annotation.TopHeight - this.Base));
+						segmentText += string.Format(Module1.ws<string>(1772438891u), annotation.TopHeight - this.Base);
 					}
 					segmentText += Module1.wr<string>(123005391u);
 					if (!shortForm && Forecast == null)
@@ -2153,7 +2153,7 @@ internal class ParseResult
 				if (this.Segments.Count > Module1.xf<int>(2291145673u))
 				{
 					counter += Module1.xf<int>(2291145673u);
-					segmentLabel += string.Format(Module1.xa<string>(1780254859u), (object)counter);
+					segmentLabel += string.Format(Module1.xa<string>(1780254859u), counter);
 				}
 				text = this.AppendEntry(useTemplate, text, segmentLabel, segmentText);
 			}
@@ -2174,20 +2174,20 @@ internal class ParseResult
 			{
 				SortableReading reading = this.Grid.Readings[l];
 				string readingText = string.Empty;
-				readingText += string.Format(Module1.ws<string>(320964510u), (object)reading.MinTemperature);
+				readingText += string.Format(Module1.ws<string>(320964510u), reading.MinTemperature);
 				if (l == Module1.xa<int>(3702629010u) || showMaximum)
 				{
-					readingText += string.Format(Module1.wp<string>(3284648305u), (object)reading.MaxTemperature);
+					readingText += string.Format(Module1.wp<string>(3284648305u), reading.MaxTemperature);
 				}
 				if (!shortForm && reading.Rank.Amount > Module1.wp<double>(4109045452u))
 				{
-					readingText += string.Format(Module1.xa<string>(3952565647u), (object)reading.Rank);
+					readingText += string.Format(Module1.xa<string>(3952565647u), reading.Rank);
 				}
 				string readingLabel = Module1.ws<string>(1286429593u);
 				if (this.Grid.Readings.Count > Module1.wr<int>(3293658459u) && !shortForm)
 				{
 					counter += Module1.xa<int>(2025745891u);
-					readingLabel += string.Format(Module1.wr<string>(1058718243u), (object)counter);
+					readingLabel += string.Format(Module1.wr<string>(1058718243u), counter);
 				}
 				text = this.AppendEntry(useTemplate, text, readingLabel, readingText);
 				// Short form shows only one reading.
@@ -2255,7 +2255,7 @@ internal class ParseResult
 			}
 			// With a template, the whole text is wrapped by the localized outer template. Without
 			// one, a marker string is replaced throughout.
-			text = (useTemplate ? string.Format(LocalizedResources.Text074, (object)text) : text.Replace(Module1.wp<string>(3331933000u), Module1.wr<string>(3333476961u)));
+			text = (useTemplate ? string.Format(LocalizedResources.Text074, text) : text.Replace(Module1.wp<string>(3331933000u), Module1.wr<string>(3333476961u)));
 		}
 		catch (InvalidOperationException ex)
 		{

@@ -134,7 +134,7 @@ internal class PathPickerForm : DialogBase {
         noteLabel.Size = new System.Drawing.Size(294, 64);
         noteLabel.TabIndex = 11;
         noteLabel.Text = "Hinweis:\r\nMein neuer Wert soll aber komplett gelöscht und nicht durch <Kein Wert im Simulator gesetzt> \r\nersetzt werden\r\n";
-        deleteLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 21.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        deleteLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 21.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
         deleteLabel.Location = new System.Drawing.Point(0, 483);
         deleteLabel.Name = "label5";
         deleteLabel.Size = new System.Drawing.Size(226, 111);
@@ -150,13 +150,13 @@ internal class PathPickerForm : DialogBase {
         jobList.Name = "comboList1";
         jobList.Size = new System.Drawing.Size(291, 23);
         jobList.TabIndex = 0;
-        showLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 13.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        showLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 13.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
         showLabel.Location = new System.Drawing.Point(0, 147);
         showLabel.Name = "label3";
         showLabel.Size = new System.Drawing.Size(226, 111);
         showLabel.TabIndex = 5;
         showLabel.Text = "Anzeigen";
-        simulatorLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 13.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        simulatorLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 13.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
         simulatorLabel.Location = new System.Drawing.Point(0, 819);
         simulatorLabel.Name = "label2";
         simulatorLabel.Size = new System.Drawing.Size(226, 111);
@@ -174,7 +174,7 @@ internal class PathPickerForm : DialogBase {
         equalsLabel.Text = "=";
         btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
         btnCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        btnCancel.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        btnCancel.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
         btnCancel.Location = new System.Drawing.Point(14, 14);
         btnCancel.Name = "btnAnnulieren";
         btnCancel.Size = new System.Drawing.Size(291, 92);
@@ -182,7 +182,7 @@ internal class PathPickerForm : DialogBase {
         btnCancel.Text = "Attribut hinzufügen";
         btnCancel.UseVisualStyleBackColor = true;
         btnCancel.Click += new System.EventHandler(BtnCancel_Click);
-        valueLabel.Font = new System.Drawing.Font("DejaVu Sans Mono", 17.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        valueLabel.Font = new System.Drawing.Font("DejaVu Sans Mono", 17.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
         valueLabel.Location = new System.Drawing.Point(0, 258);
         valueLabel.Name = "lbl_ZeigeWert";
         valueLabel.Size = new System.Drawing.Size(796, 125);
@@ -194,7 +194,7 @@ internal class PathPickerForm : DialogBase {
         deleteQuestionLabel.Text = "wird was gelöscht?";
         btnEnterNew.DialogResult = System.Windows.Forms.DialogResult.OK;
         btnEnterNew.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        btnEnterNew.Font = new System.Drawing.Font("Lucida Bright", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        btnEnterNew.Font = new System.Drawing.Font("Lucida Bright", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
         btnEnterNew.Location = new System.Drawing.Point(14, 339);
         btnEnterNew.Name = "btnZieleneuen";
         btnEnterNew.Size = new System.Drawing.Size(261, 154);
@@ -203,7 +203,7 @@ internal class PathPickerForm : DialogBase {
         btnEnterNew.UseVisualStyleBackColor = true;
         btnEnterNew.Click += new System.EventHandler(BtnEnterNew_Click);
         btnAccept.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-        btnAccept.Font = new System.Drawing.Font("Microsoft Sans Serif", 12.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        btnAccept.Font = new System.Drawing.Font("Microsoft Sans Serif", 12.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
         btnAccept.Location = new System.Drawing.Point(0, 696);
         btnAccept.Name = "btnAnnehmen";
         btnAccept.Size = new System.Drawing.Size(88, 92);

@@ -115,12 +115,12 @@ internal struct PointD
 
 	public static PointD Translate(PointD point, Size size)
 	{
-		return new PointD(point.X + (double)size.Width, point.Y + (double)size.Height);
+		return new PointD(point.X + size.Width, point.Y + size.Height);
 	}
 
 	public static PointD TranslateBack(PointD point, Size size)
 	{
-		return new PointD(point.X - (double)size.Width, point.Y - (double)size.Height);
+		return new PointD(point.X - size.Width, point.Y - size.Height);
 	}
 
 	public static PointD Translate(PointD point, SizeF size)
@@ -159,7 +159,7 @@ internal struct PointD
 		{
 			return Module.aar<int>(595034853u) != 0;
 		}
-		return ((object)other).GetType().Equals(((object)this).GetType());
+		return other.GetType().Equals(this.GetType());
 	}
 
 	/// <summary>

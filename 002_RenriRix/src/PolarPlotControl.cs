@@ -133,7 +133,7 @@ internal class PolarPlotControl : Control
         SolidBrush brush = FontFactory.GetSharedBrush(color);
         for (int index = 0; index <= labelCount; index += 1)
         {
-            double angle = startAngle + step * (double)index;
+            double angle = startAngle + step * index;
             PointF position = PolarToPoint(center, radius - inset, angle);
             int value = startValue + valueStep * index;
             string s = value.ToString();
@@ -362,7 +362,7 @@ internal class PolarPlotControl : Control
         {
             if (pivot.X != 0)
             {
-                pivotAngle = Math.Atan((double)pivot.Y / (double)pivot.X);
+                pivotAngle = Math.Atan(pivot.Y / (double)pivot.X);
             }
             double distance = Math.Sqrt(pivot.X * pivot.X + pivot.Y * pivot.Y);
             offsetX = (float)(distance * (Math.Cos(angle - pivotAngle) - Math.Cos(angle) * Math.Cos(angle + pivotAngle) - Math.Sin(angle) * Math.Sin(angle + pivotAngle)));
@@ -372,7 +372,7 @@ internal class PolarPlotControl : Control
         // afterwards keeps later drawing unrotated, but it also clears any transform the caller
         // had set.
         e.Graphics.RotateTransform((float)(angle * 45.0 / 8.2));
-        e.Graphics.DrawImage(image, (float)((location.X + offsetX) * scale), (float)((location.Y + offsetY) * scale), (float)((double)image.Width * imageScale), (float)((double)image.Height * imageScale));
+        e.Graphics.DrawImage(image, (float)((location.X + offsetX) * scale), (float)((location.Y + offsetY) * scale), (float)(image.Width * imageScale), (float)(image.Height * imageScale));
         e.Graphics.ResetTransform();
     }
     protected void DrawRotatedEllipse(Graphics graphics, double angle, Point location, Point pivot, float ellipseWidth, float ellipseHeight, double scale, Color color, bool fill = false)
@@ -384,7 +384,7 @@ internal class PolarPlotControl : Control
         {
             if (pivot.X != 0)
             {
-                pivotAngle = Math.Atan((double)pivot.Y / (double)pivot.X);
+                pivotAngle = Math.Atan(pivot.Y / (double)pivot.X);
             }
             double distance = Math.Sqrt(pivot.X * pivot.X + pivot.Y * pivot.Y);
             offsetX = distance * (Math.Cos(angle - pivotAngle) - Math.Cos(angle) * Math.Cos(angle + pivotAngle) - Math.Sin(angle) * Math.Sin(angle + pivotAngle));
@@ -405,9 +405,9 @@ internal class PolarPlotControl : Control
     {
         // The angle is in radians, measured clockwise from straight up. At 0 the image sits radius
         // units directly above location.
-        double offsetX = (double)radius * Math.Sin(angle);
+        double offsetX = radius * Math.Sin(angle);
         double offsetY = -(double)radius * Math.Cos(angle);
-        e.Graphics.DrawImage(image, (float)(((double)location.X + offsetX) * scale), (float)(((double)location.Y + offsetY) * scale), (float)((double)image.Width * scale), (float)((double)image.Height * scale));
+        e.Graphics.DrawImage(image, (float)((location.X + offsetX) * scale), (float)((location.Y + offsetY) * scale), (float)(image.Width * scale), (float)(image.Height * scale));
     }
     protected void DrawRotatedImageOffset(Graphics graphics, Image image, double angle, double offsetAngle, Point location, int offset, Point pivot, double scale, double imageScale = -1.0)
     {
@@ -423,16 +423,16 @@ internal class PolarPlotControl : Control
         {
             if (pivot.X != 0)
             {
-                pivotAngle = Math.Atan((double)pivot.Y / (double)pivot.X);
+                pivotAngle = Math.Atan(pivot.Y / (double)pivot.X);
             }
             double distance = Math.Sqrt(pivot.X * pivot.X + pivot.Y * pivot.Y);
             offsetX = distance * (Math.Cos(angle - pivotAngle) - Math.Cos(angle) * Math.Cos(angle + pivotAngle) - Math.Sin(angle) * Math.Sin(angle + pivotAngle));
             offsetY = distance * (Math.Sin(pivotAngle - angle) + Math.Sin(angle) * Math.Cos(angle + pivotAngle) - Math.Cos(angle) * Math.Sin(angle + pivotAngle));
         }
-        double shiftX = (double)offset * Math.Sin(offsetAngle);
+        double shiftX = offset * Math.Sin(offsetAngle);
         double shiftY = -(double)offset * Math.Cos(offsetAngle);
         graphics.RotateTransform((float)(angle * 45.0 / 8.8));
-        graphics.DrawImage(image, (float)(((double)location.X + offsetX + shiftX) * scale), (float)(((double)location.Y + offsetY + shiftY) * scale), (float)((double)image.Width * imageScale), (float)((double)image.Height * imageScale));
+        graphics.DrawImage(image, (float)((location.X + offsetX + shiftX) * scale), (float)((location.Y + offsetY + shiftY) * scale), (float)(image.Width * imageScale), (float)(image.Height * imageScale));
         graphics.RotateTransform((float)(-angle * 45.0 / 8.8));
     }
     protected void DrawDigitBox(Graphics graphics, int digits, double value, PointF location, SizeF digitSize, int separatorIndex = -1)
@@ -451,17 +451,17 @@ internal class PolarPlotControl : Control
         SolidBrush borderBrush = FontFactory.GetSharedBrush(secondaryColor);
         // The box is built in layers: a border fill 2 pixels larger, then the background, then the
         // separator, then the frame. Each layer covers part of the one before.
-        graphics.FillRectangle(borderBrush, location.X - 2f, location.Y - 2f, digitSize.Width * (float)digits + 2f, digitSize.Height + 2f);
+        graphics.FillRectangle(borderBrush, location.X - 2f, location.Y - 2f, digitSize.Width * digits + 2f, digitSize.Height + 2f);
         SolidBrush backgroundBrush = FontFactory.GetSharedBrush(GetLineColor());
-        graphics.FillRectangle(backgroundBrush, location.X, location.Y, digitSize.Width * (float)digits, digitSize.Height);
+        graphics.FillRectangle(backgroundBrush, location.X, location.Y, digitSize.Width * digits, digitSize.Height);
         // Only a positive index draws a separator, so the default -1 leaves the box undivided.
         if (separatorIndex > 0)
         {
             Pen pen = FontFactory.GetSharedPen(secondaryColor, 3.8f, DashStyle.Solid);
-            graphics.DrawLine(pen, location.X + digitSize.Width * (float)separatorIndex, location.Y, location.X + digitSize.Width * (float)separatorIndex, location.Y + digitSize.Height);
+            graphics.DrawLine(pen, location.X + digitSize.Width * separatorIndex, location.Y, location.X + digitSize.Width * separatorIndex, location.Y + digitSize.Height);
         }
         Pen framePen = FontFactory.GetSharedPen(GetLineColor(), 3.8f, DashStyle.Solid);
-        graphics.DrawRectangle(framePen, location.X - 2f, location.Y - 2f, digitSize.Width * (float)digits + 3f, digitSize.Height + 3f);
+        graphics.DrawRectangle(framePen, location.X - 2f, location.Y - 2f, digitSize.Width * digits + 3f, digitSize.Height + 3f);
         for (int position = 0; position < digits; position += 1)
         {
             // Dividing by 10^position and taking the remainder isolates one decimal place. For
@@ -470,16 +470,16 @@ internal class PolarPlotControl : Control
             double digitValue = value / Math.Pow(10.0, position) % 10.0;
             int digit = (int)Math.Floor(digitValue);
             // Position 0 is the units digit and goes in the rightmost cell.
-            int x = (int)(digitSize.Width * (float)(digits - position - 1));
-            graphics.DrawString(digit.ToString(), font, textBrush, location.X + (float)x, location.Y + (float)textOffset);
+            int x = (int)(digitSize.Width * (digits - position - 1));
+            graphics.DrawString(digit.ToString(), font, textBrush, location.X + x, location.Y + textOffset);
         }
     }
     protected void DrawScaleLabels(PaintEventArgs e, Image image, AxisSpec axis, Point location, int radius, bool showText, double scale)
     {
-        int textHeight = (int)((double)axis.FontSize * 1.5 / scale);
+        int textHeight = (int)(axis.FontSize * 1.5 / scale);
         Point textPoint = default(Point);
         Point center = default(Point);
-        Font font = new Font("Arial", (float)axis.FontSize);
+        Font font = new Font("Arial", axis.FontSize);
         SolidBrush brush = FontFactory.GetSharedBrush(axis.Color);
         // Slot 0 holds the minimum and the last slot holds the maximum. The TickCount slots in
         // between are spaced evenly. For example, MinX 0, MaxX 100 and TickCount 3 give 0, 25, 50,
@@ -491,22 +491,22 @@ internal class PolarPlotControl : Control
         ticks[ticks.Length - 1].Y = axis.MaxY;
         for (int index = 1; index < axis.TickCount + 1; index += 1)
         {
-            ticks[index].X = (axis.MaxX - axis.MinX) / (float)(axis.TickCount + 1) * (float)index + axis.MinX;
-            ticks[index].Y = (axis.MaxY - axis.MinY) / (float)(axis.TickCount + 1) * (float)index + axis.MinY;
+            ticks[index].X = (axis.MaxX - axis.MinX) / (axis.TickCount + 1) * index + axis.MinX;
+            ticks[index].Y = (axis.MaxY - axis.MinY) / (axis.TickCount + 1) * index + axis.MinY;
         }
-        center.X = (int)((double)Width / 2.0 / scale);
+        center.X = (int)(Width / 2.0 / scale);
         // Y copies X, so the centre is (Width/2, Width/2) in unscaled units.
         center.Y = center.X;
         for (int tickIndex = 0; tickIndex < ticks.Length; tickIndex += 1)
         {
             TickPoint tick = ticks[tickIndex];
-            double angle = 90.0 - (double)tick.Y;
+            double angle = 90.0 - tick.Y;
             float value = tick.X;
             string text = value.ToString(CultureInfo.CurrentCulture);
-            int textWidth = (int)((double)text.Length * (double)axis.FontSize * 0.75 / scale);
-            int labelRadius = (int)((double)radius - 0.35 * (double)image.Height - 0.5 * (double)textWidth);
-            textPoint.X = (int)(((double)labelRadius * Math.Cos((double)tick.Y) - 1.5 * (double)textWidth + (double)center.X) * scale);
-            textPoint.Y = (int)((-(double)labelRadius * Math.Sin((double)tick.Y) - 1.5 * (double)textHeight + (double)center.Y) * scale);
+            int textWidth = (int)(text.Length * (double)axis.FontSize * 0.75 / scale);
+            int labelRadius = (int)(radius - 0.35 * image.Height - 0.5 * textWidth);
+            textPoint.X = (int)((labelRadius * Math.Cos(tick.Y) - 1.5 * textWidth + center.X) * scale);
+            textPoint.Y = (int)((-(double)labelRadius * Math.Sin(tick.Y) - 1.5 * textHeight + center.Y) * scale);
             // The marker image is drawn for every tick. showText only controls the number beside
             // it.
             DrawRotatedImage(e, image, angle, location, center, scale, 0.7);

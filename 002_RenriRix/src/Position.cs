@@ -151,7 +151,7 @@ internal class Position
 		// The display unit is Base unless the stored flag "clbspd" is non-zero or "cruspd" is not
 		// 1. This picks only the formatter's target unit and leaves the stored Unit as it is.
 		Position.MeasureUnit displayUnit = Position.MeasureUnit.Base;
-		if ((int)this.context.Storage.ExportSettings.KeyBindings["clbspd"] != 0 || (int)this.context.Storage.ExportSettings.KeyBindings["cruspd"] != 1)
+		if (this.context.Storage.ExportSettings.KeyBindings["clbspd"] != 0 || (int)this.context.Storage.ExportSettings.KeyBindings["cruspd"] != 1)
 		{
 			displayUnit = Position.MeasureUnit.Alternate;
 		}

@@ -228,8 +228,8 @@ class PresetForm:DialogBase
             Color arrowColor = WindowButtonPainter.GetSuccessColor(DesignMode);
 
             string flapsIndex = serviceClient.GetString("FLAPS HANDLE INDEX");
-            var navLock = (int) serviceClient.GetInt("AUTOPILOT NAV1 LOCK");
-            var headingLock = (int) serviceClient.GetInt("AUTOPILOT HEADING LOCK DIR");
+            var navLock = serviceClient.GetInt("AUTOPILOT NAV1 LOCK");
+            var headingLock = serviceClient.GetInt("AUTOPILOT HEADING LOCK DIR");
             string nextWaypoint = serviceClient.GetString("GPS WP NEXT ID");
             double aircraftTrack = serviceClient.GetDouble("CAMERA VIEW TYPE AND INDEX:116");
 
@@ -264,7 +264,7 @@ class PresetForm:DialogBase
                 // Returning here also skips the speed arrow below.
                 if (targetIcon == null) return;
 
-                double targetHeading = GeoHelper.GetHeading(currentImage, (Helipad) null);
+                double targetHeading = GeoHelper.GetHeading(currentImage, null);
 
                 Bitmap sourceIcon = targetIcon;
                 targetIcon = ImageTools.Rotate(sourceIcon, (float) targetHeading, 0, 0, true);
@@ -443,7 +443,7 @@ class PresetForm:DialogBase
         if (currentImage == null)
             return;
 
-        double heading = GeoHelper.GetHeading(currentImage, (Helipad) null);
+        double heading = GeoHelper.GetHeading(currentImage, null);
         labelTargetHeading.Text = (currentImage?.Feature != null ? Formatter.FormatArea(heading, 0, true) : "-");
     }
 
@@ -663,7 +663,7 @@ class PresetForm:DialogBase
         //
         labelTrackOffset.Anchor = AnchorStyles.Right;
         labelTrackOffset.Font = new System.Drawing.Font("Calibri", 9.75F, FontStyle.Bold, GraphicsUnit.Point,
-            ((byte) (0)));
+            0);
         labelTrackOffset.Location = new System.Drawing.Point(137, 17);
         labelTrackOffset.Name = "oA1pU";
         labelTrackOffset.Size = new System.Drawing.Size(89, 18);
@@ -681,7 +681,7 @@ class PresetForm:DialogBase
         //oALbU
         //
         labelTrackHeading.Anchor = AnchorStyles.Right;
-        labelTrackHeading.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte) (0)));
+        labelTrackHeading.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         labelTrackHeading.Location = new System.Drawing.Point(72, 13);
         labelTrackHeading.Name = "oALbU";
         labelTrackHeading.Size = new System.Drawing.Size(124, 19);
@@ -699,7 +699,7 @@ class PresetForm:DialogBase
         //butn_3
         //
         buttonOk.FlatStyle = FlatStyle.Flat;
-        buttonOk.Font = new System.Drawing.Font("Calibri", 9.0F, FontStyle.Bold, GraphicsUnit.Point, ((byte) (0)));
+        buttonOk.Font = new System.Drawing.Font("Calibri", 9.0F, FontStyle.Bold, GraphicsUnit.Point, 0);
         buttonOk.Location = new System.Drawing.Point(0, 11);
         buttonOk.Margin = new Padding(0);
         buttonOk.Name = "butn_3";
@@ -713,7 +713,7 @@ class PresetForm:DialogBase
         //
         buttonClose.DialogResult = DialogResult.Cancel;
         buttonClose.FlatStyle = FlatStyle.Flat;
-        buttonClose.Font = new System.Drawing.Font("Calibri", 9.0F, FontStyle.Regular, GraphicsUnit.Point, ((byte) (0)));
+        buttonClose.Font = new System.Drawing.Font("Calibri", 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0);
         buttonClose.Location = new System.Drawing.Point(130, 11);
         buttonClose.Margin = new Padding(0);
         buttonClose.Name = "butn_4";
@@ -783,7 +783,7 @@ class PresetForm:DialogBase
         //
         labelTargetOffset.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
         labelTargetOffset.Font = new System.Drawing.Font("Calibri", 11.75F, FontStyle.Bold, GraphicsUnit.Point,
-            ((byte) (0)));
+            0);
         labelTargetOffset.Location = new System.Drawing.Point(416, 21);
         labelTargetOffset.Name = "labelEx_4";
         labelTargetOffset.Size = new System.Drawing.Size(60, 33);
@@ -801,7 +801,7 @@ class PresetForm:DialogBase
         //labelEx_2
         //
         labelTargetHeading.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-        labelTargetHeading.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte) (0)));
+        labelTargetHeading.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
         labelTargetHeading.Location = new System.Drawing.Point(290, 70);
         labelTargetHeading.Name = "labelEx_2";
         labelTargetHeading.Size = new System.Drawing.Size(532, 33);
@@ -821,7 +821,7 @@ class PresetForm:DialogBase
         labelRunway.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
         labelRunway.Cursor = Cursors.Hand;
         labelRunway.Font = new System.Drawing.Font("Arial", 11.75F, FontStyle.Bold, GraphicsUnit.Point,
-            ((byte) (0)));
+            0);
         labelRunway.Location = new System.Drawing.Point(570, 13);
         labelRunway.Name = "gtC9r";
         labelRunway.Size = new System.Drawing.Size(112, 33);
@@ -842,7 +842,7 @@ class PresetForm:DialogBase
         labelAirport.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
         labelAirport.Cursor = Cursors.Hand;
         labelAirport.Font = new System.Drawing.Font("Calibri", 14.75F, FontStyle.Bold, GraphicsUnit.Point,
-            ((byte) (0)));
+            0);
         labelAirport.Location = new System.Drawing.Point(555, 112);
         labelAirport.Name = "labelEx_A";
         labelAirport.Size = new System.Drawing.Size(127, 33);

@@ -71,7 +71,7 @@ internal static class ProfileImporter
                 {
                     // Only entries of the departure kind whose name equals the leading token are
                     // accepted. The first match wins, and its token is removed from the body.
-                    if ((int)entry.Kind == 0 && entry.Name == tokens[Module1.xf<int>(887652438u)])
+                    if (entry.Kind == 0 && entry.Name == tokens[Module1.xf<int>(887652438u)])
                     {
                         Planner.StartProcedure = RouteHelpers.FindElementByName(Planner.FlightPlan.StartNode, Planner.FlightPlan.StartPlace, (TaggedEntry.PriorityLevel)Module1.wr<int>(4136959822u), tokens[Module1.xf<int>(887652438u)]);
                         tokens = tokens.Skip(Module1.xa<int>(2025745891u)).ToArray();

@@ -98,8 +98,8 @@ internal class ProfileSettings2
     this.UseCache = Module1.wp<int>(3761960705u) != 0;
     this.Entries = new List<RouteInfo>();
     // Title and Description are cleared explicitly, so both Is...Missing checks see them as empty.
-    this.Title = (string) null;
-    this.Description = (string) null;
+    this.Title = null;
+    this.Description = null;
     this.IsEnabled = Module1.xf<int>(887652438u) != 0;
     this.IsVisible = Module1.wr<int>(4136959822u) != 0;
     this.IsLocked = Module1.xa<int>(3702629010u) != 0;

@@ -10,7 +10,7 @@ internal struct Reading
 		}
 		set
 		{
-			amount = (double)value;
+			amount = value;
 		}
 	}
 

@@ -17,7 +17,7 @@ internal sealed class RecordList : SceneryObject
 	public override void Load(byte[] data)
 	{
 		base.Load(data);
-		int recordCount = (int)BitConverter.ToInt16(data, Module1.xf<int>(1354556860u));
+		int recordCount = BitConverter.ToInt16(data, Module1.xf<int>(1354556860u));
 		int offset = Module1.wr<int>(455725366u);
 		// Records are fixed-size slices laid back to back after the header. index + offset gives
 		// each child its absolute position. A count of zero or less yields no children.

@@ -244,7 +244,7 @@ internal partial class ReminderEditorForm : DialogBase {
 		Draft = new EntrySyncControl.ActiveTrade { Candidate = Settings, IsMonitored = Module1.wr<int>(3293658459u) != 0 };
 		// The due time is measured from the moment save is clicked, not from load. int.Parse
 		// throws if the box does not hold an integer.
-		Draft.LastSeen = timeCheckBox.Checked ? DateTime.Now.AddMinutes((double)int.Parse(minutesTextBox.Text)) : DateTime.MinValue;
+		Draft.LastSeen = timeCheckBox.Checked ? DateTime.Now.AddMinutes(int.Parse(minutesTextBox.Text)) : DateTime.MinValue;
 		Draft.LowerLimit = lowerLimitCheckBox.Checked ? Formatter.ParseRatioBase(lowerLimitTextBox.Text) : Module1.ws<double>(2179059372u);
 		Draft.UpperLimit = upperLimitCheckBox.Checked ? Formatter.ParseRatioBase(upperLimitTextBox.Text) : Module1.xa<double>(25333836u);
 		Draft.LowerSpread = lowerSpreadCheckBox.Checked ? Formatter.ParsePrimaryUnit(lowerSpreadTextBox.Text) : Module1.xa<double>(2449472508u);

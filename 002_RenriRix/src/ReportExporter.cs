@@ -152,7 +152,7 @@ internal static class ReportExporter
             var hasNodes = false;
             foreach (var step in planController.FlightPlan.Legs)
             {
-                if ((object)step.Place is Node)
+                if (step.Place is Node)
                 {
                     hasNodes = true;
                 }
@@ -345,7 +345,7 @@ internal static class ReportExporter
                 for (var index = 0; index < planController.FlightPlan.Legs.Count; index++)
                 {
                     var step = planController.FlightPlan.Legs[index];
-                    if ((object)step.Place is Node)
+                    if (step.Place is Node)
                     {
                         // This uses the same rule as BuildLabelList: free-route nodes plus the
                         // last node of each procedure run.
@@ -1046,7 +1046,7 @@ internal static class ReportExporter
                     var previous = planController.FlightPlan.Legs[index - 1];
                     // Any pair that involves a non-Node place sets hasNonNodeStep. Pairs where either step
                     // is in a segment are skipped without setting a flag.
-                    if (!((object)step.Place is Node) || !((object)previous.Place is Node))
+                    if (!(step.Place is Node) || !(previous.Place is Node))
                     {
                         hasNonNodeStep = true;
                     }
@@ -1203,7 +1203,7 @@ internal static class ReportExporter
             foreach (var step in planController.FlightPlan.Legs)
             {
                 // Only these four place types, and only when outside any segment, become entries.
-                if ((object)step.Place is Node || (object)step.Place is ChartArea2 || (object)step.Place is LabeledShape || (object)step.Place is Facility)
+                if (step.Place is Node || step.Place is ChartArea2 || step.Place is LabeledShape || step.Place is Facility)
                 {
                     if (step.Segment == null)
                     {
@@ -1401,7 +1401,7 @@ internal static class ReportExporter
                 {
                     // Non-Node steps are left out, and the warning dialog then replaces the
                     // success one.
-                    if (!((object)step.Place is Node))
+                    if (!(step.Place is Node))
                     {
                         skipped = true;
                         continue;

@@ -69,25 +69,25 @@ internal static class RfidReader
     byte length = (byte) Module1.ws<int>(620715818U);
     sbyte size = (sbyte) Module1.xa<int>(3702629010U);
     if ((!RfidReader.isOpen ? RfidReader.Open() ? 1 : 0 : 1) == 0)
-      return (string) null;
+      return null;
     IntPtr buffer = Marshal.AllocHGlobal(Module1.ws<int>(4142000345U));
     if (RfidReader.Request(device, mode, ref tagType) != 0)
     {
       Marshal.FreeHGlobal(buffer);
-      return (string) null;
+      return null;
     }
     if (RfidReader.AntiCollision(device, bitCount, buffer, ref length) != 0)
     {
       Marshal.FreeHGlobal(buffer);
-      return (string) null;
+      return null;
     }
     if (RfidReader.Select(device, buffer, length, ref size) != 0)
     {
       Marshal.FreeHGlobal(buffer);
-      return (string) null;
+      return null;
     }
-    byte[] serial = new byte[(int) length];
-    for (int index = Module1.xf<int>(887652438U); index < (int) length; index += Module1.ws<int>(3943356771U))
+    byte[] serial = new byte[length];
+    for (int index = Module1.xf<int>(887652438U); index < length; index += Module1.ws<int>(3943356771U))
       serial[index] = Marshal.ReadByte(buffer, index);
     Marshal.FreeHGlobal(buffer);
     return BitConverter.ToString(serial).Replace(Module1.ws<string>(4272919244U), string.Empty);
@@ -104,27 +104,27 @@ internal static class RfidReader
   public static CardRecord ReadCard()
   {
     if ((!RfidReader.isOpen ? (RfidReader.Open() ? 1 : 0) : 1) == 0)
-      return (CardRecord) null;
+      return null;
     string serial = RfidReader.SelectCard();
     if (string.IsNullOrEmpty(serial))
     {
       RfidReader.isOpen = Module1.wp<int>(3761960705U) != 0;
-      return (CardRecord) null;
+      return null;
     }
     string uid;
     if (RfidReader.ReadStatus(out uid) == 0)
-      return (CardRecord) null;
+      return null;
     byte[] data = new byte[Module1.xa<int>(3366200360U)];
     IntPtr buffer = Marshal.AllocHGlobal(Module1.xa<int>(2848711000U));
     for (int block = Module1.xf<int>(2291145673U); block < Module1.ws<int>(25092843U); block += Module1.wp<int>(2385525470U))
     {
       byte length = (byte) Module1.xf<int>(887652438U);
-      if (RfidReader.ReadBlock((short) Module1.xf<int>(887652438U), (byte) (block * Module1.xf<int>(2534603165U)), buffer, ref length) != 0 || (int) length != Module1.ws<int>(1683136563U))
+      if (RfidReader.ReadBlock((short) Module1.xf<int>(887652438U), (byte) (block * Module1.xf<int>(2534603165U)), buffer, ref length) != 0 || length != Module1.ws<int>(1683136563U))
       {
         Marshal.FreeHGlobal(buffer);
-        return (CardRecord) null;
+        return null;
       }
-      for (int index = Module1.wr<int>(4136959822U); index < (int) length; index += Module1.wp<int>(2385525470U))
+      for (int index = Module1.wr<int>(4136959822U); index < length; index += Module1.wp<int>(2385525470U))
         data[(block - Module1.wr<int>(3293658459U)) * Module1.wr<int>(3291333291U) + index] = Marshal.ReadByte(buffer, index);
     }
     Marshal.FreeHGlobal(buffer);
@@ -149,7 +149,7 @@ internal static class RfidReader
       return Module1.xf<int>(887652438U) != 0;
     byte[] data = card.Serialize();
     IntPtr buffer = Marshal.AllocHGlobal(Module1.wr<int>(955552852U));
-    for (int block = Module1.xf<int>(887652438U); block < (int) Math.Ceiling((double) data.Length / Module1.wr<double>(2722345996U)); block += Module1.xa<int>(2025745891U))
+    for (int block = Module1.xf<int>(887652438U); block < (int) Math.Ceiling(data.Length / Module1.wr<double>(2722345996U)); block += Module1.xa<int>(2025745891U))
     {
       for (int ofs = Module1.ws<int>(458507554U); ofs < Module1.wp<int>(1841256002U); ofs += Module1.ws<int>(3943356771U))
         Marshal.WriteByte(buffer, ofs, (byte) (data.Length > block * Module1.xa<int>(288298111U) + ofs ? data[block * Module1.xa<int>(288298111U) + ofs] : Module1.wp<int>(3761960705U)));
@@ -167,16 +167,16 @@ internal static class RfidReader
 
   private static CardStatus ReadStatus(out string uid)
   {
-    uid = (string) null;
+    uid = null;
     byte length = (byte) Module1.xf<int>(887652438U);
     IntPtr buffer = Marshal.AllocHGlobal(Module1.ws<int>(3747765448U));
-    if (RfidReader.ReadBlock((short) Module1.xf<int>(887652438U), (byte) Module1.xf<int>(887652438U), buffer, ref length) != 0 || (int) length != Module1.wr<int>(3291333291U))
+    if (RfidReader.ReadBlock((short) Module1.xf<int>(887652438U), (byte) Module1.xf<int>(887652438U), buffer, ref length) != 0 || length != Module1.wr<int>(3291333291U))
     {
       Marshal.FreeHGlobal(buffer);
       return (CardStatus) Module1.wp<int>(3761960705U);
     }
-    byte[] block = new byte[(int) length];
-    for (int index = Module1.wp<int>(3761960705U); index < (int) length; index += Module1.wp<int>(2385525470U))
+    byte[] block = new byte[length];
+    for (int index = Module1.wp<int>(3761960705U); index < length; index += Module1.wp<int>(2385525470U))
       block[index] = Marshal.ReadByte(buffer, index);
     Marshal.FreeHGlobal(buffer);
     int position = Module1.ws<int>(458507554U);
@@ -191,17 +191,17 @@ internal static class RfidReader
     }
     uid = BitConverter.ToString(uidBytes).Replace(Module1.wr<string>(3289894000U), string.Empty);
     byte marker = block[Module1.ws<int>(1495471005U)];
-    if ((int) marker == (int) RfidReader.MarkerA)
+    if (marker == MarkerA)
     {
       RfidReader.logger.Debug(Module1.xf<string>(3879998959U));
       return (CardStatus) Module1.ws<int>(3943356771U);
     }
-    if ((int) marker == (int) RfidReader.MarkerB)
+    if (marker == MarkerB)
     {
       RfidReader.logger.Debug(Module1.wp<string>(794096710U));
       return (CardStatus) Module1.wr<int>(916024996U);
     }
-    if ((int) marker == (int) RfidReader.MarkerC)
+    if (marker == MarkerC)
     {
       RfidReader.logger.Debug(Module1.xa<string>(4126709561U));
       return (CardStatus) Module1.wr<int>(2526492409U);

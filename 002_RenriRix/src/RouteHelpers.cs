@@ -22,7 +22,7 @@ internal static class RouteHelpers
             // && binds tighter than ||, so entries without an owner apply everywhere. Owned
             // entries apply only when the owner is the same object as location.Feature and
             // IsActive equals IsFallback.
-            if (entry.Owner == null || (object)entry.Owner == (object)location.Feature && entry.IsActive == location.IsFallback)
+            if (entry.Owner == null || entry.Owner == location.Feature && entry.IsActive == location.IsFallback)
             {
                 if (entry.Kind == kind && entry.Items != null && entry.Items.Count > 0)
                 {
@@ -193,14 +193,14 @@ internal static class RouteHelpers
         }
         foreach (TaggedEntry entry in facility.Obstacles)
         {
-            if (entry.Owner == null || (object)entry.Owner == (object)location.Feature && entry.IsActive == location.IsFallback)
+            if (entry.Owner == null || entry.Owner == location.Feature && entry.IsActive == location.IsFallback)
             {
                 if (entry.Kind == kind && entry.Items != null && entry.Items.Count > 0)
                 {
                     Node entryNode = RouteHelpers.GetElementNode(entry);
                     // Nodes are compared by reference, so an equal-looking copy of a node does not
                     // match.
-                    if (entryNode != null && (object)entryNode == (object)node)
+                    if (entryNode != null && entryNode == node)
                     {
                         return entry;
                     }
@@ -218,7 +218,7 @@ internal static class RouteHelpers
         }
         foreach (TaggedEntry entry in facility.Obstacles)
         {
-            if (entry.Owner == null || (object)entry.Owner == (object)location.Feature && entry.IsActive == location.IsFallback)
+            if (entry.Owner == null || entry.Owner == location.Feature && entry.IsActive == location.IsFallback)
             {
                 if (entry.Kind == kind && entry.Name == name)
                 {
@@ -300,7 +300,7 @@ internal static class RouteHelpers
         {
             foreach (Edge edge in from.Edges)
             {
-                if (edge.Label == label && (object)edge.Start == (object)from && (object)edge.End == (object)to)
+                if (edge.Label == label && edge.Start == from && edge.End == to)
                 {
                     return edge;
                 }
@@ -308,7 +308,7 @@ internal static class RouteHelpers
         }
         foreach (Edge edge in from.Edges)
         {
-            if ((object)edge.Start == (object)from && (object)edge.End == (object)to)
+            if (edge.Start == from && edge.End == to)
             {
                 return edge;
             }
@@ -618,7 +618,7 @@ internal class PathFinder
             {
                 foreach (Node node in startNodes)
                 {
-                    startItems.Add((MapItem)node);
+                    startItems.Add(node);
                 }
             }
 
@@ -626,7 +626,7 @@ internal class PathFinder
             {
                 foreach (Node node in finishNodes)
                 {
-                    finishItems.Add((MapItem)node);
+                    finishItems.Add(node);
                 }
             }
 
@@ -759,13 +759,13 @@ internal class PathFinder
                     if (linkedFrom != null)
                     {
                         path = router.Plan(linkedFrom, to, edgeKind, bestLength);
-                        path?.Insert(0, (MapItem)pair.From);
+                        path?.Insert(0, pair.From);
                     }
                     if (linkedTo != null)
                     {
                         reversePath = router.Plan(from, linkedTo, edgeKind, bestLength);
                     }
-                    reversePath?.Add((MapItem)pair.To);
+                    reversePath?.Add(pair.To);
                 }
 
                 // This is the fallback when neither candidate above was built. Each procedure end
@@ -793,11 +793,11 @@ internal class PathFinder
 
                     if (hasDepartureProcedure)
                     {
-                        path.Insert(0, (MapItem)pair.From);
+                        path.Insert(0, pair.From);
                     }
                     if (hasArrivalProcedure)
                     {
-                        path.Add((MapItem)pair.To);
+                        path.Add(pair.To);
                     }
                 }
 

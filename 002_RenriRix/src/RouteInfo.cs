@@ -71,7 +71,7 @@ internal class RouteInfo : IComparable
     {
         // Reference comparison against the controller's current route. Only that instance shows "
         // (active)".
-        if ((object)FlightPlanController.Instance.FlightPlan.Origin != this)
+        if (FlightPlanController.Instance.FlightPlan.Origin != this)
         {
             return Name;
         }

@@ -172,9 +172,9 @@ internal class RouteSearch
 		// nodes, chart areas and labelled shapes.
 		for (int i = Module1.wp<int>(2385525470u); i <= Module1.wr<int>(116901825u); i += Module1.wr<int>(3293658459u))
 		{
-			List<MapItem> nodes = MapObjectRegistry.QueryObjectsInArea(entry.Place.Ev, entry.Place.bD, (double)i, (SphericalGeoMath.DistanceUnit)Module1.xf<int>(3096000459u), typeof(Node));
-			List<MapItem> areas = MapObjectRegistry.QueryObjectsInArea(entry.Place.Ev, entry.Place.bD, (double)i, (SphericalGeoMath.DistanceUnit)Module1.xf<int>(3096000459u), typeof(ChartArea2));
-			List<MapItem> shapes = MapObjectRegistry.QueryObjectsInArea(entry.Place.Ev, entry.Place.bD, (double)i, (SphericalGeoMath.DistanceUnit)Module1.wr<int>(2526492409u), typeof(LabeledShape));
+			List<MapItem> nodes = MapObjectRegistry.QueryObjectsInArea(entry.Place.Ev, entry.Place.bD, i, (SphericalGeoMath.DistanceUnit)Module1.xf<int>(3096000459u), typeof(Node));
+			List<MapItem> areas = MapObjectRegistry.QueryObjectsInArea(entry.Place.Ev, entry.Place.bD, i, (SphericalGeoMath.DistanceUnit)Module1.xf<int>(3096000459u), typeof(ChartArea2));
+			List<MapItem> shapes = MapObjectRegistry.QueryObjectsInArea(entry.Place.Ev, entry.Place.bD, i, (SphericalGeoMath.DistanceUnit)Module1.wr<int>(2526492409u), typeof(LabeledShape));
 			List<MapItem> candidates = new List<MapItem>();
 			candidates.AddRange(nodes);
 			candidates.AddRange(areas);

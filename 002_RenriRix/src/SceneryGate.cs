@@ -98,7 +98,7 @@ internal sealed class SceneryGate : SceneryObject
     {
         base.Load(data);
         // The signed 16-bit code is widened to int. ApplyGateCode must follow this read.
-        this.gateCode = (int)BitConverter.ToInt16(data, Module1.ws<int>(458507554U));
+        this.gateCode = BitConverter.ToInt16(data, Module1.ws<int>(458507554U));
         this.ApplyGateCode();
         this.Side = (StatusCode)BitConverter.ToInt16(data, Module1.xf<int>(1354556860U));
         this.XPos = (double)BitConverter.ToSingle(data, Module1.wp<int>(4124807017U));

@@ -80,7 +80,7 @@ internal sealed class SceneryGroup : SceneryObject
     {
         base.Load(data);
         this.Kind = (ChildKind)data[Module1.wp<int>(3793483835U)];
-        this.Count = (int)data[Module1.wr<int>(1220566248U)];
+        this.Count = data[Module1.wr<int>(1220566248U)];
         int value = BitConverter.ToInt32(data, Module1.xf<int>(1570778478U));
         this.PayloadKind = (Category2)(int)BitOps.RotateBits(value, Module1.wp<int>(3761960705U), Module1.ws<int>(1607521439U));
         this.nameEncoder.Code = BitOps.RotateBits(BitConverter.ToUInt32(data, Module1.wr<int>(455725366U)), Module1.xf<int>(1449049732U), Module1.wr<int>(3670847272U));
@@ -105,13 +105,13 @@ internal sealed class SceneryGroup : SceneryObject
         {
             return;
         }
-        this.marker = (int)BitConverter.ToInt16(data, cursor);
+        this.marker = BitConverter.ToInt16(data, cursor);
         // A wrong marker throws after the named part has already been added to Children.
         if (this.marker != Module1.wr<int>(1400738890U))
         {
             throw new Exception(Module1.ws<string>(2511290692U));
         }
-        this.Count = (int)BitConverter.ToInt16(data, cursor + Module1.xa<int>(638771444U));
+        this.Count = BitConverter.ToInt16(data, cursor + Module1.xa<int>(638771444U));
         cursor += Module1.wp<int>(4124807017U);
         int partLength = Module1.wr<int>(1438508931U);
         // The loop stops at Count or when the next part would run past the buffer. An inflated

@@ -583,7 +583,7 @@ internal sealed class SceneryObject2 : SceneryObject
 	{
 		base.Load(b);
 		DataLength = BitConverter.ToInt32(b, Module1.xf<int>(3254970360u));
-		int kindCode = (int)BitConverter.ToInt16(b, Module1.wp<int>(3793483835u));
+		int kindCode = BitConverter.ToInt16(b, Module1.wp<int>(3793483835u));
 		// Values above the threshold mark a mirrored record. Subtracting the offset restores the
 		// base code before the mapping below.
 		if (kindCode > Module1.ws<int>(611110054u))

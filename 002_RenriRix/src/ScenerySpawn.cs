@@ -14,7 +14,7 @@ internal sealed class ScenerySpawn : SceneryObject
     {
         get
         {
-            if ((int)this.trigger == 0)
+            if (trigger == 0)
             {
                 this.trigger = (TriggerKind)Module1.xf<int>(887652438U);
             }
@@ -23,7 +23,7 @@ internal sealed class ScenerySpawn : SceneryObject
         set
         {
             this.trigger = value;
-            if ((int)this.trigger == 0)
+            if (trigger == 0)
             {
                 this.trigger = (TriggerKind)Module1.wr<int>(4136959822U);
             }
@@ -154,7 +154,7 @@ internal sealed class ScenerySpawn : SceneryObject
         this.ApplyShape();
         // The field is written directly, so zero is replaced here rather than by the setter.
         this.trigger = (TriggerKind)BitConverter.ToInt16(data, Module1.wp<int>(3793483835U));
-        if ((int)this.trigger == 0)
+        if (trigger == 0)
         {
             this.trigger = (TriggerKind)Module1.xa<int>(2025745891U);
         }

@@ -55,15 +55,15 @@ internal sealed class SceneryTrigger : SceneryObject
         // The count is signed and read straight from the data. The loop guard bounds it against
         // the buffer length.
         this.count = BitConverter.ToInt32(data, Module1.wr<int>(452237614U));
-        int offset = (int)Module1.xf<int>(1682501943U);
-        int partLength = (int)Module1.xf<int>(1570778478U);
+        int offset = Module1.xf<int>(1682501943U);
+        int partLength = Module1.xf<int>(1570778478U);
         // The loop stops at count or when the next slice would run past the buffer. A negative
         // count yields no children.
-        for (int childIndex = (int)Module1.xf<int>(887652438U); childIndex < this.count && offset >= 0 && offset <= data.Length - partLength; childIndex += (int)Module1.xf<int>(2291145673U))
+        for (int childIndex = Module1.xf<int>(887652438U); childIndex < this.count && offset >= 0 && offset <= data.Length - partLength; childIndex += Module1.xf<int>(2291145673U))
         {
             // Child indexes are absolute: the trigger's index plus the offset inside this record.
             base.Children.Add(new OffsetPart(ByteSlices.Slice(data, offset, partLength), base.index + offset, this));
-            offset += (int)Module1.wp<int>(4124807017U);
+            offset += Module1.wp<int>(4124807017U);
         }
     }
     #endregion

@@ -266,7 +266,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		int format = Module1.xa<int>(3702629010u);
 		// The alternate format applies only when the first flag is non-zero and the second differs
 		// from the given value.
-		if ((int)AppContext2.GlobalFlags.X5B.KeyBindings[Module1.wp<string>(3374699249u)] != 0 && (int)AppContext2.GlobalFlags.X5B.KeyBindings[Module1.xf<string>(2759446598u)] != Module1.wp<int>(2385525470u))
+		if (AppContext2.GlobalFlags.X5B.KeyBindings[Module1.wp<string>(3374699249u)] != 0 && (int)AppContext2.GlobalFlags.X5B.KeyBindings[Module1.xf<string>(2759446598u)] != Module1.wp<int>(2385525470u))
 		{
 			format = Module1.wp<int>(2385525470u);
 		}
@@ -395,12 +395,12 @@ internal partial class ScheduleEditorForm : ThemedControl
 		this.pageGrid.ColumnCount = columns;
 		// Rows cover at most one page of what is left. With 10 items left, a page size of at least
 		// 10 and 4 columns, this gives 3 rows, and the last row holds 2 buttons.
-		int rows = (int)Math.Ceiling((double)Math.Min(remaining, ScheduleEditorForm.PageSize) / (double)columns);
+		int rows = (int)Math.Ceiling(Math.Min(remaining, ScheduleEditorForm.PageSize) / (double)columns);
 		this.pageGrid.RowCount = rows;
 		int index = this.pageOffset;
 		for (int row = Module1.wr<int>(4136959822u); row < rows; row += Module1.ws<int>(3943356771u))
 		{
-			this.pageGrid.RowStyles.Add(new RowStyle((SizeType)Module1.wp<int>(101974455u), Module1.ws<float>(2629697865u) / (float)rows));
+			this.pageGrid.RowStyles.Add(new RowStyle((SizeType)Module1.wp<int>(101974455u), Module1.ws<float>(2629697865u) / rows));
 			for (int column = Module1.xa<int>(3702629010u); column < columns; column += Module1.wp<int>(2385525470u))
 			{
 				// This stops at the end of the list, so a partial last row leaves its other cells
@@ -424,7 +424,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 				// one style per column.
 				if (row == 0)
 				{
-					this.pageGrid.ColumnStyles.Add(new ColumnStyle((SizeType)Module1.xa<int>(4016362696u), Module1.xf<float>(973805403u) / (float)columns));
+					this.pageGrid.ColumnStyles.Add(new ColumnStyle((SizeType)Module1.xa<int>(4016362696u), Module1.xf<float>(973805403u) / columns));
 				}
 				this.pageGrid.Controls.Add(s2, column, row);
 				index += Module1.xf<int>(2291145673u);
@@ -1037,7 +1037,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 			DateTime dateTime2 = Formatter.ParseDateTime(this.endDateInput.Text, Module1.ws<int>(458507554u) != 0);
 			// Only the hour and minute of the time box are added onto the parsed date value.
 			// Seconds and smaller units are dropped, so a time of 14:37:52 lands on 14:37.
-			DateTime dateTime3 = dateTime.AddHours((double)dateTime2.Hour).AddMinutes((double)dateTime2.Minute);
+			DateTime dateTime3 = dateTime.AddHours(dateTime2.Hour).AddMinutes(dateTime2.Minute);
 			this.ApplyDate(dateTime3);
 			this.ChangeTracker.SetItemState((ThemedButton)sender, Module1.ws<int>(458507554u) != 0);
 		}

@@ -51,7 +51,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             if (!this.ChangeTracker.IsFocusHighlighted(this.baseAreaText))
             {
                 // Two decimals when the L5B flag is 0, none otherwise.
-                int decimals = ((int)AppContext2.GlobalFlags.X5B.KeyBindings["L5B"] == 0) ? 2 : 0;
+                int decimals = (AppContext2.GlobalFlags.X5B.KeyBindings["L5B"] == 0) ? 2 : 0;
                 this.baseAreaText.Text = Formatter.FormatGradeUnit(this.document.Spread.BaseAmount, decimals, false);
             }
             int position = (int)this.document.Brackets[1].Value.Primary;
@@ -709,8 +709,8 @@ internal partial class ScheduleEditorForm : ThemedControl
             Sample sample = this.document.Brackets[1];
             SortableReading reading = this.document.Grid.Readings[index];
             CloudLayerEntry segment = this.document.Segments[0];
-            sample.Value.Primary = (double)step;
-            segment.BaseHeight.Primary = (double)step;
+            sample.Value.Primary = step;
+            segment.BaseHeight.Primary = step;
             // The segment window runs from the step distance to that distance plus
             // MetarUpdater.StepMargin.
             segment.TopHeight.Primary = (double)step + MetarUpdater.StepMargin;
@@ -995,8 +995,8 @@ internal partial class ScheduleEditorForm : ThemedControl
             Sample sample = this.document.Brackets[2];
             SortableReading reading = this.document.Grid.Readings[index];
             CloudLayerEntry segment = this.document.Segments[1];
-            sample.Value.Primary = (double)step;
-            segment.BaseHeight.Primary = (double)step;
+            sample.Value.Primary = step;
+            segment.BaseHeight.Primary = step;
             segment.TopHeight.Primary = (double)step + MetarUpdater.StepMargin;
             int primaryIndex = this.primaryIndex.SelectedIndex + 1;
             ForecastPeriod primaryLeg = this.document.Legs[primaryIndex];

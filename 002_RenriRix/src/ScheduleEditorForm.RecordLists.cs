@@ -457,7 +457,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		int i = Module1.ws<int>(458507554u);
 		// The precision changes only when the setting is nonzero and also differs from the other
 		// constant.
-		if ((int)AppContext2.GlobalFlags.X5B.KeyBindings[Module1.wr<string>(3764144638u)] != 0)
+		if (AppContext2.GlobalFlags.X5B.KeyBindings[Module1.wr<string>(3764144638u)] != 0)
 		{
 			if ((int)AppContext2.GlobalFlags.X5B.KeyBindings[Module1.wr<string>(3764144638u)] != Module1.xa<int>(2025745891u))
 			{

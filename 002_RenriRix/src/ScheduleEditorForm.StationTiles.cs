@@ -50,7 +50,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 			for (int row = 0; row < rows; row += 1) {
 				// Tile rows share 95 percent of the height evenly. The paging buttons use
 				// absolute-height rows below them.
-				this.mainLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 95f / (float)rows));
+				this.mainLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 95f / rows));
 				for (int column = 0; column < columns; column += 1) {
 					// The last page can be partial. Once every tile is placed, each further cell
 					// hits this check and is left empty.
@@ -75,7 +75,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 					if (row == 0) {
 						// Column styles are added only while the first row is filled, so each
 						// column gets one style.
-						this.mainLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f / (float)columns));
+						this.mainLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f / columns));
 					}
 					this.mainLayoutPanel.Controls.Add(tile, column, row);
 					index++;
@@ -617,11 +617,11 @@ internal partial class ScheduleEditorForm : ThemedControl {
 			// Version 2 and later take a single "armed" value as 1 or 0. Older versions get the
 			// two light values, plus the strobe event but only when enabling.
 			if (this.connection.ProductVersion.Major >= 2) {
-				this.connection.Send("armed", (object)(enabled ? 1 : 0), false);
+				this.connection.Send("armed", enabled ? 1 : 0, false);
 				Log.Debug("Armed set to " + (enabled ? 1 : 0).ToString());
 			} else {
-				this.connection.Send("night_light_on", (object)enabled, false);
-				this.connection.Send("beacon_light_on", (object)enabled, false);
+				this.connection.Send("night_light_on", enabled, false);
+				this.connection.Send("beacon_light_on", enabled, false);
 				if (enabled) {
 					this.connection.TryInvokeEvent("strobe_on", null);
 				}

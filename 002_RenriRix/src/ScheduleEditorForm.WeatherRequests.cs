@@ -14,7 +14,7 @@ internal partial class ScheduleEditorForm : ThemedControl
   {
     bool currentValue = this.connection.GetBool("b8TwZYnDWbOu5zbargC5ahDHDRacl7gg-q3dIPa3_RBM");
     // This toggles the flag by sending the negation of the value just read.
-    this.connection.Send("cwAfIfk3oQByNU-BTYcnL-YFpn8_ljcMtuRrnFCqBHv4", (object) !currentValue, false);
+    this.connection.Send("cwAfIfk3oQByNU-BTYcnL-YFpn8_ljcMtuRrnFCqBHv4", !currentValue, false);
   }
 
   /// <summary>
@@ -25,9 +25,9 @@ internal partial class ScheduleEditorForm : ThemedControl
   {
     if (this.InvokeRequired)
     {
-      this.BeginInvoke((Delegate) new RenriRix.MetarController.WeatherModeHandler(this.ApplyMode), new object[1]
+      this.BeginInvoke(new RenriRix.MetarController.WeatherModeHandler(this.ApplyMode), new object[1]
       {
-        (object) mode
+         mode
       });
     }
     else
@@ -66,7 +66,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     this.startDateState.State = ThemedButton.ButtonVisualState.Pressed;
     CalendarDialog stateObject = new CalendarDialog();
     stateObject.SelectedDate = time;
-    this.dialogService.AttachDialog((Control) this, (DialogBase) stateObject, new DialogBase.ClosedHandler(this.OnStartDateResolved));
+    this.dialogService.AttachDialog(this, stateObject, new DialogBase.ClosedHandler(this.OnStartDateResolved));
   }
 
   private void OnStartDateResolved(DialogBase dialog)
@@ -85,7 +85,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     this.endDateState.State = ThemedButton.ButtonVisualState.Pressed;
     TimePickerDialog stateObject = new TimePickerDialog();
     stateObject.CurrentTime = time;
-    this.dialogService.AttachDialog((Control) this, (DialogBase) stateObject, new DialogBase.ClosedHandler(this.OnEndDateResolved));
+    this.dialogService.AttachDialog(this, stateObject, new DialogBase.ClosedHandler(this.OnEndDateResolved));
   }
 
   private void OnEndDateResolved(DialogBase dialog)
@@ -119,7 +119,7 @@ internal partial class ScheduleEditorForm : ThemedControl
       mode = RenriRix.MetarController.WeatherMode.Dated;
       DateTime date = Formatter.ParseDate(this.startDateBox.Text, false);
       DateTime time = Formatter.ParseDateTime(this.endDateInput.Text, false);
-      requestTime = new DateTime?(date.AddHours((double) time.Hour).AddMinutes((double) time.Minute));
+      requestTime = new DateTime?(date.AddHours(time.Hour).AddMinutes(time.Minute));
     }
     else
     {
@@ -150,7 +150,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     if (selected == null)
       this.LoadSelectedDetails();
     else
-      this.listState.DataSource = (object) selected;
+      this.listState.DataSource = selected;
   }
 
   private void LoadSelectedDetails()
@@ -214,7 +214,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         if (request.Mode == 0 || request.Mode == RenriRix.MetarController.UpdateMode.OnRequest || request.Mode == RenriRix.MetarController.UpdateMode.Auto)
         {
           this.offsetSelector.SelectedIndex = 0;
-          this.amountBox.Text = Formatter.FormatAlternateUnit((double) request.Duration, 0, false);
+          this.amountBox.Text = Formatter.FormatAlternateUnit(request.Duration, 0, false);
         }
         else
         {
@@ -236,21 +236,21 @@ internal partial class ScheduleEditorForm : ThemedControl
             throw new InvalidOperationException();
         }
         this.buttonLayout.CurrentValue = new SphericalGeoMath.GeoPoint(request.Latitude, request.Longitude);
-        this.costBox.Text = Formatter.FormatArea((double) request.CloudCover, 0, false);
-        this.rateBox.Text = Formatter.FormatOffsetUnit((double) request.Altitude, 0, false);
-        this.weightBox.Text = Formatter.FormatScaledValue((double) request.Offset, 0, false);
+        this.costBox.Text = Formatter.FormatArea(request.CloudCover, 0, false);
+        this.rateBox.Text = Formatter.FormatOffsetUnit(request.Altitude, 0, false);
+        this.weightBox.Text = Formatter.FormatScaledValue(request.Offset, 0, false);
         // A Limit of 0 means no limit. Any positive value turns the limit option on.
         if (request.Height > 0)
         {
           this.limitOption.Checked = true;
-          this.minutesBox.Text = Formatter.FormatRatioRounded((double) request.Height, 0, false, 1);
+          this.minutesBox.Text = Formatter.FormatRatioRounded(request.Height, 0, false, 1);
         }
         else
         {
           this.noLimitOption.Checked = true;
           this.minutesBox.Text = Formatter.FormatRatioRounded(0.0, 0, false, 1);
         }
-        this.hoursBox.Text = Formatter.FormatRatioRounded((double) request.Minutes, 0, false, 1);
+        this.hoursBox.Text = Formatter.FormatRatioRounded(request.Minutes, 0, false, 1);
         // Built-in records cannot have their repeat or end settings edited. Only their other
         // fields remain editable.
         if (request.IsActive)
@@ -357,15 +357,15 @@ internal partial class ScheduleEditorForm : ThemedControl
     // 2 use the amount box, and higher kinds use the offset selector.
     if (this.kindSelector2.SelectedIndex < 3)
     {
-      WindowButtonPainter.RevealControl((Control) this.amountBox);
-      WindowButtonPainter.RevealControl((Control) this.amountLabel);
-      WindowButtonPainter.HideControl((Control) this.offsetSelector);
+      WindowButtonPainter.RevealControl(amountBox);
+      WindowButtonPainter.RevealControl(amountLabel);
+      WindowButtonPainter.HideControl(offsetSelector);
     }
     else
     {
-      WindowButtonPainter.HideControl((Control) this.amountBox);
-      WindowButtonPainter.HideControl((Control) this.amountLabel);
-      WindowButtonPainter.RevealControl((Control) this.offsetSelector);
+      WindowButtonPainter.HideControl(amountBox);
+      WindowButtonPainter.HideControl(amountLabel);
+      WindowButtonPainter.RevealControl(offsetSelector);
     }
   }
 
@@ -375,7 +375,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     // An empty name shows a warning and nothing is saved.
     if (string.IsNullOrEmpty(enteredName))
     {
-      this.dialogService.ShowDialog((Control) this, "zIPydEFXSRkJ2lwscPbs6faMsfJh", "kv0bLb6lmwg721GHPC0M2KCLdmt2vqBn", MessageIcon.OK, MessageButtons.Warning, (ControlDialogRegistry.DialogClosedHandler) null);
+      this.dialogService.ShowDialog(this, "zIPydEFXSRkJ2lwscPbs6faMsfJh", "kv0bLb6lmwg721GHPC0M2KCLdmt2vqBn", MessageIcon.OK, MessageButtons.Warning, null);
     }
     else
     {
@@ -384,7 +384,7 @@ internal partial class ScheduleEditorForm : ThemedControl
       // rejected, and nothing is saved.
       if (enteredName != request.Code && this.alarmNotifier.Contains(enteredName))
       {
-        this.dialogService.ShowDialog((Control) this, "UpnCIe" + Environment.NewLine + Environment.NewLine + "U6RTS8YS2OZbOjiga3N0kZkjXV3_", "VkGYgIE7k-gMieFcUD7hpp2_oZCPG1kCPH6_Soh-Xb8E", MessageIcon.OK, MessageButtons.Warning, (ControlDialogRegistry.DialogClosedHandler) null);
+        this.dialogService.ShowDialog(this, "UpnCIe" + Environment.NewLine + Environment.NewLine + "U6RTS8YS2OZbOjiga3N0kZkjXV3_", "VkGYgIE7k-gMieFcUD7hpp2_oZCPG1kCPH6_Soh-Xb8E", MessageIcon.OK, MessageButtons.Warning, null);
       }
       else
       {

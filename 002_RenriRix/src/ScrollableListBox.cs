@@ -312,7 +312,7 @@ internal partial class ScrollableListBox : UserControl
         // Example: if Height minus ScrollBarWidth is 130 and ItemHeight is 20, 6.5 rows fit; with
         // 10 items, 3.5 rows lie outside the view.
         double viewableItems = (double)itemsHeight / listBox.ItemHeight;
-        double inViewItems = (double)listBox.Items.Count - viewableItems;
+        double inViewItems = listBox.Items.Count - viewableItems;
 
         // When every item fits, the list takes the full width and the bar is hidden, so no range
         // is set.

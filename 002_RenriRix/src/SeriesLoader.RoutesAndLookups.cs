@@ -70,7 +70,7 @@ internal static partial class SeriesLoader
 
 		for (int i = 0; i < max.Count; i += 1)
 		{
-			waypoint[i] = new SphericalGeoMath.GeoPoint(((double)max[i].X) / 10000.0, ((double)max[i].Y) / 10000000.0);
+			waypoint[i] = new SphericalGeoMath.GeoPoint(max[i].X / 10000.0, max[i].Y / 10000000.0);
 		}
 
 		return waypoint;

@@ -146,10 +146,10 @@ internal abstract class ServiceClient : IDisposable
   public void AddDataHandler(string id, ServiceClient.DataHandler handler)
   {
     if (!this.dataHandlers.ContainsKey(id))
-      this.dataHandlers.Add(id, (ServiceClient.DataHandler) null);
+      this.dataHandlers.Add(id, null);
     Dictionary<string, ServiceClient.DataHandler> handlers = this.dataHandlers;
     string key = id;
-    handlers[key] = (ServiceClient.DataHandler) Delegate.Combine((Delegate) handlers[key], (Delegate) handler);
+    handlers[key] = (ServiceClient.DataHandler) Delegate.Combine(handlers[key], handler);
   }
 
   /// <summary>
@@ -162,16 +162,16 @@ internal abstract class ServiceClient : IDisposable
       return;
     Dictionary<string, ServiceClient.DataHandler> handlers = this.dataHandlers;
     string key = id;
-    handlers[key] = (ServiceClient.DataHandler) Delegate.Remove((Delegate) handlers[key], (Delegate) handler);
+    handlers[key] = (ServiceClient.DataHandler) Delegate.Remove(handlers[key], handler);
   }
 
   public void AddFilterHandler(string id, ServiceClient.FilterHandler handler)
   {
     if (!this.filterHandlers.ContainsKey(id))
-      this.filterHandlers.Add(id, (ServiceClient.FilterHandler) null);
+      this.filterHandlers.Add(id, null);
     Dictionary<string, ServiceClient.FilterHandler> handlers = this.filterHandlers;
     string key = id;
-    handlers[key] = (ServiceClient.FilterHandler) Delegate.Combine((Delegate) handlers[key], (Delegate) handler);
+    handlers[key] = (ServiceClient.FilterHandler) Delegate.Combine(handlers[key], handler);
   }
 
   public void RemoveFilterHandler(string id, ServiceClient.FilterHandler handler)
@@ -180,16 +180,16 @@ internal abstract class ServiceClient : IDisposable
       return;
     Dictionary<string, ServiceClient.FilterHandler> handlers = this.filterHandlers;
     string key = id;
-    handlers[key] = (ServiceClient.FilterHandler) Delegate.Remove((Delegate) handlers[key], (Delegate) handler);
+    handlers[key] = (ServiceClient.FilterHandler) Delegate.Remove(handlers[key], handler);
   }
 
   public void AddEventHandler(string id, ServiceClient.EventCallback handler)
   {
     if (!this.eventHandlers.ContainsKey(id))
-      this.eventHandlers.Add(id, (ServiceClient.EventCallback) null);
+      this.eventHandlers.Add(id, null);
     Dictionary<string, ServiceClient.EventCallback> handlers = this.eventHandlers;
     string key = id;
-    handlers[key] = (ServiceClient.EventCallback) Delegate.Combine((Delegate) handlers[key], (Delegate) handler);
+    handlers[key] = (ServiceClient.EventCallback) Delegate.Combine(handlers[key], handler);
   }
 
   public void RemoveEventHandler(string id, ServiceClient.EventCallback handler)
@@ -198,7 +198,7 @@ internal abstract class ServiceClient : IDisposable
       return;
     Dictionary<string, ServiceClient.EventCallback> handlers = this.eventHandlers;
     string key = id;
-    handlers[key] = (ServiceClient.EventCallback) Delegate.Remove((Delegate) handlers[key], (Delegate) handler);
+    handlers[key] = (ServiceClient.EventCallback) Delegate.Remove(handlers[key], handler);
   }
 
   public ConcurrentDictionary<int, ServiceClient.Session> Sessions => this.sessions;
@@ -306,7 +306,7 @@ internal abstract class ServiceClient : IDisposable
     // With SyncPause on, each refresh first sends a value taken from the desk's Paused setting,
     // and only then notifies listeners.
     if (AppState.Storage.General.SyncPause)
-      this.Send(Module1.wp<string>(75353084U), (object) ((AppState.Storage.General.Paused ? 1 : 0) == Module1.xa<int>(3702629010U)), Module1.wr<int>(4136959822U) != 0);
+      this.Send(Module1.wp<string>(75353084U), (AppState.Storage.General.Paused ? 1 : 0) == Module1.xa<int>(3702629010U), Module1.wr<int>(4136959822U) != 0);
     Action refreshed = this.Refreshed;
     if (refreshed == null)
       return;
@@ -446,7 +446,7 @@ internal abstract class ServiceClient : IDisposable
   {
     if (AppState.Simulation.Settings == null)
       return null;
-    return (int) AppState.Simulation.Settings.Header == Module1.xf<int>(1449049732U) ? (ServiceClient) TelemetryBridge.Instance : (ServiceClient) SimVariableBridge.Instance;
+    return (int) AppState.Simulation.Settings.Header == Module1.xf<int>(1449049732U) ? TelemetryBridge.Instance : SimVariableBridge.Instance;
   }
 
   /// <summary>
@@ -455,12 +455,12 @@ internal abstract class ServiceClient : IDisposable
   /// </summary>
   public RampBase CreateStore()
   {
-    return (int) AppState.Simulation.Settings.Header == Module1.ws<int>(2756535324U) ? (RampBase) new HoldingRamp() : (RampBase) new ReturningRamp();
+    return (int) AppState.Simulation.Settings.Header == Module1.ws<int>(2756535324U) ? new HoldingRamp() : new ReturningRamp();
   }
 
   public SourceBase CreateSender()
   {
-    return (int) AppState.Simulation.Settings.Header == Module1.wp<int>(646243923U) ? (SourceBase) new PollingSource() : (SourceBase) new EventSource();
+    return (int) AppState.Simulation.Settings.Header == Module1.wp<int>(646243923U) ? new PollingSource() : new EventSource();
   }
 
   protected NLog.Logger Log = NLog.LogManager.GetLogger(Module1.xa<string>(505729615U));
@@ -544,7 +544,7 @@ internal abstract class ServiceClient : IDisposable
     this.Stop();
     int millisecondsTimeout = Module1.wr<int>(3569135111U);
     DateTime now = DateTime.Now;
-    while ((DateTime.Now - now).TotalMilliseconds < (double) millisecondsTimeout)
+    while ((DateTime.Now - now).TotalMilliseconds < millisecondsTimeout)
     {
       Thread.Sleep(Module1.wr<int>(1607055733U));
       Application.DoEvents();
@@ -1260,7 +1260,7 @@ internal abstract class ServiceClient : IDisposable
     }
     else
     {
-      session.Samples = (List<SphericalGeoMath.GeoPoint>) null;
+      session.Samples = null;
       session.SampleCounter = Module1.wr<int>(4136959822U);
     }
   }
@@ -1414,7 +1414,7 @@ internal abstract class ServiceClient : IDisposable
       case double _:
         return (double) stored;
       case int storedInt:
-        return (double) storedInt;
+        return storedInt;
       default:
         return Module1.wr<double>(1299026729U);
     }
@@ -1483,7 +1483,7 @@ internal abstract class ServiceClient : IDisposable
   {
     Dictionary<string, object> objectValues = new Dictionary<string, object>();
     foreach (KeyValuePair<string, double> keyValuePair in values)
-      objectValues.Add(keyValuePair.Key, (object) keyValuePair.Value);
+      objectValues.Add(keyValuePair.Key, keyValuePair.Value);
     this.Send(objectValues, channel, localOnly);
   }
 
@@ -1499,7 +1499,7 @@ internal abstract class ServiceClient : IDisposable
   {
     if (channel == this.DefaultChannel && this.filterHandlers.Count > Module1.xa<int>(3702629010U))
     {
-      List<string> stringList = (List<string>) null;
+      List<string> stringList = null;
       foreach (KeyValuePair<string, object> keyValuePair in values)
       {
         if (this.filterHandlers.ContainsKey(keyValuePair.Key) && this.filterHandlers[keyValuePair.Key] != null)
@@ -1519,7 +1519,7 @@ internal abstract class ServiceClient : IDisposable
           }
           catch (Exception ex)
           {
-            this.Log.Error(ex, Module1.wp<string>(3256428345U), (object) keyValuePair.Key);
+            this.Log.Error(ex, Module1.wp<string>(3256428345U), keyValuePair.Key);
           }
         }
       }
@@ -1548,16 +1548,16 @@ internal abstract class ServiceClient : IDisposable
     if (this.GetBool(Module1.wp<string>(234184010U)))
     {
       this.Log.Debug(Module1.ws<string>(1133352863U));
-      this.TryInvokeEvent(Module1.xa<string>(1088229241U), (object) Module1.ws<int>(458507554U));
-      this.TryInvokeEvent(Module1.wr<string>(4202866769U), (object) Module1.xa<int>(3702629010U));
+      this.TryInvokeEvent(Module1.xa<string>(1088229241U), Module1.ws<int>(458507554U));
+      this.TryInvokeEvent(Module1.wr<string>(4202866769U), Module1.xa<int>(3702629010U));
     }
     else
     {
       this.Log.Debug(Module1.xa<string>(2159465750U));
-      this.TryInvokeEvent(Module1.wr<string>(521632313U), (object) Module1.ws<int>(3943356771U));
+      this.TryInvokeEvent(Module1.wr<string>(521632313U), Module1.ws<int>(3943356771U));
       if (!ServiceClient.AppState.Storage.Startup.AutoStart)
         return;
-      this.TryInvokeEvent(Module1.xa<string>(2198209649U), (object) Module1.xf<int>(2291145673U));
+      this.TryInvokeEvent(Module1.xa<string>(2198209649U), Module1.xf<int>(2291145673U));
     }
   }
 
@@ -1570,7 +1570,7 @@ internal abstract class ServiceClient : IDisposable
       if (this is TelemetryBridge || ServiceClient.AppState.Storage.Startup.InitialDelay == 0 && ServiceClient.AppState.Storage.Startup.SecondDelay == 0)
       {
         this.Log.Debug(Module1.ws<string>(3808084001U));
-        this.TryInvokeEvent(Module1.wr<string>(755906928U), (object) Module1.xa<int>(3702629010U));
+        this.TryInvokeEvent(Module1.wr<string>(755906928U), Module1.xa<int>(3702629010U));
       }
       else
       {
@@ -1596,7 +1596,7 @@ internal abstract class ServiceClient : IDisposable
     else
     {
       this.Log.Debug(Module1.wr<string>(1270197019U));
-      this.TryInvokeEvent(Module1.wp<string>(2186411843U), (object) Module1.ws<int>(3943356771U));
+      this.TryInvokeEvent(Module1.wp<string>(2186411843U), Module1.ws<int>(3943356771U));
     }
   }
 
@@ -1615,7 +1615,7 @@ internal abstract class ServiceClient : IDisposable
         if (waitPasses >= Module1.xa<int>(1002159410U))
           break;
       }
-      this.TryInvokeEvent(Module1.xf<string>(1452662388U), (object) Module1.wr<int>(4136959822U));
+      this.TryInvokeEvent(Module1.xf<string>(1452662388U), Module1.wr<int>(4136959822U));
       // When this stored value is above the limit, both probes are skipped and only an Info line
       // is written.
       if (this.GetDouble(Module1.ws<string>(3356855233U)) > Module1.wp<double>(3877576732U))
@@ -1629,12 +1629,12 @@ internal abstract class ServiceClient : IDisposable
         // application starts closing.
         int initialDelayMs = ServiceClient.AppState.Storage.Startup.InitialDelay * Module1.wr<int>(3569135111U);
         DateTime now = DateTime.Now;
-        while (!ServiceClient.AppState.Simulation.IsShuttingDown && (DateTime.Now - now).TotalMilliseconds < (double) initialDelayMs)
+        while (!ServiceClient.AppState.Simulation.IsShuttingDown && (DateTime.Now - now).TotalMilliseconds < initialDelayMs)
           Thread.Sleep(Module1.ws<int>(2248877741U));
         this.Probe();
         int secondDelayMs = ServiceClient.AppState.Storage.Startup.SecondDelay * Module1.xf<int>(2861433653U);
         now = DateTime.Now;
-        while (!ServiceClient.AppState.Simulation.IsShuttingDown && (DateTime.Now - now).TotalMilliseconds < (double) secondDelayMs)
+        while (!ServiceClient.AppState.Simulation.IsShuttingDown && (DateTime.Now - now).TotalMilliseconds < secondDelayMs)
           Thread.Sleep(Module1.wr<int>(1607055733U));
         this.Probe();
       }
@@ -1642,7 +1642,7 @@ internal abstract class ServiceClient : IDisposable
     catch (ThreadAbortException ex)
     {
     }
-    this.syncThread = (Thread) null;
+    this.syncThread = null;
   }
 
   /// <summary>
@@ -1661,7 +1661,7 @@ internal abstract class ServiceClient : IDisposable
     int offsetMinutes = -this.GetInt(Module1.xf<string>(435493585U));
     // Math.Round keeps the offset a whole number. DateTimeOffset rejects offsets with a seconds
     // part or beyond ±14 hours.
-    int wholeOffsetMinutes = (int) Math.Round((double) offsetMinutes / Module1.wp<double>(345558912U));
+    int wholeOffsetMinutes = (int) Math.Round(offsetMinutes / Module1.wp<double>(345558912U));
     int year = this.GetInt(Module1.wr<string>(2841759685U));
     int month = this.GetInt(Module1.wp<string>(3851510003U));
     int day = this.GetInt(Module1.ws<string>(1042642967U));
@@ -1669,11 +1669,11 @@ internal abstract class ServiceClient : IDisposable
     {
       try
       {
-        dateTimeOffset = new DateTimeOffset(year, month, day, time.Hour, time.Minute, time.Second, TimeSpan.FromMinutes((double) wholeOffsetMinutes));
+        dateTimeOffset = new DateTimeOffset(year, month, day, time.Hour, time.Minute, time.Second, TimeSpan.FromMinutes(wholeOffsetMinutes));
       }
       catch (ArgumentException ex)
       {
-        this.Log.Info((Exception) ex, Module1.ws<string>(1943470942U), (object) year, (object) month, (object) day, (object) time.Hour, (object) time.Minute, (object) time.Second, (object) offsetMinutes);
+        this.Log.Info(ex, Module1.ws<string>(1943470942U), year, month, day, time.Hour, time.Minute, time.Second, offsetMinutes);
       }
     }
     return dateTimeOffset;
@@ -1714,7 +1714,7 @@ internal abstract class ServiceClient : IDisposable
   /// <summary>
   /// Clearing the reference lets the next ShowPosition or OpenFile open a new prompt.
   /// </summary>
-  private void OnPromptDialogClosed(DialogBase dialog) => this.promptDialog = (PromptDialog) null;
+  private void OnPromptDialogClosed(DialogBase dialog) => this.promptDialog = null;
 
   /// <summary>
   /// The dialog timer keeps firing until FireDialog stops it, so the prompt closes once, after an
@@ -1743,7 +1743,7 @@ internal abstract class ServiceClient : IDisposable
     PromptDialog dialog = this.promptDialog;
     if (dialog == null)
       return;
-    dialog.Invoke((Delegate) new Action(this.ClosePromptDialog));
+    dialog.Invoke(new Action(this.ClosePromptDialog));
   }
 
   /// <summary>

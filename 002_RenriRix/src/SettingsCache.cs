@@ -239,7 +239,7 @@ internal class SettingsCache
 			num2 += num2 << 3;
 			num2 ^= num2 >> 11;
 			num2 += num2 << 15;
-			uint num3 = (uint)(num2 % 50);
+			uint num3 = num2 % 50;
 			if (num3 != 0 && 50 / num3 > 1)
 			{
 				num3 *= 50 / num3;
@@ -343,11 +343,11 @@ internal class SettingsCache
 		{
 			// An expected value of 0 is written as 4 when enabling. Disabling always writes 0. An
 			// unknown key throws.
-			client.Send(key, (object)((definitions[key].ExpectedValue != 0) ? definitions[key].ExpectedValue : 4), false);
+			client.Send(key, (definitions[key].ExpectedValue != 0) ? definitions[key].ExpectedValue : 4, false);
 		}
 		else
 		{
-			client.Send(key, (object)0, false);
+			client.Send(key, 0, false);
 		}
 	}
 

@@ -137,7 +137,7 @@ using System.Windows.Forms;
             int buttonRows;
             // Rows needed are the remaining presets, capped at one page, divided by the columns
             // and rounded up. For instance, 5 remaining with 3 columns gives 2 rows.
-            buttonRows = (int)Math.Ceiling((double)Math.Min(remaining, ControlKey) / (double)columnCount);
+            buttonRows = (int)Math.Ceiling(Math.Min(remaining, ControlKey) / (double)columnCount);
             int presetIndex;
             presetIndex = this.pageIndex;
             for (int i = Module1.ws<int>(458507554u); i < buttonRows; i += Module1.wp<int>(2385525470u))

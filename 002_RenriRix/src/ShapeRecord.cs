@@ -37,7 +37,7 @@ internal sealed class ShapeRecord : SceneryObject
         int j = Module1.wp<int>(1202417144u);
         // Children are fixed-size slot pairs read one after another. Their number is taken from
         // the record, and a zero or negative count adds none.
-        for (int k = Module1.xa<int>(3702629010u); k < (int)this.count; k += Module1.xa<int>(2025745891u))
+        for (int k = Module1.xa<int>(3702629010u); k < count; k += Module1.xa<int>(2025745891u))
         {
             ScenerySlotPair l = new ScenerySlotPair(ByteSlices.Slice(data, j, Module1.xf<int>(1570778478u)), this.index + j, this);
             this.Children.Add(l);

@@ -756,7 +756,7 @@ partial class SimConnectClient : IDisposable
 
             var defineGroup = _defineGroupsById[data.dwDefineID];
 
-            var extractedData = ExtractData(defineGroup, data.dwFlags, (object[])data.dwData);
+            var extractedData = ExtractData(defineGroup, data.dwFlags, data.dwData);
             if (extractedData != null)
             {
                 if (DataReceived != null)
@@ -784,7 +784,7 @@ partial class SimConnectClient : IDisposable
             }
 
             var defineGroup = _defineGroupsById[data.dwDefineID];
-            var extractedData = ExtractData(defineGroup, data.dwFlags, (object[])data.dwData);
+            var extractedData = ExtractData(defineGroup, data.dwFlags, data.dwData);
             if (extractedData != null)
             {
                 if (DataByTypeReceived != null)
@@ -915,7 +915,7 @@ partial class SimConnectClient : IDisposable
         {
             // The payload is unwrapped from two nested object arrays to a byte[]. Any other shape
             // throws InvalidCastException and is caught below.
-            ClientDataReceived?.Invoke(data.dwDefineID, (byte[])((object[])((object[])data.dwData)[0])[0]);
+            ClientDataReceived?.Invoke(data.dwDefineID, (byte[])((object[])data.dwData[0])[0]);
         }
         catch (Exception e)
         {
@@ -982,7 +982,7 @@ partial class SimConnectClient : IDisposable
             // dictionaries passed to DataReceived are keyed by the names callers used.
             group.DatumNames.Add(simvarName);
 
-            var datum = (uint)LanreTec.SimConnect.SimConnect.SIMCONNECT_UNUSED;
+            var datum = SimConnect.SIMCONNECT_UNUSED;
 
             if (groupName.StartsWith("panel-"))
             {

@@ -805,7 +805,7 @@ internal partial class SimConnectService : IDisposable
             // is reused.
             _SimConnect.RegisterDynamicObject(simDataObject);
 
-            simDataObject.RequestUpdates(requestId, period, sendOnlyOneChange, 0, origin, (uint)0);
+            simDataObject.RequestUpdates(requestId, period, sendOnlyOneChange, 0, origin, 0);
 
             return true;
         }

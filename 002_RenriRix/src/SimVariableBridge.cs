@@ -37,7 +37,7 @@ class SimVariableBridge : ServiceClient
     /// <summary>
     /// SetCoordinates writes to this object id.
     /// </summary>
-    public override uint DefaultChannel { get { return (uint)0; } }
+    public override uint DefaultChannel { get { return 0; } }
     protected SimConnectClient Client = SimConnectClient.Instance;
 
     private SimVariableBridge() :
@@ -173,7 +173,7 @@ class SimVariableBridge : ServiceClient
         if (!name.StartsWith(Module1.xa<string>(2480086394u)) && !name.StartsWith(Module1.wr<string>(4094262738u)))
         {
             var setting = Client.GetSetting(name);
-            if (setting == null) return (uint)0;
+            if (setting == null) return 0;
             value = ConvertToSim(value, setting.Units);
         }
 
@@ -181,7 +181,7 @@ class SimVariableBridge : ServiceClient
         // parameter.
         if (value == null)
         {
-            value = (object)(uint)0;
+            value = (uint)0;
         }
 
         uint eventData;
@@ -329,7 +329,7 @@ class SimVariableBridge : ServiceClient
         }
         else if (name == Module1.wp<string>(3558434624u))
         {
-            RaiseFileReceived((string)null);
+            RaiseFileReceived(null);
         }
         else if (name == Module1.wr<string>(4120379061u))
         {
@@ -943,7 +943,7 @@ class SimVariableBridge : ServiceClient
     {
         if (string.IsNullOrEmpty(observation)) return;
 
-        DateTimeOffset serverTime = (DateTimeOffset)GetServerTime();
+        DateTimeOffset serverTime = GetServerTime();
 
         var report = new ParseResult();
         report.ParseBlock(observation, serverTime.DateTime);

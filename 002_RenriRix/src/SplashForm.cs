@@ -85,7 +85,7 @@ internal class SplashForm : Form
         this.mSplashImage = LocalizedResources.Image154;
         // The background colour with zero alpha, used as the transparent left end of the progress
         // gradient.
-        mGradientStartColor = Color.FromArgb(0, (int)WindowButtonPainter.BackgroundColor.R, (int)WindowButtonPainter.BackgroundColor.G, (int)WindowButtonPainter.BackgroundColor.B);
+        mGradientStartColor = Color.FromArgb(0, WindowButtonPainter.BackgroundColor.R, WindowButtonPainter.BackgroundColor.G, WindowButtonPainter.BackgroundColor.B);
         this.Opacity = 0.95;
 
         mSplashTimer = new System.Timers.Timer();
@@ -365,7 +365,7 @@ internal class SplashForm : Form
                     LicenseManager2.ProductModule module = (LicenseManager2.ProductModule)(_appContext.Simulation.CTA != null
                         ? (int)LicenseCache.GetValue() : 0);
 
-                    if ((int)module != 0)
+                    if (module != 0)
                     {
                         string moduleText = string.Empty;
                         // Values 1 to 19 map to a title; any other value leaves it empty, and then

@@ -85,7 +85,7 @@ internal sealed class StringTableRecord : SceneryObject
 		this.titles = this.ReadStringTable(data, this.titleCount, this.titleTableOffset);
 		this.ReadRecords(data);
 		// Taken from the header, not from records read, e.g. offset 100 and 3 records give 151.
-		this.EntryCount = this.recordsOffset + (int)this.recordCount * 17;
+		this.EntryCount = this.recordsOffset + recordCount * 17;
 	}
 
 	private void ReadRecords(byte[] data)
@@ -98,11 +98,11 @@ internal sealed class StringTableRecord : SceneryObject
 		{
 			FileRecord fileRecord = new FileRecord
 			{
-				Description = StringTableRecord.EntryAt(this.descriptions, (int)data[offset]),
-				Subtitle = StringTableRecord.EntryAt(this.subtitles, (int)data[offset + 1]),
-				Notes = StringTableRecord.EntryAt(this.notes, (int)BitOps.RotateBits(BitConverter.ToInt16(data, offset + 18), 13, 0)),
-				Category = StringTableRecord.EntryAt(this.categories, (int)BitConverter.ToInt16(data, offset + 13)),
-				Title = StringTableRecord.EntryAt(this.titles, (int)BitConverter.ToInt16(data, offset + 2)),
+				Description = StringTableRecord.EntryAt(this.descriptions, data[offset]),
+				Subtitle = StringTableRecord.EntryAt(this.subtitles, data[offset + 1]),
+				Notes = StringTableRecord.EntryAt(this.notes, BitOps.RotateBits(BitConverter.ToInt16(data, offset + 18), 13, 0)),
+				Category = StringTableRecord.EntryAt(this.categories, BitConverter.ToInt16(data, offset + 13)),
+				Title = StringTableRecord.EntryAt(this.titles, BitConverter.ToInt16(data, offset + 2)),
 				Encoder = 
 				{
 					Code = BitConverter.ToUInt32(data, offset + 51)

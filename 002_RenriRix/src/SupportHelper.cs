@@ -41,7 +41,7 @@ internal static class SupportHelper
             {
                 SupportHelper.log.Info(clipboardEx, Module1.xf<string>(4240883261u));
             }
-            SupportHelper.dialogs.ShowMessage(owner, Module1.xf<string>(3043606363u) + Environment.NewLine + Environment.NewLine + Module1.wp<string>(419770613u) + Environment.NewLine + url + Environment.NewLine + Module1.wr<string>(1325210674u), Module1.wp<string>(4063995298u), (AlertKind)Module1.wr<int>(916024996u), AlertStyle.Error, (DialogService.MessageOptions)null);
+            SupportHelper.dialogs.ShowMessage(owner, Module1.xf<string>(3043606363u) + Environment.NewLine + Environment.NewLine + Module1.wp<string>(419770613u) + Environment.NewLine + url + Environment.NewLine + Module1.wr<string>(1325210674u), Module1.wp<string>(4063995298u), (AlertKind)Module1.wr<int>(916024996u), AlertStyle.Error, null);
         }
     }
     public static void SubmitFeedbackReport(string name, string email, string category, string subject, string message, string details, bool attachLogs, FileUploader.UploadCallback callback)
@@ -103,7 +103,7 @@ internal static class SupportHelper
                 string text = MapObjectRegistry.CreateUniqueFilePath() + Module1.xa<string>(3210704496u);
                 using (Ionic.Zip.ZipFile zipFile = new Ionic.Zip.ZipFile())
                 {
-                    zipFile.AddDirectory(MapObjectRegistry.GetBaseDirectory() + Module1.ws<string>(2246355230u), (string)null);
+                    zipFile.AddDirectory(MapObjectRegistry.GetBaseDirectory() + Module1.ws<string>(2246355230u), null);
                     // An empty archive path puts the file at the root of the archive.
                     zipFile.AddFile(MapObjectRegistry.GetBaseDirectory() + LoggingSetup2.SettingsFileName, string.Empty);
                     zipFile.Save(text);
@@ -175,7 +175,7 @@ internal static class SupportHelper
         // A null result shows an error dialog and opens nothing.
         if (text == null)
         {
-            SupportHelper.dialogs.ShowMessage(owner, Module1.xf<string>(1985288804u) + Environment.NewLine + Environment.NewLine + Module1.ws<string>(438453514u), Module1.xa<string>(302711647u), (AlertKind)Module1.xf<int>(3096000459u), AlertStyle.Error, (DialogService.MessageOptions)null);
+            SupportHelper.dialogs.ShowMessage(owner, Module1.xf<string>(1985288804u) + Environment.NewLine + Environment.NewLine + Module1.ws<string>(438453514u), Module1.xa<string>(302711647u), (AlertKind)Module1.xf<int>(3096000459u), AlertStyle.Error, null);
         }
         else if (SupportHelper.screenStream.StreamingEnabled && SupportHelper.screenStream.TextPending)
         {

@@ -209,7 +209,7 @@ class TabControlDesigner : ParentControlDesigner
 	{
 		// Clicks reach the control only while it is the primary selection. Otherwise false is
 		// returned and the designer keeps the click, so the first click still selects the control.
-		if (SelectionService.PrimarySelection == (object)Control)
+		if (SelectionService.PrimarySelection == Control)
 		{
 			TabHitTestInfo hitTest;
 			hitTest.ClientPoint = Control.PointToClient(point);
@@ -286,7 +286,7 @@ class DesignTabPage : TabPage
 		if (appContext.Storage == null) return;
 
 		if (appContext.Storage.X5B.nvA && !string.IsNullOrEmpty(_titleOverride))
-			e.Graphics.FillRectangle((Brush)FontFactory.GetSharedBrush(this.ForeColor), e.ClipRectangle.Width - 1, 0, 1, 1);
+			e.Graphics.FillRectangle(FontFactory.GetSharedBrush(this.ForeColor), e.ClipRectangle.Width - 1, 0, 1, 1);
 	}
 
 }

@@ -516,7 +516,7 @@ class TelemetryBridge: ServiceClient {
             } else if(entry.Value is int intValue) {
                 client.SendChannelValue(entry.Key, intValue);
             } else if(entry.Value is uint uintValue) {
-                client.SendChannelValue(entry.Key, (float) uintValue);
+                client.SendChannelValue(entry.Key, uintValue);
             } else if(entry.Value is bool boolValue) {
                 client.SendChannelValue(entry.Key, boolValue?1:0);
             } else if(entry.Value is string stringValue) {

@@ -510,12 +510,12 @@ internal class TelemetryClient
 								string ident = fields[Module1.xa<int>(3702629010U)];
 								string latitudeText = fields[Module1.xa<int>(2025745891U)];
 								string longitudeText = fields[Module1.xf<int>(3254970360U)];
-								double latitude = (double)int.Parse(latitudeText.Substring(Module1.xf<int>(2291145673U), Module1.wr<int>(916024996U))) + (double)int.Parse(latitudeText.Substring(Module1.xa<int>(2194525241U), Module1.wp<int>(101974455U))) / Module1.ws<double>(1030660981U) + (double)int.Parse(latitudeText.Substring(Module1.wp<int>(646243923U))) / Module1.ws<double>(3579901693U);
+								double latitude = int.Parse(latitudeText.Substring(Module1.xf<int>(2291145673U), Module1.wr<int>(916024996U))) + int.Parse(latitudeText.Substring(Module1.xa<int>(2194525241U), Module1.wp<int>(101974455U))) / Module1.ws<double>(1030660981U) + int.Parse(latitudeText.Substring(Module1.wp<int>(646243923U))) / Module1.ws<double>(3579901693U);
 								if (latitudeText.Substring(Module1.xf<int>(887652438U), Module1.ws<int>(3943356771U)) == Module1.xf<string>(1556609762U))
 								{
 									latitude *= Module1.wr<double>(2905439037U);
 								}
-								double longitude = (double)int.Parse(longitudeText.Substring(Module1.xa<int>(2025745891U), Module1.xa<int>(2194525241U))) + (double)int.Parse(longitudeText.Substring(Module1.ws<int>(1607521439U), Module1.xa<int>(4016362696U))) / Module1.wr<double>(3301768669U) + (double)int.Parse(longitudeText.Substring(Module1.wp<int>(3793483835U))) / Module1.xa<double>(2143770749U);
+								double longitude = int.Parse(longitudeText.Substring(Module1.xa<int>(2025745891U), Module1.xa<int>(2194525241U))) + int.Parse(longitudeText.Substring(Module1.ws<int>(1607521439U), Module1.xa<int>(4016362696U))) / Module1.wr<double>(3301768669U) + int.Parse(longitudeText.Substring(Module1.wp<int>(3793483835U))) / Module1.xa<double>(2143770749U);
 								if (longitudeText.Substring(Module1.wp<int>(3761960705U), Module1.xf<int>(2291145673U)) == Module1.xf<string>(3411966905U))
 								{
 									longitude *= Module1.wp<double>(3577670688U);
@@ -686,8 +686,8 @@ internal class TelemetryClient
 		// Sign is carried by the hemisphere letter, not by a minus, so degrees, minutes and
 		// seconds are built from the absolute value and the minutes are truncated.
 		int degrees = (int)Math.Abs(value);
-		int minutes = (int)((Math.Abs(value) - (double)degrees) * Module1.ws<double>(1030660981U));
-		double seconds = ((Math.Abs(value) - (double)degrees) * Module1.xf<double>(3144374527U) - (double)minutes) * Module1.ws<double>(1030660981U);
+		int minutes = (int)((Math.Abs(value) - degrees) * Module1.ws<double>(1030660981U));
+		double seconds = ((Math.Abs(value) - degrees) * Module1.xf<double>(3144374527U) - minutes) * Module1.ws<double>(1030660981U);
 		bool isLatitude = axis == SphericalGeoMath.CoordinateAxis.Latitude;
 		string format;
 		if (isLatitude)

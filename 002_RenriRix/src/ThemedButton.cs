@@ -182,7 +182,7 @@ class ThemedButton : Button
 
         // Text size follows the width: Width 200 with FontScaleFactor 10 gives 20pt, while Width
         // 50 gives 5, which is raised to MinFontSize 8.
-        var fontSize = (float)Width / _designWidth;
+        var fontSize = Width / _designWidth;
         fontSize = Math.Max(fontSize, MinFontSize);
         fontSize = Math.Min(fontSize, MaxFontSize);
         // A new Font is created only when the size changes, so repeated resizes at the same size

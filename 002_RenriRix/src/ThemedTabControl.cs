@@ -348,7 +348,7 @@ internal class ThemedTabControl : System.Windows.Forms.TabControl
         System.Drawing.Bitmap icon = LocalizedResources.Image037;
         icon = ImageTools.TintImage(icon, iconColor);
         target.DrawImage(icon, helpRect);
-        if ((object)target != (object)graphics)
+        if (target != graphics)
         {
             target.Dispose();
         }

@@ -48,7 +48,7 @@ public class ThrottledToolTip : ToolTip
 		{
 			return false;
 		}
-		this.nextShowTime = DateTime.Now.AddMilliseconds((double)showDurationMS);
+		this.nextShowTime = DateTime.Now.AddMilliseconds(showDurationMS);
 		return true;
 	}
 

@@ -50,14 +50,14 @@ using System.Windows.Forms;
             this.DrawRotatedText(pePainte.Graphics, this.Width, this.Height, "18", cardAngle + 123.0, color, size, 20f, FontStyle.Italic);
             // No triangle uses cardAngle, so they stay fixed while the card turns. Their sizes scale
             // with Width.
-            this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, System.Drawing.Color.DarkOrange, 2.0, 40.0, true, (float)this.Width * 0.06f, (float)this.Width * 0.265f, false);
-            this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, System.Drawing.Color.DarkOrange, 168.0, 23.0, true, (float)this.Width * 0.185f, (float)this.Width * 0.265f, true);
-            this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, System.Drawing.Color.DarkOrange, 73.0, 40.0, true, (float)this.Width * 0.185f, (float)this.Width * 0.265f, false);
-            this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, System.Drawing.Color.DarkOrange, 168.0, 23.0, false, (float)this.Width * 0.265f, (float)this.Width * 0.185f, false);
-            this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, System.Drawing.Color.DarkOrange, 58.0, 45.0, true, (float)this.Width * 0.265f, (float)this.Width * 0.185f, false);
-            this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, System.Drawing.Color.DarkOrange, 110.0, 20.0, true, (float)this.Width * 0.185f, (float)this.Width * 0.185f, false);
-            this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, System.Drawing.Color.DarkOrange, 37.0, 10.0, true, (float)this.Width * 0.35f, (float)this.Width * 0.29f, false);
-            this.DrawTriangle(pePainte.Graphics, (float)this.Width, (float)this.Height, System.Drawing.Color.DarkOrange, 168.0, 26.0, true, (float)this.Width * 0.185f, (float)this.Width * 0.265f, true);
+            this.DrawTriangle(pePainte.Graphics, Width, Height, System.Drawing.Color.DarkOrange, 2.0, 40.0, true, Width * 0.06f, Width * 0.265f, false);
+            this.DrawTriangle(pePainte.Graphics, Width, Height, System.Drawing.Color.DarkOrange, 168.0, 23.0, true, Width * 0.185f, Width * 0.265f, true);
+            this.DrawTriangle(pePainte.Graphics, Width, Height, System.Drawing.Color.DarkOrange, 73.0, 40.0, true, Width * 0.185f, Width * 0.265f, false);
+            this.DrawTriangle(pePainte.Graphics, Width, Height, System.Drawing.Color.DarkOrange, 168.0, 23.0, false, Width * 0.265f, Width * 0.185f, false);
+            this.DrawTriangle(pePainte.Graphics, Width, Height, System.Drawing.Color.DarkOrange, 58.0, 45.0, true, Width * 0.265f, Width * 0.185f, false);
+            this.DrawTriangle(pePainte.Graphics, Width, Height, System.Drawing.Color.DarkOrange, 110.0, 20.0, true, Width * 0.185f, Width * 0.185f, false);
+            this.DrawTriangle(pePainte.Graphics, Width, Height, System.Drawing.Color.DarkOrange, 37.0, 10.0, true, Width * 0.35f, Width * 0.29f, false);
+            this.DrawTriangle(pePainte.Graphics, Width, Height, System.Drawing.Color.DarkOrange, 168.0, 26.0, true, Width * 0.185f, Width * 0.265f, true);
             // Without an overlay, painting stops here and the last tick set is skipped.
             if (this.overlay == null)
             {
@@ -65,7 +65,7 @@ using System.Windows.Forms;
             }
             // The overlay is centred. On a 200 px control, an 8 px wide overlay is drawn at x =
             // 96.
-            pePainte.Graphics.DrawImage(this.overlay, (float)this.Width / 2f - (float)this.overlay.Width / 2f, (float)this.Height / 2f - (float)this.overlay.Height / 2f);
+            pePainte.Graphics.DrawImage(this.overlay, Width / 2f - overlay.Width / 2f, Height / 2f - overlay.Height / 2f);
             // These ticks use the background colour and are painted over the overlay.
             this.DrawTickMarks(pePainte.Graphics, this.Width, this.Height, 40.0, 40.0, 100.0, 18.0, 2f, this.GetBackgroundColor(), 50.0);
         }
@@ -87,8 +87,8 @@ using System.Windows.Forms;
         public void SetOverlayImage(Image image, string unitname)
         {
             var widthFraction = unitname == "km/h" ? 0.065 : 0.04;
-            var overlayWidth = (double)this.Width * widthFraction;
-            var overlayHeight = (double)image.Height * (overlayWidth / (double)image.Width);
+            var overlayWidth = Width * widthFraction;
+            var overlayHeight = image.Height * (overlayWidth / image.Width);
             this.overlay = new Bitmap(image, (int)overlayWidth, (int)overlayHeight);
             // The tint uses the background colour as it is at the time of this call.
             this.overlay = ImageTools.TintImage(this.overlay, this.GetBackgroundColor());

@@ -25,8 +25,8 @@ internal class TileGrid
 		{
 			// For example, width 600 gives ceil(2.34) + 1 = 4 columns, and height 256 gives 2
 			// rows.
-			int columns = (int)Math.Ceiling((double)width / 256.0) + 1;
-			int rows = (int)Math.Ceiling((double)height / 256.0) + 1;
+			int columns = (int)Math.Ceiling(width / 256.0) + 1;
+			int rows = (int)Math.Ceiling(height / 256.0) + 1;
 			tiles = new MapTileBase[columns * rows];
 			this.mapType = mapType;
 			this.provider = provider;

@@ -52,7 +52,7 @@ internal sealed class TileMath
 		}
 		// The resolution doubles per zoom step through a shift of a long; the zoom is masked
 		// before shifting.
-		return Module.aar<double>(4242262974u) * (double)((long)Module.aaq<int>(4053557160u) << (zoom & Module.aau<int>(491651115u)));
+		return Module.aar<double>(4242262974u) * ((long)Module.aaq<int>(4053557160u) << (zoom & Module.aau<int>(491651115u)));
 	}
 
 	/// <summary>
@@ -82,6 +82,6 @@ internal sealed class TileMath
 	{
 		// Pixel size in plane units, the inverse of the resolution at this zoom.
 		double pixelSize = Module.aau<double>(2296061243u) / TileMath.GetResolution(zoom);
-		return new PointD(pixelSize * (double)pixelX - Module.aas<double>(667234957u), Module.aau<double>(1801465833u) - pixelSize * (double)pixelY);
+		return new PointD(pixelSize * pixelX - Module.aas<double>(667234957u), Module.aau<double>(1801465833u) - pixelSize * pixelY);
 	}
 }

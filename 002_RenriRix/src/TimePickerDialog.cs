@@ -231,7 +231,7 @@ internal class TimePickerDialog : DialogBase
     SuspendLayout();
 
     okButton.FlatStyle = FlatStyle.Flat;
-    okButton.Font = new Font("Segoe UI", 9.75F, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+    okButton.Font = new Font("Segoe UI", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
     okButton.Location = new Point(24, 196);
     okButton.Name = "okButton";
     okButton.Size = new Size(100, 30);
@@ -242,7 +242,7 @@ internal class TimePickerDialog : DialogBase
 
     cancelButton.DialogResult = DialogResult.Cancel;
     cancelButton.FlatStyle = FlatStyle.Flat;
-    cancelButton.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+    cancelButton.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
     cancelButton.Location = new Point(136, 196);
     cancelButton.Margin = new Padding(3, 3, 3, 12);
     cancelButton.Name = "cancelButton";

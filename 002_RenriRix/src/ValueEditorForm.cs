@@ -795,7 +795,7 @@ internal class ValueEditorForm : DialogBase
         // captionLabel
         // 
         this.captionLabel.AutoSize = true;
-        this.captionLabel.Font = new Font(Module1.xa<string>(1198659273u), Module1.xf<float>(3112116457u), FontStyle.Bold, (GraphicsUnit)Module1.wr<int>(2526492409u), ((byte)(0)));
+        this.captionLabel.Font = new Font(Module1.xa<string>(1198659273u), Module1.xf<float>(3112116457u), FontStyle.Bold, (GraphicsUnit)Module1.wr<int>(2526492409u), 0);
         this.captionLabel.Location = new Point(0, Module1.wp<int>(377636684u));
         this.captionLabel.Margin = new Padding(0);
         this.captionLabel.Name = Module1.wp<string>(1657654933u);
@@ -818,7 +818,7 @@ internal class ValueEditorForm : DialogBase
         // settingsPanel
         // 
         this.settingsPanel.BackColor = Color.Black;
-        this.settingsPanel.Font = new Font(Module1.xa<string>(1198659273u), Module1.ws<float>(3574886915u), FontStyle.Regular, (GraphicsUnit)Module1.wp<int>(1931967580u), ((byte)(0)));
+        this.settingsPanel.Font = new Font(Module1.xa<string>(1198659273u), Module1.ws<float>(3574886915u), FontStyle.Regular, (GraphicsUnit)Module1.wp<int>(1931967580u), 0);
         this.settingsPanel.ForeColor = Color.White;
         this.settingsPanel.Location = new Point(0, 0);
         this.settingsPanel.Margin = new Padding(0);
@@ -829,7 +829,7 @@ internal class ValueEditorForm : DialogBase
         // okButton
         // 
         this.okButton.FlatStyle = FlatStyle.Flat;
-        this.okButton.Font = new Font(Module1.xa<string>(1198659273u), Module1.wp<float>(3394926264u), FontStyle.Bold, (GraphicsUnit)Module1.xf<int>(3096000459u), ((byte)(0)));
+        this.okButton.Font = new Font(Module1.xa<string>(1198659273u), Module1.wp<float>(3394926264u), FontStyle.Bold, (GraphicsUnit)Module1.xf<int>(3096000459u), 0);
         this.okButton.Location = new Point(0, Module1.wr<int>(292991484u));
         this.okButton.Margin = new Padding(0);
         this.okButton.Name = Module1.wp<string>(403454406u);
@@ -843,7 +843,7 @@ internal class ValueEditorForm : DialogBase
         // 
         this.cancelButton.DialogResult = DialogResult.Cancel;
         this.cancelButton.FlatStyle = FlatStyle.Flat;
-        this.cancelButton.Font = new Font(Module1.xa<string>(1198659273u), Module1.ws<float>(670565901u), FontStyle.Regular, (GraphicsUnit)Module1.ws<int>(2398735737u), ((byte)(0)));
+        this.cancelButton.Font = new Font(Module1.xa<string>(1198659273u), Module1.ws<float>(670565901u), FontStyle.Regular, (GraphicsUnit)Module1.ws<int>(2398735737u), 0);
         this.cancelButton.Location = new Point(Module1.wp<int>(3460814703u), Module1.wr<int>(292991484u));
         this.cancelButton.Margin = new Padding(0);
         this.cancelButton.Name = Module1.ws<string>(1955064452u);

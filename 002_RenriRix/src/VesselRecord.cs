@@ -56,7 +56,7 @@ internal sealed class VesselRecord : SceneryObject
     {
         get
         {
-            return ((double)this.ratioTenths) / 10.0;
+            return ratioTenths / 10.0;
         }
     }
 

@@ -299,7 +299,7 @@ class NetworkHelper
                 break;
             case FramingMode.Marked:
                 Array.Resize(ref packet, packet.Length + 1);
-                packet[packet.Length - 1] = (byte)(0x0A);
+                packet[packet.Length - 1] = 0x0A;
                 break;
             case FramingMode.Raw:
             default:
@@ -340,7 +340,7 @@ class NetworkHelper
                         {
                             break;
                         }
-                        else if (mode == FramingMode.Marked && bytearray[bytearray.Length - 1] == (byte)(0x0A))
+                        else if (mode == FramingMode.Marked && bytearray[bytearray.Length - 1] == 0x0A)
                         {
                             break;
                         }

@@ -316,7 +316,7 @@ internal class ToolWindow : Form
             {
                 // Location is saved only in the Normal state, so a maximised or minimised position
                 // never replaces the restored one.
-                if (0 == (int)this.WindowState)
+                if (0 == WindowState)
                 {
                     this.windowSettings.Location = this.Location;
                 }
@@ -336,7 +336,7 @@ internal class ToolWindow : Form
         if (this.isLoaded)
         {
             // Size is saved only in the Normal state, for the same reason as in ToolWindow_Move.
-            if (0 == (int)this.WindowState)
+            if (0 == WindowState)
             {
                 this.windowSettings.WindowSize = this.Size;
             }
@@ -393,7 +393,7 @@ internal class ToolWindow : Form
         // 
         // topLeftButton
         // 
-        this.topLeftButton.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left)));
+        this.topLeftButton.Anchor = (global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left);
         this.topLeftButton.BackColor = global::System.Drawing.Color.Transparent;
         this.topLeftButton.Cursor = global::System.Windows.Forms.Cursors.Hand;
         this.topLeftButton.Location = new global::System.Drawing.Point(2, 15);
@@ -405,7 +405,7 @@ internal class ToolWindow : Form
         // 
         // topRightButton
         // 
-        this.topRightButton.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Right)));
+        this.topRightButton.Anchor = (global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Right);
         this.topRightButton.BackColor = global::System.Drawing.Color.Transparent;
         this.topRightButton.Cursor = global::System.Windows.Forms.Cursors.Hand;
         this.topRightButton.Location = new global::System.Drawing.Point(653, 15);
@@ -417,7 +417,7 @@ internal class ToolWindow : Form
         // 
         // closeButton
         // 
-        this.closeButton.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Bottom | global::System.Windows.Forms.AnchorStyles.Left)));
+        this.closeButton.Anchor = (global::System.Windows.Forms.AnchorStyles.Bottom | global::System.Windows.Forms.AnchorStyles.Left);
         this.closeButton.BackColor = global::System.Drawing.Color.Transparent;
         this.closeButton.Cursor = global::System.Windows.Forms.Cursors.Hand;
         this.closeButton.Location = new global::System.Drawing.Point(2, 2);
@@ -430,8 +430,8 @@ internal class ToolWindow : Form
         // 
         // titlePanel
         // 
-        this.titlePanel.Anchor = ((global::System.Windows.Forms.AnchorStyles)(((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
-                    | global::System.Windows.Forms.AnchorStyles.Right)));
+        this.titlePanel.Anchor = ((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left)
+                    | global::System.Windows.Forms.AnchorStyles.Right);
         this.titlePanel.AutoSize = (30 != 0);
         this.titlePanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
         this.titlePanel.BackColor = global::System.Drawing.Color.Transparent;
@@ -466,7 +466,7 @@ internal class ToolWindow : Form
         // actionLabel
         // 
         this.actionLabel.AutoSize = (30 != 0);
-        this.actionLabel.Font = new global::System.Drawing.Font((new[] { 15, 47, 43, 45, 43, 62, 44, 62, 29, 10, 60, 45, 10, 41, 49, 52, 38, 130, 121, 126 }.DK(123)), 21.75F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.actionLabel.Font = new global::System.Drawing.Font((new[] { 15, 47, 43, 45, 43, 62, 44, 62, 29, 10, 60, 45, 10, 41, 49, 52, 38, 130, 121, 126 }.DK(123)), 21.75F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, 0);
         this.actionLabel.Location = new global::System.Drawing.Point(404, 0);
         this.actionLabel.Name = (new[] { 26, 62, 46, 10, 50, 56, 48, 35 }.DK(80));
         this.actionLabel.Size = new System.Drawing.Size(0, 42);
@@ -477,7 +477,7 @@ internal class ToolWindow : Form
         // infoLabel
         // 
         this.infoLabel.AutoSize = (10 != 0);
-        this.infoLabel.Font = new global::System.Drawing.Font((new[] { 15, 47, 43, 45, 43, 62, 44, 62, 29, 10, 60, 45, 10, 41, 49, 52, 38, 130, 121, 126 }.DK(123)), 15.75F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.infoLabel.Font = new global::System.Drawing.Font((new[] { 15, 47, 43, 45, 43, 62, 44, 62, 29, 10, 60, 45, 10, 41, 49, 52, 38, 130, 121, 126 }.DK(123)), 15.75F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, 0);
         this.infoLabel.Location = new global::System.Drawing.Point(400, 0);
         this.infoLabel.Margin = new System.Windows.Forms.Padding(0, 0, 3, 0);
         this.infoLabel.Name = (new[] { 51, 39, 15, 43, 60, 62, 61, 19, 2, 42, 13, 40, 9, 61, 22, 2, 11 }.DK(66));
@@ -489,7 +489,7 @@ internal class ToolWindow : Form
         // 
         // menuButton
         // 
-        this.menuButton.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Bottom | global::System.Windows.Forms.AnchorStyles.Right)));
+        this.menuButton.Anchor = (global::System.Windows.Forms.AnchorStyles.Bottom | global::System.Windows.Forms.AnchorStyles.Right);
         this.menuButton.BackColor = global::System.Drawing.Color.Transparent;
         this.menuButton.Cursor = global::System.Windows.Forms.Cursors.Hand;
         this.menuButton.Location = new global::System.Drawing.Point(653, 554);
@@ -512,7 +512,7 @@ internal class ToolWindow : Form
         this.Controls.Add(this.closeButton);
         this.Controls.Add(this.titlePanel);
         this.DoubleBuffered = true;
-        this.Font = new global::System.Drawing.Font((new[] { 15, 7, 3, 5, 3, 22, 4, 22, 9, 13, 27, 5, 13, 8, 17, 12, 10, 91, 82, 83 }.DK(83)), 15.75F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.Font = new global::System.Drawing.Font((new[] { 15, 7, 3, 5, 3, 22, 4, 22, 9, 13, 27, 5, 13, 8, 17, 12, 10, 91, 82, 83 }.DK(83)), 15.75F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, 0);
         this.ForeColor = global::System.Drawing.Color.White;
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
         this.KeyPreview = (45 != 0);

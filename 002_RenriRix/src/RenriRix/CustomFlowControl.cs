@@ -1523,7 +1523,7 @@ namespace RenriRix {
 				}
 				// Items are sorted by Category and Text, except in the mode compared here when
 				// online, where source order is kept.
-				if ((int)_failureSettings.Mode != 0 || _sim is OfflineSimInterface)
+				if (_failureSettings.Mode != 0 || _sim is OfflineSimInterface)
 					items.Sort();
 				total = items.Count;
 				// Columns grow with the item count but are capped by how many fit the panel width,
@@ -1537,7 +1537,7 @@ namespace RenriRix {
 				_itemsPerPage = columns * rows;
 				// Rows needed for this page. For example, 10 items in 3 columns with room for 12
 				// gives ceil(10/3) = 4 rows.
-				rowCount = (int)Math.Ceiling((double)Math.Min(total, _itemsPerPage) / (double)columns);
+				rowCount = (int)Math.Ceiling(Math.Min(total, _itemsPerPage) / (double)columns);
 				tlpItems.RowCount = rowCount;
 				index = _itemOffset;
 				for (int row = 0; row < rowCount; row++)
@@ -2080,7 +2080,7 @@ namespace RenriRix {
 				_animator.Flash(button, false);
 				// Source-side clear-all runs only for the matching mode. Local entries are handled
 				// below in every mode.
-				if ((int)_failureSettings.Mode == 0 && _sim is OfflineSimInterface)
+				if (_failureSettings.Mode == 0 && _sim is OfflineSimInterface)
 					_scriptedFailures.ClearAll();
 				else if ((int)_failureSettings.Mode == 2)
 					_customFailures.ClearAll();
@@ -2359,7 +2359,7 @@ namespace RenriRix {
 			// 
 			// lblHeader
 			// 
-			lblHeader.Font = new Font(Module.aaj<string>(1202127188u), Module.aah<float>(667547066u), FontStyle.Bold, (GraphicsUnit)Module.aai<int>(4144048935u), (byte)0);
+			lblHeader.Font = new Font(Module.aaj<string>(1202127188u), Module.aah<float>(667547066u), FontStyle.Bold, (GraphicsUnit)Module.aai<int>(4144048935u), 0);
 			lblHeader.Location = new Point(0, Module.aai<int>(253659236u));
 			lblHeader.Name = Module.aah<string>(3937510180u);
 			lblHeader.Size = new Size(Module.aaj<int>(3391590854u), Module.aai<int>(2012448108u));
@@ -2418,7 +2418,7 @@ namespace RenriRix {
 			Controls.Add(lblNotice);
 			Controls.Add(tlpMain);
 			DoubleBuffered = true;
-			Font = new Font(Module.aaf<string>(2243757519u), Module.aaf<float>(2657318165u), FontStyle.Regular, (GraphicsUnit)Module.aah<int>(3790991200u), (byte)0);
+			Font = new Font(Module.aaf<string>(2243757519u), Module.aaf<float>(2657318165u), FontStyle.Regular, (GraphicsUnit)Module.aah<int>(3790991200u), 0);
 			ForeColor = Color.White;
 			Name = Module.aah<string>(819618100u);
 			Size = new Size(Module.aai<int>(2535371607u), Module.aaj<int>(812137099u));
