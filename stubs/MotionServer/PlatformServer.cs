@@ -1,4 +1,4 @@
-// Stands in for the motion platform server that 005_MotionControlClient talks to (protocol 6): the
+// Stands in for the motion platform server that MotionControlClient talks to (protocol 6): the
 // platform's controller program, which cannot be had. It listens on 127.0.0.1 on a control port,
 // where it answers each request with exactly one reply read from and applied to a PlatformModel,
 // and on a logging port, where it pushes a packet of the logging catalog's values every 50 ms.
