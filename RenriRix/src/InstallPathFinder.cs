@@ -383,95 +383,95 @@ internal static class InstallPathFinder {
 		}
 		if (category == SearchCategory.Any || category == SearchCategory.Category6)
 		{
-			string path2 = FindLibraryFolderPath();
-			if (!string.IsNullOrEmpty(path2) && Directory.Exists(path2))
+			string path = FindLibraryFolderPath();
+			if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
 			{
-				return path2;
+				return path;
 			}
 		}
 		if (category == SearchCategory.Any || category == SearchCategory.Category3)
 		{
-			string path3 = ReadRegistryAltPath();
-			if (!string.IsNullOrEmpty(path3) && Directory.Exists(path3))
+			string path = ReadRegistryAltPath();
+			if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
 			{
-				return path3;
+				return path;
 			}
-			path3 = ReadRegistryInstallerPath();
-			if (!string.IsNullOrEmpty(path3) && Directory.Exists(path3))
+			path = ReadRegistryInstallerPath();
+			if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
 			{
-				return path3;
+				return path;
 			}
-			path3 = ReadRegistryCommonPath();
-			if (!string.IsNullOrEmpty(path3) && Directory.Exists(path3))
+			path = ReadRegistryCommonPath();
+			if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
 			{
-				return path3;
+				return path;
 			}
-			path3 = ReadRegistryDataPath();
-			if (!string.IsNullOrEmpty(path3) && Directory.Exists(path3))
+			path = ReadRegistryDataPath();
+			if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
 			{
-				return path3;
+				return path;
 			}
-			path3 = ReadRegistryUninstallPath();
-			if (!string.IsNullOrEmpty(path3) && Directory.Exists(path3))
+			path = ReadRegistryUninstallPath();
+			if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
 			{
-				return path3;
+				return path;
 			}
-			path3 = ReadRegistryRootPath();
-			if (!string.IsNullOrEmpty(path3) && Directory.Exists(path3))
+			path = ReadRegistryRootPath();
+			if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
 			{
-				return path3;
+				return path;
 			}
 		}
 		if (category == SearchCategory.Any || category == SearchCategory.Category4)
 		{
-			string path4 = ReadRegistryLibraryPath();
-			if (!string.IsNullOrEmpty(path4) && Directory.Exists(path4))
+			string path = ReadRegistryLibraryPath();
+			if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
 			{
-				return path4;
+				return path;
 			}
 		}
 		// Category1 is searched in two separate groups. The registry install path is preferred,
 		// and the client path at the end is the fallback.
 		if (category == SearchCategory.Any || category == SearchCategory.Category1)
 		{
-			string path5 = ReadRegistryInstallPath();
-			if (!string.IsNullOrEmpty(path5) && Directory.Exists(path5))
+			string path = ReadRegistryInstallPath();
+			if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
 			{
-				return path5;
+				return path;
 			}
 		}
 		if (category == SearchCategory.Any || category == SearchCategory.Category2)
 		{
-			string path6 = FindProgramFilesPath();
-			if (!string.IsNullOrEmpty(path6) && Directory.Exists(path6))
+			string path = FindProgramFilesPath();
+			if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
 			{
-				return path6;
+				return path;
 			}
 		}
 		if (category == SearchCategory.Any || category == SearchCategory.Category5)
 		{
-			string path7 = FindSettingsConfigPath();
-			if (!string.IsNullOrEmpty(path7) && Directory.Exists(path7))
+			string path = FindSettingsConfigPath();
+			if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
 			{
-				return path7;
+				return path;
 			}
-			path7 = FindUpdaterConfigPath();
-			if (!string.IsNullOrEmpty(path7) && Directory.Exists(path7))
+			path = FindUpdaterConfigPath();
+			if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
 			{
-				return path7;
+				return path;
 			}
-			path7 = FindLauncherConfigPath();
-			if (!string.IsNullOrEmpty(path7) && Directory.Exists(path7))
+			path = FindLauncherConfigPath();
+			if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
 			{
-				return path7;
+				return path;
 			}
 		}
 		if (category == SearchCategory.Any || category == SearchCategory.Category1)
 		{
-			string path8 = ReadRegistryClientPath();
-			if (!string.IsNullOrEmpty(path8) && Directory.Exists(path8))
+			string path = ReadRegistryClientPath();
+			if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
 			{
-				return path8;
+				return path;
 			}
 		}
 		// An empty string, not null, means nothing was found.
@@ -579,34 +579,34 @@ internal static class InstallPathFinder {
 		}
 		if (category == SearchCategory.Any || category == SearchCategory.Category1)
 		{
-			string path2 = FindRegistryLauncherPath();
-			if (!string.IsNullOrEmpty(path2) && Directory.Exists(path2))
+			string path = FindRegistryLauncherPath();
+			if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
 			{
-				return path2;
+				return path;
 			}
 		}
 		if (category == SearchCategory.Any || category == SearchCategory.Category4)
 		{
-			string path3 = FindFavoritesPath();
-			if (!string.IsNullOrEmpty(path3) && Directory.Exists(path3))
+			string path = FindFavoritesPath();
+			if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
 			{
-				return path3;
+				return path;
 			}
 		}
 		if (category == SearchCategory.Any || category == SearchCategory.Category2)
 		{
-			string path4 = FindConfigFallbackPath();
-			if (!string.IsNullOrEmpty(path4) && Directory.Exists(path4))
+			string path = FindConfigFallbackPath();
+			if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
 			{
-				return path4;
+				return path;
 			}
 		}
 		if (category == SearchCategory.Any || category == SearchCategory.Category1)
 		{
-			string path5 = FindRegistryClientPath();
-			if (Directory.Exists(path5))
+			string path = FindRegistryClientPath();
+			if (Directory.Exists(path))
 			{
-				return path5;
+				return path;
 			}
 		}
 		return string.Empty;
@@ -751,81 +751,81 @@ internal static class InstallPathFinder {
 		}
 		if (category == SearchCategory.Any || category == SearchCategory.Category6)
 		{
-			string path2 = FindInstallRecordPath();
-			if (HasExecutable(path2))
+			string path = FindInstallRecordPath();
+			if (HasExecutable(path))
 			{
-				return path2;
+				return path;
 			}
 		}
 		if (category == SearchCategory.Any || category == SearchCategory.Category3)
 		{
-			string path3 = FindPrivateDataPath();
-			if (HasExecutable(path3))
+			string path = FindPrivateDataPath();
+			if (HasExecutable(path))
 			{
-				return path3;
+				return path;
 			}
-			path3 = FindStartupPath();
-			if (HasExecutable(path3))
+			path = FindStartupPath();
+			if (HasExecutable(path))
 			{
-				return path3;
+				return path;
 			}
-			path3 = FindMyDocumentsPath();
-			if (HasExecutable(path3))
+			path = FindMyDocumentsPath();
+			if (HasExecutable(path))
 			{
-				return path3;
+				return path;
 			}
-			path3 = FindUserProfilePath();
-			if (HasExecutable(path3))
+			path = FindUserProfilePath();
+			if (HasExecutable(path))
 			{
-				return path3;
+				return path;
 			}
-			path3 = FindDesktopPath();
-			if (HasExecutable(path3))
+			path = FindDesktopPath();
+			if (HasExecutable(path))
 			{
-				return path3;
+				return path;
 			}
-			path3 = FindStartMenuPath();
-			if (HasExecutable(path3))
+			path = FindStartMenuPath();
+			if (HasExecutable(path))
 			{
-				return path3;
+				return path;
 			}
 		}
 		if (category == SearchCategory.Any || category == SearchCategory.Category1)
 		{
-			string path4 = FindUserDataPath();
-			if (HasExecutable(path4))
+			string path = FindUserDataPath();
+			if (HasExecutable(path))
 			{
-				return path4;
+				return path;
 			}
 		}
 		if (category == SearchCategory.Any || category == SearchCategory.Category4)
 		{
-			string path5 = FindPicturesPath();
-			if (HasExecutable(path5))
+			string path = FindPicturesPath();
+			if (HasExecutable(path))
 			{
-				return path5;
+				return path;
 			}
 		}
 		if (category == SearchCategory.Any || category == SearchCategory.Category2)
 		{
-			string path6 = FindDocumentsPath();
-			if (HasExecutable(path6))
+			string path = FindDocumentsPath();
+			if (HasExecutable(path))
 			{
-				return path6;
+				return path;
 			}
 			// Category2 falls back to the same folder that FindGameLaunchers uses for Launcher2.
-			path6 = FindUserDataPath();
-			if (HasExecutable(path6))
+			path = FindUserDataPath();
+			if (HasExecutable(path))
 			{
-				return path6;
+				return path;
 			}
 		}
 		if (category == SearchCategory.Any || category == SearchCategory.Category1)
 		{
-			string path7 = FindSavedGamesPath();
-			if (HasExecutable(path7))
+			string path = FindSavedGamesPath();
+			if (HasExecutable(path))
 			{
-				return path7;
+				return path;
 			}
 		}
 		return string.Empty;
@@ -1005,10 +1005,10 @@ internal static class InstallPathFinder {
 		}
 		if (category == SearchCategory.Any || category == SearchCategory.Category1)
 		{
-			string folder2 = FindLocalDataPath();
-			if (!string.IsNullOrEmpty(folder2))
+			string folder = FindLocalDataPath();
+			if (!string.IsNullOrEmpty(folder))
 			{
-				path = folder2 + "\\exe.xml";
+				path = folder + "\\exe.xml";
 				if (File.Exists(path))
 				{
 					return path;
@@ -1017,10 +1017,10 @@ internal static class InstallPathFinder {
 		}
 		if (category == SearchCategory.Any || category == SearchCategory.Category4)
 		{
-			string folder3 = FindMusicPath();
-			if (!string.IsNullOrEmpty(folder3))
+			string folder = FindMusicPath();
+			if (!string.IsNullOrEmpty(folder))
 			{
-				path = folder3 + "\\Prepar3D.exe.xml";
+				path = folder + "\\Prepar3D.exe.xml";
 				if (File.Exists(path))
 				{
 					return path;
@@ -1029,19 +1029,19 @@ internal static class InstallPathFinder {
 		}
 		if (category == SearchCategory.Any || category == SearchCategory.Category6)
 		{
-			string folder4 = FindProgramDataPath();
-			if (!string.IsNullOrEmpty(folder4))
+			string folder = FindProgramDataPath();
+			if (!string.IsNullOrEmpty(folder))
 			{
-				path = folder4 + "\\Prepar3D.exe.xml";
+				path = folder + "\\Prepar3D.exe.xml";
 				if (File.Exists(path))
 				{
 					return path;
 				}
 			}
-			folder4 = FindLocalDataPath();
-			if (!string.IsNullOrEmpty(folder4))
+			folder = FindLocalDataPath();
+			if (!string.IsNullOrEmpty(folder))
 			{
-				path = folder4 + "\\P3D\\Prepar3D.exe.xml";
+				path = folder + "\\P3D\\Prepar3D.exe.xml";
 				if (File.Exists(path))
 				{
 					return path;
@@ -1050,10 +1050,10 @@ internal static class InstallPathFinder {
 		}
 		if (category == SearchCategory.Any || category == SearchCategory.Category1)
 		{
-			string folder5 = FindRoamingAppDataPath();
-			if (!string.IsNullOrEmpty(folder5))
+			string folder = FindRoamingAppDataPath();
+			if (!string.IsNullOrEmpty(folder))
 			{
-				path = folder5 + "\\Prepar3D v5\\Prepar3D.exe.xml";
+				path = folder + "\\Prepar3D v5\\Prepar3D.exe.xml";
 				if (File.Exists(path))
 				{
 					return path;
@@ -2009,19 +2009,19 @@ internal static class InstallPathFinder {
 			if (!string.IsNullOrEmpty(addonFolder))
 			{
 				// With entryValue 5 this reads "<addonFolder>\5.cfg".
-				string path2 = addonFolder + string.Format("\\{0}.cfg", entryValue);
+				string cfgPath = addonFolder + string.Format("\\{0}.cfg", entryValue);
 				// File.OpenRead throws if the file is absent. The outer catch turns that into a
 				// null result.
-				using (FileStream stream2 = File.OpenRead(path2))
+				using (FileStream cfgStream = File.OpenRead(cfgPath))
 				{
-					using (StreamReader streamReader2 = new StreamReader(stream2, System.Text.Encoding.UTF8, detectEncodingFromByteOrderMarks: true, 512))
+					using (StreamReader cfgReader = new StreamReader(cfgStream, System.Text.Encoding.UTF8, detectEncodingFromByteOrderMarks: true, 512))
 					{
-						string line2;
-						while ((line2 = streamReader2.ReadLine()) != null)
+						string cfgLine;
+						while ((cfgLine = cfgReader.ReadLine()) != null)
 						{
-							if (line2.Contains("packages_scr_path="))
+							if (cfgLine.Contains("packages_scr_path="))
 							{
-								packagesPath = line2.Replace("packages_scr_path=", string.Empty);
+								packagesPath = cfgLine.Replace("packages_scr_path=", string.Empty);
 								// These remove the literal two-character texts "/r" and "\r", not
 								// a carriage-return character.
 								packagesPath = packagesPath.Replace("/r", string.Empty);
