@@ -53,7 +53,7 @@ internal class PackageScanner2(DocumentProperties context,
     Action<string> reporter) : ImageLoaderBase(context, entries, reporter)
 {
     public int ScanPackages(string basePath,
-        string i,
+        string filePath,
         string contentPath,
         ref bool cancelRequested)
     {
@@ -63,7 +63,7 @@ internal class PackageScanner2(DocumentProperties context,
         Context.ElementsByKey = new Dictionary<string, ChartSettings>();
         try
         {
-            var folderListPath = Path.GetDirectoryName(i) + Module1.xf<string>(10904662u);
+            var folderListPath = Path.GetDirectoryName(filePath) + Module1.xf<string>(10904662u);
             // A folder list next to the given file replaces the default folders entirely. Content
             // packages are scanned in addition to either source.
             if (File.Exists(folderListPath))
@@ -148,15 +148,15 @@ internal class PackageScanner2(DocumentProperties context,
 
         // The second default root is checked even when the first is missing, so either one alone
         // is enough.
-        var directoryInfo2 = new DirectoryInfo(basePath + Module1.wr<string>(1199056371u));
-        if (directoryInfo2.Exists)
+        var secondRoot = new DirectoryInfo(basePath + Module1.wr<string>(1199056371u));
+        if (secondRoot.Exists)
         {
             Log.Debug(Module1.xa<string>(2615531166u));
-            var directories = directoryInfo2.GetDirectories();
-            foreach (var sourcedir2 in directories)
+            var directories = secondRoot.GetDirectories();
+            foreach (var sourcedir in directories)
             {
                 if (cancelRequested) break;
-                LoadFolder(sourcedir2, ref cancelRequested);
+                LoadFolder(sourcedir, ref cancelRequested);
             }
         }
         else
@@ -171,10 +171,10 @@ internal class PackageScanner2(DocumentProperties context,
     {
         var directoryInfo = new DirectoryInfo(contentPath);
         var directories = directoryInfo.GetDirectories();
-        foreach (var directoryInfo2 in directories)
+        foreach (var packageDirectory in directories)
         {
             if (cancelRequested) break;
-            var packageFolder = PathHelper.AppendTrailingSeparator(directoryInfo2.FullName);
+            var packageFolder = PathHelper.AppendTrailingSeparator(packageDirectory.FullName);
             var manifestPath = packageFolder + Module1.wp<string>(1352675801u);
             if (File.Exists(manifestPath))
             {
@@ -205,33 +205,33 @@ internal class PackageScanner2(DocumentProperties context,
                 return;
             }
 
-            foreach (System.Xml.XmlNode xmlNode2 in xmlNodeList)
+            foreach (System.Xml.XmlNode entryNode in xmlNodeList)
             {
                 if (cancelRequested) break;
                 try
                 {
-                    var xmlNode3 = xmlNode2.SelectSingleNode(Module1.xf<string>(2164624491u));
+                    var typeNode = entryNode.SelectSingleNode(Module1.xf<string>(2164624491u));
                     // Only entries whose type node has exactly this text are followed. An entry
                     // without a path value is skipped as well.
-                    if (xmlNode3 == null || !(xmlNode3.InnerText == Module1.xa<string>(2277972466u)))
+                    if (typeNode == null || !(typeNode.InnerText == Module1.xa<string>(2277972466u)))
                         continue;
-                    var xmlNode4 = xmlNode2.SelectSingleNode(Module1.xf<string>(1338289324u));
-                    if (xmlNode4 == null || IsNullOrEmpty(xmlNode4.InnerText))
+                    var pathNode = entryNode.SelectSingleNode(Module1.xf<string>(1338289324u));
+                    if (pathNode == null || IsNullOrEmpty(pathNode.InnerText))
                         continue;
-                    var targetFolder = FeatureLoader.ResolvePath(packageFolder, rootPath, xmlNode4.InnerText);
-                    var directoryInfo3 = new DirectoryInfo(targetFolder);
-                    if (!directoryInfo3.Exists)
+                    var targetFolder = FeatureLoader.ResolvePath(packageFolder, rootPath, pathNode.InnerText);
+                    var targetDirectory = new DirectoryInfo(targetFolder);
+                    if (!targetDirectory.Exists)
                     {
                         Log.Debug(Module1.xa<string>(3870465910u), targetFolder);
                         continue;
                     }
 
-                    var directories2 = directoryInfo3.GetDirectories();
-                    for (var k = Module1.xf<int>(887652438u); k < directories2.Length; k += Module1.xf<int>(2291145673u))
+                    var subfolders = targetDirectory.GetDirectories();
+                    for (var k = Module1.xf<int>(887652438u); k < subfolders.Length; k += Module1.xf<int>(2291145673u))
                     {
-                        var directoryInfo4 = directories2[k];
+                        var subfolder = subfolders[k];
                         if (cancelRequested) break;
-                        LoadFolder(directoryInfo4, ref cancelRequested);
+                        LoadFolder(subfolder, ref cancelRequested);
                     }
                 }
                 catch (Exception ex)
@@ -495,26 +495,26 @@ internal class ImageListLoader(DocumentProperties context, Action<string> report
             {
                 var translations = LoadTranslations(basePath);
                 var allFiles = directoryInfo.GetFiles();
-                foreach (var fileInfo2 in allFiles)
+                foreach (var fileInfo in allFiles)
                 {
                     if (cancelRequested) break;
-                    if (fileInfo2.Name.ToLower() == Module1.xf<string>(3731689414u))
+                    if (fileInfo.Name.ToLower() == Module1.xf<string>(3731689414u))
                     {
-                        var specialEntry = CreateThumbnail(string.Empty, Module1.xf<string>(2189236840u), fileInfo2.FullName);
+                        var specialEntry = CreateThumbnail(string.Empty, Module1.xf<string>(2189236840u), fileInfo.FullName);
                         Context.Layers.Add(specialEntry);
                     }
 
-                    if (!(fileInfo2.Extension.ToLower() != Module1.xa<string>(2901431334u)))
+                    if (!(fileInfo.Extension.ToLower() != Module1.xa<string>(2901431334u)))
                     {
-                        var folder = Path.GetDirectoryName(fileInfo2.FullName);
+                        var folder = Path.GetDirectoryName(fileInfo.FullName);
                         var directorySeparatorChar = Path.DirectorySeparatorChar;
                         var imagePath = folder + directorySeparatorChar +
-                                   Path.GetFileNameWithoutExtension(fileInfo2.FullName) + Module1.wr<string>(3409305616u);
+                                   Path.GetFileNameWithoutExtension(fileInfo.FullName) + Module1.wr<string>(3409305616u);
                         // A descriptor gives a layer only when an image with the same base name
                         // sits beside it.
                         if (File.Exists(imagePath))
                         {
-                            var descriptor = new IniFile(fileInfo2.FullName);
+                            var descriptor = new IniFile(fileInfo.FullName);
                             var displayName = descriptor.ReadValue(Module1.xa<string>(3503009764u), Module1.xf<string>(2617681216u),
                                 Module1.wp<int>(2385525470u) != 0);
                             if (displayName != null)
@@ -529,7 +529,7 @@ internal class ImageListLoader(DocumentProperties context, Action<string> report
                                 }
 
                                 var descriptorLabel = Module1.wp<string>(3884223727u) +
-                                             Path.GetFileNameWithoutExtension(fileInfo2.FullName);
+                                             Path.GetFileNameWithoutExtension(fileInfo.FullName);
                                 var descriptorEntry = CreateThumbnail(descriptorLabel, displayName, imagePath);
                                 Context.Layers.Add(descriptorEntry);
                             }
