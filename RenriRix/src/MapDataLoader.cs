@@ -161,17 +161,17 @@ internal partial class MapDataLoader
 	}
 
 	/// <summary>
-	/// Loads into the existing Metadata index of sl1 and returns the same instance.
+	/// Loads into the existing Metadata index of targetDocument and returns the same instance.
 	/// </summary>
-	public DocumentProperties LoadSettings(System.Windows.Forms.Control control, DocumentProperties sl1, string path, bool full)
+	public DocumentProperties LoadSettings(System.Windows.Forms.Control control, DocumentProperties targetDocument, string path, bool full)
 	{
 		fullFile = full;
-		document = sl1;
-		outgoingData = sl1.Metadata;
+		document = targetDocument;
+		outgoingData = targetDocument.Metadata;
 
 		Load(control, path);
 
-		return sl1;
+		return targetDocument;
 	}
 
 	/// <summary>
@@ -179,38 +179,38 @@ internal partial class MapDataLoader
 	/// adds nodes again through GetNode. Full loads also drop ChartArea2 and LabeledShape items.
 	/// Metadata is replaced after Load whether or not the load succeeded.
 	/// </summary>
-	public DocumentProperties PrepareDocument(System.Windows.Forms.Control control, DocumentProperties sl1, string path, bool full)
+	public DocumentProperties PrepareDocument(System.Windows.Forms.Control control, DocumentProperties targetDocument, string path, bool full)
 	{
-		document = sl1;
+		document = targetDocument;
 		fullFile = full;
 		outgoingData = new SpatialIndex2(ScanPipeline.DefaultBounds);
 
-		List<MapItem> objL = sl1.Metadata.Query(ScanPipeline.DefaultBounds);
-		foreach (MapItem o in objL)
+		List<MapItem> existingItems = targetDocument.Metadata.Query(ScanPipeline.DefaultBounds);
+		foreach (MapItem item in existingItems)
 		{
-			if (o is Node)
+			if (item is Node)
 				continue;
 
 			if (full)
 			{
-				if (o is ChartArea2 || o is LabeledShape)
+				if (item is ChartArea2 || item is LabeledShape)
 					continue;
 			}
 
-			Facility sd = o as Facility;
-			if (sd != null)
+			Facility facility = item as Facility;
+			if (facility != null)
 			{
 				// Cleared so that AddObstacle starts from an empty list instead of appending to
 				// the obstacles of an earlier load.
-				sd.Obstacles = null;
+				facility.Obstacles = null;
 			}
-			outgoingData.Insert(o);
+			outgoingData.Insert(item);
 		}
 
 		Load(control, path);
 
-		sl1.Metadata = outgoingData;
-		return sl1;
+		targetDocument.Metadata = outgoingData;
+		return targetDocument;
 	}
 
 	/// <summary>
