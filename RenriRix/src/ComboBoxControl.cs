@@ -91,35 +91,35 @@ internal class ComboBoxControl : ComboBox
                     {
                         ApplyThemeColors();
                         using Graphics graphics = CreateGraphics();
-                        Color color = WindowButtonPainter.GetSuccessColor(designMode);
-                        Color color2 = ((!hasFocus) ? WindowButtonPainter.GetButtonColor(designMode, Enabled) : color);
+                        Color accentColor = WindowButtonPainter.GetSuccessColor(designMode);
+                        Color borderColor = ((!hasFocus) ? WindowButtonPainter.GetButtonColor(designMode, Enabled) : accentColor);
                         using (SolidBrush fillBrush = new SolidBrush(base.BackColor)) graphics.FillRectangle(fillBrush, base.ClientRectangle);
-                        using (Pen borderPen = new Pen(color2)) graphics.DrawRectangle(borderPen, new Rectangle(base.ClientRectangle.Left, base.ClientRectangle.Top, base.ClientRectangle.Width - 17, base.ClientRectangle.Height - 1));
+                        using (Pen borderPen = new Pen(borderColor)) graphics.DrawRectangle(borderPen, new Rectangle(base.ClientRectangle.Left, base.ClientRectangle.Top, base.ClientRectangle.Width - 17, base.ClientRectangle.Height - 1));
                         if (base.SelectedItem != null)
                         {
                             StringFormat format = new StringFormat
                             {
                                 LineAlignment = StringAlignment.Center
                             };
-                            Color brush = WindowButtonPainter.GetButtonColor(designMode, Enabled);
-                            using (SolidBrush textBrush = new SolidBrush(brush)) graphics.DrawString(base.SelectedItem.ToString(), Font, textBrush, base.ClientRectangle, format);
+                            Color textColor = WindowButtonPainter.GetButtonColor(designMode, Enabled);
+                            using (SolidBrush textBrush = new SolidBrush(textColor)) graphics.DrawString(base.SelectedItem.ToString(), Font, textBrush, base.ClientRectangle, format);
                         }
                         // Arrow block is the rightmost 33 pixels of the control.
                         Rectangle rect = new Rectangle(Width - 33, 0, 33, Height);
-                        Color color3 = WindowButtonPainter.GetButtonColor(designMode, Enabled);
-                        using (SolidBrush blockBrush = new SolidBrush(color3)) graphics.FillRectangle(blockBrush, rect);
+                        Color blockColor = WindowButtonPainter.GetButtonColor(designMode, Enabled);
+                        using (SolidBrush blockBrush = new SolidBrush(blockColor)) graphics.FillRectangle(blockBrush, rect);
                         using GraphicsPath graphicsPath = new GraphicsPath();
-                        PointF point = new PointF(Width - 20, (Height - 7) / 2);
-                        PointF point2 = new PointF(Width - 14, (Height - 7) / 3);
-                        PointF point3 = new PointF(Width - 8, (Height + 7) / 2);
-                        graphicsPath.AddLine(point, point2);
-                        graphicsPath.AddLine(point2, point3);
+                        PointF arrowLeft = new PointF(Width - 20, (Height - 7) / 2);
+                        PointF arrowTip = new PointF(Width - 14, (Height - 7) / 3);
+                        PointF arrowRight = new PointF(Width - 8, (Height + 7) / 2);
+                        graphicsPath.AddLine(arrowLeft, arrowTip);
+                        graphicsPath.AddLine(arrowTip, arrowRight);
                         graphics.SmoothingMode = SmoothingMode.AntiAlias;
                         // The arrow takes the accent colour only while dropped down and only if
                         // that differs from the block colour, so it never vanishes into its
                         // background.
-                        Color color4 = ((!DroppedDown || !(color != color3)) ? base.BackColor : color);
-                        using (SolidBrush arrowBrush = new SolidBrush(color4)) graphics.FillPath(arrowBrush, graphicsPath);
+                        Color arrowColor = ((!DroppedDown || !(accentColor != blockColor)) ? base.BackColor : accentColor);
+                        using (SolidBrush arrowBrush = new SolidBrush(arrowColor)) graphics.FillPath(arrowBrush, graphicsPath);
                         break;
                     }
                 // WM_CTLCOLORLISTBOX: sets the list colour from BackColor and returns a brush as
@@ -152,15 +152,15 @@ internal class ComboBoxControl : ComboBox
     /// </summary>
     private void ApplyThemeColors()
     {
-        Color color = WindowButtonPainter.GetBorderColor(designMode);
-        if (!base.BackColor.Equals(color))
+        Color backColor = WindowButtonPainter.GetBorderColor(designMode);
+        if (!base.BackColor.Equals(backColor))
         {
-            base.BackColor = color;
+            base.BackColor = backColor;
         }
-        Color color2 = WindowButtonPainter.GetButtonColor(designMode, Enabled);
-        if (!base.ForeColor.Equals(color2))
+        Color foreColor = WindowButtonPainter.GetButtonColor(designMode, Enabled);
+        if (!base.ForeColor.Equals(foreColor))
         {
-            base.ForeColor = color2;
+            base.ForeColor = foreColor;
         }
     }
 
