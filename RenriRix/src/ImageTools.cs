@@ -76,21 +76,21 @@ static class ImageTools
         // The canvas is sized to the four transformed corners; e.g. a 100x50 image at 45 degrees
         // needs about 106x106.
         var imageBounds = GetRotatedBounds(bmp, matrix);
-        var bitmap2 = new Bitmap(imageBounds.Width, imageBounds.Height, GetPixelFormat(bmp));
+        var rotatedBitmap = new Bitmap(imageBounds.Width, imageBounds.Height, GetPixelFormat(bmp));
         if (makeTransparent)
         {
-            bitmap2.MakeTransparent(Color.Black);
+            rotatedBitmap.MakeTransparent(Color.Black);
         }
 
-        var matrix2 = new Matrix();
-        matrix2.Translate(bitmap2.Width / 2f, bitmap2.Height / 2f, MatrixOrder.Append);
-        using (var graphics2 = Graphics.FromImage(bitmap2))
+        var centerMatrix = new Matrix();
+        centerMatrix.Translate(rotatedBitmap.Width / 2f, rotatedBitmap.Height / 2f, MatrixOrder.Append);
+        using (var rotatedGraphics = Graphics.FromImage(rotatedBitmap))
         {
-            graphics2.Transform = matrix2;
-            graphics2.DrawImage(bmp, graphicsPath.PathPoints);
+            rotatedGraphics.Transform = centerMatrix;
+            rotatedGraphics.DrawImage(bmp, graphicsPath.PathPoints);
         }
 
-        return BitmapExtensions.CropToContent(bitmap2, Color.Transparent, 0);
+        return BitmapExtensions.CropToContent(rotatedBitmap, Color.Transparent, 0);
     }
 
     public static Bitmap RotateFlip(Bitmap bitmap, RotateFlipType rotateFlipType)
@@ -162,8 +162,8 @@ static class ImageTools
         var red = color.R / 255f;
         var green = color.G / 255f;
         var blue = color.B / 255f;
-        float[][] array = { new float[] { 1f, 0f, 0f, 0f, 0f }, new float[] { 0f, 1f, 0f, 0f, 0f }, new float[] { 0f, 0f, 1f, 0f, 0f }, new float[] { 0f, 0f, 0f, 1f, 0f }, new float[] { red, green, blue, 0f, 1f } };
-        var newColorMatrix = new ColorMatrix(array);
+        float[][] matrixRows = { new float[] { 1f, 0f, 0f, 0f, 0f }, new float[] { 0f, 1f, 0f, 0f, 0f }, new float[] { 0f, 0f, 1f, 0f, 0f }, new float[] { 0f, 0f, 0f, 1f, 0f }, new float[] { red, green, blue, 0f, 1f } };
+        var newColorMatrix = new ColorMatrix(matrixRows);
         var imageAttributes = new ImageAttributes();
         imageAttributes.SetColorMatrix(newColorMatrix);
         var destRect = new Rectangle(0, 0, image.Width, image.Height);
@@ -179,14 +179,14 @@ static class ImageTools
     public static Bitmap InvertColors(Image image)
     {
         var bitmap = new Bitmap(image.Width, image.Height, GetPixelFormat(image));
-        float[][] array = {
+        float[][] matrixRows = {
             new[] { 0f, 0f, 0f, 0f, 0f },
             new[] { 0f, 1f, 0f, 0f, 0f },
             new[] { 0f, 0f, 1f, 0f, 0f },
             new[] { 0f, 0f, 0f, 1f, 0f },
             new float[] { 0f, 0f, 0f, 0f, 0f }
         };
-        var newColorMatrix = new ColorMatrix(array);
+        var newColorMatrix = new ColorMatrix(matrixRows);
         var imageAttributes = new ImageAttributes();
         imageAttributes.SetColorMatrix(newColorMatrix);
         using (var graphics = Graphics.FromImage(bitmap))
@@ -202,7 +202,7 @@ static class ImageTools
         var bitmap = new Bitmap(source.Width, source.Height, GetPixelFormat(source));
         // Each channel is scaled on its own: red and green by 0.5, blue by 0.7, alpha kept. White
         // comes out near (128, 128, 179).
-        float[][] array =
+        float[][] matrixRows =
         {
             new[] { 0.5f, 0f, 0f, 0f, 0f },
             new[] { 0f, 0.5f, 0f, 0f, 0f },
@@ -210,7 +210,7 @@ static class ImageTools
             new[] { 0f, 0f, 0f, 1f, 0f },
             new float[] { 0f, 0f, 0f, 0f, 1f }
         };
-        var newColorMatrix = new ColorMatrix(array);
+        var newColorMatrix = new ColorMatrix(matrixRows);
         var imageAttributes = new ImageAttributes();
         imageAttributes.SetColorMatrix(newColorMatrix);
         using (var graphics = Graphics.FromImage(bitmap))
