@@ -87,14 +87,14 @@ public class ThemedColorControl : UserControl
     {
         if (!this.DesignMode)
         {
-            Color color1 = this.GetBackgroundColor();
+            Color backColor = this.GetBackgroundColor();
             // Assigned only on change, because a changed colour invalidates the control and would
             // queue another paint.
-            if (!this.BackColor.Equals((object)color1))
-                this.BackColor = color1;
-            Color color2 = this.GetForegroundColor();
-            if (!this.ForeColor.Equals((object)color2))
-                this.ForeColor = color2;
+            if (!this.BackColor.Equals((object)backColor))
+                this.BackColor = backColor;
+            Color foreColor = this.GetForegroundColor();
+            if (!this.ForeColor.Equals((object)foreColor))
+                this.ForeColor = foreColor;
         }
         SolidBrush solidBrush = FontFactory.GetBrush(this.BackColor);
         e.Graphics.FillRectangle(solidBrush, this.ClientRectangle);
