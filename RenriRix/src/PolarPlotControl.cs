@@ -58,8 +58,8 @@ internal class PolarPlotControl : Control
         {
             Pen pen = FontFactory.GetSharedPen(outlineColor, 2.8f, DashStyle.Solid);
             graphics.DrawLine(pen, center, PolarToPoint(center, unit * 2.5, angle));
-            Pen pen2 = FontFactory.GetSharedPen(brush.Color, 6f, DashStyle.Solid);
-            graphics.DrawLine(pen2, center, PolarToPoint(center, unit * 3.5, angle));
+            Pen fillPen = FontFactory.GetSharedPen(brush.Color, 6f, DashStyle.Solid);
+            graphics.DrawLine(fillPen, center, PolarToPoint(center, unit * 3.5, angle));
             return;
         }
         double tipLength;
