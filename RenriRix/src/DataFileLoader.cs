@@ -14,10 +14,10 @@ internal class DataFileLoader : CacheResolverBase
 	/// The label dictionary is keyed by file name and is also handed to ChartFileImporter, so both
 	/// share one LabelItem per file.
 	/// </summary>
-	public DataFileLoader(ResolverCache or, DocumentProperties _su, Dictionary<string, LabelItem> _dictYokeDataFiles, Action<string> _setStatus)
+	public DataFileLoader(ResolverCache cache, DocumentProperties context, Dictionary<string, LabelItem> _dictYokeDataFiles, Action<string> _setStatus)
 	{
-		this.Cache = or;
-		this.Context = _su;
+		this.Cache = cache;
+		this.Context = context;
 		this.Entries = _dictYokeDataFiles;
 		this.Reporter = _setStatus;
 	}
