@@ -74,7 +74,7 @@ internal class ProcessingOptionsDialog : DialogBase
 		InitializeComponent();
 	}
 
-	private void OnFormLoad(object c, EventArgs d)
+	private void OnFormLoad(object sender, EventArgs e)
 	{
 		if (DesignMode)
 		{
@@ -157,12 +157,12 @@ internal class ProcessingOptionsDialog : DialogBase
 		rateBox.Text = Formatter.FormatForce(roundedRate, Module1.rm<int>(106970207u), Module1.rk<int>(3762804008u) != 0);
 	}
 
-	private void OnOverrideCheckedChanged(object c, EventArgs d)
+	private void OnOverrideCheckedChanged(object sender, EventArgs e)
 	{
 		overrideGroup.Enabled = overrideCheckBox.Checked;
 	}
 
-	private void OnDescentModeChanged(object c, EventArgs d)
+	private void OnDescentModeChanged(object sender, EventArgs e)
 	{
 		rateBox.Enabled = rateRadio.Checked;
 		rateUnitLabel.Enabled = rateRadio.Checked;
@@ -172,12 +172,12 @@ internal class ProcessingOptionsDialog : DialogBase
 		UpdateDescentValues();
 	}
 
-	private void OnDescentValueValidated(object c, EventArgs d)
+	private void OnDescentValueValidated(object sender, EventArgs e)
 	{
 		UpdateDescentValues();
 	}
 
-	private void OnOkClick(object c, EventArgs d)
+	private void OnOkClick(object sender, EventArgs e)
 	{
 		CurrentSettings.IsEnabled = overrideCheckBox.Checked;
 		// The int casts truncate toward zero, so fractional entries lose their fraction when
@@ -196,7 +196,7 @@ internal class ProcessingOptionsDialog : DialogBase
 		CloseWithResult((DialogResult)Module1.rg<int>(2338586863u));
 	}
 
-	private void OnCancelClick(object c, EventArgs d)
+	private void OnCancelClick(object sender, EventArgs e)
 	{
 		Cancel();
 	}
@@ -205,9 +205,9 @@ internal class ProcessingOptionsDialog : DialogBase
 	/// One key code clicks OK and another cancels; Handled stops the key from being processed
 	/// further.
 	/// </summary>
-	private void OnFormKeyDown(object c, KeyEventArgs d)
+	private void OnFormKeyDown(object sender, KeyEventArgs e)
 	{
-		Keys keyCode = d.KeyCode;
+		Keys keyCode = e.KeyCode;
 		if ((int)keyCode != Module1.ri<int>(2178240373u))
 		{
 			if ((int)keyCode != Module1.rm<int>(972416430u))
@@ -218,20 +218,20 @@ internal class ProcessingOptionsDialog : DialogBase
 		else
 		{
 			okButton.PerformClick();
-			d.Handled = Module1.ri<int>(1237623350u) != 0;
+			e.Handled = Module1.ri<int>(1237623350u) != 0;
 			return;
 		}
 		Cancel();
-		d.Handled = Module1.rk<int>(1120687710u) != 0;
+		e.Handled = Module1.rk<int>(1120687710u) != 0;
 	}
 
-	protected override void Dispose(bool c)
+	protected override void Dispose(bool disposing)
 	{
-		if (c && components != null)
+		if (disposing && components != null)
 		{
 			components.Dispose();
 		}
-		base.Dispose(c);
+		base.Dispose(disposing);
 	}
 
 	private void InitializeComponent()
