@@ -112,26 +112,26 @@ internal sealed class BoundsRecord : SceneryObject
         }
     }
 
-    public BoundsRecord(byte[] b, int i, SceneryObject j)
+    public BoundsRecord(byte[] data, int position, SceneryObject parent)
     {
-        this.Parent = j;
-        this.index = i;
+        this.Parent = parent;
+        this.index = position;
         this.objectType = SceneryObjectType.Bounds;
         // Kept as the sound name unless an "S" record supplies its own.
         this.soundName = "Animal Sound";
-        if (b.Length > 0x1e1)
+        if (data.Length > 0x1e1)
         {
-            this.Load(b);
+            this.Load(data);
         }
     }
 
-    public override void Load(byte[] b)
+    public override void Load(byte[] data)
     {
-        this.FindOffsets(b);
+        this.FindOffsets(data);
         this.offset = this.headerOffset + 4;
         // The 4-byte tag picks the layout: "R" reads reference and bounds, "S" reads name, bounds
         // and GUID. Any other tag leaves Label null and bounds zero, but RawData is still stored.
-        this.recordTag = NumericText.DecodeAsciiLine(b, this.offset, 4);
+        this.recordTag = NumericText.DecodeAsciiLine(data, this.offset, 4);
         string tag = this.recordTag;
         if (tag != null)
         {
@@ -140,19 +140,19 @@ internal sealed class BoundsRecord : SceneryObject
                 if (tag == "S")
                 {
                     this.Label = "Sound";
-                    this.ReadSoundName(b);
-                    this.ReadBounds(b);
-                    this.ReadIdentifier(b);
+                    this.ReadSoundName(data);
+                    this.ReadBounds(data);
+                    this.ReadIdentifier(data);
                 }
             }
             else
             {
                 this.Label = "Reference";
-                this.ReadReference(b);
-                this.ReadBounds(b);
+                this.ReadReference(data);
+                this.ReadBounds(data);
             }
         }
-        this.RawData = b;
+        this.RawData = data;
     }
 
     /// <summary>
@@ -160,9 +160,9 @@ internal sealed class BoundsRecord : SceneryObject
     /// characters. InStr returns a 1-based position, or 0 when absent, so a missing marker gives
     /// just the constant (4 or 13).
     /// </summary>
-    private void FindOffsets(byte[] b)
+    private void FindOffsets(byte[] data)
     {
-        string hexText = BitConverter.ToString(b);
+        string hexText = BitConverter.ToString(data);
         this.headerOffset = 4;
         this.attributeOffset = Strings.InStr(hexText, "27-41-27", CompareMethod.Binary) / 3 + 4;
         this.positionOffset = Strings.InStr(hexText, "27-50-27", CompareMethod.Text) / 3 + 4;
@@ -171,27 +171,27 @@ internal sealed class BoundsRecord : SceneryObject
         this.nameOffset = Strings.InStr(hexText, "28-6E-29", CompareMethod.Text) / 3 + 13;
     }
 
-    private void ReadReference(byte[] b)
+    private void ReadReference(byte[] data)
     {
         this.offset = this.referenceOffset + 9;
     }
 
-    private void ReadIdentifier(byte[] b)
+    private void ReadIdentifier(byte[] data)
     {
         // The GUID is the 16 bytes starting 4 past the marker.
-        this.Identifier = new Guid(ByteSlices.Slice(b, this.guidOffset + 4, 16));
+        this.Identifier = new Guid(ByteSlices.Slice(data, this.guidOffset + 4, 16));
     }
 
-    private void ReadBounds(byte[] b)
+    private void ReadBounds(byte[] data)
     {
         // Six consecutive floats, 24 bytes: min X, Y, Z, then max X, Y, Z.
         this.offset = this.positionOffset + 4;
-        this.MinX = BitConverter.ToSingle(b, this.offset);
-        this.minY = BitConverter.ToSingle(b, this.offset + 4);
-        this.MinZ = BitConverter.ToSingle(b, this.offset + 8);
-        this.maxX = BitConverter.ToSingle(b, this.offset + 12);
-        this.maxY = BitConverter.ToSingle(b, this.offset + 16);
-        this.maxZ = BitConverter.ToSingle(b, this.offset + 20);
+        this.MinX = BitConverter.ToSingle(data, this.offset);
+        this.minY = BitConverter.ToSingle(data, this.offset + 4);
+        this.MinZ = BitConverter.ToSingle(data, this.offset + 8);
+        this.maxX = BitConverter.ToSingle(data, this.offset + 12);
+        this.maxY = BitConverter.ToSingle(data, this.offset + 16);
+        this.maxZ = BitConverter.ToSingle(data, this.offset + 20);
         // Size is max minus min per axis, e.g. min 2 and max 5 give 3; a swapped pair gives a
         // negative size.
         this.SizeX = this.maxX - this.MinX;
@@ -199,12 +199,12 @@ internal sealed class BoundsRecord : SceneryObject
         this.SizeZ = this.maxZ - this.MinZ;
     }
 
-    private void ReadSoundName(byte[] b)
+    private void ReadSoundName(byte[] data)
     {
         this.offset = this.nameOffset;
         // The 4-byte length prefix is one more than the characters decoded, e.g. 6 reads 5.
-        int nameLength = BitConverter.ToInt32(b, this.offset) - 1;
+        int nameLength = BitConverter.ToInt32(data, this.offset) - 1;
         this.offset += 4;
-        this.soundName = NumericText.DecodeAsciiLine(b, this.offset, nameLength);
+        this.soundName = NumericText.DecodeAsciiLine(data, this.offset, nameLength);
     }
 }
