@@ -436,68 +436,68 @@ internal sealed class SceneryObject2 : SceneryObject
 			new ScenerySpawn((ModelKind)Module1.wp<int>(101974455u), (SpawnMode)Module1.wp<int>(101974455u), this)
 		};
 		int Index = Module1.xf<int>(887652438u);
-		foreach (SceneryObject i in Children) {
+		foreach (SceneryObject child in Children) {
 			// Loaded children are reparented here, so each one points at this object like the
 			// placeholders do.
-			i.Parent = this;
+			child.Parent = this;
 			bool Append = (byte)Module1.xf<int>(887652438u) != 0;
-			SceneryObjectType Typ = i.ObjectType;
+			SceneryObjectType Typ = child.ObjectType;
 			// The base type value is subtracted so that the cases count consecutive object types
 			// from it.
 			switch ((int)Typ - Module1.xa<int>(1498476200u)) {
 				// Gates of this type go into one of two slots, chosen by their model.
 				case 0:
 					{
-						SceneryGate Boundary = (SceneryGate)i;
+						SceneryGate Boundary = (SceneryGate)child;
 						ModelKind EditF = Boundary.Model;
 						if ((int)EditF == Module1.wp<int>(2385525470u)) {
 							Index = Module1.xf<int>(1354556860u);
 						} else if ((int)EditF == Module1.xf<int>(3254970360u)) {
 							Index = Module1.xa<int>(348862772u);
 						}
-						newList[Index] = i;
+						newList[Index] = child;
 						break;
 					}
 				case 1:
 					{
-						SceneryGate Boundary = (SceneryGate)i;
+						SceneryGate Boundary = (SceneryGate)child;
 						ModelKind EditF = Boundary.Model;
 						if ((int)EditF == Module1.xf<int>(2291145673u)) {
 							Index = Module1.wr<int>(2373059199u);
 						} else if ((int)EditF == Module1.wr<int>(916024996u)) {
 							Index = Module1.xa<int>(1313888844u);
 						}
-						newList[Index] = i;
+						newList[Index] = child;
 						break;
 					}
 				case 2:
 					{
-						SceneryGate Boundary = (SceneryGate)i;
+						SceneryGate Boundary = (SceneryGate)child;
 						ModelKind EditF = Boundary.Model;
 						if ((int)EditF == Module1.wp<int>(2385525470u)) {
 							Index = Module1.ws<int>(1607521439u);
 						} else if ((int)EditF == Module1.xf<int>(3254970360u)) {
 							Index = Module1.xf<int>(1449049732u);
 						}
-						newList[Index] = i;
+						newList[Index] = child;
 						break;
 					}
 				case 3:
 					{
 						// Sub-items are placed by aaC. A value matching neither test leaves the
 						// item without a slot.
-						ModelEntry SubItem = (ModelEntry)i;
+						ModelEntry SubItem = (ModelEntry)child;
 						ModelKind EditF = SubItem.Kind;
 						if ((int)EditF == Module1.ws<int>(3943356771u)) {
-							newList[Module1.xa<int>(4016362696u)] = i;
+							newList[Module1.xa<int>(4016362696u)] = child;
 						} else if ((int)EditF == Module1.ws<int>(420699992u)) {
-							newList[Module1.ws<int>(2398735737u)] = i;
+							newList[Module1.ws<int>(2398735737u)] = child;
 						}
 						break;
 					}
 				case 4:
 					{
-						ScenerySpawn Edit = (ScenerySpawn)i;
+						ScenerySpawn Edit = (ScenerySpawn)child;
 						if ((int)Edit.Model == Module1.ws<int>(3943356771u) && (int)Edit.Mode == Module1.wp<int>(2385525470u)) {
 							Index = Module1.ws<int>(835210922u);
 						} else if ((int)Edit.Model == Module1.xa<int>(2025745891u) && (int)Edit.Mode == Module1.ws<int>(420699992u)) {
@@ -507,7 +507,7 @@ internal sealed class SceneryObject2 : SceneryObject
 						} else if ((int)Edit.Model == Module1.wr<int>(916024996u) && (int)Edit.Mode == Module1.ws<int>(420699992u)) {
 							Index = Module1.wr<int>(3368631188u);
 						}
-						newList[Index] = i;
+						newList[Index] = child;
 						break;
 					}
 				// These types and unknown types get no fixed slot; the Append flag decides whether
@@ -524,12 +524,12 @@ internal sealed class SceneryObject2 : SceneryObject
 					}
 				case 10:
 					{
-						newList[Module1.xa<int>(3702629010u)] = i;
+						newList[Module1.xa<int>(3702629010u)] = child;
 						break;
 					}
 				case 12:
 					{
-						newList[Module1.xa<int>(2025745891u)] = i;
+						newList[Module1.xa<int>(2025745891u)] = child;
 						break;
 					}
 				default:
@@ -539,7 +539,7 @@ internal sealed class SceneryObject2 : SceneryObject
 					}
 			}
 			if (Append) {
-				newList.Add(i);
+				newList.Add(child);
 			}
 		}
 		// Children is replaced only after the loop, because the loop enumerates it and changing it
@@ -556,20 +556,20 @@ internal sealed class SceneryObject2 : SceneryObject
 	/// buffer skips Load and leaves them at their defaults. SortChildren still fills every slot
 	/// with placeholders.
 	/// </summary>
-	public SceneryObject2(byte[] b, int i, SceneryObject j, FormatVersion k)
+	public SceneryObject2(byte[] data, int position, SceneryObject parent, FormatVersion version)
 	{
 		primaryName = new CodeEncoder(Module1.xf<int>(887652438u) != 0);
 		secondaryName = new CodeEncoder(Module1.wr<int>(4136959822u) != 0);
-		Parent = j;
-		index = i;
-		formatVersion = k;
+		Parent = parent;
+		index = position;
+		formatVersion = version;
 		objectType = (SceneryObjectType)Module1.wr<int>(2422455080u);
 		flags = new SceneryFlags(this);
 		renderFlags = new SceneryRenderFlags(this);
 
-		if (b.Length > Module1.xa<int>(2025745891u))
+		if (data.Length > Module1.xa<int>(2025745891u))
 		{
-			Load(b);
+			Load(data);
 		}
 
 		SortChildren();
@@ -579,11 +579,11 @@ internal sealed class SceneryObject2 : SceneryObject
 	/// All fields sit at fixed offsets in the record. BitConverter reads in machine byte order and
 	/// throws when an offset runs past the end of the buffer.
 	/// </summary>
-	public override void Load(byte[] b)
+	public override void Load(byte[] data)
 	{
-		base.Load(b);
-		DataLength = BitConverter.ToInt32(b, Module1.xf<int>(3254970360u));
-		int kindCode = BitConverter.ToInt16(b, Module1.wp<int>(3793483835u));
+		base.Load(data);
+		DataLength = BitConverter.ToInt32(data, Module1.xf<int>(3254970360u));
+		int kindCode = BitConverter.ToInt16(data, Module1.wp<int>(3793483835u));
 		// Values above the threshold mark a mirrored record. Subtracting the offset restores the
 		// base code before the mapping below.
 		if (kindCode > Module1.ws<int>(611110054u))
@@ -610,36 +610,36 @@ internal sealed class SceneryObject2 : SceneryObject
 			kindCode = Module1.xa<int>(2194525241u);
 		}
 		Kind = (StatusCode)kindCode;
-		PrimaryCode = (EquipmentKind)((int)b[Module1.xa<int>(2592648602u)]);
-		PrimaryKind = (BehaviorKind)((int)b[Module1.wr<int>(3907391299u)]);
+		PrimaryCode = (EquipmentKind)((int)data[Module1.xa<int>(2592648602u)]);
+		PrimaryKind = (BehaviorKind)((int)data[Module1.wr<int>(3907391299u)]);
 		// SecondaryCode is derived from PrimaryCode, not read from the record.
 		SecondaryCode = (EquipmentKind)NumericText.WrapIndex((int)PrimaryCode);
-		SecondaryKind = (BehaviorKind)((int)b[Module1.ws<int>(948633608u)]);
+		SecondaryKind = (BehaviorKind)((int)data[Module1.ws<int>(948633608u)]);
 		// Builds the names from the codes just read; the name properties rebuild them again on
 		// every read.
 		RefreshNames();
-		primaryName.Code = BitConverter.ToUInt32(b, Module1.wr<int>(1451297355u));
-		secondaryName.Code = BitConverter.ToUInt32(b, Module1.wr<int>(3291333291u));
-		placement.RawValue = BitConverter.ToInt32(b, Module1.xf<int>(2550719163u));
-		boundingBox.RawValue = BitConverter.ToInt32(b, Module1.xa<int>(3787018685u));
-		extents.RawValue = BitConverter.ToInt32(b, Module1.xf<int>(355156392u));
-		OffsetY = (double)BitConverter.ToSingle(b, Module1.xf<int>(3281091639u));
-		OffsetZ = (double)BitConverter.ToSingle(b, Module1.wr<int>(2422455080u));
-		Scale = (double)BitConverter.ToSingle(b, Module1.xf<int>(3833598247u));
-		extent.Value = BitConverter.ToSingle(b, Module1.xa<int>(625856811u));
+		primaryName.Code = BitConverter.ToUInt32(data, Module1.wr<int>(1451297355u));
+		secondaryName.Code = BitConverter.ToUInt32(data, Module1.wr<int>(3291333291u));
+		placement.RawValue = BitConverter.ToInt32(data, Module1.xf<int>(2550719163u));
+		boundingBox.RawValue = BitConverter.ToInt32(data, Module1.xa<int>(3787018685u));
+		extents.RawValue = BitConverter.ToInt32(data, Module1.xf<int>(355156392u));
+		OffsetY = (double)BitConverter.ToSingle(data, Module1.xf<int>(3281091639u));
+		OffsetZ = (double)BitConverter.ToSingle(data, Module1.wr<int>(2422455080u));
+		Scale = (double)BitConverter.ToSingle(data, Module1.xf<int>(3833598247u));
+		extent.Value = BitConverter.ToSingle(data, Module1.xa<int>(625856811u));
 		// The flags come from a slice of the record. Adding them to Children lets SortChildren
 		// move them into the header slot.
-		flags.Load(ByteSlices.Slice(b, Module1.ws<int>(2297663319u), Module1.xa<int>(288298111u)));
+		flags.Load(ByteSlices.Slice(data, Module1.ws<int>(2297663319u), Module1.xa<int>(288298111u)));
 		Children.Add(flags);
-		renderFlags.Flags = b[Module1.wp<int>(374769823u)];
+		renderFlags.Flags = data[Module1.wp<int>(374769823u)];
 		Children.Add(renderFlags);
-		flagBits = b[Module1.xa<int>(1774581118u)];
+		flagBits = data[Module1.xa<int>(1774581118u)];
 		FormatVersion currentVersion = formatVersion;
 		// Only one format version carries the Guid; for the others, Identifier keeps its prior
 		// value. Guid(byte[]) throws ArgumentException unless the slice is exactly 16 bytes.
 		if ((int)currentVersion != Module1.ws<int>(3220139579u) && (int)currentVersion == Module1.xf<int>(3910847489u))
 		{
-			Identifier = new Guid(ByteSlices.Slice(b, Module1.xa<int>(2049570905u), Module1.xa<int>(4245706707u)));
+			Identifier = new Guid(ByteSlices.Slice(data, Module1.xa<int>(2049570905u), Module1.xa<int>(4245706707u)));
 		}
 	}
 
