@@ -100,9 +100,9 @@ internal class SceneryRenderFlags : SceneryObject
 	/// <summary>
 	/// コンストラクタ
 	/// </summary>
-	public SceneryRenderFlags(SceneryObject b)
+	public SceneryRenderFlags(SceneryObject parent)
 	{
-		this.Parent = b;
+		this.Parent = parent;
 		this.SetObjectType();
 	}
 
