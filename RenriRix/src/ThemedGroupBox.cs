@@ -16,7 +16,7 @@ class ThemedGroupBox : GroupBox
 
 
     bool _bool;
-    string str;
+    string linkUrl;
     bool bool_3;
 
     /// <summary>
@@ -46,10 +46,10 @@ class ThemedGroupBox : GroupBox
     [DefaultValue(null), Browsable(true)]
     public string LinkUrl
     {
-        get { return str; }
+        get { return linkUrl; }
         set
         {
-            str = value;
+            linkUrl = value;
             Invalidate();
         }
     }
@@ -201,7 +201,7 @@ class ThemedGroupBox : GroupBox
 
         if (iconRect.Contains(e.Location))
         {
-            SupportHelper.OpenLink(this, "Help", str);
+            SupportHelper.OpenLink(this, "Help", linkUrl);
         }
     }
 
@@ -216,10 +216,10 @@ class ThemedGroupBox : GroupBox
     private bool ShowsHelpIcon()
     {
         // The icon is always shown in the designer. At run time it appears only if help links are
-        // enabled in the settings and str is non-empty.
+        // enabled in the settings and linkUrl is non-empty.
         if (inDesigner) return true;
 
-        if (fs.Storage.ExportSettings.ShowHelpLinks) return !string.IsNullOrEmpty(str);
+        if (fs.Storage.ExportSettings.ShowHelpLinks) return !string.IsNullOrEmpty(linkUrl);
         return false;
     }
 
