@@ -17,7 +17,7 @@ class ThemedGroupBox : GroupBox
 
     bool _bool;
     string linkUrl;
-    bool bool_3;
+    bool pointerOverIcon;
 
     /// <summary>
     /// Occurs after the frame has been painted and before the help icon is painted.
@@ -162,16 +162,16 @@ class ThemedGroupBox : GroupBox
         var iconRect = GetHelpIconRect();
 
         var inside = iconRect.Contains(e.Location);
-        // bool_3 holds whether the pointer was over the icon at the last move. The icon is redrawn
+        // pointerOverIcon holds whether the pointer was over the icon at the last move. The icon is redrawn
         // only when that changes, not on every move.
-        if (inside == bool_3)
+        if (inside == pointerOverIcon)
         {
             return; // no change
         }
-        bool_3 = inside;
+        pointerOverIcon = inside;
 
         Color color;
-        if (bool_3)
+        if (pointerOverIcon)
         {
             color = WindowButtonPainter.GetDisabledColor(inDesigner);
             this.Cursor = Cursors.Hand;
