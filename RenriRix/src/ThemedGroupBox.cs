@@ -15,7 +15,7 @@ class ThemedGroupBox : GroupBox
     static readonly int TitleOffset = 17;
 
 
-    bool _bool;
+    bool showBorder;
     string linkUrl;
     bool pointerOverIcon;
 
@@ -31,10 +31,10 @@ class ThemedGroupBox : GroupBox
     [DefaultValue(true), Browsable(true)]
     public bool ShowBorder
     {
-        get { return _bool; }
+        get { return showBorder; }
         set
         {
-            _bool = value;
+            showBorder = value;
             Invalidate();
         }
     }
@@ -76,7 +76,7 @@ class ThemedGroupBox : GroupBox
     {
         fs = AppContext.Instance;
 
-        _bool = true;
+        showBorder = true;
 
         InitializeComponent();
 
