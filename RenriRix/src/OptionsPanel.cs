@@ -70,8 +70,8 @@ class OptionsPanel : UserControl
         {
             // Setting Checked raises CheckedChanged, but loaded is still false, so the handlers
             // neither write the settings back nor refresh.
-            largeCheckBox.Checked = appContext.Storage.PB.HasFog;
-            instructorCheckBox.Checked = appContext.Storage.PB.HasRain;
+            largeCheckBox.Checked = appContext.Storage.WeatherSettings.HasFog;
+            instructorCheckBox.Checked = appContext.Storage.WeatherSettings.HasRain;
             appContext.Simulation.DisplayModeChanged += ApplyTheme;
             ApplyTheme();
             // This is set last, so if loading throws, the toggles never save to the settings.
@@ -104,7 +104,7 @@ class OptionsPanel : UserControl
                 ClearContent();
                 return;
             }
-            var caption = appContext.Storage.PB.HasRain ? content.FormatReport( ParseResult.ReportMode.Brief ) : content.FormatReport( ParseResult.ReportMode.Full );
+            var caption = appContext.Storage.WeatherSettings.HasRain ? content.FormatReport( ParseResult.ReportMode.Brief ) : content.FormatReport( ParseResult.ReportMode.Full );
             // An empty report is treated the same as having no content.
             if ( string.IsNullOrEmpty( caption ) )
             {
@@ -118,9 +118,9 @@ class OptionsPanel : UserControl
             {
                 captionLabel.Text = caption.Replace( @"<br>" , "\n" );
             }
-            var details = content.FormatDetailed( appContext.Storage.PB.HasFog , appContext.Storage.PB.HasRain );
+            var details = content.FormatDetailed( appContext.Storage.WeatherSettings.HasFog , appContext.Storage.WeatherSettings.HasRain );
             // Without large text, the details go into the {0} slot of a localized template.
-            if ( !appContext.Storage.PB.HasFog )
+            if ( !appContext.Storage.WeatherSettings.HasFog )
             {
                 details = string.Format( LocalizedResources.Text021 , details );
             }
@@ -165,7 +165,7 @@ class OptionsPanel : UserControl
         {
             return;
         }
-        appContext.Storage.PB.HasFog = largeCheckBox.Checked;
+        appContext.Storage.WeatherSettings.HasFog = largeCheckBox.Checked;
         RefreshContent();
     }
 
@@ -175,7 +175,7 @@ class OptionsPanel : UserControl
         {
             return;
         }
-        appContext.Storage.PB.HasRain = instructorCheckBox.Checked;
+        appContext.Storage.WeatherSettings.HasRain = instructorCheckBox.Checked;
         RefreshContent();
     }
 

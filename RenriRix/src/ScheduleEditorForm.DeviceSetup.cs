@@ -95,7 +95,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         OnPrimaryClick(applyButton, System.EventArgs.Empty);
         // The detailed report is built and sent only when gpd is set. Everything above runs either
         // way.
-        if (!AppContext2.GlobalFlags.PB.UseRealTime) { return; }
+        if (!AppContext2.GlobalFlags.WeatherSettings.UseRealTime) { return; }
         string report = AppContext2.AppHub.Metar.FormatReport(ParseResult.ReportMode.Full);
         ExecuteRequest(report, false);
     }
@@ -168,8 +168,8 @@ internal partial class ScheduleEditorForm : ThemedControl
     private void HandleDeviceReady()
     {
         // Without gpd, reconnects and failures leave the selection unchanged.
-        if (!AppContext2.GlobalFlags.PB.UseRealTime) { return; }
-        if (AppContext2.GlobalFlags.PB.HasSnow)
+        if (!AppContext2.GlobalFlags.WeatherSettings.UseRealTime) { return; }
+        if (AppContext2.GlobalFlags.WeatherSettings.HasSnow)
         {
             SetActiveSelection(ActionKind.Third, null);
         }
@@ -190,7 +190,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         // this mode.
         if (AppContext2.AppHub.Settings.Control.Mode == ModeOptions.ModeKind.Enabled)
         {
-            AppContext2.GlobalFlags.PB.HasSnow = false;
+            AppContext2.GlobalFlags.WeatherSettings.HasSnow = false;
             modeButton.Text = "Raw Data";
             alarmNotifier.Stop();
             // Index 0 is "Block Time", the first label added in LoadResourceStrings.
@@ -207,7 +207,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             WindowButtonPainter.HideControl(eighthInputLabel);
             WindowButtonPainter.HideControl(eighthInput);
             WindowButtonPainter.HideControl(noteTwoText);
-            if (AppContext2.GlobalFlags.PB.UseRealTime)
+            if (AppContext2.GlobalFlags.WeatherSettings.UseRealTime)
             {
                 alarmNotifier.RequestAirportWeather(RenriRix.MetarController.WeatherMode.Live, null);
             }
@@ -284,7 +284,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                 WindowButtonPainter.RevealControl(balanceLabel);
                 WindowButtonPainter.RevealControl(balanceBox);
                 WindowButtonPainter.RevealControl(extraText);
-                if (AppContext2.GlobalFlags.PB.UseRealTime)
+                if (AppContext2.GlobalFlags.WeatherSettings.UseRealTime)
                 {
                     WindowButtonPainter.HideControl(connectButton2);
                     // With connectButton2 hidden, the action panel moves up under refreshButton2.
@@ -302,13 +302,13 @@ internal partial class ScheduleEditorForm : ThemedControl
                 footerPanel.Top = actionPanel.Bottom + 2;
                 mainPanel.Height = footerPanel.Bottom + 3;
             }
-            if (AppContext2.GlobalFlags.PB.UseRealTime && AppContext2.GlobalFlags.PB.HasSnow)
+            if (AppContext2.GlobalFlags.WeatherSettings.UseRealTime && AppContext2.GlobalFlags.WeatherSettings.HasSnow)
             {
                 ApplyHostFlag();
             }
         }
         // Without gpd, the retry button stays visible and the navigator is not touched.
-        if (!AppContext2.GlobalFlags.PB.UseRealTime)
+        if (!AppContext2.GlobalFlags.WeatherSettings.UseRealTime)
         {
             WindowButtonPainter.RevealControl(retryButton);
             return;

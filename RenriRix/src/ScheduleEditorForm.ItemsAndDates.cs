@@ -355,7 +355,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		this.pageGrid.RowStyles.Clear();
 		// With no entries, a single disabled placeholder button fills the grid and the paging row
 		// is skipped.
-		if (AppContext2.GlobalFlags.PB.Stations.Count == 0)
+		if (AppContext2.GlobalFlags.WeatherSettings.Stations.Count == 0)
 		{
 			ThemedButton s = new ThemedButton
 			{
@@ -371,8 +371,8 @@ internal partial class ScheduleEditorForm : ThemedControl
 		}
 		// The list is sorted before the offset is applied, so a page always covers the same slice
 		// of the sorted order.
-		AppContext2.GlobalFlags.PB.Stations.Sort();
-		int remaining = AppContext2.GlobalFlags.PB.Stations.Count - this.pageOffset;
+		AppContext2.GlobalFlags.WeatherSettings.Stations.Sort();
+		int remaining = AppContext2.GlobalFlags.WeatherSettings.Stations.Count - this.pageOffset;
 		int columns;
 		// The column count steps up with the number of items left from pageOffset. A later page
 		// can therefore have fewer columns than the first.
@@ -405,11 +405,11 @@ internal partial class ScheduleEditorForm : ThemedControl
 			{
 				// This stops at the end of the list, so a partial last row leaves its other cells
 				// empty.
-				if (index == AppContext2.GlobalFlags.PB.Stations.Count)
+				if (index == AppContext2.GlobalFlags.WeatherSettings.Stations.Count)
 				{
 					break;
 				}
-				NamedEntry entry = AppContext2.GlobalFlags.PB.Stations[index];
+				NamedEntry entry = AppContext2.GlobalFlags.WeatherSettings.Stations[index];
 				ThemedButton s2 = new ThemedButton
 				{
 					Name = entry.Name,
@@ -432,7 +432,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		}
 		// The paging row exists only when the whole list is larger than one page. It goes in the
 		// row after the last item row, with the first and last columns used.
-		if (AppContext2.GlobalFlags.PB.Stations.Count > ScheduleEditorForm.PageSize)
+		if (AppContext2.GlobalFlags.WeatherSettings.Stations.Count > ScheduleEditorForm.PageSize)
 		{
 			this.pageGrid.RowStyles.Add(new RowStyle((SizeType)Module1.wp<int>(2385525470u), Module1.wr<float>(1357072295u)));
 			ThemedButton s3 = new ThemedButton
@@ -481,7 +481,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		};
 		list.Add(item);
 		// The delete entry is offered only when gpd is false. The other two are always offered.
-		if (!AppContext2.GlobalFlags.PB.UseRealTime)
+		if (!AppContext2.GlobalFlags.WeatherSettings.UseRealTime)
 		{
 			item = new SelectionListControl.Entry
 			{
@@ -544,7 +544,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		// A rename is rejected when any other entry already has the entered name. The comparison
 		// is exact and case-sensitive. The entry itself is skipped, so keeping its own name is
 		// accepted.
-		foreach (NamedEntry other in AppContext2.GlobalFlags.PB.Stations)
+		foreach (NamedEntry other in AppContext2.GlobalFlags.WeatherSettings.Stations)
 		{
 			if (other != entry)
 			{
@@ -583,7 +583,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		}
 		NamedEntry item = (NamedEntry)source.Payload;
 		// Removal matches the payload entry taken from the button's Tag when the menu was built.
-		AppContext2.GlobalFlags.PB.Stations.Remove(item);
+		AppContext2.GlobalFlags.WeatherSettings.Stations.Remove(item);
 		AppContext2.AppHub.SaveSettings();
 	}
 
@@ -625,7 +625,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 			Label = label
 		};
 		NamedEntry existing = null;
-		foreach (NamedEntry other in AppContext2.GlobalFlags.PB.Stations)
+		foreach (NamedEntry other in AppContext2.GlobalFlags.WeatherSettings.Stations)
 		{
 			if (other.Name == name)
 			{
@@ -664,7 +664,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		// message shows in both cases.
 		if (isNew)
 		{
-			AppContext2.GlobalFlags.PB.Stations.Add(entry);
+			AppContext2.GlobalFlags.WeatherSettings.Stations.Add(entry);
 		}
 		AppContext2.AppHub.SaveSettings();
 		this.dialogService.ShowDialog(this, Module1.xa<string>(1781866767u) + entry.Name + Module1.ws<string>(866520481u), Module1.wp<string>(3658276745u), (MessageIcon)Module1.xf<int>(887652438u), (MessageButtons)Module1.wr<int>(4136959822u), default(ControlDialogRegistry.DialogClosedHandler));
@@ -672,8 +672,8 @@ internal partial class ScheduleEditorForm : ThemedControl
 
 	private void RefreshFee()
 	{
-		this.feeInput.Text = Formatter.FormatAngle(AppContext2.GlobalFlags.PB.Seed, Module1.ws<int>(458507554u), Module1.xf<int>(887652438u) != 0);
-		this.enabledCheckBox.Checked = AppContext2.GlobalFlags.PB.IsDeterministic;
+		this.feeInput.Text = Formatter.FormatAngle(AppContext2.GlobalFlags.WeatherSettings.Seed, Module1.ws<int>(458507554u), Module1.xf<int>(887652438u) != 0);
+		this.enabledCheckBox.Checked = AppContext2.GlobalFlags.WeatherSettings.IsDeterministic;
 	}
 
 	/// <summary>
@@ -1051,9 +1051,9 @@ internal partial class ScheduleEditorForm : ThemedControl
 	{
 		// The flag is cleared and the fee controls are redrawn before the clock moves, so the
 		// checkbox never shows the old state after a jump.
-		if (AppContext2.GlobalFlags.PB.IsDeterministic)
+		if (AppContext2.GlobalFlags.WeatherSettings.IsDeterministic)
 		{
-			AppContext2.GlobalFlags.PB.IsDeterministic = (Module1.ws<int>(458507554u) != 0);
+			AppContext2.GlobalFlags.WeatherSettings.IsDeterministic = (Module1.ws<int>(458507554u) != 0);
 			this.RefreshFee();
 		}
 		this.connection.IsExpired(date);
@@ -1062,7 +1062,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 	private void OnFeeChanged(object sender, EventArgs e)
 	{
 		// The cast drops the fraction toward zero, so 12.9 is stored as 12.
-		AppContext2.GlobalFlags.PB.Seed = (int)Formatter.ParseAngle(this.feeInput.Text);
+		AppContext2.GlobalFlags.WeatherSettings.Seed = (int)Formatter.ParseAngle(this.feeInput.Text);
 	}
 
 	private void OnIncludeChanged(object sender, EventArgs e)
@@ -1073,7 +1073,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 		{
 			return;
 		}
-		AppContext2.GlobalFlags.PB.IsDeterministic = this.enabledCheckBox.Checked;
+		AppContext2.GlobalFlags.WeatherSettings.IsDeterministic = this.enabledCheckBox.Checked;
 	}
 
 	private void OnTodayClick(object sender, EventArgs e)

@@ -696,7 +696,7 @@ internal partial class ScheduleEditorForm : ThemedControl
     private void OnPrimarySelected(object sender, EventArgs args)
     {
         // Ignored during a refresh and while the gpd flag is off.
-        if (this.isRefreshing || !AppContext2.GlobalFlags.PB.UseRealTime)
+        if (this.isRefreshing || !AppContext2.GlobalFlags.WeatherSettings.UseRealTime)
         {
             return;
         }
@@ -981,7 +981,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
     private void OnSecondarySelected(object sender, EventArgs args)
     {
-        if (this.isRefreshing || !AppContext2.GlobalFlags.PB.UseRealTime)
+        if (this.isRefreshing || !AppContext2.GlobalFlags.WeatherSettings.UseRealTime)
         {
             return;
         }

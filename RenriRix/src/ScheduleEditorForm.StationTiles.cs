@@ -19,7 +19,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 			// tiles whose Label is a key in connection.Headers stay. OnItemClick reads
 			// Headers[item.Label] in Scheduled mode, so this filter is what keeps that lookup from
 			// failing.
-			if (AppContext2.GlobalFlags.PB.IsNight || AppContext2.AppHub.Settings.Control.Mode == ModeOptions.ModeKind.Enabled || this.connection is TelemetryBridge) {
+			if (AppContext2.GlobalFlags.WeatherSettings.IsNight || AppContext2.AppHub.Settings.Control.Mode == ModeOptions.ModeKind.Enabled || this.connection is TelemetryBridge) {
 				foreach (Thumbnail entry in AppContext2.ActiveDatabase.Layers) {
 					if (!this.connection.Headers.ContainsKey(entry.Label)) {
 						items.Remove(entry);
@@ -145,54 +145,54 @@ internal partial class ScheduleEditorForm : ThemedControl {
 	}
 
 	private void RefreshLabels() {
-		this.countBox.Text = Formatter.FormatRatioRounded(AppContext2.GlobalFlags.PB.Cloudiness.Row, 0, false, 1);
-		this.totalBox.Text = Formatter.FormatExtendedUnit(AppContext2.GlobalFlags.PB.Cloudiness.Column, 0, false);
+		this.countBox.Text = Formatter.FormatRatioRounded(AppContext2.GlobalFlags.WeatherSettings.Cloudiness.Row, 0, false, 1);
+		this.totalBox.Text = Formatter.FormatExtendedUnit(AppContext2.GlobalFlags.WeatherSettings.Cloudiness.Column, 0, false);
 		this.UpdateSelectionButtons();
 		this.RefreshSelectionLabels();
 	}
 
 	private void OnStartClick(object sender, EventArgs e) {
-		this.ApplyIntervalSetting(this.startButton, AppContext2.GlobalFlags.PB.Temperature);
+		this.ApplyIntervalSetting(this.startButton, AppContext2.GlobalFlags.WeatherSettings.Temperature);
 	}
 
 	private void OnEndClick(object sender, EventArgs e) {
-		this.ApplyIntervalSetting(this.endButton, AppContext2.GlobalFlags.PB.Wind);
+		this.ApplyIntervalSetting(this.endButton, AppContext2.GlobalFlags.WeatherSettings.Wind);
 	}
 
 	private void OnDurationClick(object sender, EventArgs e) {
-		this.ApplyIntervalSetting(this.durationButton, AppContext2.GlobalFlags.PB.Pressure);
+		this.ApplyIntervalSetting(this.durationButton, AppContext2.GlobalFlags.WeatherSettings.Pressure);
 	}
 
 	private void OnRateClick(object sender, EventArgs e) {
-		this.ApplyIntervalSetting(this.rateButton, AppContext2.GlobalFlags.PB.Visibility);
+		this.ApplyIntervalSetting(this.rateButton, AppContext2.GlobalFlags.WeatherSettings.Visibility);
 	}
 
 	private void OnVolumeClick(object sender, EventArgs e) {
-		this.ApplyIntervalSetting(this.volumeButton, AppContext2.GlobalFlags.PB.Precipitation);
+		this.ApplyIntervalSetting(this.volumeButton, AppContext2.GlobalFlags.WeatherSettings.Precipitation);
 	}
 
 	private void OnLevelClick(object sender, EventArgs e) {
-		this.ApplyIntervalSetting(this.levelButton, AppContext2.GlobalFlags.PB.Humidity);
+		this.ApplyIntervalSetting(this.levelButton, AppContext2.GlobalFlags.WeatherSettings.Humidity);
 	}
 
 	private void OnCountChanged(object sender, EventArgs e) {
 		int value = (int)Formatter.ParseRatioBase(this.countBox.Text);
-		if (value != AppContext2.GlobalFlags.PB.Cloudiness.Row) {
-			AppContext2.GlobalFlags.PB.Cloudiness.Row = value;
+		if (value != AppContext2.GlobalFlags.WeatherSettings.Cloudiness.Row) {
+			AppContext2.GlobalFlags.WeatherSettings.Cloudiness.Row = value;
 			this.ClearSelection();
 		}
 	}
 
 	private void OnTotalChanged(object sender, EventArgs e) {
 		int value = (int)Formatter.ParseLegacyUnit(this.totalBox.Text);
-		if (value != AppContext2.GlobalFlags.PB.Cloudiness.Column) {
-			AppContext2.GlobalFlags.PB.Cloudiness.Column = value;
+		if (value != AppContext2.GlobalFlags.WeatherSettings.Cloudiness.Column) {
+			AppContext2.GlobalFlags.WeatherSettings.Cloudiness.Column = value;
 			this.ClearSelection();
 		}
 	}
 
 	private void OnTotalButtonClick(object sender, EventArgs e) {
-		this.ApplyIntervalSetting(this.totalButton, AppContext2.GlobalFlags.PB.Cloudiness);
+		this.ApplyIntervalSetting(this.totalButton, AppContext2.GlobalFlags.WeatherSettings.Cloudiness);
 	}
 
 	/// <summary>
@@ -369,7 +369,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 	}
 
 	private void ShowConfirmation() {
-		if (AppContext2.GlobalFlags.PB.HasSnow) {
+		if (AppContext2.GlobalFlags.WeatherSettings.HasSnow) {
 			this.dialogService.ShowDialog(this, "Automatic switching is active." + Environment.NewLine + Environment.NewLine + "Disable automatic day/night switching and continue?", "Confirm", MessageIcon.Question, MessageButtons.Input, new ControlDialogRegistry.DialogClosedHandler(this.OnConfirmed));
 		}
 	}
@@ -385,25 +385,25 @@ internal partial class ScheduleEditorForm : ThemedControl {
 		if (this.connection is TelemetryBridge) {
 			this.SetSourceMode(false);
 		} else {
-			AppContext2.GlobalFlags.PB.HasSnow = false;
+			AppContext2.GlobalFlags.WeatherSettings.HasSnow = false;
 		}
 		AppContext2.AppHub.SaveSettings();
 	}
 
 	private void RefreshOptionControls() {
-		if (AppContext2.GlobalFlags.PB.HasSnow) {
+		if (AppContext2.GlobalFlags.WeatherSettings.HasSnow) {
 			this.actionPanel.Checked = true;
 			this.footerPanel.Enabled = true;
 		} else {
 			this.actionPanel.Checked = false;
 			this.footerPanel.Enabled = false;
 		}
-		this.countInput.Text = Formatter.FormatHumidity(AppContext2.GlobalFlags.PB.WindSpeed, 0, false);
-		this.rateInput.Text = Formatter.FormatOffsetUnit(AppContext2.GlobalFlags.PB.RainAmount, 0, false);
-		if (AppContext2.GlobalFlags.PB.TimeOfDay > 0) {
+		this.countInput.Text = Formatter.FormatHumidity(AppContext2.GlobalFlags.WeatherSettings.WindSpeed, 0, false);
+		this.rateInput.Text = Formatter.FormatOffsetUnit(AppContext2.GlobalFlags.WeatherSettings.RainAmount, 0, false);
+		if (AppContext2.GlobalFlags.WeatherSettings.TimeOfDay > 0) {
 			this.maxCheck.Checked = true;
 			this.maxInput.Enabled = true;
-			this.maxInput.Text = Formatter.FormatRatioRounded(AppContext2.GlobalFlags.PB.TimeOfDay, 0, false, 1);
+			this.maxInput.Text = Formatter.FormatRatioRounded(AppContext2.GlobalFlags.WeatherSettings.TimeOfDay, 0, false, 1);
 		} else {
 			this.maxCheck.Checked = false;
 			this.maxInput.Enabled = false;
@@ -415,12 +415,12 @@ internal partial class ScheduleEditorForm : ThemedControl {
 		string report = AppContext2.AppHub.Metar.FormatReport(ParseResult.ReportMode.Brief);
 		if (!string.IsNullOrEmpty(report)) {
 			this.refreshButton2.Enabled = false;
-			if (AppContext2.GlobalFlags.PB.HasSnow) {
-				if (AppContext2.GlobalFlags.PB.WindSpeed > 0) {
+			if (AppContext2.GlobalFlags.WeatherSettings.HasSnow) {
+				if (AppContext2.GlobalFlags.WeatherSettings.WindSpeed > 0) {
 					// These placeholders stay until SetMetrics supplies real values.
 					this.valueLabel.Text = "> 30";
 				}
-				if (AppContext2.GlobalFlags.PB.RainAmount > 0.0) {
+				if (AppContext2.GlobalFlags.WeatherSettings.RainAmount > 0.0) {
 					this.rateLabel.Text = ">= L30";
 				}
 			}
@@ -517,20 +517,20 @@ internal partial class ScheduleEditorForm : ThemedControl {
 		}
 		// Above the level limit, counts and rates over 30 replace the placeholders. Limits of 0
 		// disable their labels.
-		if (this.currentLevel > AppContext2.GlobalFlags.PB.TimeOfDay) {
+		if (this.currentLevel > AppContext2.GlobalFlags.WeatherSettings.TimeOfDay) {
 			if (count > 30.0) {
 				this.valueLabel.Text = Formatter.FormatHumidity(count, 0, true);
 			}
 			if (rate > 30.0) {
 				this.rateLabel.Text = Formatter.FormatOffsetUnit(rate, 0, true);
 			}
-			if (AppContext2.GlobalFlags.PB.WindSpeed > 0) {
+			if (AppContext2.GlobalFlags.WeatherSettings.WindSpeed > 0) {
 				this.valueLabel.Enabled = true;
 			} else {
 				this.valueLabel.Text = "-";
 				this.valueLabel.Enabled = false;
 			}
-			if (AppContext2.GlobalFlags.PB.RainAmount > 0.0) {
+			if (AppContext2.GlobalFlags.WeatherSettings.RainAmount > 0.0) {
 				this.rateLabel.Enabled = true;
 			} else {
 				this.rateLabel.Text = "N.A.";
@@ -549,11 +549,11 @@ internal partial class ScheduleEditorForm : ThemedControl {
 
 	private void OnEnableToggled(object sender, EventArgs e) {
 		if (this.actionPanel.Checked) {
-			AppContext2.GlobalFlags.PB.HasSnow = true;
+			AppContext2.GlobalFlags.WeatherSettings.HasSnow = true;
 			this.navigator.Start();
 			this.SetActiveSelection(ActionKind.Third, null);
 		} else {
-			AppContext2.GlobalFlags.PB.HasSnow = false;
+			AppContext2.GlobalFlags.WeatherSettings.HasSnow = false;
 			this.navigator.Stop(false);
 			this.SetActiveSelection(ActionKind.First, null);
 		}
@@ -562,36 +562,36 @@ internal partial class ScheduleEditorForm : ThemedControl {
 
 	private void OnCountCommit(object sender, EventArgs e) {
 		// The parsed value is truncated to a whole number before it is stored.
-		AppContext2.GlobalFlags.PB.WindSpeed = (int)Formatter.ParseHumidity(this.countInput.Text);
+		AppContext2.GlobalFlags.WeatherSettings.WindSpeed = (int)Formatter.ParseHumidity(this.countInput.Text);
 		AppContext2.AppHub.SaveSettings();
 	}
 
 	private void OnRateCommit(object sender, EventArgs e) {
 		// The rate is stored as a whole number, so any fractional part is dropped.
-		AppContext2.GlobalFlags.PB.RainAmount = (int)Formatter.ParseOffsetUnit(this.rateInput.Text);
+		AppContext2.GlobalFlags.WeatherSettings.RainAmount = (int)Formatter.ParseOffsetUnit(this.rateInput.Text);
 		AppContext2.AppHub.SaveSettings();
 	}
 
 	private void OnMaxToggled(object sender, EventArgs e) {
 		if (this.maxCheck.Checked) {
 			this.maxInput.Text = "< -0.5°";
-			AppContext2.GlobalFlags.PB.TimeOfDay = -50;
+			AppContext2.GlobalFlags.WeatherSettings.TimeOfDay = -50;
 			this.maxInput.Enabled = true;
 		} else {
 			this.maxInput.Text = "N.A.";
-			AppContext2.GlobalFlags.PB.TimeOfDay = 0;
+			AppContext2.GlobalFlags.WeatherSettings.TimeOfDay = 0;
 			this.maxInput.Enabled = false;
 		}
 		AppContext2.AppHub.SaveSettings();
 	}
 
 	private void OnMaxCommit(object sender, EventArgs e) {
-		AppContext2.GlobalFlags.PB.TimeOfDay = (int)Formatter.ParseRatioBase(this.maxInput.Text);
+		AppContext2.GlobalFlags.WeatherSettings.TimeOfDay = (int)Formatter.ParseRatioBase(this.maxInput.Text);
 		AppContext2.AppHub.SaveSettings();
 	}
 
 	private void SyncSourceCheck() {
-		this.enabledCheck.Checked = AppContext2.GlobalFlags.PB.HasSnow;
+		this.enabledCheck.Checked = AppContext2.GlobalFlags.WeatherSettings.HasSnow;
 	}
 
 	private void OnSourceCheckChanged(object sender, EventArgs e) {
@@ -612,7 +612,7 @@ internal partial class ScheduleEditorForm : ThemedControl {
 	/// is false.
 	/// </summary>
 	private void SetSourceMode(bool enabled) {
-		AppContext2.GlobalFlags.PB.HasSnow = enabled;
+		AppContext2.GlobalFlags.WeatherSettings.HasSnow = enabled;
 		if (!this.suppressEvents) {
 			// Version 2 and later take a single "armed" value as 1 or 0. Older versions get the
 			// two light values, plus the strobe event but only when enabling.
@@ -649,14 +649,14 @@ internal partial class ScheduleEditorForm : ThemedControl {
 	/// remote mode, only the screen is refreshed, and only when the active mode is Primary.
 	/// </summary>
 	private void ExecuteRequest(string data, bool applyDefaults = false) {
-		Log.Debug<bool, int>("Executing request, remote: {0}, action: {1}", AppContext2.GlobalFlags.PB.IsNight, (int)this.activeMode);
+		Log.Debug<bool, int>("Executing request, remote: {0}, action: {1}", AppContext2.GlobalFlags.WeatherSettings.IsNight, (int)this.activeMode);
 		this.document.ParseBlock(data, DateTime.Now);
 		if (AppContext2.AppHub.Settings.Control.Mode != ModeOptions.ModeKind.Enabled) {
 			// Outside Scheduled mode, these fixed values overwrite whatever was parsed.
 			this.document.Revision = 30;
 			this.document.Stage = 18000;
 		}
-		if (!AppContext2.GlobalFlags.PB.IsNight) {
+		if (!AppContext2.GlobalFlags.WeatherSettings.IsNight) {
 			if (applyDefaults) {
 				ForecastPeriod leg = this.document.GetPrimaryLeg();
 				if (leg.Pressure.Amount == 0) {

@@ -314,9 +314,9 @@ partial class ScheduleEditorForm : ThemedControl
             // offset and, in the subtraction, converted to DateTimeOffset with the machine's local
             // offset. The absolute value makes a clock ahead or behind count alike. With an offset
             // of 9, a local 03:00 is compared as 12:00.
-            if (this.anchorDate > DateTimeOffset.MinValue && AppContext2.GlobalFlags.PB.IsDeterministic == true)
+            if (this.anchorDate > DateTimeOffset.MinValue && AppContext2.GlobalFlags.WeatherSettings.IsDeterministic == true)
             {
-                DateTime localNow = DateTime.Now.AddHours(AppContext2.GlobalFlags.PB.Seed);
+                DateTime localNow = DateTime.Now.AddHours(AppContext2.GlobalFlags.WeatherSettings.Seed);
                 double difference = Math.Abs((this.anchorDate - localNow).TotalMilliseconds);
                 if (difference > ThirdLookupValue)
                 {
@@ -361,7 +361,7 @@ partial class ScheduleEditorForm : ThemedControl
                     WindowButtonPainter.RevealControl(this.deviceStatusText);
                     WindowButtonPainter.RevealControl(this.deviceButton);
                     this.heightPanel.Height = 155;
-                    if (AppContext2.GlobalFlags.PB.HasWind == true)
+                    if (AppContext2.GlobalFlags.WeatherSettings.HasWind == true)
                     {
                         if (this.connection.GetBool("CFG_UsingRadioAltimeter") == false)
                         {
@@ -528,7 +528,7 @@ partial class ScheduleEditorForm : ThemedControl
         this.editItemButton.State = ThemedButton.ButtonVisualState.Selected;
         // With selection on, the mode switch below is skipped, and footerPanel2 is shown unless
         // activeMode is First.
-        if (AppContext2.GlobalFlags.PB.UseRealTime)
+        if (AppContext2.GlobalFlags.WeatherSettings.UseRealTime)
         {
             WindowButtonPainter.RevealControl(this.enabledPanel);
             if (this.activeMode != ActionKind.First)
@@ -563,7 +563,7 @@ partial class ScheduleEditorForm : ThemedControl
     private void OnPaintPanels(object sender, PaintEventArgs e)
     {
         // Nothing is drawn with selection off. Third and Fourth both outline modeButton.
-        if (AppContext2.GlobalFlags.PB.UseRealTime == false) return;
+        if (AppContext2.GlobalFlags.WeatherSettings.UseRealTime == false) return;
         switch (this.activeMode)
         {
             case ActionKind.First: this.DrawSelectionBorder(e.Graphics, this.editItemButton); break;
@@ -601,7 +601,7 @@ partial class ScheduleEditorForm : ThemedControl
         {
             // With selection off, only the tracker state of the button is reset. activeMode,
             // selectedControl and the title stay as they were.
-            if (AppContext2.GlobalFlags.PB.UseRealTime == false)
+            if (AppContext2.GlobalFlags.WeatherSettings.UseRealTime == false)
             {
                 if (button != null)
                 {
@@ -704,7 +704,7 @@ partial class ScheduleEditorForm : ThemedControl
         this.deviceHolder.Content = AppContext2.AppHub.Metar;
 
         // The report is sent only with selection on.
-        if (AppContext2.GlobalFlags.PB.UseRealTime == false) return;
+        if (AppContext2.GlobalFlags.WeatherSettings.UseRealTime == false) return;
         var report = AppContext2.AppHub.Metar.FormatReport(ParseResult.ReportMode.Full);
         this.ExecuteRequest(report, false);
     }

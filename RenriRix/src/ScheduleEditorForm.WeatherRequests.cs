@@ -39,7 +39,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         case RenriRix.MetarController.WeatherMode.Live:
         case RenriRix.MetarController.WeatherMode.Fallback:
           this.SetActiveSelection(ScheduleEditorForm.ActionKind.Third, null);
-          AppContext2.GlobalFlags.PB.HasSnow = true;
+          AppContext2.GlobalFlags.WeatherSettings.HasSnow = true;
           break;
         case RenriRix.MetarController.WeatherMode.Dated:
           this.SetActiveSelection(ScheduleEditorForm.ActionKind.Second, null);

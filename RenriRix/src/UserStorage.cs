@@ -1364,7 +1364,7 @@ internal class UserStorage
     /// panel name them: the seven interval cells, the auto-update switch and limits, the clock
     /// sync and offset, the saved stations and the panel's two display toggles.
     /// </summary>
-    public EnvironmentSettings PB => ScaleSettings;
+    public EnvironmentSettings WeatherSettings => ScaleSettings;
 
     [SerializableMember(1310, ValueFormat.NotSpecified)]
     public StartupSettings Startup { get; set; } = new StartupSettings();

@@ -6,7 +6,7 @@ using Xunit;
 /// <summary>
 /// The schedule/weather area: the time calculator behind the page's season and time-of-day jump
 /// buttons, and the report panel's two display toggles, which land in the weather settings group
-/// the program saves (Storage.ScaleSettings, the page's PB). The page itself (ScheduleEditorForm)
+/// the program saves (Storage.ScaleSettings, the page's WeatherSettings). The page itself (ScheduleEditorForm)
 /// compiles, but nothing in the program opens it, and its layout stops on a control font whose size
 /// is a hidden value, so its own handlers are not tested here.
 /// </summary>
