@@ -38,11 +38,11 @@ partial class ApproachMonitor : ThemedControl
         }
         var _valueSeries = new Series
         {
-            BorderColor = AppContext2.GlobalFlags.dbb.ColorMaps["Font"]["Primary"],
+            BorderColor = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps["Font"]["Primary"],
             BorderWidth = 1,
             ChartArea = Constant.CHART_AREA_P0,
             ChartType = SeriesChartType.FastLine,
-            Color = AppContext2.GlobalFlags.dbb.ColorMaps["Font"]["Primary"],
+            Color = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps["Font"]["Primary"],
             LabelForeColor = _fontColor,
             Legend = Constant.CHART_LABEL_P0,
             MarkerSize = 1,
@@ -77,11 +77,11 @@ partial class ApproachMonitor : ThemedControl
 
             _valueSeries = new Series
             {
-                BorderColor = AppContext2.GlobalFlags.dbb.ColorMaps["Line"]["Secondary"],
+                BorderColor = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps["Line"]["Secondary"],
                 BorderWidth = 1,
                 ChartArea = Constant.CHART_AREA_P0,
                 ChartType = _keyPath == Constant.MAP_PRESSURE_PATH ? SeriesChartType.FastLine : SeriesChartType.Spline,
-                Color = AppContext2.GlobalFlags.dbb.ColorMaps["Font"]["Secondary"],
+                Color = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps["Font"]["Secondary"],
                 LabelForeColor = _fontColor,
                 Legend = Constant.CHART_LABEL_P1,
                 MarkerSize = 2,
@@ -446,19 +446,19 @@ partial class ApproachMonitor : ThemedControl
     {
         if (chart == PrimaryChart)
         {
-            return AppContext2.GlobalFlags.dbb.Labels[Constant.LOAD_GRAPH];
+            return AppContext2.GlobalFlags.ChartDisplaySettings.Labels[Constant.LOAD_GRAPH];
         }
         else if (chart == SecondaryChart)
         {
-            return AppContext2.GlobalFlags.dbb.Labels[Constant.HORIZON_GRAPH];
+            return AppContext2.GlobalFlags.ChartDisplaySettings.Labels[Constant.HORIZON_GRAPH];
         }
         else if (chart == ThirdChart)
         {
-            return AppContext2.GlobalFlags.dbb.Labels[Constant.II_GRAPH];
+            return AppContext2.GlobalFlags.ChartDisplaySettings.Labels[Constant.II_GRAPH];
         }
         else if (chart == FourthChart)
         {
-            return AppContext2.GlobalFlags.dbb.Labels[Constant.MAP_PRESSURE_GRAPH];
+            return AppContext2.GlobalFlags.ChartDisplaySettings.Labels[Constant.MAP_PRESSURE_GRAPH];
         }
 
         throw new ArgumentOutOfRangeException("chart");

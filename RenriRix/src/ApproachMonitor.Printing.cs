@@ -156,22 +156,22 @@ internal partial class ApproachMonitor : ThemedControl
 
 			// If one chart's flag is set, only that chart is printed, over the full bounds. The
 			// flags are checked in this order, so the first set flag wins.
-			if (AppContext2.GlobalFlags.dbb.PageSetups[Module1.xf<string>(3978334247u)].IsActive)
+			if (AppContext2.GlobalFlags.ChartDisplaySettings.PageSetups[Module1.xf<string>(3978334247u)].IsActive)
 			{
 				var area = new System.Drawing.Rectangle(Module1.xa<int>(3702629010u), Module1.wr<int>(4136959822u), (int)bounds.Width, (int)bounds.Height);
 				PrintChart(PrimaryChart, e.Graphics, area, scaleToDevice);
 			}
-			else if (AppContext2.GlobalFlags.dbb.PageSetups[Module1.wr<string>(3339912990u)].IsActive)
+			else if (AppContext2.GlobalFlags.ChartDisplaySettings.PageSetups[Module1.wr<string>(3339912990u)].IsActive)
 			{
 				var area = new System.Drawing.Rectangle(Module1.xf<int>(887652438u), Module1.xf<int>(887652438u), (int)bounds.Width, (int)bounds.Height);
 				PrintChart(SecondaryChart, e.Graphics, area, scaleToDevice);
 			}
-			else if (AppContext2.GlobalFlags.dbb.PageSetups[Module1.xf<string>(4100062993u)].IsActive)
+			else if (AppContext2.GlobalFlags.ChartDisplaySettings.PageSetups[Module1.xf<string>(4100062993u)].IsActive)
 			{
 				var area = new System.Drawing.Rectangle(Module1.xa<int>(3702629010u), Module1.xf<int>(887652438u), (int)bounds.Width, (int)bounds.Height);
 				PrintChart(ThirdChart, e.Graphics, area, scaleToDevice);
 			}
-			else if (AppContext2.GlobalFlags.dbb.PageSetups[Module1.wp<string>(2323616808u)].IsActive)
+			else if (AppContext2.GlobalFlags.ChartDisplaySettings.PageSetups[Module1.wp<string>(2323616808u)].IsActive)
 			{
 				var area = new System.Drawing.Rectangle(Module1.xa<int>(3702629010u), Module1.wr<int>(4136959822u), (int)bounds.Width, (int)bounds.Height);
 				PrintChart(FourthChart, e.Graphics, area, scaleToDevice);
@@ -420,16 +420,16 @@ internal partial class ApproachMonitor : ThemedControl
 				area.AxisY.LabelStyle.ForeColor = System.Drawing.Color.Black;
 				area.AxisY.TitleForeColor = System.Drawing.Color.Black;
 			}
-			area.BackColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.wr<string>(3020258146u)];
-			area.BorderColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.wr<string>(2559958516u)];
-			area.AxisX.LineColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.ws<string>(2932148264u)];
-			area.AxisX.MajorGrid.LineColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.ws<string>(2932148264u)];
-			area.AxisX.MajorTickMark.LineColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.wp<string>(1045608775u)];
-			area.AxisY.LineColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.wr<string>(2559958516u)];
-			area.AxisY.MajorGrid.LineColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.wr<string>(2559958516u)];
-			area.AxisY.MajorTickMark.LineColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.ws<string>(2932148264u)];
-			area.AxisY.MinorGrid.LineColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.ws<string>(2932148264u)];
-			area.AxisY.MinorTickMark.LineColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.wp<string>(1045608775u)];
+			area.BackColor = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps[scheme][Module1.wr<string>(3020258146u)];
+			area.BorderColor = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps[scheme][Module1.wr<string>(2559958516u)];
+			area.AxisX.LineColor = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps[scheme][Module1.ws<string>(2932148264u)];
+			area.AxisX.MajorGrid.LineColor = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps[scheme][Module1.ws<string>(2932148264u)];
+			area.AxisX.MajorTickMark.LineColor = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps[scheme][Module1.wp<string>(1045608775u)];
+			area.AxisY.LineColor = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps[scheme][Module1.wr<string>(2559958516u)];
+			area.AxisY.MajorGrid.LineColor = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps[scheme][Module1.wr<string>(2559958516u)];
+			area.AxisY.MajorTickMark.LineColor = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps[scheme][Module1.ws<string>(2932148264u)];
+			area.AxisY.MinorGrid.LineColor = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps[scheme][Module1.ws<string>(2932148264u)];
+			area.AxisY.MinorTickMark.LineColor = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps[scheme][Module1.wp<string>(1045608775u)];
 		}
 
 		foreach (System.Windows.Forms.DataVisualization.Charting.Legend legend in chart.Legends)
@@ -471,28 +471,28 @@ internal partial class ApproachMonitor : ThemedControl
 				}
 			}
 
-			series.BorderColor = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.xf<string>(2070695435u)];
+			series.BorderColor = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps[scheme][Module1.xf<string>(2070695435u)];
 			// Named series on the detail and overview charts get their own colour keys. Any other
 			// series keeps its colour here.
 			if (series == DetailChart.Series[Module1.xa<string>(153463121u)])
 			{
-				series.Color = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.xf<string>(2673779227u)];
+				series.Color = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps[scheme][Module1.xf<string>(2673779227u)];
 			}
 			else if (series == DetailChart.Series[Module1.xf<string>(647191638u)])
 			{
-				series.Color = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.wr<string>(1874740699u)];
+				series.Color = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps[scheme][Module1.wr<string>(1874740699u)];
 			}
 			else if (series == OverviewChart.Series[Module1.ws<string>(2726476947u)])
 			{
-				series.Color = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.xf<string>(184732559u)];
+				series.Color = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps[scheme][Module1.xf<string>(184732559u)];
 			}
 			else if (series == OverviewChart.Series[Module1.wr<string>(2188582623u)])
 			{
-				series.Color = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.ws<string>(351936031u)];
+				series.Color = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps[scheme][Module1.ws<string>(351936031u)];
 			}
 			else if (series == OverviewChart.Series[Module1.wp<string>(2737935944u)])
 			{
-				series.Color = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.wr<string>(493841809u)];
+				series.Color = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps[scheme][Module1.wr<string>(493841809u)];
 			}
 		}
 
@@ -506,11 +506,11 @@ internal partial class ApproachMonitor : ThemedControl
 		// The count checks keep a chart with fewer series from throwing on the index.
 		if (chart.Series.Count > Module1.xa<int>(3702629010u))
 		{
-			chart.Series[Module1.wp<int>(3761960705u)].Color = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.wr<string>(1045390344u)];
+			chart.Series[Module1.wp<int>(3761960705u)].Color = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps[scheme][Module1.wr<string>(1045390344u)];
 		}
 		if (chart.Series.Count > Module1.wp<int>(2385525470u))
 		{
-			chart.Series[Module1.xa<int>(2025745891u)].Color = AppContext2.GlobalFlags.dbb.ColorMaps[scheme][Module1.xa<string>(1317106313u)];
+			chart.Series[Module1.xa<int>(2025745891u)].Color = AppContext2.GlobalFlags.ChartDisplaySettings.ColorMaps[scheme][Module1.xa<string>(1317106313u)];
 		}
 	}
 

@@ -141,7 +141,7 @@ internal partial class ApproachMonitor : ThemedControl
         try
         {
             bool visPanelChanged = false;
-            foreach (KeyValuePair<string, ItemSetting> entry in AppContext2.GlobalFlags.dbb.PageSetups)
+            foreach (KeyValuePair<string, ItemSetting> entry in AppContext2.GlobalFlags.ChartDisplaySettings.PageSetups)
             {
                 // Find searches chartHost and all its descendants, so a chart placed in
                 // chartTable is found only if that panel lies inside chartHost. A name
@@ -192,7 +192,7 @@ internal partial class ApproachMonitor : ThemedControl
             // At most one chart stays active: the clicked one toggles and all others are turned
             // off, so clicking the active chart leaves none active. The change is made on the
             // ItemSetting objects held in the settings.
-            foreach (KeyValuePair<string, ItemSetting> entry in AppContext2.GlobalFlags.dbb.PageSetups)
+            foreach (KeyValuePair<string, ItemSetting> entry in AppContext2.GlobalFlags.ChartDisplaySettings.PageSetups)
             {
                 if (entry.Key == chart.Name)
                     entry.Value.IsActive = entry.Value.IsActive ? false : true;
@@ -215,9 +215,9 @@ internal partial class ApproachMonitor : ThemedControl
             // In automatic mode the chart's caption is stored as its variable; otherwise the value
             // entered in the dialog is stored.
             if (dw.IsAutomatic)
-                AppContext2.GlobalFlags.dbb.Labels[cId] = pId;
+                AppContext2.GlobalFlags.ChartDisplaySettings.Labels[cId] = pId;
             else
-                AppContext2.GlobalFlags.dbb.Labels[cId] = dw.SavedValue;
+                AppContext2.GlobalFlags.ChartDisplaySettings.Labels[cId] = dw.SavedValue;
             ConfigureSeries(chart); // Update the chart data
         }
     }
@@ -599,7 +599,7 @@ internal partial class ApproachMonitor : ThemedControl
                             header += "-" + pipe_data;
                         sw.WriteLine(header);
                     }
-                    List<string> exportVariables = AppContext2.GlobalFlags.dbb.DefaultNames;
+                    List<string> exportVariables = AppContext2.GlobalFlags.ChartDisplaySettings.DefaultNames;
                     string labels = string.Empty;
                     Dictionary<string, string> keyTypes = new Dictionary<string, string>();
                     foreach (string s_id in exportVariables)

@@ -358,7 +358,7 @@ internal partial class ApproachMonitor : ThemedControl
             // drives sampling. When it is off, the slow tick in OnRefreshRequested drives sampling
             // and the fast tick drives calibration. Exactly one of the two handlers calls
             // SampleAndPublish for a given setting.
-            if (AppContext2.GlobalFlags.dbb.ShowBorders)
+            if (AppContext2.GlobalFlags.ChartDisplaySettings.ShowBorders)
             {
                 SampleAndPublish();
             }
@@ -381,7 +381,7 @@ internal partial class ApproachMonitor : ThemedControl
             {
                 if (liveMode && !simulatorLink.GetBool(Module1.wp<string>(4166304994)))
                 {
-                    if (!AppContext2.GlobalFlags.dbb.ShowBorders)
+                    if (!AppContext2.GlobalFlags.ChartDisplaySettings.ShowBorders)
                     {
                         ApplyCalibration(null);
                     }
@@ -406,7 +406,7 @@ internal partial class ApproachMonitor : ThemedControl
         }
         else
         {
-            if (!AppContext2.GlobalFlags.dbb.ShowBorders)
+            if (!AppContext2.GlobalFlags.ChartDisplaySettings.ShowBorders)
             {
                 SampleAndPublish();
             }
@@ -445,7 +445,7 @@ internal partial class ApproachMonitor : ThemedControl
         // only once SampleIntervalMilliseconds milliseconds have passed since the last push. lastSampleTime starts
         // at DateTime.MinValue, so the first sample always passes: the gap is thousands of years
         // in milliseconds.
-        if (!AppContext2.GlobalFlags.dbb.ShowBorders || (time - lastSampleTime).TotalMilliseconds >= SampleIntervalMilliseconds)
+        if (!AppContext2.GlobalFlags.ChartDisplaySettings.ShowBorders || (time - lastSampleTime).TotalMilliseconds >= SampleIntervalMilliseconds)
         {
             lastSampleTime = time;
             PushSample(sample);
@@ -456,7 +456,7 @@ internal partial class ApproachMonitor : ThemedControl
         }
         // With ShowBorders on, calibration reuses this sample. With it off, OnSampleDue calls
         // ApplyCalibration(null), which collects a fresh sample of its own.
-        if (AppContext2.GlobalFlags.dbb.ShowBorders)
+        if (AppContext2.GlobalFlags.ChartDisplaySettings.ShowBorders)
         {
             ApplyCalibration(sample);
         }
@@ -464,7 +464,7 @@ internal partial class ApproachMonitor : ThemedControl
         // (HistoryIntervalMilliseconds). Chart points can therefore be thinned independently of pushes. With
         // ShowBorders off, no point is ever considered too early.
         time = (DateTime)sample[Module1.xf<string>(1230290942)];
-        bool tooEarly = AppContext2.GlobalFlags.dbb.ShowBorders && (time - lastHistoryTime).TotalMilliseconds < HistoryIntervalMilliseconds;
+        bool tooEarly = AppContext2.GlobalFlags.ChartDisplaySettings.ShowBorders && (time - lastHistoryTime).TotalMilliseconds < HistoryIntervalMilliseconds;
         if (!tooEarly)
         {
             lastHistoryTime = time;
@@ -630,7 +630,7 @@ internal partial class ApproachMonitor : ThemedControl
             dictionary.Add(Module1.ws<string>(249183614), Module1.wp<double>(4109045452));
             // Except removes the standard names and also de-duplicates, so each extra name is
             // added at most once. An extra name whose value is null is left out, not defaulted.
-            IEnumerable<string> extraNames = Enumerable.Except<string>(AppContext2.GlobalFlags.dbb.DefaultNames, PrintSettings.StandardNames);
+            IEnumerable<string> extraNames = Enumerable.Except<string>(AppContext2.GlobalFlags.ChartDisplaySettings.DefaultNames, PrintSettings.StandardNames);
             foreach (string extraName in extraNames)
             {
                 object extraValue = simulatorLink.GetValue(extraName);
@@ -643,7 +643,7 @@ internal partial class ApproachMonitor : ThemedControl
             // list stays at that size. For example, with ColumnCount 300 and 300 rows, it remains
             // at 300. With ColumnCount 0 the list is empty and RemoveAt throws, which lands in the
             // outer catch.
-            if (dataRows.Count >= AppContext2.GlobalFlags.dbb.ColumnCount)
+            if (dataRows.Count >= AppContext2.GlobalFlags.ChartDisplaySettings.ColumnCount)
             {
                 dataRows.RemoveAt(Module1.wp<int>(3761960705));
             }
@@ -697,7 +697,7 @@ internal partial class ApproachMonitor : ThemedControl
                 double firstValue = Math.Round(simulatorLink.GetDouble(Module1.xa<string>(677854358)), Module1.ws<int>(3943356771));
                 bool secondActive = simulatorLink.GetBool(Module1.xf<string>(1410949816));
                 double secondValue = Math.Round(simulatorLink.GetDouble(Module1.wp<string>(917877011)), Module1.ws<int>(3943356771));
-                if (AppContext2.GlobalFlags.dbb.Landscape && firstActive && firstValue == edgeDistance)
+                if (AppContext2.GlobalFlags.ChartDisplaySettings.Landscape && firstActive && firstValue == edgeDistance)
                 {
                     // LogModeChange runs only when lastStatus differs from the compared text.
                     if (lastStatus != Module1.ws<string>(4261966447))
@@ -707,7 +707,7 @@ internal partial class ApproachMonitor : ThemedControl
                     }
                     dictionary[Module1.wr<string>(1811393810)] = simulatorLink.GetDouble(Module1.wp<string>(2353500694)) / Module1.wr<double>(2992037606);
                 }
-                else if (AppContext2.GlobalFlags.dbb.Landscape && secondActive && secondValue == edgeDistance)
+                else if (AppContext2.GlobalFlags.ChartDisplaySettings.Landscape && secondActive && secondValue == edgeDistance)
                 {
                     if (lastStatus != Module1.wp<string>(620046520))
                     {
@@ -767,7 +767,7 @@ internal partial class ApproachMonitor : ThemedControl
 
     private void LogModeChange(string status, double edgeDistance, bool firstActive, double firstValue, bool secondActive, double secondValue)
     {
-        Log.Debug(Module1.xf<string>(2885555502), new object[] { status, edgeDistance, firstActive, firstValue, secondActive, secondValue, AppContext2.GlobalFlags.dbb.Landscape });
+        Log.Debug(Module1.xf<string>(2885555502), new object[] { status, edgeDistance, firstActive, firstValue, secondActive, secondValue, AppContext2.GlobalFlags.ChartDisplaySettings.Landscape });
     }
 
     /// <summary>

@@ -115,7 +115,7 @@ internal class OptionsDialog : DialogBase
                 break;
         }
 
-        foreach (string str in appContext.Storage.dbb.DefaultNames)
+        foreach (string str in appContext.Storage.ChartDisplaySettings.DefaultNames)
         {
             // Keys found in ApproachMonitor.ColumnTypes never reach Resolver.Decode, so Resolver must be set
             // before Load only when some key is missing from that table.

@@ -1346,7 +1346,7 @@ internal class UserStorage
     /// The chart settings group (TextStyle) as the chart screen and its equipment dialog name it:
     /// the per-chart visibility, the colour maps per scheme and the list of data keys.
     /// </summary>
-    public PrintSettings dbb => TextStyle;
+    public PrintSettings ChartDisplaySettings => TextStyle;
 
     /// <summary>
     /// The panel state whose lock (KC, IsLocked) keeps the tool windows from being resized or closed.
