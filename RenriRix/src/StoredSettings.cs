@@ -307,7 +307,7 @@ internal class PanelConfig
     public string Title { get; set; }
 
     /// <summary>
-    /// The tool windows' name for IsLocked (Storage.uz.KC): while set they cannot be resized, and
+    /// The tool windows' name for IsLocked (Storage.ToolWindowState.KC): while set they cannot be resized, and
     /// their minimize and close buttons are disabled.
     /// </summary>
     public bool KC

@@ -1351,7 +1351,7 @@ internal class UserStorage
     /// <summary>
     /// The panel state whose lock (KC, IsLocked) keeps the tool windows from being resized or closed.
     /// </summary>
-    public PanelConfig uz => ToggleState;
+    public PanelConfig ToolWindowState => ToggleState;
 
     /// <summary>
     /// The flight-plan settings (LayoutSettings) whose two checks gate the remote fetch and the

@@ -256,7 +256,7 @@ internal class ToolWindow : Form
     {
         // When KC is false, chromeHelper may consume the message itself; a true return skips the
         // default handling.
-        if (!this.app.Storage.uz.KC && this.chromeHelper.HandleHitTest(this, ref b, true))
+        if (!this.app.Storage.ToolWindowState.KC && this.chromeHelper.HandleHitTest(this, ref b, true))
         {
             return;
         }
@@ -276,7 +276,7 @@ internal class ToolWindow : Form
     {
         this.chromeHelper.PaintBorder(this, c);
         this.chromeHelper.PaintToolWindowCaption(this, c, this.Text, string.Empty, (0 != 0));
-        if (!this.app.Storage.uz.KC)
+        if (!this.app.Storage.ToolWindowState.KC)
         {
             this.chromeHelper.PaintResizeGrip(this, c);
         }
@@ -286,13 +286,13 @@ internal class ToolWindow : Form
     {
         // The top-left and close buttons are disabled while KC is set, and a disabled button's
         // icon is drawn gray instead of white.
-        this.topLeftButton.Enabled = (0 == (this.app.Storage.uz.KC ? 1 : 0));
+        this.topLeftButton.Enabled = (0 == (this.app.Storage.ToolWindowState.KC ? 1 : 0));
         this.topLeftButton.Image = ImageTools.TintImage(LocalizedResources.poB, this.topLeftButton.Enabled ? global::System.Drawing.Color.White : global::System.Drawing.Color.Gray);
         // The top-right button stays enabled in the Normal state even when KC is set.
-        this.topRightButton.Enabled = (this.WindowState == FormWindowState.Normal) || !this.app.Storage.uz.KC;
+        this.topRightButton.Enabled = (this.WindowState == FormWindowState.Normal) || !this.app.Storage.ToolWindowState.KC;
         this.topRightButton.Image = ImageTools.TintImage(LocalizedResources.ejo, this.topRightButton.Enabled ? global::System.Drawing.Color.White : global::System.Drawing.Color.Gray);
         this.menuButton.Image = ImageTools.TintImage(LocalizedResources.YJb, global::System.Drawing.Color.White);
-        this.closeButton.Enabled = (0 == (this.app.Storage.uz.KC ? 1 : 0));
+        this.closeButton.Enabled = (0 == (this.app.Storage.ToolWindowState.KC ? 1 : 0));
         this.closeButton.Image = ImageTools.TintImage(LocalizedResources.eCB, this.closeButton.Enabled ? global::System.Drawing.Color.White : global::System.Drawing.Color.Gray);
     }
 
