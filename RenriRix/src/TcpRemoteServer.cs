@@ -46,7 +46,7 @@ internal class TcpRemoteServer
     }
   }
 
-  private AppContext _c = AppContext.Instance;
+  private AppContext _appContext = AppContext.Instance;
 
   private Logger l = LogManager.GetLogger("WebThread");
 
@@ -77,7 +77,7 @@ internal class TcpRemoteServer
     l.Debug("start start web server");
     try
     {
-      TcpListener tcpListener = new TcpListener(IPAddress.Any, this._c.SettingsFile.SettingsData.WebServerPort);
+      TcpListener tcpListener = new TcpListener(IPAddress.Any, this._appContext.SettingsFile.SettingsData.WebServerPort);
       tcpListener.Start();
       tcpListener.BeginAcceptTcpClient(OnAccept, tcpListener);
     }
@@ -118,7 +118,7 @@ internal class TcpRemoteServer
       NetworkStream stream = this._tcpClient.GetStream();
       int length = 0;
       byte[] readBuffer = new byte[this._tcpClient.ReceiveBufferSize];
-      while (!this._c.Simulation.IsShuttingDown && this._tcpClient.Connected && ((length = stream.Read(readBuffer, 0, readBuffer.Length)) > 0))
+      while (!this._appContext.Simulation.IsShuttingDown && this._tcpClient.Connected && ((length = stream.Read(readBuffer, 0, readBuffer.Length)) > 0))
       {
         if (length > 0)
         {
@@ -167,7 +167,7 @@ internal class TcpRemoteServer
                 {
                   int posX = int.Parse(parts[2]);
                   int posY = int.Parse(parts[3]);
-                  float scaleFactor = float.Parse(parts[4], this._c.Simulation.NumberFormat);
+                  float scaleFactor = float.Parse(parts[4], this._appContext.Simulation.NumberFormat);
                   if (this.Zoomed != null)
                     this.Zoomed(posX, posY, scaleFactor);
                 }
@@ -294,7 +294,7 @@ internal class TcpRemoteServer
     try
     {
       NetworkStream stream = this._tcpClient.GetStream();
-      while (!this._c.Simulation.IsShuttingDown && this._tcpClient != null && (this._tcpClient.Connected && stream.CanWrite))
+      while (!this._appContext.Simulation.IsShuttingDown && this._tcpClient != null && (this._tcpClient.Connected && stream.CanWrite))
       {
         try
         {
@@ -383,13 +383,13 @@ internal class TcpRemoteServer
   {
     l.Debug("Broadcast - initialized");
     this._dateTimeLastDataToClient = DateTime.Now;
-    while (!this._c.Simulation.IsShuttingDown)
+    while (!this._appContext.Simulation.IsShuttingDown)
     {
-      if ((DateTime.Now - this._dateTimeLastDataToClient).TotalSeconds > this._c.SettingsFile.SettingsData.WebServerClientTimeout)
+      if ((DateTime.Now - this._dateTimeLastDataToClient).TotalSeconds > this._appContext.SettingsFile.SettingsData.WebServerClientTimeout)
           break;
       Thread.Sleep(200);
     }
-    l.Debug("Broadcast - exited from function due to timeout {0:N1} sec", this._c.SettingsFile.SettingsData.WebServerClientTimeout);
+    l.Debug("Broadcast - exited from function due to timeout {0:N1} sec", this._appContext.SettingsFile.SettingsData.WebServerClientTimeout);
     CloseClient();
   }
 
