@@ -9,7 +9,7 @@ using System.ComponentModel;
 /// </summary>
 class ThemedGroupBox : GroupBox
 {
-    readonly AppContext fs;
+    readonly AppContext appContext;
     readonly bool inDesigner;
 
     static readonly int TitleOffset = 17;
@@ -74,7 +74,7 @@ class ThemedGroupBox : GroupBox
     /// </summary>
     public ThemedGroupBox()
     {
-        fs = AppContext.Instance;
+        appContext = AppContext.Instance;
 
         showBorder = true;
 
@@ -219,7 +219,7 @@ class ThemedGroupBox : GroupBox
         // enabled in the settings and linkUrl is non-empty.
         if (inDesigner) return true;
 
-        if (fs.Storage.ExportSettings.ShowHelpLinks) return !string.IsNullOrEmpty(linkUrl);
+        if (appContext.Storage.ExportSettings.ShowHelpLinks) return !string.IsNullOrEmpty(linkUrl);
         return false;
     }
 
