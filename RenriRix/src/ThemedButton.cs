@@ -28,7 +28,7 @@ class ThemedButton : Button
         Abort = Focused
     }
 
-    private readonly AppContext fs;
+    private readonly AppContext appContext;
 
     readonly bool isInDesigner;
 
@@ -138,7 +138,7 @@ class ThemedButton : Button
 
     public ThemedButton()
     {
-        fs = AppContext.Instance;
+        appContext = AppContext.Instance;
 
         _colorState = ButtonVisualState.Normal;
         _tintImage = true;
@@ -305,20 +305,20 @@ class ThemedButton : Button
                 case ButtonVisualState.Normal:
                 case ButtonVisualState.Armed:
                 case ButtonVisualState.Disabled:
-                    return this.fs.Storage.ExportSettings.ColorPalette["ColorBlack"];
+                    return this.appContext.Storage.ExportSettings.ColorPalette["ColorBlack"];
                 case ButtonVisualState.Hover:
-                    return this.fs.Storage.ExportSettings.ColorPalette["ColorGreen"];
+                    return this.appContext.Storage.ExportSettings.ColorPalette["ColorGreen"];
                 case ButtonVisualState.Pressed:
-                    return this.fs.Storage.ExportSettings.ColorPalette["ColorGreenDim"];
+                    return this.appContext.Storage.ExportSettings.ColorPalette["ColorGreenDim"];
                 case ButtonVisualState.Focused:
-                    return this.fs.Storage.ExportSettings.ColorPalette["ColorYellow"];
+                    return this.appContext.Storage.ExportSettings.ColorPalette["ColorYellow"];
                 case ButtonVisualState.Checked:
-                    return this.fs.Storage.ExportSettings.ColorPalette["ColorViolet"];
+                    return this.appContext.Storage.ExportSettings.ColorPalette["ColorViolet"];
                 // Flat and Inactive read from Theme rather than Settings.
                 case ButtonVisualState.Flat:
-                    return this.fs.Storage.ExportSettings.ColorPalette["ColorBlack"];
+                    return this.appContext.Storage.ExportSettings.ColorPalette["ColorBlack"];
                 case ButtonVisualState.Inactive:
-                    return this.fs.Storage.ExportSettings.ColorPalette["ColorBlack"];
+                    return this.appContext.Storage.ExportSettings.ColorPalette["ColorBlack"];
                 default:
                     return System.Drawing.Color.Black;
             }
@@ -343,7 +343,7 @@ class ThemedButton : Button
             // still enabled and gives a different colour.
             if (!Enabled)
             {
-                return fs.Storage.ExportSettings.ColorPalette["ColorWhiteTrans"];
+                return appContext.Storage.ExportSettings.ColorPalette["ColorWhiteTrans"];
             }
             if (!_overrideBackColor.Equals(Color.Empty))
             {
@@ -360,11 +360,11 @@ class ThemedButton : Button
                 case ButtonVisualState.Checked:
                 case ButtonVisualState.Flat:
                 case ButtonVisualState.Inactive:
-                    return this.fs.Storage.ExportSettings.ColorPalette["ColorWhite"];
+                    return this.appContext.Storage.ExportSettings.ColorPalette["ColorWhite"];
                 case ButtonVisualState.Armed:
-                    return this.fs.Storage.ExportSettings.ColorPalette["ColorGreen2"];
+                    return this.appContext.Storage.ExportSettings.ColorPalette["ColorGreen2"];
                 case ButtonVisualState.Disabled:
-                    return this.fs.Storage.ExportSettings.ColorPalette["ColorRed2"];
+                    return this.appContext.Storage.ExportSettings.ColorPalette["ColorRed2"];
                 default:
                     return Color.White;
             }
