@@ -9,7 +9,7 @@ using System.Drawing.Drawing2D;
 /// </summary>
 class ThemedLabel : System.Windows.Forms.Label
 {
-    private readonly AppContext fs;
+    private readonly AppContext appContext;
 
     readonly bool isInDesigner;
 
@@ -93,7 +93,7 @@ class ThemedLabel : System.Windows.Forms.Label
     /// </summary>
     public ThemedLabel()
     {
-        this.fs = AppContext.Instance;
+        this.appContext = AppContext.Instance;
 
         this._colorState = LabelVisualState.Normal;
         this._customForeColor = Color.Empty;
@@ -165,7 +165,7 @@ class ThemedLabel : System.Windows.Forms.Label
             // Enabled is checked first, so a disabled label ignores CustomForeColor and State.
             if (!this.Enabled)
             {
-                return this.fs.Storage.ExportSettings.ColorPalette["ColorBlackTrans"];
+                return this.appContext.Storage.ExportSettings.ColorPalette["ColorBlackTrans"];
             }
 
             if (!_customForeColor.Equals(System.Drawing.Color.Empty))
@@ -176,17 +176,17 @@ class ThemedLabel : System.Windows.Forms.Label
             switch (_colorState)
             {
                 case LabelVisualState.Normal:
-                    return this.fs.Storage.ExportSettings.ColorPalette["ColorWhite"];
+                    return this.appContext.Storage.ExportSettings.ColorPalette["ColorWhite"];
                 case LabelVisualState.Hover:
-                    return this.fs.Storage.ExportSettings.ColorPalette["ColorYellow"];
+                    return this.appContext.Storage.ExportSettings.ColorPalette["ColorYellow"];
                 case LabelVisualState.Pressed:
-                    return this.fs.Storage.ExportSettings.ColorPalette["ColorRed2"];
+                    return this.appContext.Storage.ExportSettings.ColorPalette["ColorRed2"];
                 // LabelVisualState.Disabled is only a colour choice and is separate from Enabled.
                 // It applies while the label is enabled.
                 case LabelVisualState.Disabled:
-                    return this.fs.Storage.ExportSettings.ColorPalette["ColorGreen"];
+                    return this.appContext.Storage.ExportSettings.ColorPalette["ColorGreen"];
                 case LabelVisualState.Focused:
-                    return this.fs.Storage.ExportSettings.ColorPalette["ColorGreenDim"];
+                    return this.appContext.Storage.ExportSettings.ColorPalette["ColorGreenDim"];
                 default:
                     return Color.White;
             }
