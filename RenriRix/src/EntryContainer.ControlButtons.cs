@@ -82,9 +82,9 @@ internal partial class EntryContainer : ThemedControl
             // Find rows
             var numRow = (int)Math.Ceiling((double)Math.Min(count, pageSize) / numCols);
             itemsLayout.RowCount = numRow;
-            // pageOffset2 is the index of the first entry on this page. After the loop, baseIndex
+            // firstEntryIndex is the index of the first entry on this page. After the loop, baseIndex
             // is one past the last placed entry.
-            var baseIndex = pageOffset2;
+            var baseIndex = firstEntryIndex;
 
             // Add the controls on the page.
             for (var y = 0; y < numRow; y++)
@@ -145,7 +145,7 @@ internal partial class EntryContainer : ThemedControl
                 Tag = apName, // make sure we carry this to the function.
                 Size = new Size(110, 24),
                 Margin = new Padding(4),
-                Enabled = pageOffset2 > 0
+                Enabled = firstEntryIndex > 0
             };
 
             button1.Click += OnPreviousButtonClick;
@@ -183,7 +183,7 @@ internal partial class EntryContainer : ThemedControl
         var navPoint = (string)button.Tag;
 
         // Clamped so that Prev never moves before the first entry.
-        pageOffset2 = Math.Max(pageOffset2 - pageSize, 0);
+        firstEntryIndex = Math.Max(firstEntryIndex - pageSize, 0);
         controlHelper.SetItemState(button, false);
         UpdatePerPage(navPoint);
     }
@@ -199,7 +199,7 @@ internal partial class EntryContainer : ThemedControl
         var navPoint = (string)button.Tag;
 
         // No upper clamp here. Next is only enabled while entries remain after the current page.
-        pageOffset2 += pageSize;
+        firstEntryIndex += pageSize;
         controlHelper.SetItemState(button, false);
         UpdatePerPage(navPoint);
     }
@@ -216,7 +216,7 @@ internal partial class EntryContainer : ThemedControl
 
         RebuildButtons(null);
         // A rebuild may shrink the list, so the panel goes back to the first page.
-        pageOffset2 = 0;
+        firstEntryIndex = 0;
         UpdatePerPage(currentFilter);
     }
 

@@ -744,7 +744,7 @@ internal partial class EntryContainer : ThemedControl
         {
             control.State = (ThemedButton.ButtonVisualState)Module1.xf<int>(887652438u);
         }
-        pageOffset2 = Module1.xf<int>(887652438u);
+        firstEntryIndex = Module1.xf<int>(887652438u);
         UpdatePerPage(key);
         // All buttons were reset above, so this one ends as the only button in the selected state.
         button.State = (ThemedButton.ButtonVisualState)Module1.xf<int>(2291145673u);

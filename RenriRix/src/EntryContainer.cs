@@ -64,7 +64,7 @@ internal partial class EntryContainer : ThemedControl
 
 	private int pageSize;
 
-	private int pageOffset2;
+	private int firstEntryIndex;
 
 	private int pagesPerView;
 
