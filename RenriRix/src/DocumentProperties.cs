@@ -76,7 +76,7 @@ internal class DocumentProperties {
 	public Dictionary<String, ChartSettings> ElementsByKey { get; set; }
 
 	// EntryContainer's name for ElementsByKey (the chart catalog it lists).
-	public Dictionary<String, ChartSettings> AsB => ElementsByKey;
+	public Dictionary<String, ChartSettings> ChartsByName => ElementsByKey;
 
 	[SerializableMember(131, ValueFormat.Auto)]
 	public List<Thumbnail> Layers { get; set; }

@@ -196,12 +196,12 @@ internal partial class EntryContainer : ThemedControl
     {
         // The list is cleared first, so a null catalog leaves it empty.
         selectionState.ClearItems();
-        if (AppContext2.ActiveDatabase.AsB == null)
+        if (AppContext2.ActiveDatabase.ChartsByName == null)
         {
             return;
         }
         List<string> names = new List<string>();
-        foreach (KeyValuePair<string, ChartSettings> entry in AppContext2.ActiveDatabase.AsB)
+        foreach (KeyValuePair<string, ChartSettings> entry in AppContext2.ActiveDatabase.ChartsByName)
         {
             // With a TelemetryBridge backend, entries without a description are left out.
             if (!(backend is TelemetryBridge) || !string.IsNullOrEmpty(entry.Value.Description))
@@ -288,9 +288,9 @@ internal partial class EntryContainer : ThemedControl
         // chart stays null when no chart is selected or the name is not in the catalog, and Record
         // then receives null.
         string chartName = (string)selectionState.DataSource;
-        if (!string.IsNullOrEmpty(chartName) && AppContext2.ActiveDatabase.AsB.ContainsKey(chartName))
+        if (!string.IsNullOrEmpty(chartName) && AppContext2.ActiveDatabase.ChartsByName.ContainsKey(chartName))
         {
-            chart = AppContext2.ActiveDatabase.AsB[chartName];
+            chart = AppContext2.ActiveDatabase.ChartsByName[chartName];
         }
         // The altitude is the current value plus the entered offset, rounded to a whole number.
         // For example, 1200.4 + 300 gives 1500.
@@ -375,12 +375,12 @@ internal partial class EntryContainer : ThemedControl
         // rebuild.
         string previousSelectedItem = (string)secondarySelection.DataSource;
         secondarySelection.ClearItems();
-        if (AppContext2.ActiveDatabase.AsB == null)
+        if (AppContext2.ActiveDatabase.ChartsByName == null)
         {
             return;
         }
         List<string> names = new List<string>();
-        foreach (KeyValuePair<string, ChartSettings> entry in AppContext2.ActiveDatabase.AsB)
+        foreach (KeyValuePair<string, ChartSettings> entry in AppContext2.ActiveDatabase.ChartsByName)
         {
             // Keys already in vAA are excluded, on top of the same description filter that
             // RefreshList applies.
@@ -408,7 +408,7 @@ internal partial class EntryContainer : ThemedControl
         if (secondarySelection.SelectedIndex > Module1.wp<int>(955080867u))
         {
             string key = (string)secondarySelection.DataSource;
-            ChartSettings chart = AppContext2.ActiveDatabase.AsB[key];
+            ChartSettings chart = AppContext2.ActiveDatabase.ChartsByName[key];
             if (chart.Thumbnail != null)
             {
                 // The toggle shows a new Bitmap built from the thumbnail, not the thumbnail object
@@ -435,7 +435,7 @@ internal partial class EntryContainer : ThemedControl
     private void OnRemoveClicked(object sender, EventArgs e)
     {
         string chartName = (string)secondarySelection.DataSource;
-        ChartSettings chart = AppContext2.ActiveDatabase.AsB[chartName];
+        ChartSettings chart = AppContext2.ActiveDatabase.ChartsByName[chartName];
         backend.Attach(chartName, chart);
         controlHelper.SetItemState(removeButton, Module1.xf<int>(887652438u) != 0);
     }
