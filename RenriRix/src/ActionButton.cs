@@ -15,9 +15,9 @@ class ActionButton : ThemedButton
         set { FontScaleFactor = value; }
     }
 
-    // ParameterDialog's names: StyleIndex is the button's visual state as a number (ui.md: the
+    // ParameterDialog's names: StyleIndex is the button's visual state as a number (the
     // ActionButton state property is ThemedButton.State), CornerRadius its font scale factor (as
-    // ColorButton's CornerRadius in ui.md).
+    // ColorButton's CornerRadius is).
     public int StyleIndex
     {
         get { return (int)State; }
