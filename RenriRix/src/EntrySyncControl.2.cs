@@ -221,23 +221,23 @@ internal partial class EntrySyncControl : ThemedControl
             Font font;
             if (buttonHeight >= 20)
             {
-                font = FontFactory.ctD(16f, FontStyle.Bold);
+                font = FontFactory.GetCachedFont(16f, FontStyle.Bold);
             }
             else if (buttonHeight >= 15)
             {
-                font = FontFactory.ctD(12f, FontStyle.Regular);
+                font = FontFactory.GetCachedFont(12f, FontStyle.Regular);
             }
             else if (buttonHeight >= 12)
             {
-                font = FontFactory.ctD(9, FontStyle.Regular);
+                font = FontFactory.GetCachedFont(9, FontStyle.Regular);
             }
             else if (buttonHeight >= 7)
             {
-                font = FontFactory.ctD(8.25f, FontStyle.Bold);
+                font = FontFactory.GetCachedFont(8.25f, FontStyle.Bold);
             }
             else
             {
-                font = FontFactory.ctD(6F, FontStyle.Underline);
+                font = FontFactory.GetCachedFont(6F, FontStyle.Underline);
             }
 
             //Populate buttons starting from the top. 
@@ -609,7 +609,7 @@ internal partial class EntrySyncControl : ThemedControl
                         // Names longer than 9 characters get a smaller font to fit the button.
                         if (entry.QuoteCurrency.Length > 9)
                         {
-                            button.Font = FontFactory.ctD(8.25f, FontStyle.Bold);
+                            button.Font = FontFactory.GetCachedFont(8.25f, FontStyle.Bold);
                         }
 
                         button.Click += OnEntryButtonClick;
@@ -969,7 +969,7 @@ internal partial class EntrySyncControl : ThemedControl
                 throw new ArgumentOutOfRangeException("state");
         }
 
-        Pen pen = FontFactory.ARB(colour, 3F, DashStyle.Solid);
+        Pen pen = FontFactory.GetSharedPen(colour, 3F, DashStyle.Solid);
         // The border starts at x = 5, one pixel above the button, and is 10 px wider than it,
         // drawn with a 3 px pen.
         graphics.DrawRectangle(pen, 5, button.Top - 1, button.Width + 10, button.Height + 1);

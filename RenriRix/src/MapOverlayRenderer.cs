@@ -42,8 +42,8 @@ internal partial class MapOverlayRenderer
 			TileGrid grid = new TileGrid(owner.Resolution, owner.Center, owner.ClientSize.Width, owner.ClientSize.Height, owner, location, format, provider);
 			grid.Draw(g, 1f);
 			string n = grid.GetCopyright();
-			Font f = FontFactory.ctD(10, FontStyle.Regular);
-			Brush brush = FontFactory.ziB(format == MapStyleConfig.MapType.Aerial ? Color.White : Color.Black);
+			Font f = FontFactory.GetCachedFont(10, FontStyle.Regular);
+			Brush brush = FontFactory.GetSharedBrush(format == MapStyleConfig.MapType.Aerial ? Color.White : Color.Black);
 			StringFormat p = new StringFormat { LineAlignment = StringAlignment.Far, Alignment = StringAlignment.Far };
 			g.DrawString(n, f, brush, new Rectangle(0, 0, owner.ClientSize.Width, owner.ClientSize.Height), p);
 		}
@@ -69,8 +69,8 @@ internal partial class MapOverlayRenderer
 	{
 		// determine the size of the string
 		var point = owner.WorldToScreen(x, y);
-		Font font = FontFactory.ctD(fontSize, fontStyle) as Font;
-		Brush textBrush = FontFactory.ziB(textColor);
+		Font font = FontFactory.GetCachedFont(fontSize, fontStyle) as Font;
+		Brush textBrush = FontFactory.GetSharedBrush(textColor);
 
 		var size = g.MeasureString(text, font);
 		if (angle > 0)
@@ -119,7 +119,7 @@ internal partial class MapOverlayRenderer
 
 				fd = new Point(StripeWidth, 0);
 			}
-			g.FillPolygon(FontFactory.ziB(bgColor), pointList);
+			g.FillPolygon(FontFactory.GetSharedBrush(bgColor), pointList);
 			g.DrawString(text, font, textBrush, fd);
 			// restore the Graphics state back to it's orginal state
 			g.Restore(graphicsState);
@@ -352,7 +352,7 @@ internal partial class MapOverlayRenderer
 			var targetPoint = owner.WorldToScreen(list[i].Longitude, list[i].Latitude);
 			p.AddLine(sourcePoint, targetPoint);
 		}
-		var pen = FontFactory.ARB(color, width, lineStyle);
+		var pen = FontFactory.GetSharedPen(color, width, lineStyle);
 		g.DrawPath(pen, p);
 	}
 	/// <summary>
@@ -450,7 +450,7 @@ internal partial class MapOverlayRenderer
 	{
 		var sourcePoint = owner.WorldToScreen(xBegin, yBegin);
 		var targetPoint = owner.WorldToScreen(xEnd, yEnd);
-		var line = FontFactory.ARB(pen, penWidth, lineStyle);
+		var line = FontFactory.GetSharedPen(pen, penWidth, lineStyle);
 		g.DrawLine(line, sourcePoint, targetPoint);
 	}
 	/// <summary>
@@ -460,7 +460,7 @@ internal partial class MapOverlayRenderer
 	{
 		var sourcePoint = owner.WorldToScreen(xBegin, yBegin);
 		var targetPoint = new Point(sourcePoint.X + dX, sourcePoint.Y + dY);
-		var line = FontFactory.ARB(pen, penWidth, lineStyle);
+		var line = FontFactory.GetSharedPen(pen, penWidth, lineStyle);
 		g.DrawLine(line, sourcePoint, targetPoint);
 	}
 	/// <summary>
@@ -471,8 +471,8 @@ internal partial class MapOverlayRenderer
 	public void DrawChevronPair(Graphics g, double ys, double xs, Color pen, double d, double am)
 	{
 		g.SmoothingMode = SmoothingMode.None;
-		var line = FontFactory.ARB(pen, 1, DashStyle.Solid);
-		var thinLine = FontFactory.ARB(pen, 1, DashStyle.Dash);
+		var line = FontFactory.GetSharedPen(pen, 1, DashStyle.Solid);
+		var thinLine = FontFactory.GetSharedPen(pen, 1, DashStyle.Dash);
 		double angle = GeoMath.ToRadians(am);
 		var sourcePoint = owner.WorldToScreen(xs, ys);
 		sourcePoint.X += (int)Math.Round(d * Math.Cos(angle));
@@ -526,7 +526,7 @@ internal partial class MapOverlayRenderer
 	public void DrawHatchMarks(Graphics g, double ys, double xs, Color pen, double d, double am)
 	{
 		g.SmoothingMode = SmoothingMode.None;
-		var line = FontFactory.ARB(pen, 1, DashStyle.Solid);
+		var line = FontFactory.GetSharedPen(pen, 1, DashStyle.Solid);
 		double angle = GeoMath.ToRadians(am);
 		var sp = owner.WorldToScreen(xs, ys);
 		sp.X += (int)Math.Round(d * Math.Cos(angle));
@@ -641,14 +641,14 @@ internal partial class MapOverlayRenderer
 		if (filled)
 		{
 			var fillBrush = fillColor.GetValueOrDefault(pen);
-			g.FillEllipse(FontFactory.ziB(fillBrush), p1.X, p1.Y, p2.X - p1.X, p2.Y - p1.Y);
+			g.FillEllipse(FontFactory.GetSharedBrush(fillBrush), p1.X, p1.Y, p2.X - p1.X, p2.Y - p1.Y);
 		}
 
 		if (filled && !drawline)
 		{
 			return;
 		}
-		var linePen = FontFactory.ARB(pen, penWidth, lineStyle);
+		var linePen = FontFactory.GetSharedPen(pen, penWidth, lineStyle);
 		g.DrawEllipse(linePen, p1.X, p1.Y, p2.X - p1.X, p2.Y - p1.Y);
 	}
 	/// <summary>
@@ -663,7 +663,7 @@ internal partial class MapOverlayRenderer
 		var p1 = new PointF(scrPoint.X, scrPoint.Y);
 		p1.X = p1.X + (float)r;
 		p1.Y = p1.Y + (float)r;
-		g.FillEllipse(FontFactory.ziB(color), p0.X, p0.Y, p1.X - p0.X, p1.Y - p0.Y);
+		g.FillEllipse(FontFactory.GetSharedBrush(color), p0.X, p0.Y, p1.X - p0.X, p1.Y - p0.Y);
 	}
 
 	/// <summary>
@@ -938,7 +938,7 @@ internal partial class MapOverlayRenderer
 		// The cast applies before the division, so a width of 25.6 shifts the text by 12 pixels.
 		sourcePoint.X -= (int)size.Width / 2;
 		sourcePoint.Y -= (int)size.Height / 2;
-		var brush = FontFactory.ziB(textColor.Value);
+		var brush = FontFactory.GetSharedBrush(textColor.Value);
 		g.DrawString(text, font, brush, sourcePoint);
 	}
 
@@ -947,13 +947,13 @@ internal partial class MapOverlayRenderer
 		if (d)
 		{
 			var fill = f ?? c;
-			g.FillPolygon(FontFactory.ziB(fill), pointList);
+			g.FillPolygon(FontFactory.GetSharedBrush(fill), pointList);
 		}
 		if (d && !whidthlines)
 		{
 			return;
 		}
-		var pen = FontFactory.ARB(c, w, DashStyle.Solid);
+		var pen = FontFactory.GetSharedPen(c, w, DashStyle.Solid);
 		g.DrawPolygon(pen, pointList);
 	}
 	/// <summary>
@@ -983,7 +983,7 @@ internal partial class MapOverlayRenderer
 	public void DrawCrosshair(Graphics g, double y, double x, int Roundness, SolidBrush sb)
 	{
 		var p = owner.WorldToScreen(x, y);
-		var pen = FontFactory.ARB(sb.Color, 2, DashStyle.Solid);
+		var pen = FontFactory.GetSharedPen(sb.Color, 2, DashStyle.Solid);
 		g.DrawLine(pen, p.X, p.Y - Roundness, p.X, p.Y + Roundness);
 		g.DrawLine(pen, p.X - Roundness, p.Y, p.X + Roundness, p.Y);
 		// This is integer division: Roundness 7 shifts by 3, so the circle sits half a pixel off
@@ -999,7 +999,7 @@ internal partial class MapOverlayRenderer
 	/// </summary>
 	public void DrawCompass(Graphics g, double y, double x, double angle, Color c)
 	{
-		var p = FontFactory.ARB(c, 1, DashStyle.Solid);
+		var p = FontFactory.GetSharedPen(c, 1, DashStyle.Solid);
 		var s = owner.WorldToScreen(x, y);
 		g.DrawLine(p, s.X - 1, s.Y, s.X + 1, s.Y);
 		g.DrawLine(p, s.X, s.Y - 1, s.X, s.Y + 1);
@@ -1031,7 +1031,7 @@ internal partial class MapOverlayRenderer
 	/// </summary>
 	public void DrawMarkerBox(Graphics g, double y, double x, Color c)
 	{
-		var pen = FontFactory.ARB(c, 2, DashStyle.Solid);
+		var pen = FontFactory.GetSharedPen(c, 2, DashStyle.Solid);
 		var p = owner.WorldToScreen(x, y);
 		g.DrawLine(pen, p.X - 1, p.Y, p.X + 1, p.Y);
 		g.DrawLine(pen, p.X, p.Y - 1, p.X, p.Y + 1);
@@ -1039,7 +1039,7 @@ internal partial class MapOverlayRenderer
 	}
 	public void DrawArrowSymbol(Graphics g, double lat, double lon, Color color)
 	{
-		var pen = FontFactory.ARB(color, 2, DashStyle.Solid);
+		var pen = FontFactory.GetSharedPen(color, 2, DashStyle.Solid);
 		var s = owner.WorldToScreen(lon, lat);
 		g.DrawLine(pen, s.X - 1, s.Y, s.X + 1, s.Y);
 		g.DrawLine(pen, s.X, s.Y - 1, s.X, s.Y + 1);
@@ -1066,7 +1066,7 @@ internal partial class MapOverlayRenderer
 
 	public void DrawTargetRings(Graphics g, double lat, double lon, Color c)
 	{
-		var pen = FontFactory.ARB(c, 1, DashStyle.Solid);
+		var pen = FontFactory.GetSharedPen(c, 1, DashStyle.Solid);
 		var s = owner.WorldToScreen(lon, lat);
 		// Three rings of radius 2, 4 and 6 px.
 		g.DrawEllipse(pen, new RectangleF(s.X - 2, s.Y - 2, 4, 4));

@@ -39,7 +39,7 @@ internal class MessageDialog2 : DialogBase, IDialogResultSource
 		// The lambdas below capture this painter, so it lives as long as the form's event
 		// subscriptions.
 		WindowButtonPainter painter = new WindowButtonPainter(this.DesignMode, this.HeaderText, Module1.ws<int>(458507554u) != 0);
-		this.Paint += painter.K4c;
+		this.Paint += painter.PaintDialogBorder;
 		this.Paint += delegate(object sender, PaintEventArgs e)
 		{
 			painter.PaintTitleBar(sender, e, this.Text, Module1.wr<int>(3293658459u) != 0);
@@ -48,8 +48,8 @@ internal class MessageDialog2 : DialogBase, IDialogResultSource
 		{
 			painter.HandleButtonClick(sender, e, new EventHandler(this.CloseButtonClick), Module1.wr<int>(3293658459u) != 0, Module1.xf<int>(2291145673u) != 0, null);
 		};
-		this.MouseMove += painter.ASA;
-		this.MouseLeave += painter.gw;
+		this.MouseMove += painter.HandleDialogMouseMove;
+		this.MouseLeave += painter.HandleDialogMouseLeave;
 	}
 
 	/// <summary>

@@ -10,7 +10,7 @@ internal partial class OptionsForm2 : ThemedControl
     #region Private Members...
     /// <summary>
     /// Completion callback for a job. When b is false nothing changes. The returned document
-    /// replaces AppContext2.woB only while the edited profile is the hub's active one, and woB is
+    /// replaces AppContext2.ActiveDatabase only while the edited profile is the hub's active one, and ActiveDatabase is
     /// what RefreshSourceList reads its keys from.
     /// </summary>
     private void HandleJobDone(bool b, DocumentProperties i)
@@ -21,7 +21,7 @@ internal partial class OptionsForm2 : ThemedControl
         }
         if (this.currentProfile == AppContext2.AppHub.mMd)
         {
-            AppContext2.woB = i;
+            AppContext2.ActiveDatabase = i;
             GC.Collect();
         }
         // The display refresh is skipped for profiles whose Header equals this fixed value.
@@ -383,13 +383,13 @@ internal partial class OptionsForm2 : ThemedControl
     }
 
     /// <summary>
-    /// The add list is every key of AppContext2.woB minus the profile's chosen sources, so woB must
+    /// The add list is every key of AppContext2.ActiveDatabase minus the profile's chosen sources, so ActiveDatabase must
     /// be loaded first. Enumerable.Except also drops duplicate keys. Example: keys {C, A, B} and
     /// vAA {B} give an add list of {A, C}.
     /// </summary>
     private void RefreshSourceList()
     {
-        List<string> b = AppContext2.woB.ElementsByKey.Keys.ToList<string>();
+        List<string> b = AppContext2.ActiveDatabase.ElementsByKey.Keys.ToList<string>();
         List<string> i = System.Linq.Enumerable.Except<string>(b, this.currentProfile.Track.vAA).ToList<string>();
         i.Sort();
         this.addListBox.ClearItems();
@@ -466,14 +466,14 @@ internal partial class OptionsForm2 : ThemedControl
 
     private void OnTitleChanged2(object b, EventArgs i)
     {
-        // Equal text returns early, so refilling the box from the profile does not call irc or
+        // Equal text returns early, so refilling the box from the profile does not call RaiseProfileChanged or
         // restart the refresher.
         if (this.currentProfile.Link.UO == this.titleBox2.Text)
         {
             return;
         }
         this.currentProfile.Link.UO = this.titleBox2.Text;
-        AppContext2.AppHub.irc();
+        AppContext2.AppHub.RaiseProfileChanged();
         this.settingsRefresher.Restart();
     }
 
@@ -487,7 +487,7 @@ internal partial class OptionsForm2 : ThemedControl
             return;
         }
         this.currentProfile.Link.uz = j;
-        AppContext2.AppHub.irc();
+        AppContext2.AppHub.RaiseProfileChanged();
         this.settingsRefresher.Restart();
     }
 
@@ -504,13 +504,13 @@ internal partial class OptionsForm2 : ThemedControl
         {
             return;
         }
-        // BpC gets a default only when empty, but irc and the refresher restart run whenever the
+        // BpC gets a default only when empty, but RaiseProfileChanged and the refresher restart run whenever the
         // folder exists.
         if (string.IsNullOrEmpty(this.currentProfile.Link.BpC))
         {
             this.currentProfile.Link.BpC = Module1.xf<string>(222550567u);
         }
-        AppContext2.AppHub.irc();
+        AppContext2.AppHub.RaiseProfileChanged();
         this.projectRefresher.Restart();
     }
 
@@ -521,7 +521,7 @@ internal partial class OptionsForm2 : ThemedControl
             return;
         }
         this.currentProfile.Link.BpC = this.outputBox.Text;
-        AppContext2.AppHub.irc();
+        AppContext2.AppHub.RaiseProfileChanged();
         this.projectRefresher.Restart();
     }
 
@@ -535,7 +535,7 @@ internal partial class OptionsForm2 : ThemedControl
             return;
         }
         this.currentProfile.Link.job = j;
-        AppContext2.AppHub.irc();
+        AppContext2.AppHub.RaiseProfileChanged();
         this.projectRefresher.Restart();
     }
 
