@@ -115,7 +115,7 @@ internal class LoginForm : ThemedControl
             // In the designer the method returns before this point, so design-time instances never
             // subscribe to the app-wide licence and theme events.
             AppContext2.AppHub.rTA += new System.Action(OnLicenseChanged);
-            AppContext2.AppHub.ahC += new System.Action(OnThemeChanged);
+            AppContext2.AppHub.DisplayModeChanged += new System.Action(OnThemeChanged);
         }
         catch (System.Exception ex)
         {
