@@ -77,7 +77,7 @@ internal class EntryBase : IComparable
     {
         // The object cast forces a reference comparison, so only the exact instance held as the
         // current entry gets the suffix. An entry that merely has the same name does not.
-        if (lp.Instance.Simulation.Settings != this)
+        if ((object)AppContext.Instance.Simulation.Settings != this)
         {
             return Name;
         }

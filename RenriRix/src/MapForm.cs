@@ -1227,7 +1227,7 @@ internal class MapForm : ThemedControl
 
         // Ledger edit entries are offered only while the ledger is visible and a global mode is
         // zero.
-        if (this.ledgerVisible && AppContext2.GlobalFlags.dQc.CYb == 0)
+        if (this.ledgerVisible && (int)AppContext2.GlobalFlags.dQc.CYb == 0)
         {
             if (this.renderer.IsTypeVisible(typeof(Facility), Module1.wr<int>(4136959822u) != 0))
             {

@@ -223,7 +223,7 @@ internal class ThemeChoiceDialog : BaseForm
 
         this.secondThemePicture.ShowBorder = (Module1.xa<int>(2025745891u) != 0);
 
-        this.secondThemePicture.Image = FormatStrings.Image013;
+        this.secondThemePicture.Image = LocalizedResources.Image013;
 
         this.secondThemePicture.TintImage = (Module1.xa<int>(3702629010u) != 0);
 
@@ -247,7 +247,7 @@ internal class ThemeChoiceDialog : BaseForm
 
         this.firstThemePicture.ShowBorder = (Module1.wr<int>(3293658459u) != 0);
 
-        this.firstThemePicture.Image = FormatStrings.Image012;
+        this.firstThemePicture.Image = LocalizedResources.Image012;
 
         this.firstThemePicture.TintImage = (Module1.ws<int>(458507554u) != 0);
 
