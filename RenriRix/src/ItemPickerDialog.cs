@@ -38,7 +38,7 @@ internal class ItemPickerDialog : DialogBase
     string previous = (string)itemList.DataSource;
     itemList.ClearItems();
 
-    // With no ChartsByName the list stays empty.
+    // With no ElementsByKey the list stays empty.
     if (context.Session.ElementsByKey == null)
       return;
 

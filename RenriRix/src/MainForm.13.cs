@@ -405,7 +405,7 @@ internal class MainForm : Form
         DataSource source = DataSource.GetCurrent();
         if (source != null)
         {
-            // Blocking turns off euy and disables the button bar; unblocking turns both back on.
+            // Blocking turns off EventsEnabled and disables the button bar; unblocking turns both back on.
             source.EventsEnabled = change == false;
         }
 

@@ -744,7 +744,7 @@ internal static class ProfileImporter
                         else if (fields[Module1.xa<int>(3702629010u)] == Module1.wp<string>(1265952709u))
                         {
                             // User-coordinate lines become WeightedPlace legs with generated
-                            // labels. In newer versions they add an empty airway entry.
+                            // labels. They add an empty airway entry, so airways stay aligned with legs.
                             WeightedPlace place = new WeightedPlace()
                             {
                                 Ev = double.Parse(fields[Module1.xa<int>(2194525241u)], Context.Simulation.NumberFormat),

@@ -9,7 +9,7 @@ using System.Drawing.Drawing2D;
 /// <summary>
 /// Owner-drawn list box in which indices recorded in TrackedSelection are painted dimmed and cannot
 /// stay selected. Trying to select one raises ItemSelected instead. When ShowListPicker is on, a
-/// click opens an ButtonGridPickerDialog rather than selecting directly.
+/// click opens a ButtonGridPickerDialog rather than selecting directly.
 /// </summary>
 public class SelectionListBox : ListBox
 {

@@ -73,7 +73,7 @@ internal class ToolWindow : Form
                     this.content = new A320Page();
                     break;
                 case 5:
-                    this.content = new global::A330Page();
+                    this.content = new A330Page();
                     break;
                 case 6:
                     this.content = new A340_500Page();
