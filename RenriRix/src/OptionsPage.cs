@@ -620,7 +620,7 @@ internal class OptionsPage : ThemedControl
 		}
 		// The object casts force a reference comparison. An equal but separate RouteInfo counts as
 		// not loaded and gets the other button texts.
-		if (controller.FlightPlan.Origin == route)
+		if ((object)controller.FlightPlan.Origin == (object)route)
 		{
 			importButton.Text = Module1.wp<string>(3676917512u);
 			saveButton.Text = Module1.wr<string>(3939555432u);

@@ -342,7 +342,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         {
             // Casting to object forces a reference comparison, so an overloaded equality on
             // ForecastPeriod cannot make the selected period count as another one.
-            if (period.IsEmpty && period != selected)
+            if (period.IsEmpty && (object)period != (object)selected)
             {
                 otherEmpty = true;
                 break;
