@@ -1,8 +1,8 @@
 using System;
 
 /// <summary>
-/// Placement transform: status, one byte holding the spatial mode and two flags, three linked
-/// values, and position and scale.
+/// A helipad block, placed by its transform: status, one byte holding the spatial mode and two
+/// flags, three linked values, and position and scale.
 /// </summary>
 internal sealed class HelipadBlock : SceneryObject
 {

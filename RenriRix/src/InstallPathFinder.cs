@@ -1875,10 +1875,10 @@ internal static class InstallPathFinder {
 	{
 		try
 		{
-			string folder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Prepar3D.cfg" + relativePath;
-			if (File.Exists(folder))
+			string cfgPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Prepar3D.cfg" + relativePath;
+			if (File.Exists(cfgPath))
 			{
-				string[] lines = File.ReadAllLines(folder);
+				string[] lines = File.ReadAllLines(cfgPath);
 				// Lines are walked from the last one back, so the last qualifying line in the file
 				// wins.
 				for (int index = lines.Length - 1; index >= 0; index--)
