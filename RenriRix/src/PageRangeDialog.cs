@@ -723,7 +723,7 @@ internal class PageRangeDialog : BaseForm
 		this.cancelButton.zj = 50;
 		this.cancelButton.Name = "cancelButton";
 		this.cancelButton.Size = new Size(66, 62);
-		this.cancelButton.D6D = 16f;
+		this.cancelButton.FontScale = 16f;
 		this.cancelButton.TabIndex = 19;
 		this.cancelButton.Text = "CANCEL";
 		this.cancelButton.UseVisualStyleBackColor = false;
@@ -736,7 +736,7 @@ internal class PageRangeDialog : BaseForm
 		this.menuButton.zj = 50;
 		this.menuButton.Name = "dataMenuButton";
 		this.menuButton.Size = new Size(66, 21);
-		this.menuButton.D6D = 14f;
+		this.menuButton.FontScale = 14f;
 		this.menuButton.TabIndex = 19;
 		this.menuButton.Text = "Input";
 		this.menuButton.UseVisualStyleBackColor = false;
@@ -749,7 +749,7 @@ internal class PageRangeDialog : BaseForm
 		this.okButton.zj = 150;
 		this.okButton.Name = "okButton";
 		this.okButton.Size = new Size(188, 38);
-		this.okButton.D6D = 14f;
+		this.okButton.FontScale = 14f;
 		this.okButton.TabIndex = 19;
 		this.okButton.Text = "ADD CONTROL";
 		this.okButton.UseVisualStyleBackColor = false;
