@@ -199,7 +199,7 @@ internal partial class ApproachMonitor : ThemedControl
             int decimals = Module1.xa<int>(3702629010);
             // Both options must match for the alternate decimal count to be used. The values are
             // unboxed as int.
-            if (AppContext2.GlobalFlags.X5B.KeyBindings[Module1.wr<string>(3764144638)] != 0 && (int)AppContext2.GlobalFlags.X5B.KeyBindings[Module1.xa<string>(2835683362)] != Module1.wr<int>(3293658459))
+            if ((int)AppContext2.GlobalFlags.X5B.KeyBindings[Module1.wr<string>(3764144638)] != 0 && (int)AppContext2.GlobalFlags.X5B.KeyBindings[Module1.xa<string>(2835683362)] != Module1.wr<int>(3293658459))
             {
                 decimals = Module1.xa<int>(2025745891);
             }

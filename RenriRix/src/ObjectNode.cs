@@ -566,7 +566,7 @@ internal class ObjectNode : IComparable, IDisposable
         {
             double num = 1.7976931348623157E+308;
             // This is the most negative double, so any child value can become the maximum; with no
-            // matching child the extremes stay at these initial values.
+            // matching child num stays above num2 and Corners is returned as it is.
             double num2 = -1.7976931348623157E+308;
             double num3 = 1.7976931348623157E+308;
             double num4 = -1.7976931348623157E+308;

@@ -102,8 +102,8 @@ internal class RouteRequest
 	}
 
 	/// <summary>
-	/// The departure and arrival under the names the report writers and the browser import read
-	/// them by (StartNode, EndNode).
+	/// StartNode and EndNode under the names the report writers and the browser import read them
+	/// by: the departure and the arrival.
 	/// </summary>
 	public Facility Departure => StartNode;
 

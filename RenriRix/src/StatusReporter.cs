@@ -174,7 +174,7 @@ class StatusReporter
             tanStr.Value = simManagement.GetStatusText();
             replaceValues.AddOrUpdate("AIRCRAFT_NAME", tanStr.Value, (key, oldValue) => tanStr.Value);
 
-            if (sharedData.FlightPlan.fVd == null)
+            if (sharedData.FlightPlan.Departure == null)
             {
                 // Empty strings make the template token disappear instead of showing the raw
                 // %NAME% text.
@@ -182,12 +182,12 @@ class StatusReporter
             }
             else
             {
-                tanStr.Value = sharedData.FlightPlan.fVd.ToString();
+                tanStr.Value = sharedData.FlightPlan.Departure.ToString();
                 replaceValues.AddOrUpdate("REMAINING_TIME", tanStr.Value, (key, oldValue) => tanStr.Value);
             }
             
 
-            if (sharedData.FlightPlan.fGB == null)
+            if (sharedData.FlightPlan.Arrival == null)
             {
                 replaceValues.AddOrUpdate("REMAINING_DISTANCE", "", (key, oldValue) => "");
                 replaceValues.AddOrUpdate("REMAINING_FUEL", "", (key, oldValue) => "");
@@ -196,7 +196,7 @@ class StatusReporter
             }
             else
             {
-                tanStr.Value = sharedData.FlightPlan.fGB.ToString();
+                tanStr.Value = sharedData.FlightPlan.Arrival.ToString();
                 replaceValues.AddOrUpdate("REMAINING_DISTANCE", tanStr.Value, (key, oldValue) => tanStr.Value);
 
                 tanStr.Value = sharedData.CurrentPoint == null ? "" : Formatter.FormatOffsetUnit(sharedData.TotalRemaining, 1, true);
