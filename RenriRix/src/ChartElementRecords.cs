@@ -175,7 +175,7 @@ class TaggedEntry : System.IComparable
 		Critical = 8,
 		// MarketFileImporter's third header kind with its flag set (label from the line, no fallback); unflagged it is Tertiary.
 		Special = 9,
-		// The names TextRecordImporter gives its item kinds, by what CacheResolverBase (C5B) does with the numbers:
+		// The names TextRecordImporter gives its item kinds, by what CacheResolverBase (LoggingAndMapperBases.cs) does with the numbers:
 		// kinds 0 and 1 are the chained ones (EA, TA), kind 2 takes Fallback as its suffix (NA), SID carries a Label.
 		EA = Unset,
 		TA = Primary,

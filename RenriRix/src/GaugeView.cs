@@ -422,8 +422,8 @@ internal class GaugeView : ViewBase
         }
     }
     /// <summary>
-    /// Only the designer container is disposed here. Event subscriptions made in Load are not
-    /// removed.
+    /// Disposes the designer container and, outside the designer, removes the four IKb handlers
+    /// added in Load.
     /// </summary>
     protected override void Dispose(bool b)
     {

@@ -1592,7 +1592,7 @@ internal class MainForm : Form
             // Update shared image if change
             if (this.remoteDisplay.Frame == null || !BitmapComparer.HaveSamePixels(screenshot, this.remoteDisplay.Frame))
             {
-                // JPEG is used on the Biplane page when the ery.oh.feo setting is non-zero; every
+                // JPEG is used on the Biplane page when Settings.Control.Mode is non-zero; every
                 // other case uses PNG.
                 if (this.currentPage is BiplanePage && context.Simulation.Settings.Control.Mode != 0)
                 {

@@ -134,7 +134,7 @@ internal static class ReportExporter
                 {
                     arrivalPosition += "0";
                 }
-            }//fGB
+            }//Arrival
 
             // Waypoints
             var waypoints = string.Empty;

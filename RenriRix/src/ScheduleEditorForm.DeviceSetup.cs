@@ -93,7 +93,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         retryCount = 0;
         RebuildGrid();
         OnPrimaryClick(applyButton, System.EventArgs.Empty);
-        // The detailed report is built and sent only when gpd is set. Everything above runs either
+        // The detailed report is built and sent only when WeatherSettings.UseRealTime is set. Everything above runs either
         // way.
         if (!AppContext2.GlobalFlags.WeatherSettings.UseRealTime) { return; }
         string report = AppContext2.AppHub.Metar.FormatReport(ParseResult.ReportMode.Full);
@@ -167,7 +167,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
     private void HandleDeviceReady()
     {
-        // Without gpd, reconnects and failures leave the selection unchanged.
+        // Without WeatherSettings.UseRealTime, reconnects and failures leave the selection unchanged.
         if (!AppContext2.GlobalFlags.WeatherSettings.UseRealTime) { return; }
         if (AppContext2.GlobalFlags.WeatherSettings.HasSnow)
         {
@@ -186,7 +186,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         // Every call replaces the document with a fresh ParseResult, which the profile is
         // recalculated from at the end.
         document = new ParseResult();
-        // In Enabled mode HRd is cleared, so the ApplyHostFlag call further down is never reached in
+        // In Enabled mode WeatherSettings.HasSnow is cleared, so the ApplyHostFlag call further down is never reached in
         // this mode.
         if (AppContext2.AppHub.Settings.Control.Mode == ModeOptions.ModeKind.Enabled)
         {
@@ -307,7 +307,7 @@ internal partial class ScheduleEditorForm : ThemedControl
                 ApplyHostFlag();
             }
         }
-        // Without gpd, the retry button stays visible and the navigator is not touched.
+        // Without WeatherSettings.UseRealTime, the retry button stays visible and the navigator is not touched.
         if (!AppContext2.GlobalFlags.WeatherSettings.UseRealTime)
         {
             WindowButtonPainter.RevealControl(retryButton);

@@ -480,7 +480,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 			Tag = s.Tag
 		};
 		list.Add(item);
-		// The delete entry is offered only when gpd is false. The other two are always offered.
+		// The delete entry is offered only when WeatherSettings.UseRealTime is false. The other two are always offered.
 		if (!AppContext2.GlobalFlags.WeatherSettings.UseRealTime)
 		{
 			item = new SelectionListControl.Entry

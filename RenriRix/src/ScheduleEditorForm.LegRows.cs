@@ -695,7 +695,7 @@ internal partial class ScheduleEditorForm : ThemedControl
 
     private void OnPrimarySelected(object sender, EventArgs args)
     {
-        // Ignored during a refresh and while the gpd flag is off.
+        // Ignored during a refresh and while WeatherSettings.UseRealTime is off.
         if (this.isRefreshing || !AppContext2.GlobalFlags.WeatherSettings.UseRealTime)
         {
             return;

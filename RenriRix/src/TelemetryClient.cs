@@ -762,7 +762,7 @@ internal class TelemetryClient
 				try
 				{
 					// A failed read is treated as zero bytes instead of ending the thread. The
-					// loop exits only through its condition: tcpClient no longer Connected or
+					// loop exits only through its condition: tcp no longer Connected or
 					// appContext.Simulation.IsShuttingDown set.
 					bytesRead = stream.Read(chunk, Module1.ws<int>(458507554U), chunk.Length);
 				}

@@ -221,7 +221,7 @@ internal class ToolWindow : Form
 
     private void ToolWindow_KeyDown(object b, KeyEventArgs c)
     {
-        // Every hosted panel must implement VbA, or this cast throws on the first key press;
+        // Every hosted panel must derive from MainWindowPage, or this cast throws on the first key press;
         // KeyPreview routes keys here before child controls see them.
         MainWindowPage d = (MainWindowPage)this.content;
         d.OnKeyDown(c);
@@ -298,7 +298,7 @@ internal class ToolWindow : Form
 
     private void MenuButton_Click(object b, EventArgs c)
     {
-        // Like KeyDown, this assumes the hosted panel implements VbA.
+        // Like KeyDown, this assumes the hosted panel derives from MainWindowPage.
         MainWindowPage d = (MainWindowPage)this.content;
         SupportHelper.OpenLink(this, (new[] { 48, 59, 45, 29, 38, 50, 40, 38, 33, 25, 63, 78, 47, 54, 45 }.DK(89)), d.PanelTitle);
     }

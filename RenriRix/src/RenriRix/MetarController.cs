@@ -997,13 +997,13 @@ namespace RenriRix
                     string altitudeText = aircraftNode.Attributes?.GetNamedItem(@"Alt")?.InnerText;
                     double altitude;
                     // The correction is set only for a positive Alt. The bounds are heading −
-                    // Alt/180 and heading + Alt/400, each passed through id.OyB. For example, Hdg
-                    // 90 and Alt 3600 give 70 and 99 before OyB.
+                    // Alt/180 and heading + Alt/400, each passed through SphericalGeoMath.NormalizeDegrees. For example, Hdg
+                    // 90 and Alt 3600 give 70 and 99 before normalizing.
                     if (double.TryParse(altitudeText, NumberStyles.Float, core.Simulation.NumberFormat, out altitude) && altitude > 0)
                     {
                         // целевой курс с учётом поправки
                         aircraft.LowRange.Enabled = true;
-                        // DfA must already be set from Hdg. If Hdg is missing or unparsable, the
+                        // LowRange.Step must already be set from Hdg. If Hdg is missing or unparsable, the
                         // bounds are built from the default heading.
                         aircraft.LowRange.Min = SphericalGeoMath.NormalizeDegrees(aircraft.LowRange.Step - altitude / 180);
                         aircraft.LowRange.Max = SphericalGeoMath.NormalizeDegrees(aircraft.LowRange.Step + altitude / 400);
@@ -1026,8 +1026,8 @@ namespace RenriRix
                     {
                         position.MaxTemperature.Celsius = offsetValue;
                     }
-                    // An aircraft and its position are always added together, so entries in UT and
-                    // khA.DrD share the same index. SendCorrection reads both lists by one index.
+                    // An aircraft and its position are always added together, so entries in Legs and
+                    // Grid.Readings share the same index. SendCorrection reads both lists by one index.
                     metar.Legs.Add(aircraft);
                     metar.Grid.Readings.Add(position);
                 }
@@ -1138,8 +1138,8 @@ namespace RenriRix
             XmlNode windNode = root.SelectSingleNode(@"WIND");
             if (windNode != null)
             {
-                // gBB is created only when a WIND node exists. Otherwise Gr keeps its default, and
-                // SendCorrection sends wind speed 0 when Gr is null.
+                // Spread is created only when a WIND node exists. Otherwise it keeps its default, and
+                // SendCorrection sends wind speed 0 when Spread is null.
                 metar.Spread = new Measurement();
                 string windSpeedText = windNode.Attributes?.GetNamedItem(@"Speed")?.InnerText;
                 double windSpeed;
@@ -1287,7 +1287,7 @@ namespace RenriRix
                 if (ownAircraft.LowRange.Enabled)
                 {
                     // The shift is the rounded span between the two bounds stored during parsing.
-                    // With the bounds 70 and 99 it is 29 before OyB. It stays 0 when the aircraft
+                    // With the bounds 70 and 99 it is 29 before normalizing. It stays 0 when the aircraft
                     // had no positive Alt.
                     headingShift = (int)SphericalGeoMath.NormalizeDegrees(Math.Round(ownAircraft.LowRange.Max - ownAircraft.LowRange.Min));
                 }
@@ -1308,8 +1308,8 @@ namespace RenriRix
                 {
                     foreach (CloudLayerEntry viewObject in metar.Segments)
                     {
-                        // Objects are skipped when FH is one of the listed names, or when the two
-                        // scA values differ by less than 0.01.
+                        // Objects are skipped when Memo is one of the listed names, or when BaseHeight and
+                        // TopHeight differ by less than 0.01.
                         if (!(viewObject.Memo == @"COA" || viewObject.Memo == "Invis" || viewObject.Memo == @"HAVOK_ShowDamage_DontViewer" || Math.Abs(viewObject.BaseHeight.Primary - viewObject.TopHeight.Primary) < 0.01))
                         {
                             string line = string.Format(WeatherQueryTemplates.CloudLayerLine, GetCloudTypeCode(viewObject.Code), Math.Round(viewObject.BaseHeight.Primary), Math.Round(viewObject.TopHeight.Primary), GetLightCode(viewObject.Precision, viewObject.Memo), GetMarkCode(viewObject.Label), GetSurfaceCode(viewObject.Note), GetEffectCode(viewObject.Reference), GetDamageCode(viewObject.Description));
@@ -1320,7 +1320,7 @@ namespace RenriRix
                 // ветер
                 double windSpeed = metar.Spread != null ? metar.Spread.BaseAmount : 0;
                 // The order of the arguments must match the placeholders in WeatherQueryTemplates.CorrectionQuery. Cloud tops
-                // are sent as IN + emh, which restores the Tops value read during parsing.
+                // are sent as Total + Value, which restores the Tops value read during parsing.
                 string query = string.Format(WeatherQueryTemplates.CorrectionQuery, metar.Code, TimeShift, Math.Round(ownAircraft.LowRange.Step), Math.Round(ownAircraft.StartTime.AsMiles), GetMarkCode(ownAircraft.Summary), Math.Round(ownPosition.MinTemperature.Celsius), Math.Round(ownAircraft.EndTime.AsMiles), headingShift, Math.Round(ownPosition.MaxTemperature.Celsius), aircrafts, Math.Round(cloud.Position.AsBase), Math.Round(cloud.Total.Primary), Math.Round(cloud.Total.Primary + cloud.Value.Primary), smokes, Math.Round(windSpeed));
                 string description = metar.FormatReport(ParseResult.ReportMode.Full);
                 logger.Debug(@"Метео {0} обновления {1} сек назад", description, age);
