@@ -1848,9 +1848,9 @@ internal class MainForm : Form
         }
         else if (QAA as ZoomImageView == null)
         {
-            WindowMessages.SendMessageAndWait(hGl, WindowMessages.qo, 1, WindowMessages.PointToLParam(this.lastDoubleClickPoint));
+            WindowMessages.SendMessageAndWait(hGl, WindowMessages.WM_LBUTTONDOWN, 1, WindowMessages.PointToLParam(this.lastDoubleClickPoint));
             Thread.Sleep(55);
-            WindowMessages.SendMessageAndWait(hGl, WindowMessages.e7C, 0, WindowMessages.PointToLParam(gYD));
+            WindowMessages.SendMessageAndWait(hGl, WindowMessages.WM_LBUTTONUP, 0, WindowMessages.PointToLParam(gYD));
         }
     }
 

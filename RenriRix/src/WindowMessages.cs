@@ -14,8 +14,6 @@ internal static class WindowMessages
     public const int WM_MOUSEMOVE = 0x0200; // WM_MOUSEMOVE
     public const int WM_LBUTTONDOWN = 0x0201; // WM_LBUTTONDOWN
     public const int WM_LBUTTONUP = 0x0202; // WM_LBUTTONUP
-    public const int qo = 0x0201; // WM_LBUTTONDOWN
-    public const int e7C = 0x0202; // WM_LBUTTONUP
 
     [DllImport("user32.dll", EntryPoint = "SendMessage")]
     private static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
