@@ -1,7 +1,7 @@
 /// <summary>
 /// Written from its callers (declared nowhere in the first commit). CrashReporter reads which optional
 /// features are on, to name them in the crash report and to keep the dialog away under MultiCloud.
-/// PageSearchDialog (as QE) searches the catalog (Options.Catalog) and the map's page groups (Map.Worker) and
+/// PageSearchDialog searches the catalog (Options.Catalog) and the map's page groups (Map.Worker) and
 /// centres the main view (View) on the result picked.
 /// </summary>
 internal class AppConfig
@@ -19,11 +19,6 @@ internal class AppConfig
     }
 
     public AppConfig.FeatureSet Features { get; private set; }
-
-    /// <summary>
-    /// PageSearchDialog's name for the one instance.
-    /// </summary>
-    public static AppConfig QE => Instance;
 
     /// <summary>
     /// The stored options (PageSearchDialog reads the catalog from them).

@@ -11,11 +11,6 @@ internal class DialogService
     public delegate void MessageOptions(PromptResult result);
 
     /// <summary>
-    /// PageSearchDialog's name for the one instance.
-    /// </summary>
-    public static DialogService QE => Instance;
-
-    /// <summary>
     /// PageSearchDialog's form of ShowMessage: the title comes before the text, and the layout and picture
     /// are given as MessageIcon and MessageButtons.
     /// </summary>

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// </summary>
 internal class PageCatalog
 {
-    public static readonly PageCatalog QE = new PageCatalog();
+    public static readonly PageCatalog Instance = new PageCatalog();
 
     public List<SourceEntry> Entries { get; set; }
 }

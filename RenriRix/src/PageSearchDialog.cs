@@ -40,11 +40,11 @@ internal class PageSearchDialog : FormBase
 
     public event PointChosenHandler PointChosen;
 
-    private AppConfig settings = AppConfig.QE;
-    private PageCatalog pageCatalog = PageCatalog.QE;
+    private AppConfig settings = AppConfig.Instance;
+    private PageCatalog pageCatalog = PageCatalog.Instance;
     private RecentCatalog recentCatalog = RecentCatalog.Instance;
     private CategoryCatalog categoryCatalog = CategoryCatalog.Instance;
-    private DialogService dialogs = DialogService.QE;
+    private DialogService dialogs = DialogService.Instance;
 
     /// <summary>
     /// Wraps a result of any kind for the list box. Its display text comes from the payload's name,

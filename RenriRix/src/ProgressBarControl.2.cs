@@ -230,7 +230,7 @@ public class ProgressBarControl : UserControl
 
     private IContainer components = null;
     private DisplayMode mode;
-    private AppConfig config = AppConfig.QE;
+    private AppConfig config = AppConfig.Instance;
     private string text = string.Empty;
     private Color barColor = Color.Gray;
     private int minimum;

@@ -25,10 +25,10 @@ public class PanelsTests : IDisposable
 
 	public void Dispose()
 	{
-		PageCatalog.QE.Entries = null;
+		PageCatalog.Instance.Entries = null;
 		RecentCatalog.Instance.Entries = null;
 		CategoryCatalog.Instance.Entries = null;
-		AppConfig.QE.Map.Worker.Groups.Clear();
+		AppConfig.Instance.Map.Worker.Groups.Clear();
 		// Message boxes the search put up over the dialog.
 		foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
 			form.Close();
@@ -58,7 +58,7 @@ public class PanelsTests : IDisposable
 	[Fact]
 	public void SearchFindsSourcesByNamePrefixIgnoringCaseSortedAndGoCentresTheMapOnThePick()
 	{
-		PageCatalog.QE.Entries = new List<SourceEntry> { Entry("Lisbon Tower", 38.78, -9.13), Entry("london Radar", 51.47, -0.45), Entry("Madrid"), Entry("LIMA") };
+		PageCatalog.Instance.Entries = new List<SourceEntry> { Entry("Lisbon Tower", 38.78, -9.13), Entry("london Radar", 51.47, -0.45), Entry("Madrid"), Entry("LIMA") };
 		RecentCatalog.Instance.Entries = new List<SourceEntry> { Entry("Lido") };
 		using (var dialog = new PageSearchDialog())
 		{
@@ -79,10 +79,10 @@ public class PanelsTests : IDisposable
 			Assert.True(Get<Button>(dialog, "btnGo").Enabled);
 			Assert.False(Get<Button>(dialog, "btnPoint").Enabled);
 			dialog.GetType().GetMethod("btnGo_Click", Flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
-			Assert.Equal(51.47, AppConfig.QE.View.Latitude, 6);
-			Assert.Equal(-0.45, AppConfig.QE.View.Longitude, 6);
-			Assert.Equal(12, AppConfig.QE.View.Zoom);
-			Assert.Equal(AviationModule.Map, AppConfig.QE.View.ActiveModule);
+			Assert.Equal(51.47, AppConfig.Instance.View.Latitude, 6);
+			Assert.Equal(-0.45, AppConfig.Instance.View.Longitude, 6);
+			Assert.Equal(12, AppConfig.Instance.View.Zoom);
+			Assert.Equal(AviationModule.Map, AppConfig.Instance.View.ActiveModule);
 			Assert.Equal(DialogResult.OK, dialog.DialogResult);
 		}
 	}
@@ -90,7 +90,7 @@ public class PanelsTests : IDisposable
 	[Fact]
 	public void SearchWithNoMatchOrNoSourceTypeLeavesNothingToPickAndStopsAtOneHundred()
 	{
-		PageCatalog.QE.Entries = Enumerable.Range(0, 150).Select(i => Entry("Page " + i.ToString("000"))).ToList();
+		PageCatalog.Instance.Entries = Enumerable.Range(0, 150).Select(i => Entry("Page " + i.ToString("000"))).ToList();
 		using (var dialog = new PageSearchDialog())
 		{
 			dialog.Show();
@@ -125,8 +125,8 @@ public class PanelsTests : IDisposable
 		var other = new PageGroup();
 		other.MapObjects.Add(new Airport { Name = "Funchal", Location = new PointF(-16.77f, 32.69f) });
 		other.MapObjects.Add(new Airport { Name = "Porto" });
-		AppConfig.QE.Map.Worker.Groups.Add(group);
-		AppConfig.QE.Map.Worker.Groups.Add(other);
+		AppConfig.Instance.Map.Worker.Groups.Add(group);
+		AppConfig.Instance.Map.Worker.Groups.Add(other);
 		using (var dialog = new PageSearchDialog { PreviewMode = true })
 		{
 			dialog.Show();
@@ -149,9 +149,9 @@ public class PanelsTests : IDisposable
 			dialog.GetType().GetMethod("btnPoint_Click", Flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
 			Assert.Equal("Faro", chosen.Name);
 			dialog.GetType().GetMethod("btnGo_Click", Flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
-			Assert.Equal(37.01, AppConfig.QE.View.Latitude, 2);
-			Assert.Equal(-7.97, AppConfig.QE.View.Longitude, 2);
-			Assert.Equal(13, AppConfig.QE.View.Zoom);
+			Assert.Equal(37.01, AppConfig.Instance.View.Latitude, 2);
+			Assert.Equal(-7.97, AppConfig.Instance.View.Longitude, 2);
+			Assert.Equal(13, AppConfig.Instance.View.Zoom);
 		}
 	}
 
