@@ -298,7 +298,7 @@ internal partial class FilteredTextBox : System.Windows.Forms.UserControl
         };
         AutoValidate = AutoValidate.Disable;
 
-        if (appContext.Simulation.MainWindow == null)
+        if (appContext.Simulation.MainForm == null)
         {
             var keypad = new PanelHostForm
             {

@@ -329,7 +329,7 @@ internal class FlightPlanController
 
 	private void InitOwnerControl()
 	{
-		ownerControl = appContext.Simulation.MainWindow;
+		ownerControl = appContext.Simulation.MainForm;
 	}
 
 	private void OnServiceReconnected()

@@ -36,7 +36,7 @@ internal static class GroupNavigator
                 PathText = groupName,
                 Tag = previous
             };
-            DialogRegistry.AttachDialog(Context.Simulation.MainWindow, picker, OnPickerClosed);
+            DialogRegistry.AttachDialog(Context.Simulation.MainForm, picker, OnPickerClosed);
         }
     }
 

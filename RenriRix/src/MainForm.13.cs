@@ -119,7 +119,7 @@ internal class MainForm : Form
         {
             this.Icon = AppResources.esu;
 
-            this.context.Simulation.MainWindow = this;
+            this.context.Simulation.MainForm = this;
             this.context.Simulation.DataUpdated += this.OnAircraftUpdated;
             this.context.Simulation.ClientChanged += this.OnConnectionChanged;
             this.context.Simulation.BlockedChanged += this.OnBlockedChanged;

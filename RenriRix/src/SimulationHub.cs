@@ -145,7 +145,7 @@ internal class SimulationHub
 
     public ChartDocument Chart { get; set; }
 
-    public MainForm MainWindow { get; set; }
+    public MainForm MainForm { get; set; }
 
     public LicenseManager2.LicenseInfo CTA { get; set; }
 
