@@ -377,13 +377,13 @@ internal sealed class SceneryRecord : SceneryObject
 
     private readonly List<SceneryObject2> labels;
 
-    private readonly List<HelipadBlock> regions;
+    private readonly List<HelipadBlock> helipads;
 
     private readonly List<LabelRecord2> paths;
 
     private readonly List<NamedLink> points;
 
-    private readonly List<BoundaryBlock> switches;
+    private readonly List<BoundaryBlock> boundaries;
 
     private readonly List<SimpleObject> groups;
 
@@ -463,13 +463,13 @@ internal sealed class SceneryRecord : SceneryObject
 
     public List<SceneryObject2> Labels => labels;
 
-    public List<HelipadBlock> Regions => regions;
+    public List<HelipadBlock> Helipads => helipads;
 
     public List<LabelRecord2> Paths => paths;
 
     public List<NamedLink> Points => points;
 
-    public List<BoundaryBlock> Switches => switches;
+    public List<BoundaryBlock> Boundaries => boundaries;
 
     public List<SimpleObject> Groups => groups;
 
@@ -506,10 +506,10 @@ internal sealed class SceneryRecord : SceneryObject
         encoder = new CodeEncoder(true);
         comment = string.Empty;
         labels = new List<SceneryObject2>();
-        regions = new List<HelipadBlock>();
+        helipads = new List<HelipadBlock>();
         paths = new List<LabelRecord2>();
         points = new List<NamedLink>();
-        switches = new List<BoundaryBlock>();
+        boundaries = new List<BoundaryBlock>();
         groups = new List<SimpleObject>();
         lists = new List<StringRecord>();
         links = new List<SceneryObject3>();
@@ -682,10 +682,10 @@ internal sealed class SceneryRecord : SceneryObject
                     }
                 case FormatVersion.Fsx2003:
                     {
-                        HelipadBlock region = new HelipadBlock(ByteSlices.Slice(data, position - 10, this.blockSize), this.index + position - 10, this);
+                        HelipadBlock helipad = new HelipadBlock(ByteSlices.Slice(data, position - 10, this.blockSize), this.index + position - 10, this);
 
-                        this.Children.Add(region);
-                        this.Regions.Add(region);
+                        this.Children.Add(helipad);
+                        this.Helipads.Add(helipad);
                         break;
                     }
 
@@ -721,10 +721,10 @@ internal sealed class SceneryRecord : SceneryObject
                             int sectionLength = BitConverter.ToInt32(data, markerIndex + 10);
                             this.blockSize += sectionLength;
                         }
-                        BoundaryBlock switchRecord = new BoundaryBlock(ByteSlices.Slice(data, position - 10, this.blockSize), this.index + position - 14, this, this.blockType);
+                        BoundaryBlock boundary = new BoundaryBlock(ByteSlices.Slice(data, position - 10, this.blockSize), this.index + position - 14, this, this.blockType);
 
-                        this.Children.Add(switchRecord);
-                        this.Switches.Add(switchRecord);
+                        this.Children.Add(boundary);
+                        this.Boundaries.Add(boundary);
                         break;
                     }
                 case FormatVersion.Exclude:

@@ -841,7 +841,7 @@ internal abstract class FeatureLoader
     private void MergeHelipads(Facility facility, SceneryRecord record, List<PointF> points)
     {
         List<Helipad> added = new List<Helipad>();
-        foreach (HelipadBlock region in record.Regions)
+        foreach (HelipadBlock region in record.Helipads)
         {
             Helipad helipad = null;
             if (facility.Helipads != null)
@@ -1281,7 +1281,7 @@ internal abstract class FeatureLoader
     /// </summary>
     private void LoadBoundaries(Facility facility, SceneryRecord record)
     {
-        if (record.Switches == null || record.Switches.Count == 0)
+        if (record.Boundaries == null || record.Boundaries.Count == 0)
         {
             return;
         }
@@ -1289,7 +1289,7 @@ internal abstract class FeatureLoader
         {
             facility.Boundaries.Clear();
         }
-        foreach (BoundaryBlock item in record.Switches)
+        foreach (BoundaryBlock item in record.Boundaries)
         {
             Boundary boundary = new Boundary();
             if ((Appearance)item.State == Appearance.Custom)
