@@ -93,7 +93,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.Group1Row3Label = new ThemedLabel();
 		this.Group3Row2Label = new ThemedLabel();
 		this.Group1Row1Label = new ThemedLabel();
-		this.chartToolTip = new RateLimitedToolTip();
+		this.valueLabelToolTip = new RateLimitedToolTip();
 		this.monitorTabs = new ThemedTabControl();
 		this.flightInfoTab.SuspendLayout();
 		this.trackControlsPanel.SuspendLayout();
@@ -953,7 +953,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.Group8Row2Label.TabIndex = Module1.ws<int>(948633608u);
 		this.Group8Row2Label.Text = "Loading";
 		this.Group8Row2Label.TextAlign = (ContentAlignment)Module1.xa<int>(4245706707u);
-		this.chartToolTip.SetToolTip(this.Group8Row2Label, "Vertical Speed");
+		this.valueLabelToolTip.SetToolTip(this.Group8Row2Label, "Vertical Speed");
 		this.Group8Row3Label.Font = new Font(Module1.xf<string>(403235515u), Module1.wp<float>(105501950u), (FontStyle)Module1.wp<int>(2385525470u), (GraphicsUnit)Module1.wp<int>(1931967580u), (byte)Module1.wr<int>(4136959822u));
 		this.Group8Row3Label.Location = new Point(Module1.wr<int>(2678307194u), Module1.xa<int>(476893971u));
 		this.Group8Row3Label.Name = "fpFARLnm";
@@ -961,7 +961,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.Group8Row3Label.TabIndex = Module1.ws<int>(3697607618u);
 		this.Group8Row3Label.Text = "Loading";
 		this.Group8Row3Label.TextAlign = (ContentAlignment)Module1.xa<int>(4245706707u);
-		this.chartToolTip.SetToolTip(this.Group8Row3Label, "Angle of Glide Ratio");
+		this.valueLabelToolTip.SetToolTip(this.Group8Row3Label, "Angle of Glide Ratio");
 		this.Group8Row1Label.Font = new Font(Module1.wp<string>(2525120332u), Module1.xa<float>(957402755u), (FontStyle)Module1.wr<int>(3293658459u), (GraphicsUnit)Module1.wp<int>(1931967580u), (byte)Module1.ws<int>(458507554u));
 		this.Group8Row1Label.Location = new Point(Module1.xf<int>(524079426u), Module1.wp<int>(1750544424u));
 		this.Group8Row1Label.Name = "fpalt";
@@ -969,7 +969,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.Group8Row1Label.TabIndex = Module1.wp<int>(2748371782u);
 		this.Group8Row1Label.Text = "Loading";
 		this.Group8Row1Label.TextAlign = (ContentAlignment)Module1.wr<int>(3291333291u);
-		this.chartToolTip.SetToolTip(this.Group8Row1Label, "Current Height");
+		this.valueLabelToolTip.SetToolTip(this.Group8Row1Label, "Current Height");
 		this.Group6Row3Label.Font = new Font(Module1.wp<string>(2525120332u), Module1.wp<float>(105501950u), (FontStyle)Module1.wr<int>(3293658459u), (GraphicsUnit)Module1.wp<int>(1931967580u), (byte)Module1.ws<int>(458507554u));
 		this.Group6Row3Label.Location = new Point(Module1.ws<int>(1274422388u), Module1.xf<int>(3293876889u));
 		this.Group6Row3Label.Name = "fpSimSpeed";
@@ -977,7 +977,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.Group6Row3Label.TabIndex = Module1.ws<int>(835210922u);
 		this.Group6Row3Label.Text = "Loading";
 		this.Group6Row3Label.TextAlign = (ContentAlignment)Module1.wp<int>(208447598u);
-		this.chartToolTip.SetToolTip(this.Group6Row3Label, "Simulator Speed");
+		this.valueLabelToolTip.SetToolTip(this.Group6Row3Label, "Simulator Speed");
 		this.Group6Row2Label.Font = new Font(Module1.wr<string>(1417873065u), Module1.xa<float>(957402755u), (FontStyle)Module1.ws<int>(3943356771u), (GraphicsUnit)Module1.xf<int>(3096000459u), (byte)Module1.wp<int>(3761960705u));
 		this.Group6Row2Label.Location = new Point(Module1.xf<int>(1071642060u), Module1.wr<int>(2411424471u));
 		this.Group6Row2Label.Name = "fpArtASI";
@@ -985,7 +985,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.Group6Row2Label.TabIndex = Module1.wr<int>(1220566248u);
 		this.Group6Row2Label.Text = "Loading";
 		this.Group6Row2Label.TextAlign = (ContentAlignment)Module1.wp<int>(208447598u);
-		this.chartToolTip.SetToolTip(this.Group6Row2Label, "Artificial Airspeed");
+		this.valueLabelToolTip.SetToolTip(this.Group6Row2Label, "Artificial Airspeed");
 		this.Group6Row1Label.Font = new Font(Module1.xf<string>(403235515u), Module1.xf<float>(3112116457u), (FontStyle)Module1.xa<int>(2025745891u), (GraphicsUnit)Module1.wr<int>(2526492409u), (byte)Module1.xa<int>(3702629010u));
 		this.Group6Row1Label.Location = new Point(Module1.wr<int>(3146633400u), Module1.wp<int>(1750544424u));
 		this.Group6Row1Label.Name = "fpAvASI";
@@ -993,7 +993,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.Group6Row1Label.TabIndex = Module1.xa<int>(638771444u);
 		this.Group6Row1Label.Text = "Loading";
 		this.Group6Row1Label.TextAlign = (ContentAlignment)Module1.wp<int>(208447598u);
-		this.chartToolTip.SetToolTip(this.Group6Row1Label, "Artificial Airspeed");
+		this.valueLabelToolTip.SetToolTip(this.Group6Row1Label, "Artificial Airspeed");
 		this.Group7Row2Label.Location = new Point(Module1.xf<int>(1723073846u), Module1.xa<int>(2740496311u));
 		this.Group7Row2Label.Name = "FpBank";
 		this.Group7Row2Label.Size = new Size(Module1.xf<int>(3318345831u), Module1.wp<int>(2889895550u));
@@ -1129,7 +1129,7 @@ internal partial class ApproachMonitor : ThemedControl
 		this.Group1Row1Label.TabIndex = Module1.wp<int>(3761960705u);
 		this.Group1Row1Label.Text = "Control";
 		this.Group1Row1Label.TextAlign = (ContentAlignment)Module1.ws<int>(1683136563u);
-		this.chartToolTip.OwnerDraw = (Module1.wr<int>(3293658459u) != 0);
+		this.valueLabelToolTip.OwnerDraw = (Module1.wr<int>(3293658459u) != 0);
 		this.monitorTabs.Anchor = (AnchorStyles)Module1.xf<int>(3085995178u);
 		this.monitorTabs.Controls.Add(this.flightInfoTab);
 		this.monitorTabs.Controls.Add(this.perfTab);

@@ -61,7 +61,7 @@ internal partial class ApproachMonitor : ThemedControl
     private Chart FourthChart;
     private ThemedLabel Group2Row2Label;
     private ThemedLabel Group1Row2Label;
-    private RateLimitedToolTip chartToolTip;
+    private RateLimitedToolTip valueLabelToolTip;
     private ThemedLabel Group4Row1Label;
     private ThemedLabel Group3Row1Label;
     private TableLayoutPanel chartTable;

@@ -89,11 +89,11 @@ using System.Windows.Forms;
             e.Graphics.DrawLine(pen, Module1.wr<int>(455725366u), Module1.wp<int>(3486959110u), this.rowListHost.Width - Module1.xf<int>(747578504u), Module1.wr<int>(3366901251u));
         }
 
-        private void ResizeSliders(Size size, bool scrolled)
+        private void ResizeSliders(Size size, bool scrollBarVisible)
         {
             int margin;
-            // Which margin is subtracted from the available width depends on scrolled.
-            margin = (scrolled ? Module1.xf<int>(2974271713u) : Module1.xf<int>(3977002929u));
+            // Which margin is subtracted from the available width depends on scrollBarVisible.
+            margin = (scrollBarVisible ? Module1.xf<int>(2974271713u) : Module1.xf<int>(3977002929u));
 
             // The cast in foreach throws if a hosted control is not a ContentPanel.
             foreach (ContentPanel panel in this.rowListHost.HostedControls)
