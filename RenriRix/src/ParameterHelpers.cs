@@ -40,39 +40,39 @@ internal static class ParameterHelpers
     /// Overwrites every field, Precision included. FillMissingDefaults, by contrast, fills only
     /// empty text fields.
     /// </summary>
-    public static void ResetDisplayOptions(CloudLayerEntry annotation)
+    public static void ResetDisplayOptions(CloudLayerEntry cloudLayer)
     {
-        annotation.Memo = Module1.wr<string>(2525053118u);
-        annotation.Precision = Module1.xf<int>(887652438u);
-        annotation.Code = Module1.wr<string>(2753459057u);
-        annotation.Label = Module1.xa<string>(4002219927u);
-        annotation.Description = Module1.xf<string>(260394649u);
-        annotation.Reference = Module1.ws<string>(3107746082u);
-        annotation.Tag = Module1.wp<string>(783632558u);
-        annotation.Note = Module1.xf<string>(260394649u);
+        cloudLayer.Memo = Module1.wr<string>(2525053118u);
+        cloudLayer.Precision = Module1.xf<int>(887652438u);
+        cloudLayer.Code = Module1.wr<string>(2753459057u);
+        cloudLayer.Label = Module1.xa<string>(4002219927u);
+        cloudLayer.Description = Module1.xf<string>(260394649u);
+        cloudLayer.Reference = Module1.ws<string>(3107746082u);
+        cloudLayer.Tag = Module1.wp<string>(783632558u);
+        cloudLayer.Note = Module1.xf<string>(260394649u);
     }
 
-    public static void FillMissingDefaults(CloudLayerEntry annotation)
+    public static void FillMissingDefaults(CloudLayerEntry cloudLayer)
     {
-        if (string.IsNullOrEmpty(annotation.Label))
+        if (string.IsNullOrEmpty(cloudLayer.Label))
         {
-            annotation.Label = Module1.xa<string>(4002219927u);
+            cloudLayer.Label = Module1.xa<string>(4002219927u);
         }
-        if (string.IsNullOrEmpty(annotation.Description))
+        if (string.IsNullOrEmpty(cloudLayer.Description))
         {
-            annotation.Description = Module1.wp<string>(783632558u);
+            cloudLayer.Description = Module1.wp<string>(783632558u);
         }
-        if (string.IsNullOrEmpty(annotation.Reference))
+        if (string.IsNullOrEmpty(cloudLayer.Reference))
         {
-            annotation.Reference = Module1.ws<string>(3107746082u);
+            cloudLayer.Reference = Module1.ws<string>(3107746082u);
         }
-        if (string.IsNullOrEmpty(annotation.Tag))
+        if (string.IsNullOrEmpty(cloudLayer.Tag))
         {
-            annotation.Tag = Module1.xf<string>(260394649u);
+            cloudLayer.Tag = Module1.xf<string>(260394649u);
         }
-        if (string.IsNullOrEmpty(annotation.Note))
+        if (string.IsNullOrEmpty(cloudLayer.Note))
         {
-            annotation.Note = Module1.wr<string>(1071506667u);
+            cloudLayer.Note = Module1.wr<string>(1071506667u);
         }
     }
 

@@ -555,9 +555,9 @@ internal class ParseResult
 				}
 				else if (RegexHelper.RegexMatch(Module1.wp<string>(3311652989u), token))
 				{
-					CloudLayerEntry annotation = new CloudLayerEntry();
-					annotation.Memo = token;
-					this.Segments.Add(annotation);
+					CloudLayerEntry cloudLayer = new CloudLayerEntry();
+					cloudLayer.Memo = token;
+					this.Segments.Add(cloudLayer);
 				}
 				else if (RegexHelper.RegexMatch(Module1.wr<string>(1993268511u), token, ref captures))
 				{
@@ -1106,37 +1106,37 @@ internal class ParseResult
 				endpointText += endpoints.Urls;
 				text = this.AppendPart(text, endpointText);
 			}
-			foreach (CloudLayerEntry annotation in this.Segments)
+			foreach (CloudLayerEntry cloudLayer in this.Segments)
 			{
 				string segmentText = string.Empty;
 				// These memo values print as they stand and are left out entirely in Compact mode.
-				if (annotation.Memo == Module1.wr<string>(2525053118u) || annotation.Memo == Module1.xf<string>(2878395375u) || annotation.Memo == Module1.ws<string>(1316003643u))
+				if (cloudLayer.Memo == Module1.wr<string>(2525053118u) || cloudLayer.Memo == Module1.xf<string>(2878395375u) || cloudLayer.Memo == Module1.ws<string>(1316003643u))
 				{
 					if (mode == ReportMode.Compact)
 					{
 						continue;
 					}
-					segmentText = annotation.Memo;
+					segmentText = cloudLayer.Memo;
 				}
 				else
 				{
-					if (annotation.Precision > Module1.wr<int>(4136959822u) && !string.IsNullOrEmpty(annotation.Code))
+					if (cloudLayer.Precision > Module1.wr<int>(4136959822u) && !string.IsNullOrEmpty(cloudLayer.Code))
 					{
 						if (mode == ReportMode.Raw)
 						{
-							segmentText += ParameterHelpers.GetLevelLabel(annotation.Precision);
+							segmentText += ParameterHelpers.GetLevelLabel(cloudLayer.Precision);
 						}
 						else
 						{
-							segmentText += annotation.Precision;
-							segmentText += annotation.Code;
+							segmentText += cloudLayer.Precision;
+							segmentText += cloudLayer.Code;
 						}
 					}
 					else
 					{
-						segmentText += annotation.Memo;
+						segmentText += cloudLayer.Memo;
 					}
-					double total = annotation.BaseHeight.Primary;
+					double total = cloudLayer.BaseHeight.Primary;
 					if (mode == ReportMode.Raw)
 					{
 						// In Raw mode the segment total is printed relative to the base value.
@@ -1152,22 +1152,22 @@ internal class ParseResult
 					}
 					// The extra segment details are written only when all five texts are present
 					// and the mode is not Raw.
-					if (mode != ReportMode.Raw && !string.IsNullOrEmpty(annotation.Label) && !string.IsNullOrEmpty(annotation.Note) && !string.IsNullOrEmpty(annotation.Reference) && !string.IsNullOrEmpty(annotation.Description) && !string.IsNullOrEmpty(annotation.Tag))
+					if (mode != ReportMode.Raw && !string.IsNullOrEmpty(cloudLayer.Label) && !string.IsNullOrEmpty(cloudLayer.Note) && !string.IsNullOrEmpty(cloudLayer.Reference) && !string.IsNullOrEmpty(cloudLayer.Description) && !string.IsNullOrEmpty(cloudLayer.Tag))
 					{
 						segmentText += Module1.xa<string>(1373225369u);
-						segmentText += annotation.Code;
+						segmentText += cloudLayer.Code;
 						segmentText += Module1.ws<string>(599032217u);
-						segmentText += annotation.Label;
-						segmentText += annotation.Note;
-						segmentText += annotation.Reference;
-						segmentText += annotation.Description;
-						segmentText += (annotation.Discount.Primary / Module1.wp<double>(2386186104u)).ToString(Module1.xf<string>(3608767851u));
-						segmentText += annotation.Tag;
+						segmentText += cloudLayer.Label;
+						segmentText += cloudLayer.Note;
+						segmentText += cloudLayer.Reference;
+						segmentText += cloudLayer.Description;
+						segmentText += (cloudLayer.Discount.Primary / Module1.wp<double>(2386186104u)).ToString(Module1.xf<string>(3608767851u));
+						segmentText += cloudLayer.Tag;
 					}
 					if (mode == ReportMode.Full || mode == ReportMode.Brief)
 					{
 						segmentText += Module1.xf<string>(2438726827u);
-						segmentText += (annotation.TopHeight.Primary / Module1.wp<double>(2386186104u)).ToString(Module1.ws<string>(599032217u));
+						segmentText += (cloudLayer.TopHeight.Primary / Module1.wp<double>(2386186104u)).ToString(Module1.ws<string>(599032217u));
 					}
 				}
 				text = this.AppendPart(text, segmentText);
@@ -1872,14 +1872,14 @@ internal class ParseResult
 				}
 			}
 			counter = Module1.xa<int>(3702629010u);
-			foreach (CloudLayerEntry annotation in this.Segments)
+			foreach (CloudLayerEntry cloudLayer in this.Segments)
 			{
 				string segmentText = string.Empty;
-				string memo = annotation.Memo;
+				string memo = cloudLayer.Memo;
 				// In short form, a segment without a memo is named from its precision.
 				if (shortForm && string.IsNullOrEmpty(memo))
 				{
-					memo = ParameterHelpers.GetLevelLabel(annotation.Precision);
+					memo = ParameterHelpers.GetLevelLabel(cloudLayer.Precision);
 				}
 				if (!string.IsNullOrEmpty(memo))
 				{
@@ -1928,14 +1928,14 @@ internal class ParseResult
 				}
 				else
 				{
-					segmentText = segmentText + Module1.wp<string>(2845861029u) + string.Format(Module1.wr<string>(2650584312u), annotation.Precision);
+					segmentText = segmentText + Module1.wp<string>(2845861029u) + string.Format(Module1.wr<string>(2650584312u), cloudLayer.Precision);
 				}
-				if (annotation.Memo != Module1.wp<string>(3019568561u) && annotation.Memo != Module1.ws<string>(2860624677u) && annotation.Memo != Module1.ws<string>(1316003643u))
+				if (cloudLayer.Memo != Module1.wp<string>(3019568561u) && cloudLayer.Memo != Module1.ws<string>(2860624677u) && cloudLayer.Memo != Module1.ws<string>(1316003643u))
 				{
 					string codeText = string.Empty;
 					if (!shortForm)
 					{
-						string code = annotation.Code;
+						string code = cloudLayer.Code;
 						if (code == Module1.ws<string>(222328849u))
 						{
 							codeText = Module1.xa<string>(2068159279u);
@@ -1978,11 +1978,11 @@ internal class ParseResult
 						}
 						else
 						{
-							Log.Debug(Module1.xa<string>(2236938629u), annotation.Code);
+							Log.Debug(Module1.xa<string>(2236938629u), cloudLayer.Code);
 						}
 						if (!string.IsNullOrEmpty(codeText))
 						{
-							if (string.IsNullOrEmpty(annotation.Memo))
+							if (string.IsNullOrEmpty(cloudLayer.Memo))
 							{
 								// With no memo, the code text opens the phrase, so its first
 								// character is upper-cased. ToUpper uses the current culture.
@@ -1995,20 +1995,20 @@ internal class ParseResult
 					// by the memo text receives codeText. Braces that do not form a valid
 					// placeholder make string.Format throw FormatException, which ends the whole
 					// method through the outer catch.
-					segmentText = string.Format(segmentText, codeText) + string.Format(Module1.wp<string>(3240230471u), annotation.BaseHeight - this.Base);
+					segmentText = string.Format(segmentText, codeText) + string.Format(Module1.wp<string>(3240230471u), cloudLayer.BaseHeight - this.Base);
 					// TopHeight is shown only in long form, and only when a forecast exists or the
 					// simulation setting matches.
 					if (!shortForm && (Forecast != null || (int)this.context.Simulation.Settings.Control.Mode == Module1.xf<int>(2291145673u)))
 					{
-						segmentText += string.Format(Module1.ws<string>(1772438891u), annotation.TopHeight - this.Base);
+						segmentText += string.Format(Module1.ws<string>(1772438891u), cloudLayer.TopHeight - this.Base);
 					}
 					segmentText += Module1.wr<string>(123005391u);
 					if (!shortForm && Forecast == null)
 					{
-						if (!string.IsNullOrEmpty(annotation.Label))
+						if (!string.IsNullOrEmpty(cloudLayer.Label))
 						{
 							string labelText = string.Empty;
-							string label = annotation.Label;
+							string label = cloudLayer.Label;
 							if (label == Module1.wr<string>(2600025847u))
 							{
 								labelText = Module1.wp<string>(3997446225u);
@@ -2023,14 +2023,14 @@ internal class ParseResult
 							}
 							else
 							{
-								Log.Debug(Module1.wp<string>(3634599913u), annotation.Label);
+								Log.Debug(Module1.wp<string>(3634599913u), cloudLayer.Label);
 							}
 							segmentText = segmentText + Module1.wr<string>(45707494u) + labelText + Module1.ws<string>(1487202177u);
 						}
-						if (!string.IsNullOrEmpty(annotation.Note))
+						if (!string.IsNullOrEmpty(cloudLayer.Note))
 						{
 							string noteText = string.Empty;
-							string note = annotation.Note;
+							string note = cloudLayer.Note;
 							if (note == Module1.wp<string>(783632558u))
 							{
 								noteText = Module1.wr<string>(3726941950u);
@@ -2053,17 +2053,17 @@ internal class ParseResult
 							}
 							else
 							{
-								Log.Debug(Module1.wp<string>(518883131u), annotation.Note);
+								Log.Debug(Module1.wp<string>(518883131u), cloudLayer.Note);
 							}
 							if (!string.IsNullOrEmpty(noteText))
 							{
 								segmentText = segmentText + Module1.xa<string>(2563586948u) + noteText + Module1.xf<string>(3404216888u);
 							}
 						}
-						if (!string.IsNullOrEmpty(annotation.Reference) && !string.IsNullOrEmpty(annotation.Description) && annotation.Description != Module1.wp<string>(783632558u))
+						if (!string.IsNullOrEmpty(cloudLayer.Reference) && !string.IsNullOrEmpty(cloudLayer.Description) && cloudLayer.Description != Module1.wp<string>(783632558u))
 						{
 							string referenceText = string.Empty;
-							string reference = annotation.Reference;
+							string reference = cloudLayer.Reference;
 							if (reference == Module1.wp<string>(37990240u))
 							{
 								referenceText = Module1.xa<string>(3926736381u);
@@ -2086,10 +2086,10 @@ internal class ParseResult
 							}
 							else
 							{
-								Log.Debug(Module1.wp<string>(278271527u), annotation.Reference);
+								Log.Debug(Module1.wp<string>(278271527u), cloudLayer.Reference);
 							}
 							string descriptionText = string.Empty;
-							string description = annotation.Description;
+							string description = cloudLayer.Description;
 							if (description == Module1.wp<string>(3110280139u))
 							{
 								descriptionText = Module1.xa<string>(2349161822u);
@@ -2108,17 +2108,17 @@ internal class ParseResult
 							}
 							else
 							{
-								Log.Debug(Module1.xa<string>(2189288601u), annotation.Description);
+								Log.Debug(Module1.xa<string>(2189288601u), cloudLayer.Description);
 							}
 							if (!string.IsNullOrEmpty(referenceText) && !string.IsNullOrEmpty(descriptionText))
 							{
 								segmentText = segmentText + Module1.wr<string>(1427201615u) + referenceText + Module1.wp<string>(998785071u) + descriptionText + Module1.xf<string>(798450633u);
 							}
 						}
-						if (!string.IsNullOrEmpty(annotation.Tag))
+						if (!string.IsNullOrEmpty(cloudLayer.Tag))
 						{
 							string tagText = string.Empty;
-							string tag = annotation.Tag;
+							string tag = cloudLayer.Tag;
 							if (!(tag == Module1.xa<string>(1593663251u)))
 							{
 								if (tag == Module1.wr<string>(660035565u))
@@ -2139,7 +2139,7 @@ internal class ParseResult
 								}
 								else
 								{
-									Log.Debug(Module1.ws<string>(2511058602u), annotation.Tag);
+									Log.Debug(Module1.ws<string>(2511058602u), cloudLayer.Tag);
 								}
 							}
 							if (!string.IsNullOrEmpty(tagText))
