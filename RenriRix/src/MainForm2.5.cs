@@ -707,9 +707,8 @@ internal class MainForm2 : BaseForm
 		appContext.Tree.SaveCurrent(fileName);
 		bool created = FileOperations.CreateArchive(fileName);
 		if (created) {
-			// Only the bare name goes to Upload. For example, C:\Plans\Geheim_x.fsp becomes
-			// Geheim_x.
-			dataSource.Upload(System.IO.Path.GetFileNameWithoutExtension(fileName));
+			// The full path goes to Upload, as in OnSendHelpFilePrompt.
+			dataSource.Upload(fileName);
 			dialogService.Show(this, "Export current flight plan", "Generation successful!", AlertKind.OK, AlertStyle.Information, null);
 		} else {
 			dialogService.Show(this, "Couldn't save flight plan for some reason. I'm sorry.", "Error", AlertKind.OK, AlertStyle.Error, null);
