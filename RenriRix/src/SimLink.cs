@@ -49,7 +49,7 @@ internal partial class SimLink
 	private string totalCount = null;
 	private string observerCount = null;
 	private List<Ifb.uLB> currentTraffic = null;
-	private readonly string serverUrl = "http://acars.airtrafficsim.com";
+	private readonly string serverUrl = "https://acars.airtrafficsim.com";
 
 	private Dictionary<string, AirportEntry> airportData = null;
 	public class AirportEntry : IComparable
