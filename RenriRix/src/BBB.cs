@@ -242,19 +242,16 @@ internal class bXc
             {
                 char c = b[index];
                 int digit = (int)c;
-                if (c < '0')
+                if (c <= '9')
                 {
                     digit -= 48;
                 }
                 else if (c > '@')
                 {
-                    digit -= 55;
+                    digit = "0123456789BCDFGHJKLMNPQRSTVWXZ".IndexOf(c);
                 }
-                // Multiplies after adding, which leaves one factor of 30 too many. The division
-                // after the loop takes that factor back out.
-                total = (total + digit) * 30;
+                total = total * 30 + digit;
             }
-            total /= 30;
             result = total;
         }
         return result;
