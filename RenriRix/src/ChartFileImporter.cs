@@ -108,7 +108,7 @@ class ChartFileImporter
                             // Opening a new waypoint flushes the previous shape. The last one is
                             // flushed after the loop, and AddShape drops a shape that has no
                             // points.
-                            if (line.StartsWith("<ATCWaypoint"))
+                            if (line.StartsWith("<ATCWaypoint") && !line.StartsWith("<ATCWaypoint id"))
                             {
                                 if (shape != null)
                                 {

@@ -211,6 +211,27 @@ public class ImportTests : IDisposable
 		var none = new ChartFileImporter(document, labels, progress.Add);
 		none.ImportDirectory(dir, ref cancel);
 		Assert.Equal(0, none.ProcessedCount);
+
+		// A waypoint id line adds its position to the open shape: the first one as its start,
+		// later ones as intermediate points.
+		string ids = Path.Combine(dir, "ids");
+		Directory.CreateDirectory(ids);
+		File.WriteAllLines(Path.Combine(ids, "ids.pln"), new[]
+		{
+			"<ATCWaypoint vfp",
+			"<ATCWaypoint id 45^15^3N012^30^0E",
+			"<ATCWaypoint id 10^20^3S010^0^0W",
+		});
+		var idDocument = new DocumentProperties { Metadata = new SpatialIndex2(new System.Drawing.RectangleF(-180, -90, 360, 180)) };
+		var idImporter = new ChartFileImporter(idDocument, labels, progress.Add);
+		cancel = false;
+		idImporter.ImportDirectory(ids, ref cancel);
+		Shape idShape = Assert.IsType<Shape>(Assert.Single(idDocument.Metadata.Query(new System.Drawing.RectangleF(-180, -90, 360, 180))));
+		Assert.Equal(Shape.ShapeKind.VisualPoint, idShape.Format);
+		Assert.Equal(new[] { ShapePoint.PointKind.Start, ShapePoint.PointKind.Intermediate }, idShape.Points.Select(p => p.Kind).ToArray());
+		Assert.Equal(45 + 15 / 60.0 + 3 / 3600.0, idShape.Points[0].X, 9);
+		Assert.Equal(12.5, idShape.Points[0].Y, 9);
+		Assert.Equal(-10.0, idShape.Points[1].Y, 9);
 	}
 
 	// The older-format summary file (DataFileLoader.ParseRecordFile, what the scan uses below the
