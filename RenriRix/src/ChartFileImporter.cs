@@ -94,7 +94,7 @@ class ChartFileImporter
                         try
                         {
                             line = line.Trim();
-                            if (string.IsNullOrEmpty(line) || line.StartsWith("<?xml") || line.StartsWith("<!") || line.StartsWith("<FlightPlan") || line.StartsWith("<SimBase"))
+                            if (string.IsNullOrEmpty(line) || line.StartsWith("<?xml") || line.StartsWith("<!") || line.StartsWith("<FlightPlan") || (line.StartsWith("<SimBase") && !line.StartsWith("<SimBaseRouteTo>")))
                             {
                                 continue;
                             }

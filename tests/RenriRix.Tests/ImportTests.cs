@@ -219,6 +219,7 @@ public class ImportTests : IDisposable
 		File.WriteAllLines(Path.Combine(ids, "ids.pln"), new[]
 		{
 			"<ATCWaypoint vfp",
+			"<SimBaseRouteTo>ROUTE ONE",
 			"<ATCWaypoint id 45^15^3N012^30^0E",
 			"<ATCWaypoint id 10^20^3S010^0^0W",
 		});
@@ -232,6 +233,8 @@ public class ImportTests : IDisposable
 		Assert.Equal(45 + 15 / 60.0 + 3 / 3600.0, idShape.Points[0].X, 9);
 		Assert.Equal(12.5, idShape.Points[0].Y, 9);
 		Assert.Equal(-10.0, idShape.Points[1].Y, 9);
+		// A route-to line names the open shape.
+		Assert.Equal("ROUTE ONE", idShape.Name);
 	}
 
 	// The older-format summary file (DataFileLoader.ParseRecordFile, what the scan uses below the
