@@ -163,7 +163,7 @@ class ChartFileImporter
                             }
                             else if (line.StartsWith("<TargetTrueAlt>"))
                             {
-                                ParseCap(shape, false, line.Substring(13).TrimStart());
+                                ParseCap(shape, false, line.Substring(15).TrimStart());
                             }
                             else if (line == "<DepartureLLA>")
                             {

@@ -220,6 +220,7 @@ public class ImportTests : IDisposable
 		{
 			"<ATCWaypoint vfp",
 			"<SimBaseRouteTo>ROUTE ONE",
+			"<TargetTrueAlt>   5000",
 			"<ATCWaypoint id 45^15^3N012^30^0E",
 			"<ATCWaypoint id 10^20^3S010^0^0W",
 		});
@@ -235,6 +236,9 @@ public class ImportTests : IDisposable
 		Assert.Equal(-10.0, idShape.Points[1].Y, 9);
 		// A route-to line names the open shape.
 		Assert.Equal("ROUTE ONE", idShape.Name);
+		// A true-altitude line gives the shape's second cap value.
+		Assert.Equal(5000f, idShape.ScaleY);
+		Assert.Equal(Shape.CapStyle.Default, idShape.EndCap);
 	}
 
 	// The older-format summary file (DataFileLoader.ParseRecordFile, what the scan uses below the
