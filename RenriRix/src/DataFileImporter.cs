@@ -518,7 +518,7 @@ internal partial class DataFileImporter : ImporterBase
 										this.context.Database.Add(marker);
 									}
 									break;
-								case "GS.":
+								case "GS. ":
 									string parentId = line.Substring(6, 7);
 
 									// Glide-slope lines only annotate runways that already exist;
