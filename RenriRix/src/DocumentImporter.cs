@@ -101,17 +101,17 @@ sealed class DocumentImporter
 				}
 			}
 			// An even token count cannot alternate waypoint/airway. When exactly one procedure was
-			// matched, the procedure name itself is treated as a route point: the spare token on
-			// the other end is dropped. If both or neither matched, the parse fails.
+			// matched, the procedure name itself is treated as a route point: the spare airway token
+			// next to it is dropped. If both or neither matched, the parse fails.
 			if (_isUseWay && stringList.Length % 2 == 0)
 			{
 				if (isExit && !isEnter)
 				{
-					stringList = stringList.Take(stringList.Length - 1).ToArray();
+					stringList = stringList.Skip(1).ToArray();
 				}
 				else if (!isExit && isEnter)
 				{
-					stringList = stringList.Skip(1).ToArray();
+					stringList = stringList.Take(stringList.Length - 1).ToArray();
 				}
 				else
 				{

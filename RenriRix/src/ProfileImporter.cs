@@ -103,11 +103,11 @@ internal static class ProfileImporter
             {
                 if (hasStartProcedure && !hasEndProcedure)
                 {
-                    tokens = tokens.Take(tokens.Length - Module1.wp<int>(2385525470u)).ToArray();
+                    tokens = tokens.Skip(Module1.xf<int>(2291145673u)).ToArray();
                 }
                 else if ((hasStartProcedure ? 1 : 0) == Module1.wr<int>(4136959822u) && hasEndProcedure)
                 {
-                    tokens = tokens.Skip(Module1.xf<int>(2291145673u)).ToArray();
+                    tokens = tokens.Take(tokens.Length - Module1.wp<int>(2385525470u)).ToArray();
                 }
                 else
                 {
