@@ -84,7 +84,6 @@ namespace LanreTec
                 switch (section.POB)
                 {
                     case VZb.TaxiPathStart:
-                    case VZb.ParkingSpot:
                         ReadPointerSection(section);
                         break;
                     default:
