@@ -27,21 +27,21 @@ static class ImageTools
             if (angle == -90.0 || angle == 270.0)
             {
                 bmp = new Bitmap(bmp);
-                bmp.RotateFlip(RotateFlipType.Rotate90FlipNone);
+                bmp.RotateFlip(RotateFlipType.Rotate270FlipNone);
             }
             else if (angle == 90.0 || angle == -270.0)
             {
                 bmp = new Bitmap(bmp);
-                bmp.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                bmp.RotateFlip(RotateFlipType.Rotate90FlipNone);
             }
             else if (angle == 180.0 || angle == -180.0)
             {
                 bmp = new Bitmap(bmp);
-                bmp.RotateFlip(RotateFlipType.Rotate270FlipNone);
+                bmp.RotateFlip(RotateFlipType.Rotate180FlipNone);
             }
 
-            // The canvas keeps the source size, so a nonzero offset shifts the picture and clips
-            // whatever falls past the edges.
+            // The canvas takes the turned size (90 and 270 swap width and height), so a nonzero
+            // offset shifts the picture and clips whatever falls past the edges.
             var bitmap = new Bitmap(bmp.Width, bmp.Height, GetPixelFormat(bmp));
             using (var graphics = Graphics.FromImage(bitmap))
             {

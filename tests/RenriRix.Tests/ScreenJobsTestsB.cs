@@ -109,6 +109,39 @@ public class ScreenJobsTestsB
 		}
 	}
 
+	[Fact]
+	public void RightAngleTurnsTurnTheImageByThatAngle()
+	{
+		// The time picker's down arrow is its up arrow turned 180 degrees; the stand-in arrow is
+		// blank, so a 20x10 image with its top-left corner marked is turned instead (clockwise, as
+		// the matrix path turns).
+		using (var source = new Bitmap(20, 10))
+		{
+			using (Graphics graphics = Graphics.FromImage(source))
+			{
+				graphics.Clear(Color.White);
+				graphics.FillRectangle(Brushes.Red, 0, 0, 4, 4);
+			}
+			Func<Bitmap, int, int, bool> red = (image, x, y) => image.GetPixel(x, y).R > 200 && image.GetPixel(x, y).G < 60;
+			using (Bitmap turned = ImageTools.Rotate(source, 90f))
+			{
+				Assert.Equal(new Size(10, 20), turned.Size);
+				Assert.True(red(turned, 8, 1));
+			}
+			using (Bitmap turned = ImageTools.Rotate(source, 180f))
+			{
+				Assert.Equal(new Size(20, 10), turned.Size);
+				Assert.True(red(turned, 18, 8));
+				Assert.False(red(turned, 1, 1));
+			}
+			using (Bitmap turned = ImageTools.Rotate(source, 270f))
+			{
+				Assert.Equal(new Size(10, 20), turned.Size);
+				Assert.True(red(turned, 1, 18));
+			}
+		}
+	}
+
 	private static bool Rejected(FilteredTextBox box, char key)
 	{
 		var e = new KeyPressEventArgs(key);
