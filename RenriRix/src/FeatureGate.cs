@@ -235,7 +235,7 @@ internal class FeatureGate
 
                 // -1 means the feature has no explicit active value.
                 var activeValue = -1;
-                if (!string.IsNullOrEmpty(parts[5]))
+                if (!string.IsNullOrEmpty(parts[6]))
                 {
                     activeValue = int.Parse(parts[6]);
                 }
