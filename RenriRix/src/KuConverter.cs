@@ -4,8 +4,8 @@ using CsvHelper.Configuration;
 using CsvHelper;
 
 /// <summary>
-/// Maps text columns to BY.Ku values. Reading and writing are not symmetric: "Entirely" reads back
-/// as Partially, iSB writes as "Entirely", and any unknown text becomes None.
+/// Maps text columns to BY.Ku values. iSB writes as "Entirely" and reads back from "Entirely" or
+/// "Empty"; any unknown text becomes None.
 /// </summary>
 class KuConverter : ITypeConverter
 {
@@ -24,9 +24,9 @@ class KuConverter : ITypeConverter
 			switch (text)
 			{
 					case "Empty":
+					case "Entirely":
 							return BY.Ku.iSB;
 					case "Partially":
-					case "Entirely":
 							return BY.Ku.Partially;
 					default:
 							return BY.Ku.None;
