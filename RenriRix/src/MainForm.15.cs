@@ -1530,7 +1530,7 @@ internal partial class MainForm : ThemedControl
 					// Height 98 applies whenever the details are shown. The hide path restores
 					// 145.
 					this.detailPanel.Height = 98;
-					if ((int)this.currentState.Mode == 0)
+					if ((int)this.currentState.Mode == 3)
 					{
 						TitleBarButtons.ShowControl(this.leftPanel);
 						TitleBarButtons.ShowControl(this.rightPanel);
@@ -1551,15 +1551,15 @@ internal partial class MainForm : ThemedControl
 						// left offset and 16 taken off the width.
 						this.detailsContainer.Left = 11;
 						this.detailsContainer.Width = this.detailPanel.Width - 16;
-						if ((int)this.currentState.Mode == 4)
+						if ((int)this.currentState.Mode == 6)
 						{
 							this.exportCommands.Reload();
 						}
 						else
 						{
-							// Any mode other than 4 or 5 returns here without reloading a command
+							// Any mode other than 6 or 7 returns here without reloading a command
 							// set. The container stays shown at height 98.
-							if ((int)this.currentState.Mode != 5)
+							if ((int)this.currentState.Mode != 7)
 							{
 								return;
 							}
