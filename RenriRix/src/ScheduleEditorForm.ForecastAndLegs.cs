@@ -726,13 +726,13 @@ internal partial class ScheduleEditorForm : ThemedControl
 
     private void RefreshSections(CloudLayerEntry selection = null)
     {
-        // Every segment whose Memo is OBSTACLE, RUNWAY or TRACK is dropped from the document
-        // itself, not only from the list shown.
+        // Every segment whose Memo is TRACK, a type this list does not show, is dropped from the
+        // document itself, not only from the list shown.
         var removed = new List<CloudLayerEntry>();
 
         foreach (var segment in document.Segments)
         {
-            if (segment.Memo == "OBSTACLE" || segment.Memo == "RUNWAY" || segment.Memo == "TRACK")
+            if (segment.Memo == "TRACK")
             {
                 removed.Add(segment);
             }

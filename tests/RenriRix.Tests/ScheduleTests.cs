@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,7 +10,8 @@ using Xunit;
 /// buttons, and the report panel's two display toggles, which land in the weather settings group
 /// the program saves (Storage.ScaleSettings, the page's WeatherSettings). The page itself (ScheduleEditorForm)
 /// compiles, but nothing in the program opens it, and its layout stops on a control font whose size
-/// is a hidden value, so its own handlers are not tested here.
+/// is a hidden value, so of its own handlers only the section list's (made before that stop) are
+/// tested here.
 /// </summary>
 [Collection("AppContext")]
 public class ScheduleTests
@@ -60,6 +63,48 @@ public class ScheduleTests
 		Assert.Throws<ArgumentOutOfRangeException>(() => calc.SolarNoon(95.0, 0.0, DateTime.UtcNow));
 		Assert.Throws<ArgumentOutOfRangeException>(() => calc.Dawn(45.0, 200.0, DateTime.UtcNow));
 		Assert.Throws<ArgumentOutOfRangeException>(() => calc.Dusk(double.NaN, 0.0, DateTime.UtcNow));
+	}
+
+	[Fact]
+	public void AnAddedOrMovedSectionStaysInTheDocument()
+	{
+		context.Simulation = new SimulationHub { Settings = new ExtendedEntry(true) };
+		context.Storage = new UserStorage();
+		context.Storage.ExportSettings = new ProfileSettings();
+		context.Storage.ExportSettings.AddBinding(context.X4(), ProfileSettings.BindingKey.Imperial);
+		// Under Mono the page's list boxes fail to paint (their frame drawing calls a Win32-only
+		// function); without a handler Mono answers that window-message exception with
+		// Application.Exit, so it is caught here and the messages are let run before the end.
+		ThreadExceptionEventHandler paintFailures = (sender, e) => { };
+		Application.ThreadException += paintFailures;
+		try
+		{
+			using (var page = new ScheduleEditorForm())
+			{
+				var document = (ParseResult)typeof(ScheduleEditorForm).GetField("document", Flags).GetValue(page);
+				var list = (ListBoxControl)typeof(ScheduleEditorForm).GetField("detailSource", Flags).GetValue(page);
+				// A loaded runway section, then a new section (an obstacle) from the add button.
+				document.Segments.Add(new CloudLayerEntry { Memo = "RUNWAY" });
+				typeof(ScheduleEditorForm).GetMethod("OnAddSectionClick", Flags).Invoke(page, new object[] { null, EventArgs.Empty });
+				Assert.Equal(new[] { "OBSTACLE", "RUNWAY" }, document.Segments.Select(s => s.Memo).OrderBy(m => m).ToArray());
+				Assert.Equal(2, list.ItemCount);
+				Assert.Equal("OBSTACLE", ((CloudLayerEntry)list.DataSource).Memo);
+				// A new start height keeps it listed; a track section, which the list does not show,
+				// is dropped.
+				document.Segments.Add(new CloudLayerEntry { Memo = "TRACK" });
+				var start = (FilteredTextBox)typeof(ScheduleEditorForm).GetField("sectionStartBox", Flags).GetValue(page);
+				start.Text = "120";
+				typeof(ScheduleEditorForm).GetMethod("OnSectionStartChanged", Flags).Invoke(page, new object[] { null, EventArgs.Empty });
+				Assert.Equal(new[] { "OBSTACLE", "RUNWAY" }, document.Segments.Select(s => s.Memo).OrderBy(m => m).ToArray());
+				Assert.Equal(2, list.ItemCount);
+				Assert.Equal("OBSTACLE", ((CloudLayerEntry)list.DataSource).Memo);
+			}
+			Application.DoEvents();
+		}
+		finally
+		{
+			Application.ThreadException -= paintFailures;
+		}
 	}
 
 	[Fact]
