@@ -521,7 +521,7 @@ internal class DialogTextBox : UserControl
             // when AllowNegative is set.
             if (Filter == CharFilter.Digits)
             {
-                if (char.IsLetterOrDigit(e.KeyChar) || e.KeyChar.ToString() == CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)
+                if (char.IsDigit(e.KeyChar) || e.KeyChar.ToString() == CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)
                 {
                     return;
                 }
