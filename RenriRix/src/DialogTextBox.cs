@@ -506,10 +506,9 @@ internal class DialogTextBox : UserControl
 
             var source = (TextBox)sender;
 
-            // A second decimal separator is blocked only when the first one sits after index 0; a
-            // separator typed into text that starts with one still gets through. This check runs
+            // A second decimal separator is blocked wherever the first one sits. This check runs
             // for every filter other than None.
-            if (e.KeyChar.ToString() == CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator && source.Text.IndexOf(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, StringComparison.CurrentCulture) > 0)
+            if (e.KeyChar.ToString() == CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator && source.Text.IndexOf(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, StringComparison.CurrentCulture) > -1)
             {
                 e.Handled = true;
 
