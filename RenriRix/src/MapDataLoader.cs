@@ -245,7 +245,7 @@ internal partial class MapDataLoader
 							if (line.StartsWith("		<ModelInfo"))
 							{
 								string major = line.Trim();
-								major = major.Substring(major.IndexOf("version=\"", StringComparison.Ordinal) + 2);
+								major = major.Substring(major.IndexOf("version=\"", StringComparison.Ordinal) + 9);
 								info.Major = int.Parse(major, context.Simulation.NumberFormat);
 							}
 							else if (line.StartsWith("			<VersionMinor") || line.StartsWith("              <VersionMinor"))

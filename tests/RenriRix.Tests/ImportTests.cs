@@ -158,6 +158,22 @@ public class ImportTests : IDisposable
 		Assert.True(other.LoadFailed);
 	}
 
+	// A version file whose model info line carries the major number right after its version
+	// attribute's opening quote: the number is read from past the whole attribute marker.
+	[Fact]
+	public void VersionFileGivesMajorMinorAndChannel()
+	{
+		Directory.CreateDirectory(Path.Combine(dir, "Custom Model"));
+		File.WriteAllText(Path.Combine(dir, "Custom Model", "FlightControl.model.xml"),
+			"\t\t<ModelInfo version=\"12\n\t\t\t<VersionMinor> 3\n<ModelType>P3Dv4</ModelType>\n");
+		var loader = new MapDataLoader();
+		MapDataLoader.VersionInfo version = loader.ReadVersionInfo(dir);
+		Assert.NotNull(version);
+		Assert.Equal(12, version.Major);
+		Assert.Equal(3, version.Minor);
+		Assert.Equal("P3Dv4", version.Channel);
+	}
+
 	// The scenery scan's plan files (*.pln in a folder): a waypoint opens a shape that takes its
 	// style, type and speed cap; an airway line adds its two positions around the
 	// pending departure point. A type before any style, an airway without a departure and an

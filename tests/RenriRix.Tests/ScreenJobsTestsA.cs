@@ -17,10 +17,6 @@ using Xunit;
 ///   the stand-in), which GDI+ refuses, so the form cannot be made.
 /// - ItemPickerForm: its button grid has a hidden column and row count and its row loop starts at a
 ///   hidden index (1 under the stand-in, as is the row count), so no item button is ever made.
-/// - PageCacheForm's successful update (not a hidden value): MapDataLoader.ReadVersionInfo parses the major version from
-///   2 characters past the start of `version="` (inside the word itself), so no version line parses
-///   and every update fails; the file format is not known, so it is not mended. Only the failure
-///   path is checked.
 /// </summary>
 [Collection("AppContext")]
 public class ScreenJobsTestsA : IDisposable
