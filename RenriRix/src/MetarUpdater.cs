@@ -993,8 +993,8 @@ internal partial class MetarUpdater
 
     private void ResetPosition()
     {
-        // MinValue makes the next pass treat the download as due at once, because elapsed time is
-        // then enormous.
+        // MinValue makes the next pass treat the download as due at once while the time test is
+        // on, because elapsed time is then enormous.
         lastDownload = DateTime.MinValue;
         lastLatitude = 360.0;
         lastLongitude = 0.0;
@@ -1021,10 +1021,10 @@ internal partial class MetarUpdater
                 if (lastDownload == DateTime.MinValue || groundSpeed > context.Storage.ScaleSettings.TimeOfDay)
                 {
                     var elapsed = (DateTime.Now - lastDownload).TotalSeconds;
-                    // The download is due once WindSpeed seconds have passed. The distance test,
-                    // in nautical miles since the last download, runs only when time is not yet
-                    // due and RainAmount is positive.
-                    var due = elapsed >= context.Storage.ScaleSettings.WindSpeed;
+                    // The download is due once WindSpeed seconds have passed; a WindSpeed of 0
+                    // switches the time test off. The distance test, in nautical miles since the
+                    // last download, runs only when time is not yet due and RainAmount is positive.
+                    var due = context.Storage.ScaleSettings.WindSpeed > 0 && elapsed >= context.Storage.ScaleSettings.WindSpeed;
                     var distance = 0.0;
                     if (!due && context.Storage.ScaleSettings.RainAmount > 0.0)
                     {

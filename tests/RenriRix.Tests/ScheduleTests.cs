@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -7,8 +8,9 @@ using Xunit;
 
 /// <summary>
 /// The schedule/weather area: the time calculator behind the page's season and time-of-day jump
-/// buttons, and the report panel's two display toggles, which land in the weather settings group
-/// the program saves (Storage.ScaleSettings, the page's WeatherSettings). The page itself (ScheduleEditorForm)
+/// buttons, the report panel's two display toggles, which land in the weather settings group
+/// the program saves (Storage.ScaleSettings, the page's WeatherSettings), and the page's weather
+/// refresh (MetarUpdater) under those settings. The page itself (ScheduleEditorForm)
 /// compiles, but nothing in the program opens it, and its layout stops on a control font whose size
 /// is a hidden value, so of its own handlers only the section list's (made before that stop) are
 /// tested here.
@@ -139,5 +141,53 @@ public class ScheduleTests
 		UserStorage read = SerializerFactory.Deserialize<UserStorage>(model, SerializerFactory.Serialize(model, context.Storage));
 		Assert.True(read.ScaleSettings.HasFog);
 		Assert.False(read.ScaleSettings.HasRain);
+	}
+
+	// The page's weather refresh while the aircraft moves faster than the threshold, with the time
+	// interval and the distance both set to 0 (switched off): no pass downloads, and each tells the
+	// listeners that both tests are off.
+	[Fact]
+	public void ARefreshIntervalOfZeroSendsNoDownloadEveryPass()
+	{
+		context.Simulation = new SimulationHub { Settings = new ExtendedEntry(true) { Header = InstallPathFinder.SearchCategory.Category3 } };
+		context.Storage = new UserStorage();
+		context.Storage.ScaleSettings = new EnvironmentSettings(true);
+		context.Storage.ScaleSettings.WindSpeed = 0;
+		context.Storage.ScaleSettings.RainAmount = 0.0;
+		context.Storage.ScaleSettings.TimeOfDay = 10;
+		ServiceClient link = ServiceClient.GetInstance();
+		link.SetData("PLANE LATITUDE", -40.0);
+		link.SetData("PLANE LONGITUDE", -140.0);
+		link.SetData("GROUND VELOCITY", 200.0);
+		MetarUpdater updater = MetarUpdater.Instance;
+		typeof(MetarUpdater).GetMethod("AttachClient", Flags).Invoke(updater, null);
+		var reports = new List<string>();
+		var downloads = 0;
+		var twoReports = new ManualResetEvent(false);
+		MetarUpdater.RemainingTimeHandler onRemaining = (seconds, distance) =>
+		{
+			lock (reports)
+			{
+				reports.Add(seconds + "/" + distance);
+				if (reports.Count == 2)
+					twoReports.Set();
+			}
+		};
+		MetarUpdater.DownloadErrorHandler onNoStations = error => Interlocked.Increment(ref downloads);
+		updater.RemainingTimeChanged += onRemaining;
+		updater.DownloadError += onNoStations;
+		try
+		{
+			updater.Start();
+			Assert.True(twoReports.WaitOne(6000), "a download was sent on every pass");
+		}
+		finally
+		{
+			updater.Stop(true);
+			updater.RemainingTimeChanged -= onRemaining;
+			updater.DownloadError -= onNoStations;
+		}
+		Assert.Equal(0, downloads);
+		Assert.Equal(new[] { "-1/-1", "-1/-1" }, reports.GetRange(0, 2));
 	}
 }
