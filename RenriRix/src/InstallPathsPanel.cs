@@ -52,7 +52,7 @@ internal class InstallPathsPanel : UserControl
 
 	public event CompletedHandler Completed;
 
-	public bool HasNoPaths
+	public bool HasPaths
 	{
 		get
 		{

@@ -244,8 +244,8 @@ internal class MainWindow : BaseForm
       WindowButtonPainter.HideControl(this.directoryPanel);
       ExtendedEntry entry = (ExtendedEntry) this.CurrentDocument;
       this.simulatorsControl.LoadTarget(entry);
-      // With no paths there is nothing to check, so no launcher scan and no message.
-      if (this.simulatorsControl.PathsAreEmpty)
+      // With a path set there is nothing to check, so no launcher scan and no message.
+      if (this.simulatorsControl.HasPaths)
         return;
       Dictionary<InstallPathFinder.LauncherKind, string> launchers = InstallPathFinder.FindInstalledLaunchers();
       bool launcherFound = false;

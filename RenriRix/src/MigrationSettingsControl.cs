@@ -57,7 +57,7 @@ internal class MigrationSettingsControl : UserControl
     public delegate void RunCompletedHandler(bool successful, DocumentProperties database);
     public event RunCompletedHandler Finished;
 
-    public bool PathsAreEmpty
+    public bool HasPaths
     {
         get
         {

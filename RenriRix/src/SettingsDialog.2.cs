@@ -7,7 +7,7 @@ internal partial class SettingsDialog : UserControl
 {
     public event CompletedHandler Completed;
 
-    public bool AreBothPathsEmpty
+    public bool HasPaths
     {
         // Returns false only when both the installation and the program-data fields are empty, and
         // true otherwise.
