@@ -63,6 +63,9 @@ internal static class ObjectCloner
         }
 
         object value = CloneMethod.Invoke(source, null);
+        // Registered before the elements and fields are copied, so an element or field that leads
+        // back to source gets this clone instead of a new one.
+        visited.Add(source, value);
         if (type.IsArray)
         {
             Type elementType = type.GetElementType();
@@ -77,9 +80,6 @@ internal static class ObjectCloner
             }
         }
 
-        // Registered before the fields are copied, so a field that leads back to source gets this
-        // clone instead of a new one.
-        visited.Add(source, value);
         CopyFields(source, visited, value, type, (BindingFlags)Module1.wr<int>(1373999458u));
         CopyBaseTypePrivateFields(source, visited, value, type);
         return value;
