@@ -52,6 +52,9 @@ internal static class ObjectCloner
       return null;
     }
     object clone = CloneMethod.Invoke(original, null);
+    // Registered before the elements and fields are copied so references back to this object find
+    // the copy.
+    visited.Add(original, clone);
     if (type.IsArray)
     {
       Type elementType = type.GetElementType();
@@ -61,8 +64,6 @@ internal static class ObjectCloner
         cTB.Bj(clonedArray, (array, indices) => array.SetValue(CloneInternal(clonedArray.GetValue(indices), visited), indices));
       }
     }
-    // Registered before the fields are copied so references back to this object find the copy.
-    visited.Add(original, clone);
     CopyFields(original, visited, clone, type, (BindingFlags)Module.abl<int>(804916098u), null);
     CopyBaseTypePrivateFields(original, visited, clone, type);
     return clone;
