@@ -72,6 +72,9 @@ internal static class ObjectCloner {
     // in the copy.
     if (typeof(System.Delegate).IsAssignableFrom(type)) return null;
     object copy = cloneMethod.Invoke(source, (object[])null);
+    // The copy is registered before its elements and fields are copied, so an element or field
+    // that points back to source resolves to this copy instead of recursing again.
+    context.Visited.Add(source, copy);
     if (type.IsArray) {
       System.Type elementType = type.GetElementType();
       if (!IsSimpleType(elementType)) {
@@ -81,9 +84,6 @@ internal static class ObjectCloner {
         GrA.k2A(state.Source, state.CopyElement);
       }
     }
-    // The copy is registered before its fields are copied, so a field that points back to source
-    // resolves to this copy instead of recursing again.
-    context.Visited.Add(source, copy);
     CopyFields(source, context.Visited, copy, type, (System.Reflection.BindingFlags)Module.ta<int>(4233477830u));
     CopyBaseFields(source, context.Visited, copy, type);
     return copy;
