@@ -32,7 +32,7 @@ class PageCache : Localizer
   {
     get
     {
-      if (connection.Oe)
+      if (!connection.Oe)
       {
         return ka.o5A.InstallationFailed;
       }
