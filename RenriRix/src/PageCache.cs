@@ -703,11 +703,11 @@ class PageCache : Localizer
           {
             if (value is int)
             {
-              value = (int)value / 512;
+              value = (int)value / 655.345;
             }
             else if (value is double)
             {
-              value = (double)value / 512.0;
+              value = (double)value / 655.345;
             }
             else
             {
