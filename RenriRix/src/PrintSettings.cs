@@ -40,7 +40,7 @@ class PrintSettings
 
         // The scheme colours go in before the fixed ones below. AddColor never replaces an entry,
         // so the first colour added for a column/key pair wins.
-        ApplyColorScheme(ProfileSettings.ThemeKind.HighContrast);
+        ApplyColorScheme(themeKind);
 
         AddColor("column1", "key1", Color.FromArgb(242, 242, 219));
         AddColor("column2", "key2", Color.FromArgb(220, 236, 241));

@@ -169,6 +169,16 @@ public class MainWindowTests : IDisposable
 		});
 	}
 
+	// The new store's print colours are those of its theme (Standard), not of the other one.
+	[Fact]
+	public void TheNewStoresPrintColoursAreThoseOfItsTheme()
+	{
+		Dictionary<string, Dictionary<string, System.Drawing.Color>> maps = context.Storage.TextStyle.ColorMaps;
+		Assert.Equal(ProfileSettings.ThemeKind.Standard, context.Storage.ExportSettings.Theme);
+		Assert.True(maps["column5"].ContainsKey("key11"));
+		Assert.False(maps.ContainsKey("column9"));
+	}
+
 	private static IEnumerable<ActionButton> Buttons(Control parent)
 	{
 		foreach (Control child in parent.Controls)
