@@ -913,6 +913,7 @@ internal partial class DZC : Fc
             bei.Enabled = false;
             return;
         }
+        h7b.Checked = false;
         pIb.Text = Bhd.cDd(waypoint.jc.aKb, 0, false);
         bei.Text = Bhd.cDd(waypoint.jc.bkj, 0, false);
         pIb.Enabled = true;

@@ -422,6 +422,7 @@ internal partial class ScheduleEditorForm : ThemedControl
         }
         else
         {
+            flagCheck.Checked = false;
             minBox.Text = Formatter.FormatArea(period.LowRange.Min, 0, false);
             maxBox.Text = Formatter.FormatArea(period.LowRange.Max, 0, false);
             minBox.Enabled = true;

@@ -110,6 +110,47 @@ public class ScheduleTests
 	}
 
 	[Fact]
+	public void TheOpenRangeBoxFollowsTheSelectedPeriod()
+	{
+		context.Simulation = new SimulationHub { Settings = new ExtendedEntry(true) };
+		context.Storage = new UserStorage();
+		context.Storage.ExportSettings = new ProfileSettings();
+		context.Storage.ExportSettings.AddBinding(context.X4(), ProfileSettings.BindingKey.Imperial);
+		// The list boxes' paint failures under Mono, as in the section test above.
+		ThreadExceptionEventHandler paintFailures = (sender, e) => { };
+		Application.ThreadException += paintFailures;
+		try
+		{
+			using (var page = new ScheduleEditorForm())
+			{
+				var grid = (ListBoxControl)typeof(ScheduleEditorForm).GetField("itemGrid", Flags).GetValue(page);
+				var flag = (CheckBox)typeof(ScheduleEditorForm).GetField("flagCheck", Flags).GetValue(page);
+				var showLimits = typeof(ScheduleEditorForm).GetMethod("ShowItemLimits", Flags);
+				// A period with an open range is shown, then one without (the selection shows its
+				// limits through ShowItemLimits).
+				var open = new ForecastPeriod();
+				open.LowRange.Enabled = true;
+				var closed = new ForecastPeriod();
+				grid.AddItem(open);
+				grid.AddItem(closed);
+				grid.DataSource = open;
+				showLimits.Invoke(page, new object[] { open });
+				Assert.True(flag.Checked);
+				grid.DataSource = closed;
+				showLimits.Invoke(page, new object[] { closed });
+				Assert.False(flag.Checked);
+				Assert.False(closed.LowRange.Enabled);
+				Assert.True(open.LowRange.Enabled);
+			}
+			Application.DoEvents();
+		}
+		finally
+		{
+			Application.ThreadException -= paintFailures;
+		}
+	}
+
+	[Fact]
 	public void TheReportPanelTogglesLandInTheSavedWeatherSettings()
 	{
 		context.Simulation = new SimulationHub();
