@@ -138,8 +138,8 @@ internal static class ReportExporter
 
             // Waypoints
             var waypoints = string.Empty;
-            // Departure and arrival lines are appended without a newline of their own. Only
-            // waypoint lines get Environment.NewLine, and only when text already precedes them.
+            // The departure line is appended without a newline of its own. Waypoint and arrival
+            // lines get Environment.NewLine, and only when text already precedes them.
             if (planController.FlightPlan.StartNode != null)
             {
                 var description = string.Format(LocalizedResources.Text029, departureKey);
@@ -187,6 +187,10 @@ internal static class ReportExporter
                 var format = LocalizedResources.Text028;
                 var values = new object[] { arrivalKey, RouteHelpers.GetKindName(planController.FlightPlan.EndNode), arrivalPosition, description };
                 var line = string.Format(format, values);
+                if (!string.IsNullOrEmpty(waypoints))
+                {
+                    waypoints += Environment.NewLine;
+                }
                 waypoints += line;
             }
 

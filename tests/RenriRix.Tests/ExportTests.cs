@@ -182,6 +182,33 @@ public class ExportTests : IDisposable
 		Assert.Equal("I\r\n3 Version\r\nDIRECT\r\nLFPG\r\nDIRECT\r\nA\r\nAIRWAY\r\nUL1%B\r\nDIRECT\r\n" + position + "\r\nDESTINATION\r\nEGLL", File.ReadAllText(file));
 	}
 
+	// The DCT file's templates are hidden resources, blank here: the test gives the file the
+	// template of the point block alone ({10}) and each point line the point's name ({0}).
+	sealed class DctTemplates : System.Resources.ResourceManager
+	{
+		public override string GetString(string name, System.Globalization.CultureInfo culture) =>
+			name == Module1.xf<string>(3294158797u) ? "{10}" : "{0}";
+	}
+
+	[Fact]
+	public void DctExportPutsEachPointOnItsOwnLine()
+	{
+		SetPlan();
+		var templates = typeof(LocalizedResources).GetField("resourceMan", BindingFlags.NonPublic | BindingFlags.Static);
+		var blank = templates.GetValue(null);
+		templates.SetValue(null, new DctTemplates());
+		try
+		{
+			string file = Path.Combine(dir, "plan.dct");
+			Assert.True(ReportExporter.ExportToFile(file));
+			Assert.Equal(new[] { "LFPG", "D0", "D1", "A", "B", "C", "S1", "EGLL" }, File.ReadAllLines(file));
+		}
+		finally
+		{
+			templates.SetValue(null, blank);
+		}
+	}
+
 	[Fact]
 	public void CompactCoordinateIsDegreesThenMinutesWithoutSeparator()
 	{
