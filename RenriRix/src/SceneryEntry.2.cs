@@ -108,9 +108,9 @@ internal sealed class SceneryEntry : RecordBase2
 	public SceneryEntry(ObjectKind kind, RecordBase2 parent)
 	{
 		zF = parent;
+		Initialize();
 		ObjectKind = kind;
 		Category = (ObjectCategory)Module1.rk<int>(3762804008u);
-		Initialize();
 	}
 
 	/// <summary>
