@@ -153,12 +153,14 @@ namespace RenriRix
         }
 
         /// <summary>
-        /// int.Parse throws on empty or non-numeric text, so a cleared field raises an exception
-        /// here rather than storing a value.
+        /// int.TryParse rejects empty or non-numeric text, so a cleared field stores nothing here
+        /// and the last stored value stays.
         /// </summary>
         private void frequencyHandlingChanged(object sender, EventArgs e)
         {
-            p.Q6.Qab.Fac = int.Parse(ArA.Text);
+            int fac;
+            if (!int.TryParse(ArA.Text, out fac)) return;
+            p.Q6.Qab.Fac = fac;
         }
 
         /// <summary>
