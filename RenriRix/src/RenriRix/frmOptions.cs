@@ -204,7 +204,9 @@ namespace RenriRix
 
         private void carrier_callsign_reading_slider_changed(object sender, EventArgs e)
         {
-            p.Q6.Qab.A0C = int.Parse(Cp.Text);
+            int a0c;
+            if (!int.TryParse(Cp.Text, out a0c)) return;
+            p.Q6.Qab.A0C = a0c;
         }
 
         private void useSimVarAnnouncementsCheckedChanged(object sender, EventArgs e)
@@ -306,7 +308,9 @@ namespace RenriRix
 
         private void simNumberChanged(object sender, EventArgs e)
         {
-            p.Q6.bdD.ekt = int.Parse(nzB.Text);
+            int ekt;
+            if (!int.TryParse(nzB.Text, out ekt)) return;
+            p.Q6.bdD.ekt = ekt;
         }
 
         private void trackBarValueChanged(object sender, EventArgs e)
@@ -320,7 +324,9 @@ namespace RenriRix
 
         private void simIntervalChanged(object sender, EventArgs e)
         {
-            p.Q6.bdD.fL = int.Parse(JF.Text);
+            int fL;
+            if (!int.TryParse(JF.Text, out fL)) return;
+            p.Q6.bdD.fL = fL;
         }
 
         private void tacanPanel_clicked(object sender, LinkLabelLinkClickedEventArgs e)
