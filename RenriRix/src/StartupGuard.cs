@@ -495,10 +495,10 @@ internal sealed class StartupGuard
                 {
                     logger.Info(Module1.wp<string>(2824565385u));
                     string corruptPath = backupPath + Module1.xa<string>(4246934843u);
-                    if (File.Exists(corruptPath))
+                    if (File.Exists(corruptPath) || File.Exists(dataFile.FullName))
                     {
                         File.Delete(corruptPath);
-                        if (dataFile.Exists)
+                        if (File.Exists(dataFile.FullName))
                         {
                             File.Copy(dataFile.FullName, corruptPath);
                         }
