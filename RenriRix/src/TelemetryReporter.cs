@@ -157,7 +157,7 @@ internal class TelemetryReporter
                 // In this two-section format, positives get a leading space so they match
                 // negatives in width: 1.5 gives " 1.500" and -1.5 gives "-1.500".
                 string af = pair.Value.Ev.ToString(" 0.000;-0.000", context.Simulation.NumberFormat);
-                string n1 = pair.Value.bD.ToString("-0.00;-0.00", context.Simulation.NumberFormat);
+                string n1 = pair.Value.bD.ToString(" 0.00;-0.00", context.Simulation.NumberFormat);
                 string n2 = pair.Value.Speed.ToString(" #0.00;-#0.00", context.Simulation.NumberFormat);
                 string lp = pair.Value.Progress.ToString("0.000;-0.000", context.Simulation.NumberFormat);
                 // The field name depends on IsSkipped, and Angle supplies its value in both cases.
