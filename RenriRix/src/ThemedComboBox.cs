@@ -115,9 +115,9 @@ internal partial class ThemedComboBox : ComboBox
 					}
 					b.Result = backBrush;
 					break;
-				// 36 is WM_GETMINMAXINFO. Its LParam is passed to PaintNonClientBorder as if it
-				// were a window handle.
-				case 36:
+				// 131 is WM_NCCALCSIZE, which DropDownTimer_Tick sends itself with the list box
+				// handle in LParam, so PaintNonClientBorder frames the open list.
+				case 131:
 					PaintNonClientBorder(b.LParam);
 					break;
 				// 15 is WM_PAINT. The base control paints first, and this block then overdraws the
