@@ -871,7 +871,7 @@ class UdpDataClient : IDisposable {
         if (sendClient is null)
             return;
         try {
-            byte[] data = new byte[29];
+            byte[] data = new byte[83];
 
             using (MemoryStream stream = new MemoryStream(data)) {
                 using (BinaryWriter writer = new BinaryWriter(stream)) {

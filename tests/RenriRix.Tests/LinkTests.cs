@@ -484,6 +484,11 @@ public class LinkTests
 					registered.Add(BitConverter.ToInt32(reg, 5) + ":" + BitConverter.ToInt32(reg, 9) + ":" + path);
 				}
 				Assert.Equal(new[] { "10:0:ControlListener", "20:1:MotionListener" }, registered.ToArray());
+				// A control message goes out whole: header, magic, window, plug-in name, two zeros, five doubles.
+				feed.SendControl(1, 1, 2, 3, 4, 5);
+				byte[] control = peer.Receive(ref from);
+				Assert.Equal("SP1\0", Encoding.ASCII.GetString(control, 0, 4));
+				Assert.Equal(83, control.Length);
 
 				Func<string, byte[]> reply = header =>
 				{
