@@ -489,6 +489,11 @@ public class LinkTests
 				byte[] control = peer.Receive(ref from);
 				Assert.Equal("SP1\0", Encoding.ASCII.GetString(control, 0, 4));
 				Assert.Equal(83, control.Length);
+				// A position goes out whole: header, window, three doubles, three floats.
+				feed.SendPosition(1, 1, 2, 3, 4, 5, 6);
+				byte[] position = peer.Receive(ref from);
+				Assert.Equal("SPO\0", Encoding.ASCII.GetString(position, 0, 4));
+				Assert.Equal(44, position.Length);
 
 				Func<string, byte[]> reply = header =>
 				{
