@@ -908,7 +908,7 @@ class UdpDataClient : IDisposable {
         if (sendClient is null)
             return;
         try {
-            byte[] data = new byte[39];
+            byte[] data = new byte[44];
 
             using (MemoryStream stream = new MemoryStream(data)) {
                 using (BinaryWriter writer = new BinaryWriter(stream)) {

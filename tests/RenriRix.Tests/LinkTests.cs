@@ -494,6 +494,11 @@ public class LinkTests
 				byte[] position = peer.Receive(ref from);
 				Assert.Equal("SPO\0", Encoding.ASCII.GetString(position, 0, 4));
 				Assert.Equal(44, position.Length);
+				// A vector goes out whole: header, window, three doubles, three floats.
+				feed.SendVector(1, 1, 2, 3, 4f, 5f, 6f);
+				byte[] vector = peer.Receive(ref from);
+				Assert.Equal("SP2\0", Encoding.ASCII.GetString(vector, 0, 4));
+				Assert.Equal(44, vector.Length);
 
 				Func<string, byte[]> reply = header =>
 				{
