@@ -1013,7 +1013,7 @@ class UdpDataClient : IDisposable {
         if (sendClient is null)
             return;
         try {
-            byte[] data = new byte[33];
+            byte[] data = new byte[92];
 
             using (MemoryStream stream = new MemoryStream(data)) {
                 using (BinaryWriter writer = new BinaryWriter(stream)) {

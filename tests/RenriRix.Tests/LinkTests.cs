@@ -499,6 +499,11 @@ public class LinkTests
 				byte[] vector = peer.Receive(ref from);
 				Assert.Equal("SP2\0", Encoding.ASCII.GetString(vector, 0, 4));
 				Assert.Equal(44, vector.Length);
+				// A button message goes out whole: 13 bytes of header, action and button, then the plug-in block.
+				feed.SendStringWithValues(1, "B1", 1, 2, 3, 4, 5);
+				byte[] button = peer.Receive(ref from);
+				Assert.Equal("B8B\0", Encoding.ASCII.GetString(button, 0, 4));
+				Assert.Equal(92, button.Length);
 
 				Func<string, byte[]> reply = header =>
 				{
