@@ -1223,9 +1223,14 @@ internal partial class Xlb : Skb
 
         var key = txb.Name.Substring(Module1.rv<int>(950655998));
 
-        // float.Parse uses the current culture and throws on text it cannot read; nothing here
-        // validates the text beforehand.
-        this.ysb.uW.s8[this.pMb][key] = float.Parse(txb.Text);
+        // float.TryParse uses the current culture; text it cannot read, such as an empty or
+        // half-typed box, stores nothing.
+        float value;
+        if (!float.TryParse(txb.Text, out value))
+        {
+            return;
+        }
+        this.ysb.uW.s8[this.pMb][key] = value;
 
         aoa.caB.ebC();
     }
