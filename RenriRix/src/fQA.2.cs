@@ -434,9 +434,11 @@ internal partial class fQA : Fc {
     }
 
     private void gdA(object sender, EventArgs e) {
-        // HexNumber accepts bare digits such as "ff8800" and rejects a "0x" prefix. int.Parse
-        // throws FormatException on text that is not hex.
-        p.Q6.vW.Wx = int.Parse(Coc.Text, NumberStyles.HexNumber);
+        // HexNumber accepts bare digits such as "ff8800" and rejects a "0x" prefix. int.TryParse
+        // rejects text that is not hex, and the last value stays.
+        int wx;
+        if (!int.TryParse(Coc.Text, NumberStyles.HexNumber, null, out wx)) return;
+        p.Q6.vW.Wx = wx;
     }
 
     private void hr(object sender, EventArgs e) {
@@ -530,21 +532,29 @@ internal partial class fQA : Fc {
     }
 
     private void Gg(object sender, EventArgs e) {
-        // int.Parse throws on empty or non-numeric text, and this also applies to the other
-        // int.Parse handlers.
-        p.Q6.vW.tLb = int.Parse(ICB.Text);
+        // int.TryParse rejects empty or non-numeric text, and the last value stays; so do the
+        // other integer handlers.
+        int tLb;
+        if (!int.TryParse(ICB.Text, out tLb)) return;
+        p.Q6.vW.tLb = tLb;
     }
 
     private void asB(object sender, EventArgs e) {
-        p.Q6.vW.jXA = int.Parse(Vw.Text);
+        int jXA;
+        if (!int.TryParse(Vw.Text, out jXA)) return;
+        p.Q6.vW.jXA = jXA;
     }
 
     private void re(object sender, EventArgs e) {
-        p.Q6.vW.P8B = int.Parse(KAb.Text);
+        int p8B;
+        if (!int.TryParse(KAb.Text, out p8B)) return;
+        p.Q6.vW.P8B = p8B;
     }
 
     private void eEB(object sender, EventArgs e) {
-        p.Q6.vW.qp = int.Parse(aww.Text);
+        int qp;
+        if (!int.TryParse(aww.Text, out qp)) return;
+        p.Q6.vW.qp = qp;
     }
 
     private void L1A() {
@@ -870,7 +880,9 @@ internal partial class fQA : Fc {
     }
 
     private void azk(object sender, EventArgs e) {
-        p.Q6.Qab.zYb.ell = int.Parse(vIB.Text);
+        int ell;
+        if (!int.TryParse(vIB.Text, out ell)) return;
+        p.Q6.Qab.zYb.ell = ell;
     }
 
     private void Th(object sender, EventArgs e) {
