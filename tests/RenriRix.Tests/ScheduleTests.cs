@@ -12,8 +12,8 @@ using Xunit;
 /// the program saves (Storage.ScaleSettings, the page's WeatherSettings), and the page's weather
 /// refresh (MetarUpdater) under those settings. The page itself (ScheduleEditorForm)
 /// compiles, but nothing in the program opens it, and its layout stops on a control font whose size
-/// is a hidden value, so of its own handlers only the section list's (made before that stop) are
-/// tested here.
+/// is a hidden value, so of its own handlers only the section list's and the period limits' (made
+/// before that stop) are tested here.
 /// </summary>
 [Collection("AppContext")]
 public class ScheduleTests
@@ -67,39 +67,23 @@ public class ScheduleTests
 		Assert.Throws<ArgumentOutOfRangeException>(() => calc.Dusk(double.NaN, 0.0, DateTime.UtcNow));
 	}
 
-	[Fact]
-	public void AnAddedOrMovedSectionStaysInTheDocument()
+	// Opens the page on a fresh store. Under Mono the page's list boxes fail to paint (their frame
+	// drawing calls a Win32-only function); without a handler Mono answers that window-message
+	// exception with Application.Exit, so it is caught here and the messages are let run before
+	// the end.
+	private void WithPage(Action<ScheduleEditorForm> use)
 	{
 		context.Simulation = new SimulationHub { Settings = new ExtendedEntry(true) };
 		context.Storage = new UserStorage();
 		context.Storage.ExportSettings = new ProfileSettings();
 		context.Storage.ExportSettings.AddBinding(context.X4(), ProfileSettings.BindingKey.Imperial);
-		// Under Mono the page's list boxes fail to paint (their frame drawing calls a Win32-only
-		// function); without a handler Mono answers that window-message exception with
-		// Application.Exit, so it is caught here and the messages are let run before the end.
 		ThreadExceptionEventHandler paintFailures = (sender, e) => { };
 		Application.ThreadException += paintFailures;
 		try
 		{
 			using (var page = new ScheduleEditorForm())
 			{
-				var document = (ParseResult)typeof(ScheduleEditorForm).GetField("document", Flags).GetValue(page);
-				var list = (ListBoxControl)typeof(ScheduleEditorForm).GetField("detailSource", Flags).GetValue(page);
-				// A loaded runway section, then a new section (an obstacle) from the add button.
-				document.Segments.Add(new CloudLayerEntry { Memo = "RUNWAY" });
-				typeof(ScheduleEditorForm).GetMethod("OnAddSectionClick", Flags).Invoke(page, new object[] { null, EventArgs.Empty });
-				Assert.Equal(new[] { "OBSTACLE", "RUNWAY" }, document.Segments.Select(s => s.Memo).OrderBy(m => m).ToArray());
-				Assert.Equal(2, list.ItemCount);
-				Assert.Equal("OBSTACLE", ((CloudLayerEntry)list.DataSource).Memo);
-				// A new start height keeps it listed; a track section, which the list does not show,
-				// is dropped.
-				document.Segments.Add(new CloudLayerEntry { Memo = "TRACK" });
-				var start = (FilteredTextBox)typeof(ScheduleEditorForm).GetField("sectionStartBox", Flags).GetValue(page);
-				start.Text = "120";
-				typeof(ScheduleEditorForm).GetMethod("OnSectionStartChanged", Flags).Invoke(page, new object[] { null, EventArgs.Empty });
-				Assert.Equal(new[] { "OBSTACLE", "RUNWAY" }, document.Segments.Select(s => s.Memo).OrderBy(m => m).ToArray());
-				Assert.Equal(2, list.ItemCount);
-				Assert.Equal("OBSTACLE", ((CloudLayerEntry)list.DataSource).Memo);
+				use(page);
 			}
 			Application.DoEvents();
 		}
@@ -110,44 +94,54 @@ public class ScheduleTests
 	}
 
 	[Fact]
+	public void AnAddedOrMovedSectionStaysInTheDocument()
+	{
+		WithPage(page =>
+		{
+			var document = (ParseResult)typeof(ScheduleEditorForm).GetField("document", Flags).GetValue(page);
+			var list = (ListBoxControl)typeof(ScheduleEditorForm).GetField("detailSource", Flags).GetValue(page);
+			// A loaded runway section, then a new section (an obstacle) from the add button.
+			document.Segments.Add(new CloudLayerEntry { Memo = "RUNWAY" });
+			typeof(ScheduleEditorForm).GetMethod("OnAddSectionClick", Flags).Invoke(page, new object[] { null, EventArgs.Empty });
+			Assert.Equal(new[] { "OBSTACLE", "RUNWAY" }, document.Segments.Select(s => s.Memo).OrderBy(m => m).ToArray());
+			Assert.Equal(2, list.ItemCount);
+			Assert.Equal("OBSTACLE", ((CloudLayerEntry)list.DataSource).Memo);
+			// A new start height keeps it listed; a track section, which the list does not show,
+			// is dropped.
+			document.Segments.Add(new CloudLayerEntry { Memo = "TRACK" });
+			var start = (FilteredTextBox)typeof(ScheduleEditorForm).GetField("sectionStartBox", Flags).GetValue(page);
+			start.Text = "120";
+			typeof(ScheduleEditorForm).GetMethod("OnSectionStartChanged", Flags).Invoke(page, new object[] { null, EventArgs.Empty });
+			Assert.Equal(new[] { "OBSTACLE", "RUNWAY" }, document.Segments.Select(s => s.Memo).OrderBy(m => m).ToArray());
+			Assert.Equal(2, list.ItemCount);
+			Assert.Equal("OBSTACLE", ((CloudLayerEntry)list.DataSource).Memo);
+		});
+	}
+
+	[Fact]
 	public void TheOpenRangeBoxFollowsTheSelectedPeriod()
 	{
-		context.Simulation = new SimulationHub { Settings = new ExtendedEntry(true) };
-		context.Storage = new UserStorage();
-		context.Storage.ExportSettings = new ProfileSettings();
-		context.Storage.ExportSettings.AddBinding(context.X4(), ProfileSettings.BindingKey.Imperial);
-		// The list boxes' paint failures under Mono, as in the section test above.
-		ThreadExceptionEventHandler paintFailures = (sender, e) => { };
-		Application.ThreadException += paintFailures;
-		try
+		WithPage(page =>
 		{
-			using (var page = new ScheduleEditorForm())
-			{
-				var grid = (ListBoxControl)typeof(ScheduleEditorForm).GetField("itemGrid", Flags).GetValue(page);
-				var flag = (CheckBox)typeof(ScheduleEditorForm).GetField("flagCheck", Flags).GetValue(page);
-				var showLimits = typeof(ScheduleEditorForm).GetMethod("ShowItemLimits", Flags);
-				// A period with an open range is shown, then one without (the selection shows its
-				// limits through ShowItemLimits).
-				var open = new ForecastPeriod();
-				open.LowRange.Enabled = true;
-				var closed = new ForecastPeriod();
-				grid.AddItem(open);
-				grid.AddItem(closed);
-				grid.DataSource = open;
-				showLimits.Invoke(page, new object[] { open });
-				Assert.True(flag.Checked);
-				grid.DataSource = closed;
-				showLimits.Invoke(page, new object[] { closed });
-				Assert.False(flag.Checked);
-				Assert.False(closed.LowRange.Enabled);
-				Assert.True(open.LowRange.Enabled);
-			}
-			Application.DoEvents();
-		}
-		finally
-		{
-			Application.ThreadException -= paintFailures;
-		}
+			var grid = (ListBoxControl)typeof(ScheduleEditorForm).GetField("itemGrid", Flags).GetValue(page);
+			var flag = (CheckBox)typeof(ScheduleEditorForm).GetField("flagCheck", Flags).GetValue(page);
+			var showLimits = typeof(ScheduleEditorForm).GetMethod("ShowItemLimits", Flags);
+			// A period with an open range is shown, then one without (the selection shows its
+			// limits through ShowItemLimits).
+			var open = new ForecastPeriod();
+			open.LowRange.Enabled = true;
+			var closed = new ForecastPeriod();
+			grid.AddItem(open);
+			grid.AddItem(closed);
+			grid.DataSource = open;
+			showLimits.Invoke(page, new object[] { open });
+			Assert.True(flag.Checked);
+			grid.DataSource = closed;
+			showLimits.Invoke(page, new object[] { closed });
+			Assert.False(flag.Checked);
+			Assert.False(closed.LowRange.Enabled);
+			Assert.True(open.LowRange.Enabled);
+		});
 	}
 
 	[Fact]
