@@ -345,7 +345,7 @@ namespace MotionControlClient
 
             bool isReceivingPacket = false;
 
-            while (loggingClient != null && loggingClient.Connected)
+            while (loggingClient?.Connected == true)
             {
                 try
                 {
