@@ -250,6 +250,15 @@ internal class StatusPresenter
 
 	private void InitMonitor()
 	{
+		if (_monitor != null)
+		{
+			_monitor.SyncStateChanged -= OnMonitorStateChanged;
+			_monitor.Refreshed -= OnConnected;
+			_monitor.LinkStopped -= OnDisconnected;
+			_monitor.ValuesFlushed -= FlightPlanDeleted;
+			_monitor.VersionChecked -= OnManagingChanged;
+			_monitor.SimulatorFailed -= OnPollTimerStopped;
+		}
 		_monitor = ServiceClient.GetInstance();
 		_monitor.SyncStateChanged += OnMonitorStateChanged;
 		_monitor.Refreshed += OnConnected;

@@ -259,4 +259,18 @@ public class ScreenJobsTestsA : IDisposable
 			Assert.DoesNotContain(handlers(name), d => d.Target == form);
 		}
 	}
+
+	// Each link change re-resolves the title bar's monitor; it listens to it once, not once a change.
+	[Fact]
+	public void StatusPresenterListensToItsMonitorOnce()
+	{
+		using (var form = new Form())
+		{
+			var presenter = new StatusPresenter(form, new ThemedLabel(), new ThemedLabel());
+			context.Simulation.RaiseClientChanged();
+			context.Simulation.RaiseClientChanged();
+			var monitor = ServiceClient.GetInstance();
+			Assert.Single(((Delegate)typeof(ServiceClient).GetField("Refreshed", Flags).GetValue(monitor)).GetInvocationList(), d => d.Target == presenter);
+		}
+	}
 }
