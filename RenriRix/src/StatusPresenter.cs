@@ -32,9 +32,15 @@ internal class StatusPresenter
 		_status = status;
 		_info = info;
 
-		// Both handlers stay attached for the presenter's lifetime; nothing here detaches them.
+		// Both handlers stay attached until the owner closes; the FormClosed handler detaches them.
 		_context.Simulation.DataUpdated += ShowCurrentValue;
 		_context.Simulation.ClientChanged += Refresh;
+		_owner.FormClosed += (sender, e) =>
+		{
+			_context.Simulation.DataUpdated -= ShowCurrentValue;
+			_context.Simulation.ClientChanged -= Refresh;
+			ReleaseMonitor();
+		};
 
 		InitMonitor();
 		RefreshStatus(Module1.sa<int>(3613609955u) != 0);
@@ -248,7 +254,7 @@ internal class StatusPresenter
 		}
 	}
 
-	private void InitMonitor()
+	private void ReleaseMonitor()
 	{
 		if (_monitor != null)
 		{
@@ -259,6 +265,11 @@ internal class StatusPresenter
 			_monitor.VersionChecked -= OnManagingChanged;
 			_monitor.SimulatorFailed -= OnPollTimerStopped;
 		}
+	}
+
+	private void InitMonitor()
+	{
+		ReleaseMonitor();
 		_monitor = ServiceClient.GetInstance();
 		_monitor.SyncStateChanged += OnMonitorStateChanged;
 		_monitor.Refreshed += OnConnected;

@@ -260,17 +260,23 @@ public class ScreenJobsTestsA : IDisposable
 		}
 	}
 
-	// Each link change re-resolves the title bar's monitor; it listens to it once, not once a change.
+	// Each link change re-resolves the title bar's monitor; it listens to it once, not once a change,
+	// and lets go of it and of the hub when its window closes.
 	[Fact]
-	public void StatusPresenterListensToItsMonitorOnce()
+	public void StatusPresenterListensToItsMonitorOnceUntilItsWindowCloses()
 	{
 		using (var form = new Form())
 		{
 			var presenter = new StatusPresenter(form, new ThemedLabel(), new ThemedLabel());
+			form.Show();
 			context.Simulation.RaiseClientChanged();
 			context.Simulation.RaiseClientChanged();
 			var monitor = ServiceClient.GetInstance();
-			Assert.Single(((Delegate)typeof(ServiceClient).GetField("Refreshed", Flags).GetValue(monitor)).GetInvocationList(), d => d.Target == presenter);
+			Func<Delegate[]> handlers = () => ((Delegate)typeof(ServiceClient).GetField("Refreshed", Flags).GetValue(monitor))?.GetInvocationList() ?? new Delegate[0];
+			Assert.Single(handlers(), d => d.Target == presenter);
+			form.Close();
+			context.Simulation.RaiseClientChanged();
+			Assert.DoesNotContain(handlers(), d => d.Target == presenter);
 		}
 	}
 }

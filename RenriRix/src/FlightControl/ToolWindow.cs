@@ -141,7 +141,7 @@ internal class ToolWindow : Form
             this.menuButton.MouseHover += this.titleBarHandler.OnGrayEnter;
             this.UpdateButtons();
             this.UpdateTopMost();
-            // These subscriptions are never removed in this class, so the shared source keeps a
+            // These subscriptions are removed in ToolWindow_FormClosed, so the shared source keeps no
             // reference to the window after it closes.
             this.app.Simulation.ButtonStateChanged += this.HandleStateChanged;
             this.app.Simulation.LockChanged += this.HandleStateChangedWithValue;
@@ -229,6 +229,15 @@ internal class ToolWindow : Form
 
     private void ToolWindow_FormClosed(object b, FormClosedEventArgs c)
     {
+        this.app.Simulation.ButtonStateChanged -= this.HandleStateChanged;
+        this.app.Simulation.LockChanged -= this.HandleStateChangedWithValue;
+        this.app.Simulation.BlockedChanged -= this.HandleContentLocked;
+        this.app.Simulation.TopMostChanged -= this.UpdateTopMost;
+        this.app.Simulation.InfoVisibilityChanged -= this.HandleTitleVisibilityChanged;
+        this.app.Simulation.ScreenSetupChanged -= this.UpdateMaximizedBounds;
+        this.app.Simulation.ColorsChanged -= this.ApplyColors;
+        this.app.Simulation.PositionReset -= this.MoveToOrigin;
+        this.app.Simulation.SizeReset -= this.ResetSize;
         // Only a user close removes this window's settings; closes for other reasons keep them, so
         // the window can be restored later.
         if (c.CloseReason == CloseReason.UserClosing)
