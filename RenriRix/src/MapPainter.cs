@@ -1106,6 +1106,7 @@ internal class MapPainter : IDisposable
         Point point = mapControl.ecz(longitude, latitude);
         image = BitmapScaler.GH(image, (float)angle, 0, 0);
         graphics.DrawImage(image, point.X - image.Width / 2, point.Y - image.Height / 2);
+        image.Dispose();
     }
 
     /// <summary>
