@@ -294,6 +294,15 @@ internal partial class StructMarshaller
         }
     }
 
+    /// <summary>
+    /// Drops every reader registered for the define, so that registering again starts a new layout.
+    /// </summary>
+    internal void UnregisterItems(uint defineId, RequestKind type)
+    {
+        _definitionHelpers.Remove(Index(defineId, type));
+        _macroHelpers.Remove(Index(defineId, type));
+    }
+
     public void MapRecordType<TReceived, TData>(uint requestId) where TReceived : SIMCONNECT_RECV
     {
         if (!_generic.TryGetValue(typeof(TReceived), out var mappings))

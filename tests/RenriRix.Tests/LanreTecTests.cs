@@ -124,6 +124,14 @@ public class LanreTecTests : IDisposable
 			var tagged = (StructDatum[])replies[1].dwData[0];
 			Assert.Equal(new uint[] { 0, 1, 2 }, tagged.Select(d => d.DatumId));
 			Assert.Equal("Stand-in 172", tagged[1].Datum);
+
+			// Cleared and defined again: only the new layout is written and read.
+			session.ClearDataDefinition(1u);
+			session.AddToDataDefinition(1u, "GEAR HANDLE POSITION", "bool", SIMCONNECT_DATATYPE.INT32, 0, 2);
+			session.SetDataOnSimObject(1u, SimConnect.SIMCONNECT_OBJECT_ID_USER, SIMCONNECT_DATA_SET_FLAG.DEFAULT, new object[] { 0 });
+			session.RequestDataOnSimObject(9u, 1u, SimConnect.SIMCONNECT_OBJECT_ID_USER, SIMCONNECT_PERIOD.ONCE, SIMCONNECT_DATA_REQUEST_FLAG.DEFAULT, 0, 0, 0);
+			Assert.True(session.Until(() => replies.Count == 3));
+			Assert.Equal(new object[] { 0 }, (object[])replies[2].dwData[0]);
 		}
 	}
 

@@ -422,8 +422,9 @@ namespace LanreTec.SimConnect
         /// </summary>
         public void ClearDataDefinition(UInt32 DefineID)
         {
-            // Only the native definition is cleared here. Nothing is removed from
-            // _RealCallbackProvider in this method.
+            // The native definition is cleared here, and so is the layout kept for it in
+            // _RealCallbackProvider.
+            this._RealCallbackProvider.UnregisterItems(DefineID, RequestKind.SimObjectData);
             this._AddOnProvider.Call(SimConnectFunction.ClearDataDefinition, DefineID);
         }
 
