@@ -209,6 +209,11 @@ public class LanreTecTests : IDisposable
 			Assert.True(session.Until(() => replies.Count == 2));
 			Assert.Equal(new object[] { 0, 0.0 }, replies[0]);
 			Assert.Equal(new object[] { 42, 2.5 }, replies[1]);
+			session.ClearClientDataDefinition(defineId);
+			session.AddToClientDataDefinition(defineId, 0, SIMCONNECT_CLIENTDATATYPE.INT32);
+			session.SetClientData(areaId, defineId, SIMCONNECT_CLIENT_DATA_SET_FLAG.DEFAULT, 0, new object[] { 7 });
+			Assert.True(session.Until(() => replies.Count == 3));
+			Assert.Equal(new object[] { 7 }, replies[2]);
 		}
 	}
 

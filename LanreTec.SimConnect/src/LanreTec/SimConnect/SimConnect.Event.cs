@@ -1516,8 +1516,9 @@ namespace LanreTec.SimConnect
         /// <param name="DefineID">The ID of the client defined data definition.</param>
         public void ClearClientDataDefinition(UInt32 DefineID)
         {
-            // Only the native definition is cleared here. Nothing is removed from
-            // _RealCallbackProvider in this method.
+            // The native definition is cleared here, and so is the layout kept for it in
+            // _RealCallbackProvider.
+            this._RealCallbackProvider.UnregisterItems(DefineID, RequestKind.ClientData);
             this._AddOnProvider.Call(SimConnectFunction.ClearClientDataDefinition, DefineID);
         }
 
