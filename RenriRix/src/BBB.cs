@@ -178,6 +178,7 @@ internal class bXc
         set
         {
             code = value;
+            codeText = null;
         }
     }
 
@@ -186,7 +187,7 @@ internal class bXc
         get
         {
             // The text is built from code only when nothing has been cached. Setting K directly
-            // leaves any cached codeText unchanged.
+            // clears any cached codeText, so the text follows the new code.
             if (string.IsNullOrEmpty(codeText))
             {
                 codeText = Encode(code);
