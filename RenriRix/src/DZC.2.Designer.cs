@@ -265,7 +265,7 @@ internal partial class DZC : Fc {
         if (point == null) {
             return;
         }
-        if (B0B.SelectedIndex == 0) {
+        if (B0B.SelectedIndex == -1) {
             return;
         }
         point.bjm = B0B.SelectedIndex + 1;
