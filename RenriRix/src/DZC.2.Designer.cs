@@ -298,7 +298,7 @@ internal partial class DZC : Fc {
         if (point == null) {
             return;
         }
-        if (bRA.SelectedIndex == 0) {
+        if (bRA.SelectedIndex == -1) {
             return;
         }
         switch (bRA.SelectedIndex) {
