@@ -19,7 +19,7 @@ public class FailureMonitor
         this.m_condition = condition;
 
         IsTriggered = triggered;
-        IsExpired = true;
+        IsExpired = false;
 
         this.registry = registry;
 
@@ -100,8 +100,8 @@ public class FailureMonitor
 
     internal void Expire()
     {
-        // Expire sets IsExpired to false, while construction starts it at true.
-        IsExpired = false;
+        // Expire sets IsExpired to true; construction starts it at false.
+        IsExpired = true;
         Expired?.Invoke(this);
     }
 
