@@ -996,7 +996,7 @@ using Utility;
                                     procedure.Name = fields[2].Trim();
                                     // Runway extraction from the name: with a hyphen, the length
                                     // taken is the total length minus the hyphen's index; a name
-                                    // ending in L or R drops its first and last character;
+                                    // ending in L or R drops its first character;
                                     // otherwise the last three characters are taken.
                                     if (fields[2].Contains("-"))
                                     {
@@ -1004,7 +1004,7 @@ using Utility;
                                     }
                                     else if (fields[2].Substring(fields[2].Length - 1) == "L" || fields[2].Substring(fields[2].Length - 1) == "R")
                                     {
-                                        procedure.Runway = fields[2].Substring(1, fields[2].Length - 2);
+                                        procedure.Runway = fields[2].Substring(1, fields[2].Length - 1);
                                     }
                                     else
                                     {
