@@ -994,13 +994,13 @@ using Utility;
                                         procedure.RunwayTransition = fields[3];
                                     }
                                     procedure.Name = fields[2].Trim();
-                                    // Runway extraction from the name: with a hyphen, the length
-                                    // taken is the total length minus the hyphen's index; a name
+                                    // Runway extraction from the name: with a hyphen, what lies
+                                    // between the first character and the hyphen is taken; a name
                                     // ending in L or R drops its first character;
                                     // otherwise the last three characters are taken.
                                     if (fields[2].Contains("-"))
                                     {
-                                        procedure.Runway = fields[2].Substring(1, fields[2].Length - fields[2].IndexOf("-"));
+                                        procedure.Runway = fields[2].Substring(1, fields[2].IndexOf("-") - 1);
                                     }
                                     else if (fields[2].Substring(fields[2].Length - 1) == "L" || fields[2].Substring(fields[2].Length - 1) == "R")
                                     {
