@@ -526,7 +526,7 @@ internal class DialogTextBox : UserControl
                 }
             }
 
-            if (Filter == CharFilter.Numeric && char.IsLetterOrDigit(e.KeyChar))
+            if (Filter == CharFilter.Numeric && char.IsDigit(e.KeyChar))
             {
                 return;
             }
