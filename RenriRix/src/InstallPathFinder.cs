@@ -2022,10 +2022,10 @@ internal static class InstallPathFinder {
 							if (cfgLine.Contains("packages_scr_path="))
 							{
 								packagesPath = cfgLine.Replace("packages_scr_path=", string.Empty);
-								// These remove the literal two-character texts "/r" and "\r", not
-								// a carriage-return character.
-								packagesPath = packagesPath.Replace("/r", string.Empty);
-								packagesPath = packagesPath.Replace("\\r", string.Empty);
+								// These remove any carriage-return and line-feed character, not the
+								// text "\r", so a folder name starting with r keeps its separator.
+								packagesPath = packagesPath.Replace("\r", string.Empty);
+								packagesPath = packagesPath.Replace("\n", string.Empty);
 								packagesPath = packagesPath.Trim();
 								break;
 							}
