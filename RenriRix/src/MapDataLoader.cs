@@ -1169,7 +1169,7 @@ internal partial class MapDataLoader
 				{
 					if (text.StartsWith("var "))
 					{
-						return int.Parse(text.Substring(2), context.Simulation.NumberFormat) * 1000;
+						return int.Parse(text.Substring(4), context.Simulation.NumberFormat) * 1000;
 					}
 					else
 					{

@@ -103,7 +103,7 @@ public class ImportTests : IDisposable
 
 	// A facility's record file: header lines become obstacles (Reference ones carry their suffix);
 	// a bad number loses only its line, unknown tokens are ignored; a LightVc line with the wrong
-	// field count stops the file and attaches nothing.
+	// field count stops the file and attaches nothing. A "var " switch text is scaled by 1000.
 	[Fact]
 	public void MapFileHeadersBecomeObstaclesAndAShortLightLineStopsTheFile()
 	{
@@ -140,6 +140,7 @@ public class ImportTests : IDisposable
 		var missing = new MapDataLoader();
 		missing.LoadMapFile(new Facility(), Path.Combine(dir, "none.xml"));
 		Assert.True(missing.LoadFailed);
+		Assert.Equal(5000, typeof(MapDataLoader).GetMethod("ParseSwitchValue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(loader, new object[] { "var 5" }));
 	}
 
 	// The version file check: a missing file, or one naming no channel, gives no version and
