@@ -436,9 +436,9 @@ internal class MapRenderer2 : IDisposable
             // If the scan below never finds a distance that grows again, the last vertex stays
             // selected.
             int nearestIndex = latitudes.Length - 1;
-            // The starting "nearest" value of 360.0 is a sentinel that the first computed distance
-            // is expected to beat.
-            double nearestDistance = 360.0;
+            // The starting "nearest" value of double.MaxValue is a sentinel that the first computed
+            // distance beats, however long the path.
+            double nearestDistance = double.MaxValue;
             // The scan stops at the first vertex whose distance to the midpoint does not shrink
             // and picks the vertex just before it, so it finds the first local minimum rather than
             // the overall one.
@@ -450,8 +450,8 @@ internal class MapRenderer2 : IDisposable
                     nearestDistance = distance;
                     continue;
                 }
-                // When the very first vertex already fails the test, this evaluates to -1. Both
-                // neighbour blocks below then skip, and previousMiddle stays null.
+                // The first vertex always beats the sentinel, so j is at least 1 here and the
+                // index at least 0.
                 nearestIndex = j - 1;
                 break;
             }
