@@ -469,7 +469,7 @@ class PageCache : Localizer
       // below only sees values that need converting.
       if (!string.IsNullOrEmpty(definition.emn))
       {
-        __nabb8f7029e6b0e7b85ee39d5(definition.emn, source, values[key]);
+        __na1868a8badf33460a6d682d0(definition.emn, values[key]);
         values.Remove(key);
         continue;
       }
