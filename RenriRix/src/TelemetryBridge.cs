@@ -500,7 +500,7 @@ class TelemetryBridge: ServiceClient {
             if(info==null) {
                 Log.Info("unknown ServiceClient variable {0} series 0xyz", key);
             } else if(!string.IsNullOrEmpty(info.Extra)) {
-                TrySend(info.Extra, channel, values[key]);
+                HandleFallback(info.Extra, values[key]);
                 // Removed so the send loop below does not send it a second time.
                 values.Remove(key);
             } else {
