@@ -511,7 +511,7 @@ internal class DeviceDataProvider : SettingsReader
 				// them a second time.
 				if (!string.IsNullOrEmpty(variableInfo.Redirect))
 				{
-					this.TrySetValue(variableInfo.Redirect, target, values[text]);
+					this.ReadValue(variableInfo.Redirect, values[text]);
 					values.Remove(text);
 				}
 				else
