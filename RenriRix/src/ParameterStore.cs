@@ -75,14 +75,17 @@ class ParameterStore
             // table while the enabled state stays as it was.
             Entries = new Dictionary<string, ParameterEntry>();
 
-            // The backup name includes the time to the second. File.Copy throws when the target
-            // already exists, so two loads within the same second end in the catch block below.
+            // The backup name includes the time to the second. A load within the same second as an
+            // earlier one keeps that backup, which still holds the file as it was before both.
             string backupIndexFilePath = Path.Combine(Path.GetDirectoryName(common.Simulation.Settings.Gbe.BFB),
                                      Path.GetFileNameWithoutExtension(common.Simulation.Settings.Gbe.BFB))
                                      + string.Format("_backup_{0:dd-MM-yyyy_HH-mm-ss}.xml", DateTime.Now);
             if (File.Exists(common.Simulation.Settings.Gbe.BFB))
             {
-                File.Copy(common.Simulation.Settings.Gbe.BFB, backupIndexFilePath);
+                if (!File.Exists(backupIndexFilePath))
+                {
+                    File.Copy(common.Simulation.Settings.Gbe.BFB, backupIndexFilePath);
+                }
             }
             else
             {

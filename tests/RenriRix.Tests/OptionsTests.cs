@@ -125,4 +125,19 @@ public class OptionsTests : IDisposable
 			store.Changed -= onChanged;
 		}
 	}
+
+	[Fact]
+	public void ModuleIndexLoadedAgainWithinOneSecondIsLoaded()
+	{
+		ParameterStore store = ParameterStore.Instance;
+		context.Simulation.Settings.Plan.BFB = Path.Combine(folder, "index.xml");
+		File.WriteAllText(context.Simulation.Settings.Plan.BFB, "[A]\r\n");
+		// Of three loads two fall within one second and so name the same backup. (Under the
+		// hidden-value stand-in the table stops on a repeated key after its first entries.)
+		store.Load();
+		store.Load();
+		Assert.NotEmpty(store.Entries);
+		store.Load();
+		Assert.NotEmpty(store.Entries);
+	}
 }
