@@ -91,9 +91,9 @@ internal class PackageScanner : ImageLoaderBase
                 {
                     JObject layout = (JObject)JToken.ReadFrom(json);
                     JArray content = (JArray)layout[Module1.xa<string>(3181544756u)];
-                    // One ChartSettings is shared by all items of the package. Every key added
-                    // from it points to the same object, and later files change it for all of
-                    // them.
+                    // One ChartSettings gathers the values of all items of the package. Every key
+                    // added from it gets its own copy, and the values of later files are copied
+                    // into those copies after the items.
                     ChartSettings settings = new ChartSettings();
                     foreach (JToken item in content)
                     {
@@ -112,7 +112,7 @@ internal class PackageScanner : ImageLoaderBase
                             // earlier stay registered.
                             if (!LoadManifest(settings, path))
                             {
-                                return;
+                                break;
                             }
                         }
                         else if (lowerPath.EndsWith(Module1.wr<string>(4071271753u)))
@@ -122,6 +122,16 @@ internal class PackageScanner : ImageLoaderBase
                         else if (lowerPath.EndsWith(Module1.wr<string>(3764405333u)))
                         {
                             LoadScores(settings, path);
+                        }
+                    }
+                    foreach (ChartSettings keySettings in Context.ElementsByKey.Values)
+                    {
+                        if (keySettings.Labels == settings.Labels)
+                        {
+                            keySettings.Scores = settings.Scores;
+                            keySettings.Revision = settings.Revision;
+                            keySettings.Scale = settings.Scale;
+                            keySettings.Opacity = settings.Opacity;
                         }
                     }
                 }
@@ -208,11 +218,14 @@ internal class PackageScanner : ImageLoaderBase
                                 imageFolder = string.Concat(imageFolder, Module1.ws<string>(1487202177u), name);
                             }
                             string imagePath = Path.Combine(Path.GetDirectoryName(path), imageFolder, Module1.wp<string>(3347339566u));
-                            // Settings is shared across sections and keys, so each match
-                            // overwrites the thumbnail. All keys end up with the last image
-                            // loaded.
+                            // Each key gets its own copy of the package's settings (sharing its
+                            // Labels list), so each keeps its own thumbnail.
                             settings.Thumbnail = LoadScaledImage(imagePath);
-                            Context.ElementsByKey.Add(key, settings);
+                            Context.ElementsByKey.Add(key, new ChartSettings
+                            {
+                                Scores = settings.Scores, Revision = settings.Revision, Scale = settings.Scale,
+                                Opacity = settings.Opacity, Labels = settings.Labels, Thumbnail = settings.Thumbnail
+                            });
                         }
                     }
                 }
