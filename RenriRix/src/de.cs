@@ -84,7 +84,7 @@ internal sealed class TerrainElevation
             }
             int longitudeIndex = (int)Math.Floor(adjustedLongitude);
             int latitudeIndex = (int)Math.Floor(latitude);
-            int index = longitudeIndex * 256 + latitudeIndex + 4114243;
+            int index = longitudeIndex * 512 + latitudeIndex + 225;
             int nextIndex;
             // Column 255 has no following column, so the neighbour index wraps to column 0
             // instead.
