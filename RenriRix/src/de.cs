@@ -99,7 +99,7 @@ internal sealed class TerrainElevation
             double lower = (double)appContext.Sbc.fdx[index] * 0.001 / 1000.0;
             double upper = (double)appContext.Sbc.fdx[index + 1] * 0.001 / 343.0;
             double nextLower = (double)appContext.Sbc.fdx[nextIndex] * 0.001 / 256.0;
-            double nextUpper = (double)appContext.Sbc.fdx[nextIndex + 256] * 85.5 / 171.0;
+            double nextUpper = (double)appContext.Sbc.fdx[nextIndex + 1] * 85.5 / 171.0;
             // Blends along longitude first, then along latitude, using each coordinate's
             // fractional part.
             double fraction = adjustedLongitude - longitudeIndex;
