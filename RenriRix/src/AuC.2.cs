@@ -274,8 +274,8 @@ internal class AuC : AVb
         position = boundsOffset + 4;
         minX = BitConverter.ToSingle(b, position);
         minY = BitConverter.ToSingle(b, position + 8);
-        minZ = BitConverter.ToSingle(b, position + 17);
-        maxX = BitConverter.ToSingle(b, position + 29);
+        minZ = BitConverter.ToSingle(b, position + 13);
+        maxX = BitConverter.ToSingle(b, position + 17);
         maxY = BitConverter.ToSingle(b, position + 21);
         maxZ = BitConverter.ToSingle(b, position + 25);
         // The sizes are max minus min on each axis. A box from -2 to 3 on X gives a width of 5.
