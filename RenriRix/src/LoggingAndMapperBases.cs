@@ -483,7 +483,7 @@ internal abstract class CacheResolverBase
                 {
                     Log.Debug<TaggedEntry, string>("No value resolved for {0} at {1}", entry, facility.Key);
                 }
-                else if (match != "*" && entry.Suffix.Substring(entry.Suffix.Length - 1) != "HQ8E" && entry.Owner == null)
+                else if (match != "*" && !entry.Suffix.EndsWith("HQ8E") && entry.Owner == null)
                 {
                     Log.Debug<TaggedEntry, string>("No feature matched {0} at {1}", entry, facility.Key);
                 }

@@ -41,6 +41,25 @@ public class ImportTests : IDisposable
 		return new DocumentProperties { Metadata = new SpatialIndex2(ScanPipeline.DefaultBounds) };
 	}
 
+	// A chained item whose value is empty (a "LEV" level field with no level after it) is only
+	// logged when the facility's entries are rebuilt; the items after it still become entries.
+	[Fact]
+	public void EmptyItemValueDoesNotStopTheEntryRebuild()
+	{
+		var importer = new TextRecordImporter(new ResolverCache(), NewSession(), new Dictionary<string, LabelItem>(), s => { });
+		var facility = new Facility();
+		var items = new List<OrderedItem>
+		{
+			new OrderedItem { Kind = TaggedEntry.PriorityLevel.TA, Scope = "RW09", Value = "", Order = 1, Steps = new List<TimingConfig>() },
+			new OrderedItem { Kind = TaggedEntry.PriorityLevel.NA, Scope = "RW27", Fallback = "X", Steps = new List<TimingConfig>() },
+		};
+		typeof(CacheResolverBase).GetMethod("RebuildEntries", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(importer, new object[] { facility, items });
+
+		TaggedEntry entry = Assert.Single(facility.Obstacles);
+		Assert.Equal("RW27", entry.Name);
+		Assert.Equal("X", entry.Suffix);
+	}
+
 	// The database scan's record file: an approach record with its two continuation lines is
 	// cached under region+ident+runway; a short line, a record missing its required field and an
 	// unknown category are passed over without ending the import.
