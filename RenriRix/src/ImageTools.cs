@@ -180,11 +180,11 @@ static class ImageTools
     {
         var bitmap = new Bitmap(image.Width, image.Height, GetPixelFormat(image));
         float[][] matrixRows = {
-            new[] { 0f, 0f, 0f, 0f, 0f },
-            new[] { 0f, 1f, 0f, 0f, 0f },
-            new[] { 0f, 0f, 1f, 0f, 0f },
+            new[] { -1f, 0f, 0f, 0f, 0f },
+            new[] { 0f, -1f, 0f, 0f, 0f },
+            new[] { 0f, 0f, -1f, 0f, 0f },
             new[] { 0f, 0f, 0f, 1f, 0f },
-            new float[] { 0f, 0f, 0f, 0f, 0f }
+            new float[] { 1f, 1f, 1f, 0f, 1f }
         };
         var newColorMatrix = new ColorMatrix(matrixRows);
         var imageAttributes = new ImageAttributes();

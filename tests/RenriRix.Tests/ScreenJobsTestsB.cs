@@ -142,6 +142,26 @@ public class ScreenJobsTestsB
 		}
 	}
 
+	[Fact]
+	public void InvertColorsGivesEachChannelItsComplement()
+	{
+		using (var source = new Bitmap(2, 2))
+		{
+			using (Graphics graphics = Graphics.FromImage(source))
+			{
+				graphics.Clear(Color.FromArgb(255, 10, 100, 200));
+			}
+			using (Bitmap inverted = ImageTools.InvertColors(source))
+			{
+				Color pixel = inverted.GetPixel(1, 1);
+				Assert.InRange(pixel.R, 243, 247);
+				Assert.InRange(pixel.G, 153, 157);
+				Assert.InRange(pixel.B, 53, 57);
+				Assert.Equal(255, pixel.A);
+			}
+		}
+	}
+
 	private static bool Rejected(FilteredTextBox box, char key)
 	{
 		var e = new KeyPressEventArgs(key);
