@@ -533,7 +533,7 @@ internal class DialogTextBox : UserControl
 
             if (Filter == CharFilter.Alphanumeric)
             {
-                if (char.IsDigit(e.KeyChar) || e.KeyChar.ToString() == CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)
+                if (char.IsLetterOrDigit(e.KeyChar) || e.KeyChar.ToString() == CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)
                 {
                     return;
                 }
