@@ -137,9 +137,9 @@ internal partial class SimConnectService : IDisposable
         if (context != "USER/AIRCRAFT/WING_FLAPS" &&
             context.StartsWith("AI/AVIONICS/"))
         {
-            // Removes the first 6 characters of the context. What is left goes through the Replace
+            // Removes the 12-character "AI/AVIONICS/" prefix. What is left goes through the Replace
             // calls below and is then appended to the template's variable name.
-            string fixedContext = context.Substring(6);
+            string fixedContext = context.Substring(12);
             SimVarDefinition simConnectDefiniton;
             if (context.Contains("INPUT_EVENT/"))
             {
