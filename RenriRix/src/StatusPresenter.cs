@@ -164,11 +164,23 @@ internal class StatusPresenter
 
 	private void OnMonitorStateChanged()
 	{
+		if (_owner.InvokeRequired)
+		{
+			_owner.BeginInvoke(new Action(OnMonitorStateChanged));
+			return;
+		}
+
 		RefreshStatus(false);
 	}
 
 	private void OnConnected()
 	{
+		if (_owner.InvokeRequired)
+		{
+			_owner.BeginInvoke(new Action(OnConnected));
+			return;
+		}
+
 		_lastValue = null;
 		_info.Text = Module1.sa<string>(3795628539u);
 		RefreshStatus(false);

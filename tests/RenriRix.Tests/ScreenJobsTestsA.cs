@@ -279,4 +279,32 @@ public class ScreenJobsTestsA : IDisposable
 			Assert.DoesNotContain(handlers(), d => d.Target == presenter);
 		}
 	}
+
+	// The monitor's link thread raises its refreshed and sync-state events; the title bar's status
+	// label is rewritten on the window's own thread, not on the link thread.
+	[Fact]
+	public void StatusPresenterRewritesItsLabelOnTheWindowThreadWhenTheMonitorReportsFromAnother()
+	{
+		using (var form = new Form())
+		{
+			var status = new ThemedLabel();
+			var presenter = new StatusPresenter(form, status, new ThemedLabel());
+			form.Show();
+			var monitor = ServiceClient.GetInstance();
+			var threads = new List<int>();
+			status.TextChanged += (sender, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+			foreach (string name in new[] { "Refreshed", "Reconnecting" })
+			{
+				status.Text = string.Empty;
+				var raise = (Action)typeof(ServiceClient).GetField(name, Flags).GetValue(monitor);
+				var link = new System.Threading.Thread(() => raise());
+				link.Start();
+				link.Join();
+				Application.DoEvents();
+				Assert.Equal("No Connection", status.Text);
+			}
+			Assert.All(threads, id => Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, id));
+			form.Close();
+		}
+	}
 }
