@@ -80,7 +80,7 @@ internal partial class ThemedComboBox : ComboBox
 	}
 
 	/// <summary>
-	/// The timer polls every 50 ms until the list is actually open, then sends itself message 131
+	/// The timer polls every 50 ms until the list is actually open, then sends itself message 32768
 	/// with the list box handle in LParam. The timer is stopped only once DroppedDown is true.
 	/// </summary>
 	private void DropDownTimer_Tick(object b, EventArgs d)
@@ -115,9 +115,10 @@ internal partial class ThemedComboBox : ComboBox
 					}
 					b.Result = backBrush;
 					break;
-				// 131 is WM_NCCALCSIZE, which DropDownTimer_Tick sends itself with the list box
-				// handle in LParam, so PaintNonClientBorder frames the open list.
-				case 131:
+				// 32768 is WM_APP, a private id whose LParam the base control does not read, which
+				// DropDownTimer_Tick sends itself with the list box handle in LParam, so
+				// PaintNonClientBorder frames the open list.
+				case 32768:
 					PaintNonClientBorder(b.LParam);
 					break;
 				// 15 is WM_PAINT. The base control paints first, and this block then overdraws the
@@ -212,7 +213,7 @@ internal partial class ThemedComboBox : ComboBox
 			HWnd = b,
 			LParam = GetListBoxHandle(b),
 			WParam = IntPtr.Zero,
-			Msg = 131,
+			Msg = 32768,
 			Result = IntPtr.Zero
 		};
 	}
