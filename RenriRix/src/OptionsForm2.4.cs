@@ -654,6 +654,13 @@ internal partial class OptionsForm2 : ThemedControl
 			profileDocument.Target = ObjectCloner.DeepClone(jobItem.Target);
 			profileDocument.Source = ObjectCloner.DeepClone(jobItem.Source);
 			profileDocument.Filter = ObjectCloner.DeepClone(jobItem.Filter);
+			// The page is filled again from the copied parts, and the running job is reloaded if
+			// it is this profile, so neither keeps showing or using the values from before the copy.
+			SelectMap(profileDocument);
+			if ((object)AppContext2.AppHub.CurrentJob == profileDocument)
+			{
+				AppContext2.AppHub.ReloadCurrent();
+			}
 		}
 	}
 

@@ -490,6 +490,15 @@ internal partial class Xlb : Skb
         this.ysb.ewm = hz.u7b(source.ewm);
         this.ysb.df = hz.u7b(source.df);
         this.ysb.ewn = hz.u7b(source.ewn);
+
+        // The form is filled again from the copied parts, and the active profile is reloaded if it
+        // is this one, so neither keeps showing or using the values from before the copy.
+        this.swA(this.ysb);
+
+        if (aoa.caB.ekr == this.ysb)
+        {
+            aoa.caB.ykb();
+        }
     }
 
     void Ylb(object d, EventArgs e)
