@@ -15,9 +15,10 @@ internal class amC : UserControl
 
     public amC()
     {
-        // The handler is never removed, so the shared event source keeps every panel reachable
-        // after disposal unless unhooked elsewhere.
+        // The handler is removed when the panel is disposed, so the shared event source does not
+        // keep disposed panels reachable.
         te.e3C.ehw += ApplyThemeColors;
+        Disposed += (s, e) => te.e3C.ehw -= ApplyThemeColors;
     }
 
     /// <summary>

@@ -17,6 +17,7 @@ class ThemedUserControl : UserControl
     {
         // Colours are applied only when changeTheme fires, not here.
         Context.topForm2.changeTheme += new Action(changeTheme);
+        Disposed += (s, e) => Context.topForm2.changeTheme -= new Action(changeTheme);
     }
 
     void changeTheme()

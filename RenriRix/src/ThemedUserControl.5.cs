@@ -10,9 +10,10 @@ internal class ThemedUserControl : UserControl
 
     public ThemedUserControl()
     {
-        // Subscribes per instance and never unsubscribes, so the host keeps every panel reachable
-        // through this handler.
+        // Subscribes per instance and unsubscribes when the panel is disposed, so the host does not
+        // keep disposed panels reachable through this handler.
         Shell.btd.hQ += ApplyTheme;
+        Disposed += (s, e) => Shell.btd.hQ -= ApplyTheme;
     }
 
     private void ApplyTheme()

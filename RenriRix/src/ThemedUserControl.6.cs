@@ -10,9 +10,10 @@ class ThemedUserControl : UserControl {
     internal NLog.Logger logger = NLog.LogManager.GetLogger(Module1.xs<string>(3052208343u));
 
     public ThemedUserControl() {
-        // The handler is attached here but never detached, so the theme keeps a reference to each
-        // panel after it closes.
+        // The handler is attached here and detached when the panel is disposed, so the theme does
+        // not keep a reference to each panel after it closes.
         Theme.eku.mKB += ApplyTheme;
+        Disposed += (s, e) => Theme.eku.mKB -= ApplyTheme;
     }
 
     void ApplyTheme() {

@@ -16,6 +16,7 @@ internal class ThemedUserControl : UserControl
         // Subscribes to theme changes; no call happens here, so colours stay unset until the first
         // change notice.
         appHost.yNB.Q4b += new NavDataEvents.ThemeChangedHandler(ApplyTheme);
+        Disposed += (s, e) => appHost.yNB.Q4b -= new NavDataEvents.ThemeChangedHandler(ApplyTheme);
     }
 
     private void ApplyTheme()

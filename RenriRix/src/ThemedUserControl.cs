@@ -10,6 +10,7 @@ internal class ThemedUserControl : System.Windows.Forms.UserControl
     public ThemedUserControl() {
         // Colours change only when this event fires, not while the control is being constructed.
         Theme.le.FEA += new System.Action(this.ApplyThemeColors);
+        Disposed += (s, e) => Theme.le.FEA -= new System.Action(this.ApplyThemeColors);
     }
     /// <summary>
     /// Runs on every theme change and reads both colours fresh from the current theme by key.
