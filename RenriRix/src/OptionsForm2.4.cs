@@ -700,6 +700,11 @@ internal partial class OptionsForm2 : ThemedControl
 			AppContext2.AppHub.CurrentJob = profileDocument;
 		}
 		AppContext2.AppHub.ReloadCurrent();
+		// The lists still hold the replaced object, so they are filled again and the page is
+		// filled from the fresh profile.
+		RefreshMapList();
+		mapList.SelectedItem = profileDocument;
+		SelectMap(profileDocument);
 	}
 
 	private void OnAvailableItemsChanged(object sender, EventArgs e)

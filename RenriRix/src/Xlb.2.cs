@@ -545,6 +545,13 @@ internal partial class Xlb : Skb
         }
 
         aoa.caB.ykb();
+
+        // The lists still hold the replaced object, so they are filled again and the form is
+        // filled from the fresh profile.
+        this.esC();
+
+        this.asi.SelectedItem = this.ysb;
+        this.swA(this.ysb);
     }
 
     void YXB(object d, EventArgs e)
