@@ -76,6 +76,7 @@ internal class PathFinder
             destination = new Converter.GeoPoint(Map.IPB.oIA.ezl, Map.IPB.oIA.Dc);
         }
         directDistance = Converter.vTb(origin.ekd, origin.Dc, destination.ekd, destination.Dc, Converter.DistanceMetric.j);
+        sameEndpoints = false;
         if (object.ReferenceEquals(Map.IPB.isB, Map.IPB.oIA))
         {
             sameEndpoints = true;

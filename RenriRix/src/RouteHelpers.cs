@@ -520,6 +520,7 @@ internal class PathFinder
                 finish = new SphericalGeoMath.GeoPoint(CurrentScenario.FlightPlan.EndNode.Latitude, CurrentScenario.FlightPlan.EndNode.Longitude);
             }
             directDistance = SphericalGeoMath.HaversineDistance(start.Latitude, start.Longitude, finish.Latitude, finish.Longitude, SphericalGeoMath.DistanceUnit.Kilometers);
+            isRoundTrip = false;
             if (CurrentScenario.FlightPlan.StartNode == CurrentScenario.FlightPlan.EndNode)
             {
                 isRoundTrip = true;
