@@ -153,7 +153,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             SortableReading reading = document.Grid.Readings[j];
             // Min is the remaining value plus the offset in deltaBox, so a remaining value of 10
             // and an offset of 2 give 12. Max is then always derived from Min and never typed.
-            double remaining = ParameterHelpers.CalculateRemainingValue(reading.Rank.Primary, 5.0, 0.1);
+            double remaining = ParameterHelpers.CalculateRemainingValue(reading.Rank.Primary, 0.0, 2.0);
             double total = remaining + Formatter.ParseShiftedUnit(deltaBox.Text);
             reading.MinTemperature.Celsius = total;
             reading.MaxTemperature.Celsius = ParameterHelpers.SolveLogisticRate(reading.MinTemperature.Celsius, 1.0);
@@ -175,7 +175,7 @@ internal partial class ScheduleEditorForm : ThemedControl
             SortableReading reading = document.Grid.Readings[j];
             reading.MinTemperature.Celsius = Formatter.ParseShiftedUnit(balanceBox.Text);
             reading.MaxTemperature.Celsius = ParameterHelpers.SolveLogisticRate(reading.MinTemperature.Celsius, 1.0);
-            double remaining = ParameterHelpers.CalculateRemainingValue(reading.Rank.Primary, 1.0, 5.0);
+            double remaining = ParameterHelpers.CalculateRemainingValue(reading.Rank.Primary, 0.0, 2.0);
             // The offset shown is Min minus the remaining value, so a Min of 12 and a remaining
             // value of 10 give 2.
             double delta = -remaining + reading.MinTemperature.Celsius;

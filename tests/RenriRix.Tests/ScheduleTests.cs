@@ -145,6 +145,36 @@ public class ScheduleTests
 	}
 
 	[Fact]
+	public void AnOffsetEnteredForTheSecondRowComesBackWhenItsTemperatureIsEdited()
+	{
+		WithPage(page =>
+		{
+			context.Storage.ExportSettings.AddBinding(context.qjC(), ProfileSettings.BindingKey.Celsius);
+			context.Storage.ExportSettings.AddBinding(context.hCd(), ProfileSettings.BindingKey.Kelvin);
+			var document = (ParseResult)typeof(ScheduleEditorForm).GetField("document", Flags).GetValue(page);
+			var endLimit = (ListBoxControl)typeof(ScheduleEditorForm).GetField("endLimit", Flags).GetValue(page);
+			var deltaBox = (FilteredTextBox)typeof(ScheduleEditorForm).GetField("deltaBox", Flags).GetValue(page);
+			var balanceBox = (FilteredTextBox)typeof(ScheduleEditorForm).GetField("balanceBox", Flags).GetValue(page);
+			for (int i = 0; i < endLimit.SelectedIndex + 3; i++)
+			{
+				var row = new SortableReading();
+				row.Rank.Primary = 0.0;
+				document.Grid.Readings.Add(row);
+			}
+			SortableReading reading = document.Grid.Readings[endLimit.SelectedIndex + 2];
+			// An offset of 2 is entered, then the temperature it gave is confirmed as it stands:
+			// the offset shown is the one entered.
+			deltaBox.Text = "2";
+			typeof(ScheduleEditorForm).GetMethod("OnBalanceRecalculated", Flags).Invoke(page, new object[] { null, EventArgs.Empty });
+			double entered = reading.MinTemperature.Celsius;
+			Assert.Equal(Formatter.FormatOffsetScaled(entered, 0, false), balanceBox.Text);
+			typeof(ScheduleEditorForm).GetMethod("OnBalanceEdited", Flags).Invoke(page, new object[] { null, EventArgs.Empty });
+			Assert.Equal("2", deltaBox.Text);
+			Assert.Equal(entered, reading.MinTemperature.Celsius);
+		});
+	}
+
+	[Fact]
 	public void TheReportPanelTogglesLandInTheSavedWeatherSettings()
 	{
 		context.Simulation = new SimulationHub();
