@@ -1034,17 +1034,16 @@ internal partial class BackupSettingsPanel : ThemedUserControl
     }
 
     /// <summary>
-    /// Yes replaces the existing records and No keeps them. In both cases the imported rows are
-    /// still appended, so No merges the two lists.
+    /// Yes replaces the existing records with the imported rows. No keeps the existing records
+    /// and imports nothing.
     /// </summary>
     private void OnImportConfirmed(DialogResult2 result)
     {
         if ((int)result.vAb == (int)DialogResult.Yes)
         {
             AppHost.ProjectModel.ViewSettings.eur.Clear();
+            ApplyImportedRecords((List<CsvRow>)result.OkA);
         }
-
-        ApplyImportedRecords((List<CsvRow>)result.OkA);
     }
 
     private void ApplyImportedRecords(List<CsvRow> records)

@@ -84,9 +84,6 @@ internal partial class SettingsPage : ThemedUserControl {
 		switch (value2) {
 			case ListEntry.EntryKind.Crb: {
 					ValueLabel.Text = "Description";
-					// The import wipes the existing list only when the dialog result is 6, which
-					// is DialogResult.Yes; any other result still appends the records after the
-					// ones already held.
 					ActionButtonA.Enabled = false;
 					ValueCombo.Enabled = false;
 					ValueCombo.IYA();
@@ -831,13 +828,12 @@ internal partial class SettingsPage : ThemedUserControl {
 	}
 
 	private void OnImportConfirmed(EventPayload c) {
-		// The import wipes the existing list only when the dialog result is 6, which is
-		// DialogResult.Yes; any other result still appends the records after the ones already
-		// held.
+		// Only result 6, which is DialogResult.Yes, imports: the existing list is wiped and the
+		// records take its place. Any other answer leaves the list as it was.
 		if ((int)c.FEb == 6) {
 			Context.ekq.ezn.YrA.Clear();
+			AppendRecords((List<ExportRecord>)c.WZ);
 		}
-		AppendRecords((List<ExportRecord>)c.WZ);
 	}
 
 	private void AppendRecords(List<ExportRecord> c) {
