@@ -222,7 +222,7 @@ class ChartFileImporter
                                 ShapePoint altitudePoint = new ShapePoint
                                 {
                                     Kind = ShapePoint.PointKind.Altitude,
-                                    Radius = float.Parse(line.Substring(16).TrimStart(), NumberStyles.HexNumber, locale.Simulation.NumberFormat),
+                                    Radius = float.Parse(line.Substring(16).TrimStart(), NumberStyles.Number | NumberStyles.AllowExponent, locale.Simulation.NumberFormat),
                                     Flags = sequence
                                 };
                                 sequence = (byte)(sequence + 1);

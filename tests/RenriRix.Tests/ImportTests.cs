@@ -277,6 +277,28 @@ public class ImportTests : IDisposable
 		Assert.Equal(Shape.CapStyle.Default, idShape.EndCap);
 	}
 
+	// A world-position line with an altitude after a departure line adds the pending departure and
+	// then an altitude point that carries the altitude, numbered in the shape's running sequence.
+	[Fact]
+	public void PlanFileWorldPositionAfterDepartureAddsAnAltitudePoint()
+	{
+		File.WriteAllLines(Path.Combine(dir, "altitude.pln"), new[]
+		{
+			"<ATCWaypoint vfp",
+			"<Departure Name>",
+			"<WorldPosition   1500.5",
+		});
+		var document = new DocumentProperties { Metadata = new SpatialIndex2(new System.Drawing.RectangleF(-180, -90, 360, 180)) };
+		var importer = new ChartFileImporter(document, new Dictionary<string, LabelItem>(), s => { });
+		bool cancel = false;
+		importer.ImportDirectory(dir, ref cancel);
+
+		Shape shape = Assert.IsType<Shape>(Assert.Single(document.Metadata.Query(new System.Drawing.RectangleF(-180, -90, 360, 180))));
+		Assert.Equal(new[] { ShapePoint.PointKind.Airport, ShapePoint.PointKind.Altitude }, shape.Points.Select(p => p.Kind).ToArray());
+		Assert.Equal(1500.5f, shape.Points[1].Radius);
+		Assert.Equal(0, shape.Points[1].Flags);
+	}
+
 	// The older-format summary file (DataFileLoader.ParseRecordFile, what the scan uses below the
 	// version threshold): ';'-separated records after a version line; a record type gives a shape
 	// or a point keyed by name and position, its notes set flags and are cut from the text. A bad
