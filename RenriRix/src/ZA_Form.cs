@@ -858,12 +858,12 @@ internal sealed class BlockRecord : RecordBase
             ChildRecord child = new ChildRecord(string.Empty, RecordCodec.dih, this.Emb + num, this);
             child.ZNb(RecordCodec.xJ(data, num, 8), this.OS, this.wmb, text);
             child.E6A = 8 + num3;
-            // Entry size is the 8-byte head plus the name length, plus one byte if the name length
-            // is not a multiple of 4, else four. A 5-char name gives 8+5+1 = 14; an 8-char name
-            // gives 8+8+4 = 20.
+            // Entry size is the 8-byte head plus the name length, plus the zero byte and padding
+            // that bring the name to the next multiple of 4, or four bytes if the name length is
+            // a multiple of 4. A 5-char name gives 8+5+3 = 16; an 8-char name gives 8+8+4 = 20.
             if (num3 % 4 != 0)
             {
-                child.E6A += 1;
+                child.E6A += 4 - num3 % 4;
             }
             else
             {
@@ -872,12 +872,12 @@ internal sealed class BlockRecord : RecordBase
             child.jqB = this.variant;
             // The cursor moves past the name by the same padding rule as E6A, so the next entry
             // starts E6A bytes after this one. For a 5-char name at num = 20 the next entry starts
-            // at 34.
+            // at 36.
             num = num2 + num3;
             bool flag2 = num3 % 4 != 0;
             if (flag2)
             {
-                num += 1;
+                num += 4 - num3 % 4;
             }
             else
             {
