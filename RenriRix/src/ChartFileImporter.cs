@@ -182,7 +182,7 @@ class ChartFileImporter
                                 {
                                     Kind = ShapePoint.PointKind.Airport
                                 };
-                                ParsePosition(ref departure, line.Substring(3).TrimStart());
+                                ParsePosition(ref departure, line.Substring(16).TrimStart());
                             }
                             else if (line.StartsWith("<ATCWaypoint id"))
                             {

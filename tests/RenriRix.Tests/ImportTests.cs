@@ -299,6 +299,29 @@ public class ImportTests : IDisposable
 		Assert.Equal(0, shape.Points[1].Flags);
 	}
 
+	// A departure line's position follows its tag as a waypoint id line's does, and the departure
+	// point that the next airway line adds carries it.
+	[Fact]
+	public void PlanFileDepartureLineGivesTheDeparturePosition()
+	{
+		File.WriteAllLines(Path.Combine(dir, "departure.pln"), new[]
+		{
+			"<ATCWaypoint vfp",
+			"<Departure Name 47^27^4N008^32^3E",
+			"<ATCAirway   45^15^3N012^30^0E<10^20^3S010^0^0W",
+		});
+		var document = new DocumentProperties { Metadata = new SpatialIndex2(new System.Drawing.RectangleF(-180, -90, 360, 180)) };
+		var importer = new ChartFileImporter(document, new Dictionary<string, LabelItem>(), s => { });
+		bool cancel = false;
+		importer.ImportDirectory(dir, ref cancel);
+
+		Shape shape = Assert.IsType<Shape>(Assert.Single(document.Metadata.Query(new System.Drawing.RectangleF(-180, -90, 360, 180))));
+		ShapePoint departure = shape.Points[1];
+		Assert.Equal(ShapePoint.PointKind.Airport, departure.Kind);
+		Assert.Equal(47 + 27 / 60.0 + 4 / 3600.0, departure.X, 9);
+		Assert.Equal(8 + 32 / 60.0 + 3 / 3600.0, departure.Y, 9);
+	}
+
 	// The older-format summary file (DataFileLoader.ParseRecordFile, what the scan uses below the
 	// version threshold): ';'-separated records after a version line; a record type gives a shape
 	// or a point keyed by name and position, its notes set flags and are cut from the text. A bad
