@@ -488,7 +488,7 @@ class ChartFileImporter
             }
             else if (value.EndsWith("KMH") || value.EndsWith("KPH") || value.EndsWith("KM/H"))
             {
-                if (value.EndsWith("KPH") || value.EndsWith("KM/H"))
+                if (value.EndsWith("KM/H"))
                 {
                     value = value.Substring(0, value.Length - 4);
                 }

@@ -322,6 +322,35 @@ public class ImportTests : IDisposable
 		Assert.Equal(8 + 32 / 60.0 + 3 / 3600.0, departure.Y, 9);
 	}
 
+	// A speed in kilometres per hour loses its unit, whichever of its spellings it has, and keeps
+	// every digit, with a Round cap.
+	[Fact]
+	public void PlanFileSpeedInKilometresPerHourKeepsItsValue()
+	{
+		File.WriteAllLines(Path.Combine(dir, "speeds.pln"), new[]
+		{
+			"<ATCWaypoint vfp",
+			"<TargetETE>     250 kph",
+			"<TargetTrueAlt> 180 km/h",
+			"<ATCWaypoint id 45^15^3N012^30^0E",
+			"<ATCWaypoint vfp",
+			"<TargetETE>     120 kmh",
+			"<ATCWaypoint id 45^15^3N012^30^0E",
+		});
+		var document = new DocumentProperties { Metadata = new SpatialIndex2(new System.Drawing.RectangleF(-180, -90, 360, 180)) };
+		var importer = new ChartFileImporter(document, new Dictionary<string, LabelItem>(), s => { });
+		bool cancel = false;
+		importer.ImportDirectory(dir, ref cancel);
+
+		Shape[] shapes = document.Metadata.Query(new System.Drawing.RectangleF(-180, -90, 360, 180)).Cast<Shape>().OrderBy(s => s.ScaleX).ToArray();
+		Assert.Equal(2, shapes.Length);
+		Assert.Equal(120f, shapes[0].ScaleX);
+		Assert.Equal(250f, shapes[1].ScaleX);
+		Assert.Equal(Shape.CapStyle.Round, shapes[1].StartCap);
+		Assert.Equal(180f, shapes[1].ScaleY);
+		Assert.Equal(Shape.CapStyle.Round, shapes[1].EndCap);
+	}
+
 	// The older-format summary file (DataFileLoader.ParseRecordFile, what the scan uses below the
 	// version threshold): ';'-separated records after a version line; a record type gives a shape
 	// or a point keyed by name and position, its notes set flags and are cut from the text. A bad
